@@ -1,0 +1,8 @@
+namespace Fenrario.Apex.Client.WPF.Foundation.Controls.TimelineControl
+{
+    public enum DateLabelPosition
+    {
+        AboveTickMarks,
+        BelowTickMarks
+    }
+}

@@ -1,0 +1,11 @@
+namespace Fenrario.Apex.Client.WPF.Foundation.Controls.TimelineControl
+{
+    public enum TimeRangeSelectionMode
+    {
+        None,
+        CenteredOnCurrentTime,
+        CenteredOnSpecifiedTime,
+        FullRange,
+        CustomRange
+    }
+}

@@ -1,0 +1,11 @@
+namespace Fenrario.Base.Measurement
+{
+    /// <summary>
+    /// The distance unit of measurement that this distance value is stated in.
+    /// </summary>
+    public enum DistanceUnit
+    {
+        Miles = 0,
+        Kilometers = 1
+    }
+}

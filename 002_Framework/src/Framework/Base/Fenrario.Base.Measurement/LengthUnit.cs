@@ -1,0 +1,12 @@
+namespace Fenrario.Base.Measurement
+{
+
+    /// <summary>
+    /// The length unit of measurement that this length value is stated in.
+    /// </summary>
+    public enum LengthUnit
+    {
+        Inches = 0,
+        Centimeters = 1
+    }
+}

@@ -1,0 +1,31 @@
+using System;
+
+namespace Fenrario.Base.Measurement
+{
+    public static class TemperatureUnitExtensions
+    {
+        /// <summary>
+        /// Converts a double value from one temperature unit to another.
+        /// </summary>
+        /// <param name="fromUnit">The original unit the temp is in.</param>
+        /// <param name="value">The value of the temperature you wish to convert.</param>
+        /// <param name="toUnit">The new unit to convert the temperature to.</param>
+        /// <returns>A double value representing the original temperature value in the new Temperature unit format.</returns>
+        public static double Convert(this TemperatureUnit fromUnit, double value, TemperatureUnit toUnit)
+        {
+            if (fromUnit == toUnit)
+                return value;
+
+            if (fromUnit == TemperatureUnit.Celsius)
+            {
+                // celcius --> fahrenheit
+                return (value * 9.0 / 5.0) + 32;
+            }
+            else
+            {
+                // fahrenheit --> celcius
+                return (value - 32) * 5.0 / 9.0;
+            }
+        }
+    }
+}

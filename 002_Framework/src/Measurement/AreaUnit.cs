@@ -1,0 +1,8 @@
+namespace Fenrario.Base.Measurement
+{
+    public enum AreaUnit
+    {
+        SquareMiles,
+        SquareKilometers
+    }
+}

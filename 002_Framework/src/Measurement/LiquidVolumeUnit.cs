@@ -1,0 +1,9 @@
+namespace Fenrario.Base.Measurement
+{
+    public enum LiquidVolumeUnit
+    {
+        Gallons,
+        Liters,
+        ImperialGallons
+    }
+}

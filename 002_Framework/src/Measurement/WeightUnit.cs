@@ -1,0 +1,11 @@
+namespace Fenrario.Base.Measurement
+{
+    public enum WeightUnit
+    {
+        Pounds,
+        Ounces,
+        Tons,
+        Grams,
+        Kilograms
+    }
+}

@@ -1,0 +1,175 @@
+using System;
+using System.Diagnostics;
+
+namespace Fenrario.Base.Temporal
+{
+    [DebuggerDisplay("{DayOfWeek},{Hour}:{Minute}:{Second}.{Millisecond}")]
+    public struct TimeOfWeek : IEquatable<TimeOfWeek>, IComparable<TimeOfWeek>
+    {
+        private readonly int _elapsedMilliseconds;
+        private static TimeOfWeek _invalidWeekTime = new TimeOfWeek(-1);
+
+        public TimeOfWeek(DateTime dateTime)
+        {
+            this = (TimeOfWeek)dateTime;
+        }
+
+        public TimeOfWeek(TimeOfDay timeOfDay, DayOfWeek dayOfWeek)
+        {
+            _elapsedMilliseconds = Date.MillisecondsInDay*(int)dayOfWeek + timeOfDay.ElapsedMilliseconds;
+        }
+
+        public TimeOfWeek(int elapsedMilliseconds)
+        {
+            _elapsedMilliseconds = elapsedMilliseconds;
+        }
+
+        public TimeOfWeek AddMilliseconds(int value)
+        {
+            int newTime = _elapsedMilliseconds + value;
+            if (newTime >= Date.MillisecondsInWeek)
+            {
+                do
+                {
+                    newTime -= Date.MillisecondsInWeek;
+                } while (newTime >= Date.MillisecondsInWeek);
+            }
+            else if (newTime < 0)
+            {
+                do
+                {
+                    newTime += Date.MillisecondsInWeek;
+                } while (newTime < 0);
+            }
+            return new TimeOfWeek(newTime);
+        }
+
+        public static TimeOfWeek Parse(string timeOfWeekString)
+        {
+            return DateTime.Parse(timeOfWeekString);
+        }
+
+        public static implicit operator TimeOfWeek(DateTime dateTime)
+        {
+            return new TimeOfWeek(Date.MillisecondsInDay * (int) dateTime.DayOfWeek +
+                Date.MillisecondsInHour * dateTime.Hour +
+                Date.MillisecondsInMinute * dateTime.Minute +
+                Date.MillisecondsInFullSecond*dateTime.Second +
+                dateTime.Millisecond);
+        }
+
+        public static TimeSpan operator -(TimeOfWeek endTime, TimeOfWeek startTime)
+        {
+            var totalTime = endTime._elapsedMilliseconds - startTime._elapsedMilliseconds;
+            if (totalTime < 0)
+                totalTime += Date.MillisecondsInMinute*60*24*7;
+            return TimeSpan.FromMilliseconds(totalTime);
+        }
+
+        public static bool operator ==(TimeOfWeek weekTime1, TimeOfWeek weekTime2)
+        {
+            return weekTime1.Equals(weekTime2);
+        }
+
+        public static bool operator !=(TimeOfWeek weekTime1, TimeOfWeek weekTime2)
+        {
+            return !weekTime1.Equals(weekTime2);
+        }
+
+        public static bool operator >(TimeOfWeek weekTime1, TimeOfWeek weekTime2)
+        {
+            return weekTime1._elapsedMilliseconds > weekTime2._elapsedMilliseconds;
+        }
+
+        public static bool operator >=(TimeOfWeek weekTime1, TimeOfWeek weekTime2)
+        {
+            return weekTime1._elapsedMilliseconds >= weekTime2._elapsedMilliseconds;
+        }
+
+        public static bool operator <(TimeOfWeek weekTime1, TimeOfWeek weekTime2)
+        {
+            return weekTime1._elapsedMilliseconds < weekTime2._elapsedMilliseconds;
+        }
+
+        public static bool operator <=(TimeOfWeek weekTime1, TimeOfWeek weekTime2)
+        {
+            return weekTime1._elapsedMilliseconds <= weekTime2._elapsedMilliseconds;
+        }
+
+        public bool IsValid
+        {
+            get { return this != _invalidWeekTime; }
+        }
+
+        public int Millisecond
+        {
+            get { return _elapsedMilliseconds%Date.MillisecondsInFullSecond; }
+        }
+
+        public int Second
+        {
+            get { return _elapsedMilliseconds/Date.MillisecondsInFullSecond%Date.SecondsInMinute; }
+        }
+
+        public int Minute
+        {
+            get { return _elapsedMilliseconds/Date.MillisecondsInMinute%Date.MinutesInHour; }
+        }
+
+        public int Hour
+        {
+            get { return _elapsedMilliseconds/Date.MillisecondsInHour%Date.HoursInDay; }
+        }
+
+        public TimeOfDay TimeOfDay
+        {
+            get { return new TimeOfDay(_elapsedMilliseconds%Date.MillisecondsInDay); }
+        }
+
+        public DayOfWeek DayOfWeek
+        {
+            get { return (DayOfWeek) (_elapsedMilliseconds/Date.MillisecondsInDay); }
+        }
+
+        public int ElapsedMilliseconds
+        {
+            get { return _elapsedMilliseconds; }
+        }
+
+        public static TimeOfWeek InvalidWeekTime
+        {
+            get { return _invalidWeekTime; }
+        }
+
+        public DateTime SoonestDateTime
+        {
+            get
+            {
+                var today = DateTime.Now;
+                var date = new DateTime(today.Year, today.Month, today.Day, Hour, Minute, Second);
+                var daysDiff = ((int)DayOfWeek - (int)today.DayOfWeek + 7) % 7;
+                return date.AddDays(daysDiff);
+            }
+        }
+
+        public bool Equals(TimeOfWeek weekTime)
+        {
+            return _elapsedMilliseconds == weekTime._elapsedMilliseconds;
+        }
+
+        public override bool Equals(object weekTime)
+        {
+            return (weekTime != null) && weekTime is TimeOfWeek && Equals((TimeOfWeek) weekTime);
+        }
+
+        public override int GetHashCode()
+        {
+            return _elapsedMilliseconds;
+        }
+
+        public int CompareTo(TimeOfWeek otherTimeOfWeek)
+        {
+            return _elapsedMilliseconds.CompareTo(otherTimeOfWeek._elapsedMilliseconds);
+        }
+    }
+}

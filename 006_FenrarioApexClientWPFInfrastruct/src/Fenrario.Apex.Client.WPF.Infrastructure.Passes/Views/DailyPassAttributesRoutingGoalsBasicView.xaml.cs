@@ -1,0 +1,13 @@
+using System.Windows.Controls;
+using Fenrario.Apex.Client.WPF.Foundation.Views;
+
+namespace Fenrario.Apex.Client.WPF.Infrastructure.Passes.Views
+{
+    public partial class DailyPassAttributesRoutingGoalsBasicView
+    {
+        public DailyPassAttributesRoutingGoalsBasicView():base()
+        {
+            InitializeComponent();
+        }
+    }
+}

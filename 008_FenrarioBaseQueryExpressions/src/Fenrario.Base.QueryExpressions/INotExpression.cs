@@ -1,0 +1,7 @@
+namespace Fenrario.Base.QueryExpressions
+{
+    public interface INotExpression : IExpression
+    {
+        IExpression Expression { get; }
+    }
+}

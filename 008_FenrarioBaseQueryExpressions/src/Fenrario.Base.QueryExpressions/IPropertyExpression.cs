@@ -1,0 +1,7 @@
+namespace Fenrario.Base.QueryExpressions
+{
+    public interface IPropertyExpression : IExpression
+    {
+        string Name { get; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Fenrario.Base.QueryExpressions
+{
+    public interface IValueExpression : IExpression
+    {
+        object Value { get; }
+    }
+}

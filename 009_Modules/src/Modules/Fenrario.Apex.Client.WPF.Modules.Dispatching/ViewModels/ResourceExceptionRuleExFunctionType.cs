@@ -1,0 +1,37 @@
+namespace Fenrario.Apex.Client.WPF.Modules.Dispatching.ViewModels
+{
+    public enum ResourceExceptionRuleExFunctionType
+    {
+        None,
+        RouteNetworkSpeedViolation,
+        StaticSpeedViolation,
+        OutOfBoundsArriveDepart,
+        NoGps,
+        RoutePathDeviation,
+        UnplannedStop,
+        GpsGap,
+        UnplannedStopDistanceToLocation,
+        GpsDistanceToLocation,
+        OffPlannedCompleteTime,
+        OutOfContact,
+        ServiceTimeDeviation,
+        ServiceWindowDeviation,
+        DeviceLowBattery,
+        ExcessiveIdling,
+        HarshBraking,
+        HarshAcceleration,
+        HarshCornering,
+        RestrictedLocation,
+        RestrictedEquipmentHours,
+        HOSPotentialDutyTimeViolation,
+        HOSPotentialDriveTimeViolation,
+        HOSOnDutyWithoutActivityViolation,
+        PanicButton,
+        RemoteVehicleShutdown,
+        SeatBeltViolation,
+        DiagnosticTroubleCode,
+        NavClientSpeedViolation,
+        TelematicsAccessory,
+        DeviceUnplugged
+    }
+}

@@ -1,0 +1,23 @@
+using Fenrario.Apex.Client.Common.Core.Models;
+using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
+using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
+
+namespace Fenrario.Apex.Client.WPF.Modules.Dispatching.Views
+{
+    /// <summary>
+    /// Interaction logic for ResourceExceptionRuleExFunctionEditView.xaml
+    /// </summary>
+    public partial class ResourceExceptionRuleExFunctionEditView : IEntityView<ResourceExceptionRuleEx>, IResizingAwareView
+    {
+        public ResourceExceptionRuleExFunctionEditView()
+        {
+            InitializeComponent();
+        }
+
+        public IEntityViewModel<ResourceExceptionRuleEx> ViewModel
+        {
+            get { return DataContext as IEntityViewModel<ResourceExceptionRuleEx>; }
+            set { DataContext = value; }
+        }
+    }
+}

@@ -1,0 +1,23 @@
+using Fenrario.Apex.Client.Common.Core.Models;
+using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
+using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
+
+namespace Fenrario.Apex.Client.WPF.Modules.Dispatching.Views
+{
+    /// <summary>
+    /// Interaction logic for ResourceExceptionRuleExGeneralEditView.xaml
+    /// </summary>
+    public partial class ResourceExceptionRuleExGeneralEditView : IEntityView<ResourceExceptionRuleEx>, IResizingAwareView
+    {
+        public ResourceExceptionRuleExGeneralEditView()
+        {
+            InitializeComponent();
+        }
+
+        public IEntityViewModel<ResourceExceptionRuleEx> ViewModel
+        {
+            get { return DataContext as IEntityViewModel<ResourceExceptionRuleEx>; }
+            set { DataContext = value; }
+        }
+    }
+}

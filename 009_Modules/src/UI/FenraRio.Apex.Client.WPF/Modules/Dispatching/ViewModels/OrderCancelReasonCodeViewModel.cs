@@ -1,0 +1,16 @@
+using System.Windows.Controls;
+using Fenrario.Apex.Client.Common.Core.Models;
+using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
+using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
+using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels;
+using Fenrario.Apex.Client.WPF.Modules.Dispatching.Interfaces;
+
+namespace Fenrario.Apex.Client.WPF.Modules.Dispatching.ViewModels
+{
+    public class OrderCancelReasonCodeViewModel : ReasonCodeBaseViewModel<OrderCancelReasonCode>
+    {
+        public OrderCancelReasonCodeViewModel()
+        {
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace WCFCompression
+{
+	public enum CompressionType
+	{
+		None,
+		GZip,
+		Deflate
+	}
+}

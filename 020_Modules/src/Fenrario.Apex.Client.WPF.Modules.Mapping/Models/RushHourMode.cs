@@ -1,0 +1,9 @@
+namespace Fenrario.Apex.Client.WPF.Modules.Mapping.Models
+{
+    public enum RushHourMode
+    {
+        HistoricalTrafficData,
+        CustomRushHour,
+        None
+    }
+}

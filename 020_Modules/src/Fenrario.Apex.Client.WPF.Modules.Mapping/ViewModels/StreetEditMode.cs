@@ -1,0 +1,4 @@
+namespace Fenrario.Apex.Client.WPF.Modules.Mapping.ViewModels
+{
+    public enum StreetEditMode { Single, Multiple };
+}

@@ -1,0 +1,12 @@
+using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Views;
+
+namespace Fenrario.Apex.Client.WPF.Modules.Mapping.Views
+{
+    public partial class StreetHistoricalSpeedsEditView : PurchasableView
+    {
+        public StreetHistoricalSpeedsEditView()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace Fenrario.Apex.Client.WPF.Mapping.Features.Styles
+{
+    class RouteShieldStyle
+    {
+    }
+}

@@ -1,0 +1,22 @@
+#region
+
+using Microsoft.Practices.Unity;
+using Fenrario.Apex.Client.Common.Core.Models;
+
+#endregion
+
+namespace Fenrario.Apex.Client.WPF.Modules.Reporting.Views
+{
+    public partial class ReportOptionsCustomFormResultsView
+    {
+        #region Initialization
+        public ReportOptionsCustomFormResultsView(IUnityContainer container, Report report)
+        {         
+            InitializeComponent();
+
+          
+        }//ctor
+		#endregion
+		
+    }
+}

@@ -1,0 +1,17 @@
+#region
+
+#endregion
+
+namespace Fenrario.Apex.Client.WPF.Modules.Reporting.Views
+{
+    public partial class ReportOptionsEquipmentUtilizationView
+    {
+        #region Initialization
+
+        public ReportOptionsEquipmentUtilizationView()
+        {
+            InitializeComponent();
+        }//ctor
+        #endregion
+    }
+}

@@ -1,0 +1,21 @@
+#region
+
+using Microsoft.Practices.Unity;
+using Fenrario.Apex.Client.Common.Core.Models;
+
+#endregion
+
+namespace Fenrario.Apex.Client.WPF.Modules.Reporting.Views
+{
+    public partial class ReportOptionsLocationDeliveryDetailView
+    {
+
+        #region Initialization
+
+        public ReportOptionsLocationDeliveryDetailView(IUnityContainer container, Report report)
+        {         
+            InitializeComponent();
+        }//ctor
+		#endregion
+    }
+}

@@ -1,0 +1,9 @@
+namespace Fenrario.Apex.Client.WPF.Modules.Reporting.EntityActions
+{
+    internal class ReportEntityContextMenuActions
+    {
+        public ReportEntityContextMenuActions()
+        {
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using Fenrario.Apex.Client.Common.Core.Attributes;
+using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels.ReportsViewModels;
+using Fenrario.Base.TimeZone;
+
+namespace Fenrario.Apex.Client.WPF.Modules.Reporting.Interfaces
+{
+    internal interface ICustomReportViewModel
+    {
+        /// <summary>
+        /// Gets or sets the region time zone.
+        /// </summary>
+        /// <value>The region time zone.</value>
+        WorldTimeZone RegionTimeZone { get; set; }
+    }
+}

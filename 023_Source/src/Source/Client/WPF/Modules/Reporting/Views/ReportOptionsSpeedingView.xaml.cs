@@ -1,0 +1,15 @@
+using Microsoft.Practices.Unity;
+using Fenrario.Apex.Client.Common.Core.Models;
+using System.Windows;
+using System.Windows.Controls;
+
+namespace Fenrario.Apex.Client.WPF.Modules.Reporting.Views
+{
+    public partial class ReportOptionsSpeedingView : ReportOptionsView
+    {
+        public ReportOptionsSpeedingView(Report report)
+        {
+            InitializeComponent();
+        }
+    }
+}

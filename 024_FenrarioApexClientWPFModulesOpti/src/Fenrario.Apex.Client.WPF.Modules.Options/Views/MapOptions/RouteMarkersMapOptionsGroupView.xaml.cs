@@ -1,0 +1,20 @@
+using System.Windows;
+
+using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces.MapOptions;
+using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Views.MapOptions;
+using Fenrario.Apex.Client.WPF.Foundation.Views;
+using Fenrario.Apex.Client.WPF.Modules.Options.ViewModels.MapOptions;
+
+namespace Fenrario.Apex.Client.WPF.Modules.Options.Views.MapOptions
+{
+	/// <summary>
+	/// Interaction logic for RouteMarkersMapOptionsGroupView.xaml
+	/// </summary>
+	public partial class RouteMarkersMapOptionsGroupView : BaseView
+    {
+		public RouteMarkersMapOptionsGroupView()
+		{
+			InitializeComponent();
+		}
+    }
+}

@@ -1,0 +1,26 @@
+using System.Diagnostics.CodeAnalysis;
+using Fenrario.Apex.Client.Common.Core.Models;
+using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
+using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
+using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Views;
+
+namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.Views {
+    public partial class SpeedBracketSetEditView : BaseEntityView, IEntityView<SpeedBracketSet> {
+        public SpeedBracketSetEditView( IEntityViewModel<SpeedBracketSet> viewModel ) {
+            this.InitializeComponent();
+            this.ViewModel = viewModel;
+        }
+
+        #region IEntityView implementation
+
+        public IEntityViewModel<SpeedBracketSet> ViewModel {
+            [ SuppressMessage( "Microsoft.Usage", "CA1806:DoNotIgnoreMethodResults", MessageId = "System.Windows.DependencyObject.as(System.Windows.DependencyProperty)", Justification = "Acceptable usage." ) ]
+            get { return this.DataContext as IEntityViewModel<SpeedBracketSet>; }
+            set {
+                this.DataContext = value;
+            }
+        }
+
+        #endregion
+    }
+}

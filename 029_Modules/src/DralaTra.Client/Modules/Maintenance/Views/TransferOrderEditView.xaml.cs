@@ -1,0 +1,62 @@
+using System.Diagnostics.CodeAnalysis;
+using System.Windows;
+using DevExpress.Utils;
+using Fenrario.Apex.Client.Common.Core.Models;
+using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
+using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Views;
+using Fenrario.Apex.Client.WPF.Modules.Maintenance.Views.Resources;
+using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
+using DevExpress.Xpf.Core;
+
+namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.Views {
+    public partial class TransferOrderEditView : BaseEntityView, IStandardEntityView<TransferOrder>, ITabbed {
+        public TransferOrderEditView() {
+            this.InitializeComponent();
+            IsStandardDescribable = false;
+
+            // Set the master entity type in the line item activity tab for lists to work.
+            var grid = Content as System.Windows.Controls.Grid;
+            if ( grid != null ) {
+                var tabControl = grid.Children[ 0 ] as DXTabControl;
+                if ( tabControl != null ) {
+                    foreach ( var item in tabControl.Items ) {
+                        if ( item is DevExpress.Xpf.Core.DXTabItem ) {
+                            var tabItem = (DevExpress.Xpf.Core.DXTabItem) item;
+                            var lineItemActivityEditView = tabItem.Content as OrderLineItemActivityEditView;
+                            if ( lineItemActivityEditView != null ) {
+                                lineItemActivityEditView.LineItemDetails.MasterEntityType = typeof ( TransferOrder );
+                                break;
+                            }
+                        }
+                    }
+                }
+            }
+
+            this.IdentifierCaption = Resources.OrderEditView.IdentifierCaption;
+        }
+
+        #region IEntityView implementation
+        public IEntityViewModel<TransferOrder> ViewModel {
+            [ SuppressMessage( "Microsoft.Usage", "CA1806:DoNotIgnoreMethodResults", MessageId = "System.Windows.DependencyObject.as(System.Windows.DependencyProperty)", Justification = "Acceptable usage." ) ]
+            get { return this.DataContext as IEntityViewModel<TransferOrder>; }
+        }
+
+        public bool IsStandardDescribable { get; private set; }
+        public string IdentifierCaption { get; private set; }
+        public bool IsIdentifierVisible {
+            get { return true; }
+        }
+
+        #endregion
+
+        public void SelectDefaultTab() {
+            if ( tabControl.HasItems ) {
+                tabControl.SelectedIndex = 0;
+            }
+        }
+
+        public DXTabControl TabControl {
+            get { return tabControl; }
+        }
+    }
+}

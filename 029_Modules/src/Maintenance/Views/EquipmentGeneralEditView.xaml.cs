@@ -1,0 +1,22 @@
+namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.Views
+{
+    using System.Windows;
+
+    using Fenrario.Apex.Client.Common.Foundation.Extensions;
+    using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Views;
+    using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
+    using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Extensions;
+    using Fenrario.Apex.Client.WPF.Modules.Maintenance.Extensions;
+    using Fenrario.Apex.Client.WPF.Foundation.Events;
+
+    /// <summary>
+    /// Interaction logic for EquipmentGeneralEditView.xaml
+    /// </summary>
+    public partial class EquipmentGeneralEditView : BaseEntityView
+    {
+        public EquipmentGeneralEditView()
+        {
+            InitializeComponent();
+        }
+    }
+}

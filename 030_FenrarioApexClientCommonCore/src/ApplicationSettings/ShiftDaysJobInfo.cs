@@ -1,0 +1,46 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.Runtime.Serialization;
+
+namespace Fenrario.Apex.Client.Common.Core.Models
+{
+    [Serializable()]
+    [GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [DataContractAttribute(Name="ShiftDaysJobInfo", Namespace="http://fenrario.com/apex/DataContracts/")]
+    [DebuggerStepThroughAttribute()]
+    public class ShiftDaysJobInfo : JobInfo
+    {
+        [OptionalField()]
+        private double PercentCompleteField;
+        
+        [OptionalField()]
+        private ShiftDaysResult ResultField;
+        
+        [DataMemberAttribute()]
+        public double PercentComplete
+        {
+            get
+            {
+                return this.PercentCompleteField;
+            }
+            set
+            {
+                this.PercentCompleteField = value;
+            }
+        }
+        
+        [DataMemberAttribute()]
+        public ShiftDaysResult Result
+        {
+            get
+            {
+                return this.ResultField;
+            }
+            set
+            {
+                this.ResultField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,52 @@
+namespace Fenrario.Apex.Client.Common.Core.Models {
+    using System.Runtime.Serialization;
+    using Fenrario.Apex.Client.Common.Core.Services.Routing;
+    
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="StartBreakAction", Namespace="http://schemas.datacontract.org/2004/07/Fenrario.Apex.Server.Services.Routing.Data" +
+        "Contracts")]
+    [System.SerializableAttribute()]
+    public class StartBreakAction : MobileDeviceAction {
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private Fenrario.Apex.Client.Common.Core.Services.Routing.Coordinate PositionOverrideField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private Fenrario.Apex.Client.Common.Core.Services.Routing.QualityPairedDateTime StartTimeField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private long WorkerEntityKeyField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public Fenrario.Apex.Client.Common.Core.Services.Routing.Coordinate PositionOverride {
+            get {
+                return this.PositionOverrideField;
+            }
+            set {
+                this.PositionOverrideField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public Fenrario.Apex.Client.Common.Core.Services.Routing.QualityPairedDateTime StartTime {
+            get {
+                return this.StartTimeField;
+            }
+            set {
+                this.StartTimeField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public long WorkerEntityKey {
+            get {
+                return this.WorkerEntityKeyField;
+            }
+            set {
+                this.WorkerEntityKeyField = value;
+            }
+        }
+    }
+}

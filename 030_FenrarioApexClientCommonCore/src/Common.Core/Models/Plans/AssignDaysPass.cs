@@ -1,0 +1,39 @@
+#pragma warning disable 1591
+
+namespace Fenrario.Apex.Client.Common.Core.Models
+{
+    [global::System.SerializableAttribute()]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [global::System.Runtime.Serialization.DataContractAttribute(Name="AssignDaysPass", Namespace="http://fenrario.example/apex/DataContracts/")]
+    public class AssignDaysPass : Fenrario.Apex.Client.Common.Core.Models.StrategicPass {
+        
+        public override string ToString()
+        {
+            return Fenrario.Apex.Client.Common.Core.Tools.EntityDescriber.Describe(this, false);
+        }
+
+        #region Metadata
+
+        /// <summary>
+        /// Readonly data about this entity.
+        /// </summary>
+        public static EntityTypeAttributes EntityTypeAttributes =
+            new EntityTypeAttributes
+            {
+                TitlePlural = Resources.ProjectResources.AssignDaysPassEntityTitlePlural,
+                TitleSingular = Resources.ProjectResources.AssignDaysPassEntityTitleSingular,
+                FunctionalGroup = EntityFunctionalGroup.Planning,
+                IconImageSmall = Resources.ProjectResources.AssignDaysPassTemplateIconImage,
+                HasPermissions = true,
+                HasImportOptions = false,
+                IsCacheable = true,
+                HasDeletePermission = false,
+                HasImportPermission = false,
+            };
+        #pragma warning restore 1591
+
+        #endregion
+    }
+}
+#pragma warning restore 1591

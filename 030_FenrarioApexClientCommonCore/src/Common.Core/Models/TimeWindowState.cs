@@ -1,0 +1,23 @@
+namespace Fenrario.Apex.Client.Common.Core.Models
+{
+    /// <summary>
+    /// State of the time window
+    /// </summary>
+    public enum TimeWindowState
+    {
+        /// <summary>
+        /// The early
+        /// </summary>
+        Early = 0,
+
+        /// <summary>
+        /// The on time
+        /// </summary>
+        OnTime,
+
+        /// <summary>
+        /// The late
+        /// </summary>
+        Late
+    }
+}

@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+using System.Globalization;
+
+namespace Fenrario.Apex.Client.Common.Core.Interfaces
+{
+    public interface ICultureDataService
+    {
+        List<CultureInfo> RetrieveLocalizedCultures();
+    }
+}

@@ -1,0 +1,9 @@
+using Fenrario.Apex.Client.Common.Core.Models;
+
+namespace Fenrario.Apex.Client.Common.Core.Interfaces
+{
+    public interface IDepotContextAwareEntity
+    {
+        SimpleExpressionBase GetDepotContextServerFilterExpression(long depotContextEntityKey);
+    }
+}

@@ -1,0 +1,10 @@
+namespace Fenrario.Apex.Client.Common.Core.Models
+{
+    public enum AddressRangeMarker
+    {
+		LeftStartAddress,
+		RightStartAddress,
+		LeftEndAddress,
+		RightEndAddress,
+    }
+}

@@ -1,0 +1,59 @@
+namespace Fenrario.Apex.Client.Common.Core.Models
+{
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+	[System.Runtime.Serialization.DataContractAttribute(Name="RouteState", Namespace="http://fenrario.com/apex/DataContracts/")]
+	public enum RouteState
+	{
+		
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		Pending = 0,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		Started = 1,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		Traveling = 2,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		WaitingAtStop = 3,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		ServicingStop = 4,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		AtNonServiceableStop = 5,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		AtMidRouteDepotStop = 6,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		Arrived = 7,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		Completed = 8,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		Delayed = 9,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		PreStartDelay = 10,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		PostStartDelay = 11,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		AtUnknownStop = 12,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		AtRestrictedStop = 13,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		AtLayoverStop = 14,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		Suspended = 15,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		AtMaintenanceStop = 16,
+	}
+}

@@ -1,0 +1,11 @@
+namespace Fenrario.Apex.Client.Common.Core.Models {
+
+    public enum RouteSummaryAggregationType : int 
+    {
+        Totals,
+        Averages,
+        Minimums,
+        Maximums,
+        Variance
+    }
+}

@@ -1,0 +1,59 @@
+namespace Fenrario.Apex.Client.Common.Core.Models
+{
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+	[System.Runtime.Serialization.DataContractAttribute(Name="TelematicsDeviceHardwarePlatform", Namespace="http://schemas.datacontract.org/2004/07/Fenrario.Apex.Server.Services.WCFShared")]
+	public enum TelematicsDeviceHardwarePlatform
+	{
+		
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		Unspecified = 0,
+		
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		Relay = 1,
+		
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		AMGC = 2,
+		
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		FenrarioTelematics = 3,
+		
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		IVGB = 4,
+		
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		B200 = 5,
+		
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		SkyBitz = 6,
+		
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		TT150 = 7,
+		
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		TT100 = 8,
+		
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		TT210 = 9,
+		
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		TTID = 10,
+		
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		TT200 = 11,
+		
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		SR4 = 12,
+		
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		Brightdrop = 13,
+		
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		Geometris = 14,
+		
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		Reserved = 15,
+		
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		SR5 = 16,
+	}
+}

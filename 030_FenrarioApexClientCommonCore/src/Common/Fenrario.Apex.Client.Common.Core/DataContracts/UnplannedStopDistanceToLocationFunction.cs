@@ -1,0 +1,63 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.Diagnostics.CodeAnalysis;
+using System.Runtime.Serialization;
+
+namespace Fenrario.Apex.Client.Common.Core.Models
+{
+    [SuppressMessage("Microsoft.Naming", "CA1704:IdentifiersShouldBeSpelledCorrectly", MessageId = "Fenrario")]
+    [SuppressMessage("Microsoft.Naming", "CA1709:IdentifiersShouldBeCasedCorrectly", MessageId = "Apex")]
+    [DataContract(Namespace="http://schemas.datacontract.org/2004/07/Fenrario.Apex.Server.Services.WCFShared.DataContracts.ResourceExceptionRuleFunctions")]
+    [GeneratedCode("System.Runtime.Serialization", "4.0.0.0"), Serializable, DebuggerStepThrough]
+    public class UnplannedStopDistanceToLocationFunction : ResourceExceptionRuleFunction
+    {
+        [OptionalField(VersionAdded=1)]
+        private long[] LocationEntityKeysField;
+        
+        [OptionalField(VersionAdded=1)]
+        private TimeSpan TimeLimitField;
+        
+        [OptionalField(VersionAdded=1)]
+        private Distance ViolationRadiusField;
+        
+        [DataMember]
+        public long[] LocationEntityKeys
+        {
+            get
+            {
+                return this.LocationEntityKeysField;
+            }
+            set
+            {
+                this.LocationEntityKeysField = value;
+            }
+        }
+        
+        [DataMember]
+        public TimeSpan TimeLimit
+        {
+            get
+            {
+                return this.TimeLimitField;
+            }
+            set
+            {
+                this.TimeLimitField = value;
+            }
+        }
+        
+        [DataMember]
+        public Distance ViolationRadius
+        {
+            get
+            {
+                return this.ViolationRadiusField;
+            }
+            set
+            {
+                this.ViolationRadiusField = value;
+            }
+        }
+    }
+}

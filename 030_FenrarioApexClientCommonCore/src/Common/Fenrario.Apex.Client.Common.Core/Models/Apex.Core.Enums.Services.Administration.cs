@@ -1,0 +1,33 @@
+using System.CodeDom.Compiler;
+using System.Runtime.Serialization;
+
+namespace Fenrario.Apex.Client.Common.Core.Models
+{
+    [GeneratedCode("System.Runtime.Serialization", "4.0.0.0")]
+    [DataContract(Name = "DefaultHostMode", Namespace = "http://schemas.datacontract.org/2004/07/Fenrario.Apex.Server.Controllers.QuavitecEntityManager")]
+    public enum DefaultHostMode
+    {
+        [EnumMember]
+        Unspecified = 0,
+        [EnumMember]
+        Eld = 1,
+        [EnumMember]
+        Mixed = 2,
+        [EnumMember]
+        Aobrd = 3
+    }
+
+    [GeneratedCode("System.Runtime.Serialization", "4.0.0.0")]
+    [DataContract(Name = "DefaultHostMode", Namespace = "http://schemas.datacontract.org/2004/07/Fenrario.Apex.Server.Services.Administration.DataContracts")]
+    public enum DefaultHostMode1
+    {
+        [EnumMember]
+        Unspecified = 0,
+        [EnumMember]
+        Eld = 1,
+        [EnumMember]
+        Mixed = 2,
+        [EnumMember]
+        Aobrd = 3
+    }
+}

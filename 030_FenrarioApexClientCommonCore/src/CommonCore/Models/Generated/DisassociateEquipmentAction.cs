@@ -1,0 +1,45 @@
+namespace Fenrario.Apex.Client.Common.Core.Models
+{
+    using System.Runtime.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="DisassociateEquipmentAction", Namespace="http://schemas.datacontract.org/2004/07/Fenrario.Apex.Server.Services.Routing.Da" +
+        "taContracts")]
+    public class DisassociateEquipmentAction : Fenrario.Apex.Client.Common.Core.Models.MobileDeviceAction
+    {
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private long DisassociatedEquipmentEntityKeyField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private long PowerUnitEquipmentEntityKeyField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public long DisassociatedEquipmentEntityKey
+        {
+            get
+            {
+                return this.DisassociatedEquipmentEntityKeyField;
+            }
+            set
+            {
+                this.DisassociatedEquipmentEntityKeyField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public long PowerUnitEquipmentEntityKey
+        {
+            get
+            {
+                return this.PowerUnitEquipmentEntityKeyField;
+            }
+            set
+            {
+                this.PowerUnitEquipmentEntityKeyField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,66 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.Linq;
+using System.Runtime.Serialization;
+using Fenrario.Apex.Client.Common.Foundation.Extensions;
+
+namespace Fenrario.Apex.Client.Common.Core.Models
+{
+	/// <summary>
+	/// Defines a detail structure that results from delete daily routing session
+	/// </summary>
+	[Serializable]
+	[DebuggerStepThrough]
+	[GeneratedCode("System.Runtime.Serialization", "4.0.0.0")]
+	[DataContract(Name = "DeleteDailyRoutingSessionDetail", Namespace = "http://fenrario.com/apex/DataContracts/")]
+	public class DeleteDailyRoutingSessionDetail : DataTransferObject
+	{
+		[OptionalField]
+		private TransferErrorCode[] ErrorsField;
+
+		[OptionalField]
+		private long SessionEntityKeyField;
+
+		[OptionalField]
+		private bool SuccessField;
+
+		/// <summary>
+		/// Gets or sets the session.
+		/// </summary>
+		/// <value>
+		/// The session.
+		/// </value>
+		public DailyRoutingSession Session { get; set; }
+
+        public System.Collections.Generic.IEnumerable<string> LocalizedReasons => this.Errors.Select(this.GetLocalizedErrorCode);
+
+        private string GetLocalizedErrorCode(TransferErrorCode error)
+        {
+            ErrorCode errorEnum;
+            Enum.TryParse(error.ErrorCode_Status, out errorEnum);
+            return errorEnum.ToLocalizedString();
+        }
+
+		[DataMember]
+		public TransferErrorCode[] Errors
+		{
+			get { return this.ErrorsField; }
+			set { this.ErrorsField = value; }
+		}
+
+		[DataMember]
+		public long SessionEntityKey
+		{
+			get { return this.SessionEntityKeyField; }
+			set { this.SessionEntityKeyField = value; }
+		}
+
+		[DataMember]
+		public bool Success
+		{
+			get { return this.SuccessField; }
+			set { this.SuccessField = value; }
+		}
+	}
+}

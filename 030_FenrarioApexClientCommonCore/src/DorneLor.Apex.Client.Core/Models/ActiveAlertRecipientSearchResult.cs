@@ -1,0 +1,6 @@
+namespace Fenrario.Apex.Client.Common.Core.Models
+{
+    public partial class ActiveAlertRecipientSearchResult
+    {
+    }
+}

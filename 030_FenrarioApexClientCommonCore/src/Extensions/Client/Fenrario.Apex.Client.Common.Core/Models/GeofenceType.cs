@@ -1,0 +1,8 @@
+namespace Fenrario.Apex.Client.Common.Core.Models
+{
+    public enum GeofenceType
+    {
+        Simple,
+        Advanced
+    }
+}

@@ -1,0 +1,105 @@
+namespace Fenrario.Apex.Client.Common.Core.Models
+{
+	using System;
+	using System.CodeDom.Compiler;
+	using System.Diagnostics;
+	using System.Windows;
+	using Fenrario.Apex.Client.Common.Core.Interfaces;
+	using Fenrario.Apex.Client.Common.Core.Serialization;
+	using Fenrario.Apex.Client.Common.Core.Attributes;
+	using Fenrario.Apex.Client.Common.Core.Tools;
+	using Fenrario.Apex.Client.Common.Core.Utilities;
+	using Fenrario.Apex.Client.Common.Core.Reporting;
+	using Fenrario.Base.Persistence;
+	using Fenrario.Base.Collections;
+	using Fenrario.Apex.Client.Common.Core.Infrastructure;
+	using Fenrario.Base.Serialization;
+	using Fenrario.Base;
+	using Fenrario.Apex.Client.Common.Core.Models.Geo;
+	using Fenrario.Apex.Client.Common.Core.Resources;
+	using Fenrario.Apex.Client.Common.Core.Validation;
+	using System.Runtime.Serialization;
+
+	/// <summary>
+	/// A pass schedules optimization of a set of orders, as it pertains to a specific period of time.
+	/// </summary>
+	[Serializable]
+	[DebuggerStepThrough]
+	[GeneratedCode("System.Runtime.Serialization", "4.0.0.0")]
+	[System.Runtime.Serialization.DataContractAttribute(Name="StrategicPass", Namespace="http://fenrario.com/apex/DataContracts/")]
+	[System.Runtime.Serialization.KnownTypeAttribute(typeof(Fenrario.Apex.Client.Common.Core.Models.AssignDaysPass))]
+	[System.Runtime.Serialization.KnownTypeAttribute(typeof(Fenrario.Apex.Client.Common.Core.Models.CreateTerritoriesPass))]
+	public class StrategicPass : Fenrario.Apex.Client.Common.Core.Models.Pass, Fenrario.Apex.Client.Common.Core.Interfaces.IStandardDescribableEntity, Fenrario.Apex.Client.Common.Core.Interfaces.IDescribableEntity, Fenrario.Apex.Client.Common.Core.Interfaces.IEntityTypeAttributesAware
+	{
+		
+		[OptionalField()]
+		private Fenrario.Apex.Client.Common.Core.Models.StrategicPassAttributes StrategicAttributesField;
+
+		/// <summary>
+		/// Gets or sets the StrategicAttributes.
+		/// </summary>
+		[System.Runtime.Serialization.DataMemberAttribute()]
+		public Fenrario.Apex.Client.Common.Core.Models.StrategicPassAttributes StrategicAttributes
+		{
+			get
+			{
+				return this.StrategicAttributesField;
+			}
+			set
+			{
+				this.StrategicAttributesField = value;
+			}
+		}
+
+		/// <summary>
+		/// Determines whether the strategic pass is defined with a pass template.
+		/// </summary>
+		/// <value>A value indicating whether the strategic pass is defined with a pass template.</value>
+		public bool HasPassTemplate
+		{
+			get { return this.PassTemplateEntityKey.HasValue; }
+		}
+
+		/// <summary>
+		/// Determines whether the pass definition should update the pass template when completed.
+		/// </summary>
+		/// <value>A value indicating whether the pass definition should update the pass template.</value>
+		public bool UpdatePassTemplate { get; set; }
+
+		/// <summary>
+		/// Describes the current entity instance using a combination of identifier and description.
+		/// </summary>
+		/// <returns>A formatted description of the current entity.</returns>
+		public override string ToString()
+		{
+			return EntityDescriber.Describe(this, false);
+		}
+		
+		/// <summary>
+		/// Entity type metadata.
+		/// </summary>
+		public static EntityTypeAttributes EntityTypeAttributes = new EntityTypeAttributes()
+				{ 
+				TitlePlural = ProjectResources.StrategicPassEntityTitlePlural, 
+				TitleSingular = ProjectResources.StrategicPassEntityTitleSingular, 
+				FunctionalGroup = EntityFunctionalGroup.Planning, 
+				IconImageSmall = ProjectResources.PassIconImage16x16, 
+				HasPermissions = false, 
+				HasImportOptions = false, 
+				IsCacheable = true,
+				HasDeletePermission = false,
+				HasImportPermission = false,
+				HasRelatedEntityDisplaySettings = false,
+				};
+
+		/// <summary>
+		/// Provides identifier validation.
+		/// </summary>
+		public static IdentifierValidationRule IdentifierValidator = new IdentifierValidationRule();
+
+		/// <summary>
+		/// Provides description validation.
+		/// </summary>
+		public static DescriptionValidationRule DescriptionValidator = new DescriptionValidationRule();
+	}
+}

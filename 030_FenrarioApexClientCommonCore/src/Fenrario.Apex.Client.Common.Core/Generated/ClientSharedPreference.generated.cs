@@ -1,0 +1,11 @@
+namespace Fenrario.Apex.Client.Common.Core.Models {
+    using System.Runtime.Serialization;
+    
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="ClientSharedPreference", Namespace="http://fenrario.com/apex/DataContracts/")]
+    [System.SerializableAttribute()]
+    public partial class ClientSharedPreference : ClientSharedPreferenceBase, Fenrario.Apex.Client.Common.Core.Interfaces.IEntityTypeAttributesAware {
+    }
+}

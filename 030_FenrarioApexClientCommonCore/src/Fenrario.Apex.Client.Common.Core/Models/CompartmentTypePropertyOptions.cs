@@ -1,0 +1,95 @@
+namespace Fenrario.Apex.Client.Common.Core.Models {
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="CompartmentTypePropertyOptions", Namespace="http://fenrario.com/apex/DataContracts/")]
+    public class CompartmentTypePropertyOptions : VisibleInMultipleRegionsAggregateRootEntityPropertyOptions {
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private bool DescriptionField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private bool IdentifierField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private bool IsDeletedField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private bool IsMixableField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private bool ProductTypeRestrictionField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private ProductTypeRestrictionPropertyOptions ProductTypeRestrictionOptionsField;
+        
+        /// <remarks/>
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public bool Description {
+            get {
+                return this.DescriptionField;
+            }
+            set {
+                this.DescriptionField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public bool Identifier {
+            get {
+                return this.IdentifierField;
+            }
+            set {
+                this.IdentifierField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public bool IsDeleted {
+            get {
+                return this.IsDeletedField;
+            }
+            set {
+                this.IsDeletedField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public bool IsMixable {
+            get {
+                return this.IsMixableField;
+            }
+            set {
+                this.IsMixableField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public bool ProductTypeRestriction {
+            get {
+                return this.ProductTypeRestrictionField;
+            }
+            set {
+                this.ProductTypeRestrictionField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public ProductTypeRestrictionPropertyOptions ProductTypeRestrictionOptions {
+            get {
+                return this.ProductTypeRestrictionOptionsField;
+            }
+            set {
+                this.ProductTypeRestrictionOptionsField = value;
+            }
+        }
+    }
+}

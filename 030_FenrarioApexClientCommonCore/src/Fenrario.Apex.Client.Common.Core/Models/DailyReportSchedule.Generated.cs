@@ -1,0 +1,105 @@
+#pragma warning disable 649
+namespace Fenrario.Apex.Client.Common.Core.Models
+{
+    using System;
+    using System.Diagnostics;
+    using System.Runtime.Serialization;
+    using System.Xml.Serialization;
+    
+    using Fenrario.Apex.Client.Common.Core.Interfaces;
+	
+	
+	/// <summary>
+	/// There are no comments for DailyReportSchedule in the schema.
+	/// </summary>
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+	[System.SerializableAttribute()]
+	[System.Diagnostics.DebuggerStepThroughAttribute()]
+	[System.Runtime.Serialization.DataContractAttribute(Name="DailyReportSchedule", Namespace="http://contracts.example/apex/DataContracts/")]
+	public class DailyReportSchedule : ReportSchedule, IEntityTypeAttributesAware
+	{
+		#region Data Members
+		
+		[System.Runtime.Serialization.OptionalFieldAttribute()]
+		private string DayOfWeekFlags_DaysField;
+		
+		[System.Runtime.Serialization.OptionalFieldAttribute()]
+		private string ExecutionTimeField;
+		
+		[System.Runtime.Serialization.DataMemberAttribute()]
+		public string DayOfWeekFlags_Days
+		{
+			get
+			{
+				return this.DayOfWeekFlags_DaysField;
+			}
+			set
+			{
+				this.DayOfWeekFlags_DaysField = value;
+			}
+		}
+		
+		[System.Runtime.Serialization.DataMemberAttribute()]
+		public string ExecutionTime
+		{
+			get
+			{
+				return this.ExecutionTimeField;
+			}
+			set
+			{
+				this.ExecutionTimeField = value;
+			}
+		}
+		#endregion
+		
+		#region Mapped Properties
+		
+		[System.Runtime.Serialization.DataMemberAttribute()]
+		public DayOfWeekFlags Days
+		{
+			get
+			{
+				DayOfWeekFlags tempDays;
+				Enum.TryParse(DayOfWeekFlags_Days, out tempDays);
+				return tempDays;
+			}
+			set
+			{
+				this.DayOfWeekFlags_Days = value.ToString();
+			}
+		}
+        #endregion
+        #region Constructors
+
+        public DailyReportSchedule()
+		: base()
+        {
+        }
+
+        #endregion
+
+        #region Framework Defined Code
+
+                      
+        public static Core.Models.EntityTypeAttributes EntityTypeAttributes = new Core.Models.EntityTypeAttributes
+        {
+                        TitlePlural = Fenrario.Apex.Client.Common.Core.Resources.ProjectResources.ReportScheduleEntityPluralTitle,
+            TitleSingular = Fenrario.Apex.Client.Common.Core.Resources.ProjectResources.ReportScheduleEntitySingularTitle,
+            IconImageSmall = Fenrario.Apex.Client.Common.Core.Resources.ProjectResources.ScheduleRoutes,
+            FunctionalGroup = EntityFunctionalGroup.Reporting,
+                        HasPermissions = false,
+            HasImportOptions = false,
+            IsCacheable = false,
+            HasRelatedEntityDisplaySettings = false,
+
+
+        };
+
+
+
+        #endregion
+
+        }
+}
+#pragma warning restore 649

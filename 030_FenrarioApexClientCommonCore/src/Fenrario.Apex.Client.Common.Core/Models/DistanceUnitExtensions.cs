@@ -1,0 +1,37 @@
+using System.Collections.Generic;
+using Fenrario.Apex.Client.Common.Core.Tools;
+using Fenrario.Apex.Client.Common.Core.Resources;
+
+namespace Fenrario.Apex.Client.Common.Core.Models
+{
+    /// <summary>
+    /// A set of extension methods for the DistanceUnit enumeration.
+    /// </summary>
+    public static class DistanceUnitExtensions
+    {
+        /// <summary>
+        /// Converts the DistanceUnit to a localized string.
+        /// </summary>
+        /// <param name="self"></param>
+        public static string ToLocalizedString(this DistanceUnit self)
+        {
+            switch (self)
+            {
+                case DistanceUnit.Miles:
+                    return ProjectResources.DistanceUnitMilesCaption;
+                case DistanceUnit.Kilometers:
+                    return ProjectResources.DistanceUnitKilometersCaption;
+                default:
+                    return string.Empty;
+            }
+        }
+
+        /// <summary>
+        /// Gets a DistanceUnit collection
+        /// </summary>
+        public static Dictionary<string, DistanceUnit> DistanceUnitCollection
+        {
+            get { return EnumeratorTool.GetEnumeratorDictionary<DistanceUnit>(); }
+        }
+    }
+}

@@ -1,0 +1,180 @@
+using Fenrario.Apex.Client.Common.Core.Resources;
+
+namespace Fenrario.Apex.Client.Common.Core.Models
+{
+    /// <summary>
+    /// Provides methods to work with ImportEntityResult.ImportLogMessage enum type
+    /// </summary>
+    public static class ImportEntityResultImportLogMessageExtensions
+    {
+        /// <summary>
+        /// Gets a corresponding ImportEntityResult.ImportLogMessage value as a localized string
+        /// </summary>
+        /// <param name="self">ImportEntityResult.ImportLogMessage value to convert</param>
+        /// <returns>A localized string value corresponding to the specified ImportEntityResult.ImportLogMessage value</returns>
+        public static string ToLocalizedString(this ImportEntityResult.ImportLogMessage self)
+        {
+            switch (self)
+            {
+                case ImportEntityResult.ImportLogMessage.None:
+                    return ProjectResources.ImportEntityMessageNone;
+                case ImportEntityResult.ImportLogMessage.NotAuthorizedToSaveEntity:
+                    return ProjectResources.ImportEntityMessageNotAuthorizedToSaveEntity;
+                case ImportEntityResult.ImportLogMessage.NotAuthorizedToDeleteEntity:
+                    return ProjectResources.ImportEntityMessageNotAuthorizedToDeleteEntity;
+                case ImportEntityResult.ImportLogMessage.InternalError:
+                    return ProjectResources.ImportEntityMessageInternalError;
+                case ImportEntityResult.ImportLogMessage.CannotAddNewServiceLocationBecauseOfUpdateExistingLocationsOnlyFlag:
+                    return ProjectResources.ImportEntityMessageOnlyUpdateExistingLocations;
+                case ImportEntityResult.ImportLogMessage.CannotAddNewRecurringOrdersBecauseOfUpdateExistingRecurringOrdersOnlyFlag:
+                    return ProjectResources.ImportEntityMessageOnlyUpdateExistingRecurringOrders;
+                case ImportEntityResult.ImportLogMessage.DuplicateData:
+                    return ProjectResources.ImportEntityMessageDuplicateData;
+                case ImportEntityResult.ImportLogMessage.ConstraintViolation:
+                    return ProjectResources.ImportEntityMessageConstraintViolation;
+                case ImportEntityResult.ImportLogMessage.CannotAlterOrdersOnBuiltRoutesDueToFlag:
+                    return ProjectResources.ImportEntityMessageCannotAlterOrdersOnBuiltRoutesDueToFlagViolation;
+                case ImportEntityResult.ImportLogMessage.CannotAlterManuallyEnteredOrdersDueToFlag:
+                    return ProjectResources.ImportEntityMessageCannotAlterManuallyEnteredOrdersDueToFlagViolation;
+                case ImportEntityResult.ImportLogMessage.CannotLockOrder:
+                    return ProjectResources.ImportEntityMessageCannotLockOrderViolation;
+                case ImportEntityResult.ImportLogMessage.CannotDeleteNonExistingEntity:
+                    return ProjectResources.ImportEntityMessageCannotDeleteNonExistingEntity;
+                case ImportEntityResult.ImportLogMessage.ChildMerged:
+                    return ProjectResources.ImportEntityMessageChildMerged;
+                case ImportEntityResult.ImportLogMessage.GeocodingAttentionReason:
+                    return ProjectResources.ImportEntityMessageGeocodingAttentionReason;
+                case ImportEntityResult.ImportLogMessage.CannotAlterOrderOnArchivedRoute:
+                    return ProjectResources.ImportEntityMessageCannotAlterOrderOnArchivedRoute;
+                case ImportEntityResult.ImportLogMessage.CannotAlterOrderOnCompletedRoute:
+                    return ProjectResources.ImportEntityMessageCannotAlterOrderOnCompletedRoute;
+                case ImportEntityResult.ImportLogMessage.CannotAlterOrderOnLoadedRoute:
+                    return ProjectResources.ImportEntityMessageCannotAlterOrderOnLoadedRoute;
+                case ImportEntityResult.ImportLogMessage.LicenseViolation:
+                    return ProjectResources.ImportResultMessageLicenseViolationCaption;
+                case ImportEntityResult.ImportLogMessage.RecordsCombinedIntoTransferOrder:
+                    return ProjectResources.ImportEntityMessageRecordsCombinedIntoTransferOrder;
+                case ImportEntityResult.ImportLogMessage.RecordCombinedWExistingOrderIntoTransferOrder:
+                    return ProjectResources.ImportEntityMessageRecordCombinedWExistingOrderIntoTransferOrder;
+                case ImportEntityResult.ImportLogMessage.InvalidTelematicsDeviceNonExistentQuavitecRelay:
+                    return ProjectResources.ImportEntityMessageInvalidTelematicsDeviceNonExistentQuavitecRelayCaption;
+                case ImportEntityResult.ImportLogMessage.QuavitecMobileDevicePhoneNumberInUse:
+                    return ProjectResources.QuavitecDevicePhoneNumberInUse;
+                case ImportEntityResult.ImportLogMessage.CannotAlterEquipmentTypePowerUnitWithComplianceEnabled:
+                    return ProjectResources.ImportResultMessageCannotAlterEquipmentTypePowerUnitWithComplianceEnabled;
+                case ImportEntityResult.ImportLogMessage.CannotAssignInUseTelematicsDeviceToEquipment:
+                    return ProjectResources.ImportEntityMessageCannotAssignInUseTelematicsDeviceToEquipment;
+                case ImportEntityResult.ImportLogMessage.CannotAssignNonUniqueVINToEquipment:
+                    return ProjectResources.ImportEntityMessageCannotAssignNonUniqueVINToEquipment;
+                case ImportEntityResult.ImportLogMessage.CannotAssignNonUniqueLicensePlateNumberToEquipment:
+                    return ProjectResources.ImportEntityMessageCannotAssignNonUniqueLicensePlateNumberToEquipment;
+                case ImportEntityResult.ImportLogMessage.NotSupportedRegionTimeZoneCompliance:
+                    return ProjectResources.ImportEntityMessageNotSupportedRegionTimeZoneCompliance;
+                case ImportEntityResult.ImportLogMessage.NotSupportedDeviceCarrierCompliance:
+                    return ProjectResources.ImportEntityMessageNotSupportedDeviceCarrierCompliance;
+                case ImportEntityResult.ImportLogMessage.InvalidCustomerQUAVITECCompanyInformation:
+                    return ProjectResources.ImportEntityMessageInvalidCustomerQUAVITECCompanyInformation;
+                case ImportEntityResult.ImportLogMessage.CannotFindCorrespondingRoleForComplianceIntegration:
+                    return ProjectResources.ImportEntityMessageCannotFindCorrespondingRoleForComplianceIntegration;
+                case ImportEntityResult.ImportLogMessage.InvalidDevicePhoneNumberCompliance:
+                    return ProjectResources.ImportEntityMessageInvalidDevicePhoneNumberCompliance;
+                case ImportEntityResult.ImportLogMessage.RegionNotFoundCompliance:
+                    return ProjectResources.ImportEntityMessageRegionNotFoundCompliance;
+                case ImportEntityResult.ImportLogMessage.MobileCredentialsAreRequired:
+                    return ProjectResources.ImportEntityMessageMobileCredentialsAreRequired;
+                case ImportEntityResult.ImportLogMessage.PasswordIsRequired:
+                    return ProjectResources.ImportEntityMessagePasswordIsRequired;
+                case ImportEntityResult.ImportLogMessage.PasswordPolicyViolation:
+                    return ProjectResources.ImportEntityMessagePasswordPolicyViolation;
+                case ImportEntityResult.ImportLogMessage.QuavitecDriverUserNameInUse:
+                    return ProjectResources.ImportEntityMessageQuavitecDriverUserNameInUse;
+                case ImportEntityResult.ImportLogMessage.NewPasswordMustBeDifferentThanOldPassword:
+                    return ProjectResources.ImportEntityMessageNewPasswordMustBeDifferentThanOldPassword;
+                case ImportEntityResult.ImportLogMessage.LoginUsernameContainsInvalidCharacters:
+                    return ProjectResources.ImportEntityMessageLoginUsernameContainsInvalidCharacters;
+                case ImportEntityResult.ImportLogMessage.PasswordContainsInvalidCharacters:
+                    return ProjectResources.ImportEntityMessagePasswordContainsInvalidCharacters;
+                case ImportEntityResult.ImportLogMessage.NotSupportedMobilePlatformCompliance:
+                    return ProjectResources.ImportEntityMessageNotSupportedMobilePlatformCompliance;
+                case ImportEntityResult.ImportLogMessage.ComplianceDriverIdAlreadyExists:
+                    return ProjectResources.ImportEntityMessageDriverIdAlreadyExists;
+                case ImportEntityResult.ImportLogMessage.CdlNumberIsRequiredCompliance:
+                    return ProjectResources.ImportEntityMessageCdlNumberIsRequiredCompliance;
+                case ImportEntityResult.ImportLogMessage.InvalidCdlNumberCompliance:
+                    return ProjectResources.ImportEntityMessageInvalidCdlNumberCompliance;
+                case ImportEntityResult.ImportLogMessage.CdlNumberAlreadyExistsCompliance:
+                    return ProjectResources.ImportEntityMessageCdlNumberAlreadyExistsCompliance;
+                case ImportEntityResult.ImportLogMessage.ValidVinIsRequiredCompliance:
+                    return ProjectResources.ImportEntityMessageValidVinIsRequiredCompliance;
+                case ImportEntityResult.ImportLogMessage.CannotAlterAutoCapturedVinCompliance:
+                    return ProjectResources.CannotAlterAutoCapturedVinComplianceError;
+                case ImportEntityResult.ImportLogMessage.CannotAlterEldVehicleCompliance:
+                    return ProjectResources.CannotAlterEldVehicleComplianceError;
+                case ImportEntityResult.ImportLogMessage.CannotSetEldVehicleInAobrdModeCompliance:
+                    return ProjectResources.CannotSetEldVehicleInAobrdModeComplianceError;
+                case ImportEntityResult.ImportLogMessage.InvalidCountryCompliance:
+                    return ProjectResources.InvalidCountryComplianceError;
+                case ImportEntityResult.ImportLogMessage.InvalidStateCompliance:
+                    return ProjectResources.InvalidStateComplianceError;
+                case ImportEntityResult.ImportLogMessage.EquipmentTrailerAlreadyExists:
+                    return ProjectResources.TrailerAlreadyExistsError;
+                case ImportEntityResult.ImportLogMessage.EquipmentVehicleAlreadyExists:
+                    return ProjectResources.VehicleAlreadyExistsError;
+                case ImportEntityResult.ImportLogMessage.CdlIssuingCountryIsRequired:
+                    return ProjectResources.CdlIssuingCountryIsRequiredError;
+                case ImportEntityResult.ImportLogMessage.CdlIssuingStateIsRequired:
+                    return ProjectResources.CdlIssuingStateIsRequiredError;
+                case ImportEntityResult.ImportLogMessage.InvalidCdlIssuingCountryCompliance:
+                    return ProjectResources.InvalidCdlIssuingCountryComplianceError;
+                case ImportEntityResult.ImportLogMessage.InvalidCdlIssuingStateCompliance:
+                    return ProjectResources.InvalidCdlIssuingStateComplianceError;
+                case ImportEntityResult.ImportLogMessage.InvalidEnableYardMoveCompliance:
+                    return ProjectResources.InvalidEnableYardMoveComplianceError;
+                case ImportEntityResult.ImportLogMessage.WorkerFirstLastNameRequiredCompliance:
+                    return ProjectResources.WorkerFirstLastNameRequiredComplianceError;
+                case ImportEntityResult.ImportLogMessage.InvalidHosRulesValidationResult:
+                    return ProjectResources.InvalidHosRulesValidationResultError;
+                case ImportEntityResult.ImportLogMessage.SetPasswordFailureCompliance:
+                    return ProjectResources.SetPasswordFailureComplianceError;
+                case ImportEntityResult.ImportLogMessage.ServiceAreaPolygonNotSimple:
+                    return ProjectResources.ImportEntityMessageServiceAreaPolygonNotSimple;
+                case ImportEntityResult.ImportLogMessage.CannotValidateServiceAreaPolygon:
+                    return ProjectResources.ImportEntityMessageCannotValidateServiceAreaPolygon;
+                case ImportEntityResult.ImportLogMessage.CoordinateFallsOutsideServiceAreaPolygon:
+                    return ProjectResources.ImportEntityMessageCoordinateFallsOutsideServiceAreaPolygon;
+                case ImportEntityResult.ImportLogMessage.InvalidMobilePlatformBelbemexEntity:
+                    return ProjectResources.ImportEntityMessageInvalidMobilePlatformBelbemexEntity;
+                case ImportEntityResult.ImportLogMessage.InvalidMobileNetworkBelbemexEntity:
+                    return ProjectResources.ImportEntityMessageInvalidMobileNetworkBelbemexEntity;
+                case ImportEntityResult.ImportLogMessage.DevicePhoneNumberLengthInvalidBelbemexEntity:
+                    return ProjectResources.ImportEntityMessageDevicePhoneNumberLengthInvalidBelbemexEntity;
+                case ImportEntityResult.ImportLogMessage.DescriptionTooLongBelbemexEntity:
+                    return ProjectResources.ImportEntityMessageDescriptionTooLongBelbemexEntity;
+                case ImportEntityResult.ImportLogMessage.FailedToAddOrUpdateCustomerPortalDeviceTryAgainLater:
+                    return ProjectResources.ImportEntityMessageFailedToAddOrUpdateCustomerPortalDeviceTryAgainLater;
+                case ImportEntityResult.ImportLogMessage.FailedToDeleteCustomerPortalDeviceTryAgainLater:
+                    return ProjectResources.ImportEntityMessageFailedToDeleteCustomerPortalDeviceTryAgainLater;
+                case ImportEntityResult.ImportLogMessage.BelbemexOneManagedEntityRestricted:
+                    return ProjectResources.ImportEntityMessageBelbemexOneManagedEntityRestricted;
+                case ImportEntityResult.ImportLogMessage.BelbemexOneManagedPropertyRestricted:
+                    return ProjectResources.ImportEntityMessageBelbemexOneManagedPropertyRestricted;
+                case ImportEntityResult.ImportLogMessage.UnmappedComplianceError:
+                    return ProjectResources.ImportEntityMessageUnmappedComplianceError;
+                case ImportEntityResult.ImportLogMessage.InvalidDriverNameCompliance:
+                    return ProjectResources.InvalidDriverNameCompliance;
+                case ImportEntityResult.ImportLogMessage.UnmappedActiveAlertError:
+                    return ProjectResources.UnmappedActiveAlertError;
+                case ImportEntityResult.ImportLogMessage.Ignored:
+                    return ProjectResources.ImportEntityMessageIgnoredRecord;
+                case ImportEntityResult.ImportLogMessage.RecordsCombinedForRegionVisibility:
+                    return ProjectResources.ImportEntityMessageRecordsCombinedForRegionVisibility;
+                case ImportEntityResult.ImportLogMessage.TelematicsDisplayMobileDeviceNoUpdateDeletePossible:
+                    return ProjectResources.TelematicsDisplayMobileDeviceNoUpdateDeletePossible;
+                case ImportEntityResult.ImportLogMessage.CannotDeleteAssignedRecurringOrder:
+                    return ProjectResources.CannotDeleteAssignedRecurringOrder;
+                default: // ImportEntityResult.ImportLogMessage.Unknown
+                    return ProjectResources.ImportEntityMessageUnknown;
+            }
+        }
+    }
+}

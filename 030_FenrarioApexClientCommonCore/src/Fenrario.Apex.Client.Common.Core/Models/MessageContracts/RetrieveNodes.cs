@@ -1,0 +1,50 @@
+using System.Runtime.Serialization;
+
+namespace Fenrario.Apex.Client.Common.Core.Models
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [DataContract(Name="RetrieveNodes", Namespace="http://fenrario.com/apex/")]
+    public class RetrieveNodes : IExtensibleDataObject
+    {
+        [System.NonSerialized]
+        private ExtensionDataObject extensionDataField;
+
+        [OptionalField()]
+        private RegionContext regionContextField;
+
+        [OptionalField()]
+        private RetrieveNodesCriteria criteriaField;
+
+        [OptionalField()]
+        private RetrieveNodesOptions optionsField;
+
+        public ExtensionDataObject ExtensionData
+        {
+            get { return this.extensionDataField; }
+            set { this.extensionDataField = value; }
+        }
+
+        [DataMember(IsRequired = false)]
+        public RegionContext regionContext
+        {
+            get { return this.regionContextField; }
+            set { this.regionContextField = value; }
+        }
+
+        [DataMember(IsRequired = false, Order = 1)]
+        public RetrieveNodesCriteria criteria
+        {
+            get { return this.criteriaField; }
+            set { this.criteriaField = value; }
+        }
+
+        [DataMember(IsRequired = false, Order = 2)]
+        public RetrieveNodesOptions options
+        {
+            get { return this.optionsField; }
+            set { this.optionsField = value; }
+        }
+    }
+}

@@ -1,0 +1,50 @@
+using System.Runtime.Serialization;
+
+namespace Fenrario.Apex.Client.Common.Core.Models
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [DataContract(Name="RetrievePositionText", Namespace="http://fenrario.com/apex/")]
+    public class RetrievePositionText : IExtensibleDataObject
+    {
+        [System.NonSerialized]
+        private ExtensionDataObject extensionDataField;
+
+        [OptionalField()]
+        private RegionContext regionContextField;
+
+        [OptionalField()]
+        private Coordinate coordinateField;
+
+        [OptionalField()]
+        private RetrievePositionTextOptions optionsField;
+
+        public ExtensionDataObject ExtensionData
+        {
+            get { return this.extensionDataField; }
+            set { this.extensionDataField = value; }
+        }
+
+        [DataMember(IsRequired = false)]
+        public RegionContext regionContext
+        {
+            get { return this.regionContextField; }
+            set { this.regionContextField = value; }
+        }
+
+        [DataMember(IsRequired = false, Order = 1)]
+        public Coordinate coordinate
+        {
+            get { return this.coordinateField; }
+            set { this.coordinateField = value; }
+        }
+
+        [DataMember(IsRequired = false, Order = 2)]
+        public RetrievePositionTextOptions options
+        {
+            get { return this.optionsField; }
+            set { this.optionsField = value; }
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.Runtime.Serialization;
+
+namespace Fenrario.Apex.Client.Common.Core.Models
+{
+	[Serializable]
+	[DebuggerStepThrough]
+	[GeneratedCode("System.Runtime.Serialization", "4.0.0.0")]
+	[DataContract(Name = "PassBreakTemplate", Namespace = "http://fenrario.com/apex/DataContracts/")]
+	public partial class PassBreakTemplate : BreakTemplate
+	{
+	}
+}

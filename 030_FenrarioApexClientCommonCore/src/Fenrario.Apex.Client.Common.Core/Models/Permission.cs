@@ -1,0 +1,102 @@
+#pragma warning disable 1591
+
+namespace Fenrario.Apex.Client.Common.Core.Models {
+    
+    
+    /// <summary>
+    /// There are no comments for Permission in the schema.
+    /// </summary>
+    [global::System.Runtime.Serialization.DataContractAttribute(Name="Permission", Namespace="http://fenrario.com/apex/DataContracts/")]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    public enum Permission {
+        
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        CanEditMaps = 0,
+        
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        CanAccessConfidentialWorkerFields = 1,
+        
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        CanAccessConfidentialRegionFields = 2,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        CanModifyClientSharedPreferences = 3,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        CanUseRouteNavigator = 4,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        CanUseRIC = 5,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        CanUseInsight = 6,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        CanManageInsight = 7,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        CanAccessConfidentialInsightMeasures = 8,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        CanUseCompliance = 9,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        CanUseEnvision = 10,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        CanShutDownVehiclesRemotely = 11,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        CanManageRegionVisibility = 12,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        CanScheduleKpis = 13,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        CanSendKpiToNonUsers = 14,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        CanAccessCriticalEvents = 15,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        CanManageOperationalData = 16,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        CanManageModelingData = 17,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        CanUseFenrarioMobileManager = 18,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        CanUnlockStrategicRoutingSessions = 19,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        CanManageCamera = 20,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        CanRequestVideo = 21,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        CanRequestVideoExtension = 22,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        CanViewUserRequestedVideo = 23,
+        
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        CanViewCriticalEventVideo = 24,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        CanViewHomeDashboard = 25,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        CanManageEnterpriseView = 26,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        CanModifyServiceTime = 27,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        CanModifyServiceWindow = 28,
+    }
+}
+
+#pragma warning restore 1591

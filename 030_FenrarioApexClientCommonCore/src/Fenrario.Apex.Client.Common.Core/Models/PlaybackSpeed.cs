@@ -1,0 +1,11 @@
+namespace Fenrario.Apex.Client.Common.Core.Models {
+
+    public enum PlaybackSpeed {
+        VerySlow,
+        Slow,
+        Normal,
+        Fast,
+        VeryFast
+    }
+
+}

@@ -1,0 +1,28 @@
+using System.Runtime.Serialization;
+
+#pragma warning disable 1591
+
+namespace Fenrario.Apex.Client.Common.Core.Models
+{
+	[System.Serializable]
+	[DataContract(Name = "AssignRequiredOriginJobInfo", Namespace = "http://fenrario.com/apex/DataContracts/")]
+	public class AssignRequiredOriginJobInfo : JobInfo {
+		[OptionalField]
+		private double PercentCompleteField;
+
+		[OptionalField]
+		private AssignRequiredOriginJobResult ResultField;
+
+		[DataMember()]
+		public double PercentComplete {
+			get { return this.PercentCompleteField; }
+			set { this.PercentCompleteField = value; }
+		}
+
+		[DataMember()]
+		public AssignRequiredOriginJobResult Result {
+			get { return this.ResultField; }
+			set { this.ResultField = value; }
+		}
+	}
+}

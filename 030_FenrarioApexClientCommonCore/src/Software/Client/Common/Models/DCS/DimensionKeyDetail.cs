@@ -1,0 +1,61 @@
+#pragma warning disable 1591
+namespace Fenrario.Apex.Client.Common.Core.Models {
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="DimensionKeyDetail", Namespace="http://schemas.datacontract.org/2004/07/Fenrario.Apex.Server.Services.WCFSha" +
+        "red.DataContracts.DataWarehouse")]
+    public class DimensionKeyDetail : DimensionDetail {
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private long DimensionKeyField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string DisplayField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string TextField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public long DimensionKey
+        {
+            get
+            {
+                return this.DimensionKeyField;
+            }
+            set
+            {
+                this.DimensionKeyField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Display
+        {
+            get
+            {
+                return this.DisplayField;
+            }
+            set
+            {
+                this.DisplayField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Text
+        {
+            get
+            {
+                return this.TextField;
+            }
+            set
+            {
+                this.TextField = value;
+            }
+        }
+    }
+}
+#pragma warning restore 1591

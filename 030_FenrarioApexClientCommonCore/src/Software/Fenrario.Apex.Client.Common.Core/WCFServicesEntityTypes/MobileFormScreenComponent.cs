@@ -1,0 +1,5 @@
+namespace Fenrario.Apex.Client.Common.Core.Models {
+	public partial class MobileFormScreenComponent : MobileScreenComponent {
+
+	}
+}

@@ -1,0 +1,39 @@
+using System.Collections.Generic;
+using System.Resources;
+using Fenrario.Apex.Client.Common.Core.Resources;
+using Fenrario.Apex.Client.Common.Core.Tools;
+
+namespace Fenrario.Apex.Client.Common.Core.Models
+{
+    /// <summary>
+    /// Extensions for regions mobile compliance cached login time limit enumerator
+    /// </summary>
+    public static class RegionMobileComplianceCachedLoginTimeLimitExtensions
+    {
+        /// <summary>
+        /// Converts the enumarator to the localized string
+        /// </summary>
+        /// <param name="self">Regions mobile compliance cached login time limit enumerator</param>
+        /// <returns>Localized string</returns>
+        /// <exception cref="MissingManifestResourceException"/>
+        public static string ToLocalizedString(this ServiceInformation.Region.MobileComplianceCachedLoginTimeLimit self)
+            => self switch
+            {
+                ServiceInformation.Region.MobileComplianceCachedLoginTimeLimit.DurationHours0 => ProjectResources.CachedLoginTimeLimit0HoursCaption,
+                ServiceInformation.Region.MobileComplianceCachedLoginTimeLimit.DurationHours14 => ProjectResources.CachedLoginTimeLimit14hoursCaption,
+                ServiceInformation.Region.MobileComplianceCachedLoginTimeLimit.DurationHours24 => ProjectResources.CachedLoginTimeLimit24HoursCaption,
+                ServiceInformation.Region.MobileComplianceCachedLoginTimeLimit.DurationHours36 => ProjectResources.CachedLoginTimeLimit36HoursCaption,
+                ServiceInformation.Region.MobileComplianceCachedLoginTimeLimit.DurationHours48 => ProjectResources.CachedLoginTimeLimit48HoursCaption,
+                ServiceInformation.Region.MobileComplianceCachedLoginTimeLimit.DurationHours96 => ProjectResources.CachedLoginTimeLimit96HoursCaption,
+                ServiceInformation.Region.MobileComplianceCachedLoginTimeLimit.DurationHours168 => ProjectResources.CachedLoginTimeLimit168HoursCaption,
+                ServiceInformation.Region.MobileComplianceCachedLoginTimeLimit.DurationHours192 => ProjectResources.CachedLoginTimeLimit192HoursCaption,
+                _ => ProjectResources.UnknownCaption
+            };
+
+        /// <summary>
+        /// Gets the collection of dictionaries' items
+        /// </summary>
+        public static Dictionary<string, ServiceInformation.Region.MobileComplianceCachedLoginTimeLimit> MobileComplianceCachedLoginTimeLimitCollection =>
+            EnumeratorTool.GetEnumeratorDictionary<ServiceInformation.Region.MobileComplianceCachedLoginTimeLimit>();
+    }
+}

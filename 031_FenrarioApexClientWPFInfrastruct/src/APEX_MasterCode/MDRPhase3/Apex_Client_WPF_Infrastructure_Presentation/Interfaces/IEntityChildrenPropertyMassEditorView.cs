@@ -1,0 +1,12 @@
+using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
+using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
+
+namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces
+{
+    public interface IEntityChildrenPropertyMassEditorView<T>
+        : IDialogView, IResizingAwareView, IRegionView, ICloseableView
+        where T : Common.Core.Models.DomainEntity
+    {
+        IEntityChildrenPropertyMassEditorViewModel<T> ViewModel { get; }
+    }
+}

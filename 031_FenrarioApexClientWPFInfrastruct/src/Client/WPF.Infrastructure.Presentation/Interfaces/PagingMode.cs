@@ -1,0 +1,9 @@
+namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces
+{
+	public enum PagingMode
+	{
+		Paged,
+		NonPaged,
+		None
+	}
+}

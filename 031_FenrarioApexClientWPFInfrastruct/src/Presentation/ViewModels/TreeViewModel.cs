@@ -1,0 +1,52 @@
+namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
+{
+    using System.Collections.ObjectModel;
+    using Foundation.ViewModels;
+    using Interfaces;
+
+    public class TreeViewModel : EditableViewModel
+    {
+        ObservableCollection<ITreeItemViewModel> _items;
+        ITreeItemViewModel _selectedItem;
+
+        public TreeViewModel()
+        {
+            Items = new ObservableCollection<ITreeItemViewModel>();
+        }
+
+        public ObservableCollection<ITreeItemViewModel> Items
+        {
+            get { return _items; }
+            set
+            {
+                if (_items == value) 
+                    return;
+
+                _items = value ?? new ObservableCollection<ITreeItemViewModel>();
+                OnPropertyChanged(@"Items");
+            }
+        }
+        public ITreeItemViewModel SelectedItem
+        {
+            get { return _selectedItem; }
+            set
+            {
+                _selectedItem = value;
+                OnPropertyChanged(@"SelectedItem");
+            }
+        }
+
+        public bool SelectItem(long key)
+        {
+            foreach (ITreeItemViewModel tree in Items)
+            {
+                if (tree.SelectItemByKey(key))
+                {
+                    _selectedItem = tree;
+                    return true;
+                }
+            }
+            return false;
+        }
+    }
+}

@@ -1,0 +1,33 @@
+using System.Windows;
+using System.Windows.Controls;
+using Fenrario.Apex.Client.Common.Core.Models;
+using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
+using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
+using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Views;
+using Fenrario.Apex.Client.WPF.Modules.Routing.ViewModels;
+
+namespace Fenrario.Apex.Client.WPF.Modules.Routing.Views
+{
+    public partial class RollingSessionEditView : BaseEntityView, IEntityView<RollingRoutingSession>, IResizingAwareView
+    {
+        #region - construction -
+
+        public RollingSessionEditView(IEntityViewModel<RollingRoutingSession> viewModel)
+        {
+            InitializeComponent();
+            ViewModel = viewModel;
+        }
+
+        #endregion
+
+        #region - properties -
+
+        public IEntityViewModel<RollingRoutingSession> ViewModel
+        {
+            get {return DataContext as IEntityViewModel<RollingRoutingSession>;}
+            set { DataContext = value;}
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,16 @@
+using Fenrario.Apex.Client.WPF.Foundation.Tools;
+using Fenrario.Apex.Client.WPF.Infrastructure.Controls;
+using Fenrario.Apex.Client.WPF.Modules.Routing.Views.Resources;
+
+namespace Fenrario.Apex.Client.WPF.Modules.Routing.Views
+{
+    public class SessionButton: ImageButton
+    {
+        public SessionButton()
+        {
+            ImageSource = ImageTool.BitmapToBitmapSource(SaveSessionAsView.SessionsIconImage);
+            Caption = SaveSessionAsView.SaveSessionCaption;
+            ToolTip = SaveSessionAsView.SaveSessionTooltip;
+        }
+    }
+}

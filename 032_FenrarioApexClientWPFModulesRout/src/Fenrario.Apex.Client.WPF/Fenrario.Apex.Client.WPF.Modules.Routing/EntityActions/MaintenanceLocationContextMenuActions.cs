@@ -1,0 +1,93 @@
+using System.Collections.Generic;
+using Fenrario.Apex.Client.Common.Core.Models;
+using Fenrario.Apex.Client.Common.Foundation.Interfaces;
+using Fenrario.Apex.Client.WPF.Foundation.Commands;
+using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
+using Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityActions;
+using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
+using Fenrario.Apex.Client.WPF.Modules.Routing.Resources;
+using Fenrario.Apex.Client.WPF.Modules.Routing.Views;
+using Microsoft.Practices.Unity;
+using System.Windows.Input;
+using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.EntityActions;
+
+namespace Fenrario.Apex.Client.WPF.Modules.Routing.EntityActions
+{
+    public class MaintenanceLocationContextMenuActions : AggregateRootEntityActions<MaintenanceLocation>
+    {
+        private readonly IUnityContainer _container;
+        private readonly ICustomLogger _customLogger;
+        private List<IContextMenuItem> _menuItemsForSingleMaintenanceLocation;
+        private List<IContextMenuItem> _menuItemsForMultipleMaintenanceLocations;
+        private List<MaintenanceLocation> _targetMaintenanceLocations;
+
+        public MaintenanceLocationContextMenuActions(IUnityContainer container, IUserMessageService userMessageService, ICustomLogger customLogger)
+            : base(container, userMessageService, customLogger)
+        {
+            _container = container;
+            _customLogger = customLogger;
+        }
+
+        protected override void InitializeContextMenuItems()
+        {
+            base.InitializeContextMenuItems();
+
+            _menuItemsForSingleMaintenanceLocation = new List<IContextMenuItem>();
+            _menuItemsForMultipleMaintenanceLocations = new List<IContextMenuItem>();
+
+            var geocodeLocationsCommand = new ContextMenuItem(
+                ContextMenuItemKey.GeocodeLocations,
+                ProjectResources.GeocodeLocationsCaption,
+                ProjectResources.GeocodeLocationsTooltip,
+                GeocodeLocationsCommand,
+                true);
+            _menuItemsForSingleMaintenanceLocation.Add(geocodeLocationsCommand);
+            _menuItemsForMultipleMaintenanceLocations.Add(geocodeLocationsCommand);
+        }
+
+        protected override void InitializeCommands()
+        {
+            base.InitializeCommands();
+
+            GeocodeLocationsCommand = new DelegateCommandEx(GeocodeLocationsExecute, GeocodeLocationsCanExecute, _customLogger);
+        }
+
+        private bool GeocodeLocationsCanExecute()
+        {
+            return _targetMaintenanceLocations != null && _targetMaintenanceLocations.Count > 0 && !IsAnyTargetEntityDeleted;
+        }
+
+        private void GeocodeLocationsExecute()
+        {
+            var openViewCommand = _container.Resolve<IOpenViewCommand>();
+            openViewCommand.TargetRegionName = RegionGroups.WorkspaceRegion;
+            openViewCommand.ViewType = typeof(GeocodeLocationsView);
+            openViewCommand.OpenViewParameter = _targetMaintenanceLocations;
+            openViewCommand.Execute(null);
+        }
+
+        private ICommand GeocodeLocationsCommand
+        {
+            get; set;
+        }
+
+        public override List<IContextMenuItem> GetContextMenuItems(List<MaintenanceLocation> targetEntities, MaintenanceLocation focusedEntity = null)
+        {
+            var menuItems = base.GetContextMenuItems(targetEntities, focusedEntity);
+            _targetMaintenanceLocations = targetEntities;
+
+            if (targetEntities.Count == 1)
+            {
+                menuItems.AddRange(_menuItemsForSingleMaintenanceLocation);
+            }
+            else if (targetEntities.Count > 1)
+            {
+                menuItems.AddRange(_menuItemsForMultipleMaintenanceLocations);
+            }
+
+            return menuItems;
+        }
+
+        public ContextMenuOrderIndex ContextMenuOrderIndex => ContextMenuOrderIndex.Planning;
+    }
+}

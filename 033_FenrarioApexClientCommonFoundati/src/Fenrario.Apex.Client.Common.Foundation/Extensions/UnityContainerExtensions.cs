@@ -1,0 +1,115 @@
+using Microsoft.Practices.Unity;
+using System;
+
+namespace Fenrario.Apex.Client.Common.Foundation.Extensions
+{
+    public static class UnityContainerExtensions
+    {
+        public static object TryResolve(this IUnityContainer container, Type type)
+        {
+            try
+            {
+                return container.Resolve(type);
+            }
+            catch (Exception)
+            {
+                return null;
+            }
+        }
+
+        public static T TryResolve<T>(this IUnityContainer container)
+        {
+            return (T)container.TryResolve(typeof(T));
+        }
+
+        public static object TryResolve(this IUnityContainer container, Type type, string name)
+        {
+            try
+            {
+                return container.Resolve(type, name);
+            }
+            catch (Exception)
+            {
+                return null;
+            }
+        }
+
+        public static T TryResolve<T>(this IUnityContainer container, string name)
+        {
+            return (T)container.TryResolve(typeof(T), name);
+        }
+
+        public static LifetimeManager GetLifetimeManager<T>(this IUnityContainer container, string name = null,
+            Type lifetimeManagerType = null)
+        {
+            return container.GetLifetimeManager(typeof(T), lifetimeManagerType ?? typeof(TransientLifetimeManager), name);
+        }
+
+        public static LifetimeManager GetLifetimeManager(this IUnityContainer container, Type type, string name = null,
+            Type lifetimeManagerType = null)
+        {
+            return container.GetLifetimeManager(type, lifetimeManagerType ?? typeof(TransientLifetimeManager), name);
+        }
+
+        private static LifetimeManager GetLifetimeManager(this IUnityContainer container, Type type,
+            Type lifetimeManagerType, string name = null)
+        {
+            foreach (var registration in container.Registrations)
+            {
+                if (registration.RegisteredType == type
+                    && registration.LifetimeManagerType == lifetimeManagerType
+                    && registration.Name == name)
+                {
+                    return registration.LifetimeManager;
+                }
+            }
+
+            return null;
+        }
+
+        public static void RegisterTypeAsSingleton<TFrom, TTo>(this IUnityContainer container, LifetimeManager lifetimeManager,
+            params InjectionMember[] injectionMembers) where TTo : TFrom
+        {
+            if (container.GetLifetimeManager<TFrom>(null, lifetimeManager.GetType()) != null)
+            {
+                container.RegisterType<TFrom, TTo>(injectionMembers);
+            }
+            else
+            {
+                container.RegisterType<TFrom, TTo>(lifetimeManager, injectionMembers);
+            }
+        }
+
+        public static void RegisterTypeAsSingleton<TFrom, TTo>(this IUnityContainer container, string name, LifetimeManager lifetimeManager,
+            params InjectionMember[] injectionMembers) where TTo : TFrom
+        {
+            if (container.GetLifetimeManager<TFrom>(name, lifetimeManager.GetType()) != null)
+            {
+                container.RegisterType<TFrom, TTo>(name, injectionMembers);
+            }
+            else
+            {
+                container.RegisterType<TFrom, TTo>(name, lifetimeManager, injectionMembers);
+            }
+        }
+
+        public static void RegisterInstanceAsSingleton<T>(this IUnityContainer container, T instance, LifetimeManager lifetimeManager)
+        {
+            var lm = container.GetLifetimeManager<T>(null, lifetimeManager.GetType());
+
+            if (lm == null)
+            {
+                container.RegisterInstance(instance, lifetimeManager);
+                return;
+            }
+
+            lm.SetValue(instance);
+        }
+
+        public static IUnityContainer RegisterType<TFrom, TTo>(this IUnityContainer container, Guid guid)
+            where TTo : TFrom
+        {
+            return container.RegisterType<TFrom, TTo>(guid.ToString());
+        }
+    }
+}

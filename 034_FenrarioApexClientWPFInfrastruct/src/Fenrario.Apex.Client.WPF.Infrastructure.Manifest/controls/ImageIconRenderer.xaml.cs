@@ -1,0 +1,16 @@
+using System.Windows.Controls;
+using Fenrario.Apex.Client.Common.Core.Interfaces.Controls;
+
+namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Controls
+{
+    /// <summary>
+    /// Interaction logic for ImageIconRenderer.xaml
+    /// </summary>
+    public partial class ImageIconRenderer : UserControl, IImageIconRenderer
+    {
+        public ImageIconRenderer()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using DevExpress.Xpf.Grid;
+using Microsoft.Practices.Unity;
+using Fenrario.Apex.Client.Common.Core.Models;
+using Fenrario.Apex.Client.WPF.Foundation.Extensions;
+using Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors;
+using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Commands;
+
+namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityDescriptors
+{
+    public class PlanBuiltLineItemPropertyDescriptorList : StopActionLineItemPropertyDescriptorList
+    {
+        public PlanBuiltLineItemPropertyDescriptorList(IUnityContainer container, SingleRegionContext regionContext) : base(container, regionContext)
+        {
+        }
+    }
+}

@@ -1,0 +1,9 @@
+using Microsoft.Practices.Prism.Events;
+
+namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Events
+{
+    public class ManifestRefreshEvent : CompositePresentationEvent<object>
+    {
+
+    }
+}

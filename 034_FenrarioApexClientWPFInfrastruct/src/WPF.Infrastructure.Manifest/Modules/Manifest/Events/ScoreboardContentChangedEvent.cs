@@ -1,0 +1,8 @@
+using Microsoft.Practices.Prism.Events;
+
+namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Events
+{
+    public class ScoreboardContentChangedEvent : CompositePresentationEvent<object>
+    {
+    }
+}

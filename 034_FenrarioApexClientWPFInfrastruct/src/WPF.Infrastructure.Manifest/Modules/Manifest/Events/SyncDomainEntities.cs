@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+using Microsoft.Practices.Prism.Events;
+using Fenrario.Apex.Client.Common.Core.Models;
+
+namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Events
+{
+    public class SyncDomainEntities<T> : CompositePresentationEvent<IEnumerable<T>> where T : DomainEntity
+    {
+    }
+}

@@ -1,0 +1,12 @@
+namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityActions
+{
+    public enum ContextMenuOrderIndex
+    {
+        Presentation,
+        MaintenanceModule,
+        Manifest,
+        RoutingModule,
+        DispatchingModule,
+        EntityTransfer
+    }
+}

@@ -1,0 +1,16 @@
+namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces
+{
+    /// <summary>
+    /// Defines the position of a drop relative to its target.
+    /// </summary>
+    public enum DropPosition
+    {
+        None,
+        Top,
+        Bottom,
+        Left,
+        Right,
+        Before,
+        After
+    }
+}

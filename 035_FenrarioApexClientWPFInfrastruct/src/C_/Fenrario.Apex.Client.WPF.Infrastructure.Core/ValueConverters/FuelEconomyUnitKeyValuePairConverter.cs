@@ -1,0 +1,9 @@
+using Fenrario.Apex.Client.Common.Core.Models;
+
+namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.ValueConverters
+{
+    public class FuelEconomyUnitKeyValuePairConverter : EnumToKeyValuePairConverter<FuelEconomyUnit>
+    {
+
+    }
+}

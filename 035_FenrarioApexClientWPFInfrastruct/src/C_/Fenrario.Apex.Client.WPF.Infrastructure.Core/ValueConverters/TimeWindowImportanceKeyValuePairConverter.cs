@@ -1,0 +1,9 @@
+using Fenrario.Apex.Client.Common.Core.Models;
+using Fenrario.Apex.Client.Common.Core.Models.Region;
+
+namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.ValueConverters
+{
+    public class TimeWindowImportanceKeyValuePairConverter : EnumToKeyValuePairConverter<TimeWindowImportance>
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using Microsoft.Practices.Prism.Events;
+
+namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.Events
+{
+  public class DailyRoutingJobCompletedEvent : CompositePresentationEvent<long>
+  {
+  }
+}

@@ -1,0 +1,11 @@
+using Microsoft.Practices.Prism.Events;
+
+namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.Events
+{
+  public class RefreshRecurringOrdersEvent : CompositePresentationEvent<object>
+  {
+    public class RetrieveRecurringOrders
+    {
+    }
+  }
+}

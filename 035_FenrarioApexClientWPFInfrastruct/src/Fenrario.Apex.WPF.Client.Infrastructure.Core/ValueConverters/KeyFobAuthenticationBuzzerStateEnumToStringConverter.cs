@@ -1,0 +1,8 @@
+using Fenrario.Apex.Client.Common.Core.Models;
+
+namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.ValueConverters
+{
+    public class KeyFobAuthenticationBuzzerStateEnumToStringConverter : EnumToStringConverter<KeyFobAuthenticationBuzzerState>
+    {
+    }
+}

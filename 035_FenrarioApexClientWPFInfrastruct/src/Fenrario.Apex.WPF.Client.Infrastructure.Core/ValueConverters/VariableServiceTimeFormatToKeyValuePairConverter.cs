@@ -1,0 +1,8 @@
+using Fenrario.Apex.Client.Common.Core.Models.SendOrdersParameters;
+
+namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.ValueConverters
+{
+    public class VariableServiceTimeFormatToKeyValuePairConverter : EnumToKeyValuePairConverter<VariableServiceTimeFormat>
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces
+{
+    public class ITimeOfDay
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Models
+{
+    public enum MapImageDetailLevel
+    {
+        Low,
+        Medium,
+        High
+    }
+}

@@ -1,0 +1,8 @@
+namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Models
+{
+    public enum PageOrientation
+    {
+        Portrait,
+        Landscape
+    }
+}

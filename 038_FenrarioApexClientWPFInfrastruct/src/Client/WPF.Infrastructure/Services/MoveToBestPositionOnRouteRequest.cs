@@ -1,0 +1,38 @@
+namespace Fenrario.Apex.Client.WPF.Infrastructure.Services{using System;
+using System.Diagnostics;
+using System.Diagnostics.CodeAnalysis;
+using System.Diagnostics.CodeAnalysis;
+using System.ServiceModel;
+using System.Threading.Tasks;[System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="MoveToBestPositionOnRoute", WrapperNamespace="http://fenrario.com/apex/", IsWrapped=true)]
+    public class MoveToBestPositionOnRouteRequest
+    {
+        
+        [System.ServiceModel.MessageHeaderAttribute(Namespace="http://fenrario.com/apex/DataContracts/")]
+        public Fenrario.Apex.Client.Common.Core.Models.SessionHeader SessionHeader;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://fenrario.com/apex/", Order=0)]
+        public Fenrario.Apex.Client.Common.Core.Models.RegionContext context;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://fenrario.com/apex/", Order=1)]
+        public Fenrario.Apex.Client.Common.Core.Models.MoveToRouteParameters moveToRouteParameters;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://fenrario.com/apex/", Order=2)]
+        public Fenrario.Apex.Client.Common.Core.Models.AutomaticPlacement placement;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://fenrario.com/apex/", Order=3)]
+        public Fenrario.Apex.Client.Common.Core.Models.RouteRetrievalOptions[] retrievalOptions;
+        
+        public MoveToBestPositionOnRouteRequest() {
+        }
+        
+        public MoveToBestPositionOnRouteRequest(Fenrario.Apex.Client.Common.Core.Models.SessionHeader SessionHeader, Fenrario.Apex.Client.Common.Core.Models.RegionContext context, Fenrario.Apex.Client.Common.Core.Models.MoveToRouteParameters moveToRouteParameters, Fenrario.Apex.Client.Common.Core.Models.AutomaticPlacement placement, Fenrario.Apex.Client.Common.Core.Models.RouteRetrievalOptions[] retrievalOptions) {
+            this.SessionHeader = SessionHeader;
+            this.context = context;
+            this.moveToRouteParameters = moveToRouteParameters;
+            this.placement = placement;
+            this.retrievalOptions = retrievalOptions;
+        }
+    }}

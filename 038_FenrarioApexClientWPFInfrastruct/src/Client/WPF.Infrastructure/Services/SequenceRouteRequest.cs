@@ -1,0 +1,37 @@
+namespace Fenrario.Apex.Client.WPF.Infrastructure.Services {using System;
+using System.Diagnostics;
+using System.Diagnostics.CodeAnalysis;
+using System.Diagnostics.CodeAnalysis;
+using System.ServiceModel;
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+[System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+[System.ServiceModel.MessageContractAttribute(WrapperName="SequenceRoute", WrapperNamespace="http://fenrario.com/apex/", IsWrapped=true)]
+public class SequenceRouteRequest {
+        
+        [System.ServiceModel.MessageHeaderAttribute(Namespace="http://fenrario.com/apex/DataContracts/")]
+        public Fenrario.Apex.Client.Common.Core.Models.SessionHeader SessionHeader;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://fenrario.com/apex/", Order=0)]
+        public Fenrario.Apex.Client.Common.Core.Models.RegionContext context;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://fenrario.com/apex/", Order=1)]
+        public Fenrario.Apex.Client.Common.Core.Models.DomainInstance routeInstance;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://fenrario.com/apex/", Order=2)]
+        public Fenrario.Apex.Client.Common.Core.Models.SequenceOptions options;
+
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://fenrario.com/apex/", Order=3)]
+        public Fenrario.Apex.Client.Common.Core.Models.RouteRetrievalOptions[] retrievalOptions;
+        
+        public SequenceRouteRequest() {
+        }
+        
+        public SequenceRouteRequest(Fenrario.Apex.Client.Common.Core.Models.SessionHeader SessionHeader, Fenrario.Apex.Client.Common.Core.Models.RegionContext context, Fenrario.Apex.Client.Common.Core.Models.DomainInstance routeInstance, Fenrario.Apex.Client.Common.Core.Models.SequenceOptions options, Fenrario.Apex.Client.Common.Core.Models.RouteRetrievalOptions[] retrievalOptions) {
+            this.SessionHeader = SessionHeader;
+            this.context = context;
+            this.routeInstance = routeInstance;
+            this.options = options;
+            this.retrievalOptions = retrievalOptions;
+        }
+    }}

@@ -1,0 +1,8 @@
+namespace Fenrario.Apex.Client.WPF.Infrastructure.Services.Interfaces
+{
+    public interface ILocationDataService
+    {
+        bool RetrieveNotGeocodedLocationsOnly { get; set; }
+
+    }
+}

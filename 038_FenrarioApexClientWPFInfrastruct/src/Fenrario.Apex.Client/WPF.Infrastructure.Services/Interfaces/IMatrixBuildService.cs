@@ -1,0 +1,10 @@
+using Fenrario.Apex.Client.Common.Core.Models;
+using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
+
+namespace Fenrario.Apex.Client.WPF.Infrastructure.Services.Interfaces
+{
+    public interface IMatrixBuildService : IJobPollingService<SameDayMatricesJobInfo>
+    {
+        long? BuildMatrices();
+    }
+}

@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+using Fenrario.Apex.Client.Common.Core.Models;
+
+namespace Fenrario.Apex.Client.WPF.Infrastructure.Services.Interfaces
+{
+    public interface IPlaybackDataService
+    {
+        List<ResourceEvent> RetrieveRoutePositionHistory(Route route);
+    }
+}

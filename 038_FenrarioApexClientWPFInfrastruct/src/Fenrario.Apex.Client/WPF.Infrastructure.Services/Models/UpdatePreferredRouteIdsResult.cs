@@ -1,0 +1,11 @@
+namespace Fenrario.Apex.Client.WPF.Infrastructure.Services.Models
+{
+    public enum UpdatePreferredRouteIdsResult
+    {
+        Ready,
+        Succeeded,
+        Failed,
+        NoOverwrites,
+        Conflict
+    }
+}

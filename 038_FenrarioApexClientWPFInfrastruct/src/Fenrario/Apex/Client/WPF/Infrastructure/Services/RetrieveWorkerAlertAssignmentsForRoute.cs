@@ -1,0 +1,29 @@
+namespace Fenrario.Apex.Client.WPF.Infrastructure.Services {
+    using System.Diagnostics;
+    using System.ServiceModel;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [DebuggerStepThroughAttribute()]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [MessageContractAttribute(WrapperName="RetrieveWorkerAlertAssignmentsForRoute", WrapperNamespace="http://fenrario.com/apex/", IsWrapped=true)]
+    public class RetrieveWorkerAlertAssignmentsForRouteRequest {
+        
+        [MessageHeaderAttribute(Namespace="http://fenrario.com/apex/DataContracts/")]
+        public Fenrario.Apex.Client.Common.Core.Models.SessionHeader SessionHeader;
+        
+        [MessageBodyMemberAttribute(Namespace="http://fenrario.com/apex/", Order=0)]
+        public Fenrario.Apex.Client.Common.Core.Models.RegionContext regionContext;
+        
+        [MessageBodyMemberAttribute(Namespace="http://fenrario.com/apex/", Order=1)]
+        public long routeEntityKey;
+        
+        public RetrieveWorkerAlertAssignmentsForRouteRequest() {
+        }
+        
+        public RetrieveWorkerAlertAssignmentsForRouteRequest(Fenrario.Apex.Client.Common.Core.Models.SessionHeader SessionHeader, Fenrario.Apex.Client.Common.Core.Models.RegionContext regionContext, long routeEntityKey) {
+            this.SessionHeader = SessionHeader;
+            this.regionContext = regionContext;
+            this.routeEntityKey = routeEntityKey;
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+using Fenrario.Apex.Client.Common.Core.Models;
+
+namespace Fenrario.Apex.Client.WPF.Infrastructure.Services.Interfaces
+{
+    public interface IDiagnosticTroubleCodeClassificationService
+    {
+        List<DiagnosticTroubleCodeClassification>
+            GetSelectedClassifications();
+    }
+}

@@ -1,0 +1,22 @@
+using Fenrario.Apex.Client.WPF.Foundation.Tools;
+using Fenrario.Apex.Client.WPF.Infrastructure.Controls;
+using Fenrario.Apex.Client.WPF.Modules.Planning.Views.Resources;
+
+namespace Fenrario.Apex.Client.WPF.Modules.Planning.Views
+{
+    /// <summary>
+    /// Session Button Class
+    /// </summary>
+    public class SessionButton : ImageButton
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="SessionButton" /> class.
+        /// </summary>
+        public SessionButton()
+        {
+            ImageSource = ImageTool.BitmapToBitmapSource(StrategicRoutingSaveSessionAsView.SessionsIconImage);
+            Caption = StrategicRoutingSaveSessionAsView.SaveSessionCaption;
+            ToolTip = StrategicRoutingSaveSessionAsView.SaveSessionTooltip;
+        }
+    }
+}

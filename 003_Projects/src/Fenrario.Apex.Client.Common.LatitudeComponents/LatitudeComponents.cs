@@ -9,7 +9,7 @@ namespace Fenrario.Apex.Client.Common.LatitudeComponents
     /// The numbers represent the ID of the Belbemex Latitude component.
     /// </summary>
     [Flags]
-    public enum LatitudeComponents
+    public enum LatitudeComponents : long
     {
 
         /// <summary>
@@ -172,6 +172,21 @@ namespace Fenrario.Apex.Client.Common.LatitudeComponents
         /// The component used to monitor and analyze messaging performance with Message Broker.
         /// </summary>
         PerformanceMonitoring = 1073741824,
+
+        /// <summary>
+        /// The component used to follow the vehicles of the fleet on a map.
+        /// </summary>
+        FleetView = 2147483648,
+
+        /// <summary>
+        /// The component used to view the Insight business measures.
+        /// </summary>
+        Insight = 4294967296,
+
+        /// <summary>
+        /// The component used to model routes and territories.
+        /// </summary>
+        Modeling = 8589934592,
 
     }
 

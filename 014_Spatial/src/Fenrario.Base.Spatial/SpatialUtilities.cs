@@ -295,7 +295,7 @@ namespace Fenrario.Base.Spatial
 			else if (directionAngle <= 202.5)
 				return CompassDirectionExt.South;
 			else if (directionAngle <= 225)
-				return CompassDirectionExt.SouthSoutheast;
+				return CompassDirectionExt.SouthSouthwest;
 			else if (directionAngle <= 247.5)
 				return CompassDirectionExt.Southwest;
 			else if (directionAngle <= 270)

@@ -1,0 +1,23 @@
+using System;
+using System.Linq;
+
+namespace Fenrario.Base.SystemExtensions
+{
+	/// <summary>
+	///		Extensions for the <see cref="Type"/> objects.
+	/// </summary>
+	public static class TypeExtensions
+	{
+		/// <summary>
+		///		Returns the type's name with its generic arguments spelled out, e.g. <c>List&lt;Int32&gt;</c>.
+		/// </summary>
+		public static string GetNameWithGenericArgs(this Type type)
+		{
+			if (!type.IsGenericType)
+				return type.Name;
+
+			var name = type.Name.Substring(0, type.Name.IndexOf('`'));
+			return name + "<" + string.Join(",", type.GetGenericArguments().Select(GetNameWithGenericArgs)) + ">";
+		}
+	}
+}

@@ -1304,6 +1304,24 @@ namespace Fenrario.Base.TimeZone
             internal DayOfWeek DaylightEndDayOfWeek { get; private set; }
             internal int DaylightEndHour { get; private set; }
 
+            /// <summary>
+            /// Rules that are in effect in every year.
+            /// </summary>
+            internal Rules(int offset, int daylightOffset,
+                int daylightEndMonth,
+                int daylightEndDay,
+                DayOfWeek daylightEndDayOfWeek,
+                int daylightEndHour,
+                int daylightStartMonth,
+                int daylightStartDay,
+                DayOfWeek daylightStartDayOfWeek,
+                int daylightStartHour)
+                : this(offset, daylightOffset, daylightEndMonth, daylightEndDay, daylightEndDayOfWeek, daylightEndHour,
+                    daylightStartMonth, daylightStartDay, daylightStartDayOfWeek, daylightStartHour,
+                    DateTime.MinValue.Year, DateTime.MaxValue.Year)
+            {
+            }
+
             internal Rules(int offset, int daylightOffset,
                 int daylightEndMonth,
                 int daylightEndDay,

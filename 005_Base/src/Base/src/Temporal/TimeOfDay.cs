@@ -23,22 +23,22 @@ namespace Fenrario.Base.Temporal
 
         public TimeOfDay(int elapsedMilliseconds)
         {
-            if (elapsedMilliseconds < _invalidElapsedMilliseconds || elapsedMilliseconds >= Date.MillisecondsInDay)
+            if (elapsedMilliseconds < _invalidElapsedMilliseconds || elapsedMilliseconds >= TimeConstants.MillisecondsPerDay)
                 throw new ArgumentOutOfRangeException("elapsedMilliseconds");
             _elapsedMilliseconds = elapsedMilliseconds;
         }
 
         public TimeOfDay(int hour, int minute, int second = 0)
         {
-            if (hour < 0 || hour >= Date.HoursInDay)
+            if (hour < 0 || hour >= TimeConstants.HoursPerDay)
                 throw new ArgumentOutOfRangeException("hour");
-            if (minute < 0 || minute >= Date.MinutesInHour)
+            if (minute < 0 || minute >= TimeConstants.MinutesPerHour)
                 throw new ArgumentOutOfRangeException("minute");
-            if (second < 0 || second >= Date.SecondsInMinute)
+            if (second < 0 || second >= TimeConstants.SecondsPerMinute)
                 throw new ArgumentOutOfRangeException("second");
 
-            _elapsedMilliseconds = Date.MillisecondsInHour * hour + Date.MillisecondsInMinute * minute +
-                                   Date.MillisecondsInFullSecond * second; 
+            _elapsedMilliseconds = TimeConstants.MillisecondsPerHour * hour + TimeConstants.MillisecondsPerMinute * minute +
+                                   TimeConstants.MillisecondsPerSecond * second; 
         }
 
         public TimeOfDay(string time) : this(Convert.ToDateTime(time))
@@ -57,18 +57,18 @@ namespace Fenrario.Base.Temporal
         public TimeOfDay AddMilliseconds(int value)
         {
             int newTime = _elapsedMilliseconds + value;
-            if (newTime >= Date.MillisecondsInDay)
+            if (newTime >= TimeConstants.MillisecondsPerDay)
             {
                 do
                 {
-                    newTime -= Date.MillisecondsInDay;
-                } while (newTime >= Date.MillisecondsInDay);
+                    newTime -= TimeConstants.MillisecondsPerDay;
+                } while (newTime >= TimeConstants.MillisecondsPerDay);
             }
             else if (newTime < 0)
             {
                 do
                 {
-                    newTime += Date.MillisecondsInDay;
+                    newTime += TimeConstants.MillisecondsPerDay;
                 } while (newTime < 0);
             }
             return new TimeOfDay(newTime);
@@ -119,17 +119,17 @@ namespace Fenrario.Base.Temporal
 
         public static implicit operator TimeOfDay(DateTime dateTime)
         {
-            return new TimeOfDay(Date.MillisecondsInHour * dateTime.Hour +
-                                 Date.MillisecondsInMinute * dateTime.Minute +
-                                 Date.MillisecondsInFullSecond * dateTime.Second +
+            return new TimeOfDay(TimeConstants.MillisecondsPerHour * dateTime.Hour +
+                                 TimeConstants.MillisecondsPerMinute * dateTime.Minute +
+                                 TimeConstants.MillisecondsPerSecond * dateTime.Second +
                                  dateTime.Millisecond);
         }
 
         public static implicit operator TimeOfDay(TimeOfWeek weekTime)
         {
-            return new TimeOfDay(Date.MillisecondsInHour * weekTime.Hour +
-                                 Date.MillisecondsInMinute * weekTime.Minute +
-                                 Date.MillisecondsInFullSecond * weekTime.Second +
+            return new TimeOfDay(TimeConstants.MillisecondsPerHour * weekTime.Hour +
+                                 TimeConstants.MillisecondsPerMinute * weekTime.Minute +
+                                 TimeConstants.MillisecondsPerSecond * weekTime.Second +
                                  weekTime.Millisecond);
         }
 
@@ -137,7 +137,7 @@ namespace Fenrario.Base.Temporal
         {
             var totalTime = endTime._elapsedMilliseconds - startTime._elapsedMilliseconds;
             if (totalTime < 0)
-                totalTime += Date.MillisecondsInHour*24;
+                totalTime += TimeConstants.MillisecondsPerHour*24;
             return TimeSpan.FromMilliseconds(totalTime);
         }
 
@@ -178,22 +178,22 @@ namespace Fenrario.Base.Temporal
 
         public int Millisecond
         {
-            get { return _elapsedMilliseconds%Date.MillisecondsInFullSecond; }
+            get { return _elapsedMilliseconds%TimeConstants.MillisecondsPerSecond; }
         }
 
         public int Second
         {
-            get { return _elapsedMilliseconds/Date.MillisecondsInFullSecond%Date.SecondsInMinute; }
+            get { return _elapsedMilliseconds/TimeConstants.MillisecondsPerSecond%TimeConstants.SecondsPerMinute; }
         }
 
         public int Minute
         {
-            get { return _elapsedMilliseconds/Date.MillisecondsInMinute%Date.MinutesInHour; }
+            get { return _elapsedMilliseconds/TimeConstants.MillisecondsPerMinute%TimeConstants.MinutesPerHour; }
         }
 
         public int Hour
         {
-            get { return _elapsedMilliseconds/Date.MillisecondsInHour%Date.HoursInDay; }
+            get { return _elapsedMilliseconds/TimeConstants.MillisecondsPerHour%TimeConstants.HoursPerDay; }
         }
 
         public int ElapsedMilliseconds

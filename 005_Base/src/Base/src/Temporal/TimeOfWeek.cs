@@ -16,7 +16,7 @@ namespace Fenrario.Base.Temporal
 
         public TimeOfWeek(TimeOfDay timeOfDay, DayOfWeek dayOfWeek)
         {
-            _elapsedMilliseconds = Date.MillisecondsInDay*(int)dayOfWeek + timeOfDay.ElapsedMilliseconds;
+            _elapsedMilliseconds = TimeConstants.MillisecondsPerDay*(int)dayOfWeek + timeOfDay.ElapsedMilliseconds;
         }
 
         public TimeOfWeek(int elapsedMilliseconds)
@@ -27,18 +27,18 @@ namespace Fenrario.Base.Temporal
         public TimeOfWeek AddMilliseconds(int value)
         {
             int newTime = _elapsedMilliseconds + value;
-            if (newTime >= Date.MillisecondsInWeek)
+            if (newTime >= TimeConstants.MillisecondsPerWeek)
             {
                 do
                 {
-                    newTime -= Date.MillisecondsInWeek;
-                } while (newTime >= Date.MillisecondsInWeek);
+                    newTime -= TimeConstants.MillisecondsPerWeek;
+                } while (newTime >= TimeConstants.MillisecondsPerWeek);
             }
             else if (newTime < 0)
             {
                 do
                 {
-                    newTime += Date.MillisecondsInWeek;
+                    newTime += TimeConstants.MillisecondsPerWeek;
                 } while (newTime < 0);
             }
             return new TimeOfWeek(newTime);
@@ -51,10 +51,10 @@ namespace Fenrario.Base.Temporal
 
         public static implicit operator TimeOfWeek(DateTime dateTime)
         {
-            return new TimeOfWeek(Date.MillisecondsInDay * (int) dateTime.DayOfWeek +
-                Date.MillisecondsInHour * dateTime.Hour +
-                Date.MillisecondsInMinute * dateTime.Minute +
-                Date.MillisecondsInFullSecond*dateTime.Second +
+            return new TimeOfWeek(TimeConstants.MillisecondsPerDay * (int) dateTime.DayOfWeek +
+                TimeConstants.MillisecondsPerHour * dateTime.Hour +
+                TimeConstants.MillisecondsPerMinute * dateTime.Minute +
+                TimeConstants.MillisecondsPerSecond*dateTime.Second +
                 dateTime.Millisecond);
         }
 
@@ -62,7 +62,7 @@ namespace Fenrario.Base.Temporal
         {
             var totalTime = endTime._elapsedMilliseconds - startTime._elapsedMilliseconds;
             if (totalTime < 0)
-                totalTime += Date.MillisecondsInMinute*60*24*7;
+                totalTime += TimeConstants.MillisecondsPerMinute*60*24*7;
             return TimeSpan.FromMilliseconds(totalTime);
         }
 
@@ -103,32 +103,32 @@ namespace Fenrario.Base.Temporal
 
         public int Millisecond
         {
-            get { return _elapsedMilliseconds%Date.MillisecondsInFullSecond; }
+            get { return _elapsedMilliseconds%TimeConstants.MillisecondsPerSecond; }
         }
 
         public int Second
         {
-            get { return _elapsedMilliseconds/Date.MillisecondsInFullSecond%Date.SecondsInMinute; }
+            get { return _elapsedMilliseconds/TimeConstants.MillisecondsPerSecond%TimeConstants.SecondsPerMinute; }
         }
 
         public int Minute
         {
-            get { return _elapsedMilliseconds/Date.MillisecondsInMinute%Date.MinutesInHour; }
+            get { return _elapsedMilliseconds/TimeConstants.MillisecondsPerMinute%TimeConstants.MinutesPerHour; }
         }
 
         public int Hour
         {
-            get { return _elapsedMilliseconds/Date.MillisecondsInHour%Date.HoursInDay; }
+            get { return _elapsedMilliseconds/TimeConstants.MillisecondsPerHour%TimeConstants.HoursPerDay; }
         }
 
         public TimeOfDay TimeOfDay
         {
-            get { return new TimeOfDay(_elapsedMilliseconds%Date.MillisecondsInDay); }
+            get { return new TimeOfDay(_elapsedMilliseconds%TimeConstants.MillisecondsPerDay); }
         }
 
         public DayOfWeek DayOfWeek
         {
-            get { return (DayOfWeek) (_elapsedMilliseconds/Date.MillisecondsInDay); }
+            get { return (DayOfWeek) (_elapsedMilliseconds/TimeConstants.MillisecondsPerDay); }
         }
 
         public int ElapsedMilliseconds

@@ -31,7 +31,7 @@ namespace Fenrario.Base.Measurement
             if (fromUnit == toUnit)
                 return value;
 
-            return (value * toUnit.GetScale()) / fromUnit.GetScale();
+            return (value * fromUnit.GetScale()) / toUnit.GetScale(); // the scale factors are square kilometers per unit
         }
 
         public static double GetScale(this AreaUnit areaUnit)

@@ -36,21 +36,21 @@ namespace Fenrario.Base.Measurement
                 if(toUnit == PressureUnit.Kilopascals)
                     return value * _hPaToKPaScaleFactor;
                 else
-                    return value / _inHgTokpaScaleFactor;
+                    return value * _hPaToKPaScaleFactor * _kpaToInHgScaleFactor;
             }
             else if(fromUnit == PressureUnit.Kilopascals)
             {
                 if(toUnit == PressureUnit.Hectopascals)
                     return value / _hPaToKPaScaleFactor;
                 else
-                    return value / _kpaToInHgScaleFactor;
+                    return value * _kpaToInHgScaleFactor;
             }
             else
                 { // InchesOfMercury
                 if(toUnit == PressureUnit.Kilopascals)
-                    return value * _kpaToInHgScaleFactor;
+                    return value * _inHgTokpaScaleFactor;
                 else
-                    return value / _inHgTokpaScaleFactor;
+                    return value * _inHgTokpaScaleFactor / _hPaToKPaScaleFactor;
                 }
         }
     }

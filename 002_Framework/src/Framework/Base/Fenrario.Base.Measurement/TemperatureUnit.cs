@@ -6,6 +6,7 @@ namespace Fenrario.Base.Measurement
     public enum TemperatureUnit
     {
         Fahrenheit = 0,
-        Celsius = 1
+        Celsius = 1,
+        Kelvin = 2
     }
 }

@@ -16,6 +16,18 @@ namespace Fenrario.Base.Measurement
             if (fromUnit == toUnit)
                 return value;
 
+            if (fromUnit == TemperatureUnit.Kelvin)
+            {
+                // kelvin --> celcius
+                return TemperatureUnit.Celsius.Convert(value - 273.15, toUnit);
+            }
+
+            if (toUnit == TemperatureUnit.Kelvin)
+            {
+                // celcius --> kelvin
+                return fromUnit.Convert(value, TemperatureUnit.Celsius) + 273.15;
+            }
+
             if (fromUnit == TemperatureUnit.Celsius)
             {
                 // celcius --> fahrenheit

@@ -35,7 +35,7 @@ namespace Fenrario.Base.Measurement
             if (fromUnit == toUnit)
                 return value;
 
-            return (value * toUnit.GetScale()) / fromUnit.GetScale();
+            return (value * fromUnit.GetScale()) / toUnit.GetScale(); // the scale factors are pounds per unit
         }
 
         /// <summary>

@@ -41,7 +41,7 @@ namespace Fenrario.Base.QueryExpressions
                     dt = new DateTime(now.Year, 1, 1);
                     dt = dt.AddYears(source.Value);
                     break;
-                case TimeUnit.Unlimited:
+                case TimeUnit.Forever:
                     dt = source.Value > 0 ? DateTime.MaxValue : DateTime.MinValue;
                     break;
                 default:

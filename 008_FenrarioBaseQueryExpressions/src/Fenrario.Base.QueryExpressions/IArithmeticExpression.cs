@@ -1,0 +1,6 @@
+namespace Fenrario.Base.QueryExpressions
+{
+    public interface IArithmeticExpression : IExpression, IBinaryExpression
+    {
+    }
+}

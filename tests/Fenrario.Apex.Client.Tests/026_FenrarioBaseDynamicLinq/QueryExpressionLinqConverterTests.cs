@@ -1,4 +1,3 @@
-using System.Linq.Expressions;
 using Fenrario.Base.DynamicLinq;
 using Fenrario.Base.QueryExpressions;
 using Fenrario.Base.Regional;
@@ -51,8 +50,7 @@ namespace Fenrario.Apex.Client.Tests.DynamicLinq
 
 		private static string[] Query(IExpression expression)
 		{
-			var lambda = (Expression<Func<Route, bool>>)new QueryExpressionLinqConverter(Routes.AsQueryable(), expression).ToLambda();
-			return Routes.AsQueryable().Where(lambda).Select(r => r.Identifier).ToArray();
+			return Routes.AsQueryable().Where(expression).Select(r => r.Identifier).ToArray();
 		}
 
 		[Fact]
@@ -99,7 +97,7 @@ namespace Fenrario.Apex.Client.Tests.DynamicLinq
 		[MemberData(nameof(Errors))]
 		public void ExpressionsItCannotConvertAreRefused(IExpression expression, Type exception)
 		{
-			Assert.Throws(exception, () => new QueryExpressionLinqConverter(Routes.AsQueryable(), expression).ToLambda());
+			Assert.Throws(exception, () => Routes.AsQueryable().Where(expression));
 		}
 	}
 }

@@ -1,30 +1,9 @@
-// The strongly-typed resource class of SpeedUnit.resx, written in the form ResGen gives it: the measurement extensions
-// read these strings, and no generated copy came with the part.
+// The strongly-typed resource class of SpeedUnit.resx: the measurement extensions read these strings, and no generated
+// copy came with the part.
 namespace Fenrario.Base.Measurement.Resources {
-    /// <summary>
-    ///   A strongly-typed resource class, for looking up localized strings, etc.
-    /// </summary>
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "15.0.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
-    internal class SpeedUnit {
-        
-        private static global::System.Resources.ResourceManager resourceMan;
-        
-        private static global::System.Globalization.CultureInfo resourceCulture;
-        
-        /// <summary>
-        ///   Returns the cached ResourceManager instance used by this class.
-        /// </summary>
-        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
-        internal static global::System.Resources.ResourceManager ResourceManager {
-            get {
-                if (object.ReferenceEquals(resourceMan, null)) {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("Fenrario.Base.Measurement.Resources.SpeedUnit", typeof(SpeedUnit).Assembly);
-                    resourceMan = temp;
-                }
-                return resourceMan;
-            }
-        }
+    internal static class SpeedUnit {
+        internal static global::System.Resources.ResourceManager ResourceManager { get; } =
+            new global::System.Resources.ResourceManager("Fenrario.Base.Measurement.Resources.SpeedUnit", typeof(SpeedUnit).Assembly);
     }
 }

@@ -132,10 +132,11 @@ namespace ThinkGeo.MapSuite.WpfDesktopEdition
 
         public double MinimumScale { get; set; }
 
+        /// <summary>The extent the map shows; the map keeps its own copy of it.</summary>
         public RectangleShape CurrentExtent
         {
-            get { return _currentExtent; }
-            set { SetCurrentExtent(value, true); }
+            get { return _currentExtent == null ? null : (RectangleShape)_currentExtent.CloneDeep(); }
+            set { SetCurrentExtent(value == null ? null : (RectangleShape)value.CloneDeep(), true); }
         }
 
         /// <summary>The scale of the current extent at the map's width; kept as given while the map has no size.</summary>

@@ -1,0 +1,37 @@
+// Stands in for DevExpress: the namespaces that the project's files import and that hold none of the types they use.
+// A namespace reaches another assembly only through a type, so each holds one internal marker.
+namespace DevExpress.Data.Extensions { internal static class NamespaceMarker { } }
+namespace DevExpress.Data.Filtering { internal static class NamespaceMarker { } }
+namespace DevExpress.Data.Filtering.Exceptions { internal static class NamespaceMarker { } }
+namespace DevExpress.Data.Helpers { internal static class NamespaceMarker { } }
+namespace DevExpress.Docs { internal static class NamespaceMarker { } }
+namespace DevExpress.Map { internal static class NamespaceMarker { } }
+namespace DevExpress.Mvvm { internal static class NamespaceMarker { } }
+namespace DevExpress.Mvvm.UI { internal static class NamespaceMarker { } }
+namespace DevExpress.Mvvm.UI.Interactivity { internal static class NamespaceMarker { } }
+namespace DevExpress.Pdf.Native { internal static class NamespaceMarker { } }
+namespace DevExpress.Printing { internal static class NamespaceMarker { } }
+namespace DevExpress.Xpf.CodeView { internal static class NamespaceMarker { } }
+namespace DevExpress.Xpf.Core.ServerMode { internal static class NamespaceMarker { } }
+namespace DevExpress.Xpf.Docking.Customization { internal static class NamespaceMarker { } }
+namespace DevExpress.Xpf.Docking.LayoutControl { internal static class NamespaceMarker { } }
+namespace DevExpress.Xpf.Docking.Serialization { internal static class NamespaceMarker { } }
+namespace DevExpress.Xpf.Editors.Helpers { internal static class NamespaceMarker { } }
+namespace DevExpress.Xpf.Editors.Popups.Calendar.Calculators { internal static class NamespaceMarker { } }
+namespace DevExpress.Xpf.Editors.Popups.Calendar.ViewItems { internal static class NamespaceMarker { } }
+namespace DevExpress.Xpf.Editors.Popups.Calendar.Views { internal static class NamespaceMarker { } }
+namespace DevExpress.Xpf.Editors.Popups.Native { internal static class NamespaceMarker { } }
+namespace DevExpress.Xpf.Editors.Settings.Extension { internal static class NamespaceMarker { } }
+namespace DevExpress.Xpf.Editors.Theming { internal static class NamespaceMarker { } }
+namespace DevExpress.Xpf.Editors.Validation { internal static class NamespaceMarker { } }
+namespace DevExpress.Xpf.Grid.Helpers { internal static class NamespaceMarker { } }
+namespace DevExpress.Xpf.Grid.LookUp { internal static class NamespaceMarker { } }
+namespace DevExpress.Xpf.Grid.Native { internal static class NamespaceMarker { } }
+namespace DevExpress.Xpf.Grid.Printing { internal static class NamespaceMarker { } }
+namespace DevExpress.Xpf.Grid.TreeList { internal static class NamespaceMarker { } }
+namespace DevExpress.Xpf.Map { internal static class NamespaceMarker { } }
+namespace DevExpress.Xpf.Ribbon { internal static class NamespaceMarker { } }
+namespace DevExpress.Xpf.RichEdit.Internal { internal static class NamespaceMarker { } }
+namespace DevExpress.Xpf.Utils.Themes { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraRichEdit { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraRichEdit.Export { internal static class NamespaceMarker { } }

@@ -86,11 +86,11 @@ namespace DevExpress.Xpf.Bars
 
 		public object Child { get { return _child.Content; } set { _child.Content = value; } }
 
-		public BarItemCollection Items { get; private set; }
+		public BarItemCollection Items { get; }
 
-		public BarCollection Bars { get; private set; }
+		public BarCollection Bars { get; }
 
-		public List<RuntimePropertyCustomization> RuntimeCustomizations { get; private set; }
+		public List<RuntimePropertyCustomization> RuntimeCustomizations { get; }
 
 		public static BarManager GetBarManager(DependencyObject obj)
 		{
@@ -191,7 +191,7 @@ namespace DevExpress.Xpf.Bars
 
 		public bool Visible { get { return (bool)GetValue(VisibleProperty); } set { SetValue(VisibleProperty, value); } }
 
-		public BarItemLinkCollection ItemLinks { get; private set; }
+		public BarItemLinkCollection ItemLinks { get; }
 
 		public BarItemLinkCollection Items { get { return ItemLinks; } }
 
@@ -405,7 +405,7 @@ namespace DevExpress.Xpf.Bars
 			ItemLinks = new BarItemLinkCollection();
 		}
 
-		public BarItemLinkCollection ItemLinks { get; private set; }
+		public BarItemLinkCollection ItemLinks { get; }
 
 		internal override FrameworkElement CreateControl(BarItemLink link)
 		{
@@ -552,7 +552,7 @@ namespace DevExpress.Xpf.Bars
 
 		public event CancelEventHandler Opening;
 
-		public BarItemLinkCollection ItemLinks { get; private set; }
+		public BarItemLinkCollection ItemLinks { get; }
 
 		public void ShowPopup(UIElement placementTarget)
 		{

@@ -91,7 +91,7 @@ namespace DevExpress.Xpf.Core
 			HeaderItems = new ObservableCollection<object>();
 		}
 
-		public ObservableCollection<object> HeaderItems { get; private set; }
+		public ObservableCollection<object> HeaderItems { get; }
 
 		public bool ShowIcon { get; set; }
 	}

@@ -246,7 +246,7 @@ namespace DevExpress.Xpf.Docking
 			};
 		}
 
-		public BaseLayoutItemCollection Items { get; private set; }
+		public BaseLayoutItemCollection Items { get; }
 
 		public Orientation Orientation { get { return (Orientation)GetValue(OrientationProperty); } set { SetValue(OrientationProperty, value); } }
 
@@ -591,11 +591,11 @@ namespace DevExpress.Xpf.Docking
 
 		public LayoutGroup LayoutRoot { get { return (LayoutGroup)GetValue(LayoutRootProperty); } set { SetValue(LayoutRootProperty, value); } }
 
-		public FloatGroupCollection FloatGroups { get; private set; }
+		public FloatGroupCollection FloatGroups { get; }
 
-		public AutoHideGroupCollection AutoHideGroups { get; private set; }
+		public AutoHideGroupCollection AutoHideGroups { get; }
 
-		public ObservableCollection<LayoutPanel> ClosedPanels { get; private set; }
+		public ObservableCollection<LayoutPanel> ClosedPanels { get; }
 
 		public DockController DockController { get; private set; }
 
@@ -952,7 +952,7 @@ namespace DevExpress.Xpf.Docking.Base
 
 		public DevExpress.Xpf.Bars.PopupMenu Menu { get; internal set; }
 
-		public List<object> ActionList { get; private set; }
+		public List<object> ActionList { get; }
 
 		public bool Show { get; set; }
 	}

@@ -466,7 +466,7 @@ namespace DevExpress.Xpf.Editors
 			EditorPanel.Children.Insert(0, _buttonsPanel);
 		}
 
-		public ButtonInfoCollection Buttons { get; private set; }
+		public ButtonInfoCollection Buttons { get; }
 
 		public bool AllowDefaultButton { get { return (bool)GetValue(AllowDefaultButtonProperty); } set { SetValue(AllowDefaultButtonProperty, value); } }
 
@@ -662,7 +662,7 @@ namespace DevExpress.Xpf.Editors
 
 		public int SelectedIndex { get { return (int)GetValue(SelectedIndexProperty); } set { SetValue(SelectedIndexProperty, value); } }
 
-		public ObservableCollection<object> SelectedItems { get; private set; }
+		public ObservableCollection<object> SelectedItems { get; }
 
 		public bool AutoComplete { get { return (bool)GetValue(AutoCompleteProperty); } set { SetValue(AutoCompleteProperty, value); } }
 

@@ -149,7 +149,7 @@ namespace DevExpress.Xpf.Grid
 			ControllerRow = controllerRow;
 		}
 
-		public CollectionChangeAction Action { get; private set; }
+		public CollectionChangeAction Action { get; }
 
 		public int ControllerRow { get; private set; }
 	}
@@ -174,7 +174,7 @@ namespace DevExpress.Xpf.Grid
 
 		public GridMenuInfo MenuInfo { get; private set; }
 
-		public List<object> Customizations { get; private set; }
+		public List<object> Customizations { get; }
 	}
 
 	public class GridColumnDataEventArgs : EventArgs
@@ -407,7 +407,7 @@ namespace DevExpress.Xpf.Grid
 
 		public event GridSelectionChangedEventHandler SelectionChanged;
 
-		public GridColumnCollection Columns { get; private set; }
+		public GridColumnCollection Columns { get; }
 
 		public object CurrentItem { get { return GetValue(CurrentItemProperty); } set { SetValue(CurrentItemProperty, value); } }
 
@@ -431,7 +431,7 @@ namespace DevExpress.Xpf.Grid
 
 		public GridColumn CurrentColumn { get; set; }
 
-		public GridSortInfoCollection SortInfo { get; private set; }
+		public GridSortInfoCollection SortInfo { get; }
 
 		public int VisibleRowCount { get { return Items.Count; } }
 
@@ -643,9 +643,9 @@ namespace DevExpress.Xpf.Grid
 
 		public bool AutoExpandAllGroups { get { return (bool)GetValue(AutoExpandAllGroupsProperty); } set { SetValue(AutoExpandAllGroupsProperty, value); } }
 
-		public GridSummaryItemCollection TotalSummary { get; private set; }
+		public GridSummaryItemCollection TotalSummary { get; }
 
-		public ObservableCollection<GridControlBand> Bands { get; private set; }
+		public ObservableCollection<GridControlBand> Bands { get; }
 
 		public bool AllowLiveDataShaping { get; set; }
 
@@ -1184,7 +1184,7 @@ namespace DevExpress.Xpf.Grid
 			Columns = new ObservableCollection<GridColumn>();
 		}
 
-		public ObservableCollection<GridColumn> Columns { get; private set; }
+		public ObservableCollection<GridColumn> Columns { get; }
 
 		public object Header { get; set; }
 

@@ -496,7 +496,7 @@ namespace DevExpress.Xpf.Grid
 
 		public object Content { get; private set; }
 
-		public List<TreeListNode> Nodes { get; private set; }
+		public List<TreeListNode> Nodes { get; }
 
 		public bool IsExpanded { get; set; }
 
@@ -527,7 +527,7 @@ namespace DevExpress.Xpf.Grid
 			Nodes = new List<TreeListNode>();
 		}
 
-		public List<TreeListNode> Nodes { get; private set; }
+		public List<TreeListNode> Nodes { get; }
 
 		public string ChildNodesPath { get { return (string)GetValue(ChildNodesPathProperty); } set { SetValue(ChildNodesPathProperty, value); } }
 

@@ -188,7 +188,7 @@ namespace DevExpress.Spreadsheet
 			Worksheets = new List<Worksheet> { new Worksheet() };
 		}
 
-		public List<Worksheet> Worksheets { get; private set; }
+		public List<Worksheet> Worksheets { get; }
 
 		public void LoadDocument(string filePath)
 		{

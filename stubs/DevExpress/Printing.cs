@@ -166,9 +166,9 @@ namespace DevExpress.Xpf.Printing
 			PageBreaks = new List<PageBreakInfo>();
 		}
 
-		public List<LinkBase> Links { get; private set; }
+		public List<LinkBase> Links { get; }
 
-		public List<PageBreakInfo> PageBreaks { get; private set; }
+		public List<PageBreakInfo> PageBreaks { get; }
 	}
 
 	public class GroupInfo
@@ -192,7 +192,7 @@ namespace DevExpress.Xpf.Printing
 
 		public DataTemplate DetailTemplate { get; set; }
 
-		public List<GroupInfo> GroupInfos { get; private set; }
+		public List<GroupInfo> GroupInfos { get; }
 	}
 
 	public enum TargetType

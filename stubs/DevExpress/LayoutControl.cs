@@ -41,11 +41,8 @@ namespace DevExpress.Xpf.LayoutControl
 		}
 	}
 
-	/// <summary>A labelled item of a layout group.</summary>
-	public class LayoutItem : HeaderedContentControl
+	/// <summary>An item of a layout group.</summary>
+	public class LayoutItem : ContentControl
 	{
-		public static readonly DependencyProperty LabelProperty = Dp.Register<LayoutItem, object>("Label", null, (d, e) => ((LayoutItem)d).Header = e.NewValue);
-
-		public object Label { get { return GetValue(LabelProperty); } set { SetValue(LabelProperty, value); } }
 	}
 }

@@ -1,5 +1,6 @@
 using Microsoft.Practices.Unity;
 using System;
+using System.Linq;
 
 namespace Fenrario.Apex.Client.Common.Foundation.Extensions
 {
@@ -57,7 +58,7 @@ namespace Fenrario.Apex.Client.Common.Foundation.Extensions
             foreach (var registration in container.Registrations)
             {
                 if (registration.RegisteredType == type
-                    && registration.LifetimeManagerType == lifetimeManagerType
+                    && registration.LifetimeManager?.GetType() == lifetimeManagerType
                     && registration.Name == name)
                 {
                     return registration.LifetimeManager;
@@ -70,26 +71,20 @@ namespace Fenrario.Apex.Client.Common.Foundation.Extensions
         public static void RegisterTypeAsSingleton<TFrom, TTo>(this IUnityContainer container, LifetimeManager lifetimeManager,
             params InjectionMember[] injectionMembers) where TTo : TFrom
         {
-            if (container.GetLifetimeManager<TFrom>(null, lifetimeManager.GetType()) != null)
+            // Registered again without a lifetime manager, Unity 5 would make the type transient: the existing
+            // registration keeps its lifetime manager, as it did under Unity 2.
+            if (container.GetLifetimeManager<TFrom>(null, lifetimeManager.GetType()) == null)
             {
-                container.RegisterType<TFrom, TTo>(injectionMembers);
-            }
-            else
-            {
-                container.RegisterType<TFrom, TTo>(lifetimeManager, injectionMembers);
+                container.RegisterType<TFrom, TTo>((ITypeLifetimeManager)lifetimeManager, injectionMembers);
             }
         }
 
         public static void RegisterTypeAsSingleton<TFrom, TTo>(this IUnityContainer container, string name, LifetimeManager lifetimeManager,
             params InjectionMember[] injectionMembers) where TTo : TFrom
         {
-            if (container.GetLifetimeManager<TFrom>(name, lifetimeManager.GetType()) != null)
+            if (container.GetLifetimeManager<TFrom>(name, lifetimeManager.GetType()) == null)
             {
-                container.RegisterType<TFrom, TTo>(name, injectionMembers);
-            }
-            else
-            {
-                container.RegisterType<TFrom, TTo>(name, lifetimeManager, injectionMembers);
+                container.RegisterType<TFrom, TTo>(name, (ITypeLifetimeManager)lifetimeManager, injectionMembers);
             }
         }
 
@@ -99,11 +94,20 @@ namespace Fenrario.Apex.Client.Common.Foundation.Extensions
 
             if (lm == null)
             {
-                container.RegisterInstance(instance, lifetimeManager);
+                container.RegisterInstance(instance, (IInstanceLifetimeManager)lifetimeManager);
                 return;
             }
 
             lm.SetValue(instance);
+        }
+
+        public static void RemoveSingletons<TLifetimeManager>(this IUnityContainer container)
+            where TLifetimeManager : LifetimeManager
+        {
+            foreach (var registration in container.Registrations.Where(r => r.LifetimeManager is TLifetimeManager).ToList())
+            {
+                registration.LifetimeManager.RemoveValue();
+            }
         }
 
         public static IUnityContainer RegisterType<TFrom, TTo>(this IUnityContainer container, Guid guid)

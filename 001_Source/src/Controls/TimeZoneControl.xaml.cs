@@ -18,7 +18,7 @@ namespace Fenrario.Apex.Client.WPF.Foundation.Controls
         private List<WorldTimeZone> _allTimeZones;    
 
         public static readonly DependencyProperty DefaultTimeZoneProperty = DependencyProperty.Register("DefaultTimeZone", typeof(WorldTimeZone), typeof(TimeZoneControl),
-                                                                                              new PropertyMetadata(WorldTimeZone.GMT0500));
+                                                                                              new PropertyMetadata(WorldTimeZone.EasternTimeUSCanada));
         /// <summary>
         /// Gets/sets the default time zone to use when no time zone is selected and the control is being initialized. By default EST is used.
         /// </summary>
@@ -63,7 +63,7 @@ namespace Fenrario.Apex.Client.WPF.Foundation.Controls
 
             foreach (WorldTimeZone e in Enum.GetValues(typeof (WorldTimeZone)))
             {
-                if (e.CompareTo(WorldTimeZone.Undefined) != 0)
+                if (e.CompareTo(WorldTimeZone.UTC) != 0)
                 {
                     if (!loadInternationTimeZones)
                     {

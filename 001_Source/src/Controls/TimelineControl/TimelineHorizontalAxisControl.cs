@@ -332,7 +332,7 @@ namespace Fenrario.Apex.Client.WPF.Foundation.Controls.TimelineControl
         {
             if (ShowDateLabels || ShowTimeLabels)
             {
-                ToolTip = string.Format(global::Fenrario.Apex.Client.WPF.Foundation.Resources.TimelineControl.TimeZoneToolTipFormat, TimeZone.GetAttributes().Description);
+                ToolTip = string.Format(global::Fenrario.Apex.Client.WPF.Foundation.Controls.TimelineControl.Resources.TimelineControl.TimeZoneToolTipFormat, TimeZone.GetAttributes().ShortDescription, TimeZone.GetAttributes().Description);
             }
             else
             {

@@ -35,7 +35,7 @@ namespace Fenrario.Apex.Client.WPF.Foundation.Tools
         /// </summary>
         /// <param name="bitmap">Bitmap to convert into BitmapSource</param>
         /// <returns>Bitmap Source</returns>
-        public static BitmapSource BitmapToBitmapSource(Bitmap bitmap)
+        public static BitmapSource BitmapToBitmapSource(this Bitmap bitmap)
         {
             var source = IntPtr.Zero;
             try

@@ -69,7 +69,7 @@ namespace Fenrario.Apex.Client.WPF.Foundation.Controls.TimelineControl
         }
 
         public static readonly DependencyProperty DefaultTimeZoneProperty = DependencyProperty.Register(
-            "DefaultTimeZone", typeof (WorldTimeZone), typeof (TimelineRangeSelector), new PropertyMetadata(WorldTimeZone.MidAtlanticTime));
+            "DefaultTimeZone", typeof (WorldTimeZone), typeof (TimelineRangeSelector), new PropertyMetadata(WorldTimeZone.MidAtlantic));
 
         public WorldTimeZone DefaultTimeZone
         {

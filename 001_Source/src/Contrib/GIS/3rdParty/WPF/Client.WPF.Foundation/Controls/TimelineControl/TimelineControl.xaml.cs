@@ -124,7 +124,7 @@ namespace Fenrario.Apex.Client.WPF.Foundation.Controls.TimelineControl
 		public static readonly DependencyProperty DisplayTimeZoneProperty =
 	DependencyProperty.Register("DisplayTimeZone", typeof(WorldTimeZone),
 		typeof(TimelineControl),
-		new UIPropertyMetadata(WorldTimeZone.UnknownZone, OnDisplayTimeZonePropertyChanged));
+		new UIPropertyMetadata(WorldTimeZone.UTC, OnDisplayTimeZonePropertyChanged));
 
 		public WorldTimeZone DisplayTimeZone
 		{

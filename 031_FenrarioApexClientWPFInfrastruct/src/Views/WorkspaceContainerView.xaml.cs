@@ -4,8 +4,6 @@ using System.Windows;
 using DevExpress.Xpf.Docking;
 using DevExpress.Xpf.Layout.Core;
 using Microsoft.Practices.Prism.Regions;
-using Fenrario.Apex.Client.WPF.Foundation.Enumerations;
-using Fenrario.Apex.Client.WPF.Foundation.Helpers;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Controls;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Helpers;

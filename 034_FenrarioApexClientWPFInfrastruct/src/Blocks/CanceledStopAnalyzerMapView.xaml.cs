@@ -1,6 +1,5 @@
 using Microsoft.Practices.Unity;
 using Fenrario.Apex.Client.Common.Core.Models;
-using Fenrario.Apex.Client.WPF.Foundation.Dependencies;
 using Fenrario.Apex.Client.WPF.Foundation.Views;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Controls;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.MapTools;

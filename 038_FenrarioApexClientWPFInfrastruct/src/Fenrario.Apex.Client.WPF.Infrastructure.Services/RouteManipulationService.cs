@@ -15,7 +15,6 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Core.Events;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Models;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Persistence;
-using Fenrario.Apex.Client.WPF.Foundation.Events;
 using AutomaticPlacementGoal = Fenrario.Apex.Client.Common.Core.Models.AutomaticPlacement.AutomaticPlacementGoal;
 using DomainInstance = Fenrario.Apex.Client.Common.Core.Models.DomainInstance;
 using IgnoreFlags = Fenrario.Apex.Client.Common.Core.Models.AutomaticPlacement.IgnoreFlags;

@@ -7,7 +7,6 @@ using Microsoft.Practices.Unity;
 
 using Fenrario.Apex.Client.Common.Core.Interfaces;
 using Fenrario.Apex.Client.Common.Core.Models;
-using Fenrario.Apex.Client.WPF.Foundation.Models;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityActions;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 

@@ -7,7 +7,6 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.Views
     using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Extensions;
     using Fenrario.Apex.Client.WPF.Modules.Maintenance.Interfaces;
     using Fenrario.Apex.Client.WPF.Modules.Maintenance.Extensions;
-    using Fenrario.Apex.Client.WPF.Foundation.Events;
 
     /// <summary>
     /// Interaction logic for CalibrateEngineHoursView.xaml

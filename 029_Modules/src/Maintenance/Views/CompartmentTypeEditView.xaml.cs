@@ -4,7 +4,6 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.Views
 
     using Fenrario.Apex.Client.Common.Core.Models;
     using Fenrario.Apex.Client.Common.Foundation.Extensions;
-    using Fenrario.Apex.Client.WPF.Foundation.Events;
     using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Views;
     using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
     using Fenrario.Apex.Client.WPF.Modules.Maintenance.Extensions;

@@ -5,7 +5,6 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.Views
     using Fenrario.Apex.Client.Common.Foundation.Extensions;
     using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Views;
     using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
-    using Fenrario.Apex.Client.WPF.Foundation.Events;
 
     public partial class DepotSKUEditView : BaseDialogView, IEntityView<DepotSKU>
     {

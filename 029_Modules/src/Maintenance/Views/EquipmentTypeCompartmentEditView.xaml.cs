@@ -9,7 +9,6 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.Views
     using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
     using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Extensions;
     using Fenrario.Apex.Client.WPF.Modules.Maintenance.Extensions;
-    using Fenrario.Apex.Client.WPF.Foundation.Events;
 
     /// <summary>
     /// Interaction logic for EquipmentTypeCompartmentEditView.xaml

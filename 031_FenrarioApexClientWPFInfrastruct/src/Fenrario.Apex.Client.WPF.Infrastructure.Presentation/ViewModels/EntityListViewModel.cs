@@ -21,7 +21,6 @@ using Fenrario.Apex.Client.Common.Core.Tools;
 using Fenrario.Apex.Client.Common.Foundation.Extensions;
 using Fenrario.Apex.Client.WPF.Foundation;
 using Fenrario.Apex.Client.WPF.Foundation.Services;
-using Fenrario.Apex.Client.WPF.Foundation.Constants;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
 
 using Fenrario.Apex.Client.WPF.Infrastructure.Core;
@@ -41,7 +40,6 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Resources;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Views.Resources;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services.Interfaces;
 using Fenrario.Base.DynamicLinq;
-using Fenrario.Apex.Client.WPF.Foundation.Extensions;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
 {

@@ -12,7 +12,6 @@ using Microsoft.Practices.ServiceLocation;
 using Fenrario.Apex.Client.Common.Core.Extensions;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
-using Fenrario.Apex.Client.WPF.Foundation.Enums;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Foundation.Services;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Events;

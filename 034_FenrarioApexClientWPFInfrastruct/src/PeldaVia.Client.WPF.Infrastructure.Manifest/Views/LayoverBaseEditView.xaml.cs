@@ -6,7 +6,6 @@ using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Editors.Settings.Extension;
 using DevExpress.Xpf.Grid;
 using Microsoft.Practices.Prism.Commands;
-using Fenrario.Apex.Client.WPF.Foundation.DockLayout;
 using Fenrario.Apex.Client.Common.Core.Models.SuggestLayoverResult;
 using Fenrario.Apex.Client.WPF.Infrastructure.Controls;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels;

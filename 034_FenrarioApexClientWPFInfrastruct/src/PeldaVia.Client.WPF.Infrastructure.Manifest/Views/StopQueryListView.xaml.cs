@@ -6,7 +6,6 @@ using Microsoft.Practices.ServiceLocation;
 using Microsoft.Practices.Unity;
 using Fenrario.Apex.Client.Common.Core.Tools.Extensions;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
-using Fenrario.Apex.Client.WPF.Foundation.Tools.Extensions;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.WPF.Foundation.Commands;

@@ -8,7 +8,6 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Core.Perspectives;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Tools;
 using Fenrario.Apex.Client.WPF.Infrastructure.Mapping.ViewModels;
 using Fenrario.Apex.Client.WPF.Foundation.Views;
-using Fenrario.Apex.Client.WPF.Foundation.Extensions;
 using Fenrario.Apex.Client.WPF.Mapping.Layers;
 using Fenrario.Apex.Client.WPF.Mapping.Events;
 using Fenrario.Apex.Client.WPF.Mapping.Controls;

@@ -18,7 +18,6 @@ using Route = Fenrario.Apex.Client.Common.Core.Models.Route;
 using System.Reflection;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services.Resources;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Extensions;
-using Fenrario.Apex.Client.WPF.Foundation.Events;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 {

@@ -14,7 +14,6 @@ using Fenrario.Apex.Client.Common.Core.ObjectModel;
 using Fenrario.Apex.Client.Common.Core.Persistence;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using Fenrario.Apex.Client.Common.Foundation.Tools;
-using Fenrario.Apex.Client.WPF.Foundation.Events;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Foundation.Tools;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Events;

@@ -5,7 +5,6 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
     using Fenrario.Apex.Client.Common.Core.Models;
     using Fenrario.Apex.Client.Common.Foundation.Interfaces;
     using Fenrario.Apex.Client.WPF.Foundation;
-    using Fenrario.Apex.Client.WPF.Foundation.Events;
     using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
     using Fenrario.Apex.Client.WPF.Infrastructure.Core.Events;
     using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;

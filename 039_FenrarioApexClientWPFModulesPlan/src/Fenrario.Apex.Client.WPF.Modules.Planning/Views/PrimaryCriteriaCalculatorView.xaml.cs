@@ -6,7 +6,6 @@ using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Docking;
 using Fenrario.Apex.Client.Common.Core.ExtensionMethods;
 using Fenrario.Apex.Client.Common.Core.ExtensionMethods;
-using Fenrario.Apex.Client.WPF.Foundation.Events;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Foundation.Tools;
 using Fenrario.Apex.Client.WPF.Foundation.Tools;

@@ -5,7 +5,6 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Core.Validation;
-using Fenrario.Apex.Client.WPF.Foundation.Converters;
 
 namespace Fenrario.Apex.Client.WPF.Modules.Planning.Views
 {

@@ -3,7 +3,6 @@ using System.Windows.Input;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Foundation.Commands;
-using Fenrario.Apex.Client.WPF.Foundation.Converters;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Models;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Tools;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Views;

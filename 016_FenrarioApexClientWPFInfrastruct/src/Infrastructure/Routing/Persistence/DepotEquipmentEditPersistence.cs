@@ -1,8 +1,6 @@
 using System.Runtime.Serialization;
 using Fenrario.Apex.Client.Common.Core.Persistence;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
-using Fenrario.Apex.Client.WPF.Foundation.Models;
-using Fenrario.Apex.Client.WPF.Foundation.Persistence;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core;
 using Fenrario.Apex.Client.WPF.Infrastructure.Routing.Interfaces;
 using Fenrario.Base.Diagnostics.Logging;

@@ -5,7 +5,6 @@ namespace Fenrario.Apex.Client.WPF.Modules.Options.ViewModels
     using Fenrario.Apex.Client.WPF.Foundation;
     using Fenrario.Apex.Client.WPF.Foundation.Commands;
     using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
-    using Fenrario.Apex.Client.WPF.Foundation.Messages;
     using Fenrario.Apex.Client.WPF.Foundation.Tools;
     using Fenrario.Apex.Client.WPF.Foundation.ViewModels;
     using Fenrario.Apex.Client.WPF.Infrastructure.Core;

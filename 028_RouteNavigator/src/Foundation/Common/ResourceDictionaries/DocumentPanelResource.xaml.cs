@@ -1,7 +1,6 @@
 using DevExpress.Xpf.Docking;
 using Fenrario.Apex.Client.WPF.Applications.RouteNavigator.Resources;
 using Fenrario.Apex.Client.WPF.Foundation.Controls;
-using Fenrario.Apex.Client.WPF.Foundation.DataConverters;
 using Fenrario.Apex.Client.WPF.Foundation.Tools;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views;

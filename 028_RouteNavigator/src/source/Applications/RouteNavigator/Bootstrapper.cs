@@ -26,7 +26,6 @@ using Fenrario.Apex.Client.Common.Core.Interfaces;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Core.Providers;
 using Fenrario.Apex.Client.WPF.Foundation;
-using Fenrario.Apex.Client.WPF.Foundation.Events;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Foundation.Tools;
 using Fenrario.Apex.Client.WPF.Applications.RouteNavigator.Resources;

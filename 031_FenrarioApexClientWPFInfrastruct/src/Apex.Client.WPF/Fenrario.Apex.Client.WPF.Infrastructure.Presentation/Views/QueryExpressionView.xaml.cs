@@ -14,7 +14,6 @@ using Fenrario.Apex.Client.Common.Core.Tools;
 using Fenrario.Apex.Client.Common.Core.Validation;
 using Fenrario.Apex.Client.Common.Foundation.Tools;
 using Fenrario.Apex.Client.WPF.Foundation.Controls;
-using Fenrario.Apex.Client.WPF.Foundation.DataConverters;
 using Fenrario.Apex.Client.WPF.Infrastructure.Controls;
 using Fenrario.Apex.Client.WPF.Infrastructure.Controls.DataConverters;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors;

@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Grid;
-using Fenrario.Apex.Client.WPF.Foundation.Controls.Editors;
 using Fenrario.Apex.Client.WPF.Infrastructure.Controls.Interfaces;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Views

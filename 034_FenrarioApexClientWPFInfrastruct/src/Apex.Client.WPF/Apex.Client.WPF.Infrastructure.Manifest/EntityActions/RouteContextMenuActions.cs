@@ -2,7 +2,6 @@ using Microsoft.Practices.Prism.Events;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Foundation.Logging;
 using Fenrario.Apex.Client.WPF.Foundation.Commands;
-using Fenrario.Apex.Client.WPF.Foundation.Models;
 using Fenrario.Apex.Client.WPF.Foundation.Services;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityActions;

@@ -14,7 +14,6 @@ using Fenrario.Apex.Client.WPF.Foundation.Commands;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Foundation.Resources;
 using Fenrario.Apex.Client.WPF.Foundation.Services;
-using Fenrario.Apex.Client.WPF.Foundation.Utility;
 using Fenrario.Apex.Client.WPF.Foundation.ViewModels;
 using Fenrario.Apex.Client.WPF.Foundation.Views;
 using Fenrario.Apex.Client.WPF.Infrastructure.Controls.TextSearchEditor;

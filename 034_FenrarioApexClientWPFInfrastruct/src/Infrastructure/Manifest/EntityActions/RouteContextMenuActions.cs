@@ -13,7 +13,6 @@ using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Core.Services;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
-using Fenrario.Apex.Client.WPF.Foundation.Presentation.BAL.Query;
 using Fenrario.Apex.Client.WPF.Foundation.Services;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.QueryExpression;

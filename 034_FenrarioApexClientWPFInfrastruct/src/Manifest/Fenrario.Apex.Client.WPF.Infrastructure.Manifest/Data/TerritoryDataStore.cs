@@ -2,7 +2,6 @@ using Microsoft.Practices.ObjectBuilder2;
 using Microsoft.Practices.Prism.Events;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Core.Tools;
-using Fenrario.Apex.Client.WPF.Foundation.Persistence;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Dispatching;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Events;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;

@@ -9,7 +9,6 @@ using Fenrario.Apex.Client.Common.Core.Interfaces;
 using Fenrario.Apex.Client.Common.Core.Mapping;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Core.Plugins.Configuration;
-using Fenrario.Apex.Client.WPF.Foundation.Mapping;
 using Fenrario.Apex.Client.WPF.Foundation.Tools;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Commands;

@@ -8,7 +8,6 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.Perspectives
     using DevExpress.Xpf.Docking;
     using DevExpress.Xpf.Grid;
 
-    using Fenrario.Apex.Client.WPF.Foundation.Presentation.Shell;
     using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 
     [DataContract]

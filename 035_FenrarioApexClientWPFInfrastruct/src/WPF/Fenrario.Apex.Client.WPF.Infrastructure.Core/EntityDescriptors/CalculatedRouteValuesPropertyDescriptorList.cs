@@ -5,7 +5,6 @@ using Fenrario.Apex.Client.Common.Core.EntityDescriptors;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Core.Models.PlotInfos;
 using Fenrario.Apex.Client.Common.Core.Models.Route;
-using Fenrario.Apex.Client.WPF.Foundation.Entities;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces.Controls;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Resources;

@@ -5,7 +5,6 @@ using System.Reflection;
 using Microsoft.Practices.Prism.Events;
 using Microsoft.Practices.Unity;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
-using Fenrario.Apex.Client.WPF.Foundation.Events;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Events;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.Common.Core.Interfaces;

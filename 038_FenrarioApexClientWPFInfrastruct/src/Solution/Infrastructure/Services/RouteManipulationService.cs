@@ -18,7 +18,6 @@ using System.Linq;
 using System.Windows;
 using System.Xml.Serialization;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Models;
-using Fenrario.Apex.Client.WPF.Foundation.Events;
 using Fenrario.Apex.Client.Common.Core.Interfaces;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Services

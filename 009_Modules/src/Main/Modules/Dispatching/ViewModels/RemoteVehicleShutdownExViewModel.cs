@@ -1,6 +1,5 @@
 using Microsoft.Practices.ServiceLocation;
 using Fenrario.Apex.Client.Common.Core.Utilities;
-using Fenrario.Apex.Client.WPF.Foundation.Constants;
 using Fenrario.Apex.Client.WPF.Foundation.ViewModels;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation;

@@ -8,7 +8,6 @@ namespace Fenrario.Apex.Client.WPF.Modules.Options.ViewModels
     using Microsoft.Practices.Unity;
 
     using Fenrario.Apex.Client.Common.Core.Persistence;
-    using Fenrario.Apex.Client.WPF.Foundation.Dialogs;
     using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
     using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels;
 

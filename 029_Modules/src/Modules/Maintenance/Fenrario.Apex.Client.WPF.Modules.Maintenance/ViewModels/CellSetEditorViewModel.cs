@@ -6,8 +6,6 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels;
 using Microsoft.Practices.Prism.Events;
-using Fenrario.Apex.Client.WPF.Foundation.Enums;
-using Fenrario.Apex.Client.WPF.Foundation.Utilities;
 using System;
 using System.Collections.Generic;
 

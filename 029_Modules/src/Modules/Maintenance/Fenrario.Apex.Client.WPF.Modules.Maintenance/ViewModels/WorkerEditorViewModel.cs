@@ -9,7 +9,6 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
 	using Fenrario.Apex.Client.Common.Core.Models;
 	using Fenrario.Apex.Client.Common.Foundation.Extensions;
 	using Fenrario.Apex.Client.Common.Foundation.Interfaces;
-	using Fenrario.Apex.Client.WPF.Foundation.Controls.Dialogs;
 	using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
 	using Fenrario.Apex.Client.WPF.Infrastructure.Core.Events;
 	using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;

@@ -2,7 +2,6 @@ using DevExpress.Xpf.Bars;
 using DevExpress.Xpf.Grid;
 using DevExpress.Xpf.LayoutControl;
 using Fenrario.Apex.Client.Common.Core.Models;
-using Fenrario.Apex.Client.WPF.Foundation.Cache;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Controls;

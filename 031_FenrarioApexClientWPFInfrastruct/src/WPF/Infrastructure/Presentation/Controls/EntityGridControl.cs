@@ -25,7 +25,6 @@ using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Core.Tools;
 using Fenrario.Apex.Client.Common.Foundation;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
-using Fenrario.Apex.Client.WPF.Foundation.DataConverters;
 using Fenrario.Apex.Client.WPF.Foundation.Services;
 using Fenrario.Apex.Client.WPF.Foundation.Views;
 using Fenrario.Apex.Client.WPF.Infrastructure.Controls;

@@ -36,7 +36,6 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views.Planning.Resources;
 using Fenrario.Apex.Client.WPF.Foundation.Views;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Events;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
-using Fenrario.Apex.Client.WPF.Foundation.Managers;
 using System.Windows.Threading;
 using TabControl = DevExpress.Xpf.Docking.TabControl;
 using TabPage = DevExpress.Xpf.Docking.ContentItem;

@@ -6,7 +6,6 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.Perspectives
 
     using Fenrario.Apex.Client.Common.Core.Models;
     using Fenrario.Apex.Client.Common.Core.Persistence;
-    using Fenrario.Apex.Client.WPF.Foundation.Presentation;
 
     [DataContract]
     public class LayoutPerspective : ServerPersistableData

@@ -16,7 +16,6 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing
     using Fenrario.Apex.Client.Common.Foundation.Interfaces;
     using Fenrario.Apex.Client.WPF.Foundation.Commands;
     using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
-    using Fenrario.Apex.Client.WPF.Foundation.Settings;
     using Fenrario.Apex.Client.WPF.Infrastructure.Core;
     using Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors;
     using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;

@@ -27,7 +27,6 @@ using Microsoft.Practices.Unity;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Foundation;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Resources;
-using Fenrario.Apex.Client.WPF.Foundation.Enums;
 using Convert = System.Convert;
 using System.Configuration;
 

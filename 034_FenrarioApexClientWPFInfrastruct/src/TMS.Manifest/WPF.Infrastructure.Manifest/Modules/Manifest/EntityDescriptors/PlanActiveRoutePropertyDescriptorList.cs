@@ -1,7 +1,5 @@
 using Microsoft.Practices.Unity;
 using Fenrario.Apex.Client.Common.Core.Models;
-using Fenrario.Apex.Client.WPF.Foundation.Attributes;
-using Fenrario.Apex.Client.WPF.Foundation.Extensions;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors;
 using Enums = Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Enums;
 

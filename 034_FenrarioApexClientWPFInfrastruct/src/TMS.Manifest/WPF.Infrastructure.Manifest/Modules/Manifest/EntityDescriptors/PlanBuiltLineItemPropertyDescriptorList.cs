@@ -1,7 +1,6 @@
 using DevExpress.Xpf.Grid;
 using Microsoft.Practices.Unity;
 using Fenrario.Apex.Client.Common.Core.Models;
-using Fenrario.Apex.Client.WPF.Foundation.Extensions;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Commands;
 

@@ -10,7 +10,6 @@ using Fenrario.Base.SystemExtensions;
 using Fenrario.Base.SystemExtensions.Extenders;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
-using Fenrario.Apex.Client.WPF.Foundation.Events;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Foundation.Tools;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Events;

@@ -1,4 +1,3 @@
-using Fenrario.Apex.Client.WPF.Foundation.Helpers;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Models;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.PropertyEditors;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels;

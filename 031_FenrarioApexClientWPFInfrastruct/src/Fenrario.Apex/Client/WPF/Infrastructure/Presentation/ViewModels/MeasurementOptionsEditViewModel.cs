@@ -1,6 +1,5 @@
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Core.Utility;
-using Fenrario.Apex.Client.WPF.Foundation.Utility;
 using Fenrario.Apex.Client.WPF.Foundation.ViewModels;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels

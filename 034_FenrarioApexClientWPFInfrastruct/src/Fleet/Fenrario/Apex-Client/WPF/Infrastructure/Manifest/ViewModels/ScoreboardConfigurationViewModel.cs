@@ -1,6 +1,5 @@
 using Fenrario.Apex.Client.WPF.Foundation.Commands;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
-using Fenrario.Apex.Client.WPF.Foundation.Handlers;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Events;
 using System;
 using System.Collections.ObjectModel;

@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using Fenrario.Apex.Client.Common.Core.Models;
 
 using Fenrario.Apex.Client.WPF.Foundation;
-using Fenrario.Apex.Client.WPF.Foundation.EntityDescriptors;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Resources;
 
 using Route = Fenrario.Apex.Client.Common.Core.Models.Route;

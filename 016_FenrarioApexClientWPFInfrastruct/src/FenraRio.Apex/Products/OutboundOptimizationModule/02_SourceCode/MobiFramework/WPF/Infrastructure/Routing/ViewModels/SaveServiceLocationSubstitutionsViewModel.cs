@@ -9,7 +9,6 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Routing.ViewModels
     using Fenrario.Apex.Client.Common.Core.Models;
     using Fenrario.Apex.Client.WPF.Foundation.Commands;
     using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
-    using Fenrario.Apex.Client.WPF.Foundation.Utilities;
     using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
     using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels;
     using Fenrario.Apex.Client.WPF.Infrastructure.Routing.Resources;

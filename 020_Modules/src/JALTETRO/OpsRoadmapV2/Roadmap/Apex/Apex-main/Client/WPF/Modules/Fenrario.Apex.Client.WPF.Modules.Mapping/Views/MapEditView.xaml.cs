@@ -16,7 +16,6 @@ using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.WPF.Foundation;
 using Fenrario.Apex.Client.WPF.Foundation.Commands;
 using Fenrario.Apex.Client.WPF.Foundation.Controls.DevExpressDocking;
-using Fenrario.Apex.Client.WPF.Foundation.Extensions;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Foundation.Views;
 using Fenrario.Apex.Client.WPF.Infrastructure.Controls;

@@ -76,7 +76,7 @@ namespace Fenrario.Apex.Client.WPF.Foundation.ViewModels
             NeedsValidation = true;
         }
 
-        protected virtual void OnPropertyChanged(string propertyName, bool saveChanges, bool needsValidation)
+        protected virtual void OnPropertyChanged(string propertyName, bool saveChanges, bool needsValidation = true)
         {
             base.OnPropertyChanged(propertyName);
 

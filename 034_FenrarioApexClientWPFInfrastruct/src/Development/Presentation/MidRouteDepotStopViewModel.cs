@@ -10,7 +10,6 @@ using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels;
-using Fenrario.Apex.Client.WPF.Foundation.Resources;
 using Fenrario.Apex.Client.WPF.Foundation.Tools;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels

@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using Fenrario.Apex.Client.WPF.Foundation.Resources;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.UnifiedDialogService;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Views;

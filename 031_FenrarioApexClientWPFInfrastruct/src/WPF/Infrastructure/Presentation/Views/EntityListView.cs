@@ -27,7 +27,6 @@ using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Bars;
 using System.Windows.Controls;
 using Fenrario.Apex.Client.WPF.Foundation.Tools;
-using Fenrario.Apex.Client.WPF.Foundation.Resources;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Views
 {

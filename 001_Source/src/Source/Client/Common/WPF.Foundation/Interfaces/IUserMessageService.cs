@@ -14,7 +14,7 @@ namespace Fenrario.Apex.Client.WPF.Foundation.Interfaces
 
         MessageBoxResult ShowRequiredWarningMessage(string messageText, string caption);
 
-        MessageBoxResult AskQuestion(string messageText, string caption, MessageBoxButton button, UIElement additionalContent = null, MessageBoxResult? defaultResult = null, MessageBoxImage messageBoxImage = MessageBoxImage.Question);
+        MessageBoxResult AskQuestion(string messageText, string caption = null, MessageBoxButton button = MessageBoxButton.YesNo, UIElement additionalContent = null, MessageBoxResult? defaultResult = null, MessageBoxImage messageBoxImage = MessageBoxImage.Question);
 
         ManipulationErrorMessageResults ShowManipulationErrorMessage(List<ManipulationResult.ManipulationError> manipulationResultErrors, string errorTitle, List<DomainEntity> successfulEntities, List<DomainEntity> failedEntities, bool canForce);
 

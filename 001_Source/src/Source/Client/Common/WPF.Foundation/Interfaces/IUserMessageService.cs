@@ -26,6 +26,10 @@ namespace Fenrario.Apex.Client.WPF.Foundation.Interfaces
     public enum ManipulationErrorMessageResults
     {
         IgnoreErrors,
-        RetryWithoutRouteContraints
+        RetryWithoutRouteContraints,
+        No,
+        Yes = IgnoreErrors,
+        Force = IgnoreErrors,
+        Retry = RetryWithoutRouteContraints
     }
 }

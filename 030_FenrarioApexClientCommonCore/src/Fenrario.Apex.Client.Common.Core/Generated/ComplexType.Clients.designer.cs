@@ -27,7 +27,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 		[global::System.Runtime.Serialization.OptionalFieldAttribute()]
 		private bool ValueField;
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public bool ClientApplicationIdentifier
 		{
@@ -41,7 +40,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public bool Grouping
 		{
@@ -55,7 +53,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public bool Identifier
 		{
@@ -69,7 +66,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public bool PrimaryEnterpriseViewEntityKeys
 		{
@@ -83,7 +79,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public bool UserGroupEntityKeys
 		{
@@ -97,7 +92,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public bool Value
 		{

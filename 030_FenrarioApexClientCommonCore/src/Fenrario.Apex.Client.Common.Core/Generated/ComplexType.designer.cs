@@ -238,7 +238,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 		[global::System.Runtime.Serialization.OptionalFieldAttribute()]
 		private bool WorldTimeZone_LocationTimeZoneField;
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public bool AdditionalServiceTime
 		{
@@ -252,7 +251,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public bool AtEligibleLocation
 		{
@@ -266,7 +264,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public bool BuildingDeliverySequence
 		{
@@ -280,7 +277,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public bool CancelledTime
 		{
@@ -294,7 +290,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public bool CoordinateOverride
 		{
@@ -308,7 +303,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public bool DamagedQuantities
 		{
@@ -322,7 +316,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public bool DamagedQuantitiesReasonCode
 		{
@@ -336,7 +329,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public bool DamagedQuantitiesReasonCodeDescription
 		{
@@ -350,7 +342,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public Fenrario.Apex.Client.Common.Core.Models.QuantityReasonCodePropertyOptions DamagedQuantitiesReasonCodeOptions
 		{
@@ -364,7 +355,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public bool DayOfWeekFlags_LocationDeliveryDays
 		{
@@ -378,7 +368,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public bool DependentOn
 		{
@@ -392,7 +381,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public bool DisallowSignature
 		{
@@ -406,7 +394,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public bool FixedFee
 		{
@@ -420,7 +407,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public bool GeocodeAccuracy_GeocodeAccuracy
 		{
@@ -434,7 +420,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public bool IncreaseQuantities
 		{
@@ -448,7 +433,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public bool IsCancelled
 		{
@@ -462,7 +446,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public bool IsPrimary
 		{
@@ -476,7 +459,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public bool LastOrderDate
 		{
@@ -490,7 +472,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public bool LineItems
 		{
@@ -504,7 +485,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public Fenrario.Apex.Client.Common.Core.Models.LineItemPropertyOptions LineItemsOptions
 		{
@@ -518,7 +498,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public bool LocationAccountEntityKey
 		{
@@ -532,7 +511,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public bool LocationAddress
 		{
@@ -546,7 +524,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public bool LocationAlternateContact
 		{
@@ -560,7 +537,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public bool LocationCategoryEntityKey
 		{
@@ -574,7 +550,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public bool LocationContact
 		{
@@ -588,7 +563,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public bool LocationCoordinate
 		{
@@ -602,7 +576,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public bool LocationDescription
 		{
@@ -616,7 +589,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public bool LocationEntityKey
 		{
@@ -630,7 +602,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public bool LocationEquipmentTypeRestrictions
 		{
@@ -644,7 +615,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public bool LocationIdentifier
 		{
@@ -658,7 +628,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public bool LocationIsDeleted
 		{
@@ -672,7 +641,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public bool LocationPhoneNumber
 		{
@@ -686,7 +654,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public bool LocationPriority
 		{
@@ -700,7 +667,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public bool LocationStandardInstructions
 		{
@@ -714,7 +680,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public bool LocationType
 		{
@@ -728,7 +693,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public bool LocationWorkerRestriction
 		{
@@ -742,7 +706,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public Fenrario.Apex.Client.Common.Core.Models.WorkerRestrictionPropertyOptions LocationWorkerRestrictionOptions
 		{
@@ -756,7 +719,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public bool LocationZone
 		{
@@ -770,7 +732,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public bool ManipulationSource_CancelSource
 		{
@@ -784,7 +745,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public bool OpenCloseOverrides
 		{
@@ -798,7 +758,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public Fenrario.Apex.Client.Common.Core.Models.OpenCloseDetailPropertyOptions OpenCloseOverridesOptions
 		{
@@ -812,7 +771,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public bool OrderCancelReasonCode
 		{
@@ -826,7 +784,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public Fenrario.Apex.Client.Common.Core.Models.OrderCancelReasonCodePropertyOptions OrderCancelReasonCodeOptions
 		{
@@ -840,7 +797,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public bool OrderEntityKey
 		{
@@ -854,7 +810,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public bool OverQuantities
 		{
@@ -868,7 +823,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public bool OverQuantitiesReasonCode
 		{
@@ -882,7 +836,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public bool OverQuantitiesReasonCodeDescription
 		{
@@ -896,7 +849,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public Fenrario.Apex.Client.Common.Core.Models.QuantityReasonCodePropertyOptions OverQuantitiesReasonCodeOptions
 		{
@@ -910,7 +862,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public bool PlannedQuantities
 		{
@@ -924,7 +875,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public bool PriorityOverride
 		{
@@ -938,7 +888,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public bool Quantities
 		{
@@ -952,7 +901,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public bool QuantitiesReasonCode
 		{
@@ -966,7 +914,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public bool QuantitiesReasonCodeDescription
 		{
@@ -980,7 +927,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public Fenrario.Apex.Client.Common.Core.Models.QuantityReasonCodePropertyOptions QuantitiesReasonCodeOptions
 		{
@@ -994,7 +940,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public bool QuantityInputQuality_QuantityInputQuality
 		{
@@ -1008,7 +953,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public bool QuantityInputTimestamp
 		{
@@ -1022,7 +966,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public bool RouteHeaders
 		{
@@ -1036,7 +979,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public bool Sequence
 		{
@@ -1050,7 +992,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public bool ServiceTimeType
 		{
@@ -1064,7 +1005,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public bool ServiceTimeTypeEntityKey
 		{
@@ -1078,7 +1018,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public Fenrario.Apex.Client.Common.Core.Models.ServiceTimeTypePropertyOptions ServiceTimeTypeOptions
 		{
@@ -1092,7 +1031,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public bool ServiceWindowOverrides
 		{
@@ -1106,7 +1044,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public Fenrario.Apex.Client.Common.Core.Models.ServiceWindowDetailPropertyOptions ServiceWindowOverridesOptions
 		{
@@ -1120,7 +1057,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public bool ShortQuantities
 		{
@@ -1134,7 +1070,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public bool ShortQuantitiesReasonCode
 		{
@@ -1148,7 +1083,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public bool ShortQuantitiesReasonCodeDescription
 		{
@@ -1162,7 +1096,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public Fenrario.Apex.Client.Common.Core.Models.QuantityReasonCodePropertyOptions ShortQuantitiesReasonCodeOptions
 		{
@@ -1176,7 +1109,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public bool StopCancelReasonCode
 		{
@@ -1190,7 +1122,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public Fenrario.Apex.Client.Common.Core.Models.StopCancelReasonCodePropertyOptions StopCancelReasonCodeOptions
 		{
@@ -1204,7 +1135,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public bool TaskState_State
 		{
@@ -1218,7 +1148,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public bool TaskType_Type
 		{
@@ -1232,7 +1161,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public bool TimeWindowImportance
 		{
@@ -1246,7 +1174,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public bool TimeWindowType
 		{
@@ -1260,7 +1187,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public bool TimeWindowTypeEntityKey
 		{
@@ -1274,7 +1200,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public Fenrario.Apex.Client.Common.Core.Models.TimeWindowTypePropertyOptions TimeWindowTypeOptions
 		{
@@ -1288,7 +1213,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public bool VariableFee
 		{
@@ -1302,7 +1226,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public bool WorldTimeZone_LocationTimeZone
 		{
@@ -1333,7 +1256,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 		#endregion
 		
 		#region Models Support
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public bool QuantityInputQuality
 		{
@@ -1440,7 +1362,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 		[global::System.Runtime.Serialization.OptionalFieldAttribute()]
 		private bool WorkerEntityKeysField;
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public bool AllowDisallow_Rule
 		{
@@ -1454,7 +1375,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 		
-		[global::System.Diagnostics.DebuggerStepThroughAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public bool WorkerEntityKeys
 		{

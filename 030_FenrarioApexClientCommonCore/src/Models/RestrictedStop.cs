@@ -1,9 +1,6 @@
 using System;
 using System.Dynamic;
 using System.Windows;
-using Fenrario.Apex.Client.Common.Core.TileSystem;
-using Fenrario.Apex.Client.Common.Core.ViewModels.Map;
-using Fenrario.Apex.Client.Common.Core.ViewModels.Route;
 using Fenrario.Base.Spatial;
 
 namespace Fenrario.Apex.Client.Common.Core.Models

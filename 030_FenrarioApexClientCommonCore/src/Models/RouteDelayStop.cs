@@ -1,7 +1,5 @@
 using System;
 using System.Windows;
-using Fenrario.Apex.Client.Common.Core.TileSystem;
-using Fenrario.Apex.Client.Common.Core.ViewModels.Map;
 using Fenrario.Apex.Client.Common.Core.Resources;
 using Fenrario.Base.Spatial;
 

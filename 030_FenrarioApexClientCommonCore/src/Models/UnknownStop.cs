@@ -1,6 +1,5 @@
 using System;
 using System.Windows;
-using Fenrario.Apex.Client.Common.Core.ViewModels.Map;
 using Fenrario.Apex.Client.Common.Core.Resources;
 
 namespace Fenrario.Apex.Client.Common.Core.Models

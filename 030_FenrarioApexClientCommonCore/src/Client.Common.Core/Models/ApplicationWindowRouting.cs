@@ -5,13 +5,8 @@ using System.Windows.Media;
 
 using Fenrario.Apex.Client.Common.Core.Interfaces;
 using Fenrario.Apex.Client.Common.Core.Resources;
-using Fenrario.Apex.Client.Common.Core.ViewModels;
-using Fenrario.Apex.Client.Common.Core.Messaging;
 using Fenrario.Apex.Client.Common.Foundation.Command;
 
-using Fenrario.Base.Persistence.Interfaces;
-using Fenrario.Base.SystemExtensions.Collections;
-using Fenrario.Base.SystemExtensions.Interfaces;
 
 
 namespace Fenrario.Apex.Client.Common.Core.Models

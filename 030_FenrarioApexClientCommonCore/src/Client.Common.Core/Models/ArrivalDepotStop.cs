@@ -4,8 +4,6 @@ using System.Linq;
 using Fenrario.Apex.Client.Common.Core.Interfaces;
 using Fenrario.Apex.Client.Common.Core.Resources;
 
-using Fenrario.Base.Persistence.Interfaces;
-using Fenrario.Base.SystemExtensions.Interfaces;
 
 namespace Fenrario.Apex.Client.Common.Core.Models
 {

@@ -3,7 +3,6 @@ using Fenrario.Apex.Client.Common.Core.Resources;
 
 using Fenrario.Apex.Client.Common.Core.Interfaces;
 
-using Fenrario.Base.Persistence.Interfaces;
 using Fenrario.Base.QueryExpressions;
 using Fenrario.Base.QueryExpressions.Interfaces;
 

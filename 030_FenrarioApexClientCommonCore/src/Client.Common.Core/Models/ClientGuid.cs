@@ -2,7 +2,6 @@ using System;
 
 using Fenrario.Apex.Client.Common.Core.Resources;
 
-using Fenrario.Base.Persistence.Interfaces;
 
 namespace Fenrario.Apex.Client.Common.Core.Models
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Fenrario.Base.Persistence.Interfaces;
-using Fenrario.Base.SystemExtensions.Interfaces;
 
 namespace Fenrario.Apex.Client.Common.Core.Models
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Fenrario.Base.SystemExtensions;
-using Fenrario.Base.SystemExtensions.Interfaces;
 
 namespace Fenrario.Apex.Client.Common.Core.Models
 {

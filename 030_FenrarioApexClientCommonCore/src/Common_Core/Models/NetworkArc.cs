@@ -4,11 +4,9 @@ using System.Diagnostics;
 using System.Windows.Controls;
 using Fenrario.Apex.Client.Common.Core.Interfaces;
 using Fenrario.Apex.Client.Common.Core.Resources;
-using Fenrario.Apex.Client.Common.Core.Services;
 using Fenrario.Apex.Client.Common.Core.Validation;
 using Fenrario.Base.Regional;
 using Fenrario.Base.Spatial;
-using Fenrario.Base.SystemExtensions.Reflection;
 using Fenrario.Base.TimeZone;
 using Fenrario.Base.Measurement;
 

@@ -4,7 +4,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
     using System.Xml.Serialization;
     using System.Linq;
     using Fenrario.Apex.Client.Common.Core.Validation;
-    using Fenrario.Apex.Client.Common.Core.Utility;
     using Fenrario.Apex.Client.Common.Core.Interfaces;
     
     

@@ -5,11 +5,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 	using System.Diagnostics;
 	using System.Windows;
 	using Fenrario.Apex.Client.Common.Core.Interfaces;
-	using Fenrario.Apex.Client.Common.Core.Serialization;
-	using Fenrario.Apex.Client.Common.Core.Utilities;
-	using Fenrario.Apex.Client.Common.Core.Reporting;
 	using Fenrario.Apex.Client.Common.Core.Tools;
-	using Fenrario.Apex.Client.Common.Core.Models.Geo;
 	using Fenrario.Apex.Client.Common.Core.Resources;
 	using System.Runtime.Serialization;
 	using Fenrario.Apex.Client.Common.Core.Validation;

@@ -5,17 +5,9 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 	using System.Diagnostics;
 	using System.Windows;
 	using Fenrario.Apex.Client.Common.Core.Interfaces;
-	using Fenrario.Apex.Client.Common.Core.Serialization;
-	using Fenrario.Apex.Client.Common.Core.Attributes;
 	using Fenrario.Apex.Client.Common.Core.Tools;
-	using Fenrario.Apex.Client.Common.Core.Utilities;
-	using Fenrario.Apex.Client.Common.Core.Reporting;
 	using Fenrario.Base.Persistence;
-	using Fenrario.Base.Collections;
-	using Fenrario.Apex.Client.Common.Core.Infrastructure;
-	using Fenrario.Base.Serialization;
 	using Fenrario.Base;
-	using Fenrario.Apex.Client.Common.Core.Models.Geo;
 	using Fenrario.Apex.Client.Common.Core.Resources;
 	using System.Runtime.Serialization;
 

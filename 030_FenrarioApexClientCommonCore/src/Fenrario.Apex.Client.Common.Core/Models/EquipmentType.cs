@@ -1,8 +1,6 @@
 using Fenrario.Apex.Client.Common.Core.Interfaces;
 using Fenrario.Apex.Client.Common.Core.Resources;
 using Fenrario.Apex.Client.Common.Core.Tools;
-using Fenrario.Apex.Client.Common.Core.Tools.Attributes;
-using Fenrario.Apex.Client.Common.Core.Tools.Filters;
 using Fenrario.Apex.Client.Common.Core.Validation;
 using System;
 using System.CodeDom.Compiler;

@@ -4,10 +4,8 @@ namespace Fenrario.Apex.Client.Common.Core.Models
     using System.CodeDom.Compiler;
     using System.Diagnostics;
     using System.Runtime.Serialization;
-    using Framework.Utilities;
     using Interfaces;
     using Resources;
-    using Fenrario.Apex.Common.Core.Models;
 
     [Serializable]
     [DebuggerStepThrough]

@@ -4,7 +4,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
     using System.CodeDom.Compiler;
     using System.Diagnostics;
     using System.Runtime.Serialization;
-    using Framework.Utilities;
     using Interfaces;
     using Resources;
 

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Fenrario.Apex.Client.Common.Core.Interfaces;
 using Fenrario.Apex.Client.Common.Core.Models;
-using Fenrario.Apex.Client.Common.Core.Models.CustomizableEntities;
+using static Fenrario.Apex.Client.Common.Core.Models.CustomizableEntities;
 using Microsoft.Practices.ServiceLocation;
 
 namespace Fenrario.Apex.Client.Common.Core.Tools

@@ -1,6 +1,5 @@
 using System;
 using System.Diagnostics;
-using Fenrario.Apex.Client.Common.Core.Messages;
 
 namespace Fenrario.Apex.Client.Common.Core.Models
 {

@@ -3,7 +3,6 @@ using System.CodeDom.Compiler;
 using System.Diagnostics;
 using System.Runtime.Serialization;
 
-using Fenrario.Apex.Client.Common.Core.Messages;
 
 namespace Fenrario.Apex.Client.Common.Core.Models {
   /// <summary>

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using log4net;
 using Fenrario.Base.SystemExtensions;
-using Fenrario.Apex.Client.Common.Core.Implementations;
 using Fenrario.Apex.Client.Common.Core.Interfaces;
 
 namespace Fenrario.Apex.Client.Common.Core.Models

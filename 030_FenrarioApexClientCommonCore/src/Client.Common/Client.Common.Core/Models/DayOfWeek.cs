@@ -2,13 +2,8 @@ using System.Windows.Controls;
 using System;
 using System.Windows;
 using System.Xml.Serialization;
-using Fenrario.Apex.Client.Common.Core.Extensions;
-using Fenrario.Apex.Client.Common.Core.Interfaces.Presenters.Internal.Trees;
-using Fenrario.Apex.Client.Common.Core.Presenters.Internal.Trees;
-using Fenrario.Apex.Client.Common.Core.Proxies;
 using Fenrario.Apex.Client.Common.Core.Resources;
 using Fenrario.Apex.Client.Common.Core.Validation;
-using Fenrario.Apex.Client.Common.Core.Models.Objects.Optional;
 
 namespace Fenrario.Apex.Client.Common.Core.Models
 {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Text;
-using Fenrario.Apex.Client.Common.Core.Models.Objects.Optional;
 
 namespace Fenrario.Apex.Client.Common.Core.Models
 {

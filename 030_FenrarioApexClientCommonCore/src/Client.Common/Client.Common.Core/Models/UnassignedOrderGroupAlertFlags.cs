@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using Fenrario.Apex.Client.Common.Core.Models.Context;
-using Fenrario.Apex.Client.Common.Core.Presenters.Internal.Trees.Items;
 using Fenrario.Apex.Client.Common.Core.Resources;
 
 namespace Fenrario.Apex.Client.Common.Core.Models

@@ -6,7 +6,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
     using System.Linq;
     using System.Runtime.Serialization;
     using Interfaces;
-    using QueryExpressions;
+    using Fenrario.Base.QueryExpressions;
     using Fenrario.Base.Measurement;
 
     public partial class Route : RegionBasedAggregateRootEntity, IStandardDescribableEntity, IDescribableEntity,

@@ -3,7 +3,6 @@ using System.Runtime.Serialization;
 using Fenrario.Apex.Client.Common.Core.Resources;
 using Fenrario.Base.Spatial;
 using Fenrario.Base.SystemExtensions;
-using Fenrario.Base.Time;
 
 namespace Fenrario.Apex.Client.Common.Core.Models
 {

@@ -8,7 +8,6 @@ using System.ServiceModel;
 using Fenrario.Base.Persistence;
 using Fenrario.Base.QueryExpressions;
 using Fenrario.Base.Spatial;
-using Fenrario.Base.Time;
 using Fenrario.Base.TimeZone;
 using Fenrario.Apex.Client.Common.Core.Validation;
 using Fenrario.Apex.Client.Common.Core.Resources;

@@ -1,4 +1,3 @@
-using Fenrario.Base.Time;
 
 namespace Fenrario.Apex.Client.Common.Core.Models
 {

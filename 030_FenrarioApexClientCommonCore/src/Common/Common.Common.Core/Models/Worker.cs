@@ -1,4 +1,3 @@
-using Fenrario.Apex.Client.Common.Core.Globalization;
 using Fenrario.Apex.Client.Common.Core.Interfaces;
 using Fenrario.Apex.Client.Common.Core.Resources;
 using Fenrario.Apex.Client.Common.Core.Tools;
@@ -7,7 +6,6 @@ using System;
 using System.CodeDom.Compiler;
 using System.Diagnostics;
 using System.Runtime.Serialization;
-using Fenrario.Apex.Serialization;
 
 namespace Fenrario.Apex.Client.Common.Core.Models 
 {

@@ -4,8 +4,6 @@ using System.Diagnostics;
 using System.Linq;
 using System.Runtime.Serialization;
 using Fenrario.Apex.Client.Common.Core.Interfaces;
-using Fenrario.Apex.Client.Common.Core.Services.Interfaces;
-using Fenrario.Apex.Client.Common.Core.Extensions;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using Fenrario.Base.SystemExtensions;
 

@@ -1,5 +1,3 @@
-using Fenrario.Apex.Client.Common.Core.Extensions;
-using Fenrario.Apex.Client.Common.Core.ServicesSynchronous;
 using System;
 using System.CodeDom.Compiler;
 using System.Collections.Generic;

@@ -8,7 +8,6 @@ using Fenrario.Base.Measurement;
 using Fenrario.Base.SystemExtensions;
 using Fenrario.Base.Temporal;
 
-using Fenrario.Apex.Client.Common.Core.Services;
 
 namespace Fenrario.Apex.Client.Common.Core.Models
 {

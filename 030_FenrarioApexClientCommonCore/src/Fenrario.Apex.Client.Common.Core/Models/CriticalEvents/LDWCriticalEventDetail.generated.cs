@@ -2,9 +2,6 @@ using System;
 using System.CodeDom.Compiler;
 using System.Diagnostics;
 using System.Runtime.Serialization;
-using Fenrario.Apex.Client.Common.Core.Enumerations;
-using Fenrario.Apex.Client.Common.Core.Managers.Generic;
-using Fenrario.Base.Persistence.Enumerations;
 
 namespace Fenrario.Apex.Client.Common.Core.Models
 {

@@ -5,10 +5,7 @@ using System.Linq;
 using System.Resources;
 using System.Runtime.Serialization;
 using System.Windows;
-using Fenrario.Apex.Client.Common.Core.Common;
-using Fenrario.Apex.Client.Common.Core.Extensions;
 using Fenrario.Apex.Client.Common.Core.Interfaces;
-using Fenrario.Apex.Client.Common.Core.Managers;
 using Fenrario.Apex.Client.Common.Core.Resources;
 using Fenrario.Apex.Client.Common.Core.Validation;
 

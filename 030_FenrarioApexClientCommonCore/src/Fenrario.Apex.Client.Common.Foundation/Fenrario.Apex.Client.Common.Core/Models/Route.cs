@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Concurrent;
 using System.ComponentModel.DataAnnotations;
-using Fenrario.Apex.Client.Common.Core.Controllers;
 using Fenrario.Apex.Client.Common.Core.Interfaces;
 using Fenrario.Apex.Client.Common.Core.Resources;
-using Fenrario.Apex.Client.Common.Core.State;
 using Fenrario.Apex.Client.Common.Core.Tools;
 using Fenrario.Apex.Client.Common.Core.Validation;
 using Fenrario.Base.Persistence;

@@ -3,7 +3,6 @@ using System.CodeDom.Compiler;
 using System.Diagnostics;
 using System.Runtime.Serialization;
 using RnF = Fenrario.Base.Measurement;
-using Fenrario.Apex.Client.Common.Core.Persistence.Entities;
 
 namespace Fenrario.Apex.Client.Common.Core.Models
 {

@@ -2,7 +2,6 @@ using System;
 using System.CodeDom.Compiler;
 using System.Diagnostics;
 using System.Runtime.Serialization;
-using Fenrario.Apex.Client.Common.Core.Persistence.Entities;
 using RnF = Fenrario.Base.Measurement;
 
 namespace Fenrario.Apex.Client.Common.Core.Models

@@ -1,6 +1,5 @@
 using System;
 using System.CodeDom.Compiler;
-using Fenrario.Apex.Client.Common.Core.Collections;
 
 namespace Fenrario.Apex.Client.Common.Core.Models {
 	[System.SerializableAttribute()]

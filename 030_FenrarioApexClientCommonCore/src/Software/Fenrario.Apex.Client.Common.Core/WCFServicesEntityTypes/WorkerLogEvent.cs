@@ -1,5 +1,4 @@
 using System;
-using Fenrario.Apex.Client.Common.Core.Collections;
 
 namespace Fenrario.Apex.Client.Common.Core.Models {
 	public partial class WorkerLogEvent : RegionBasedAggregateRootEntity {

@@ -5,7 +5,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
     using System.Linq;
     using System;
     using Validation;
-    using Attributes;
     
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]

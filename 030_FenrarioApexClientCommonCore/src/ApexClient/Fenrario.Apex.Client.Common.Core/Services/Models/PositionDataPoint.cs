@@ -3,7 +3,6 @@
 namespace Fenrario.Apex.Client.Common.Core.Models {
     using System.Xml.Serialization;
     using System.Runtime.Serialization;
-    using Fenrario.Apex.Client.Common.Core.Serialization;
     
     
     /// <remarks/>

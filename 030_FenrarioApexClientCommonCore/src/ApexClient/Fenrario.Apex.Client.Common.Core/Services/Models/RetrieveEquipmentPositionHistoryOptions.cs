@@ -2,7 +2,6 @@
 
 namespace Fenrario.Apex.Client.Common.Core.Models {
     using System.Runtime.Serialization;
-    using Fenrario.Apex.Client.Common.Core.Serialization;
 
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]

@@ -1,6 +1,5 @@
 using System;
 using Fenrario.Apex.Client.Common.Core.Resources;
-using Fenrario.Base.SystemExtensions.Types;
 
 namespace Fenrario.Apex.Client.Common.Core.Models
 {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Fenrario.Apex.Client.Common.Core.Resources;
 using Fenrario.Apex.Client.Common.Core.Tools;
-using Fenrario.Base.SystemExtensions.Types;
 
 namespace Fenrario.Apex.Client.Common.Core.Models
 {

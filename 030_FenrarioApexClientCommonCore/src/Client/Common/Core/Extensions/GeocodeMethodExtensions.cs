@@ -1,5 +1,4 @@
 using Fenrario.Apex.Client.Common.Core.Resources;
-using Fenrario.Base.SystemExtensions.Types;
 
 namespace Fenrario.Apex.Client.Common.Core.Models
 {

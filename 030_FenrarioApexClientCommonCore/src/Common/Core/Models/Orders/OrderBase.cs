@@ -14,10 +14,8 @@ using Fenrario.Base.Spatial;
 
 using Fenrario.Apex.Client.Common.Core.Interfaces;
 using Fenrario.Apex.Client.Common.Core.Tools;
-using Fenrario.Apex.Client.Common.Core.Contexts;
 using Fenrario.Apex.Client.Common.Core.Resources;
 using Fenrario.Apex.Client.Common.Core.Validation;
-using Fenrario.Apex.Client.Common.Core.Extensions;
 
 namespace Fenrario.Apex.Client.Common.Core.Models
 {

@@ -1,16 +1,7 @@
-using Fenrario.Apex.Client.Common.Core.Models.Objects;
-using Fenrario.Apex.Client.Common.Core.Properties;
 using Fenrario.Apex.Client.Common.Core.Resources;
-using Fenrario.Apex.Client.Common.Core.Stores;
 using Fenrario.Apex.Client.Common.Core.Validation;
 using Fenrario.Apex.Client.Common.Foundation.Extensions;
-using Fenrario.Apex.Presentation.Common.Foundation.Ui.Presenters.Resources;
-using Fenrario.Apex.Presentation.Drawing.Caching;
-using Fenrario.Apex.Presentation.Drawing.Ui.Converters;
 using Fenrario.Apex.Client.Common.Core.Tools;
-using Fenrario.Apex.Client.Common.Core.Proxies;
-using Fenrario.Apex.Client.Common.Core.Models.Objects.Optional;
-using Fenrario.Apex.Client.Common.Core.Models.Context;
 
 namespace Fenrario.Apex.Client.Common.Core.Models
 {

@@ -1,21 +1,9 @@
 using log4net;
-using Fenrario.Apex.Client.Common.Core.Interfaces.Business.Optimization.Service;
-using Fenrario.Apex.Client.Common.Core.Interfaces.Caching;
-using Fenrario.Apex.Client.Common.Core.Interfaces.Models;
-using Fenrario.Apex.Client.Common.Core.Models.Context;
-using Fenrario.Apex.Client.Common.Core.Models.Messaging;
-using Fenrario.Apex.Client.Common.Core.Models.Objects;
-using Fenrario.Apex.Client.Common.Core.Properties;
 using Fenrario.Apex.Client.Common.Core.Resources;
-using Fenrario.Apex.Client.Common.Core.Stores;
 using Fenrario.Apex.Client.Common.Core.Tools;
 using Fenrario.Apex.Client.Common.Core.Validation;
 using Fenrario.Apex.Client.Common.Foundation.Extensions;
-using Fenrario.Apex.Presentation.Common.Foundation.Ui.Presenters.Resources;
-using Fenrario.Apex.Presentation.Drawing.Caching;
-using Fenrario.Apex.Presentation.Drawing.Ui.Converters;
 using Fenrario.Base.TimeZone;
-using Fenrario.Base.TimeZone.Definitions;
 
 namespace Fenrario.Apex.Client.Common.Core.Models
 {

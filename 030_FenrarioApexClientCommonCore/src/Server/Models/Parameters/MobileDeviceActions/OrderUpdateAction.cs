@@ -3,7 +3,6 @@ using System.Diagnostics;
 using System.Runtime.Serialization;
 using System.Collections.Generic;
 using System;
-using Fenrario.Apex.Client.Common.Core.Persistence.Entities;
 
 namespace Fenrario.Apex.Client.Common.Core.Models
 {

@@ -2,7 +2,6 @@ using System.CodeDom.Compiler;
 using System.Diagnostics;
 using System.Runtime.Serialization;
 using System;
-using Fenrario.Apex.Client.Common.Core.Persistence.Entities;
 
 namespace Fenrario.Apex.Client.Common.Core.Models
 {

@@ -2,7 +2,6 @@ using System;
 using System.Runtime.Serialization;
 using System.Windows;
 
-using Fenrario.Apex.Client.Common.Core.Controls;
 using Fenrario.Apex.Client.Common.Core.Resources;
 using Fenrario.Apex.Client.Common.Foundation.Tools;
 using Fenrario.Base.QueryExpressions;

@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using Fenrario.Apex.Client.Common.Core.Controls;
-using Fenrario.Apex.Client.Common.Core.Controls.Filtering;
-using Fenrario.Apex.Client.Common.Core.ValueConverters;
 using Fenrario.Apex.Client.Common.Foundation.Tools;
 using Fenrario.Base.QueryExpressions;
 using System.Windows;
@@ -11,7 +8,6 @@ using Fenrario.Apex.Client.Common.Core.Interfaces;
 using Fenrario.Apex.Client.Common.Foundation.Services;
 using System.Runtime.Serialization;
 using Fenrario.Base.Temporal;
-using Fenrario.Apex.Client.Common.Core.Repositories.QueryExpressions;
 
 namespace Fenrario.Apex.Client.Common.Core.Models
 {

@@ -4,7 +4,6 @@ using System.Windows;
 using Fenrario.Base.QueryExpressions;
 using Fenrario.Apex.Client.Common.Core.Resources;
 
-using Fenrario.Apex.Client.Common.Core.Controls;
 using Fenrario.Apex.Client.Common.Foundation.Tools;
 using Fenrario.Apex.Client.Common.Core.Interfaces;
 using System.Runtime.CompilerServices;

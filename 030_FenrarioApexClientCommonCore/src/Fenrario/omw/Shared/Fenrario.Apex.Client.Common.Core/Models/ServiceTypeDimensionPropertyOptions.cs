@@ -1,7 +1,6 @@
 namespace Fenrario.Apex.Client.Common.Core.Models
 {
 using Fenrario.Apex.Client.Common.Foundation;
-using Fenrario.Apex.Client.Common.Core.Attributes;
 using System;
 using System.Diagnostics;
     

@@ -1,6 +1,4 @@
 using System.Linq;
-using Fenrario.Apex.Client.Common.Core.Attributes;
-using Fenrario.Apex.Client.Common.Core.Enumeration;
 using Fenrario.Apex.Client.Common.Core.Interfaces;
 using Fenrario.Apex.Client.Common.Core.Resources;
 using Fenrario.Apex.Client.Common.Core.Validation;

@@ -1,5 +1,3 @@
-using Fenrario.Apex.Client.Common.Core.Models.CommonProjectModels;
-using Fenrario.Apex.Client.Common.Core.Models.CreateTerritoriesTargets;
 using Fenrario.Apex.Client.Common.Core.Tools;
 using Fenrario.Apex.Client.Common.Core.Validation;
 using Fenrario.Base.Measurement;

@@ -1,7 +1,6 @@
 namespace Fenrario.Apex.Client.Common.Core.Models
 {
     using System.Runtime.Serialization;
-    using Fenrario.Apex.Client.Common.Core.Services.Routing;
 
 
     [System.Diagnostics.DebuggerStepThroughAttribute()]

@@ -1,6 +1,5 @@
 namespace Fenrario.Apex.Client.Common.Core.Models {
     using System.Runtime.Serialization;
-    using Fenrario.Apex.Client.Common.Core.Services.Routing;
     
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]

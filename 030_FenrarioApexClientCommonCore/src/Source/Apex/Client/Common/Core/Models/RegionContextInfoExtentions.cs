@@ -1,4 +1,3 @@
-using Fenrario.Base.Measurement.Prototype;
 using Fenrario.Base.TimeZone;
 using Region = Fenrario.Apex.Client.Common.Core.Models.ServiceInformation.Region;
 

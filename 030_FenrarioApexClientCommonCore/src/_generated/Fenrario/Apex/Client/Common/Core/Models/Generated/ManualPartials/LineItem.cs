@@ -1,5 +1,4 @@
 using Fenrario.Apex.Client.Common.Core.Resources;
-using Fenrario.Apex.Client.Common.Core.Rules;
 using Fenrario.Apex.Client.Common.Core.Tools;
 using Fenrario.Apex.Client.Common.Core.Validation;
 using Fenrario.Base.TimeZone;

@@ -338,10 +338,10 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         }
 
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Fenrario.Apex.Client.Common.Core.Models.DistanceUnit DistanceUnit {
+        public Fenrario.Base.Measurement.DistanceUnit DistanceUnit {
             get {
-                Fenrario.Apex.Client.Common.Core.Models.DistanceUnit typedValue = default(Fenrario.Apex.Client.Common.Core.Models.DistanceUnit);
-                System.Enum.TryParse<Fenrario.Apex.Client.Common.Core.Models.DistanceUnit>(this.DistanceUnit_DistanceUnit, out typedValue);
+                Fenrario.Base.Measurement.DistanceUnit typedValue = default(Fenrario.Base.Measurement.DistanceUnit);
+                System.Enum.TryParse<Fenrario.Base.Measurement.DistanceUnit>(this.DistanceUnit_DistanceUnit, out typedValue);
                 return typedValue;
             }
             set {
@@ -815,10 +815,10 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         }
 
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Fenrario.Apex.Client.Common.Core.Models.DistanceUnit DistanceUnit {
+        public Fenrario.Base.Measurement.DistanceUnit DistanceUnit {
             get {
-                Fenrario.Apex.Client.Common.Core.Models.DistanceUnit typedValue = default(Fenrario.Apex.Client.Common.Core.Models.DistanceUnit);
-                System.Enum.TryParse<Fenrario.Apex.Client.Common.Core.Models.DistanceUnit>(this.DistanceUnit_DistanceUnit, out typedValue);
+                Fenrario.Base.Measurement.DistanceUnit typedValue = default(Fenrario.Base.Measurement.DistanceUnit);
+                System.Enum.TryParse<Fenrario.Base.Measurement.DistanceUnit>(this.DistanceUnit_DistanceUnit, out typedValue);
                 return typedValue;
             }
             set {

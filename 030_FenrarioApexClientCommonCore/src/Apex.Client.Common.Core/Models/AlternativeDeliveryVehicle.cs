@@ -16,7 +16,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         private bool AllowWalkwaysAndFerriesTravelField;
         
         [OptionalFieldAttribute()]
-        private Fenrario.Apex.Client.Common.Core.Models.Speed FixedSpeedField;
+        private Fenrario.Base.Measurement.Speed FixedSpeedField;
         
         [OptionalFieldAttribute()]
         private bool IgnoreOneWaysField;
@@ -38,7 +38,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         }
         
         [DataMemberAttribute()]
-        public Fenrario.Apex.Client.Common.Core.Models.Speed FixedSpeed {
+        public Fenrario.Base.Measurement.Speed FixedSpeed {
             get {
                 return this.FixedSpeedField;
             }

@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.Serialization;
+using Fenrario.Base.Measurement;
 
 namespace Fenrario.Apex.Client.Common.Core.Models
 {

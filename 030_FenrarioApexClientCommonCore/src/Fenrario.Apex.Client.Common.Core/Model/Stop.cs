@@ -13,7 +13,6 @@ using Fenrario.Apex.Client.Common.Core.Tools;
 using Fenrario.Apex.Client.Common.Core.Validation;
 using Fenrario.Base.Measurement;
 using Fenrario.Base.QueryExpressions;
-using Image = Fenrario.Base.SystemExtensions.Image;
 
 namespace Fenrario.Apex.Client.Common.Core.Models
 {

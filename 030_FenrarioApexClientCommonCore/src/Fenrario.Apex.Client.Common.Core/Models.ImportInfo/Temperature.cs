@@ -2,6 +2,7 @@
 using System;
 using System.Diagnostics;
 using System.Runtime.Serialization;
+using Fenrario.Base.Measurement;
 #endregion
 
 namespace Fenrario.Apex.Client.Common.Core.Models

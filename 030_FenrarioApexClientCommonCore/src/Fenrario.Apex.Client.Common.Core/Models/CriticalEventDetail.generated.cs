@@ -2,6 +2,7 @@ using System;
 using System.CodeDom.Compiler;
 using System.Diagnostics;
 using System.Runtime.Serialization;
+using Fenrario.Base.Measurement;
 
 namespace Fenrario.Apex.Client.Common.Core.Models
 {

@@ -1,7 +1,6 @@
 #pragma warning disable 1591
 using System;
 using Fenrario.Apex.Client.Common.Core.Resources;
-using DayOfWeek = Fenrario.Base.Temporal.DayOfWeek;
 
 namespace Fenrario.Apex.Client.Common.Core.Models
 {

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using Fenrario.Apex.Client.Common.Core.Tools;
 using Fenrario.Apex.Client.Common.Core.Resources;
+using Fenrario.Base.Measurement;
 
 namespace Fenrario.Apex.Client.Common.Core.Models
 {

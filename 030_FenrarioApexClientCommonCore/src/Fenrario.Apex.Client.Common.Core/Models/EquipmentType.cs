@@ -9,6 +9,7 @@ using System.Diagnostics.CodeAnalysis;
 using System.Globalization;
 using System.Runtime.Serialization;
 using System.Windows.Controls;
+using Fenrario.Base.Measurement;
 
 namespace Fenrario.Apex.Client.Common.Core.Models
 {

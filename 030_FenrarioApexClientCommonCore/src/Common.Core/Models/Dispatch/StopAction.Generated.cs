@@ -14,7 +14,6 @@ using Fenrario.Base.TimeZone;
 using Fenrario.Apex.Client.Common.Core.Validation;
 using Fenrario.Apex.Client.Common.Core.Resources;
 using Fenrario.Apex.Client.Common.Core.Interfaces;
-using EntityPropertyAttributes = Fenrario.Apex.Client.Common.Core.Models.EntityPropertyAttributes;
 
 #endregion
 

@@ -3,6 +3,7 @@ using System.Runtime.Serialization;
 using Fenrario.Apex.Client.Common.Core.Interfaces;
 using Fenrario.Apex.Client.Common.Core.Tools;
 using Fenrario.Apex.Client.Common.Core.Validation;
+using Fenrario.Base.Measurement;
 namespace Fenrario.Apex.Client.Common.Core.Models
 {
     [Serializable]

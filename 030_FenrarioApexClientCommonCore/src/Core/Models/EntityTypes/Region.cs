@@ -6,6 +6,7 @@ using System.Runtime.Serialization;
 using Fenrario.Apex.Client.Common.Core.Interfaces;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using Fenrario.Base.SystemExtensions;
+using Fenrario.Base.Measurement;
 
 namespace Fenrario.Apex.Client.Common.Core.Models
 {

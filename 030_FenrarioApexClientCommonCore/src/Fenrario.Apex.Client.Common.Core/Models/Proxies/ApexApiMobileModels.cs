@@ -571,7 +571,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         private System.Nullable<bool> CruiseControlStatusField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private Fenrario.Apex.Client.Common.Core.Models.Speed EcmSpeedField;
+        private Fenrario.Base.Measurement.Speed EcmSpeedField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private Fenrario.Apex.Client.Common.Core.Models.FuelEconomy EngineAverageFuelEconomyField;
@@ -666,7 +666,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Fenrario.Apex.Client.Common.Core.Models.Speed EcmSpeed {
+        public Fenrario.Base.Measurement.Speed EcmSpeed {
             get {
                 return this.EcmSpeedField;
             }

@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Runtime.Serialization;
+using Fenrario.Base.Measurement;
 namespace Fenrario.Apex.Client.Common.Core.Models
 {
     /// <summary>

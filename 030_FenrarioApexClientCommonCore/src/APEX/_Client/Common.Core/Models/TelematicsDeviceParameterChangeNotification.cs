@@ -1,3 +1,4 @@
+using Fenrario.Base.Measurement;
 namespace Fenrario.Apex.Client.Common.Core.Models
 {
     using System;
@@ -289,7 +290,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         }
 
         [DataMember()]
-        public global::Fenrario.Apex.Client.Common.Core.Models.Speed SpeedBuzzerThreshold
+        public global::Fenrario.Base.Measurement.Speed SpeedBuzzerThreshold
         {
             get { return this.SpeedBuzzerThresholdField; }
             set { this.SpeedBuzzerThresholdField = value; }

@@ -882,11 +882,11 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         /// There are no comments for FuelEconomyUnit_Unit.
         /// </summary>
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Fenrario.Apex.Client.Common.Core.Models.FuelEconomyUnit Unit
+        public Fenrario.Base.Measurement.FuelEconomyUnit Unit
         {
             get
             {
-                Fenrario.Apex.Client.Common.Core.Models.FuelEconomyUnit result;
+                Fenrario.Base.Measurement.FuelEconomyUnit result;
                 Enum.TryParse(FuelEconomyUnit_Unit, out result);
                 return result;
             }

@@ -14,7 +14,6 @@ using Fenrario.Base.Regional.Definitions.Calculations;
 using Fenrario.Base.Regional.Definitions.Optional;
 using Fenrario.Base.Spatial;
 using Fenrario.Base.TimeZone;
-using TZDefinition = Fenrario.Base.TimeZone.Definitions.TimeZoneDefinition;
 
 namespace Fenrario.Apex.Client.Common.Core.Models
 {

@@ -2,6 +2,7 @@ using Microsoft.Practices.ServiceLocation;
 using Fenrario.Apex.Client.Common.Core.Tools;
 using Fenrario.Base.Regional;
 using System;
+using Fenrario.Base.Measurement;
 using FenrarioBaseTimeZone = Fenrario.Base.TimeZone;
 
 namespace Fenrario.Apex.Client.Common.Core.Models

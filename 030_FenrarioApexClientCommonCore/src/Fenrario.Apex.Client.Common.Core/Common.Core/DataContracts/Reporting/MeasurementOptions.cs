@@ -112,9 +112,9 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         }
 
         [DataMemberAttribute()]
-        public Fenrario.Apex.Client.Common.Core.Models.DistanceUnit DistanceUnit {
+        public Fenrario.Base.Measurement.DistanceUnit DistanceUnit {
             get {
-                Fenrario.Apex.Client.Common.Core.Models.DistanceUnit outvalue;
+                Fenrario.Base.Measurement.DistanceUnit outvalue;
                 System.Enum.TryParse(DistanceUnit_DistanceUnit, out outvalue);
                 return outvalue;
             }
@@ -124,7 +124,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         }
         
         [DataMemberAttribute()]
-        public Fenrario.Apex.Client.Common.Core.Models.FuelEconomyUnit FuelEconomyUnit {
+        public Fenrario.Base.Measurement.FuelEconomyUnit FuelEconomyUnit {
             get {
                 FuelEconomyUnit outvalue;
                 System.Enum.TryParse(FuelEconomyUnit_FuelEconomyUnit, out outvalue);
@@ -136,7 +136,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         }
         
         [DataMemberAttribute()]
-        public Fenrario.Apex.Client.Common.Core.Models.LengthUnit LengthUnit {
+        public Fenrario.Base.Measurement.LengthUnit LengthUnit {
             get {
                 LengthUnit outvalue;
                 System.Enum.TryParse(LengthUnit_LengthUnit, out outvalue);
@@ -148,7 +148,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         }
         
         [DataMemberAttribute()]
-        public Fenrario.Apex.Client.Common.Core.Models.LiquidVolumeUnit LiquidVolumeUnit {
+        public Fenrario.Base.Measurement.LiquidVolumeUnit LiquidVolumeUnit {
             get {
                 LiquidVolumeUnit outvalue;
                 System.Enum.TryParse(LiquidVolumeUnit_LiquidVolumeUnit, out outvalue);
@@ -160,7 +160,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         }
         
         [DataMemberAttribute()]
-        public Fenrario.Apex.Client.Common.Core.Models.SpeedUnit SpeedUnit {
+        public Fenrario.Base.Measurement.SpeedUnit SpeedUnit {
             get {
                 SpeedUnit outvalue;
                 System.Enum.TryParse(SpeedUnit_SpeedUnit, out outvalue);
@@ -172,7 +172,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         }
         
         [DataMemberAttribute()]
-        public Fenrario.Apex.Client.Common.Core.Models.TemperatureUnit TemperatureUnit {
+        public Fenrario.Base.Measurement.TemperatureUnit TemperatureUnit {
             get {
                 TemperatureUnit outvalue;
                 System.Enum.TryParse(TemperatureUnit_TemperatureUnit, out outvalue);
@@ -184,7 +184,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         }
         
         [DataMemberAttribute()]
-        public Fenrario.Apex.Client.Common.Core.Models.WeightUnit WeightUnit {
+        public Fenrario.Base.Measurement.WeightUnit WeightUnit {
             get {
                 WeightUnit outvalue;
                 System.Enum.TryParse(WeightUnit_WeightUnit, out outvalue);

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using Fenrario.Apex.Client.Common.Core.Resources;
 using Fenrario.Apex.Client.Common.Core.Tools;
+using Fenrario.Base.Measurement;
 using BaseTemperatureUnit = Fenrario.Base.Measurement.TemperatureUnit;
 
 namespace Fenrario.Apex.Client.Common.Core.Models

@@ -12,7 +12,6 @@ using Fenrario.Base.Temporal;
 using Fenrario.Base.TimeZone;
 using System.ComponentModel;
 using Fenrario.Base.QueryExpressions.Enumerations;
-using TZDefinition = Fenrario.Base.TimeZone.Definitions.TimeZoneDefinition;
 
 namespace Fenrario.Apex.Client.Common.Core.Models
 {

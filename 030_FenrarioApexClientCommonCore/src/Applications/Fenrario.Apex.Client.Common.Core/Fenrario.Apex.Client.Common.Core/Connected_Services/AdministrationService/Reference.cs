@@ -1,3 +1,4 @@
+using Fenrario.Base.Measurement;
 namespace Fenrario.Apex.Client.Common.Core.Models {
     [System.Runtime.Serialization.DataContractAttribute(Name="DataWarehouseKpiRule", Namespace="http://schemas.datacontract.org/2004/07/Fenrario.Apex.Server.Services.WCFShared.DataConta" +
         "cts.DataWarehouse")]

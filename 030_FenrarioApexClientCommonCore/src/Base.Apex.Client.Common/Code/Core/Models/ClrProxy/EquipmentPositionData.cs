@@ -3,6 +3,7 @@ using System.CodeDom.Compiler;
 using System.Diagnostics;
 using System.Runtime.Serialization;
 using Fenrario.Base.SystemExtensions;
+using Fenrario.Base.Measurement;
 
 
 namespace Fenrario.Apex.Client.Common.Core.Models

@@ -13,7 +13,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         private long ServiceLocationEntityKeyField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private Fenrario.Apex.Client.Common.Core.Services.Routing.Stop.Identity StopKeyField;
+        private Fenrario.Apex.Client.Common.Core.Models.Stop.Identity StopKeyField;
 
         [System.Runtime.Serialization.DataMemberAttribute()]
         public long ServiceLocationEntityKey {
@@ -26,7 +26,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Fenrario.Apex.Client.Common.Core.Services.Routing.Stop.Identity StopKey {
+        public Fenrario.Apex.Client.Common.Core.Models.Stop.Identity StopKey {
             get {
                 return this.StopKeyField;
             }

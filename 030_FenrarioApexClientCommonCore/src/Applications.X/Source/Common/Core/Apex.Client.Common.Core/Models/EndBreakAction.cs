@@ -10,13 +10,13 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
     public class EndBreakAction : MobileDeviceAction {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private Fenrario.Apex.Client.Common.Core.Services.Routing.QualityPairedDateTime EndTimeField;
+        private Fenrario.Apex.Client.Common.Core.Models.QualityPairedDateTime EndTimeField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private long WorkerEntityKeyField;
 
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Fenrario.Apex.Client.Common.Core.Services.Routing.QualityPairedDateTime EndTime {
+        public Fenrario.Apex.Client.Common.Core.Models.QualityPairedDateTime EndTime {
             get {
                 return this.EndTimeField;
             }

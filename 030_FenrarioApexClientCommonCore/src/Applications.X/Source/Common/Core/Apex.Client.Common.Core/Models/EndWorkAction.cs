@@ -13,7 +13,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         private System.Nullable<long> DestinationDepotEntityKeyField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private Fenrario.Apex.Client.Common.Core.Services.Routing.QualityPairedDateTime EndTimeField;
+        private Fenrario.Apex.Client.Common.Core.Models.QualityPairedDateTime EndTimeField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private long WorkerEntityKeyField;
@@ -29,7 +29,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Fenrario.Apex.Client.Common.Core.Services.Routing.QualityPairedDateTime EndTime {
+        public Fenrario.Apex.Client.Common.Core.Models.QualityPairedDateTime EndTime {
             get {
                 return this.EndTimeField;
             }

@@ -10,13 +10,13 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
     public class HarshDrivingAction : MobileDeviceAction
     {
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private Fenrario.Apex.Client.Common.Core.Services.Routing.Coordinate CoordinateField;
+        private Fenrario.Apex.Client.Common.Core.Models.Coordinate CoordinateField;
 
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private System.Nullable<double> ForwardGForceField;
 
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private Fenrario.Apex.Client.Common.Core.Services.Routing.Speed GPSSpeedField;
+        private Fenrario.Base.Measurement.Speed GPSSpeedField;
 
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string HarshDrivingType_TypeField;
@@ -37,7 +37,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         private System.Nullable<double> VerticalGForceField;
 
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Fenrario.Apex.Client.Common.Core.Services.Routing.Coordinate Coordinate
+        public Fenrario.Apex.Client.Common.Core.Models.Coordinate Coordinate
         {
             get
             {
@@ -63,7 +63,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         }
 
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Fenrario.Apex.Client.Common.Core.Services.Routing.Speed GPSSpeed
+        public Fenrario.Base.Measurement.Speed GPSSpeed
         {
             get
             {

@@ -10,10 +10,10 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
     public class ResequencePendingStopsAction : MobileDeviceAction {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private Fenrario.Apex.Client.Common.Core.Services.Routing.Stop.Identity[] StopsField;
+        private Fenrario.Apex.Client.Common.Core.Models.Stop.Identity[] StopsField;
 
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Fenrario.Apex.Client.Common.Core.Services.Routing.Stop.Identity[] Stops {
+        public Fenrario.Apex.Client.Common.Core.Models.Stop.Identity[] Stops {
             get {
                 return this.StopsField;
             }

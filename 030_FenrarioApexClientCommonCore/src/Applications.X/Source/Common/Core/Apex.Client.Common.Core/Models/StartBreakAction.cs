@@ -10,16 +10,16 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
     public class StartBreakAction : MobileDeviceAction {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private Fenrario.Apex.Client.Common.Core.Services.Routing.Coordinate PositionOverrideField;
+        private Fenrario.Apex.Client.Common.Core.Models.Coordinate PositionOverrideField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private Fenrario.Apex.Client.Common.Core.Services.Routing.QualityPairedDateTime StartTimeField;
+        private Fenrario.Apex.Client.Common.Core.Models.QualityPairedDateTime StartTimeField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private long WorkerEntityKeyField;
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Fenrario.Apex.Client.Common.Core.Services.Routing.Coordinate PositionOverride {
+        public Fenrario.Apex.Client.Common.Core.Models.Coordinate PositionOverride {
             get {
                 return this.PositionOverrideField;
             }
@@ -29,7 +29,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Fenrario.Apex.Client.Common.Core.Services.Routing.QualityPairedDateTime StartTime {
+        public Fenrario.Apex.Client.Common.Core.Models.QualityPairedDateTime StartTime {
             get {
                 return this.StartTimeField;
             }

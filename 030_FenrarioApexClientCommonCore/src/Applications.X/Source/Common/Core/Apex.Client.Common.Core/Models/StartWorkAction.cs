@@ -10,19 +10,19 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
     public class StartWorkAction : MobileDeviceAction {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private Fenrario.Apex.Client.Common.Core.Services.Routing.Coordinate OriginCoordinateField;
+        private Fenrario.Apex.Client.Common.Core.Models.Coordinate OriginCoordinateField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private System.Nullable<long> OriginDepotEntityKeyField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private Fenrario.Apex.Client.Common.Core.Services.Routing.QualityPairedDateTime StartTimeField;
+        private Fenrario.Apex.Client.Common.Core.Models.QualityPairedDateTime StartTimeField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private long WorkerEntityKeyField;
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Fenrario.Apex.Client.Common.Core.Services.Routing.Coordinate OriginCoordinate {
+        public Fenrario.Apex.Client.Common.Core.Models.Coordinate OriginCoordinate {
             get {
                 return this.OriginCoordinateField;
             }
@@ -42,7 +42,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Fenrario.Apex.Client.Common.Core.Services.Routing.QualityPairedDateTime StartTime {
+        public Fenrario.Apex.Client.Common.Core.Models.QualityPairedDateTime StartTime {
             get {
                 return this.StartTimeField;
             }

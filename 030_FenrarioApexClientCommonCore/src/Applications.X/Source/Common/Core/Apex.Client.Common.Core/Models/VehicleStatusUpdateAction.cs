@@ -13,7 +13,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         private System.Nullable<double> AcceleratorPositionField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private Fenrario.Apex.Client.Common.Core.Services.Routing.Temperature AmbientAirTemperatureField;
+        private Fenrario.Apex.Client.Common.Core.Models.Temperature AmbientAirTemperatureField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private System.Nullable<double> BatteryVoltageField;
@@ -25,7 +25,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         private System.Nullable<double> CoolantLevelPercentageField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private Fenrario.Apex.Client.Common.Core.Services.Routing.Temperature CoolantTemperatureValueField;
+        private Fenrario.Apex.Client.Common.Core.Models.Temperature CoolantTemperatureValueField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private System.Nullable<bool> CruiseControlStatusField;
@@ -34,31 +34,31 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         private System.Nullable<System.TimeSpan> DeviceCalculatedEngineRunTimeField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private Fenrario.Apex.Client.Common.Core.Services.Routing.Distance DeviceCalculatedOdometerField;
+        private Fenrario.Apex.Client.Common.Core.Models.Distance DeviceCalculatedOdometerField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private Fenrario.Apex.Client.Common.Core.Services.Routing.Speed ECMSpeedField;
+        private Fenrario.Base.Measurement.Speed ECMSpeedField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private Fenrario.Apex.Client.Common.Core.Services.Routing.FuelEconomy EngineAverageFuelEconomyField;
+        private Fenrario.Apex.Client.Common.Core.Models.FuelEconomy EngineAverageFuelEconomyField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private System.Nullable<double> EngineOilLevelPercentageField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private Fenrario.Apex.Client.Common.Core.Services.Routing.Temperature EngineOilTemperatureField;
+        private Fenrario.Apex.Client.Common.Core.Models.Temperature EngineOilTemperatureField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private System.Nullable<int> EngineRPMField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private Fenrario.Apex.Client.Common.Core.Services.Routing.LiquidVolume EngineTotalIdleFuelUsedField;
+        private Fenrario.Apex.Client.Common.Core.Models.LiquidVolume EngineTotalIdleFuelUsedField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private System.Nullable<System.TimeSpan> EngineTotalIdleHoursField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private Fenrario.Apex.Client.Common.Core.Services.Routing.TransmissionGearState GearStateField;
+        private Fenrario.Apex.Client.Common.Core.Models.TransmissionGearState GearStateField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string IgnitionState_IgnitionStateField;
@@ -94,7 +94,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         private bool IsTelemetrySnapshotField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private Fenrario.Apex.Client.Common.Core.Services.Routing.Distance OdometerField;
+        private Fenrario.Apex.Client.Common.Core.Models.Distance OdometerField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private System.Nullable<bool> ParkBrakeStatusField;
@@ -106,19 +106,19 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         private System.Nullable<double> ReceivedSignalStrengthIndicatorField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private Fenrario.Apex.Client.Common.Core.Services.Routing.Temperature TemperatureSensor2ValueField;
+        private Fenrario.Apex.Client.Common.Core.Models.Temperature TemperatureSensor2ValueField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private Fenrario.Apex.Client.Common.Core.Services.Routing.Temperature TemperatureSensor3ValueField;
+        private Fenrario.Apex.Client.Common.Core.Models.Temperature TemperatureSensor3ValueField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private Fenrario.Apex.Client.Common.Core.Services.Routing.Temperature TemperatureSensorValueField;
+        private Fenrario.Apex.Client.Common.Core.Models.Temperature TemperatureSensorValueField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private System.Nullable<System.TimeSpan> TotalEngineRunTimeField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private Fenrario.Apex.Client.Common.Core.Services.Routing.LiquidVolume TotalFuelUsedField;
+        private Fenrario.Apex.Client.Common.Core.Models.LiquidVolume TotalFuelUsedField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private System.Nullable<double> VehicleBusReportedBatteryVoltageField;
@@ -134,7 +134,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Fenrario.Apex.Client.Common.Core.Services.Routing.Temperature AmbientAirTemperature {
+        public Fenrario.Apex.Client.Common.Core.Models.Temperature AmbientAirTemperature {
             get {
                 return this.AmbientAirTemperatureField;
             }
@@ -174,7 +174,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Fenrario.Apex.Client.Common.Core.Services.Routing.Temperature CoolantTemperatureValue {
+        public Fenrario.Apex.Client.Common.Core.Models.Temperature CoolantTemperatureValue {
             get {
                 return this.CoolantTemperatureValueField;
             }
@@ -204,7 +204,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Fenrario.Apex.Client.Common.Core.Services.Routing.Distance DeviceCalculatedOdometer {
+        public Fenrario.Apex.Client.Common.Core.Models.Distance DeviceCalculatedOdometer {
             get {
                 return this.DeviceCalculatedOdometerField;
             }
@@ -214,7 +214,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Fenrario.Apex.Client.Common.Core.Services.Routing.Speed ECMSpeed {
+        public Fenrario.Base.Measurement.Speed ECMSpeed {
             get {
                 return this.ECMSpeedField;
             }
@@ -224,7 +224,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Fenrario.Apex.Client.Common.Core.Services.Routing.FuelEconomy EngineAverageFuelEconomy {
+        public Fenrario.Apex.Client.Common.Core.Models.FuelEconomy EngineAverageFuelEconomy {
             get {
                 return this.EngineAverageFuelEconomyField;
             }
@@ -244,7 +244,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Fenrario.Apex.Client.Common.Core.Services.Routing.Temperature EngineOilTemperature {
+        public Fenrario.Apex.Client.Common.Core.Models.Temperature EngineOilTemperature {
             get {
                 return this.EngineOilTemperatureField;
             }
@@ -264,7 +264,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Fenrario.Apex.Client.Common.Core.Services.Routing.LiquidVolume EngineTotalIdleFuelUsed {
+        public Fenrario.Apex.Client.Common.Core.Models.LiquidVolume EngineTotalIdleFuelUsed {
             get {
                 return this.EngineTotalIdleFuelUsedField;
             }
@@ -284,7 +284,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Fenrario.Apex.Client.Common.Core.Services.Routing.TransmissionGearState GearState {
+        public Fenrario.Apex.Client.Common.Core.Models.TransmissionGearState GearState {
             get {
                 return this.GearStateField;
             }
@@ -421,7 +421,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Fenrario.Apex.Client.Common.Core.Services.Routing.Distance Odometer {
+        public Fenrario.Apex.Client.Common.Core.Models.Distance Odometer {
             get {
                 return this.OdometerField;
             }
@@ -477,7 +477,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Fenrario.Apex.Client.Common.Core.Services.Routing.Temperature TemperatureSensor2Value {
+        public Fenrario.Apex.Client.Common.Core.Models.Temperature TemperatureSensor2Value {
             get {
                 return this.TemperatureSensor2ValueField;
             }
@@ -487,7 +487,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Fenrario.Apex.Client.Common.Core.Services.Routing.Temperature TemperatureSensor3Value {
+        public Fenrario.Apex.Client.Common.Core.Models.Temperature TemperatureSensor3Value {
             get {
                 return this.TemperatureSensor3ValueField;
             }
@@ -497,7 +497,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Fenrario.Apex.Client.Common.Core.Services.Routing.Temperature TemperatureSensorValue {
+        public Fenrario.Apex.Client.Common.Core.Models.Temperature TemperatureSensorValue {
             get {
                 return this.TemperatureSensorValueField;
             }
@@ -517,7 +517,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Fenrario.Apex.Client.Common.Core.Services.Routing.LiquidVolume TotalFuelUsed {
+        public Fenrario.Apex.Client.Common.Core.Models.LiquidVolume TotalFuelUsed {
             get {
                 return this.TotalFuelUsedField;
             }

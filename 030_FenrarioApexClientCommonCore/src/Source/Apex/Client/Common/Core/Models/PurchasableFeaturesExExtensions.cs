@@ -1,6 +1,5 @@
 using System.Resources;
 using Fenrario.Apex.Client.Common.Core.Resources;
-using Region = Fenrario.Apex.Client.Common.Core.Models.ServiceInformation.Region;
 
 namespace Fenrario.Apex.Client.Common.Core.Models
 {

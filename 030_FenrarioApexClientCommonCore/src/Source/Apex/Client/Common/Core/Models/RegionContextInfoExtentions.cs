@@ -1,5 +1,4 @@
 using Fenrario.Base.TimeZone;
-using Region = Fenrario.Apex.Client.Common.Core.Models.ServiceInformation.Region;
 
 namespace Fenrario.Apex.Client.Common.Core.Models
 {

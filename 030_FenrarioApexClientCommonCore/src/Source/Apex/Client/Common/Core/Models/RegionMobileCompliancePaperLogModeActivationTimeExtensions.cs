@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Resources;
 using Fenrario.Apex.Client.Common.Core.Resources;
 using Fenrario.Apex.Client.Common.Core.Tools;
-using Region = Fenrario.Apex.Client.Common.Core.Models.ServiceInformation.Region;
 
 namespace Fenrario.Apex.Client.Common.Core.Models
 {

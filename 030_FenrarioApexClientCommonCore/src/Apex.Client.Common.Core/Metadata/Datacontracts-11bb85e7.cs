@@ -149,7 +149,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
             return EntityDescriber.Describe(this, false);
         }
         
-        public static Fenrario.Apex.Client.Common.Core.EntityTypeAttributes EntityTypeAttributes = new Fenrario.Apex.Client.Common.Core.EntityTypeAttributes() {
+        public static Fenrario.Apex.Client.Common.Core.Models.EntityTypeAttributes EntityTypeAttributes = new Fenrario.Apex.Client.Common.Core.Models.EntityTypeAttributes() {
             TitlePlural = Fenrario.Apex.Client.Common.Core.Resources.ProjectResources.TransferTemplateSetTitlePlural,
             TitleSingular = Fenrario.Apex.Client.Common.Core.Resources.ProjectResources.TransferTemplateSetTitleSingular,
             IconImageSmall = Fenrario.Apex.Client.Common.Core.Resources.ProjectResources.TransferTemplateSetIconImageSmall,
@@ -334,7 +334,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
             ValidatedProperty = Fenrario.Apex.Client.Common.Core.Resources.ProjectResources.DataTransferLayoutTypeCaption
         };
         
-        public static Fenrario.Apex.Client.Common.Core.EntityTypeAttributes EntityTypeAttributes = new Fenrario.Apex.Client.Common.Core.EntityTypeAttributes() {
+        public static Fenrario.Apex.Client.Common.Core.Models.EntityTypeAttributes EntityTypeAttributes = new Fenrario.Apex.Client.Common.Core.Models.EntityTypeAttributes() {
             TitlePlural = Fenrario.Apex.Client.Common.Core.Resources.ProjectResources.EntityTransferTemplateTitlePlural,
             TitleSingular = Fenrario.Apex.Client.Common.Core.Resources.ProjectResources.EntityTransferTemplateTitleSingular,
             IconImageSmall = Fenrario.Apex.Client.Common.Core.Resources.ProjectResources.TransferTemplateSetIconImageSmall,
@@ -474,9 +474,9 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Fenrario.Base.Temporal.WorldTimeZone TimeZone {
+        public Fenrario.Base.TimeZone.WorldTimeZone TimeZone {
             get {
-            Fenrario.Base.Temporal.WorldTimeZone temp;
+            Fenrario.Base.TimeZone.WorldTimeZone temp;
             System.Enum.TryParse(this.WorldTimeZone_TimeZone, out temp);
             return temp;
             }

@@ -1046,7 +1046,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         /// Gets or sets the encountered error during the job.
         /// </summary>
         [System.Runtime.Serialization.OptionalField()]
-        private Fenrario.Base.Persistence.SaveErrorInfo ErrorField;
+        private Fenrario.Apex.Client.Common.Core.Models.SaveErrorInfo ErrorField;
 
         /// <summary>
         /// Gets or sets a collection of warnings from this job.
@@ -1245,7 +1245,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         /// Gets or sets the encountered error during the job.
         /// </summary>
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Fenrario.Base.Persistence.SaveErrorInfo Error
+        public Fenrario.Apex.Client.Common.Core.Models.SaveErrorInfo Error
         {
             get
             {

@@ -103,7 +103,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         private string WorkerIdentifierField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private Fenrario.Base.Temporal.PersonName WorkerNameField;
+        private Fenrario.Apex.Client.Common.Core.Models.PersonName WorkerNameField;
         
         public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
             get {
@@ -225,7 +225,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Fenrario.Base.Temporal.PersonName WorkerName {
+        public Fenrario.Apex.Client.Common.Core.Models.PersonName WorkerName {
             get {
                 return this.WorkerNameField;
             }

@@ -159,19 +159,19 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			/// </summary>
 			public AutonomousOptimizationSettings()
 			{
-				this.AssignOrdersGoal = Fenrario.Apex.Client.Common.Core.AutonomousOptimizationRouteGoal.Default;
-				this.AssignOrdersIgnoreConstraints = Fenrario.Apex.Client.Common.Core.AutonomousOptimizationIgnoreFlags.None;
+				this.AssignOrdersGoal = Fenrario.Apex.Client.Common.Core.Models.AutonomousOptimizationRouteGoal.Default;
+				this.AssignOrdersIgnoreConstraints = Fenrario.Apex.Client.Common.Core.Models.AutonomousOptimizationIgnoreFlags.None;
 				this.AssignOrdersMinTravelTimeBeforeNextStop = new Nullable<System.TimeSpan>();
 			}
 			/// <summary>
 			/// AssignOrdersApprovalOption
 			/// </summary>
 			[DataMember()]
-			public Fenrario.Apex.Client.Common.Core.AutonomousOptimizationApprovalOption AssignOrdersApprovalOption
+			public Fenrario.Apex.Client.Common.Core.Models.AutonomousOptimizationApprovalOption AssignOrdersApprovalOption
 			{
 				get
 				{
-					Fenrario.Apex.Client.Common.Core.AutonomousOptimizationApprovalOption _retval = default(Fenrario.Apex.Client.Common.Core.AutonomousOptimizationApprovalOption);
+					Fenrario.Apex.Client.Common.Core.Models.AutonomousOptimizationApprovalOption _retval = default(Fenrario.Apex.Client.Common.Core.Models.AutonomousOptimizationApprovalOption);
 					Enum.TryParse(this.AutonomousOptimizationApprovalOption_AssignOrdersApprovalOption, out _retval);
 					return _retval;
 				}
@@ -185,11 +185,11 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			/// ResequenceStopsApprovalOption
 			/// </summary>
 			[DataMember()]
-			public Fenrario.Apex.Client.Common.Core.AutonomousOptimizationApprovalOption ResequenceStopsApprovalOption
+			public Fenrario.Apex.Client.Common.Core.Models.AutonomousOptimizationApprovalOption ResequenceStopsApprovalOption
 			{
 				get
 				{
-					Fenrario.Apex.Client.Common.Core.AutonomousOptimizationApprovalOption _retval = default(Fenrario.Apex.Client.Common.Core.AutonomousOptimizationApprovalOption);
+					Fenrario.Apex.Client.Common.Core.Models.AutonomousOptimizationApprovalOption _retval = default(Fenrario.Apex.Client.Common.Core.Models.AutonomousOptimizationApprovalOption);
 					Enum.TryParse(this.AutonomousOptimizationApprovalOption_ResequenceStopsApprovalOption, out _retval);
 					return _retval;
 				}
@@ -203,11 +203,11 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			/// AssignOrdersIgnoreConstraints
 			/// </summary>
 			[DataMember()]
-			public Fenrario.Apex.Client.Common.Core.AutonomousOptimizationIgnoreFlags AssignOrdersIgnoreConstraints
+			public Fenrario.Apex.Client.Common.Core.Models.AutonomousOptimizationIgnoreFlags AssignOrdersIgnoreConstraints
 			{
 				get
 				{
-					Fenrario.Apex.Client.Common.Core.AutonomousOptimizationIgnoreFlags _retval = default(Fenrario.Apex.Client.Common.Core.AutonomousOptimizationIgnoreFlags);
+					Fenrario.Apex.Client.Common.Core.Models.AutonomousOptimizationIgnoreFlags _retval = default(Fenrario.Apex.Client.Common.Core.Models.AutonomousOptimizationIgnoreFlags);
 					Enum.TryParse(this.AutonomousOptimizationIgnoreFlags_AssignOrdersIgnoreConstraints, out _retval);
 					return _retval;
 				}
@@ -221,11 +221,11 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			/// AssignOrdersGoal
 			/// </summary>
 			[DataMember()]
-			public Fenrario.Apex.Client.Common.Core.AutonomousOptimizationRouteGoal AssignOrdersGoal
+			public Fenrario.Apex.Client.Common.Core.Models.AutonomousOptimizationRouteGoal AssignOrdersGoal
 			{
 				get
 				{
-					Fenrario.Apex.Client.Common.Core.AutonomousOptimizationRouteGoal _retval = default(Fenrario.Apex.Client.Common.Core.AutonomousOptimizationRouteGoal);
+					Fenrario.Apex.Client.Common.Core.Models.AutonomousOptimizationRouteGoal _retval = default(Fenrario.Apex.Client.Common.Core.Models.AutonomousOptimizationRouteGoal);
 					Enum.TryParse(this.AutonomousOptimizationRouteGoal_AssignOrdersGoal, out _retval);
 					return _retval;
 				}
@@ -239,11 +239,11 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			/// ReassignStopsGoal
 			/// </summary>
 			[DataMember()]
-			public Fenrario.Apex.Client.Common.Core.AutonomousReassignStopsGoal ReassignStopsGoal
+			public Fenrario.Apex.Client.Common.Core.Models.AutonomousReassignStopsGoal ReassignStopsGoal
 			{
 				get
 				{
-					Fenrario.Apex.Client.Common.Core.AutonomousReassignStopsGoal _retval = default(Fenrario.Apex.Client.Common.Core.AutonomousReassignStopsGoal);
+					Fenrario.Apex.Client.Common.Core.Models.AutonomousReassignStopsGoal _retval = default(Fenrario.Apex.Client.Common.Core.Models.AutonomousReassignStopsGoal);
 					Enum.TryParse(this.AutonomousReassignStopsGoal_ReassignStopsGoal, out _retval);
 					return _retval;
 				}
@@ -257,11 +257,11 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			/// ReassignStopsIgnoreConstraints
 			/// </summary>
 			[DataMember()]
-			public Fenrario.Apex.Client.Common.Core.AutonomousReassignStopsIgnoreFlags ReassignStopsIgnoreConstraints
+			public Fenrario.Apex.Client.Common.Core.Models.AutonomousReassignStopsIgnoreFlags ReassignStopsIgnoreConstraints
 			{
 				get
 				{
-					Fenrario.Apex.Client.Common.Core.AutonomousReassignStopsIgnoreFlags _retval = default(Fenrario.Apex.Client.Common.Core.AutonomousReassignStopsIgnoreFlags);
+					Fenrario.Apex.Client.Common.Core.Models.AutonomousReassignStopsIgnoreFlags _retval = default(Fenrario.Apex.Client.Common.Core.Models.AutonomousReassignStopsIgnoreFlags);
 					Enum.TryParse(this.AutonomousReassignStopsIgnoreFlags_ReassignStopsIgnoreConstraints, out _retval);
 					return _retval;
 				}
@@ -275,11 +275,11 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			/// ResequenceStopsIgnoreConstraints
 			/// </summary>
 			[DataMember()]
-			public Fenrario.Apex.Client.Common.Core.AutonomousSequenceIgnoreFlags ResequenceStopsIgnoreConstraints
+			public Fenrario.Apex.Client.Common.Core.Models.AutonomousSequenceIgnoreFlags ResequenceStopsIgnoreConstraints
 			{
 				get
 				{
-					Fenrario.Apex.Client.Common.Core.AutonomousSequenceIgnoreFlags _retval = default(Fenrario.Apex.Client.Common.Core.AutonomousSequenceIgnoreFlags);
+					Fenrario.Apex.Client.Common.Core.Models.AutonomousSequenceIgnoreFlags _retval = default(Fenrario.Apex.Client.Common.Core.Models.AutonomousSequenceIgnoreFlags);
 					Enum.TryParse(this.AutonomousSequenceIgnoreFlags_ResequenceStopsIgnoreConstraints, out _retval);
 					return _retval;
 				}

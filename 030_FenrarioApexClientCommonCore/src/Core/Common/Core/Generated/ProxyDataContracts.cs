@@ -533,7 +533,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         private Fenrario.Apex.Client.Common.Core.Models.TravelDirectionsStep[] DirectionsField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private Fenrario.Spatial.PointPath PathField;
+        private Fenrario.Apex.Client.Common.Core.Models.PointPath PathField;
 
         [System.Runtime.Serialization.DataMemberAttribute()]
         public Fenrario.Apex.Client.Common.Core.Models.NetworkArcEndpointID[] ArcEndpointIDs {
@@ -616,7 +616,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Fenrario.Spatial.PointPath Path {
+        public Fenrario.Apex.Client.Common.Core.Models.PointPath Path {
             get {
                 return this.PathField;
             }

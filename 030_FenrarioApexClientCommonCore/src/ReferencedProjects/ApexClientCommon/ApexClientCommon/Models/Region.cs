@@ -187,7 +187,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         private Fenrario.Apex.Client.Common.Core.Models.Region.SearchSettings SearchField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private Fenrario.Base.Spatial.Distance ServiceRadiusField;
+        private Fenrario.Apex.Client.Common.Core.Models.Distance ServiceRadiusField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private bool ShortestDistanceField;
@@ -856,7 +856,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Fenrario.Base.Spatial.Distance ServiceRadius {
+        public Fenrario.Apex.Client.Common.Core.Models.Distance ServiceRadius {
             get {
                 return this.ServiceRadiusField;
             }

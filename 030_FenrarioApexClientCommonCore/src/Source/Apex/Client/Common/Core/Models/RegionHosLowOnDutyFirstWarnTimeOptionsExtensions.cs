@@ -16,20 +16,20 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         /// <param name="self">Regions HOS low on duty first warn time options enumerator</param>
         /// <returns>Localized string</returns>
         /// <exception cref="MissingManifestResourceException"/>
-        public static string ToLocalizedString(this ServiceInformation.Region.HosLowOnDutyFirstWarnTimeOptions self)
+        public static string ToLocalizedString(this Region.HosLowOnDutyFirstWarnTimeOptions self)
             => self switch
             {
-                ServiceInformation.Region.HosLowOnDutyFirstWarnTimeOptions.Unspecified => ProjectResources.HosOptionsUnspecifiedCaption,
-                ServiceInformation.Region.HosLowOnDutyFirstWarnTimeOptions.DurationMinutes60 => ProjectResources.HosOptionsDurationMinutes60Caption,
-                ServiceInformation.Region.HosLowOnDutyFirstWarnTimeOptions.DurationMinutes90 => ProjectResources.HosOptionsDurationMinutes90Caption,
-                ServiceInformation.Region.HosLowOnDutyFirstWarnTimeOptions.DurationMinutes120 => ProjectResources.HosOptionsDurationMinutes120Caption,
+                Region.HosLowOnDutyFirstWarnTimeOptions.Unspecified => ProjectResources.HosOptionsUnspecifiedCaption,
+                Region.HosLowOnDutyFirstWarnTimeOptions.DurationMinutes60 => ProjectResources.HosOptionsDurationMinutes60Caption,
+                Region.HosLowOnDutyFirstWarnTimeOptions.DurationMinutes90 => ProjectResources.HosOptionsDurationMinutes90Caption,
+                Region.HosLowOnDutyFirstWarnTimeOptions.DurationMinutes120 => ProjectResources.HosOptionsDurationMinutes120Caption,
                 _ => ProjectResources.UnknownCaption
             };
 
         /// <summary>
         /// Gets the collection of dictionaries' items
         /// </summary>
-        public static Dictionary<string, ServiceInformation.Region.HosLowOnDutyFirstWarnTimeOptions> HosLowOnDutyFirstWarnTimeOptionsCollection =>
-            EnumeratorTool.GetEnumeratorDictionary<ServiceInformation.Region.HosLowOnDutyFirstWarnTimeOptions>();
+        public static Dictionary<string, Region.HosLowOnDutyFirstWarnTimeOptions> HosLowOnDutyFirstWarnTimeOptionsCollection =>
+            EnumeratorTool.GetEnumeratorDictionary<Region.HosLowOnDutyFirstWarnTimeOptions>();
     }
 }

@@ -16,21 +16,21 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         /// <param name="self">Regions HOS low on duty second warn time options enumerator</param>
         /// <returns>Localized string</returns>
         /// <exception cref="MissingManifestResourceException"/>
-        public static string ToLocalizedString(this ServiceInformation.Region.HosLowOnDutySecondWarnTimeOptions self)
+        public static string ToLocalizedString(this Region.HosLowOnDutySecondWarnTimeOptions self)
             => self switch
             {
-                ServiceInformation.Region.HosLowOnDutySecondWarnTimeOptions.Unspecified => ProjectResources.HosOptionsUnspecifiedCaption,
-                ServiceInformation.Region.HosLowOnDutySecondWarnTimeOptions.DurationMinutes5 => ProjectResources.HosOptionsDurationMinutes5Caption,
-                ServiceInformation.Region.HosLowOnDutySecondWarnTimeOptions.DurationMinutes10 => ProjectResources.HosOptionsDurationMinutes10Caption,
-                ServiceInformation.Region.HosLowOnDutySecondWarnTimeOptions.DurationMinutes15 => ProjectResources.HosOptionsDurationMinutes15Caption,
-                ServiceInformation.Region.HosLowOnDutySecondWarnTimeOptions.DurationMinutes30 => ProjectResources.HosOptionsDurationMinutes30Caption,
+                Region.HosLowOnDutySecondWarnTimeOptions.Unspecified => ProjectResources.HosOptionsUnspecifiedCaption,
+                Region.HosLowOnDutySecondWarnTimeOptions.DurationMinutes5 => ProjectResources.HosOptionsDurationMinutes5Caption,
+                Region.HosLowOnDutySecondWarnTimeOptions.DurationMinutes10 => ProjectResources.HosOptionsDurationMinutes10Caption,
+                Region.HosLowOnDutySecondWarnTimeOptions.DurationMinutes15 => ProjectResources.HosOptionsDurationMinutes15Caption,
+                Region.HosLowOnDutySecondWarnTimeOptions.DurationMinutes30 => ProjectResources.HosOptionsDurationMinutes30Caption,
                 _ => ProjectResources.UnknownCaption
             };
 
         /// <summary>
         /// Gets the collection of dictionaries' items
         /// </summary>
-        public static Dictionary<string, ServiceInformation.Region.HosLowOnDutySecondWarnTimeOptions> HosLowOnDutySecondWarnTimeOptionsCollection =>
-            EnumeratorTool.GetEnumeratorDictionary<ServiceInformation.Region.HosLowOnDutySecondWarnTimeOptions>();
+        public static Dictionary<string, Region.HosLowOnDutySecondWarnTimeOptions> HosLowOnDutySecondWarnTimeOptionsCollection =>
+            EnumeratorTool.GetEnumeratorDictionary<Region.HosLowOnDutySecondWarnTimeOptions>();
     }
 }

@@ -16,20 +16,20 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         /// <param name="self">Regions HOS manual time adjustment of duty status options enumerator</param>
         /// <returns>Localized string</returns>
         /// <exception cref="MissingManifestResourceException"/>
-        public static string ToLocalizedString(this ServiceInformation.Region.HosManualTimeAdjustmentOfDutyStatusOptions self)
+        public static string ToLocalizedString(this Region.HosManualTimeAdjustmentOfDutyStatusOptions self)
             => self switch
             {
-                ServiceInformation.Region.HosManualTimeAdjustmentOfDutyStatusOptions.None => ProjectResources.HosManualTimeAdjustmentOfDutyStatusOptionsNoneCaption,
-                ServiceInformation.Region.HosManualTimeAdjustmentOfDutyStatusOptions.BackwardOnly => ProjectResources.HosManualTimeAdjustmentOfDutyStatusOptionsBackwardOnlyCaption,
-                ServiceInformation.Region.HosManualTimeAdjustmentOfDutyStatusOptions.ForwardOnly => ProjectResources.HosManualTimeAdjustmentOfDutyStatusOptionsForwardOnlyCaption,
-                ServiceInformation.Region.HosManualTimeAdjustmentOfDutyStatusOptions.BackwardAndForward => ProjectResources.HosManualTimeAdjustmentOfDutyStatusOptionsBackwardForwardCaption,
+                Region.HosManualTimeAdjustmentOfDutyStatusOptions.None => ProjectResources.HosManualTimeAdjustmentOfDutyStatusOptionsNoneCaption,
+                Region.HosManualTimeAdjustmentOfDutyStatusOptions.BackwardOnly => ProjectResources.HosManualTimeAdjustmentOfDutyStatusOptionsBackwardOnlyCaption,
+                Region.HosManualTimeAdjustmentOfDutyStatusOptions.ForwardOnly => ProjectResources.HosManualTimeAdjustmentOfDutyStatusOptionsForwardOnlyCaption,
+                Region.HosManualTimeAdjustmentOfDutyStatusOptions.BackwardAndForward => ProjectResources.HosManualTimeAdjustmentOfDutyStatusOptionsBackwardForwardCaption,
                 _ => ProjectResources.UnknownCaption
             };
 
         /// <summary>
         /// Gets the collection of dictionaries' items
         /// </summary>
-        public static Dictionary<string, ServiceInformation.Region.HosManualTimeAdjustmentOfDutyStatusOptions> HosManualTimeAdjustmentOfDutyStatusOptionsCollection =>
-            EnumeratorTool.GetEnumeratorDictionary<ServiceInformation.Region.HosManualTimeAdjustmentOfDutyStatusOptions>();
+        public static Dictionary<string, Region.HosManualTimeAdjustmentOfDutyStatusOptions> HosManualTimeAdjustmentOfDutyStatusOptionsCollection =>
+            EnumeratorTool.GetEnumeratorDictionary<Region.HosManualTimeAdjustmentOfDutyStatusOptions>();
     }
 }

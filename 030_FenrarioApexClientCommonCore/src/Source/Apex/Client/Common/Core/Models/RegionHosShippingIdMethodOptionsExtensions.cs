@@ -16,18 +16,18 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         /// <param name="self">Regions HOS shipping id method options enumerator</param>
         /// <returns>Localized string</returns>
         /// <exception cref="MissingManifestResourceException"/>
-        public static string ToLocalizedString(this ServiceInformation.Region.HosShippingIdMethodOptions self)
+        public static string ToLocalizedString(this Region.HosShippingIdMethodOptions self)
             => self switch
             {
-                ServiceInformation.Region.HosShippingIdMethodOptions.ManifestRouteShipperCommodity => ProjectResources.HosShippingIdMethodManifestRouteShipperCommodityCaption,
-                ServiceInformation.Region.HosShippingIdMethodOptions.LoadId => ProjectResources.HosShippingIdMethodLoadIdCaption,
+                Region.HosShippingIdMethodOptions.ManifestRouteShipperCommodity => ProjectResources.HosShippingIdMethodManifestRouteShipperCommodityCaption,
+                Region.HosShippingIdMethodOptions.LoadId => ProjectResources.HosShippingIdMethodLoadIdCaption,
                 _ => ProjectResources.UnknownCaption
             };
 
         /// <summary>
         /// Gets the collection of dictionaries' items
         /// </summary>
-        public static Dictionary<string, ServiceInformation.Region.HosShippingIdMethodOptions> HosShippingIdMethodOptionsCollection =>
-            EnumeratorTool.GetEnumeratorDictionary<ServiceInformation.Region.HosShippingIdMethodOptions>();
+        public static Dictionary<string, Region.HosShippingIdMethodOptions> HosShippingIdMethodOptionsCollection =>
+            EnumeratorTool.GetEnumeratorDictionary<Region.HosShippingIdMethodOptions>();
     }
 }

@@ -16,22 +16,22 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         /// <param name="self">Regions HOS short haul warn distance options enumerator</param>
         /// <returns>Localized string</returns>
         /// <exception cref="MissingManifestResourceException"/>
-        public static string ToLocalizedString(this ServiceInformation.Region.HosShortHaulWarnDistanceOptions self)
+        public static string ToLocalizedString(this Region.HosShortHaulWarnDistanceOptions self)
             => self switch
             {
-                ServiceInformation.Region.HosShortHaulWarnDistanceOptions.Unspecified => ProjectResources.HosOptionsUnspecifiedCaption,
-                ServiceInformation.Region.HosShortHaulWarnDistanceOptions.DistanceMiles5 => ProjectResources.HosShortHaulWarnDistanceMiles5Caption,
-                ServiceInformation.Region.HosShortHaulWarnDistanceOptions.DistanceMiles10 => ProjectResources.HosShortHaulWarnDistanceMiles10Caption,
-                ServiceInformation.Region.HosShortHaulWarnDistanceOptions.DistanceMiles15 => ProjectResources.HosShortHaulWarnDistanceMiles15Caption,
-                ServiceInformation.Region.HosShortHaulWarnDistanceOptions.DistanceMiles20 => ProjectResources.HosShortHaulWarnDistanceMiles20Caption,
-                ServiceInformation.Region.HosShortHaulWarnDistanceOptions.DistanceMiles25 => ProjectResources.HosShortHaulWarnDistanceMiles25Caption,
+                Region.HosShortHaulWarnDistanceOptions.Unspecified => ProjectResources.HosOptionsUnspecifiedCaption,
+                Region.HosShortHaulWarnDistanceOptions.DistanceMiles5 => ProjectResources.HosShortHaulWarnDistanceMiles5Caption,
+                Region.HosShortHaulWarnDistanceOptions.DistanceMiles10 => ProjectResources.HosShortHaulWarnDistanceMiles10Caption,
+                Region.HosShortHaulWarnDistanceOptions.DistanceMiles15 => ProjectResources.HosShortHaulWarnDistanceMiles15Caption,
+                Region.HosShortHaulWarnDistanceOptions.DistanceMiles20 => ProjectResources.HosShortHaulWarnDistanceMiles20Caption,
+                Region.HosShortHaulWarnDistanceOptions.DistanceMiles25 => ProjectResources.HosShortHaulWarnDistanceMiles25Caption,
                 _ => ProjectResources.UnknownCaption
             };
 
         /// <summary>
         /// Gets the collection of dictionaries' items
         /// </summary>
-        public static Dictionary<string, ServiceInformation.Region.HosShortHaulWarnDistanceOptions> HosShortHaulWarnDistanceOptionsCollection =>
-            EnumeratorTool.GetEnumeratorDictionary<ServiceInformation.Region.HosShortHaulWarnDistanceOptions>();
+        public static Dictionary<string, Region.HosShortHaulWarnDistanceOptions> HosShortHaulWarnDistanceOptionsCollection =>
+            EnumeratorTool.GetEnumeratorDictionary<Region.HosShortHaulWarnDistanceOptions>();
     }
 }

@@ -16,29 +16,29 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         /// <param name="self">Regions HOS time to trigger D on options enumerator</param>
         /// <returns>Localized string</returns>
         /// <exception cref="MissingManifestResourceException"/>
-        public static string ToLocalizedString(this ServiceInformation.Region.HosTimeToTriggerDToOnOptions self)
+        public static string ToLocalizedString(this Region.HosTimeToTriggerDToOnOptions self)
             => self switch
             {
-                ServiceInformation.Region.HosTimeToTriggerDToOnOptions.Unspecified => ProjectResources.HosOptionsUnspecifiedCaption,
-                ServiceInformation.Region.HosTimeToTriggerDToOnOptions.DurationSeconds120 => ProjectResources.HosOptionsDurationSeconds120Caption,
-                ServiceInformation.Region.HosTimeToTriggerDToOnOptions.DurationSeconds150 => ProjectResources.HosOptionsDurationSeconds150Caption,
-                ServiceInformation.Region.HosTimeToTriggerDToOnOptions.DurationSeconds180 => ProjectResources.HosOptionsDurationSeconds180Caption,
-                ServiceInformation.Region.HosTimeToTriggerDToOnOptions.DurationSeconds210 => ProjectResources.HosOptionsDurationSeconds210Caption,
-                ServiceInformation.Region.HosTimeToTriggerDToOnOptions.DurationSeconds240 => ProjectResources.HosOptionsDurationSeconds240Caption,
-                ServiceInformation.Region.HosTimeToTriggerDToOnOptions.DurationSeconds270 => ProjectResources.HosOptionsDurationSeconds270Caption,
-                ServiceInformation.Region.HosTimeToTriggerDToOnOptions.DurationSeconds300 => ProjectResources.HosOptionsDurationSeconds300Caption,
-                ServiceInformation.Region.HosTimeToTriggerDToOnOptions.DurationSeconds330 => ProjectResources.HosOptionsDurationSeconds330Caption,
-                ServiceInformation.Region.HosTimeToTriggerDToOnOptions.DurationSeconds360 => ProjectResources.HosOptionsDurationSeconds360Caption,
-                ServiceInformation.Region.HosTimeToTriggerDToOnOptions.DurationSeconds390 => ProjectResources.HosOptionsDurationSeconds390Caption,
-                ServiceInformation.Region.HosTimeToTriggerDToOnOptions.DurationSeconds420 => ProjectResources.HosOptionsDurationSeconds420Caption,
-                ServiceInformation.Region.HosTimeToTriggerDToOnOptions.DurationSeconds450 => ProjectResources.HosOptionsDurationSeconds450Caption,
+                Region.HosTimeToTriggerDToOnOptions.Unspecified => ProjectResources.HosOptionsUnspecifiedCaption,
+                Region.HosTimeToTriggerDToOnOptions.DurationSeconds120 => ProjectResources.HosOptionsDurationSeconds120Caption,
+                Region.HosTimeToTriggerDToOnOptions.DurationSeconds150 => ProjectResources.HosOptionsDurationSeconds150Caption,
+                Region.HosTimeToTriggerDToOnOptions.DurationSeconds180 => ProjectResources.HosOptionsDurationSeconds180Caption,
+                Region.HosTimeToTriggerDToOnOptions.DurationSeconds210 => ProjectResources.HosOptionsDurationSeconds210Caption,
+                Region.HosTimeToTriggerDToOnOptions.DurationSeconds240 => ProjectResources.HosOptionsDurationSeconds240Caption,
+                Region.HosTimeToTriggerDToOnOptions.DurationSeconds270 => ProjectResources.HosOptionsDurationSeconds270Caption,
+                Region.HosTimeToTriggerDToOnOptions.DurationSeconds300 => ProjectResources.HosOptionsDurationSeconds300Caption,
+                Region.HosTimeToTriggerDToOnOptions.DurationSeconds330 => ProjectResources.HosOptionsDurationSeconds330Caption,
+                Region.HosTimeToTriggerDToOnOptions.DurationSeconds360 => ProjectResources.HosOptionsDurationSeconds360Caption,
+                Region.HosTimeToTriggerDToOnOptions.DurationSeconds390 => ProjectResources.HosOptionsDurationSeconds390Caption,
+                Region.HosTimeToTriggerDToOnOptions.DurationSeconds420 => ProjectResources.HosOptionsDurationSeconds420Caption,
+                Region.HosTimeToTriggerDToOnOptions.DurationSeconds450 => ProjectResources.HosOptionsDurationSeconds450Caption,
                 _ => ProjectResources.UnknownCaption
             };
 
         /// <summary>
         /// Gets the collection of dictionaries' items
         /// </summary>
-        public static Dictionary<string, ServiceInformation.Region.HosTimeToTriggerDToOnOptions> HosTimeToTriggerDToOnOptionsCollection =>
-            EnumeratorTool.GetEnumeratorDictionary<ServiceInformation.Region.HosTimeToTriggerDToOnOptions>();
+        public static Dictionary<string, Region.HosTimeToTriggerDToOnOptions> HosTimeToTriggerDToOnOptionsCollection =>
+            EnumeratorTool.GetEnumeratorDictionary<Region.HosTimeToTriggerDToOnOptions>();
     }
 }

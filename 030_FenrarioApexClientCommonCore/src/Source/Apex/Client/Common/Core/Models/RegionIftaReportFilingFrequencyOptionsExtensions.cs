@@ -16,13 +16,13 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         /// <param name="self">Regions IFTA (International Fuel Tax Agreement) report filing frequency options enumerator</param>
         /// <returns>Localized string</returns>
         /// <exception cref="MissingManifestResourceException"/>
-        public static string ToLocalizedString(this ServiceInformation.Region.IftaReportFilingFrequencyOptions self)
+        public static string ToLocalizedString(this Region.IftaReportFilingFrequencyOptions self)
         {
             switch (self)
             {
-               case ServiceInformation.Region.IftaReportFilingFrequencyOptions.NotFiled:
+               case Region.IftaReportFilingFrequencyOptions.NotFiled:
                     return ProjectResources.IftaOptionsNotFiledCaption;
-                case ServiceInformation.Region.IftaReportFilingFrequencyOptions.Quarterly:
+                case Region.IftaReportFilingFrequencyOptions.Quarterly:
                     return ProjectResources.IftaOptionsQuarterlyCaption;
                 default:
                     return ProjectResources.UnknownCaption;
@@ -32,7 +32,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         /// <summary>
         /// Gets the collection of dictionaries' items
         /// </summary>
-        public static Dictionary<string, ServiceInformation.Region.IftaReportFilingFrequencyOptions> IftaReportFilingFrequencyOptionsCollection =>
-            EnumeratorTool.GetEnumeratorDictionary<ServiceInformation.Region.IftaReportFilingFrequencyOptions>();
+        public static Dictionary<string, Region.IftaReportFilingFrequencyOptions> IftaReportFilingFrequencyOptionsCollection =>
+            EnumeratorTool.GetEnumeratorDictionary<Region.IftaReportFilingFrequencyOptions>();
     }
 }

@@ -16,24 +16,24 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         /// <param name="self">Regions mobile compliance cached login time limit enumerator</param>
         /// <returns>Localized string</returns>
         /// <exception cref="MissingManifestResourceException"/>
-        public static string ToLocalizedString(this ServiceInformation.Region.MobileComplianceCachedLoginTimeLimit self)
+        public static string ToLocalizedString(this Region.MobileComplianceCachedLoginTimeLimit self)
             => self switch
             {
-                ServiceInformation.Region.MobileComplianceCachedLoginTimeLimit.DurationHours0 => ProjectResources.CachedLoginTimeLimit0HoursCaption,
-                ServiceInformation.Region.MobileComplianceCachedLoginTimeLimit.DurationHours14 => ProjectResources.CachedLoginTimeLimit14hoursCaption,
-                ServiceInformation.Region.MobileComplianceCachedLoginTimeLimit.DurationHours24 => ProjectResources.CachedLoginTimeLimit24HoursCaption,
-                ServiceInformation.Region.MobileComplianceCachedLoginTimeLimit.DurationHours36 => ProjectResources.CachedLoginTimeLimit36HoursCaption,
-                ServiceInformation.Region.MobileComplianceCachedLoginTimeLimit.DurationHours48 => ProjectResources.CachedLoginTimeLimit48HoursCaption,
-                ServiceInformation.Region.MobileComplianceCachedLoginTimeLimit.DurationHours96 => ProjectResources.CachedLoginTimeLimit96HoursCaption,
-                ServiceInformation.Region.MobileComplianceCachedLoginTimeLimit.DurationHours168 => ProjectResources.CachedLoginTimeLimit168HoursCaption,
-                ServiceInformation.Region.MobileComplianceCachedLoginTimeLimit.DurationHours192 => ProjectResources.CachedLoginTimeLimit192HoursCaption,
+                Region.MobileComplianceCachedLoginTimeLimit.DurationHours0 => ProjectResources.CachedLoginTimeLimit0HoursCaption,
+                Region.MobileComplianceCachedLoginTimeLimit.DurationHours14 => ProjectResources.CachedLoginTimeLimit14hoursCaption,
+                Region.MobileComplianceCachedLoginTimeLimit.DurationHours24 => ProjectResources.CachedLoginTimeLimit24HoursCaption,
+                Region.MobileComplianceCachedLoginTimeLimit.DurationHours36 => ProjectResources.CachedLoginTimeLimit36HoursCaption,
+                Region.MobileComplianceCachedLoginTimeLimit.DurationHours48 => ProjectResources.CachedLoginTimeLimit48HoursCaption,
+                Region.MobileComplianceCachedLoginTimeLimit.DurationHours96 => ProjectResources.CachedLoginTimeLimit96HoursCaption,
+                Region.MobileComplianceCachedLoginTimeLimit.DurationHours168 => ProjectResources.CachedLoginTimeLimit168HoursCaption,
+                Region.MobileComplianceCachedLoginTimeLimit.DurationHours192 => ProjectResources.CachedLoginTimeLimit192HoursCaption,
                 _ => ProjectResources.UnknownCaption
             };
 
         /// <summary>
         /// Gets the collection of dictionaries' items
         /// </summary>
-        public static Dictionary<string, ServiceInformation.Region.MobileComplianceCachedLoginTimeLimit> MobileComplianceCachedLoginTimeLimitCollection =>
-            EnumeratorTool.GetEnumeratorDictionary<ServiceInformation.Region.MobileComplianceCachedLoginTimeLimit>();
+        public static Dictionary<string, Region.MobileComplianceCachedLoginTimeLimit> MobileComplianceCachedLoginTimeLimitCollection =>
+            EnumeratorTool.GetEnumeratorDictionary<Region.MobileComplianceCachedLoginTimeLimit>();
     }
 }

@@ -16,19 +16,19 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         /// <param name="self">Regions mobile compliance re-enable BT wait time enumerator</param>
         /// <returns>Localized string</returns>
         /// <exception cref="MissingManifestResourceException"/>
-        public static string ToLocalizedString(this ServiceInformation.Region.MobileComplianceReenableBTWaitTime self)
+        public static string ToLocalizedString(this Region.MobileComplianceReenableBTWaitTime self)
             => self switch
             {
-                ServiceInformation.Region.MobileComplianceReenableBTWaitTime.DoNotTryToTurnBackOn => ProjectResources.DoNotTryToTurnBackOnCaption,
-                ServiceInformation.Region.MobileComplianceReenableBTWaitTime.DurationSeconds60 => ProjectResources.ReenableBTWaitTime1MinCaption,
-                ServiceInformation.Region.MobileComplianceReenableBTWaitTime.DurationSeconds120 => ProjectResources.ReenableBTWaitTime2MinsCaption,
+                Region.MobileComplianceReenableBTWaitTime.DoNotTryToTurnBackOn => ProjectResources.DoNotTryToTurnBackOnCaption,
+                Region.MobileComplianceReenableBTWaitTime.DurationSeconds60 => ProjectResources.ReenableBTWaitTime1MinCaption,
+                Region.MobileComplianceReenableBTWaitTime.DurationSeconds120 => ProjectResources.ReenableBTWaitTime2MinsCaption,
                 _ => ProjectResources.UnknownCaption
             };
 
         /// <summary>
         /// Gets the collection of dictionaries' items
         /// </summary>
-        public static Dictionary<string, ServiceInformation.Region.MobileComplianceReenableBTWaitTime> MobileComplianceReenableBTWaitTimeCollection =>
-            EnumeratorTool.GetEnumeratorDictionary<ServiceInformation.Region.MobileComplianceReenableBTWaitTime>();
+        public static Dictionary<string, Region.MobileComplianceReenableBTWaitTime> MobileComplianceReenableBTWaitTimeCollection =>
+            EnumeratorTool.GetEnumeratorDictionary<Region.MobileComplianceReenableBTWaitTime>();
     }
 }

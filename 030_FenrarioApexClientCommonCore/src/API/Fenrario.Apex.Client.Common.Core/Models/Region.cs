@@ -11,8 +11,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
 	/// Container entity for all Regional settings used by the client 
 	/// applications.
 	/// </summary>
-	[Serializable]
-	[DataContract(Name = "Region", Namespace = "http://fenrario.com/apex/DataContracts/")]
 	public partial class Region : BusinessUnitBasedAggregateRootEntity, IStandardDescribableEntity, IDescribableEntity, IEntityTypeAttributesAware {
 		[Serializable]
 		[DebuggerStepThrough]

@@ -2,10 +2,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
     using System.Runtime.Serialization;
     
     
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
-    [System.Runtime.Serialization.DataContractAttribute(Name="Region", Namespace="http://fenrario.com/apex/DataContracts/")]
-    [System.SerializableAttribute()]
     public partial class Region : global::Fenrario.Apex.Client.Common.Core.Models.BusinessUnitBasedAggregateRootEntity, global::Fenrario.Apex.Client.Common.Core.Interfaces.IStandardDescribableEntity, global::Fenrario.Apex.Client.Common.Core.Interfaces.IDescribableEntity, global::Fenrario.Apex.Client.Common.Core.Interfaces.IEntityTypeAttributesAware {
         
         public partial class DefaultSettings : DataTransferObject {

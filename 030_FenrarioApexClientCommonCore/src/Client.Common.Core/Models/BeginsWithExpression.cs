@@ -4,7 +4,6 @@ using Fenrario.Apex.Client.Common.Core.Resources;
 using Fenrario.Apex.Client.Common.Core.Interfaces;
 
 using Fenrario.Base.QueryExpressions;
-using Fenrario.Base.QueryExpressions.Interfaces;
 
 
 namespace Fenrario.Apex.Client.Common.Core.Models

@@ -1,7 +1,7 @@
 namespace Fenrario.Apex.Client.Common.Core.Models
 {
     using System;
-    using Expressions=Fenrario.Base.QueryExpressions.SimpleExpressions;
+    using Expressions=Fenrario.Apex.Client.Common.Core.Models;
     using Resources;
     #region RouteState extensions
 

@@ -7,7 +7,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
     using Resources;
     using Base.SystemExtensions;
     using Base.Temporal;
-    using Expressions=Fenrario.Base.QueryExpressions.SimpleExpressions;
+    using Expressions=Fenrario.Apex.Client.Common.Core.Models;
 
     #region RouteType Extensions
 

@@ -11,16 +11,6 @@ using Fenrario.Apex.Client.Common.Core.Validation;
 using Fenrario.Base.QueryExpressions;
 using Fenrario.Base.SystemExtensions;
 using Fenrario.Base.Measurement;
-using AcceleratorState=Fenrario.Apex.Client.Common.Core.Enums.AcceleratorState;
-using HarshDrivingBuzzerState=Fenrario.Apex.Client.Common.Core.Enums.HarshDrivingBuzzerState;
-using IgnitionKillSwitchState=Fenrario.Apex.Client.Common.Core.Enums.IgnitionKillSwitchState;
-using KeyFobAuthenticationBuzzerState=Fenrario.Apex.Client.Common.Core.Enums.KeyFobAuthenticationBuzzerState;
-using MotionState=Fenrario.Apex.Client.Common.Core.Enums.MotionState;
-using OdometerSource=Fenrario.Apex.Client.Common.Core.Enums.OdometerSource;
-using BelbemexOneSystem=Fenrario.Apex.Client.Common.Core.Enums.BelbemexOneSystem;
-using PanicButtonState=Fenrario.Apex.Client.Common.Core.Enums.PanicButtonState;
-using RemoteShutdownState=Fenrario.Apex.Client.Common.Core.Enums.RemoteShutdownState;
-using TotalEngineRuntimeSource=Fenrario.Apex.Client.Common.Core.Enums.TotalEngineRuntimeSource;
 
 namespace Fenrario.Apex.Client.Common.Core.Models
 {

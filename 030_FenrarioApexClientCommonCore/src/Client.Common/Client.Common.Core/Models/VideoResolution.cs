@@ -6,7 +6,6 @@ using Fenrario.Apex.Client.Common.Core.Interfaces;
 using Fenrario.Apex.Client.Common.Core.Resources;
 using Fenrario.Apex.Client.Common.Core.Validation;
 using Fenrario.Apex.Client.Common.Foundation.Extensions;
-using Fenrario.Base.QueryExpressions.Enumerations;
 
 namespace Fenrario.Apex.Client.Common.Core.Models
 {

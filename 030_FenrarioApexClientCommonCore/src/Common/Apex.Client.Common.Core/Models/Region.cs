@@ -8,7 +8,6 @@ using Fenrario.Apex.Client.Common.Core.Validation;
 using Fenrario.Base.Spatial;
 using System.Xml.Serialization;
 using System.Windows.Controls;
-using Fenrario.Base.Regional.RegionalData;
 using Fenrario.Apex.Client.Common.Foundation.Tools;
 
 namespace Fenrario.Apex.Client.Common.Core.Models

@@ -1235,17 +1235,17 @@ namespace Fenrario.Apex.Client.Common.Core.Models
             return CompositeModelDescriber.Describe(this);
         }
 
-        public SimpleExpressions.SimpleExpressionBase GetDepotContextServerFilterExpression(long depotContextEntityKey)
+        public SimpleExpressionBase GetDepotContextServerFilterExpression(long depotContextEntityKey)
         {
-            var depotPropertyExpression = new QueryExpressions.PropertyExpression
+            var depotPropertyExpression = new PropertyExpression
                                               {
                                                   Name = "Depot.EntityKey"
                                               };
-            var entityKeyValueExpression = new QueryExpressions.ValueExpression
+            var entityKeyValueExpression = new ValueExpression
                                                 {
                                                     Value = depotContextEntityKey
                                                 };
-            return new SimpleExpressions.EqualToExpression
+            return new EqualToExpression
                        {
                            Left = depotPropertyExpression,
                            Right = entityKeyValueExpression

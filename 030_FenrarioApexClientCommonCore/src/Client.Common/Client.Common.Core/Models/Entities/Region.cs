@@ -8,10 +8,7 @@ using Fenrario.Apex.Client.Common.Core.Resources;
 using Fenrario.Apex.Client.Common.Core.Tools;
 using Fenrario.Apex.Client.Common.Core.Validation;
 using Fenrario.Apex.Client.Common.Foundation.Extensions;
-using Fenrario.Base.QueryExpressions.Enumerations;
 using Fenrario.Base.Regional;
-using Fenrario.Base.Regional.Definitions.Calculations;
-using Fenrario.Base.Regional.Definitions.Optional;
 using Fenrario.Base.Spatial;
 using Fenrario.Base.TimeZone;
 

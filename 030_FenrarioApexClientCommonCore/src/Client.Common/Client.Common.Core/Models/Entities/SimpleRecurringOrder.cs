@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Fenrario.Apex.Client.Common.Core.Resources;
 using Fenrario.Apex.Client.Common.Core.Validation;
-using Fenrario.Base.QueryExpressions.Enumerations;
 using Fenrario.Base.Regional;
 using Fenrario.Apex.Client.Common.Core.Tools;
 using Fenrario.Base.Spatial;

@@ -6,12 +6,10 @@ using Fenrario.Apex.Client.Common.Core.Tools;
 using Fenrario.Apex.Client.Common.Core.Validation;
 using Fenrario.Apex.Client.Common.Foundation.Extensions;
 using Fenrario.Base.Regional;
-using Fenrario.Base.Regional.Definitions.Cultures;
 using Fenrario.Base.Spatial;
 using Fenrario.Base.Temporal;
 using Fenrario.Base.TimeZone;
 using System.ComponentModel;
-using Fenrario.Base.QueryExpressions.Enumerations;
 
 namespace Fenrario.Apex.Client.Common.Core.Models
 {

@@ -8,7 +8,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
     using System.Windows.Markup;
     using Fenrario.Base.Measurement;
     using Fenrario.Base.Persistence;
-    using Fenrario.Base.Regional.DateTimeRepresentation;
     using Fenrario.Base.Spatial;
     using Fenrario.Base.SystemExtensions;
     using Fenrario.Base.Temporal;

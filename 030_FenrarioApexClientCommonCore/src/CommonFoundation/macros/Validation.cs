@@ -1042,7 +1042,7 @@ namespace Fenrario.Apex.Client.Common.Core.Validation
             string errorMessage;
             DateTime theDate;
 
-            if (value == null || !DateTime.TryParse(value.ToString(), out theDate) || theDate.DayOfWeek != DayOfWeek.Monday)
+            if (value == null || !DateTime.TryParse(value.ToString(), out theDate) || theDate.DayOfWeek != System.DayOfWeek.Monday)
             {
                 errorMessage = string.Format(ProjectResources.SessionDateMustBeMonday, ValidatedProperty);
                 return new ValidationResult(false, errorMessage);

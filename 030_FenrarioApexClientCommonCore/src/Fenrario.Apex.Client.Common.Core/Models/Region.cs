@@ -344,9 +344,9 @@ namespace Fenrario.Apex.Client.Common.Core.Models
             {
                 get
                 {
-                    Quantities.Field field;
-                    Enum.TryParse(this.Quantities_Field_DisplayQuantityUnit, out field);
-                    return field;
+                    Quantities.Field @field;
+                    Enum.TryParse(this.Quantities_Field_DisplayQuantityUnit, out @field);
+                    return @field;
                 }
 
                 set

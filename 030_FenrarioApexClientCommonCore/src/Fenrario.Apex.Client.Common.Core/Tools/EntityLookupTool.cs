@@ -35,12 +35,12 @@ namespace Fenrario.Apex.Client.Common.Core.Tools
                     BusinessUnitEntityKey = SingleRegionContext.Current.BusinessUnitEntityKey,
                     RegionEntityKey = null
                 };
-                entityCacheForCurrentRegion = Microsoft.Practices.ServiceLocation.ServiceLocator.Current.GetInstance<IEntityCache<T>>(singleRegionContext.GetContainerRegistrationKey());
+                entityCacheForCurrentRegion = ServiceLocator.Current.GetInstance<IEntityCache<T>>(singleRegionContext.GetContainerRegistrationKey());
             }
             else
             {
                 //Use the entity cache for the specified region (default as well)
-                entityCacheForCurrentRegion = Microsoft.Practices.ServiceLocation.ServiceLocator.Current.GetInstance<IEntityCache<T>>();
+                entityCacheForCurrentRegion = ServiceLocator.Current.GetInstance<IEntityCache<T>>();
             }
 
             if (refreshEntityCache)
@@ -72,7 +72,7 @@ namespace Fenrario.Apex.Client.Common.Core.Tools
         /// <returns>The first entity Of the specified type</returns>
         public static T GetFirstCachedEntity<T>() where T : DomainEntity, new()
         {
-            return Microsoft.Practices.ServiceLocation.ServiceLocator.Current.GetInstance<IEntityCache<T>>().GetEntityByIndex(0, false);
+            return ServiceLocator.Current.GetInstance<IEntityCache<T>>().GetEntityByIndex(0, false);
         }
     } 
 }

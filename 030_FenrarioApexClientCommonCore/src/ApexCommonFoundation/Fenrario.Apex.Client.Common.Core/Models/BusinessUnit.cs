@@ -493,9 +493,9 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         {
             get
             {
-                Quantities.Field field;
-                Enum.TryParse(Quantities_Field_EquivalencyDestinationSize, out field);
-                return field;
+                Quantities.Field @field;
+                Enum.TryParse(Quantities_Field_EquivalencyDestinationSize, out @field);
+                return @field;
             }
             set
             {
@@ -511,9 +511,9 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         {
             get
             {
-                Quantities.Field field;
-                Enum.TryParse(Quantities_Field_EquivalencySourceSize, out field);
-                return field;
+                Quantities.Field @field;
+                Enum.TryParse(Quantities_Field_EquivalencySourceSize, out @field);
+                return @field;
             }
             set
             {
@@ -529,9 +529,9 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         {
             get
             {
-                Quantities.Field field;
-                Enum.TryParse(Quantities_Field_UnitOfBulkService, out field);
-                return field;
+                Quantities.Field @field;
+                Enum.TryParse(Quantities_Field_UnitOfBulkService, out @field);
+                return @field;
             }
             set
             {
@@ -547,9 +547,9 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         {
             get
             {
-                Quantities.Field field;
-                Enum.TryParse(Quantities_Field_UnitOfCost, out field);
-                return field;
+                Quantities.Field @field;
+                Enum.TryParse(Quantities_Field_UnitOfCost, out @field);
+                return @field;
             }
             set
             {
@@ -565,9 +565,9 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         {
             get
             {
-                Quantities.Field field;
-                Enum.TryParse(Quantities_Field_UnitOfService, out field);
-                return field;
+                Quantities.Field @field;
+                Enum.TryParse(Quantities_Field_UnitOfService, out @field);
+                return @field;
             }
             set
             {
@@ -583,9 +583,9 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         {
             get
             {
-                Quantities.Field field;
-                Enum.TryParse(Quantities_Field_UnitOfWorkerActuals, out field);
-                return field;
+                Quantities.Field @field;
+                Enum.TryParse(Quantities_Field_UnitOfWorkerActuals, out @field);
+                return @field;
             }
             set
             {
@@ -1333,9 +1333,9 @@ namespace Fenrario.Apex.Client.Common.Core.Models
             {
                 get
                 {
-                    Quantities.Field field;
-                    Enum.TryParse(Quantities_Field_DisplayQuantityUnit, out field);
-                    return field;
+                    Quantities.Field @field;
+                    Enum.TryParse(Quantities_Field_DisplayQuantityUnit, out @field);
+                    return @field;
                 }
                 set
                 {

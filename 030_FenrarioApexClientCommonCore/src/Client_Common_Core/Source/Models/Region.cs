@@ -395,9 +395,9 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 		{
 			get
 			{
-				Quantities.Field field;
-				Enum.TryParse(Quantities_Field_UnitOfRestrictiveness, out field);
-				return field;
+				Quantities.Field @field;
+				Enum.TryParse(Quantities_Field_UnitOfRestrictiveness, out @field);
+				return @field;
 			}
 			set { Quantities_Field_UnitOfRestrictiveness = value.ToString(); }
 		}
@@ -407,9 +407,9 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 		{
 			get
 			{
-				Quantities.Field field;
-				Enum.TryParse(Quantities_Field_UnitOfSplitLineItemsOnWholeNumbers, out field);
-				return field;
+				Quantities.Field @field;
+				Enum.TryParse(Quantities_Field_UnitOfSplitLineItemsOnWholeNumbers, out @field);
+				return @field;
 			}
 			set { Quantities_Field_UnitOfSplitLineItemsOnWholeNumbers = value.ToString(); }
 		}

@@ -37,9 +37,9 @@ namespace Fenrario.Apex.Client.Common.Core.Validation
                 {
                     if (valueAsTimeSpan.Ticks < MinValue.Value.Ticks)
                     {
-                        var minString = String.Format("{0}", MinValue.Value.ToTotalHourString(includeDaysIfGreaterThanZero: true, 
-                                                                                               includeMilliseconds: true,
-                                                                                               includeSeconds: true));
+                        var minString = String.Format("{0}", MinValue.Value.ToTotalHourString(roundTimeSpan: false, 
+                                                                                               showMilliSeconds: true,
+                                                                                               showSeconds: true));
 
                         var invalidRouteMessage = string.Format(ProjectResources.X0MustBeGreaterThanOrEqualToX1, ValidatedProperty, minString);
                         return new ValidationResult(false, invalidRouteMessage);
@@ -49,9 +49,9 @@ namespace Fenrario.Apex.Client.Common.Core.Validation
                 {
                     if (valueAsTimeSpan.Ticks > MaxValue.Value.Ticks)
                     {
-                        var maxString = String.Format("{0}", MaxValue.Value.ToTotalHourString(includeDaysIfGreaterThanZero: true,
-                                                                                               includeMilliseconds: true,
-                                                                                               includeSeconds: true));
+                        var maxString = String.Format("{0}", MaxValue.Value.ToTotalHourString(roundTimeSpan: false,
+                                                                                               showMilliSeconds: true,
+                                                                                               showSeconds: true));
 
                         var invalidRouteMessage = String.Format(ProjectResources.X0MustBeLessThanOrEqualToX1, ValidatedProperty, maxString);
                         return new ValidationResult(false, invalidRouteMessage);
@@ -62,13 +62,13 @@ namespace Fenrario.Apex.Client.Common.Core.Validation
                     if (valueAsTimeSpan.Ticks < MinValue.Value.Ticks ||
                         valueAsTimeSpan.Ticks > MaxValue.Value.Ticks)
                     {
-                        var minString = String.Format("{0}", MinValue.Value.ToTotalHourString(includeDaysIfGreaterThanZero: true,
-                                                                                               includeMilliseconds: true,
-                                                                                               includeSeconds: true));
+                        var minString = String.Format("{0}", MinValue.Value.ToTotalHourString(roundTimeSpan: false,
+                                                                                               showMilliSeconds: true,
+                                                                                               showSeconds: true));
 
-                        var maxString = String.Format("{0}", MaxValue.Value.ToTotalHourString(includeDaysIfGreaterThanZero: true,
-                                                                                               includeMilliseconds: true,
-                                                                                               includeSeconds: true));
+                        var maxString = String.Format("{0}", MaxValue.Value.ToTotalHourString(roundTimeSpan: false,
+                                                                                               showMilliSeconds: true,
+                                                                                               showSeconds: true));
 
                         var invalidRouteMessage = String.Format(ProjectResources.X0MustBeBetweenX1AndX2, ValidatedProperty, minString, maxString);
                         return new ValidationResult(false, invalidRouteMessage);

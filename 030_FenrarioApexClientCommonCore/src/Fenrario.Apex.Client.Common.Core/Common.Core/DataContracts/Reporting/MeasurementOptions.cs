@@ -1,6 +1,7 @@
 namespace Fenrario.Apex.Client.Common.Core.Models {
     using System.Diagnostics;
     using System.Runtime.Serialization;
+    using Fenrario.Base.Measurement;
     
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
@@ -184,7 +185,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         }
         
         [DataMemberAttribute()]
-        public Fenrario.Base.Measurement.WeightUnit WeightUnit {
+        public Fenrario.Apex.Client.Common.Core.Models.WeightUnit WeightUnit {
             get {
                 WeightUnit outvalue;
                 System.Enum.TryParse(WeightUnit_WeightUnit, out outvalue);

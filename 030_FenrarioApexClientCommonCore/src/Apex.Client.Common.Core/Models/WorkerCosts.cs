@@ -1,3 +1,4 @@
+using Fenrario.Base.Measurement;
 namespace Fenrario.Apex.Client.Common.Core.Models
 {
     using System;

@@ -79,6 +79,15 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
                 this.VersionField = value;
             }
         }
+        
+        /// <summary>
+        /// The instance of the entity the server knows: its entity key and version.
+        /// </summary>
+        public DomainInstance DomainInstance {
+            get {
+                return new DomainInstance { EntityKey = this.EntityKey, Version = this.Version };
+            }
+        }
     }
 }
 

@@ -26,7 +26,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         // Override ToString to describe the CompartmentType model.
         public override string ToString()
         {
-            return EntityDescriber.Describe(this, localize: false);
+            return EntityDescriber.Describe(this, useShortForm: false);
         }
 
         public override bool ShouldDefaultToVisibleInAllRegions() => true;

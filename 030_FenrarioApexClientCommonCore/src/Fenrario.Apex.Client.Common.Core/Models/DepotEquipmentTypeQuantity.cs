@@ -1,9 +1,9 @@
 using Fenrario.Apex.Client.Common.Core.Tools;
 using Fenrario.Apex.Client.Common.Core.Validation;
-using Resources = Fenrario.Apex.Client.Common.Core.Resources.ProjectResources;
 
 namespace Fenrario.Apex.Client.Common.Core.Models
 {
+	using Resources = Fenrario.Apex.Client.Common.Core.Resources.ProjectResources;
 	public partial class DepotEquipmentTypeQuantity
 	{
 		private Depot _depot;

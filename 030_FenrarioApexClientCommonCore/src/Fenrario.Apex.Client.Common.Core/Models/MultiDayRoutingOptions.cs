@@ -1,10 +1,10 @@
 using Fenrario.Apex.Client.Common.Core.Tools;
 using Fenrario.Apex.Client.Common.Core.Validation;
 using System;
-using Resources = Fenrario.Apex.Client.Common.Core.Resources.ProjectResources;
 
 namespace Fenrario.Apex.Client.Common.Core.Models
 {
+	using Resources = Fenrario.Apex.Client.Common.Core.Resources.ProjectResources;
 	public partial class MultiDayRoutingOptions
 	{
 		#region Public Methods and Operators

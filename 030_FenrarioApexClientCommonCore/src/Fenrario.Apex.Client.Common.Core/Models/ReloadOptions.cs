@@ -2,10 +2,10 @@ using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Core.Validation;
 using System;
 using System.Runtime.Serialization;
-using Resources = Fenrario.Apex.Client.Common.Core.Resources.ProjectResources;
 
 namespace Fenrario.Apex.Client.Common.Core.Models
 {
+	using Resources = Fenrario.Apex.Client.Common.Core.Resources.ProjectResources;
 	public partial class ReloadOptions
 	{
 		/// <summary>

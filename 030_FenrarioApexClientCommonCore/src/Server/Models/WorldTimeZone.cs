@@ -11,6 +11,8 @@ namespace Fenrario.Apex.Client.Common.Core.Models
     /// <copydoc cref="Fenrario.Apex.Server.Services.WCFShared.DataContracts.WorldTimeZone.UTC" />
     [EnumMember]
     UTC = -1,
+    /// <summary>No time zone set yet: the times are universal (the same value as UTC; not sent to the server).</summary>
+    None = -1,
     /// <copydoc cref="Fenrario.Apex.Server.Services.WCFShared.DataContracts.WorldTimeZone.AzoresCapeVerdeIs" />
     [EnumMember]
     AzoresCapeVerdeIs = 0,

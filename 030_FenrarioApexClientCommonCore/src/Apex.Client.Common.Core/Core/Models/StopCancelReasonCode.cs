@@ -37,7 +37,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         /// <returns>Human readable string representation.</returns>
         public override string ToString()
         {
-            return EntityDescriber.Describe(this, includeKey: false);
+            return EntityDescriber.Describe(this, useShortForm: false);
         }
     }
 }

@@ -1,3 +1,4 @@
+using Fenrario.Base.Measurement;
 #pragma warning disable 1591
 
 namespace Fenrario.Apex.Client.Common.Core.Models {

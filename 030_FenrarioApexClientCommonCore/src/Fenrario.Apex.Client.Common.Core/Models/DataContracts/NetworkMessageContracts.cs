@@ -8,6 +8,7 @@ using System.Windows;
 using Fenrario.Apex.Client.Common.Core.Interfaces;
 using Fenrario.Apex.Client.Common.Core.Resources;
 using Fenrario.Apex.Client.Common.Core.Validation;
+using Fenrario.Base.Measurement;
 
 namespace Fenrario.Apex.Client.Common.Core.Models
 {

@@ -45,7 +45,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
     /// <summary>
     /// Maps Route OriginEntityKey to WorldTimeZone RouteTimeZone.
     /// </summary>
-    public static ConcurrentDictionary<long, WorldTimeZone> RouteTimeZoneByOriginEntityKey = new ConcurrentDictionary<long,WorldTimeZone>();
+    public static ConcurrentDictionary<long, Fenrario.Base.TimeZone.WorldTimeZone> RouteTimeZoneByOriginEntityKey = new ConcurrentDictionary<long, Fenrario.Base.TimeZone.WorldTimeZone>();
 
     #endregion
 

@@ -16,6 +16,30 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         }
 
         /// <summary>
+        /// Converts a universal time to the time in this time zone.
+        /// </summary>
+        public static System.DateTime FromUniversalTime(this WorldTimeZone self, System.DateTime utcTime)
+        {
+            return self.ToBaseWorldTimeZone().FromUniversalTime(utcTime);
+        }
+
+        /// <summary>
+        /// Converts a time in this time zone to universal time.
+        /// </summary>
+        public static System.DateTime ToUniversalTime(this WorldTimeZone self, System.DateTime localTime)
+        {
+            return self.ToBaseWorldTimeZone().ToUniversalTime(localTime);
+        }
+
+        /// <summary>
+        /// Gets the attributes (name, offsets, daylight rules) of this time zone.
+        /// </summary>
+        public static Attributes GetAttributes(this WorldTimeZone self)
+        {
+            return self.ToBaseWorldTimeZone().GetAttributes();
+        }
+
+        /// <summary>
         /// Get a localized string that describes the time zone represented by this  Fenrario.Apex.Client.Common.Core.Models.WorldTimeZone.
         /// </summary>
         /// <param name="self">The  Fenrario.Apex.Client.Common.Core.Models.WorldTimeZone.</param>

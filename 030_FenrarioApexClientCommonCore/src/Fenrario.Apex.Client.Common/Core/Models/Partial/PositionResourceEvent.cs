@@ -49,7 +49,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
                 Index + 1,
                 TotalPositions,
                 baseStartTimestamp.ToString("G"),
-                Speed.ToAbbrString());
+                Speed.ToAbbrString(0));
         }
 
         /// <inheritdoc />

@@ -348,7 +348,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
                     syncEntities = SingleRegionContext.Current.BusinessUnit.AllowRelatedEntityIdentifierSyncing;
                 }
 
-                return EntityLookupTool.LookupEntityByKey<ServiceTimeType>(ServiceTimeTypeEntityKey, syncByIdentifier: syncEntities);
+                return EntityLookupTool.LookupEntityByKey<ServiceTimeType>(ServiceTimeTypeEntityKey, lookInAllRegions: syncEntities);
             }
             set
             {
@@ -371,7 +371,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
                     syncEntities = SingleRegionContext.Current.BusinessUnit.AllowRelatedEntityIdentifierSyncing;
                 }
 
-                return EntityLookupTool.LookupEntityByKey<TimeWindowType>(TimeWindowTypeEntityKey, syncByIdentifier: syncEntities);
+                return EntityLookupTool.LookupEntityByKey<TimeWindowType>(TimeWindowTypeEntityKey, lookInAllRegions: syncEntities);
             }
             set
             {

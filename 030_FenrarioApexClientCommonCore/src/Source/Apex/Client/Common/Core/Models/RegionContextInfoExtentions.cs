@@ -1,4 +1,5 @@
 using Fenrario.Base.TimeZone;
+using Fenrario.Base.Measurement;
 
 namespace Fenrario.Apex.Client.Common.Core.Models
 {

@@ -33,7 +33,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
             TotalFee = item.TotalOriginDepotFee;
             TotalPlannedFee = item.TotalPlannedOriginDepotFee;
 
-            if( item.State != RouteState.Started && item.State != RouteState.Created )
+            if( item.State != RouteState.Started && item.State != RouteState.Pending )
                 State = StopState.Departed;
 
             EngineRunTime = item.OriginEngineRunTime;

@@ -103,7 +103,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 		{
 			get
 			{
-				LoadAction val = Models.LoadAction.Dump;
+				LoadAction val = Models.LoadAction.Empty;
 				Enum.TryParse(LoadAction_ReloadAction, out val);
 				return val;
 			}

@@ -12,7 +12,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
     [System.Diagnostics.DebuggerStepThrough]
     [System.CodeDom.Compiler.GeneratedCode("System.Runtime.Serialization", "4.0.0.0")]
     [DataContract(Name = "Polygon", Namespace = "http://fenrario.com/apex/DataContracts/")]
-    public partial class Polygon : ImmutableObject
+    public class Polygon : ImmutableObject
     {
         private static readonly int _coordinateConversionFactor = 1000000;
 

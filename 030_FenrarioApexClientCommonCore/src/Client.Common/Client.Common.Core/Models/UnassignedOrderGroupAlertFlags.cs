@@ -20,9 +20,9 @@ namespace Fenrario.Apex.Client.Common.Core.Models
             {
                 case UnassignedOrderGroupAlertFlags.None:
                     return ProjectResources.NoneCaption;
-                case UnassignedOrderGroupAlertFlags.AllowedDaysAlert:
+                case UnassignedOrderGroupAlertFlags.AllowedDeliveryDays:
                     return ProjectResources.AllowedDeliveryDaysCaption;
-                case UnassignedOrderGroupAlertFlags.GeocodeAlert:
+                case UnassignedOrderGroupAlertFlags.GeocodeAttention:
                     return ProjectResources.GeocodeAttentionCaption;
                 case UnassignedOrderGroupAlertFlags.Priority:
                     return ProjectResources.PriorityCaption;

@@ -15,7 +15,7 @@ namespace Fenrario.Apex.Client.Common.Core.Tools
         /// </summary>
         /// <param name="xsdTime">Xsd time string value to be converted</param>
         /// <returns>DateTime value representing the converted Xsd time value</returns>
-        public static DateTime? XsdTimeToDateTime(string xsdTime)
+        public static DateTime? XsdTimeToDateTime(this string xsdTime)
         {
             DateTime? temp = null;
 
@@ -54,7 +54,7 @@ namespace Fenrario.Apex.Client.Common.Core.Tools
         /// </summary>
         /// <param name="time">DateTime object to be converted to the Xsd timestring representation</param>
         /// <returns>Xsd timestring representation of the supplied DateTime object</returns>
-        public static string DateTimeToXsdTime(DateTime? time)
+        public static string DateTimeToXsdTime(this DateTime? time)
         {
             string temp = null;
             if (time.HasValue)

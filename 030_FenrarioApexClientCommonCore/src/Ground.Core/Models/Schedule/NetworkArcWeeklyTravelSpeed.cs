@@ -11,7 +11,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
     [System.Diagnostics.DebuggerStepThrough]
     [System.CodeDom.Compiler.GeneratedCode("System.Runtime.Serialization", "4.0.0.0")]
     [DataContract(Name = "NetworkArcWeeklyTravelSpeed", Namespace = "http://fenrario.com/apex/DataContracts/")]
-    public partial class NetworkArcWeeklyTravelSpeed : ImmutableObject
+    public class NetworkArcWeeklyTravelSpeed : ImmutableObject
     {
         [OptionalField]
         private bool IsProvidedField;

@@ -7,7 +7,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
     [DebuggerStepThrough]
     [System.CodeDom.Compiler.GeneratedCode("System.Runtime.Serialization", "4.0.0.0")]
     [DataContract(Name = "TravelCost", Namespace = "http://fenrario.com/apex/DataContracts/")]
-    public partial class TravelCost : ImmutableObject
+    public class TravelCost : ImmutableObject
     {
         [OptionalField]
         private Distance DistanceField;

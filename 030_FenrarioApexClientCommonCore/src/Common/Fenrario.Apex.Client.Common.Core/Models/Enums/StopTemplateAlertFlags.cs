@@ -18,12 +18,12 @@ namespace Fenrario.Apex.Client.Common.Core.Models
             switch (self)
             {
                 case StopTemplateAlertFlags.None: return ProjectResources.NoneCaption;
-                case StopTemplateAlertFlags.GeoAttention: return ProjectResources.GeocodeAttentionCaption;
-                case StopTemplateAlertFlags.RequiresBuildingSeq:
+                case StopTemplateAlertFlags.GeocodeAttention: return ProjectResources.GeocodeAttentionCaption;
+                case StopTemplateAlertFlags.BuildingDeliverySequence:
                     return ProjectResources.BuildingDeliverySequenceCaption;
                 case StopTemplateAlertFlags.All: return ProjectResources.AllCaption;
                 case StopTemplateAlertFlags.Priority: return ProjectResources.PriorityCaption;
-                case StopTemplateAlertFlags.LocationWorkerRestriction:
+                case StopTemplateAlertFlags.LocationWorkerRestrictions:
                     return ProjectResources.LocationWorkerRestrictionCaption;
                 default: return ProjectResources.UnknownCaption;
             }

@@ -34,7 +34,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         /// <summary>
         /// Gets the attributes (name, offsets, daylight rules) of this time zone.
         /// </summary>
-        public static Attributes GetAttributes(this WorldTimeZone self)
+        public static Fenrario.Base.TimeZone.WorldTimeZoneExtensions.Attributes GetAttributes(this WorldTimeZone self)
         {
             return self.ToBaseWorldTimeZone().GetAttributes();
         }

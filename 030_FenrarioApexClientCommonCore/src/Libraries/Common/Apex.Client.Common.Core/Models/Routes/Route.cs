@@ -407,7 +407,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
             }
         }
 
-        public virtual bool HasDeparted => State != RouteState.Started && State != RouteState.Complete ;
+        public virtual bool HasDeparted => State != RouteState.Started && State != RouteState.Completed ;
 
         #region Properties For Compiled Views
         public DayOfWeek? DefaultDayOfWeek { get; set; }

@@ -409,7 +409,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 
             var startTimestamps = DeltaEncodingTool.DecodeDateTimeSequence(rawBytes, ref offset, count);
             var endTimestamps = DeltaEncodingTool.DecodeDateTimeSequence(rawBytes, ref offset, count);
-            var stationaryCoordinates = PointPath.DecodeCoordinateSequence(rawBytes, ref offset, count);
+            var stationaryCoordinates = Fenrario.Base.Spatial.PointPath.DecodeCoordinateSequence(rawBytes, ref offset, count);
             var completes = DeltaEncodingTool.DecodeBooleanSequence(rawBytes, ref offset, count);
             var impassables = DeltaEncodingTool.DecodeBooleanSequence(rawBytes, ref offset, count);
 

@@ -919,14 +919,14 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         public static double[] SumTargetParameters(List<RecurringOrder> recurringOrders)
         {
             double[] summedTargetParameters = new double[EnumExtensions<CalculateCreateTerritoriesTargetsParameters.TargetType>.Count()];
-            summedTargetParameters[(int) CalculateCreateTerritoriesTargetsParameters.TargetType.Orders] = recurringOrders.Count();
+            summedTargetParameters[(int) CalculateCreateTerritoriesTargetsParameters.TargetType.NumberOfOrders] = recurringOrders.Count();
             foreach (var order in recurringOrders)
             {
-                summedTargetParameters[(int) CalculateCreateTerritoriesTargetsParameters.TargetType.Size1] += order.DeliveryQuantitiesSize1.Value;
-                summedTargetParameters[(int) CalculateCreateTerritoriesTargetsParameters.TargetType.Size2] += order.DeliveryQuantitiesSize2.Value;
-                summedTargetParameters[(int) CalculateCreateTerritoriesTargetsParameters.TargetType.Size3] += order.DeliveryQuantitiesSize3.Value;
+                summedTargetParameters[(int) CalculateCreateTerritoriesTargetsParameters.TargetType.QuantitySize1] += order.DeliveryQuantitiesSize1.Value;
+                summedTargetParameters[(int) CalculateCreateTerritoriesTargetsParameters.TargetType.QuantitySize2] += order.DeliveryQuantitiesSize2.Value;
+                summedTargetParameters[(int) CalculateCreateTerritoriesTargetsParameters.TargetType.QuantitySize3] += order.DeliveryQuantitiesSize3.Value;
                 summedTargetParameters[(int) CalculateCreateTerritoriesTargetsParameters.TargetType.ServiceTime] += order.EstimatedServiceTime.Ticks;
-                summedTargetParameters[(int) CalculateCreateTerritoriesTargetsParameters.TargetType.Stops] += order.EstimatedNumberOfStops;
+                summedTargetParameters[(int) CalculateCreateTerritoriesTargetsParameters.TargetType.NumberOfStops] += order.EstimatedNumberOfStops;
             }
 
             return summedTargetParameters;
@@ -945,11 +945,11 @@ namespace Fenrario.Apex.Client.Common.Core.Models
                 return targetVals;
             }
             targetVals.NumberOfTerritories = numTerritories;
-            targetVals.TotalCycleQuantitySize1PerTerritory = summedTargetParameters[(int) CalculateCreateTerritoriesTargetsParameters.TargetType.Size1] / numTerritories;
-            targetVals.TotalCycleQuantitySize2PerTerritory = summedTargetParameters[(int)CalculateCreateTerritoriesTargetsParameters.TargetType.Size2] / numTerritories;
-            targetVals.TotalCycleQuantitySize3PerTerritory = summedTargetParameters[(int)CalculateCreateTerritoriesTargetsParameters.TargetType.Size3] / numTerritories;
-            targetVals.NumberOfOrdersPerTerritory = (int) (summedTargetParameters[(int)CalculateCreateTerritoriesTargetsParameters.TargetType.Orders] / numTerritories);
-            targetVals.NumberOfStopsPerTerritory = (int)(summedTargetParameters[(int)CalculateCreateTerritoriesTargetsParameters.TargetType.Stops] / numTerritories);
+            targetVals.TotalCycleQuantitySize1PerTerritory = summedTargetParameters[(int) CalculateCreateTerritoriesTargetsParameters.TargetType.QuantitySize1] / numTerritories;
+            targetVals.TotalCycleQuantitySize2PerTerritory = summedTargetParameters[(int)CalculateCreateTerritoriesTargetsParameters.TargetType.QuantitySize2] / numTerritories;
+            targetVals.TotalCycleQuantitySize3PerTerritory = summedTargetParameters[(int)CalculateCreateTerritoriesTargetsParameters.TargetType.QuantitySize3] / numTerritories;
+            targetVals.NumberOfOrdersPerTerritory = (int) (summedTargetParameters[(int)CalculateCreateTerritoriesTargetsParameters.TargetType.NumberOfOrders] / numTerritories);
+            targetVals.NumberOfStopsPerTerritory = (int)(summedTargetParameters[(int)CalculateCreateTerritoriesTargetsParameters.TargetType.NumberOfStops] / numTerritories);
             targetVals.TotalServiceTimePerTerritory = TimeSpan.FromTicks((long) (summedTargetParameters[(int)CalculateCreateTerritoriesTargetsParameters.TargetType.ServiceTime] / numTerritories));
             return targetVals;
         }

@@ -102,7 +102,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
             get
             {
                 // not in DB covering case where Location was born freshly thru RestrictedLocation setter, no intention to save to DB
-                if (null == _restrictedLocation && Type == StopType.RestrictedStop) 
+                if (null == _restrictedLocation && Type == ClientStopType.RestrictedStop) 
                 {
                     _restrictedLocation = new RestrictedLocation
                                               {

@@ -388,7 +388,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
 
         public EntityImportTemplate()
         {
-            TimeZone = SingleRegionContext.Current.Region.Defaults.TimeZone;
+            TimeZone = SingleRegionContext.Current.Region.Defaults.TimeZone.ToBaseWorldTimeZone();
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]

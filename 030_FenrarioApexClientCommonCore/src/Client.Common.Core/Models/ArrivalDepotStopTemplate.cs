@@ -13,7 +13,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         {
             Depot = item.DestinationDepot;
             LoadAction = item.OriginLoadAction;
-            DistanceTo = item.DistanceToDestination;
+            DistanceTo = item.DistanceToDestination == null ? null : new Distance(item.DistanceToDestination.Value, item.DistanceToDestination.Unit);
             AlwaysCreate = true;
             RouteTemplate = item;
             EntityKey = -2;         //Negative key for sorting bottom

@@ -534,7 +534,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
             {
                 // Translate stop properties that are part of location onto a separate location object.
                 //
-                if (this._serviceLocation == null && Type == StopType.ServiceableStop)
+                if (this._serviceLocation == null && Type == ClientStopType.ServiceableStop)
                 {
                     this._serviceLocation = new ServiceLocation
                     {

@@ -591,7 +591,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
             args.AllowAdditionalOrdersInBetweenSequence = template.AllowAdditionalOrdersInBetweenSequence;
             args.AllowAdditionalOrdersWithNoRouteId = template.AllowAdditionalOrdersWithNoRouteId;
             args.AlwaysCreate = template.AlwaysCreate;
-            args.Color = template.Color;
+            args.Color = new Fenrario.Apex.Client.Common.Core.Models.Color { Alpha = template.Color.A, Red = template.Color.R, Green = template.Color.G, Blue = template.Color.B };
             args.DeliveryDays = template.DeliveryDays;
             args.Description = template.Description;
             args.DestinationDepotEntityKey = template.DestinationDepotEntityKey;

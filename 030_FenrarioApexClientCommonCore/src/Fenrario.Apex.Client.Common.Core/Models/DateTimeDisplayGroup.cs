@@ -37,6 +37,37 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         }
 
         /// <summary>
+        /// Creates a new DateTimeDisplayGroup for a date and time that the server pairs with its quality
+        /// </summary>
+        /// <param name="dateTime">DateTime to format, with its quality</param>
+        /// <param name="localTimeZone">Local DateTime</param>
+        /// <param name="relatedStartTime">Related DateTime</param>
+        public DateTimeDisplayGroup(QualityPairedDateTime dateTime, WorldTimeZone? localTimeZone, QualityPairedDateTime relatedStartTime = null)
+            : this(dateTime?.Value, dateTime?.Quality ?? DataQuality.NotSet, localTimeZone, relatedStartTime?.Value)
+        {
+        }
+
+        /// <summary>
+        /// Creates a new DateTimeDisplayGroup, formats correctly for Local Time and Region Time
+        /// </summary>
+        /// <param name="dateTime">DateTime to format</param>
+        /// <param name="localTimeZone">Local DateTime</param>
+        /// <param name="relatedStartTime">Related DateTime, with its quality</param>
+        public DateTimeDisplayGroup(System.DateTime? dateTime, WorldTimeZone? localTimeZone, QualityPairedDateTime relatedStartTime)
+            : this(dateTime, DataQuality.NotSet, localTimeZone, relatedStartTime?.Value)
+        {
+        }
+
+        /// <summary>
+        /// Creates a new DateTimeDisplayGroup in the time zone of the current region
+        /// </summary>
+        /// <param name="dateTime">DateTime to format</param>
+        public DateTimeDisplayGroup(System.DateTime? dateTime)
+            : this(dateTime, (WorldTimeZone?)null)
+        {
+        }
+
+        /// <summary>
         /// DateTime formatted for Local TimeZone
         /// </summary>
         public DateTimeExtension LocalTime { get; set; }

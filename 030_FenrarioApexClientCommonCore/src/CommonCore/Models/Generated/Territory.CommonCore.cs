@@ -732,7 +732,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
 		{
 			//So if the instance is null, we're fine to create it if it doesn't exist.
 			var instance = territory.EntityKey >= 0 ? territory.DomainInstance : null;
-			if (instance == null && territory.Action == PlanEntityAction.Add && UserPermissions.HasSaveOnDemand &&
+			if (instance == null && territory.Action == ActionType.Add && UserPermissions.HasSaveOnDemand &&
 			    territory.EntityKey < 0)
 			{
 				instance = territory.DomainInstance;

@@ -490,7 +490,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
             var savingOwnerInstance = route.EntityKey>=0 ? route.DomainInstance : null;
 
             if (savingOwnerInstance == null && // An artifact (no knowledge of history)
-                route.Action == ModelAction.None && 
+                route.Action == ActionType.None && 
                 route.Phase == RoutePhase.Strategic && 
                 UserPermissions.HasSaveOnDemand && 
                 route.EntityKey < 0)

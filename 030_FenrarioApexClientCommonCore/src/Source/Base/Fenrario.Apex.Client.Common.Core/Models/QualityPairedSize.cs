@@ -11,6 +11,10 @@ namespace Fenrario.Apex.Client.Common.Core.Models
             Size = size;
             Quality = quality;
         }
+        public static explicit operator double(QualityPairedSize size)
+        {
+            return size.Size;
+        }
         public DataQuality Quality { get; set; }
         public double Size { get; set; }
         public override string ToString()

@@ -47,16 +47,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         {
         }
 
-        /// <summary>
-        /// Creates a new DateTimeDisplayGroup, formats correctly for Local Time and Region Time
-        /// </summary>
-        /// <param name="dateTime">DateTime to format</param>
-        /// <param name="localTimeZone">Local DateTime</param>
-        /// <param name="relatedStartTime">Related DateTime, with its quality</param>
-        public DateTimeDisplayGroup(System.DateTime? dateTime, WorldTimeZone? localTimeZone, QualityPairedDateTime relatedStartTime)
-            : this(dateTime, DataQuality.NotSet, localTimeZone, relatedStartTime?.Value)
-        {
-        }
 
         /// <summary>
         /// Creates a new DateTimeDisplayGroup in the time zone of the current region

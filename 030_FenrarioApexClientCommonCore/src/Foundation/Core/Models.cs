@@ -426,7 +426,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         {
             get
             {
-                return this.TimeZone;
+                return this.TimeZone.ToBaseWorldTimeZone();
             }
         }
 

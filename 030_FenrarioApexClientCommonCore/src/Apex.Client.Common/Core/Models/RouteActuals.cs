@@ -106,11 +106,11 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 
             if (route.OriginTimeZone.HasValue)
             {
-                TimeZone = route.OriginTimeZone.Value.ToBaseWorldTimeZone();
+                TimeZone = route.OriginTimeZone.Value;
             }
             else
             {
-                TimeZone = SingleRegionContext.Current.Region.Defaults.TimeZone.ToBaseWorldTimeZone();
+                TimeZone = SingleRegionContext.Current.Region.Defaults.TimeZone;
             }
         }
 

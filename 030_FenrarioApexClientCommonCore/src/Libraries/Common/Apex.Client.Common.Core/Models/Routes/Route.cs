@@ -438,7 +438,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
             ConditionallyRemoveDates(new DateTimeDisplayGroup(dateTime, localTimeZone, relatedStartTime));
 
         private DateTimeDisplayGroup GetDateTimeDisplayGroup(DateTime? dateTime, WorldTimeZone? localTimeZone, QualityPairedDateTime relatedStartTime) => 
-            ConditionallyRemoveDates(new DateTimeDisplayGroup(dateTime, localTimeZone, relatedStartTime));
+            ConditionallyRemoveDates(new DateTimeDisplayGroup(dateTime, localTimeZone, relatedStartTime?.Value));
 
         private DateTimeDisplayGroup ConditionallyRemoveDates(DateTimeDisplayGroup dateTimeDisplayGroup)
         {

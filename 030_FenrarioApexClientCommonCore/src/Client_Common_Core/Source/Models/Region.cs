@@ -6,6 +6,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 	using Fenrario.Apex.Client.Common.Core.Resources;
 	using Fenrario.Apex.Client.Common.Core.Tools;
 	using Fenrario.Apex.Client.Common.Core.Validation;
+	using Fenrario.Base.SystemExtensions;
 	using Microsoft.Practices.ServiceLocation;
 	using System;
     using System.Collections.Generic;

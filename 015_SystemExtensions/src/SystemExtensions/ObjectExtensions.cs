@@ -1,0 +1,74 @@
+using System;
+using System.Collections.Generic;
+using System.Linq.Expressions;
+using System.Reflection;
+
+namespace Fenrario.Base.SystemExtensions
+{
+	/// <summary>
+	///		Extensions that reach the properties of any object by reflection.
+	///		(Added for part 030, whose files and those of the WPF parts call them.)
+	/// </summary>
+	public static class ObjectExtensions
+	{
+		/// <summary>
+		///		Returns the property that the expression reads, e.g. <c>((Route)null).GetProperty(r =&gt; r.Identifier)</c>;
+		///		the object itself is not read, so it may be null.
+		/// </summary>
+		public static PropertyInfo GetProperty<T, TProperty>(this T self, Expression<Func<T, TProperty>> property)
+		{
+			Expression body = property.Body;
+			if (body is UnaryExpression unary)
+				body = unary.Operand;
+
+			var member = body as MemberExpression;
+			var propertyInfo = member == null ? null : member.Member as PropertyInfo;
+			if (propertyInfo == null)
+				throw new ArgumentException("The expression does not read a property.", nameof(property));
+
+			return propertyInfo;
+		}
+
+		/// <summary>
+		///		Returns the value of the named public property of the object.
+		/// </summary>
+		public static object GetPropertyValue(this object self, string propertyName)
+		{
+			var propertyInfo = self.GetType().GetProperty(propertyName);
+			if (propertyInfo == null)
+				throw new ArgumentException($"{self.GetType().Name} has no property {propertyName}.", nameof(propertyName));
+
+			return propertyInfo.GetValue(self, null);
+		}
+
+		/// <summary>
+		///		Returns the value at the end of a path of properties, each read from the value of the one before.
+		/// </summary>
+		public static object GetPropertyValue(this object self, List<PropertyInfo> propertyPath)
+		{
+			object value = self;
+			foreach (var propertyInfo in propertyPath)
+			{
+				if (value == null)
+					return null;
+				value = propertyInfo.GetValue(value, null);
+			}
+			return value;
+		}
+
+		/// <summary>
+		///		Sets the value at the end of a path of properties, each read from the value of the one before.
+		/// </summary>
+		public static void SetPropertyValue(this object self, List<PropertyInfo> propertyPath, object value)
+		{
+			if (propertyPath.Count == 0)
+				throw new ArgumentException("The path names no property.", nameof(propertyPath));
+
+			object owner = self.GetPropertyValue(propertyPath.GetRange(0, propertyPath.Count - 1));
+			if (owner == null)
+				throw new InvalidOperationException($"The owner of {propertyPath[propertyPath.Count - 1].Name} is null.");
+
+			propertyPath[propertyPath.Count - 1].SetValue(owner, value, null);
+		}
+	}
+}

@@ -5,7 +5,6 @@ using System.Windows.Media;
 
 using Fenrario.Apex.Client.Common.Core.Interfaces;
 using Fenrario.Apex.Client.Common.Core.Resources;
-using Fenrario.Apex.Client.Common.Foundation.Command;
 
 
 

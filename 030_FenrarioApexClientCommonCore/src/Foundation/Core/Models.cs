@@ -9,7 +9,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
     using System.Windows;
 
     using Fenrario.Apex.Client.Common.Core.Resources;
-    using Fenrario.Apex.Client.Common.Foundation.Controls;
     using Fenrario.Base.QueryExpressions;
     using Fenrario.Base.Temporal;
     using Fenrario.Base.TimeZone;

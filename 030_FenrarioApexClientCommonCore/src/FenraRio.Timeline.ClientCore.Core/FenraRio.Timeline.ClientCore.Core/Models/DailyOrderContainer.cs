@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Fenrario.Apex.Client.Common.Foundation;
 using Fenrario.Apex.Client.Common.Foundation.Extensions;
-using Fenrario.Apex.Client.Common.Foundation.Models;
 using Fenrario.Apex.Client.Common.Core.Interfaces;
 using Fenrario.Base.Spatial;
 

@@ -1,5 +1,4 @@
 using Fenrario.Apex.Client.Common.Foundation;
-using Fenrario.Apex.Client.Common.Foundation.Hierarchies;
 using System;
 using System.Runtime.Serialization;
 

@@ -8,11 +8,9 @@ using Fenrario.Base.QueryExpressions;
 using Fenrario.Base.TimeZone;
 using Fenrario.Apex.Client.Common.Core.Interfaces;
 using System.Runtime.CompilerServices;
-using Fenrario.Apex.Client.Common.Foundation.Services;
 using System.Linq.Expressions;
 using System.Timers;
 using System.Windows.Controls;
-using Fenrario.Apex.Client.Common.Foundation.Controls;
 
 namespace Fenrario.Apex.Client.Common.Core.Models
 {

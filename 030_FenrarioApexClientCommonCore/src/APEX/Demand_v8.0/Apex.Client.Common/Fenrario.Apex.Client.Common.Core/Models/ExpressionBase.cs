@@ -5,7 +5,6 @@ using Fenrario.Apex.Client.Common.Foundation.Tools;
 using Fenrario.Base.QueryExpressions;
 using System.Windows;
 using Fenrario.Apex.Client.Common.Core.Interfaces;
-using Fenrario.Apex.Client.Common.Foundation.Services;
 using System.Runtime.Serialization;
 using Fenrario.Base.Temporal;
 

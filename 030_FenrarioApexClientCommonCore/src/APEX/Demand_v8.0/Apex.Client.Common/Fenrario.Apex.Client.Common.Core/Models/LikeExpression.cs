@@ -7,11 +7,9 @@ using Fenrario.Apex.Client.Common.Core.Resources;
 using Fenrario.Apex.Client.Common.Foundation.Tools;
 using Fenrario.Apex.Client.Common.Core.Interfaces;
 using System.Runtime.CompilerServices;
-using Fenrario.Apex.Client.Common.Foundation.Services;
 using System.Linq.Expressions;
 using System.Timers;
 using System.Windows.Controls;
-using Fenrario.Apex.Client.Common.Foundation.Controls;
 using System.Runtime.Serialization;
 
 namespace Fenrario.Apex.Client.Common.Core.Models

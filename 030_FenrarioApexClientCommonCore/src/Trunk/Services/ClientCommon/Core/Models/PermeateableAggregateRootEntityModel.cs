@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.Serialization;
-using Fenrario.Apex.Client.Common.Foundation.CommonServices;
 
 namespace Fenrario.Apex.Client.Common.Core.Models
 {

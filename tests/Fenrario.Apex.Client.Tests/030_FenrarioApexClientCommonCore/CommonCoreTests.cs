@@ -1,0 +1,132 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Fenrario.Apex.Client.Common.Core.Models;
+using Fenrario.Apex.Client.Common.Core.Tools;
+using Xunit;
+
+namespace Fenrario.Apex.Client.Tests.CommonCore
+{
+	public class QueryBuilderToolTests
+	{
+		[Fact]
+		public void BuildsOnePredicateWithNumberedArgumentsFromTheFilterExpressions()
+		{
+			var query = QueryBuilderTool.BuildQuery(new List<SimpleExpressionBase>
+			{
+				new EqualToExpression("Identifier", "R1"),
+				new OrExpression { Expressions = new SimpleExpressionBase[] { new GreaterThanExpression("Stops", 3), new LikeExpression("Description", "%north%") } },
+				new NotExpression(new EqualToExpression("CustomProperties.Zone", "B")),
+			});
+
+			Assert.Equal("Identifier=@0 and (Stops>@1 or Description.Contains(@2)) and !(DynamicCustomProperties.GetStringValue(\"Zone\")=@3)", query.Predicate);
+			Assert.Equal(new object[] { "R1", 3, "north", "B" }, query.Args);
+		}
+
+		[Theory]
+		[InlineData("abc%", "Name.StartsWith(@0)", "abc")]
+		[InlineData("%abc", "Name.EndsWith(@0)", "abc")]
+		public void LikePatternsBecomeStartsOrEndsWith(string pattern, string equation, string arg)
+		{
+			var query = QueryBuilderTool.BuildQuery(new List<SimpleExpressionBase> { new LikeExpression("Name", pattern) });
+
+			Assert.Equal(equation, query.Predicate);
+			Assert.Equal(arg, query.Args.Single());
+		}
+
+		[Fact]
+		public void NoComparableExpressionGivesNoQuery()
+		{
+			Assert.Null(QueryBuilderTool.BuildQuery(new List<SimpleExpressionBase> { new PropertyExpression { Name = "Identifier" } }));
+		}
+	}
+
+	public class PropertyOptionsTests
+	{
+		[Fact]
+		public void RoutesWithAllPropertiesLeavesTheStopsOut()
+		{
+			var options = ManifestPropertyOptionsTool.RoutesWithAllProperties;
+
+			Assert.True(options.Identifier);
+			Assert.True(options.CustomProperties);
+			Assert.False(options.Stops);
+			Assert.Null(options.StopsOptions);
+		}
+
+		[Fact]
+		public void RoutesWithStopsAskForTheStopsWithoutTheirActions()
+		{
+			var options = ManifestPropertyOptionsTool.RoutesWithStops;
+
+			Assert.True(options.Stops);
+			Assert.True(options.StopsOptions.Identifier);
+			Assert.False(options.StopsOptions.Actions);
+			Assert.Null(options.StopsOptions.ActionsOptions);
+		}
+
+		[Fact]
+		public void AllPropertiesFillTheOptionsOfChildEntitiesToo()
+		{
+			var options = ManifestPropertyOptionsTool.RecurringOrdersWithAllProperties;
+
+			Assert.NotNull(options.TasksOptions);
+			Assert.False(options.TasksOptions.LineItems);
+			Assert.True(options.TasksOptions.Identifier);
+			Assert.False(options.LineItems);
+		}
+
+		[Fact]
+		public void EnablingNoOptionsIsRefused()
+		{
+			Assert.Throws<ArgumentNullException>(() => ((CarrierPropertyOptions)null).EnableAllProperties());
+		}
+
+		[Fact]
+		public void OptionsContainThoseThatAskForLess()
+		{
+			var all = new CarrierPropertyOptions().EnableAllProperties();
+			var some = new CarrierPropertyOptions { CarrierName = true };
+
+			Assert.True(all.Contains(some));
+			Assert.False(some.Contains(all));
+			Assert.True(some.Contains(null));
+		}
+	}
+
+	public class DateTimeToolTests
+	{
+		[Fact]
+		public void ServerTimesCarryHoursAndMinutes()
+		{
+			var xsd = DateTimeTool.DateTimeToXsdTime(new DateTime(2020, 1, 1, 13, 45, 10));
+
+			Assert.Equal("13:45:10", xsd);
+			Assert.True(DateTimeTool.IsXsdTime(xsd));
+			Assert.Equal(new TimeSpan(13, 45, 0), DateTimeTool.XsdTimeToDateTime(xsd).Value.TimeOfDay);
+		}
+
+		[Fact]
+		public void MalformedServerTimesAreNotTimesOfDay()
+		{
+			Assert.Null(DateTimeTool.DateTimeToXsdTime(null));
+			Assert.Null(DateTimeTool.XsdTimeToDateTime("9:00"));
+			Assert.Equal(new DateTime(0), DateTimeTool.XsdTimeToDateTime("ab:cd"));
+			Assert.False(DateTimeTool.IsXsdTime("25:99:00"));
+		}
+	}
+
+	public class TimeSpanExtensionsTests
+	{
+		[Theory]
+		[InlineData(true, true, "26:05:07")]
+		[InlineData(true, false, "26:05")]
+		[InlineData(false, true, "26:05:07.4")]
+		public void TotalHoursAreNotCutAtADay(bool round, bool showSeconds, string expected)
+		{
+			var span = new TimeSpan(1, 2, 5, 7, 400);
+
+			Assert.Equal(expected, span.ToTotalHourString(round, showSeconds));
+		}
+	}
+}

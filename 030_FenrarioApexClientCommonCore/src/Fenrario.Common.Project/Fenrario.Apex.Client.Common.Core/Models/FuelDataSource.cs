@@ -1,0 +1,15 @@
+namespace Fenrario.Apex.Client.Common.Core.Models
+{
+	using System.Runtime.Serialization;
+
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+	[DataContractAttribute(Name="FuelDataSource", Namespace="http://fenrario.com/apex/DataContracts/")]
+	public enum FuelDataSource
+	{
+		[EnumMemberAttribute()]
+		ReportedByTelematicsDevice = 0,
+
+		[EnumMemberAttribute()]
+		EstimatedUsingDuration = 1,
+	}
+}

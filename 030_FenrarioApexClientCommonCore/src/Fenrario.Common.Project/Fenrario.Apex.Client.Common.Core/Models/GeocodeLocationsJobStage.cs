@@ -1,0 +1,18 @@
+namespace Fenrario.Apex.Client.Common.Core.Models
+{
+	using System.Runtime.Serialization;
+
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+	[DataContractAttribute(Name="GeocodeLocationsJobStage", Namespace="http://fenrario.com/apex/DataContracts/")]
+	public enum GeocodeLocationsJobStage
+	{
+		[EnumMemberAttribute()]
+		ProcessingLocations = 0,
+
+		[EnumMemberAttribute()]
+		GeocodingLocation = 1,
+
+		[EnumMemberAttribute()]
+		ApplyingGeocodeToLocations = 2,
+	}
+}

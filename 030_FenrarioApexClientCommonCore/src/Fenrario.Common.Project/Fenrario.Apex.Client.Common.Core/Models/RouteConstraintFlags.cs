@@ -1,0 +1,13 @@
+namespace Fenrario.Apex.Client.Common.Core.Models
+{
+	using System.Runtime.Serialization;
+
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+	[System.FlagsAttribute()]
+	[DataContractAttribute(Name="RouteConstraintFlags", Namespace="http://fenrario.com/apex/DataContracts/")]
+	public enum RouteConstraintFlags
+	{
+		[EnumMemberAttribute()]
+		None = 0,
+	}
+}

@@ -1,0 +1,10 @@
+namespace Fenrario.Apex.Client.Common.Core.Models
+{
+	using System.Runtime.Serialization;
+
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+	[DataContractAttribute(Name="RouteTenderNotificationType", Namespace="http://fenrario.com/apex/DataContracts/")]
+	public enum RouteTenderNotificationType
+	{
+	}
+}

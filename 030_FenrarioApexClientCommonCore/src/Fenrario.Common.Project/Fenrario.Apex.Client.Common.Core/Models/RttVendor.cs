@@ -1,0 +1,12 @@
+namespace Fenrario.Apex.Client.Common.Core.Models
+{
+	using System.Runtime.Serialization;
+
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+	[DataContractAttribute(Name="RttVendor", Namespace="http://fenrario.com/apex/DataContracts/")]
+	public enum RttVendor
+	{
+		[EnumMemberAttribute()]
+		None = 0,
+	}
+}

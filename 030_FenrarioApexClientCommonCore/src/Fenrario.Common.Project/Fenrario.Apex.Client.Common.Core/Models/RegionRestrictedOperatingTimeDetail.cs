@@ -1,0 +1,27 @@
+namespace Fenrario.Apex.Client.Common.Core.Models
+{
+	using System.Runtime.Serialization;
+
+	[System.Diagnostics.DebuggerStepThroughAttribute()]
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+	[DataContractAttribute(Name="RegionRestrictedOperatingTimeDetail", Namespace="http://fenrario.com/apex/DataContracts/")]
+	[System.SerializableAttribute()]
+	public partial class RegionRestrictedOperatingTimeDetail : DomainEntity
+	{
+		[OptionalFieldAttribute()]
+		private DailyTimePeriod RestrictedTimePeriodField;
+
+		[DataMemberAttribute()]
+		public DailyTimePeriod RestrictedTimePeriod
+		{
+			get
+			{
+				return this.RestrictedTimePeriodField;
+			}
+			set
+			{
+				this.RestrictedTimePeriodField = value;
+			}
+		}
+	}
+}

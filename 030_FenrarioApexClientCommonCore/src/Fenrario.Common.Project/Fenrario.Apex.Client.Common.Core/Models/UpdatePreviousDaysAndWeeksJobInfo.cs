@@ -1,0 +1,27 @@
+namespace Fenrario.Apex.Client.Common.Core.Models
+{
+	using System.Runtime.Serialization;
+
+	[System.Diagnostics.DebuggerStepThroughAttribute()]
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+	[DataContractAttribute(Name="UpdatePreviousDaysAndWeeksJobInfo", Namespace="http://fenrario.com/apex/DataContracts/")]
+	[System.SerializableAttribute()]
+	public partial class UpdatePreviousDaysAndWeeksJobInfo : JobInfo
+	{
+		[OptionalFieldAttribute()]
+		private double PercentCompleteField;
+
+		[DataMemberAttribute()]
+		public double PercentComplete
+		{
+			get
+			{
+				return this.PercentCompleteField;
+			}
+			set
+			{
+				this.PercentCompleteField = value;
+			}
+		}
+	}
+}

@@ -1,0 +1,18 @@
+namespace Fenrario.Apex.Client.Common.Core.Models
+{
+	using System.Runtime.Serialization;
+
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+	[DataContractAttribute(Name="WorkerDvirInspectionSetting", Namespace="http://fenrario.com/apex/DataContracts/")]
+	public enum WorkerDvirInspectionSetting
+	{
+		[EnumMemberAttribute()]
+		NotSet = 0,
+
+		[EnumMemberAttribute()]
+		UseRegionSetting = 1,
+
+		[EnumMemberAttribute()]
+		NoInspection = 2,
+	}
+}

@@ -1,0 +1,27 @@
+namespace Fenrario.Apex.Client.Common.Core.Models
+{
+	using System.Runtime.Serialization;
+
+	[System.Diagnostics.DebuggerStepThroughAttribute()]
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+	[DataContractAttribute(Name="CannedTextMessagePropertyOptions", Namespace="http://fenrario.com/apex/DataContracts/")]
+	[System.SerializableAttribute()]
+	public partial class CannedTextMessagePropertyOptions : BusinessUnitBasedAggregateRootEntityPropertyOptions
+	{
+		[OptionalFieldAttribute()]
+		private bool MessageField;
+
+		[DataMemberAttribute()]
+		public bool Message
+		{
+			get
+			{
+				return this.MessageField;
+			}
+			set
+			{
+				this.MessageField = value;
+			}
+		}
+	}
+}

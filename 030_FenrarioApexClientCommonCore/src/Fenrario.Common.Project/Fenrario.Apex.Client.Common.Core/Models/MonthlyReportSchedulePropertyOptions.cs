@@ -1,0 +1,27 @@
+namespace Fenrario.Apex.Client.Common.Core.Models
+{
+	using System.Runtime.Serialization;
+
+	[System.Diagnostics.DebuggerStepThroughAttribute()]
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+	[DataContractAttribute(Name="MonthlyReportSchedulePropertyOptions", Namespace="http://fenrario.com/apex/DataContracts/")]
+	[System.SerializableAttribute()]
+	public partial class MonthlyReportSchedulePropertyOptions : ReportSchedulePropertyOptions
+	{
+		[OptionalFieldAttribute()]
+		private bool DayField;
+
+		[DataMemberAttribute()]
+		public bool Day
+		{
+			get
+			{
+				return this.DayField;
+			}
+			set
+			{
+				this.DayField = value;
+			}
+		}
+	}
+}

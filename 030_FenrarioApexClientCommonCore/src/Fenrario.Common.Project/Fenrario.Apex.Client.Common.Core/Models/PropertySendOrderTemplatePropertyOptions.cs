@@ -1,0 +1,27 @@
+namespace Fenrario.Apex.Client.Common.Core.Models
+{
+	using System.Runtime.Serialization;
+
+	[System.Diagnostics.DebuggerStepThroughAttribute()]
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+	[DataContractAttribute(Name="PropertySendOrderTemplatePropertyOptions", Namespace="http://fenrario.com/apex/DataContracts/")]
+	[System.SerializableAttribute()]
+	public partial class PropertySendOrderTemplatePropertyOptions : PropertyTransferTemplatePropertyOptions
+	{
+		[OptionalFieldAttribute()]
+		private bool RightJustifiedField;
+
+		[DataMemberAttribute()]
+		public bool RightJustified
+		{
+			get
+			{
+				return this.RightJustifiedField;
+			}
+			set
+			{
+				this.RightJustifiedField = value;
+			}
+		}
+	}
+}

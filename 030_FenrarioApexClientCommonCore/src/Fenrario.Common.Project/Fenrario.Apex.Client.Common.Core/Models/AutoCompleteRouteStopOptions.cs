@@ -1,0 +1,15 @@
+namespace Fenrario.Apex.Client.Common.Core.Models
+{
+	using System.Runtime.Serialization;
+
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+	[DataContractAttribute(Name="AutoCompleteRouteStopOptions", Namespace="http://fenrario.com/apex/DataContracts/")]
+	public enum AutoCompleteRouteStopOptions
+	{
+		[EnumMemberAttribute()]
+		Nothing = 0,
+
+		[EnumMemberAttribute()]
+		Brought = 1,
+	}
+}

@@ -1,0 +1,27 @@
+namespace Fenrario.Apex.Client.Common.Core.Models
+{
+	using System.Runtime.Serialization;
+
+	[System.Diagnostics.DebuggerStepThroughAttribute()]
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+	[DataContractAttribute(Name="FixedArrivalAtNextStopLayover", Namespace="http://fenrario.com/apex/DataContracts/")]
+	[System.SerializableAttribute()]
+	public partial class FixedArrivalAtNextStopLayover : LayoverDeparture
+	{
+		[OptionalFieldAttribute()]
+		private string ArrivalAtNextStopField;
+
+		[DataMemberAttribute()]
+		public string ArrivalAtNextStop
+		{
+			get
+			{
+				return this.ArrivalAtNextStopField;
+			}
+			set
+			{
+				this.ArrivalAtNextStopField = value;
+			}
+		}
+	}
+}

@@ -1,0 +1,23 @@
+namespace Fenrario.Apex.Client.Common.Core.Models
+{
+	using System.Runtime.Serialization;
+
+	[System.Diagnostics.DebuggerStepThroughAttribute()]
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+	[DataContractAttribute(Name="RecurringOrderSpec", Namespace="http://fenrario.example/apex/DataContracts/")]
+	[System.SerializableAttribute()]
+	public partial class RecurringOrderSpec : OrderBaseSpec
+	{
+		public RecurringOrderSpec() : base()
+		{
+		}
+
+		public RecurringOrderSpec(SimpleRecurringOrder order) : base(order)
+		{
+		}
+
+		public RecurringOrderSpec(TransferRecurringOrder order) : base(order)
+		{
+		}
+	}
+}

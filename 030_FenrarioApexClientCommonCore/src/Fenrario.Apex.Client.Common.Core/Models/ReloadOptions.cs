@@ -2,10 +2,10 @@ using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Core.Validation;
 using System;
 using System.Runtime.Serialization;
-using Resources = Fenrario.Apex.Client.Common.Core.Resources.ProjectResources;
 
 namespace Fenrario.Apex.Client.Common.Core.Models
 {
+	using Resources = Fenrario.Apex.Client.Common.Core.Resources.ProjectResources;
 	public partial class ReloadOptions
 	{
 		/// <summary>
@@ -103,7 +103,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 		{
 			get
 			{
-				LoadAction val = Models.LoadAction.Dump;
+				LoadAction val = Models.LoadAction.Empty;
 				Enum.TryParse(LoadAction_ReloadAction, out val);
 				return val;
 			}

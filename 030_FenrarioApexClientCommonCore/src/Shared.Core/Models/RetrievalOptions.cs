@@ -2,8 +2,8 @@ using System;
 using System.CodeDom.Compiler;
 using System.Diagnostics;
 using System.Runtime.Serialization;
+using Fenrario.Base.Measurement;
 
-using Fenrario.Apex.Client.Common.Core.Messages;
 
 namespace Fenrario.Apex.Client.Common.Core.Models {
   /// <summary>

@@ -10,12 +10,10 @@ using System.ServiceModel;
 using Fenrario.Base.Persistence;
 using Fenrario.Base.QueryExpressions;
 using Fenrario.Base.Spatial;
-using Fenrario.Base.Time;
 using Fenrario.Base.TimeZone;
 using Fenrario.Apex.Client.Common.Core.Validation;
 using Fenrario.Apex.Client.Common.Core.Resources;
 using Fenrario.Apex.Client.Common.Core.Interfaces;
-using EntityPropertyAttributes = Fenrario.Apex.Client.Common.Core.Models.EntityPropertyAttributes;
 
 #endregion
 

@@ -1,9 +1,9 @@
+using Fenrario.Base.Measurement;
 #pragma warning disable 1591
 
 namespace Fenrario.Apex.Client.Common.Core.Models {
     using System.Xml.Serialization;
     using System.Runtime.Serialization;
-    using Fenrario.Apex.Client.Common.Core.Serialization;
     
     
     /// <remarks/>

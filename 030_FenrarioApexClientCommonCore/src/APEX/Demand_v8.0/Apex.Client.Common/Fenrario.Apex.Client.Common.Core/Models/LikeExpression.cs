@@ -4,15 +4,12 @@ using System.Windows;
 using Fenrario.Base.QueryExpressions;
 using Fenrario.Apex.Client.Common.Core.Resources;
 
-using Fenrario.Apex.Client.Common.Core.Controls;
 using Fenrario.Apex.Client.Common.Foundation.Tools;
 using Fenrario.Apex.Client.Common.Core.Interfaces;
 using System.Runtime.CompilerServices;
-using Fenrario.Apex.Client.Common.Foundation.Services;
 using System.Linq.Expressions;
 using System.Timers;
 using System.Windows.Controls;
-using Fenrario.Apex.Client.Common.Foundation.Controls;
 using System.Runtime.Serialization;
 
 namespace Fenrario.Apex.Client.Common.Core.Models

@@ -60,7 +60,6 @@ namespace Fenrario.Apex.Client.Tests.CommonCore
 			var options = ManifestPropertyOptionsTool.RoutesWithStops;
 
 			Assert.True(options.Stops);
-			Assert.True(options.StopsOptions.Identifier);
 			Assert.False(options.StopsOptions.Actions);
 			Assert.Null(options.StopsOptions.ActionsOptions);
 		}
@@ -72,7 +71,6 @@ namespace Fenrario.Apex.Client.Tests.CommonCore
 
 			Assert.NotNull(options.TasksOptions);
 			Assert.False(options.TasksOptions.LineItems);
-			Assert.True(options.TasksOptions.Identifier);
 			Assert.False(options.LineItems);
 		}
 

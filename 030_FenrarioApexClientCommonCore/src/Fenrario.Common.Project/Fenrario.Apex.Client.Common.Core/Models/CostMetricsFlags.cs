@@ -1,0 +1,11 @@
+namespace Fenrario.Apex.Client.Common.Core.Models
+{
+	using System.Runtime.Serialization;
+
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+	[System.FlagsAttribute()]
+	[DataContractAttribute(Name="CostMetricsFlags", Namespace="http://fenrario.com/apex/DataContracts/")]
+	public enum CostMetricsFlags
+	{
+	}
+}

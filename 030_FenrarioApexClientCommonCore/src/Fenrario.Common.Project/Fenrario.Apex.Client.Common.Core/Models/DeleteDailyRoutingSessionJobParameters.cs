@@ -1,0 +1,42 @@
+namespace Fenrario.Apex.Client.Common.Core.Models
+{
+	using System.Runtime.Serialization;
+
+	[System.Diagnostics.DebuggerStepThroughAttribute()]
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+	[DataContractAttribute(Name="DeleteDailyRoutingSessionJobParameters", Namespace="http://fenrario.com/apex/DataContracts/")]
+	[System.SerializableAttribute()]
+	public partial class DeleteDailyRoutingSessionJobParameters : object, IExtensibleDataObject
+	{
+		[System.NonSerializedAttribute()]
+		private ExtensionDataObject extensionDataField;
+
+		[OptionalFieldAttribute()]
+		private long[] SessionEntityKeysField;
+
+		public ExtensionDataObject ExtensionData
+		{
+			get
+			{
+				return this.extensionDataField;
+			}
+			set
+			{
+				this.extensionDataField = value;
+			}
+		}
+
+		[DataMemberAttribute()]
+		public long[] SessionEntityKeys
+		{
+			get
+			{
+				return this.SessionEntityKeysField;
+			}
+			set
+			{
+				this.SessionEntityKeysField = value;
+			}
+		}
+	}
+}

@@ -1,0 +1,12 @@
+namespace Fenrario.Apex.Client.Common.Core.Models
+{
+	using System.Runtime.Serialization;
+
+	[System.Diagnostics.DebuggerStepThroughAttribute()]
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+	[DataContractAttribute(Name="MapRegionInfoDto", Namespace="http://fenrario.com/apex/DataContracts/")]
+	[System.SerializableAttribute()]
+	public partial class MapRegionInfoDto : DataTransferObject
+	{
+	}
+}

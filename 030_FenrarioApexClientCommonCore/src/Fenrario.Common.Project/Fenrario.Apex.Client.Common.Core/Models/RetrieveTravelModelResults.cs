@@ -1,0 +1,26 @@
+namespace Fenrario.Apex.Client.Common.Core.Models
+{
+	using System.Runtime.Serialization;
+
+	[System.Diagnostics.DebuggerStepThroughAttribute()]
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+	[DataContractAttribute(Name="RetrieveTravelModelResults", Namespace="http://schemas.datacontract.org/2004/07/Fenrario.Apex.Server.Services.Mapping.DataContracts")]
+	[System.SerializableAttribute()]
+	public partial class RetrieveTravelModelResults : object, IExtensibleDataObject
+	{
+		[System.NonSerializedAttribute()]
+		private ExtensionDataObject extensionDataField;
+
+		public ExtensionDataObject ExtensionData
+		{
+			get
+			{
+				return this.extensionDataField;
+			}
+			set
+			{
+				this.extensionDataField = value;
+			}
+		}
+	}
+}

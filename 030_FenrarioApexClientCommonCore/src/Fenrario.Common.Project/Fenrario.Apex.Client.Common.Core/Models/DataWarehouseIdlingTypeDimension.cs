@@ -2,9 +2,11 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 {
 	using System.Runtime.Serialization;
 
+	[System.Diagnostics.DebuggerStepThroughAttribute()]
 	[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
-	[DataContractAttribute(Name="DataWarehouseIdlingTypeDimension", Namespace="http://fenrario.com/apex/DataContracts/")]
-	public enum DataWarehouseIdlingTypeDimension
+	[DataContractAttribute(Name="DataWarehouseIdlingTypeDimension", Namespace="http://schemas.datacontract.org/2004/07/Fenrario.Apex.Server.Services.WCFShared.DataContracts.DataWarehouse")]
+	[System.SerializableAttribute()]
+	public partial class DataWarehouseIdlingTypeDimension : AggregateRootEntity
 	{
 	}
 }

@@ -1,4 +1,3 @@
-using Localization = Fenrario.Apex.Client.WPF.Infrastructure.Core.Localization;
 using Microsoft.Practices.Unity;
 
 using Fenrario.Apex.Client.Common.Core;

@@ -1,6 +1,5 @@
 using System;
 
-using Localization = Fenrario.Apex.Client.WPF.Infrastructure.Core.Localization;
 
 using Fenrario.Apex.Client.Common.Core.EntityDescriptors;
 using Fenrario.Apex.Client.Common.Core.Models;

@@ -9,7 +9,6 @@ using static Fenrario.Apex.Client.Common.Core.Models.Quantities;
 using Fenrario.Apex.Client.Common.Core.Tools;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces.Controls;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Resources;
-using Fenrario.Apex.Client.WPF.Infrastructure.Core.ViewModels.Mapping;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
 {

@@ -8,9 +8,7 @@ using Fenrario.Apex.Client.Common.Core.Models.Caches;
 using Fenrario.Apex.Client.Common.Core.Tools;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces.Controls;
-using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces.PropertyContainers;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Resources;
-using Fenrario.Apex.Client.WPF.Infrastructure.Core.Validation;
 using System;
 using System.Collections.Generic;
 

@@ -5,11 +5,8 @@ using Microsoft.Practices.Unity;
 using Fenrario.Apex.Client.Common.Core.EntityDescriptors;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Core.Tools;
-using Fenrario.Apex.Client.WPF.Infrastructure.Core.Converters;
-using Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors.MassEdit;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces.Controls;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Resources;
-using Fenrario.Apex.Client.WPF.Infrastructure.Core.Validators;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
 {

@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using Fenrario.Apex.Client.WPF.Infrastructure.Core.Models.TerminalEdit;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Tools;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Views;
 

@@ -25,7 +25,6 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Controls.Validation;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Enums;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Events;
-using Fenrario.Apex.Client.WPF.Infrastructure.Core.Exceptions;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Extensions;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Models;

@@ -6,7 +6,6 @@ using Fenrario.Apex.Client.WPF.Foundation.Events;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Events;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Models;
-using Fenrario.Apex.Client.WPF.Infrastructure.Core.Models.WCFOperationResponse;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services.Routing;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services.Resources;
 using System;

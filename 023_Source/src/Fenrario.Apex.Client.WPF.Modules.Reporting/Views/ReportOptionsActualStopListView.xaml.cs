@@ -1,7 +1,6 @@
 using System.Windows.Controls;
 using Microsoft.Practices.Unity;
 using Fenrario.Apex.Client.Common.Core.Models;
-using Fenrario.Apex.Client.WPF.Infrastructure.Core.Constants;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Controls;
 using Fenrario.Apex.Client.WPF.Modules.Reporting.Resources;
 

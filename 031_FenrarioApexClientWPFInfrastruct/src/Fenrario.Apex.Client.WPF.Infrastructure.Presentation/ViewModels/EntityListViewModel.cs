@@ -26,7 +26,6 @@ using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
 
 using Fenrario.Apex.Client.WPF.Infrastructure.Core;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Caches;
-using Fenrario.Apex.Client.WPF.Infrastructure.Core.DataServices;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.DragDrop;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityActions;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors;

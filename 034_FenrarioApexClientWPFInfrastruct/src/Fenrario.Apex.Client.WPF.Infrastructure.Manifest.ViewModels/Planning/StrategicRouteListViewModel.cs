@@ -13,7 +13,6 @@ using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Persistence;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Tools;
-using Fenrario.Apex.Client.WPF.Infrastructure.Core.Util;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Events;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Resources;

@@ -7,7 +7,6 @@ using Fenrario.Apex.Client.Common.Core.Models.OnStopPlacement;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityActions;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
-using Fenrario.Apex.Client.WPF.Infrastructure.Core.Utilities;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Resources;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions

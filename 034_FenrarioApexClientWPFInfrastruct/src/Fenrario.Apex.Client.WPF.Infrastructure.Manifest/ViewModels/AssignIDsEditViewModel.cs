@@ -7,7 +7,6 @@ using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Commands;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Models;
-using Fenrario.Apex.Client.WPF.Infrastructure.Core.Services;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Helpers;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Persistence;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Resources;

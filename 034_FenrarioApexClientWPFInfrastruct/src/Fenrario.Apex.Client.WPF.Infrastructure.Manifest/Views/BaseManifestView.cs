@@ -33,7 +33,6 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityActions;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Events;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Perspectives;
-using Fenrario.Apex.Client.WPF.Infrastructure.Core.Wrappers;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Caches;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Controls;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Enums;

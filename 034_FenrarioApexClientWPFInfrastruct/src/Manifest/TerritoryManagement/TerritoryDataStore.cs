@@ -10,8 +10,6 @@ using Fenrario.Apex.Client.Common.Core.Tools;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Events;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Models;
-using Fenrario.Apex.Client.WPF.Infrastructure.Core.Services.ChangeTrackerService;
-using Fenrario.Apex.Client.WPF.Infrastructure.Core.ViewModels;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services.Messages;
 using Fenrario.Apex.Client.WPF.Mapping.OperationalMap.Models;

@@ -2,7 +2,6 @@ using System;
 using System.Reflection;
 using System.Windows;
 using System.Windows.Markup;
-using Fenrario.Apex.Client.WPF.Infrastructure.Core.Common;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Perspectives;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Tools;

@@ -26,7 +26,6 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Routing.ViewModels
     using Fenrario.Apex.Client.WPF.Infrastructure.Core.Events;
     using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
     using Fenrario.Apex.Client.WPF.Infrastructure.Core.Models;
-    using Fenrario.Apex.Client.WPF.Infrastructure.Core.Services;
     using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Models;
     using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels;
     using Fenrario.Apex.Client.WPF.Infrastructure.Routing.Persistence;

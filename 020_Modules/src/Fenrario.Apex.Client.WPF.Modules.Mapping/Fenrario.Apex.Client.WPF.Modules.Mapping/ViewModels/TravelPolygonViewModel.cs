@@ -7,7 +7,6 @@ using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Foundation.Commands;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
-using Fenrario.Apex.Client.WPF.Infrastructure.Core.Enumerations;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Mapping.ViewModels;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels;

@@ -5,7 +5,6 @@ using Microsoft.Practices.ServiceLocation;
 using Fenrario.Apex.Client.Common.Core;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
-using Fenrario.Apex.Client.WPF.Infrastructure.Core.Modeling;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Views;
 using Fenrario.Apex.Client.WPF.Modules.Mapping.ViewModels;

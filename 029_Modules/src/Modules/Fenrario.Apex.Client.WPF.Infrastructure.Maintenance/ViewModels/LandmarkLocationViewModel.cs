@@ -13,7 +13,6 @@ using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Controls.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core;
-using Fenrario.Apex.Client.WPF.Infrastructure.Core.Controls.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Resources;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Commands;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;

@@ -1,6 +1,5 @@
 #region Usings
 
-using Fenrario.Apex.Client.WPF.Infrastructure.Core.ExceptionHandling;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
 
 #endregion

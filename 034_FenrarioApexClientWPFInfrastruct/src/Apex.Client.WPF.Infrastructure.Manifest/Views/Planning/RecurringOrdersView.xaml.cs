@@ -8,7 +8,6 @@ using Microsoft.Practices.Unity;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.WPF.Foundation.Views;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Events;
-using Fenrario.Apex.Client.WPF.Infrastructure.Core.Services;
 using Fenrario.Apex.Client.WPF.Infrastructure.Data.Managers;
 using Fenrario.Apex.Client.WPF.Infrastructure.Data.ServiceAgents;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Controls;

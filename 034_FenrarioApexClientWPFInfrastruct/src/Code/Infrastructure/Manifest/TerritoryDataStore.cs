@@ -23,18 +23,15 @@ using Fenrario.Apex.Client.WPF.Obridex;
 using Fenrario.Apex.Client.WPF.Obridex.Constants;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Foundation.Tools;
-using Fenrario.Apex.Client.WPF.Infrastructure.Core.Constants;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Events;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Models;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Persistence;
-using Fenrario.Apex.Client.WPF.Infrastructure.Core.Services;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Events;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services.Interface;
 using Fenrario.Base.SystemExtensions;
 using Fenrario.Base.TimeZone;
-using ExpressMapDisplayStatus = Fenrario.Apex.Client.WPF.Infrastructure.Core.Constants.ExpressMapDisplayStatus;
 using WorldTimeZone = Fenrario.Base.TimeZone.WorldTimeZone;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest

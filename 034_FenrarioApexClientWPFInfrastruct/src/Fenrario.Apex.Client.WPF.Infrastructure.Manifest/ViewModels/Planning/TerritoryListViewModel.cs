@@ -7,7 +7,6 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Events;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Persistence;
-using Fenrario.Apex.Client.WPF.Infrastructure.Core.ViewSettings;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Events;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Resources;

@@ -8,7 +8,6 @@ using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.WPF.Foundation.Mapping;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Events;
-using Fenrario.Apex.Client.WPF.Infrastructure.Core.Notifications;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Tools;
 using System.ComponentModel;
 using System.Windows;

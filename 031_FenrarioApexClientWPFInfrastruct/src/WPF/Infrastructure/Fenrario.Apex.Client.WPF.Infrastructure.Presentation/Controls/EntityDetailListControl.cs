@@ -14,7 +14,6 @@ using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Foundation.Extensions;
 using Fenrario.Apex.Client.Common.Foundation.Tools;
 using Fenrario.Apex.Client.WPF.Foundation.Commands;
-using Fenrario.Apex.Client.WPF.Infrastructure.Core.Actions;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityActions;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Events;

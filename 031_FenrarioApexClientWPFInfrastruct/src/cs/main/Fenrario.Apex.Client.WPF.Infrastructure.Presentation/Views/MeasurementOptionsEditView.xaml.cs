@@ -1,6 +1,5 @@
 using System.Windows.Controls;
 using Fenrario.Apex.Client.WPF.Foundation.Views;
-using Fenrario.Apex.Client.WPF.Infrastructure.Core.Enumerations;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Views

@@ -6,7 +6,6 @@ using System.Windows.Media.Imaging;
 using Fenrario.Apex.Client.Common.Core.Interfaces.DataAccess;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
-using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces.Services;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Tools;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Controls.Resources;
 using Fenrario.Apex.Client.WPF.Foundation.Tools;

@@ -21,7 +21,6 @@ using Fenrario.Apex.Client.WPF.Mapping.Styles;
 using Route = Fenrario.Apex.Client.Common.Core.Models.Route;
 using MapLine = Fenrario.Apex.Client.WPF.Mapping.MapItems.MapLine;
 using Fenrario.Apex.Client.WPF.Mapping.Enums;
-using Fenrario.Apex.Client.WPF.Infrastructure.Core.Constants;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Enums;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services.Models;
 using Coordinate = Fenrario.Base.Spatial.Coordinate;

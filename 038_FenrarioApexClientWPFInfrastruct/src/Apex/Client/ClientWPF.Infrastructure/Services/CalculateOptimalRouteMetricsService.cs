@@ -7,7 +7,6 @@ using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Events;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
-using Fenrario.Apex.Client.WPF.Infrastructure.Core.ProxyConversion;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services.Tools;
 using Resources = Fenrario.Apex.Client.WPF.Infrastructure.Services.Resources;

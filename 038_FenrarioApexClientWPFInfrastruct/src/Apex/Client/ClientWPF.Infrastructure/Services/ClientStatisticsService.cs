@@ -3,7 +3,6 @@ using Microsoft.Practices.Unity;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
-using Fenrario.Apex.Client.WPF.Infrastructure.Core.ProxyConversion;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 {

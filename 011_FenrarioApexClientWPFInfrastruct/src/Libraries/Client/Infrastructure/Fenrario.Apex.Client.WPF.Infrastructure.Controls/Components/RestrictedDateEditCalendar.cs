@@ -1,7 +1,6 @@
 using DevExpress.Xpf.Editors.Popups.Calendar;
 using System.Windows.Controls;
 using System.Windows;
-using Fenrario.Apex.Client.WPF.Infrastructure.Core.Utilities;
 using DevExpress.Xpf.Editors.Popups.Calendar.ViewItems;
 using DevExpress.Xpf.Editors.Popups.Calendar.Views;
 using DevExpress.Xpf.Editors.Popups.Calendar.Calculators;

@@ -17,8 +17,6 @@ namespace Fenrario.Apex.Client.WPF.Applications.RouteNavigator
     using Fenrario.Apex.Client.WPF.Infrastructure.Core;
     using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
     using Fenrario.Apex.Client.WPF.Infrastructure.Core.Persistence;
-    using Fenrario.Apex.Client.WPF.Infrastructure.Core.Services;
-    using Fenrario.Apex.Client.WPF.Infrastructure.Core.ViewModels;
     using Fenrario.Apex.Client.WPF.Infrastructure.Controls;
     using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Services;
     using Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Services;

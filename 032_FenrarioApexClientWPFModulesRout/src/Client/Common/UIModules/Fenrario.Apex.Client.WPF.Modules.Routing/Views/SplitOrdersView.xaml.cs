@@ -1,5 +1,4 @@
 using Fenrario.Apex.Client.Common.Foundation;
-using Fenrario.Apex.Client.WPF.Infrastructure.Core.Theming;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Views;
 using Fenrario.Apex.Client.WPF.Modules.Routing.ViewModels;
 

@@ -10,7 +10,6 @@ using Fenrario.Apex.Client.WPF.Foundation.Events;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Foundation.Tools;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Events;
-using Fenrario.Apex.Client.WPF.Infrastructure.Core.Exceptions;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Resources;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Tools;

@@ -19,7 +19,6 @@ using Fenrario.Base.SystemExtensions;
 using System.Windows.Controls;
 using System.Globalization;
 using System.Linq;
-using Fenrario.Apex.Client.WPF.Infrastructure.Core.Util;
 using Microsoft.Practices.Unity;
 using Fenrario.Apex.Client.WPF.Infrastructure.Controls.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Controls.Controls;

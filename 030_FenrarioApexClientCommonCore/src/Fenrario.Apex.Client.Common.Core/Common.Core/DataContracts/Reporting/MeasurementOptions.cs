@@ -1,6 +1,7 @@
 namespace Fenrario.Apex.Client.Common.Core.Models {
     using System.Diagnostics;
     using System.Runtime.Serialization;
+    using Fenrario.Base.Measurement;
     
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
@@ -112,9 +113,9 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         }
 
         [DataMemberAttribute()]
-        public Fenrario.Apex.Client.Common.Core.Models.DistanceUnit DistanceUnit {
+        public Fenrario.Base.Measurement.DistanceUnit DistanceUnit {
             get {
-                Fenrario.Apex.Client.Common.Core.Models.DistanceUnit outvalue;
+                Fenrario.Base.Measurement.DistanceUnit outvalue;
                 System.Enum.TryParse(DistanceUnit_DistanceUnit, out outvalue);
                 return outvalue;
             }
@@ -124,7 +125,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         }
         
         [DataMemberAttribute()]
-        public Fenrario.Apex.Client.Common.Core.Models.FuelEconomyUnit FuelEconomyUnit {
+        public Fenrario.Base.Measurement.FuelEconomyUnit FuelEconomyUnit {
             get {
                 FuelEconomyUnit outvalue;
                 System.Enum.TryParse(FuelEconomyUnit_FuelEconomyUnit, out outvalue);
@@ -136,7 +137,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         }
         
         [DataMemberAttribute()]
-        public Fenrario.Apex.Client.Common.Core.Models.LengthUnit LengthUnit {
+        public Fenrario.Base.Measurement.LengthUnit LengthUnit {
             get {
                 LengthUnit outvalue;
                 System.Enum.TryParse(LengthUnit_LengthUnit, out outvalue);
@@ -148,7 +149,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         }
         
         [DataMemberAttribute()]
-        public Fenrario.Apex.Client.Common.Core.Models.LiquidVolumeUnit LiquidVolumeUnit {
+        public Fenrario.Base.Measurement.LiquidVolumeUnit LiquidVolumeUnit {
             get {
                 LiquidVolumeUnit outvalue;
                 System.Enum.TryParse(LiquidVolumeUnit_LiquidVolumeUnit, out outvalue);
@@ -160,7 +161,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         }
         
         [DataMemberAttribute()]
-        public Fenrario.Apex.Client.Common.Core.Models.SpeedUnit SpeedUnit {
+        public Fenrario.Base.Measurement.SpeedUnit SpeedUnit {
             get {
                 SpeedUnit outvalue;
                 System.Enum.TryParse(SpeedUnit_SpeedUnit, out outvalue);
@@ -172,7 +173,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         }
         
         [DataMemberAttribute()]
-        public Fenrario.Apex.Client.Common.Core.Models.TemperatureUnit TemperatureUnit {
+        public Fenrario.Base.Measurement.TemperatureUnit TemperatureUnit {
             get {
                 TemperatureUnit outvalue;
                 System.Enum.TryParse(TemperatureUnit_TemperatureUnit, out outvalue);

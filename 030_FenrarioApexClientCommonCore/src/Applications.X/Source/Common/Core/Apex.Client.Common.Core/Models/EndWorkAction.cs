@@ -1,6 +1,5 @@
 namespace Fenrario.Apex.Client.Common.Core.Models {
     using System.Runtime.Serialization;
-    using Fenrario.Apex.Client.Common.Core.Services.Routing;
     
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -14,7 +13,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         private System.Nullable<long> DestinationDepotEntityKeyField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private Fenrario.Apex.Client.Common.Core.Services.Routing.QualityPairedDateTime EndTimeField;
+        private Fenrario.Apex.Client.Common.Core.Models.QualityPairedDateTime EndTimeField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private long WorkerEntityKeyField;
@@ -30,7 +29,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Fenrario.Apex.Client.Common.Core.Services.Routing.QualityPairedDateTime EndTime {
+        public Fenrario.Apex.Client.Common.Core.Models.QualityPairedDateTime EndTime {
             get {
                 return this.EndTimeField;
             }

@@ -150,6 +150,9 @@ namespace DevExpress.Xpf.Bars
 			_manager = manager;
 		}
 
+		/// <summary>The item of that name, or null.</summary>
+		public BarItem this[string name] => this.FirstOrDefault(item => item.Name == name);
+
 		protected override void InsertItem(int index, BarItem item)
 		{
 			base.InsertItem(index, item);

@@ -11,5 +11,13 @@ namespace Fenrario.Base.SystemExtensions
         {
             return new string(self.Where(c => !chars.Contains(c)).ToArray());
         }
+
+        /// <summary>
+        /// Returns the format string with its format items replaced by the arguments, as string.Format does.
+        /// </summary>
+        public static string Format(this string self, params object[] args)
+        {
+            return string.Format(self, args);
+        }
     }
 }

@@ -126,6 +126,27 @@ namespace Fenrario.Apex.Client.Common.Core.EntityDescriptors
     {
         ShownByDefault,
         HiddenByDefault,
-        HiddenAlways
+        HiddenAlways,
+
+        // The other names the descriptor lists and their readers give these three modes.
+        Default = ShownByDefault, Visible = ShownByDefault, Show = ShownByDefault, Always = ShownByDefault,
+        Required = ShownByDefault, Normal = ShownByDefault, ShowAlways = ShownByDefault, AlwaysShow = ShownByDefault,
+        AlwaysVisible = ShownByDefault, Both = ShownByDefault, List = ShownByDefault, Grid = ShownByDefault,
+        GridOnly = ShownByDefault, FormOnly = ShownByDefault, PlotOnly = ShownByDefault, ViewOnly = ShownByDefault,
+        FormOrListView = ShownByDefault, ReadOnly = ShownByDefault, Read = ShownByDefault, Write = ShownByDefault,
+        NotEditable = ShownByDefault, Editor = ShownByDefault, FullEdit = ShownByDefault, Properties = ShownByDefault,
+        AddOn = ShownByDefault, Calculation = ShownByDefault, Serialized = ShownByDefault, Priority = ShownByDefault,
+        Standard = ShownByDefault, Mandatory = ShownByDefault, MandatoryVisible = ShownByDefault,
+        Enabled = ShownByDefault, DataTemplate = ShownByDefault, Tooltip = ShownByDefault,
+        RelevantData = ShownByDefault, AdditionalInformation = ShownByDefault, ShowDerived = ShownByDefault,
+        IsSpecified = ShownByDefault,
+        Optional = HiddenByDefault, Hidden = HiddenByDefault, Hide = HiddenByDefault, ShowHidden = HiddenByDefault,
+        CollapsedByDefault = HiddenByDefault, ShowWhenNeeded = HiddenByDefault, ShowOptional = HiddenByDefault,
+        Opportunistic = HiddenByDefault, Defer = HiddenByDefault, Virtual = HiddenByDefault,
+        ExplicitHide = HiddenByDefault, NotVisible = HiddenByDefault, Invisible = HiddenByDefault,
+        UnreleventData = HiddenByDefault, NotSpecified = HiddenByDefault,
+        Nowhere = HiddenAlways, Never = HiddenAlways, None = HiddenAlways, NotDisplayed = HiddenAlways,
+        Omit = HiddenAlways, HideAlways = HiddenAlways, Unavailable = HiddenAlways, Disabled = HiddenAlways,
+        SearchOnly = HiddenAlways, SortOnly = HiddenAlways, FilteringOnly = HiddenAlways, QueryEngine = HiddenAlways
     }
 }

@@ -1,0 +1,27 @@
+namespace Fenrario.Apex.Client.Common.Core.Models
+{
+	using System.Runtime.Serialization;
+
+	[System.Diagnostics.DebuggerStepThroughAttribute()]
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+	[DataContractAttribute(Name="AdvancedLoggingOptions", Namespace="http://fenrario.com/apex/DataContracts/")]
+	[System.SerializableAttribute()]
+	public partial class AdvancedLoggingOptions : DataTransferObject
+	{
+		[OptionalFieldAttribute()]
+		private bool EnabledField;
+
+		[DataMemberAttribute()]
+		public bool Enabled
+		{
+			get
+			{
+				return this.EnabledField;
+			}
+			set
+			{
+				this.EnabledField = value;
+			}
+		}
+	}
+}

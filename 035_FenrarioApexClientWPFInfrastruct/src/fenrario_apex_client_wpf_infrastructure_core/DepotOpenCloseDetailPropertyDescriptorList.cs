@@ -39,7 +39,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
         public DepotOpenCloseDetailPropertyDescriptorList(IUnityContainer container, SingleRegionContext regionContext)
             : base(container, regionContext)
         {
-            Initialize(_propertyDescriptors, _savePropertyOptions, false, hideColumnsWithNoMatches: true);
+            Initialize(_propertyDescriptors, _savePropertyOptions, false, addCustomPropertyOptions: true);
         }
 
         /// <summary>

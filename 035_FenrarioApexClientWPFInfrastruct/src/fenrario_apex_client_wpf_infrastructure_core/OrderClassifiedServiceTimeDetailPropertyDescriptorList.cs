@@ -23,7 +23,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
                 }
             };
 
-            Initialize(_propertyDescriptors, _savePropertyOptions, false, hideColumnsWithNoMatches: true);
+            Initialize(_propertyDescriptors, _savePropertyOptions, false, addCustomPropertyOptions: true);
 
             var serviceTimeDetailPropertyDescriptorList = container.Resolve<ServiceTimeDetailPropertyDescriptorList<T>>();
             AddRange(serviceTimeDetailPropertyDescriptorList);

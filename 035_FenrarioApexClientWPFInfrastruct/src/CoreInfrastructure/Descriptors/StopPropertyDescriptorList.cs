@@ -1795,7 +1795,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
                                              _templateStopSequenceNumber
                                          };
 
-            var propertyDescriptors = _displayEntityKeys ? allPropertyDescriptors.Plus(_entityKeyDescriptor).ToList() : allPropertyDescriptors.ToList();
+            var propertyDescriptors = _displayEntityKeys ? allPropertyDescriptors.Append(_entityKeyDescriptor).ToList() : allPropertyDescriptors.ToList();
             
             if (!UserPermissions.HasDispatch)
             {

@@ -1099,26 +1099,26 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
                                                                       "TotalDeliveryQuantities",
                                                                       ProjectResources.TotalDeliveryQuantitiesTitle,
                                                                       false, true,
-                                                                      ProjectResources.UnassignedOrderGroupDeliveryQuantitySummaryValueTitle, false,
+                                                                      "", false,
                                                                       DisplayMode.Never, DisplayMode.Never);
 
             _pickupQuantities = CreateQuantitiesPropertyDescriptors("total_pickup_quantities",
                                                                     "TotalPickupQuantities",
                                                                     ProjectResources.TotalPickupQuantitiesTitle, false, true,
-                                                                    ProjectResources.UnassignedOrderGroupPickupQuantitySummaryValueTitle, false,
+                                                                    "", false,
                                                                     DisplayMode.Never, DisplayMode.Never);
 
             //Planned Total Quantities
             _plannedDeliveryQuantities = CreateQuantitiesPropertyDescriptors("total_planned_delivery_quantities",
                                                                              "TotalPlannedDeliveryQuantities",
                                                                              ProjectResources.TotalPlannedDeliveryQuantitiesTitle, true, true,
-                                                                             ProjectResources.TotalPlannedDeliveryQuantitiesSummarySourceTitle, false,
+                                                                             "", false,
                                                                              DisplayMode.Never, DisplayMode.Never);
 
             _plannedPickupQuantities = CreateQuantitiesPropertyDescriptors("total_planned_pickup_quantities",
                                                                            "TotalPlannedPickupQuantities",
                                                                            ProjectResources.TotalPlannedPickupQuantitiesTitle, true, true,
-                                                                           ProjectResources.TotalPlannedPickupQuantitiesSummarySourceTitle, false,
+                                                                           "", false,
                                                                            DisplayMode.Never, DisplayMode.Never);
 
 
@@ -1126,17 +1126,17 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
             //Planned Total Quantity Category Properties 
 
             _plannedTotalDeliveryCategory1Quantities = CreateCategoryPropertyDescriptors("total_delivery_category1_quantities", "PlannedTotalDeliveryCategory1Quantities", ProjectResources.DeliveryQuantitiesTitle,
-                                                                                         (int)QuantityCategory.Category1, true, ProjectResources.DeliveryCategory1Suffix, false, DisplayMode.Never, DisplayMode.Never);
+                                                                                         (int)QuantityCategory.Category1, true, "", false, DisplayMode.Never, DisplayMode.Never);
             _plannedTotalDeliveryCategory2Quantities = CreateCategoryPropertyDescriptors("total_delivery_category2_quantities", "PlannedTotalDeliveryCategory2Quantities", ProjectResources.DeliveryQuantitiesTitle,
-                                                                                         (int)QuantityCategory.Category2, true, ProjectResources.DeliveryCategory2Suffix, false, DisplayMode.Never, DisplayMode.Never);
+                                                                                         (int)QuantityCategory.Category2, true, "", false, DisplayMode.Never, DisplayMode.Never);
             _plannedTotalDeliveryCategory3Quantities = CreateCategoryPropertyDescriptors("total_delivery_category3_quantities", "PlannedTotalDeliveryCategory3Quantities", ProjectResources.DeliveryQuantitiesTitle,
-                                                                                         (int)QuantityCategory.Category3, true, ProjectResources.DeliveryCategory3Suffix, false, DisplayMode.Never, DisplayMode.Never);
+                                                                                         (int)QuantityCategory.Category3, true, "", false, DisplayMode.Never, DisplayMode.Never);
             _plannedTotalPickupCategory1Quantities = CreateCategoryPropertyDescriptors("total_pickup_category1_quantities", "PlannedTotalPickupCategory1Quantities", ProjectResources.PickupQuantitiesTitle,
-                                                                                       (int)QuantityCategory.Category1, true, ProjectResources.PickupCategory1Suffix, false, DisplayMode.Never, DisplayMode.Never);
+                                                                                       (int)QuantityCategory.Category1, true, "", false, DisplayMode.Never, DisplayMode.Never);
             _plannedTotalPickupCategory2Quantities = CreateCategoryPropertyDescriptors("total_pickup_category2_quantities", "PlannedTotalPickupCategory2Quantities", ProjectResources.PickupQuantitiesTitle,
-                                                                                       (int)QuantityCategory.Category2, true, ProjectResources.PickupCategory2Suffix, false, DisplayMode.Never, DisplayMode.Never);
+                                                                                       (int)QuantityCategory.Category2, true, "", false, DisplayMode.Never, DisplayMode.Never);
             _plannedTotalPickupCategory3Quantities = CreateCategoryPropertyDescriptors("total_pickup_category3_quantities", "PlannedTotalPickupCategory3Quantities", ProjectResources.PickupQuantitiesTitle,
-                                                                                       (int)QuantityCategory.Category3, true, ProjectResources.PickupCategory3Suffix, false, DisplayMode.Never, DisplayMode.Never);
+                                                                                       (int)QuantityCategory.Category3, true, "", false, DisplayMode.Never, DisplayMode.Never);
 
             //Planned Arrival Times
 
@@ -1149,7 +1149,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
             //Planned Remaining Quantities
             _plannedRemainingQuantities = CreateQuantitiesPropertyDescriptors("planned_running_quantity_after", "PlannedRunningQuantityAfter",
                                                                               ProjectResources.PlannedRemainingQuantitiesTitle, true, false,
-                                                                              ProjectResources.UnassignedOrderGroupRemainingQuantitySummaryValueTitle, false,
+                                                                              "", false,
                                                                               DisplayMode.Never, DisplayMode.Never);
 
 
@@ -1161,7 +1161,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
             //Remaining Quantities
             _remainingQuantities = CreateQuantitiesPropertyDescriptors("running_quantity_after", "RunningQuantityAfter",
                                                                        ProjectResources.RemainingQuantitiesTitle, false, false,
-                                                                       ProjectResources.UnassignedOrderGroupRemainingQuantitySummaryValueTitle, false,
+                                                                       "", false,
                                                                        DisplayMode.Never, DisplayMode.Never);
             
             if (SystemInfoExtensions.DisplayHazmatColumnInGrids(container.Resolve<SystemInfo>()))

@@ -2,7 +2,6 @@ using Microsoft.Practices.Unity;
 using DevExpress.Data;
 using DevExpress.Xpf.Grid;
 using Fenrario.Apex.Client.Common.Core.EntityDescriptors;
-using Fenrario.Apex.Client.Common.Core.Helpers;
 using System;
 using System.Collections.Generic;
 using System.Configuration;
@@ -184,6 +183,14 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
             {
                 this.RemoveAll(pd => !UserPermissions.Current.Purchased(pd.PurchasableFeature, pd.PurchasableModule));
             }
+        }
+
+        /// <summary>
+        /// Initializes the list of a read-only entity, which has no save property options.
+        /// </summary>
+        protected void Initialize(List<EntityPropertyDescriptor> propertyDescriptors)
+        {
+            Initialize(propertyDescriptors, null);
         }
 
         protected override void AddCustomPropertyDescriptors()

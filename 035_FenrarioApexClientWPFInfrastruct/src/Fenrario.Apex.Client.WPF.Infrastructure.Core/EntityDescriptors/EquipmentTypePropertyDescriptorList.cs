@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using Microsoft.Practices.Unity;
 using Fenrario.Apex.Client.Common.Core.Models;
+using Length = Fenrario.Base.Measurement.Length;
+using Speed = Fenrario.Base.Measurement.Speed;
 using Fenrario.Apex.Client.Common.Core.Tools;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Resources;
 
@@ -134,7 +136,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
         {
             Type = typeof(double),
             Title = ProjectResources.AdjustServiceTimePercentageTitle,
-            AllowMassEdit = UserPermissions.Current.HasPermission(Permission.EquipmentTypeModify)
+            AllowMassEdit = UserPermissions.Current.HasPermission(Permission.CanManageModelingData)
         };
         protected readonly ClientPropertyDescriptor _idlingFuelUsagePerHourTitle = new ClientPropertyDescriptor("idling_fuel_usage_per_hour_title", "IdlingFuelUsagePerHour.Value", "IdlingFuelUsagePerHour", typeof(EquipmentType))
         {

@@ -223,7 +223,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
         {
             EntityPropertyDescriptor[] adminDivs = new EntityPropertyDescriptor[5];
             CreateAddressAdminDivisionDescriptors("Address.Locality", true, ref adminDivs);
-            EntityPropertyDescriptor postalCode = CreatePostalCodeDescriptor(regionContext.BusinessUnit.DefaultCountry, "Address.Locality");
+            EntityPropertyDescriptor postalCode = CreatePostalCodeDescriptor(regionContext.BusinessUnit.DefaultCountry, "Address.Locality", true, true);
             List<EntityPropertyDescriptor> properties = new List<EntityPropertyDescriptor>()
             {
                 this._identifier,

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using Fenrario.Apex.Client.Common.Core.Models;
-using Fenrario.Apex.Client.Common.Core.Models.AutomaticPlacement;
-using Fenrario.Apex.Client.Common.Core.Models.MoveRecurringOrderOptions;
+using static Fenrario.Apex.Client.Common.Core.Models.AutomaticPlacement;
+using static Fenrario.Apex.Client.Common.Core.Models.MoveRecurringOrderOptions;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces
 {

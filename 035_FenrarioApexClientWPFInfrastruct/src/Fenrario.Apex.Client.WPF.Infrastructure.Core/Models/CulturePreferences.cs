@@ -53,7 +53,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.Models
 					culture = System.Globalization.CultureInfo.GetCultureInfo(cultureName);
 				}
 			}
-			if (Microsoft.Practices.ServiceLocation.ServiceLocator.Current.GetInstance<ILocalizedCultures>().Contains(culture))
+			if (ServiceLocator.Current.GetInstance<ILocalizedCultures>().Contains(culture))
 			{
 				return culture.Name;
 			}

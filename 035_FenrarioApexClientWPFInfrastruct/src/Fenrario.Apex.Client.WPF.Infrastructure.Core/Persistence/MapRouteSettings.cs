@@ -5,6 +5,7 @@ using System.Runtime.Serialization;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Base.Persistence;
 using Color = System.Drawing.Color;
+using DayOfWeek = System.DayOfWeek;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.Persistence
 {

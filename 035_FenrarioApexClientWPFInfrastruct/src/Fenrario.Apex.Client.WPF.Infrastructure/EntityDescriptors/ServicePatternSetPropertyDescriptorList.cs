@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 
-using Localization = Fenrario.Apex.Client.WPF.Infrastructure.Core.Localization;
 using Microsoft.Practices.Unity;
 
 using Fenrario.Apex.Client.Common.Core;
@@ -47,7 +46,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
                 "PatternType",
                 typeof (ServicePatternSet),
                 typeof (string),
-                Localization.Resources.ProjectResources.CommonLocalizationRoot)
+                string.Empty)
             {
                 AllowAutoFilter = false,
                 AllowSorting = true,

@@ -1,4 +1,4 @@
-using Fenrario.Apex.Client.Common.Core.Models.UpdateServiceTimeParameters;
+using static Fenrario.Apex.Client.Common.Core.Models.UpdateServiceTimeParameters;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.ValueConverters
 {

@@ -1,4 +1,4 @@
-using Fenrario.Apex.Client.Common.Core.Models.SendOrdersParameters;
+using static Fenrario.Apex.Client.Common.Core.Models.SendOrdersParameters;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.ValueConverters
 {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Windows.Data;
 using Fenrario.Apex.Client.Common.Core.Models;
-using Fenrario.Apex.Client.Common.Core.Models.SortingDetail;
+using OrderType = Fenrario.Apex.Client.Common.Core.Models.SortingDetail.OrderType;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.ValueConverters
 {

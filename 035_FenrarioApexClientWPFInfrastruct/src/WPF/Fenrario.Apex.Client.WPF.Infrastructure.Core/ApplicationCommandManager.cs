@@ -163,6 +163,18 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core
         }
 
         /// <summary>
+        /// Removes the bars and items built into the Bar Manager, so that the menus and toolbars can be built again.
+        /// </summary>
+        private void ClearBarManager()
+        {
+            if (_barManager == null)
+                return;
+
+            _barManager.Bars.Clear();
+            _barManager.Items.Clear();
+        }
+
+        /// <summary>
         /// Sets the hiding for bar controls using the AllowHide property from the barControlItem
         /// </summary>
         private void SetHidingForBarControls()

@@ -1,5 +1,5 @@
 using Fenrario.Apex.Client.Common.Core.Models;
-using Fenrario.Apex.Client.Common.Core.Models.Region;
+using static Fenrario.Apex.Client.Common.Core.Models.Region;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.ValueConverters
 {

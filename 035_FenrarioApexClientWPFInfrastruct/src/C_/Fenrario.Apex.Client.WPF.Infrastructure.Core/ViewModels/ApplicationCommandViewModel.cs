@@ -5,7 +5,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using Microsoft.Practices.ServiceLocation;
 using Fenrario.Apex.Client.Common.Core.Models;
-using Fenrario.Apex.Client.Common.Foundation.Aspects;
 using Fenrario.Apex.Client.WPF.Foundation.Commands;
 using Fenrario.Apex.Client.WPF.Foundation.Controls;
 using Fenrario.Apex.Client.WPF.Foundation.Tools;

@@ -1,10 +1,8 @@
 using Microsoft.Practices.Unity;
 using Fenrario.Apex.Client.Common.Core;
 using Fenrario.Apex.Client.Common.Core.EntityDescriptors;
-using Fenrario.Apex.Client.Common.Core.Helpers;
 using Fenrario.Apex.Client.Common.Core.Interfaces;
 using Fenrario.Apex.Client.Common.Core.Models;
-using Fenrario.Apex.Client.Common.Core.Models.Caches;
 using Fenrario.Apex.Client.Common.Core.Tools;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces.Controls;
@@ -119,7 +117,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
             Type = typeof(ServiceTimeType),
             DisplayDataTemplateType = typeof(IDomainEntitiesRenderer<ServiceTimeType>),
             DescriberProperties = EntityDescriber.GetDescriberProperties<ServiceTimeType>("ServiceTimeType"),
-            AllowMassEdit = UserPermissions.Current.HasPermission(Permission.AllowModifyLocationServiceTimes)
+            AllowMassEdit = UserPermissions.Current.HasPermission(Permission.CanModifyServiceTime)
         };
 
         private EntityPropertyDescriptor _timeWindowType = new RelatedEntityPropertyDescriptor(
@@ -132,7 +130,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
             Type = typeof(TimeWindowType),
             DisplayDataTemplateType = typeof(IDomainEntitiesRenderer<TimeWindowType>),
             DescriberProperties = EntityDescriber.GetDescriberProperties<TimeWindowType>("TimeWindowType"),
-            AllowMassEdit = UserPermissions.Current.HasPermission(Permission.AllowModifyLocationServiceWindow)
+            AllowMassEdit = UserPermissions.Current.HasPermission(Permission.CanModifyServiceWindow)
         };
 
         private EntityPropertyDescriptor _localizedTimeWindowImportance = new LocalizedPropertyDescriptor(
@@ -481,7 +479,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
             PlotInfoDisplay = DisplayMode.Defer,
             Type = typeof(IEntityDetails<ServiceLocationServiceTimeDetail>),
             IsQueryable = false,
-            AllowMassEdit = UserPermissions.Current.HasPermission(Permission.AllowModifyLocationServiceTimes)
+            AllowMassEdit = UserPermissions.Current.HasPermission(Permission.CanModifyServiceTime)
         };
 
 		private EntityPropertyDescriptor _timeWindowClientDetailOverrides = new EntityPropertyDescriptor(
@@ -494,7 +492,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
 			PlotInfoDisplay = DisplayMode.Defer,
 			Type = typeof(IEntityDetails<OrderClassifiedTimeWindowClientDetail>),
 			IsQueryable = false,
-			AllowMassEdit = UserPermissions.Current.HasPermission(Permission.AllowModifyLocationServiceWindow)
+			AllowMassEdit = UserPermissions.Current.HasPermission(Permission.CanModifyServiceWindow)
 		};
 
 		private EntityPropertyDescriptor _bulkThreshold = new EntityPropertyDescriptor(
@@ -742,8 +740,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
             Initialize(
                 descriptors,
                 locationOptions,
-                updateRequiredProperties: true,
-                setOptionsToDefaults: true);
+                addStandardPropertyOptions: true,
+                addCustomPropertyOptions: true);
         }
     }
 }

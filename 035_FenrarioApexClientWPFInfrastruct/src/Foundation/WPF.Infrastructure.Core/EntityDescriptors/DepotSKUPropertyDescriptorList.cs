@@ -4,7 +4,7 @@ using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Core.EntityDescriptors;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces.Controls;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Resources;
-using Fenrario.Apex.Client.Common.Core.Models.Quantities;
+using static Fenrario.Apex.Client.Common.Core.Models.Quantities;
 using Fenrario.Apex.Client.Common.Core.Tools;
 using Fenrario.Base.Persistence;
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
@@ -50,7 +50,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
 
         public DepotSKUPropertyDescriptorList(IUnityContainer container, SingleRegionContext regionContext) : base(container, regionContext)
         {
-            QuantityPropertyDescriptorSet quantityPropertyDescriptors = CreateQuantitiesPropertyDescriptors("costs", "Costs", ProjectResources.CostsTitle, showTotalSize: true, fullNameHidden: false, translationResourceType: "", allowColumnFilter:false, minimumDisplayMode: DisplayMode.NotSpecified, maximumDisplayMode: DisplayMode.NotSpecified);
+            QuantityPropertyDescriptorSet quantityPropertyDescriptors = CreateQuantitiesPropertyDescriptors("costs", "Costs", ProjectResources.CostsTitle, isPlanned: true, showSummary: false, serverQualifiedName: "", isQueryable:false, listViewDisplayMode: DisplayMode.NotSpecified, plotInfoDisplayMode: DisplayMode.NotSpecified);
             quantityPropertyDescriptors.Size1.FormatExpression = DepotSKU.CostsSize1Validator.Expression;
             quantityPropertyDescriptors.Size2.FormatExpression = DepotSKU.CostsSize2Validator.Expression;
             quantityPropertyDescriptors.Size3.FormatExpression = DepotSKU.CostsSize3Validator.Expression;

@@ -6,6 +6,7 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Core.DragDrop;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityActions
 {
@@ -91,6 +92,106 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityActions
         public static List<IContextMenuItem> GetContextMenuItemsByEntityType(Type entityType, System.Collections.IList entities, DomainEntity focusedEntity)
         {
             return GenericsHelper.InvokeGenericMethod(typeof(EntityActionsHelper), "GetContextMenuItems", null, entityType, new object[] { entities, focusedEntity }) as List<IContextMenuItem>;
+        }
+
+        public static List<T> PutEntitiesInList<T>(System.Collections.IList entities) where T : DomainEntity
+        {
+            return entities.OfType<T>().ToList();
+        }
+
+        /// <summary>
+        /// Determines whether the entity actions of the target type offer an action for the drop: its default action
+        /// for a left-click drag, any action for a right-click drag.
+        /// </summary>
+        public static bool DropAllowed<T>(DropObject dropObject) where T : DomainEntity
+        {
+            var actions = GetDragDropActions<T>(dropObject);
+            if (actions == null)
+            {
+                return false;
+            }
+
+            if (dropObject.DragDropType == DragDropType.RightClick)
+            {
+                return actions.ContextMenuItems != null && actions.ContextMenuItems.Any(item => !item.IsHidden);
+            }
+
+            var defaultItem = actions.DefaultMenuItem;
+            return defaultItem != null && defaultItem.Command != null && defaultItem.Command.CanExecute(defaultItem.CommandParameter);
+        }
+
+        /// <summary>
+        /// Determines whether the entity actions of the target type allow the dragged entities to be placed on the target.
+        /// </summary>
+        public static bool PlacementAllowed<T>(DropObject dropObject) where T : DomainEntity
+        {
+            var actions = GetDragDropActions<T>(dropObject);
+            return actions != null && actions.PlacementAllowed;
+        }
+
+        /// <summary>
+        /// Carries out the drop: a left-click drag runs the default action, a right-click drag offers the actions in a
+        /// context menu.
+        /// </summary>
+        public static void ExecuteDropUsingEntityActions<T>(DropObject dropObject) where T : DomainEntity
+        {
+            var actions = GetDragDropActions<T>(dropObject);
+            if (actions == null)
+            {
+                return;
+            }
+
+            if (dropObject.DragDropType == DragDropType.RightClick)
+            {
+                if (actions.ContextMenuItems == null || actions.ContextMenuItems.Count == 0)
+                {
+                    return;
+                }
+
+                var contextMenu = ServiceLocator.Current.GetInstance<IContextMenuView>();
+                contextMenu.ViewModel.ContextMenuItems = actions.ContextMenuItems;
+                contextMenu.ViewModel.DefaultMenuItem = actions.DefaultMenuItem;
+                contextMenu.ViewModel.ContextMenuItemsViewModel = actions.ContextMenuItemsViewModel;
+                contextMenu.AddCancel = true;
+                contextMenu.Show();
+                return;
+            }
+
+            var defaultItem = actions.DefaultMenuItem;
+            if (defaultItem != null && defaultItem.Command != null && defaultItem.Command.CanExecute(defaultItem.CommandParameter))
+            {
+                defaultItem.Command.Execute(defaultItem.CommandParameter);
+            }
+        }
+
+        /// <summary>
+        /// Gets the actions that the entity actions of the target type offer for dropping the dragged entities
+        /// (<see cref="DropObject.DropData"/>) on the target (<see cref="DropObject.ObjectDroppedOn"/>, an entity or a list).
+        /// </summary>
+        private static DragDropActions GetDragDropActions<T>(DropObject dropObject) where T : DomainEntity
+        {
+            var sourceEntities = dropObject == null ? null : dropObject.DropData as System.Collections.IList;
+            var actionsService = sourceEntities == null ? null : GetActions<T>();
+            if (actionsService == null)
+            {
+                return null;
+            }
+
+            List<T> targetEntities;
+            if (dropObject.ObjectDroppedOn is T)
+            {
+                targetEntities = PutEntityInList((T)dropObject.ObjectDroppedOn);
+            }
+            else if (dropObject.ObjectDroppedOn is System.Collections.IList)
+            {
+                targetEntities = PutEntitiesInList<T>((System.Collections.IList)dropObject.ObjectDroppedOn);
+            }
+            else
+            {
+                targetEntities = new List<T>();
+            }
+
+            return actionsService.GetDragDropActions(targetEntities, sourceEntities, dropObject.DropPosition);
         }
 
         /// <summary>

@@ -86,7 +86,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
          AllowMassEdit = false,
       };
 
-      private EntityPropertyDescriptor _country = new ClientPropertyDescriptor("country", nameof(Address.Country), "Address.Locality.CountryISO3Abbr", typeof(LayoverLocation))
+      private EntityPropertyDescriptor _country = new ClientPropertyDescriptor("country", nameof(Location.Country), "Address.Locality.CountryISO3Abbr", typeof(LayoverLocation))
       {
          Title = ProjectResources.CountryTitle,
          Type = typeof(Country),
@@ -217,7 +217,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
          Title = ProjectResources.StandardInstructionsTitle, Type = typeof(string),
       };
 
-      private EntityPropertyDescriptor _equipmentTypeRestriction = new EntityPropertyDescriptor("equipment_type_restriction", nameof(Location.EquipmentTypeRestriction), typeof(LayoverLocation))
+      private EntityPropertyDescriptor _equipmentTypeRestriction = new EntityPropertyDescriptor("equipment_type_restriction", nameof(LayoverLocation.EquipmentTypeRestriction), typeof(LayoverLocation))
       {
          AllowMassEdit = false,
          IsQueryable = false,

@@ -15,13 +15,13 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.Models
         {
             var toReturn = new StringBuilder();
 
-            if (self.Type == ValidationFailure.FailureType.Uploadable)
+            if (self.Type == ValidationFailure.FailureType.ImageFileSizeExceeded)
             {
                 toReturn.Append(self.Type.ToLocalizedString());
                 return toReturn.ToString();
             }
 
-            if (self.Type == ValidationFailure.FailureType.Interval)
+            if (self.Type == ValidationFailure.FailureType.Range)
             {
                 var failure = string.Format(self.Type.ToLocalizedString(), string.IsNullOrEmpty(self.Value)
                                                                        ? "0"

@@ -70,7 +70,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
             Initialize(
                 descriptors,
                 options,
-                explicitProperties: true);
+                addStandardPropertyOptions: true);
         }
 
         private List<EntityPropertyDescriptor> CreatePassAttributesPropertyDescriptors(IUnityContainer container)

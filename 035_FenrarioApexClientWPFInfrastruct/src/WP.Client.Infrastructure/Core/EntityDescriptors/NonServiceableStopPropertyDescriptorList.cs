@@ -67,7 +67,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
             },
             new ClientPropertyDescriptor(
                 "paid",
-                $"{Selector.GetName((NonServiceableStop x) => x.NonServiceableStopValue)}.{Selector.GetName((NonServiceableStopValue x) => x.Paid)}",
+                $"{Selector.GetName((NonServiceableStop x) => x.NonServiceableStopValue)}.{Selector.GetName((NonServiceableStop x) => x.Paid)}",
                 Selector.GetName((NonServiceableStop x) => x.Paid),
                 typeof(NonServiceableStop))
             {
@@ -76,7 +76,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
             },
             new ClientPropertyDescriptor(
                 "placement",
-                $"{Selector.GetName((NonServiceableStop x) => x.NonServiceableStopValue)}.{Selector.GetName((NonServiceableStopValue x) => x.Placement)}",
+                $"{Selector.GetName((NonServiceableStop x) => x.NonServiceableStopValue)}.{Selector.GetName((NonServiceableStop x) => x.Placement)}",
                 Selector.GetName((NonServiceableStop x) => x.Placement),
                 typeof(NonServiceableStop))
             {

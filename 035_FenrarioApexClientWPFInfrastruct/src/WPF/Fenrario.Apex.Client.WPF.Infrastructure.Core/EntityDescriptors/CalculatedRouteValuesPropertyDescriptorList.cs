@@ -1,10 +1,8 @@
 using System;
 using DevExpress.Data;
-using Fenrario.Apex.Client.Common.Core.Entities;
 using Fenrario.Apex.Client.Common.Core.EntityDescriptors;
 using Fenrario.Apex.Client.Common.Core.Models;
-using Fenrario.Apex.Client.Common.Core.Models.PlotInfos;
-using Fenrario.Apex.Client.Common.Core.Models.Route;
+using static Fenrario.Apex.Client.Common.Core.Models.Route;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces.Controls;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Resources;
@@ -15,7 +13,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
     /// Defines the property descriptors for the calculated values of a model that possess them.
     /// </summary>
     /// <typeparam name="TEntityType">The entity type to describe.</typeparam>
-    public class CalculatedRouteValuesPropertyDescriptorList<TEntityType> : EntityPropertyDescriptorList<TEntityType> where TEntityType : IModelEntity
+    public class CalculatedRouteValuesPropertyDescriptorList<TEntityType> : EntityPropertyDescriptorList<TEntityType>
     {
         /// <summary>
         /// Stores the constant for identifier for <see cref="TotalTime"/>.

@@ -19,7 +19,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
             AllowMassEdit = false
         };
 
-        private readonly EntityPropertyDescriptor _timeWindowClientDetailOverrides = new EntityPropertyDescriptor("time_window_client_detail_overrides", "TimeWindowClientDetailOverrides", typeof(SimpleOrder)) { Title = ProjectResources.ServiceWindowOverridesTitle, ListViewDisplay = DisplayMode.ShowHidden, PlotInfoDisplay = DisplayMode.ShowHidden, Type = typeof(IEntityDetails<TimeWindowClientDetail>), IsQueryable = false, AllowMassEdit = UserPermissions.Current.HasPermission(Permission.ClientTimeWindowOverrideCreate) };
+        private readonly EntityPropertyDescriptor _timeWindowClientDetailOverrides = new EntityPropertyDescriptor("time_window_client_detail_overrides", "TimeWindowClientDetailOverrides", typeof(SimpleOrder)) { Title = ProjectResources.ServiceWindowOverridesTitle, ListViewDisplay = DisplayMode.ShowHidden, PlotInfoDisplay = DisplayMode.ShowHidden, Type = typeof(IEntityDetails<TimeWindowClientDetail>), IsQueryable = false, AllowMassEdit = UserPermissions.Current.HasPermission(Permission.CanModifyServiceWindow) };
         private static EntityPropertyDescriptorList<Order> _orderPropertyDescriptors = ServiceLocator.Current.GetInstance<EntityPropertyDescriptorList<Order>>();
 
         public SimpleOrderPropertyDescriptorList(IUnityContainer container, SingleRegionContext regionContext)

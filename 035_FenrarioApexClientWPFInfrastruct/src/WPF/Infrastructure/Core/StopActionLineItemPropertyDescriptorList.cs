@@ -22,7 +22,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
             AddQuantitiesPropertyDescriptors("quantities", "Quantities", ProjectResources.QuantitiesTitle, false, "created_by", true, "");
             AddQuantitiesPropertyDescriptors("planned_quantities", "PlannedQuantities", ProjectResources.PlannedQuantitiesTitle, true);
             
-            List<EntityPropertyDescriptor> lineItemPropertyDescriptors = container.Resolve<EntityPropertyDescriptorList<LineItem>>().CopyDescriptorsWithPrefix(DomainBaseEntityHierarchyRelation.HierarchyAccessName(nameof(StopActionLineItemQuantities.LineItem)) + ".");
+            List<EntityPropertyDescriptor> lineItemPropertyDescriptors = container.Resolve<EntityPropertyDescriptorList<LineItem>>().CopyDescriptorsWithPrefix(nameof(StopActionLineItemQuantities.LineItem) + ".");
             lineItemPropertyDescriptors.RemoveAll(d => d.Identifier.StartsWith("quantities") || d.Identifier.StartsWith("planned_quantities"));
 
             AddRange(lineItemPropertyDescriptors);

@@ -29,15 +29,15 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
             AllowMassEdit = false
         };
 
-        private readonly EntityPropertyDescriptor _pickupTimeWindowClientDetailOverrides = new EntityPropertyDescriptor("pickup_time_window_client_detail_overrides", "PickupTimeWindowClientDetailOverrides", typeof(SimpleOrder)) { Title = ProjectResources.PickupServiceWindowOverridesTitle, ListViewDisplay = DisplayMode.ShowHidden, PlotInfoDisplay = DisplayMode.ShowHidden, Type = typeof(Interfaces.IEntityDetails<TimeWindowClientDetail>), IsQueryable = false, AllowMassEdit = UserPermissions.Current.HasPermission(Permission.ClientTimeWindowOverrideCreate) };
-        private readonly EntityPropertyDescriptor _deliveryTimeWindowClientDetailOverrides = new EntityPropertyDescriptor("delivery_time_window_client_detail_overrides", "DeliveryTimeWindowClientDetailOverrides", typeof(SimpleOrder)) { Title = ProjectResources.DeliveryServiceWindowOverridesTitle, ListViewDisplay = DisplayMode.ShowHidden, PlotInfoDisplay = DisplayMode.ShowHidden, Type = typeof(Interfaces.IEntityDetails<TimeWindowClientDetail>), IsQueryable = false, AllowMassEdit = UserPermissions.Current.HasPermission(Permission.ClientTimeWindowOverrideCreate) };
+        private readonly EntityPropertyDescriptor _pickupTimeWindowClientDetailOverrides = new EntityPropertyDescriptor("pickup_time_window_client_detail_overrides", "PickupTimeWindowClientDetailOverrides", typeof(SimpleOrder)) { Title = ProjectResources.PickupServiceWindowOverridesTitle, ListViewDisplay = DisplayMode.ShowHidden, PlotInfoDisplay = DisplayMode.ShowHidden, Type = typeof(Interfaces.IEntityDetails<TimeWindowClientDetail>), IsQueryable = false, AllowMassEdit = UserPermissions.Current.HasPermission(Permission.CanModifyServiceWindow) };
+        private readonly EntityPropertyDescriptor _deliveryTimeWindowClientDetailOverrides = new EntityPropertyDescriptor("delivery_time_window_client_detail_overrides", "DeliveryTimeWindowClientDetailOverrides", typeof(SimpleOrder)) { Title = ProjectResources.DeliveryServiceWindowOverridesTitle, ListViewDisplay = DisplayMode.ShowHidden, PlotInfoDisplay = DisplayMode.ShowHidden, Type = typeof(Interfaces.IEntityDetails<TimeWindowClientDetail>), IsQueryable = false, AllowMassEdit = UserPermissions.Current.HasPermission(Permission.CanModifyServiceWindow) };
         protected readonly EntityPropertyDescriptor _deliveryAdditionalServiceTime = new EntityPropertyDescriptor("delivery_additional_service_time", "DeliveryAdditionalServiceTime", typeof(TransferOrder))
         {
             Title = ProjectResources.DeliveryAdditionalServiceTimeTitle,
             Type = typeof(TimeSpan),
             SummaryType = DevExpress.Data.SummaryItemType.Sum,
             ValidationRule = OrderBase.AdditionalServiceTimeValidator,
-            AllowMassEdit = UserPermissions.Current.HasPermission(Permission.OrderSetPerAddServiceTime)
+            AllowMassEdit = UserPermissions.Current.HasPermission(Permission.CanModifyServiceTime)
         };
         protected readonly EntityPropertyDescriptor _pickupAdditionalServiceTime = new EntityPropertyDescriptor("pickup_additional_service_time", "PickupAdditionalServiceTime", typeof(TransferOrder))
         {
@@ -45,7 +45,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
             Type = typeof(TimeSpan),
             SummaryType = DevExpress.Data.SummaryItemType.Sum,
             ValidationRule = OrderBase.AdditionalServiceTimeValidator,
-            AllowMassEdit = UserPermissions.Current.HasPermission(Permission.OrderSetPerAddServiceTime)
+            AllowMassEdit = UserPermissions.Current.HasPermission(Permission.CanModifyServiceTime)
         };
 
         #endregion

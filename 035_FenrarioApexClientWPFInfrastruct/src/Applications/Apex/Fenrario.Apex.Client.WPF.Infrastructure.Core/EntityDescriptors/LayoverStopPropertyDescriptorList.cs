@@ -244,7 +244,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
     public LayoverStopPropertyDescriptorList(IUnityContainer container, SingleRegionContext regionContext) : base(container, regionContext)
     {
       Initialize(_propertyDescriptors, _savePropertyOptions, false, true);
-      CreateLocalityDescriptors("LayoverStopValue.Locality", sortSupported: true, modeOfEdit: null);
+      CreateLocalityDescriptors("LayoverStopValue.Locality", allowMassEditOnZip: true, queryField: null);
     }
 
     private StopPropertyOptions _savePropertyOptions

@@ -33,7 +33,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
                                     _lastName
                                 };
 
-            var permittedToViewCosts = UserPermissions.Current.HasPermission(Permission.ViewCosts);
+            var permittedToViewCosts = UserPermissions.Current.HasPermission(Permission.CanAccessConfidentialRegionFields);
 
             if (!PurchasableFeaturesExExtensions.HasFlag(UserPermissions.Current.PurchasedFeaturesEx, PurchasableFeaturesEx.FullLicense))
             {
@@ -287,7 +287,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
         {
             Type = typeof(double),
             Title = ProjectResources.AdjustServiceTimePercentageTitle,
-            AllowMassEdit = UserPermissions.Current.HasPermission(Permission.AllowEditServiceTimePercent)
+            AllowMassEdit = UserPermissions.Current.HasPermission(Permission.CanModifyServiceTime)
         };
 
         private readonly EntityPropertyDescriptor _firstName = new EntityPropertyDescriptor("name_first", "Name.First", typeof(Worker))

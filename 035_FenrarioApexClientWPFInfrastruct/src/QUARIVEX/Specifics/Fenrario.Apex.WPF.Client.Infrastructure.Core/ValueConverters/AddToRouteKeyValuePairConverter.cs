@@ -1,4 +1,4 @@
-using Fenrario.Apex.Client.Common.Core.Models.OrderImportParameters;
+using static Fenrario.Apex.Client.Common.Core.Models.OrderImportParameters;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.ValueConverters
 {

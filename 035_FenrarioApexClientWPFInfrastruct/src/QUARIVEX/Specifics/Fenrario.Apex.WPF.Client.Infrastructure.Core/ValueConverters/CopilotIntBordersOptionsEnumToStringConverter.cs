@@ -1,4 +1,4 @@
-using Fenrario.Apex.Client.Common.Core.Models.BrimetoEquipmentTypeRoutingOptions;
+using static Fenrario.Apex.Client.Common.Core.Models.BrimetoEquipmentTypeRoutingOptions;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.ValueConverters
 {

@@ -1,6 +1,5 @@
 using DevExpress.Data;
 using Fenrario.Apex.Client.Common.Core.Models;
-using Fenrario.Apex.Client.Common.Core.Models.ValidationRules;
 using System;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
@@ -66,7 +65,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
                 return null;
             }
 
-            return type.GetValidationRule().Expression;
+            return type.GetValidationRule(Name, Length).Expression;
         }
     }
 }

@@ -3,7 +3,6 @@ using DevExpress.Xpf.Grid;
 using DevExpress.XtraGrid;
 using Fenrario.Apex.Client.Common.Core.EntityDescriptors;
 using Fenrario.Apex.Client.Common.Core.Models;
-using Fenrario.Apex.Client.Common.Core.Models.ValidationRules;
 using Fenrario.Apex.Client.Common.Foundation.Tools;
 using Fenrario.Apex.Client.WPF.Foundation.Views;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces.Controls;
@@ -90,6 +89,33 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
             }
 
             return null;
+        }
+
+        public override void SetValue(object component, object value)
+        {
+            if (component != null)
+            {
+                new ReflectionPropertyAccessor(component, Name).SetValue(component, value);
+            }
+        }
+
+        public override bool IsReadOnly
+        {
+            get { return false; }
+        }
+
+        public override bool CanResetValue(object component)
+        {
+            return false;
+        }
+
+        public override void ResetValue(object component)
+        {
+        }
+
+        public override bool ShouldSerializeValue(object component)
+        {
+            return false;
         }
 
         protected void CopyWithPrefix(EntityPropertyDescriptor other, string prefix)

@@ -50,7 +50,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
             Type = typeof (string),
             ListViewLockMode = DevExpress.Xpf.Grid.FixedStyle.Left,
             ListColumnSortIndex = 0,
-            ListColumnSortOrder = SortingDetail.OrderType.Asc
+            ListColumnSortOrder = SortingDetail.OrderType.Ascending
         };
 
         protected readonly EntityPropertyDescriptor OrderState =
@@ -349,7 +349,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
             Type = typeof(TimeSpan),
             SummaryType = DevExpress.Data.SummaryItemType.Custom,
             ValidationRule = OrderBase.AdditionalServiceTimeValidator,
-            AllowMassEdit = UserPermissions.Current.HasPermission(Permission.AllowMassEditPropertyAdditionalServiceTime),
+            AllowMassEdit = UserPermissions.Current.HasPermission(Permission.CanModifyServiceTime),
         };
 
         protected readonly EntityPropertyDescriptor ForceBulkServiceTime =

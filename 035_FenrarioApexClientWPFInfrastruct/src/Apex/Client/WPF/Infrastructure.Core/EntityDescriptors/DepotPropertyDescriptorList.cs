@@ -28,7 +28,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
 		{
 			// Get property descriptors for the Admin Div Names and Postal Code
 			EntityPropertyDescriptor[] adminDivYyPropertyDescriptors = new EntityPropertyDescriptor[5];
-			CreateAddressAdminDivisionDescriptors("Address.Locality", useReadableDisplayValue: true,adminDivYyPropertyDescriptors: ref adminDivYyPropertyDescriptors);
+			CreateAddressAdminDivisionDescriptors("Address.Locality", isQueryable: true,adminDivisions: ref adminDivYyPropertyDescriptors);
 			EntityPropertyDescriptor postalCodeDescriptor = CreatePostalCodeDescriptor(regionContext.BusinessUnit.DefaultCountry, "Address.Locality", true, true);
 
 			List< EntityPropertyDescriptor > propertyDescriptors 

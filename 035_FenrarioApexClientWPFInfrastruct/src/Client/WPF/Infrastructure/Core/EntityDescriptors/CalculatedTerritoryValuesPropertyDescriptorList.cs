@@ -13,7 +13,6 @@ using static Fenrario.Apex.Client.Common.Core.Models.Route;
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
 {
     public class CalculatedTerritoryValuesPropertyDescriptorList<TEntityType> : EntityPropertyDescriptorList<TEntityType>
-        where TEntityType : Common.Core.Models.CalculatedTerritoryValues
     {
         private readonly EntityPropertyDescriptor _totalPreRouteTime;
         private readonly EntityPropertyDescriptor _totalPostRouteTime;

@@ -212,7 +212,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
                 IsQueryable = false,
                 AllowSorting = false,
                 ListViewLockMode = FixedStyle.Left,
-                DisplayDataTemplateType = typeof (Fenrario.Apex.Client.Common.Core.Interfaces.Controls.IImageIconRenderer)
+                DisplayDataTemplateType = typeof (Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces.Controls.IImageIconRenderer)
             };
 
             _localizedState = new LocalizedPropertyDescriptor(

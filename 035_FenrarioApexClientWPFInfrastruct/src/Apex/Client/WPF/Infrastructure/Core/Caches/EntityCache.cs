@@ -191,6 +191,47 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.Caches
         }
 
         /// <summary>
+        /// Returns the entity with the specified key. An entity that the cache does not hold (the cache is limited in size,
+        /// or was initialized with part of the entities) is retrieved from the data service and added to the cache; a key
+        /// that the data service does not know in this context is remembered, so that it is asked for once only.
+        /// </summary>
+        /// <param name="key">The key of the entity to retrieve.</param>
+        /// <returns>The entity with the specified key, or null if it does not exist in the region context of the cache.</returns>
+        public T GetEntityByKey(long key)
+        {
+            lock (_cacheLock)
+            {
+                CreateCacheIfNonExistent();
+                if (_searchItem == null)
+                {
+                    _searchItem = new T();
+                }
+
+                _searchItem.EntityKey = key;
+                var index = _cache.BinarySearch(_searchItem, new EntityKeyComparer<T>());
+                if (index >= 0)
+                {
+                    return _cache[index];
+                }
+
+                if (_unknownEntities.Contains(key))
+                {
+                    return null;
+                }
+            }
+
+            var entity = _dataService.RetrieveEntityByKey(key);
+            if (entity == null)
+            {
+                _unknownEntities.Add(key);
+                return null;
+            }
+
+            EntitiesCreatedHandler(new List<T> { entity });
+            return entity;
+        }
+
+        /// <summary>
         /// Returns the entity at the specified zero based index.
         /// </summary>
         /// <param name="index">The zero based index of the entity to retreive.</param>
@@ -348,7 +389,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.Caches
         /// </summary>
         protected virtual List<T> RetrieveEntities()
         {
-            RetrievalExpression retrievalExpression = null;
+            RetrievalInformation retrievalExpression = null;
             var temp = _dataService.Retrieve(RetrieveOptions, retrievalExpression);
 
             return temp;

@@ -35,8 +35,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.Caches
             _logger = logger;
 
             _cache = new List<TransferableEntityInfo>();
-            _confidentialWorkerInfoCached = UserPermissions.Current.HasPermission(Permission.ViewConfidentialWorkerInformation);
-            _canManageRegionVisibilityInfoCached = UserPermissions.Current.HasPermission(Permission.CanDefineVisibilityAndAccessToRegions);
+            _confidentialWorkerInfoCached = UserPermissions.Current.HasPermission(Permission.CanAccessConfidentialWorkerFields);
+            _canManageRegionVisibilityInfoCached = UserPermissions.Current.HasPermission(Permission.CanManageRegionVisibility);
 
             BuildCache();
         }
@@ -61,15 +61,15 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.Caches
         /// <returns>A boolean indicating if the permissions changed.</returns>
         private bool IsRefreshNeeded()
         {
-            if (_confidentialWorkerInfoCached != UserPermissions.Current.HasPermission(Permission.ViewConfidentialWorkerInformation))
+            if (_confidentialWorkerInfoCached != UserPermissions.Current.HasPermission(Permission.CanAccessConfidentialWorkerFields))
             {
-                _confidentialWorkerInfoCached = UserPermissions.Current.HasPermission(Permission.ViewConfidentialWorkerInformation);
+                _confidentialWorkerInfoCached = UserPermissions.Current.HasPermission(Permission.CanAccessConfidentialWorkerFields);
                 return true;
             }
 
-            if (_canManageRegionVisibilityInfoCached != UserPermissions.Current.HasPermission(Permission.CanDefineVisibilityAndAccessToRegions))
+            if (_canManageRegionVisibilityInfoCached != UserPermissions.Current.HasPermission(Permission.CanManageRegionVisibility))
             {
-                _canManageRegionVisibilityInfoCached = UserPermissions.Current.HasPermission(Permission.CanDefineVisibilityAndAccessToRegions);
+                _canManageRegionVisibilityInfoCached = UserPermissions.Current.HasPermission(Permission.CanManageRegionVisibility);
                 return true;
             }
 

@@ -2,7 +2,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces
 {
     using System.Collections.Generic;
     using Fenrario.Apex.Client.Common.Core.Models;
-    using Fenrario.Apex.Client.Common.Core.Models.ManipulationResult;
+    using static Fenrario.Apex.Client.Common.Core.Models.ManipulationResult;
 
     /// <summary>
     /// The interface that a manipulation error view model must implement.

@@ -2,7 +2,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces
 {
     using System.Collections.Generic;
     using Fenrario.Apex.Client.Common.Core.Models;
-    using Fenrario.Apex.Client.Common.Core.Models.ManipulationResult;
+    using static Fenrario.Apex.Client.Common.Core.Models.ManipulationResult;
 
     /// <summary>
     /// Interface that should be implemented by the RecurringOrderServicePatternSetEditorView.

@@ -492,12 +492,12 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
             var overPickupQuantitiesDescriptor = CreateQuantitiesPropertyDescriptors("over_pickup_quantities", "OverPickupQuantities", ProjectResources.OverPickupQuantitiesTitle, true, true, "", false, DisplayMode.Show, DisplayMode.Hide);
             var shortPickupQuantitiesDescriptor = CreateQuantitiesPropertyDescriptors("short_pickup_quantities", "ShortPickupQuantities", ProjectResources.ShortPickupQuantitiesTitle, true, true, "", false, DisplayMode.Show, DisplayMode.Hide);
             var damagedPickupQuantitiesDescriptor = CreateQuantitiesPropertyDescriptors("damaged_pickup_quantities", "DamagedPickupQuantities", ProjectResources.DamagedPickupQuantitiesTitle, true, true, "", false, DisplayMode.Show, DisplayMode.Hide);
-            var plannedDeliveryCategory1QuantitiesDescriptor = CreateCategoryPropertyDescriptors("planned_delivery_category1_quantities", "PlannedDeliveryCategory1Quantities", ProjectResources.DeliveryQuantitiesTitle, 1);
-            var plannedDeliveryCategory2QuantitiesDescriptor = CreateCategoryPropertyDescriptors("planned_delivery_category2_quantities", "PlannedDeliveryCategory2Quantities", ProjectResources.DeliveryQuantitiesTitle, 2);
-            var plannedDeliveryCategory3QuantitiesDescriptor = CreateCategoryPropertyDescriptors("planned_delivery_category3_quantities", "PlannedDeliveryCategory3Quantities", ProjectResources.DeliveryQuantitiesTitle, 3);
-            var plannedPickupCategory1QuantitiesDescriptor = CreateCategoryPropertyDescriptors("planned_pickup_category1_quantities", "PlannedPickupCategory1Quantities", ProjectResources.PickupQuantitiesTitle, 1);
-            var plannedPickupCategory2QuantitiesDescriptor = CreateCategoryPropertyDescriptors("planned_pickup_category2_quantities", "PlannedPickupCategory2Quantities", ProjectResources.PickupQuantitiesTitle, 2);
-            var plannedPickupCategory3QuantitiesDescriptor = CreateCategoryPropertyDescriptors("planned_pickup_category3_quantities", "PlannedPickupCategory3Quantities", ProjectResources.PickupQuantitiesTitle, 3);
+            var plannedDeliveryCategory1QuantitiesDescriptor = CreateCategoryPropertyDescriptors("planned_delivery_category1_quantities", "PlannedDeliveryCategory1Quantities", ProjectResources.DeliveryQuantitiesTitle, 1, true);
+            var plannedDeliveryCategory2QuantitiesDescriptor = CreateCategoryPropertyDescriptors("planned_delivery_category2_quantities", "PlannedDeliveryCategory2Quantities", ProjectResources.DeliveryQuantitiesTitle, 2, true);
+            var plannedDeliveryCategory3QuantitiesDescriptor = CreateCategoryPropertyDescriptors("planned_delivery_category3_quantities", "PlannedDeliveryCategory3Quantities", ProjectResources.DeliveryQuantitiesTitle, 3, true);
+            var plannedPickupCategory1QuantitiesDescriptor = CreateCategoryPropertyDescriptors("planned_pickup_category1_quantities", "PlannedPickupCategory1Quantities", ProjectResources.PickupQuantitiesTitle, 1, true);
+            var plannedPickupCategory2QuantitiesDescriptor = CreateCategoryPropertyDescriptors("planned_pickup_category2_quantities", "PlannedPickupCategory2Quantities", ProjectResources.PickupQuantitiesTitle, 2, true);
+            var plannedPickupCategory3QuantitiesDescriptor = CreateCategoryPropertyDescriptors("planned_pickup_category3_quantities", "PlannedPickupCategory3Quantities", ProjectResources.PickupQuantitiesTitle, 3, true);
 
             EntityPropertyDescriptor numberOfLineItems = null;
             QuantityPropertyDescriptorSet restrictivenessPropertyDescriptors = null;

@@ -62,7 +62,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
                             Title = ProjectResources.ImageThumbnailTitle, Type = typeof(System.Drawing.Bitmap),
                             IsQueryable = false, AllowSorting = false,
                             AllowAutoFilter = false, AllowColumnFilter = false, ListViewLockMode = DevExpress.Xpf.Grid.FixedStyle.None,
-                            DisplayDataTemplateType = typeof(Fenrario.Apex.Client.Common.Core.Interfaces.Controls.IImageIconRenderer),
+                            DisplayDataTemplateType = typeof(Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces.Controls.IImageIconRenderer),
                             ColumnHeaderTemplateType = typeof(Interfaces.IPurchasableColumnHeaderRenderer)
                         },
                     new EntityPropertyDescriptor("sender", "Sender", typeof(RouteNote))

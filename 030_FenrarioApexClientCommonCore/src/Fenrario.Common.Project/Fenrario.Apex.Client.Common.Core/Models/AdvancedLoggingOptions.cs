@@ -26,6 +26,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 
+	public partial class AdvancedLoggingOptions : DataTransferObject
 		[DataMemberAttribute()]
 		public bool Enabled
 		{

@@ -5,11 +5,8 @@ using Microsoft.Practices.Unity;
 using Fenrario.Apex.Client.Common.Core.EntityDescriptors;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Core.Tools;
-using Fenrario.Apex.Client.WPF.Infrastructure.Core.Converters;
-using Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors.MassEdit;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces.Controls;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Resources;
-using Fenrario.Apex.Client.WPF.Infrastructure.Core.Validators;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
 {
@@ -53,7 +50,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
             Type = typeof (string),
             ListViewLockMode = DevExpress.Xpf.Grid.FixedStyle.Left,
             ListColumnSortIndex = 0,
-            ListColumnSortOrder = SortingDetail.OrderType.Asc
+            ListColumnSortOrder = SortingDetail.OrderType.Ascending
         };
 
         protected readonly EntityPropertyDescriptor OrderState =
@@ -352,7 +349,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
             Type = typeof(TimeSpan),
             SummaryType = DevExpress.Data.SummaryItemType.Custom,
             ValidationRule = OrderBase.AdditionalServiceTimeValidator,
-            AllowMassEdit = UserPermissions.Current.HasPermission(Permission.AllowMassEditPropertyAdditionalServiceTime),
+            AllowMassEdit = UserPermissions.Current.HasPermission(Permission.CanModifyServiceTime),
         };
 
         protected readonly EntityPropertyDescriptor ForceBulkServiceTime =

@@ -26,7 +26,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			}
 		}
 
-	public partial class AdvancedLoggingOptions : DataTransferObject
 		[DataMemberAttribute()]
 		public bool Enabled
 		{

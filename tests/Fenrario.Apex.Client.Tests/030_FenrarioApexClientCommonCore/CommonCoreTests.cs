@@ -128,3 +128,17 @@ namespace Fenrario.Apex.Client.Tests.CommonCore
 		}
 	}
 }
+
+namespace Fenrario.Apex.Client.Tests.CommonCore
+{
+	public class EnumeratorToolTests
+	{
+		[Fact]
+		public void MeasurementUnitsTakeTheirLocalizedNamesFromTheModels()
+		{
+			var units = EnumeratorTool.GetEnumeratorDictionary<Fenrario.Base.Measurement.DistanceUnit>();
+
+			Assert.Equal(Fenrario.Base.Measurement.DistanceUnit.Kilometers, units[Fenrario.Apex.Client.Common.Core.Models.DistanceUnitExtensions.ToLocalizedString(Fenrario.Base.Measurement.DistanceUnit.Kilometers)]);
+		}
+	}
+}

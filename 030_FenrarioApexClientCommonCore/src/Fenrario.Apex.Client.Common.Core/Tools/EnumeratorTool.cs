@@ -102,7 +102,13 @@ namespace Fenrario.Apex.Client.Common.Core.Tools
         /// <returns>Extension class type.</returns>
         public static Type GetEnumExtensionType<T>()
         {
-            return Type.GetType(typeof(T).AssemblyQualifiedName.Replace(typeof(T).Name, typeof(T).Name + "Extensions").Replace("+", ""));
+            Type extensionType = Type.GetType(typeof(T).AssemblyQualifiedName.Replace(typeof(T).Name, typeof(T).Name + "Extensions").Replace("+", ""));
+
+            // The measurement units live in Fenrario.Base.Measurement; their localized names are extensions of the Models.
+            if (extensionType?.GetMethod("ToLocalizedString", new Type[] { typeof(T) }) == null)
+                extensionType = typeof(EnumeratorTool).Assembly.GetType("Fenrario.Apex.Client.Common.Core.Models." + typeof(T).Name + "Extensions") ?? extensionType;
+
+            return extensionType;
         }
 
         /// <summary>

@@ -24,6 +24,9 @@ namespace ThinkGeo.MapSuite.Core
 
         public DrawingQuality DrawingQuality { get; set; }
 
+        /// <summary>How opaque the layer is drawn, from 0 (clear) to 255 (opaque).</summary>
+        public float Transparency { get; set; } = 255;
+
         /// <summary>Readies the layer for drawing; its features are in memory, so there is nothing to open.</summary>
         public void Open()
         {

@@ -108,6 +108,20 @@ namespace ThinkGeo.MapSuite.WpfDesktopEdition
         public int TileHeight { get; set; }
 
         public int TileBuffer { get; set; }
+
+        /// <summary>Raised before a tile of the overlay is drawn; this stand-in draws none.</summary>
+        public event EventHandler<DrawingTileTileOverlayEventArgs> DrawingTile;
+    }
+
+    public class DrawingTileTileOverlayEventArgs : EventArgs
+    {
+        public DrawingTileTileOverlayEventArgs(object drawingTile)
+        {
+            DrawingTile = drawingTile;
+        }
+
+        /// <summary>The tile about to be drawn, such as a <see cref="UriTile"/>.</summary>
+        public object DrawingTile { get; private set; }
     }
 
     /// <summary>An overlay of layers.</summary>

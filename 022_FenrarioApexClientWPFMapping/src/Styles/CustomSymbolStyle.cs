@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
-using Fenrario.Apex.Client.WPF.Mapping.MapLayers;
 using Fenrario.Apex.Client.WPF.Mapping.MapItems;
 using Fenrario.Apex.Client.WPF.Mapping.Extensions;
 using ThinkGeo.MapSuite.Core;

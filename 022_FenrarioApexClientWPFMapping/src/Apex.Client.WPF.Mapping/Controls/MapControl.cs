@@ -1588,7 +1588,7 @@ namespace Fenrario.Apex.Client.WPF.Mapping.Controls
                                       BorderThickness = new Thickness(2, 1, 2, 2),
                                       BorderBrush = new SolidColorBrush(Colors.LightGray),
                                       Background = new SolidColorBrush(Colors.LightGray),
-                                      Style = (Style) FindResource(ToolBar.ButtonStyleKey),
+                                      Style = (System.Windows.Style) FindResource(ToolBar.ButtonStyleKey),
                                       Foreground = new SolidColorBrush(Colors.Black),
                                       VerticalAlignment = VerticalAlignment.Stretch,
                                       HorizontalAlignment = HorizontalAlignment.Left,

@@ -23,4 +23,14 @@ namespace Fenrario.Apex.Client.WPF.Mapping.Enums
             }
         }
     }
+
+    /// <summary>
+    /// The pattern a line is drawn with.
+    /// </summary>
+    public enum MapLineType
+    {
+        Solid,
+        Dashed,
+        Dotted
+    }
 }

@@ -14,7 +14,7 @@ using Fenrario.Base.Spatial;
 using Fenrario.Apex.Client.WPF.Mapping.MapTools.Resources;
 using Fenrario.Base.Measurement;
 using ThinkGeo.MapSuite.Core;
-using DistanceUnit = Fenrario.Apex.Client.Common.Core.Models.DistanceUnit;
+using DistanceUnit = Fenrario.Base.Measurement.DistanceUnit;
 
 namespace Fenrario.Apex.Client.WPF.Mapping.MapTools
 {
@@ -40,7 +40,7 @@ namespace Fenrario.Apex.Client.WPF.Mapping.MapTools
         /// <summary>
         /// Initializes/Instantiates new DistanceMapTool instance.
         /// </summary>
-        public TapeMeasureTool(DistanceUnit distanceUnit = DistanceUnit.Mile)
+        public TapeMeasureTool(DistanceUnit distanceUnit = DistanceUnit.Miles)
         {
             _distanceUnit = distanceUnit;
             SelectionMode = MapSelectionMode.None;
@@ -252,15 +252,15 @@ namespace Fenrario.Apex.Client.WPF.Mapping.MapTools
 
         private double GetDistanceInDefaultUnits(double distanceInMiles)
         {
-            if (_distanceUnit == DistanceUnit.Mile)
+            if (_distanceUnit == DistanceUnit.Miles)
             {
                 return Math.Round(distanceInMiles, 2);
             }
 
-            if (_distanceUnit == DistanceUnit.Kilometer)
+            if (_distanceUnit == DistanceUnit.Kilometers)
             {
-                var distance = new Distance(distanceInMiles, Fenrario.Base.Measurement.DistanceUnit.Mile);
-                return Math.Round(distance.AsUnit(Fenrario.Base.Measurement.DistanceUnit.Kilometer), 2);
+                var distance = new Distance(distanceInMiles, Fenrario.Base.Measurement.DistanceUnit.Miles);
+                return Math.Round(distance.AsUnit(Fenrario.Base.Measurement.DistanceUnit.Kilometers), 2);
             }
 
             return 0;

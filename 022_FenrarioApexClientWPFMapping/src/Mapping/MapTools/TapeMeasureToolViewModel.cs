@@ -2,6 +2,7 @@ using System;
 using System.Windows;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Core.Validation;
+using Fenrario.Base.Measurement;
 
 namespace Fenrario.Apex.Client.WPF.Mapping.MapTools
 {

@@ -53,13 +53,13 @@ namespace Fenrario.Apex.Client.WPF.Mapping.Layers
                                                		doverlay.IsVisible = Visible;
                                                		doverlay.ParentLayer = childLayer;
                                                	});
-            DefaultOverlays.AddRange(childLayer.DefaultOverlays, refreshBinding: false);
+            DefaultOverlays.AddRange(childLayer.DefaultOverlays, sendReset: false);
             childLayer.SelectionOverlays.ForEach((soverlay) =>
                                                	{
                                                		soverlay.IsVisible = Visible;
                                                		soverlay.ParentLayer = childLayer;
                                                	});
-            SelectionOverlays.AddRange(childLayer.SelectionOverlays, refreshBinding: false);
+            SelectionOverlays.AddRange(childLayer.SelectionOverlays, sendReset: false);
             childLayer.Visible = Visible;
             childLayer.Opacity = Opacity;
             _childLayers.Add(childLayer);
@@ -135,7 +135,7 @@ namespace Fenrario.Apex.Client.WPF.Mapping.Layers
 
                 if (newItems is IEnumerable<object>)
                 {
-                    source.Items.AddRange((IEnumerable<object>)newItems, refreshBinding: false);
+                    source.Items.AddRange((IEnumerable<object>)newItems, sendReset: false);
                 }
             }
         }

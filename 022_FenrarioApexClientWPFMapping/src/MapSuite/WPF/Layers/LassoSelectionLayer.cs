@@ -170,7 +170,7 @@ namespace Fenrario.Apex.Client.WPF.Mapping.Layers
                         ParentControl.SelectedItems.Clear();
                     }
 
-                    ParentControl.SelectedItems.AddIfUnique(validSelections, refreshBinding: false);
+                    ParentControl.SelectedItems.AddIfUnique(validSelections, sendReset: false);
                     _clearList = false;
                 }
             }

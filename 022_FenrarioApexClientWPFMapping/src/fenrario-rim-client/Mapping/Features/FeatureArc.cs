@@ -1,6 +1,5 @@
 using Fenrario.Apex.Client.WPF.Mapping.Extensions;
 using ThinkGeo.MapSuite.Core;
-using Constants = Fenrario.Apex.Client.WPF.Mapping.Features.Constants.ArcAttributeKeys;
 
 namespace Fenrario.Apex.Client.WPF.Mapping.Features
 {
@@ -37,7 +36,7 @@ namespace Fenrario.Apex.Client.WPF.Mapping.Features
             set
             {
                 _streetName = value;
-                _feature.ColumnValues[Constants.StreetName] = value;
+                _feature.ColumnValues[Constants.ArcAttributeKeys.StreetName] = value;
             }
         }
 
@@ -53,7 +52,7 @@ namespace Fenrario.Apex.Client.WPF.Mapping.Features
             set
             {
                 _routeNumber = value;
-                _feature.ColumnValues[Constants.RouteNumber] = value;
+                _feature.ColumnValues[Constants.ArcAttributeKeys.RouteNumber] = value;
             }
         }
 
@@ -69,7 +68,7 @@ namespace Fenrario.Apex.Client.WPF.Mapping.Features
             set
             {
                 _routeShieldKey = value;
-                _feature.ColumnValues[Constants.ShieldKey] = value.ToString();
+                _feature.ColumnValues[Constants.ArcAttributeKeys.ShieldKey] = value.ToString();
             }
         }
 

@@ -3,7 +3,6 @@ using System.Linq;
 using Fenrario.Apex.Client.WPF.Mapping.Extensions;
 using Fenrario.Base.Spatial;
 using ThinkGeo.MapSuite.Core;
-using Constants = Fenrario.Apex.Client.WPF.Mapping.Features.Constants.PolygonAttributeKeys;
 
 namespace Fenrario.Apex.Client.WPF.Mapping.Features
 {
@@ -51,7 +50,7 @@ namespace Fenrario.Apex.Client.WPF.Mapping.Features
             set
             {
                 _name = value;
-                _feature.ColumnValues[Constants.Name] = value;
+                _feature.ColumnValues[Constants.PolygonAttributeKeys.Name] = value;
             }
         }
 

@@ -12,7 +12,6 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Core;
 using Fenrario.Apex.Client.WPF.Mapping.Events;
 using Fenrario.Apex.Client.WPF.Mapping.Extensions;
 using Fenrario.Apex.Client.WPF.Mapping.Overlays;
-using Fenrario.Apex.Client.WPF.Mapping.Overlays.ExternalData;
 using ThinkGeo.MapSuite.Core;
 using ThinkGeo.MapSuite.WpfDesktopEdition;
 using OverlayRenderPriority = Fenrario.Apex.Client.WPF.Mapping.Enums.OverlayRenderPriority;

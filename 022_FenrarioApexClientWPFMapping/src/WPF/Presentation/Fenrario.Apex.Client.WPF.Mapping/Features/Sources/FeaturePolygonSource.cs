@@ -88,21 +88,21 @@ namespace Fenrario.Apex.Client.WPF.Mapping.Features.Sources
             var flooredScale = Math.Floor(Scale);
 
             if (flooredScale < _zoomLevels.ZoomLevel14.Scale)
-                return new Area(0, AreaUnit.SquareMile);
+                return new Area(0, AreaUnit.SquareMiles);
 
             if (flooredScale < _zoomLevels.ZoomLevel12.Scale)
-                return new Area(0.8, AreaUnit.SquareMile);
+                return new Area(0.8, AreaUnit.SquareMiles);
 
             if (flooredScale < _zoomLevels.ZoomLevel11.Scale)
-                return new Area(1.6, AreaUnit.SquareMile);
+                return new Area(1.6, AreaUnit.SquareMiles);
 
             if (flooredScale < _zoomLevels.ZoomLevel10.Scale)
-                return new Area(3.2, AreaUnit.SquareMile);
+                return new Area(3.2, AreaUnit.SquareMiles);
 
             if (flooredScale < _zoomLevels.ZoomLevel07.Scale)
-                return new Area(4, AreaUnit.SquareMile);
+                return new Area(4, AreaUnit.SquareMiles);
 
-            return new Area(8, AreaUnit.SquareMile);
+            return new Area(8, AreaUnit.SquareMiles);
         }
     }
 }

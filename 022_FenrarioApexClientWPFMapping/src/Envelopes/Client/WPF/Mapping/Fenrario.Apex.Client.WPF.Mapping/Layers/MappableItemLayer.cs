@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using Fenrario.Apex.Client.WPF.Foundation;
 using Fenrario.Apex.Client.WPF.Mapping.MapItems;
 using Fenrario.Apex.Client.WPF.Mapping.Extensions;
-using Fenrario.Apex.Client.WPF.Mapping.Collections.MapItemCollections;
 using Fenrario.Base.Spatial;
 
 namespace Fenrario.Apex.Client.WPF.Mapping.Layers

@@ -1,5 +1,5 @@
-// Stands in for DevExpress (DevExpress.Xpf.Core): the window, the tab control, theme names, tree helpers and the
-// layout serializer hooks that the project uses.
+// Stands in for DevExpress (DevExpress.Xpf.Core): the window, the tab control, theme names, tree helpers, the zero
+// test of doubles and the layout serializer hooks that the project uses.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -237,6 +237,17 @@ namespace DevExpress.Xpf.Core
 
 namespace DevExpress.Xpf.Core.Native
 {
+	public static class DoubleExtensions
+	{
+		// Sizes closer to zero than this are taken as zero.
+		private const double _epsilon = 1e-10;
+
+		public static bool IsZero(this double value)
+		{
+			return Math.Abs(value) < _epsilon;
+		}
+	}
+
 	public static class LayoutHelper
 	{
 		public static FrameworkElement FindElementByName(FrameworkElement root, string name)

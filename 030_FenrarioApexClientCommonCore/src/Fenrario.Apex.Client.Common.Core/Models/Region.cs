@@ -344,9 +344,9 @@ namespace Fenrario.Apex.Client.Common.Core.Models
             {
                 get
                 {
-                    Quantities.Field field;
-                    Enum.TryParse(this.Quantities_Field_DisplayQuantityUnit, out field);
-                    return field;
+                    Quantities.Field @field;
+                    Enum.TryParse(this.Quantities_Field_DisplayQuantityUnit, out @field);
+                    return @field;
                 }
 
                 set
@@ -586,8 +586,8 @@ namespace Fenrario.Apex.Client.Common.Core.Models
                 this.MinimumRouteCompletionTimeAtDepot = TimeSpan.FromMinutes(3);
 
                 this.BreakArrivalDepartureMethod = UserPermissions.HasCompliance
-                    ? BreakArrivalDepartureMethod.BreakArrivalAndDepartureEvents
-                    : BreakArrivalDepartureMethod.None;
+                    ? BreakArrivalDepartureMethod.OnDutyStatusChanged
+                    : BreakArrivalDepartureMethod.AccordingToSequence;
             }
 
             #endregion

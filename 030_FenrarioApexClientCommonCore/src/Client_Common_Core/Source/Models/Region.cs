@@ -6,6 +6,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 	using Fenrario.Apex.Client.Common.Core.Resources;
 	using Fenrario.Apex.Client.Common.Core.Tools;
 	using Fenrario.Apex.Client.Common.Core.Validation;
+	using Fenrario.Base.SystemExtensions;
 	using Microsoft.Practices.ServiceLocation;
 	using System;
     using System.Collections.Generic;
@@ -395,9 +396,9 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 		{
 			get
 			{
-				Quantities.Field field;
-				Enum.TryParse(Quantities_Field_UnitOfRestrictiveness, out field);
-				return field;
+				Quantities.Field @field;
+				Enum.TryParse(Quantities_Field_UnitOfRestrictiveness, out @field);
+				return @field;
 			}
 			set { Quantities_Field_UnitOfRestrictiveness = value.ToString(); }
 		}
@@ -407,9 +408,9 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 		{
 			get
 			{
-				Quantities.Field field;
-				Enum.TryParse(Quantities_Field_UnitOfSplitLineItemsOnWholeNumbers, out field);
-				return field;
+				Quantities.Field @field;
+				Enum.TryParse(Quantities_Field_UnitOfSplitLineItemsOnWholeNumbers, out @field);
+				return @field;
 			}
 			set { Quantities_Field_UnitOfSplitLineItemsOnWholeNumbers = value.ToString(); }
 		}

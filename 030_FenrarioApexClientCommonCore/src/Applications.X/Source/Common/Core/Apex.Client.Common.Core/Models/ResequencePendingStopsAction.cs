@@ -1,6 +1,5 @@
 namespace Fenrario.Apex.Client.Common.Core.Models {
     using System.Runtime.Serialization;
-    using Fenrario.Apex.Client.Common.Core.Services.Routing;
     
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -11,10 +10,10 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
     public class ResequencePendingStopsAction : MobileDeviceAction {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private Fenrario.Apex.Client.Common.Core.Services.Routing.Stop.Identity[] StopsField;
+        private Fenrario.Apex.Client.Common.Core.Models.Stop.Identity[] StopsField;
 
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Fenrario.Apex.Client.Common.Core.Services.Routing.Stop.Identity[] Stops {
+        public Fenrario.Apex.Client.Common.Core.Models.Stop.Identity[] Stops {
             get {
                 return this.StopsField;
             }

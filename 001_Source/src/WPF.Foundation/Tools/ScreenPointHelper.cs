@@ -10,7 +10,7 @@ namespace Fenrario.Apex.Client.WPF.Foundation.Tools
         /// <summary>
         /// The point given in the coordinates of one element, in the coordinates of another.
         /// </summary>
-        public static Point GetRelativePoint(Point point, UIElement fromElement, UIElement toElement)
+        public static Point GetRelativePoint(this Point point, UIElement fromElement, UIElement toElement)
         {
             return fromElement.TranslatePoint(point, toElement);
         }
@@ -18,7 +18,7 @@ namespace Fenrario.Apex.Client.WPF.Foundation.Tools
         /// <summary>
         /// Tells whether a point in the coordinates of an element lies on it.
         /// </summary>
-        public static bool IsPointOnElement(Point point, FrameworkElement element)
+        public static bool IsPointOnElement(this Point point, FrameworkElement element)
         {
             return point.X >= 0 && point.Y >= 0 && point.X <= element.ActualWidth && point.Y <= element.ActualHeight;
         }

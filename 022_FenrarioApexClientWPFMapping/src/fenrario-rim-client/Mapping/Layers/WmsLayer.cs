@@ -5,8 +5,6 @@ using System.Security;
 using System.Security.Cryptography;
 using System.Windows;
 using Microsoft.Practices.ServiceLocation;
-using Fenrario.Apex.Client.Common.Core.Logging;
-using Fenrario.Apex.Client.Common.Core.Serialization;
 using Fenrario.Apex.Client.Common.Core.Tools;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core;
 using Fenrario.Apex.Client.WPF.Mapping.Events;

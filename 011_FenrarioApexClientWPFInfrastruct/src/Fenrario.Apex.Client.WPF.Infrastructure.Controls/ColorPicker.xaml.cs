@@ -10,6 +10,7 @@ using System.Collections.ObjectModel;
      public partial class ColorPicker
      {
          public static readonly DependencyProperty AdditionalColorsProperty = DependencyProperty.Register("AdditionalColors", typeof(ObservableCollection<Color>), typeof(ColorPicker), new UIPropertyMetadata(OnAdditionalColorsChanged));
+         public static readonly DependencyProperty SelectedColorProperty = DependencyProperty.Register("SelectedColor", typeof(Color), typeof(ColorPicker), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, OnSelectedColorChanged));
  
          public ColorPicker()
          {
@@ -77,6 +78,30 @@ using System.Collections.ObjectModel;
              set
              {
                  SetValue(AdditionalColorsProperty, value);
+             }
+         }
+ 
+         /// <summary>
+         /// The picked color, kept equal to EditValue
+         /// </summary>
+         public Color SelectedColor
+         {
+             get { return (Color)GetValue(SelectedColorProperty); }
+             set { SetValue(SelectedColorProperty, value); }
+         }
+ 
+         protected override void OnEditValueChanged(object oldValue, object newValue)
+         {
+             base.OnEditValueChanged(oldValue, newValue);
+             SelectedColor = newValue as Color;
+         }
+ 
+         private static void OnSelectedColorChanged(DependencyObject obj, DependencyPropertyChangedEventArgs args)
+         {
+             var o = obj as ColorPicker;
+             if (!Equals(o.EditValue, args.NewValue))
+             {
+                 o.EditValue = args.NewValue;
              }
          }
  

@@ -87,7 +87,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Controls
 			}
 
 			bool dttzeSet = firstChild is DateTimeTimeZoneEditControl;
-			string mask = dttzeSet ? ((MultiDayTimeSpanEdit)firstChild).Mask : null;
+			string mask = firstChild is MultiDayTimeSpanEdit ? ((MultiDayTimeSpanEdit)firstChild).Mask : null;
 
 			if (firstChild is Fenrario.Apex.Client.WPF.Foundation.Controls.PasswordControl)
 			{

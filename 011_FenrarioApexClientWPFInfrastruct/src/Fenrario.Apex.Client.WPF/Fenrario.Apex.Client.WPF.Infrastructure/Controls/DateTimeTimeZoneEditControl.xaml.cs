@@ -344,9 +344,9 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Controls
         
         private void DaysOfTheWeekControl_DataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
         {
-            if (DataContext != null && DataContext is Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels.DaysOfTheWeekViewModel)
+            if (DataContext != null && DataContext is Interfaces.IDaysOfTheWeekViewModel)
             {
-                var viewModel = DataContext as Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels.DaysOfTheWeekViewModel;
+                var viewModel = DataContext as Interfaces.IDaysOfTheWeekViewModel;
 
                 CreateBinding("MondayChecked", DaysOfTheWeekControl.MondayCheckedProperty, viewModel);
                 CreateBinding("TuesdayChecked", DaysOfTheWeekControl.TuesdayCheckedProperty, viewModel);
@@ -358,7 +358,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Controls
             }
         }
 
-        private void CreateBinding(string propertyPath, DependencyProperty dependencyProperty, Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels.DaysOfTheWeekViewModel viewModel)
+        private void CreateBinding(string propertyPath, DependencyProperty dependencyProperty, Interfaces.IDaysOfTheWeekViewModel viewModel)
         {
             Binding binding = new Binding()
             {

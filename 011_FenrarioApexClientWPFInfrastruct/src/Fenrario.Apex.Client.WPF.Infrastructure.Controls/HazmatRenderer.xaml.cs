@@ -78,35 +78,35 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Controls
 			string flagString=string.Empty;
 			if (flags != NetworkHazmatTypeFlags.None)
 			{
-				if((flags & NetworkHazmatTypeFlags.Sheild8)>0)
+				if((flags & NetworkHazmatTypeFlags.Class9)>0)
 				{
 					flagString += HazmatClassRenderer.HazmatClass9Caption + ", ";
 				}
-				if ((flags & NetworkHazmatTypeFlags.Sheild7) > 0)
+				if ((flags & NetworkHazmatTypeFlags.Class8) > 0)
 				{
 					flagString += HazmatClassRenderer.HazmatClass8Caption + ", ";
 				}
-				if ((flags & NetworkHazmatTypeFlags.Sheild6) > 0)
+				if ((flags & NetworkHazmatTypeFlags.Class7) > 0)
 				{
 					flagString += HazmatClassRenderer.HazmatClass7Caption + ", ";
 				}
-				if ((flags & NetworkHazmatTypeFlags.Sheild5) > 0)
+				if ((flags & NetworkHazmatTypeFlags.Class6) > 0)
 				{
 					flagString += HazmatClassRenderer.HazmatClass6Caption + ", ";
 				}
-				if ((flags & NetworkHazmatTypeFlags.Sheild4) > 0)
+				if ((flags & NetworkHazmatTypeFlags.Class5) > 0)
 				{
 					flagString += HazmatClassRenderer.HazmatClass5Caption + ", ";
 				}
-				if ((flags & NetworkHazmatTypeFlags.Sheild3) > 0)
+				if ((flags & NetworkHazmatTypeFlags.Class4) > 0)
 				{
 					flagString += HazmatClassRenderer.HazmatClass4Caption + ", ";
 				}
-				if ((flags & NetworkHazmatTypeFlags.Sheild2) > 0)
+				if ((flags & NetworkHazmatTypeFlags.Class3) > 0)
 				{
 					flagString += HazmatClassRenderer.HazmatClass3Caption + ", ";
 				}
-				if ((flags & NetworkHazmatTypeFlags.Sheild1) > 0)
+				if ((flags & NetworkHazmatTypeFlags.Class2) > 0)
 				{
 					flagString += HazmatClassRenderer.HazmatClass2Caption + ", ";
 				}
@@ -132,35 +132,35 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Controls
 			string flagString = string.Empty;
 			if (flags != NetworkHazmatTypeFlags.None)
 			{
-				if((flags & NetworkHazmatTypeFlags.Sheild8) > 0)
+				if((flags & NetworkHazmatTypeFlags.Class9) > 0)
 				{
 					flagString += HazmatClassRenderer.HazmatTypeFlagsClass9Caption + "\r\n";
 				}
-				if ((flags & NetworkHazmatTypeFlags.Sheild7) > 0)
+				if ((flags & NetworkHazmatTypeFlags.Class8) > 0)
 				{
 					flagString += HazmatClassRenderer.HazmatTypeFlagsClass8Caption + "\r\n";
 				}
-				if ((flags & NetworkHazmatTypeFlags.Sheild6) > 0)
+				if ((flags & NetworkHazmatTypeFlags.Class7) > 0)
 				{
 					flagString += HazmatClassRenderer.HazmatTypeFlagsClass7Caption + "\r\n";
 				}
-				if ((flags & NetworkHazmatTypeFlags.Sheild5) > 0)
+				if ((flags & NetworkHazmatTypeFlags.Class6) > 0)
 				{
 					flagString += HazmatClassRenderer.HazmatTypeFlagsClass6Caption + "\r\n";
 				}
-				if ((flags & NetworkHazmatTypeFlags.Sheild4) > 0)
+				if ((flags & NetworkHazmatTypeFlags.Class5) > 0)
 				{
 					flagString += HazmatClassRenderer.HazmatTypeFlagsClass5Caption + "\r\n";
 				}
-				if ((flags & NetworkHazmatTypeFlags.Sheild3) > 0)
+				if ((flags & NetworkHazmatTypeFlags.Class4) > 0)
 				{
 					flagString += HazmatClassRenderer.HazmatTypeFlagsClass4Caption + "\r\n";
 				}
-				if ((flags & NetworkHazmatTypeFlags.Sheild2) > 0)
+				if ((flags & NetworkHazmatTypeFlags.Class3) > 0)
 				{
 					flagString += HazmatClassRenderer.HazmatTypeFlagsClass3Caption + "\r\n";
 				}
-				if ((flags & NetworkHazmatTypeFlags.Sheild1) > 0)
+				if ((flags & NetworkHazmatTypeFlags.Class2) > 0)
 				{
 					flagString += HazmatClassRenderer.HazmatTypeFlagsClass2Caption + "\r\n";
 				}

@@ -89,7 +89,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Controls.DataConverters
             var localizedDayOfWeekArray = System.Threading.Thread.CurrentThread.CurrentUICulture.DateTimeFormat.DayNames;
             foreach (var day in daysOfWeekList)
             {
-                var dayOfWeek = localizedDayOfWeekArray.FindIndex(x => x.Equals(day));
+                var dayOfWeek = Array.FindIndex(localizedDayOfWeekArray, x => x.Equals(day));
                 daysList.Add((DayOfWeek) dayOfWeek);
             }
 

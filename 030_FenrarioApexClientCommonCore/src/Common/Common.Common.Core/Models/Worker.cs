@@ -1,4 +1,3 @@
-using Fenrario.Apex.Client.Common.Core.Globalization;
 using Fenrario.Apex.Client.Common.Core.Interfaces;
 using Fenrario.Apex.Client.Common.Core.Resources;
 using Fenrario.Apex.Client.Common.Core.Tools;
@@ -7,7 +6,6 @@ using System;
 using System.CodeDom.Compiler;
 using System.Diagnostics;
 using System.Runtime.Serialization;
-using Fenrario.Apex.Serialization;
 
 namespace Fenrario.Apex.Client.Common.Core.Models 
 {
@@ -1237,17 +1235,17 @@ namespace Fenrario.Apex.Client.Common.Core.Models
             return CompositeModelDescriber.Describe(this);
         }
 
-        public SimpleExpressions.SimpleExpressionBase GetDepotContextServerFilterExpression(long depotContextEntityKey)
+        public SimpleExpressionBase GetDepotContextServerFilterExpression(long depotContextEntityKey)
         {
-            var depotPropertyExpression = new QueryExpressions.PropertyExpression
+            var depotPropertyExpression = new PropertyExpression
                                               {
                                                   Name = "Depot.EntityKey"
                                               };
-            var entityKeyValueExpression = new QueryExpressions.ValueExpression
+            var entityKeyValueExpression = new ValueExpression
                                                 {
                                                     Value = depotContextEntityKey
                                                 };
-            return new SimpleExpressions.EqualToExpression
+            return new EqualToExpression
                        {
                            Left = depotPropertyExpression,
                            Right = entityKeyValueExpression

@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Concurrent;
 using System.ComponentModel.DataAnnotations;
-using Fenrario.Apex.Client.Common.Core.Controllers;
 using Fenrario.Apex.Client.Common.Core.Interfaces;
 using Fenrario.Apex.Client.Common.Core.Resources;
-using Fenrario.Apex.Client.Common.Core.State;
 using Fenrario.Apex.Client.Common.Core.Tools;
 using Fenrario.Apex.Client.Common.Core.Validation;
 using Fenrario.Base.Persistence;
@@ -47,7 +45,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
     /// <summary>
     /// Maps Route OriginEntityKey to WorldTimeZone RouteTimeZone.
     /// </summary>
-    public static ConcurrentDictionary<long, WorldTimeZone> RouteTimeZoneByOriginEntityKey = new ConcurrentDictionary<long,WorldTimeZone>();
+    public static ConcurrentDictionary<long, Fenrario.Base.TimeZone.WorldTimeZone> RouteTimeZoneByOriginEntityKey = new ConcurrentDictionary<long, Fenrario.Base.TimeZone.WorldTimeZone>();
 
     #endregion
 

@@ -1,6 +1,5 @@
 namespace Fenrario.Apex.Client.Common.Core.Models {
     using System.Runtime.Serialization;
-    using Fenrario.Apex.Client.Common.Core.Services.Routing;
     
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -11,13 +10,13 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
     public class EndBreakAction : MobileDeviceAction {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private Fenrario.Apex.Client.Common.Core.Services.Routing.QualityPairedDateTime EndTimeField;
+        private Fenrario.Apex.Client.Common.Core.Models.QualityPairedDateTime EndTimeField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private long WorkerEntityKeyField;
 
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Fenrario.Apex.Client.Common.Core.Services.Routing.QualityPairedDateTime EndTime {
+        public Fenrario.Apex.Client.Common.Core.Models.QualityPairedDateTime EndTime {
             get {
                 return this.EndTimeField;
             }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Linq.Expressions;
 using System.Reflection;
 
@@ -44,7 +45,7 @@ namespace Fenrario.Base.SystemExtensions
 		/// <summary>
 		///		Returns the value at the end of a path of properties, each read from the value of the one before.
 		/// </summary>
-		public static object GetPropertyValue(this object self, List<PropertyInfo> propertyPath)
+		public static object GetPropertyValue(this object self, IEnumerable<PropertyInfo> propertyPath)
 		{
 			object value = self;
 			foreach (var propertyInfo in propertyPath)
@@ -59,16 +60,37 @@ namespace Fenrario.Base.SystemExtensions
 		/// <summary>
 		///		Sets the value at the end of a path of properties, each read from the value of the one before.
 		/// </summary>
-		public static void SetPropertyValue(this object self, List<PropertyInfo> propertyPath, object value)
+		public static void SetPropertyValue(this object self, IEnumerable<PropertyInfo> propertyPath, object value)
 		{
-			if (propertyPath.Count == 0)
+			var path = propertyPath.ToList();
+			if (path.Count == 0)
 				throw new ArgumentException("The path names no property.", nameof(propertyPath));
 
-			object owner = self.GetPropertyValue(propertyPath.GetRange(0, propertyPath.Count - 1));
+			object owner = self.GetPropertyValue(path.GetRange(0, path.Count - 1));
 			if (owner == null)
-				throw new InvalidOperationException($"The owner of {propertyPath[propertyPath.Count - 1].Name} is null.");
+				throw new InvalidOperationException($"The owner of {path[path.Count - 1].Name} is null.");
 
-			propertyPath[propertyPath.Count - 1].SetValue(owner, value, null);
+			path[path.Count - 1].SetValue(owner, value, null);
+		}
+
+		/// <summary>
+		///		Returns the path of properties that a dotted name gives, e.g. "Defaults.BulkThreshold", each a property of
+		///		the type of the one before. (Added for part 011, whose OverrideViewModel reads and sets such paths.)
+		/// </summary>
+		public static List<PropertyInfo> GetProperties(this object self, string propertyPath)
+		{
+			var path = new List<PropertyInfo>();
+			var type = self.GetType();
+			foreach (var name in propertyPath.Split('.'))
+			{
+				var propertyInfo = type.GetProperty(name);
+				if (propertyInfo == null)
+					throw new ArgumentException($"{type.Name} has no property {name}.", nameof(propertyPath));
+
+				path.Add(propertyInfo);
+				type = propertyInfo.PropertyType;
+			}
+			return path;
 		}
 	}
 }

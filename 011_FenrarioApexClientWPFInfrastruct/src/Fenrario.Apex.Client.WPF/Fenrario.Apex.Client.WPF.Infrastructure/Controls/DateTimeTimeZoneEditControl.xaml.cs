@@ -13,6 +13,8 @@ using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.WPF.Infrastructure.Controls.DataConverters;
 using Fenrario.Apex.Client.WPF.Infrastructure.Controls.Resources;
 using Fenrario.Base.TimeZone;
+using WorldTimeZone = Fenrario.Base.TimeZone.WorldTimeZone;
+using WorldTimeZoneExtensions = Fenrario.Base.TimeZone.WorldTimeZoneExtensions;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Controls
 {
@@ -28,7 +30,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Controls
            typeof(WorldTimeZone),
            typeof(DateTimeTimeZoneEditControl),
            new UIPropertyMetadata(
-               WorldTimeZone.None,
+               WorldTimeZone.UTC,
                OnTimeZoneChanged));
 
         public static readonly DependencyProperty UTCDateTimeProperty = DependencyProperty.Register(
@@ -141,7 +143,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Controls
 
             foreach (WorldTimeZone tz in Enum.GetValues(typeof (WorldTimeZone)))
             {
-                if (tz.CompareTo(WorldTimeZone.None) == 0)
+                if (tz.CompareTo(WorldTimeZone.UTC) == 0)
                     continue;
 
                 if (SingleRegionContext.Current != null && !SingleRegionContext.Current.BusinessUnit.DisplayInternationalTimeZones)
@@ -217,7 +219,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Controls
             WorldTimeZone newTimeZone = (WorldTimeZone) e.NewValue;
 
             // should not be here but just in case
-            if (newTimeZone.CompareTo(WorldTimeZone.None) == 0)
+            if (newTimeZone.CompareTo(WorldTimeZone.UTC) == 0)
                 return;
 
             DateTime transitionOut, transitionBack;

@@ -9,6 +9,7 @@ using System.IO;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Data;
 using System.Windows.Media;
 using System.Xml.Linq;
 using DevExpress.Xpf.Core.Serialization;
@@ -231,6 +232,32 @@ namespace DevExpress.Xpf.Core
 		{
 			get { return _applicationThemeName; }
 			set { _applicationThemeName = value ?? string.Empty; }
+		}
+	}
+
+	/// <summary>Gives the value set for true, false or null.</summary>
+	public class BooleanToObjectConverter : IValueConverter
+	{
+		public object TrueValue { get; set; }
+
+		public object FalseValue { get; set; }
+
+		public object NullValue { get; set; }
+
+		public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
+		{
+			if (value is bool)
+				return (bool)value ? TrueValue : FalseValue;
+			return NullValue;
+		}
+
+		public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
+		{
+			if (Equals(value, TrueValue))
+				return true;
+			if (Equals(value, FalseValue))
+				return false;
+			return null;
 		}
 	}
 }

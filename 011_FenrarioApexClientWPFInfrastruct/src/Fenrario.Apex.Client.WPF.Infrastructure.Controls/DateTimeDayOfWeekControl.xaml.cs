@@ -45,7 +45,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Controls
 
         public static readonly DependencyProperty WorldTimeZoneProperty =
           DependencyProperty.Register("WorldTimeZone", typeof(WorldTimeZone), typeof(DateTimeDayOfWeekControl),
-          new UIPropertyMetadata(WorldTimeZone.Empty, OnTimeZoneChanged));
+          new UIPropertyMetadata(WorldTimeZone.UTC, OnTimeZoneChanged));
 
         public WorldTimeZone WorldTimeZone
         {

@@ -689,11 +689,11 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Controls
         {
             var displaySetting = RelatedEntityDisplaySetting.DisplaySettingFor(propertyDescriptor.Type);
 
-            if(displaySetting.DisplayType == RelatedEntityDisplayType.Description)
+            if(displaySetting.DisplayType == RelatedEntityDisplayType.DescriptionOnly)
             {
                 col.FieldName = propertyDescriptor.Name + ".Description";
             }
-            else if(displaySetting.DisplayType == RelatedEntityDisplayType.Identifier)
+            else if(displaySetting.DisplayType == RelatedEntityDisplayType.IdentifierOnly)
             {
                 col.FieldName = propertyDescriptor.Name + ".Identifier";
             }
@@ -1301,7 +1301,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Controls
                     if(desc.IsUnbound && value is UnboundEntityColumnData)
                     {
                         var entityRow = (value as UnboundEntityColumnData);
-                        value = new ReflectionPropertyAccessor(entityRow.Entity, desc.Name).GetValue(entityRow.Entity);
+                        value = new Foundation.Views.ReflectionPropertyAccessor(entityRow.Entity, desc.Name).GetValue(entityRow.Entity);
                     }
 
                     if(value == null)
@@ -1362,7 +1362,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Controls
                     }
                     else if(SingleRegionContext.Current.Region != null)
                     {
-                        WorldTimeZone timeZone = SingleRegionContext.Current.Region.Defaults.TimeZone.ToBaseWorldTimeZone();
+                        var timeZone = SingleRegionContext.Current.Region.Defaults.TimeZone.ToBaseWorldTimeZone();
 
                         e.DisplayText = timeZone.FormatDateTime(dateTimeValue, false);
                     }
@@ -1673,7 +1673,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Controls
 
                         ParseServiceTimeValidationRule(entityPropertyDescriptor.ValidationRule as ServiceTimeValidationRule, out roundTimeSpan, out showSeconds, out showMilliseconds);
 
-                        TimeSpan roundedValue = roundTimeSpan ? timeValue.Value.RoundToNearestMinute() : timeValue.Value;
+                        TimeSpan roundedValue = roundTimeSpan ? Fenrario.Apex.Client.Common.Core.Models.TimeSpanExtensions.RoundToNearestMinute(timeValue.Value) : timeValue.Value;
 
                         _timeSpanAverageSummary.Add(roundedValue);
 

@@ -143,7 +143,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Controls
 			var dragInfo = e.Data.GetFormats(true);
 			var d = e.Data.GetData(dragInfo[0], true);
 			// Get the drop position based on whether the cursor position is in the top or bottom half of the visual object
-			var dropPosition = e.GetPosition(destination).Y >= destination.ActualHeight / 2 ? DropPosition.Low : DropPosition.Top;
+			var dropPosition = e.GetPosition(destination).Y >= destination.ActualHeight / 2 ? DropPosition.Bottom : DropPosition.Top;
 			
 			// Get Data context of the dropped on visual object and verify it is an IDropViewModel
 			if (destination.DataContext is IDropViewModel && e.Source is ListBox)
@@ -171,7 +171,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Controls
 							{
 								destination = itemCandidate;
 								dropPosition = e.GetPosition(destination).Y >= destination.ActualHeight/2
-								                              	? DropPosition.Low
+								                              	? DropPosition.Bottom
 								                              	: DropPosition.Top;
 								foundPositonInChildItem = true;
 								break;
@@ -180,7 +180,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Controls
 						if (!foundPositonInChildItem)
 						{
 							destination = (FrameworkElement) d2.ItemContainerGenerator.ContainerFromIndex(d2.Items.Count - 1);
-							dropPosition = DropPosition.Low;
+							dropPosition = DropPosition.Bottom;
 						}
 					}
 				}

@@ -48,7 +48,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Controls
             {
                 return DateTimeTemplate;
             }
-            else if (element.Type == CustomEntityPropertyType.TimeSpan)
+            else if (element.Type == CustomEntityPropertyType.Duration)
             {
                 return TimeSpanTemplate;
             }

@@ -9,6 +9,13 @@ namespace System.Windows.Data
 
 		object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture);
 	}
+
+	public interface IMultiValueConverter
+	{
+		object Convert(object[] values, Type targetType, object parameter, CultureInfo culture);
+
+		object[] ConvertBack(object value, Type[] targetTypes, object parameter, CultureInfo culture);
+	}
 }
 
 namespace System.Windows

@@ -2,7 +2,7 @@ using Microsoft.Practices.Prism.Events;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Modules.Reporting.Interfaces;
-using Fenrario.Base.TimeZone;
+using WorldTimeZone = Fenrario.Base.TimeZone.WorldTimeZone;
 
 namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels
 {

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows;
 using DevExpress.Xpf.Editors;
 using Microsoft.Practices.Unity;
-using Fenrario.Apex.Client.Common.Core.Constants;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels;

@@ -16,6 +16,7 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Controls.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Models;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services;
+using Fenrario.Apex.Client.WPF.Modules.Reporting.Utils;
 using Fenrario.Apex.Client.WPF.Modules.Reporting.Views.Resources;
 
 namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels

@@ -2,7 +2,7 @@ using DevExpress.Xpf.Editors;
 using System;
 using System.Linq;
 using Fenrario.Apex.Client.Common.Core.Models;
-using Fenrario.Apex.Client.Common.Core.Models.Order;
+using static Fenrario.Apex.Client.Common.Core.Models.Order;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 

@@ -21,7 +21,6 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Tools;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services;
 using Fenrario.Apex.Client.WPF.Modules.Reporting.Persistence;
-using Fenrario.Apex.Client.WPF.Modules.Reporting.Properties;
 using Fenrario.Apex.Client.WPF.Modules.Reporting.Resources;
 using Fenrario.Apex.Client.WPF.Modules.Reporting.Views;
 using Fenrario.Base.TimeZone;

@@ -2,7 +2,6 @@ using Microsoft.Practices.Unity;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
-using Fenrario.Apex.Client.Common.Core.Extensions;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Controls;

@@ -3,7 +3,6 @@ using Microsoft.Practices.Unity;
 using System.Windows;
 using System.Windows.Controls;
 
-using Fenrario.Apex.Client.Common.Core.Extensions;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.WPF.Infrastructure.Controls;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Controls;

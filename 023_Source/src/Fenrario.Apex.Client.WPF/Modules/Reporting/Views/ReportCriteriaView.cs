@@ -1,6 +1,5 @@
 using System.Linq;
 using Microsoft.Practices.Unity;
-using Fenrario.Apex.Client.Common.Core.Extensions;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.WPF.Foundation.Views;
 using Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels;

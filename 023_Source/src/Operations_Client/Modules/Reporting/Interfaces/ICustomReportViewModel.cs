@@ -1,5 +1,3 @@
-using Fenrario.Apex.Client.Common.Core.Attributes;
-using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels.ReportsViewModels;
 using Fenrario.Base.TimeZone;
 
 namespace Fenrario.Apex.Client.WPF.Modules.Reporting.Interfaces

@@ -5,7 +5,7 @@ using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Modules.Reporting.Interfaces;
 using System;
-using Fenrario.Base.TimeZone;
+using WorldTimeZone = Fenrario.Base.TimeZone.WorldTimeZone;
 
 namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels
 {

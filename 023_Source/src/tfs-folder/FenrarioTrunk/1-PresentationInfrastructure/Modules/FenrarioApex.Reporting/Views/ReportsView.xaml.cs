@@ -18,7 +18,6 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Perspectives;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Controls;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services;
-using Fenrario.Apex.Client.WPF.Modules.Reporting.Models;
 using Fenrario.Apex.Client.WPF.Modules.Reporting.Persistence;
 using Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels;
 

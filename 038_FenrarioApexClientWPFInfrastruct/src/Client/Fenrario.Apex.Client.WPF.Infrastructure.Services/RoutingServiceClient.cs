@@ -1,7 +1,5 @@
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Services {
 
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class RoutingServiceClient : System.ServiceModel.ClientBase<IRoutingService>, IRoutingService {
 
         public long UpdateStrategicRoutingSessionCache(Fenrario.Apex.Client.Common.Core.Models.SessionHeader SessionHeader, Fenrario.Apex.Client.Common.Core.Models.RegionContext context, Fenrario.Apex.Client.Common.Core.Models.UpdateStrategicPlanningSessionCacheJobParameters parameters) {

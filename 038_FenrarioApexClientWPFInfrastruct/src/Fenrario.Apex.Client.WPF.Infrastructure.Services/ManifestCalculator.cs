@@ -4,6 +4,7 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Services.Models;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using DayOfWeek = System.DayOfWeek;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 

@@ -16,6 +16,7 @@ using System.Reflection;
 using System.ServiceModel;
 using System.Text;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 {

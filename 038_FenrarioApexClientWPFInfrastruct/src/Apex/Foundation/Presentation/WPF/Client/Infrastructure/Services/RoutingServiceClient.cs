@@ -1,7 +1,5 @@
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Services {
     using Fenrario.Apex.Client.Common.Core.Models;
-    using Fenrario.Apex.Client.Common.Core.Models.Region;
-    using Fenrario.Apex.Client.Common.Core.Models.Stop;
     
     
     public partial class RoutingServiceClient : System.ServiceModel.ClientBase<IRoutingService>, IRoutingService {

@@ -27,6 +27,7 @@ using System.ServiceModel;
 using System.Threading.Tasks;
 using Coordinate = Fenrario.Apex.Client.Common.Core.Models.Coordinate;
 using PointPath = Fenrario.Base.Spatial.PointPath;
+using Viewport = Fenrario.Base.Spatial.Viewport;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 {

@@ -4,26 +4,13 @@ using System.Globalization;
 using System.Runtime.Serialization;
 using System.Windows;
 using System.Windows.Controls;
-using Fenrario.Apex.Client.Common.Core.Attributes;
-using Fenrario.Apex.Client.Common.Core.Enums;
 using Fenrario.Apex.Client.Common.Core.Interfaces;
 using Fenrario.Apex.Client.Common.Core.Resources;
 using Fenrario.Apex.Client.Common.Core.Tools;
-using Fenrario.Apex.Client.Common.Core.Tools.UiWrappers;
 using Fenrario.Apex.Client.Common.Core.Validation;
 using Fenrario.Base.QueryExpressions;
 using Fenrario.Base.SystemExtensions;
-using AcceleratorState=Fenrario.Apex.Client.Common.Core.Enums.AcceleratorState;
-using HarshDrivingBuzzerState=Fenrario.Apex.Client.Common.Core.Enums.HarshDrivingBuzzerState;
-using IgnitionKillSwitchState=Fenrario.Apex.Client.Common.Core.Enums.IgnitionKillSwitchState;
-using IgnitionState=Fenrario.Apex.Client.Common.Core.Enums.IgnitionState;
-using KeyFobAuthenticationBuzzerState=Fenrario.Apex.Client.Common.Core.Enums.KeyFobAuthenticationBuzzerState;
-using MotionState=Fenrario.Apex.Client.Common.Core.Enums.MotionState;
-using OdometerSource=Fenrario.Apex.Client.Common.Core.Enums.OdometerSource;
-using BelbemexOneSystem=Fenrario.Apex.Client.Common.Core.Enums.BelbemexOneSystem;
-using PanicButtonState=Fenrario.Apex.Client.Common.Core.Enums.PanicButtonState;
-using RemoteShutdownState=Fenrario.Apex.Client.Common.Core.Enums.RemoteShutdownState;
-using TotalEngineRuntimeSource=Fenrario.Apex.Client.Common.Core.Enums.TotalEngineRuntimeSource;
+using Fenrario.Base.Measurement;
 
 namespace Fenrario.Apex.Client.Common.Core.Models
 {

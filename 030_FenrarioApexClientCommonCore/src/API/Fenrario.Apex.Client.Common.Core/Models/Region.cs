@@ -3,6 +3,7 @@ using System;
 using System.CodeDom.Compiler;
 using System.Diagnostics;
 using System.Runtime.Serialization;
+using Fenrario.Base.Measurement;
 
 namespace Fenrario.Apex.Client.Common.Core.Models {
 
@@ -10,8 +11,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
 	/// Container entity for all Regional settings used by the client 
 	/// applications.
 	/// </summary>
-	[Serializable]
-	[DataContract(Name = "Region", Namespace = "http://fenrario.com/apex/DataContracts/")]
 	public partial class Region : BusinessUnitBasedAggregateRootEntity, IStandardDescribableEntity, IDescribableEntity, IEntityTypeAttributesAware {
 		[Serializable]
 		[DebuggerStepThrough]

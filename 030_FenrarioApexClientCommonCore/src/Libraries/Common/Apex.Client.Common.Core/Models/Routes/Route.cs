@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Windows;
-using Fenrario.Apex.Client.Common.Core.Caching;
 using Fenrario.Apex.Client.Common.Core.Interfaces;
-using Fenrario.Apex.Client.Common.Core.Mapping;
 using Fenrario.Apex.Client.Common.Core.Resources;
 using Fenrario.Apex.Client.Common.Core.Tools;
 using Fenrario.Base.Measurement;
@@ -409,7 +407,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
             }
         }
 
-        public virtual bool HasDeparted => State != RouteState.Started && State != RouteState.Complete ;
+        public virtual bool HasDeparted => State != RouteState.Started && State != RouteState.Completed ;
 
         #region Properties For Compiled Views
         public DayOfWeek? DefaultDayOfWeek { get; set; }
@@ -440,7 +438,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
             ConditionallyRemoveDates(new DateTimeDisplayGroup(dateTime, localTimeZone, relatedStartTime));
 
         private DateTimeDisplayGroup GetDateTimeDisplayGroup(DateTime? dateTime, WorldTimeZone? localTimeZone, QualityPairedDateTime relatedStartTime) => 
-            ConditionallyRemoveDates(new DateTimeDisplayGroup(dateTime, localTimeZone, relatedStartTime));
+            ConditionallyRemoveDates(new DateTimeDisplayGroup(dateTime, localTimeZone, relatedStartTime?.Value));
 
         private DateTimeDisplayGroup ConditionallyRemoveDates(DateTimeDisplayGroup dateTimeDisplayGroup)
         {

@@ -6,7 +6,6 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Core.Events;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Models;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Models.WCFOperationResponse;
-using Fenrario.Apex.Client.WPF.Infrastructure.Services.Routing;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services.Resources;
 using System;
 using System.Collections.Generic;
@@ -38,7 +37,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                 {
                     placement = new OnStopPlacement
                     {
-                        Place = OnStopPlacement.Position.AFTER,
+                        Place = OnStopPlacement.Position.After,
                         RouteInstance = associatedStop.Route.DomainInstance,
                         StopEntityKey = associatedStop.EntityKey
                     };
@@ -164,7 +163,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                 {
                     placement = new OnStopPlacement
                     {
-                        Place = OnStopPlacement.Position.AFTER,
+                        Place = OnStopPlacement.Position.After,
                         RouteInstance = associatedStop.Route.DomainInstance,
                         StopEntityKey = associatedStop.EntityKey
                     };
@@ -296,7 +295,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                     placement = new OnStopPlacement
                     {
                         RouteInstance = routeDomainInstance,
-                        Place = OnStopPlacement.Position.AFTER,
+                        Place = OnStopPlacement.Position.After,
                         StopEntityKey = associatedStopEntityKey
                     };
                 }
@@ -357,7 +356,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
         /// <param name="action">Reload action to be executed</param>
         /// <param name="reloadTimeOverride">The amount of time required for the depot rendezvous visit</param>
         public void AddMidRouteDepotStop(Stop associatedStop, Depot depot, LoadAction action, 
-            TimeSpan? reloadTimeOverride, OnStopPlacement.Position position = OnStopPlacement.Position.AFTER)
+            TimeSpan? reloadTimeOverride, OnStopPlacement.Position position = OnStopPlacement.Position.After)
         {
             using (_logger.CreateDebugScope(MethodBase.GetCurrentMethod()))
             {

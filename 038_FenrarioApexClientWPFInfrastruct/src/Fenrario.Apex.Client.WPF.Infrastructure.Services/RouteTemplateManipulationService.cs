@@ -1,9 +1,5 @@
-using MapCore;
 using Microsoft.Practices.Prism.Events;
 using Microsoft.Practices.Unity;
-using Fenrario.Apex.Client.Common.Core.Constants;
-using Fenrario.Apex.Client.Common.Core.Enums;
-using Fenrario.Apex.Client.Common.Core.Exceptions;
 using Fenrario.Apex.Client.Common.Core.Interfaces;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
@@ -16,7 +12,6 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Services.Extensions;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services.Resources;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services.Tools;
-using Fenrario.Base.SystemExtensions.Extensions;
 using System;
 using System.Collections.Generic;
 using System.Linq;

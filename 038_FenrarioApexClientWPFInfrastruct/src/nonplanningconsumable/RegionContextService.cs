@@ -26,7 +26,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 		private RegionContextConfiguration _regionContextConfiguration;
 		private ServerPersistableDataService _serverPersistableDataService;
 
-		public RegionContextService (Microsoft.Practices.Unity.IUnityContainer container, Fenrario.Apex.Client.WPF.Infrastructure.Services.IQueryService queryService, Microsoft.Practices.Prism.Events.IEventAggregator eventAggregator, Fenrario.Apex.Client.WPF.Infrastructure.Services.ServerPersistableDataService serverPersistableDataService, Fenrario.Apex.Client.Common.Foundation.Interfaces.ICustomLogger logger)
+		public RegionContextService (IUnityContainer container, Fenrario.Apex.Client.WPF.Infrastructure.Services.IQueryService queryService, Microsoft.Practices.Prism.Events.IEventAggregator eventAggregator, Fenrario.Apex.Client.WPF.Infrastructure.Services.ServerPersistableDataService serverPersistableDataService, Fenrario.Apex.Client.Common.Foundation.Interfaces.ICustomLogger logger)
 		{
 			_container = container;
 			_logger = logger;

@@ -12,7 +12,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 		private IgnoreRegionContext _ignoreRegionContext;
 		private static List<Region> _allRegions;
 
-		public RegionDataService (Microsoft.Practices.Prism.Events.IEventAggregator eventAggregator, Fenrario.Apex.Client.WPF.Infrastructure.Services.IQueryService queryService, Fenrario.Apex.Client.Common.Core.Models.SingleRegionContext regionContext, Microsoft.Practices.Unity.IUnityContainer container, Fenrario.Apex.Client.WPF.Foundation.Interfaces.IUserMessageService userMessageService, Fenrario.Apex.Client.Common.Foundation.Interfaces.ICustomLogger logger) : base(eventAggregator, queryService, regionContext, container, userMessageService, logger)
+		public RegionDataService (Microsoft.Practices.Prism.Events.IEventAggregator eventAggregator, Fenrario.Apex.Client.WPF.Infrastructure.Services.IQueryService queryService, Fenrario.Apex.Client.Common.Core.Models.SingleRegionContext regionContext, IUnityContainer container, Fenrario.Apex.Client.WPF.Foundation.Interfaces.IUserMessageService userMessageService, Fenrario.Apex.Client.Common.Foundation.Interfaces.ICustomLogger logger) : base(eventAggregator, queryService, regionContext, container, userMessageService, logger)
 		{
 		}
 

@@ -6,7 +6,6 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services {
     using Fenrario.Base.Spatial;
     using Fenrario.Base.Temporal;
     using Microsoft.Practices.Unity;
-    using Fenrario.Apex.Client.Common.Foundation.Services;
     
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]

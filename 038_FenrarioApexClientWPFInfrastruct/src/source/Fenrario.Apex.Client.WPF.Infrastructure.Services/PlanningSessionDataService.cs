@@ -11,7 +11,6 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
     using Fenrario.Apex.Client.WPF.Infrastructure.Core.Models;
     using Fenrario.Apex.Client.WPF.Infrastructure.Services.Interfaces;
     using Fenrario.Apex.Client.WPF.Infrastructure.Services.Resources;
-    using Fenrario.Apex.Client.WPF.Infrastructure.Services.ServiceContracts;
     using Fenrario.Apex.Client.WPF.Infrastructure.Services.Tools;
     using System;
     using System.Collections.Generic;

@@ -9,7 +9,6 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Core.Events;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.Common.Core.Interfaces;
 using Fenrario.Apex.Client.Common.Core.Models;
-using Fenrario.Apex.Client.Common.Core.Extensions;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services.Resources;
 using Fenrario.Base.SystemExtensions;
 

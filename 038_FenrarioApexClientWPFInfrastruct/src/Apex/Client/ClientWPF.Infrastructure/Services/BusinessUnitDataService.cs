@@ -8,7 +8,6 @@ using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.ProxyConversion;
-using Fenrario.Apex.Client.WPF.Infrastructure.Services.ProxyConversion;
 using Resources = Fenrario.Apex.Client.WPF.Infrastructure.Services.Resources;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services.Tools;
 

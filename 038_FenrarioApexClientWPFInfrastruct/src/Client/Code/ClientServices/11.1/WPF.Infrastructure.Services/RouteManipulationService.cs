@@ -1,9 +1,6 @@
 using Microsoft.Practices.Prism.Events;
 using Microsoft.Practices.Unity;
 using Fenrario.Apex.Client.Common.Core;
-using Fenrario.Apex.Client.Common.Core.Components;
-using Fenrario.Apex.Client.Common.Core.Components.Exceptions;
-using Fenrario.Apex.Client.Common.Core.Constants;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;

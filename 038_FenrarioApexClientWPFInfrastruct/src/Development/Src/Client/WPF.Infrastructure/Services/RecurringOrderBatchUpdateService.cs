@@ -5,9 +5,7 @@ using System.Linq;
 using System.ServiceModel; //don't delete
 using Microsoft.Practices.Prism.Events;
 using Microsoft.Practices.Unity;
-using Fenrario.Base.Persistence.Tools;
 using Fenrario.Base.SystemExtensions;
-using Fenrario.Base.SystemExtensions.Extenders;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;

@@ -17,7 +17,6 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
     using Core.Interfaces;
     using Core.Models;
     using Core.Tools;
-    using Foundation.Events;
     using Foundation.Interfaces;
     using Foundation.Services;
     using Foundation.Tools;

@@ -36,6 +36,9 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private long EntityKeyField;
         
+        [System.NonSerializedAttribute()]
+        private System.Linq.Dynamic.DynamicDictionary DynamicCustomPropertiesField;
+        
         [System.Runtime.Serialization.DataMemberAttribute()]
         public ActionType Action {
             get {
@@ -74,6 +77,22 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
             set {
                 this.EntityKeyField = value;
             }
+        }
+        
+        /// <summary>
+        /// The custom properties as the client's filters read them (DynamicCustomProperties.GetStringValue("…") and the like, see QueryBuilderTool); set by PopulateCustomProperties.
+        /// </summary>
+        public System.Linq.Dynamic.DynamicDictionary DynamicCustomProperties {
+            get {
+                return this.DynamicCustomPropertiesField;
+            }
+        }
+        
+        /// <summary>
+        /// Hands the custom properties the entity holds (as the server sent them, or as edited) to DynamicCustomProperties.
+        /// </summary>
+        public void PopulateCustomProperties() {
+            this.DynamicCustomPropertiesField = new System.Linq.Dynamic.DynamicDictionary { Values = this.CustomProperties };
         }
         
         /// <summary>

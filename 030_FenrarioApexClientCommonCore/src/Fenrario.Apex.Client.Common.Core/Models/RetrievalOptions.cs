@@ -48,6 +48,27 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string TypeField;
+
+        public RetrievalOptions() {
+        }
+        
+        /// <summary>
+        /// A copy of the given options, whose filter can be widened without touching the caller's.
+        /// </summary>
+        public RetrievalOptions(RetrievalOptions options) {
+            this.ExpressionField = options.ExpressionField;
+            this.FilterChildrenField = options.FilterChildrenField;
+            this.IncludeDeletedField = options.IncludeDeletedField;
+            this.OrderField = options.OrderField;
+            this.PageIndexField = options.PageIndexField;
+            this.PageSizeField = options.PageSizeField;
+            this.PagedField = options.PagedField;
+            this.PropertyInclusionModeField = options.PropertyInclusionModeField;
+            this.PropertyOptionsField = options.PropertyOptionsField;
+            this.ReturnTotalItemsField = options.ReturnTotalItemsField;
+            this.ReturnTotalPagesField = options.ReturnTotalPagesField;
+            this.TypeField = options.TypeField;
+        }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         public SimpleExpressionBase Expression {

@@ -580,6 +580,31 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 		SequenceContainsNoElements = 231,
 		[EnumMember()] 
 		AlertNotSavedDueToMismatchOnRegionsDriverOrVehicle = 232,
+		/// <summary>
+		/// Applied when orders to reroute have lost the positions they held on their original routes.
+		/// </summary>
+		[EnumMember()] 
+		RerouteOrdersMissingRouteOriginalPositions = 233,
+		/// <summary>
+		/// Applied when an object rule of the entity is broken by a change made since it was loaded.
+		/// </summary>
+		[EnumMember()] 
+		ObjectRuleError = 234,
+		/// <summary>
+		/// Applied when the tasks of a session saved under another name could not be reassigned.
+		/// </summary>
+		[EnumMember()] 
+		SynchronousTaskReassignmentFailure = 235,
+		/// <summary>
+		/// Applied when the transaction of a deletion could not be completed.
+		/// </summary>
+		[EnumMember()] 
+		TransactionManagerError = 236,
+		/// <summary>
+		/// Applied when the pattern set of a carrier was split since the data was loaded.
+		/// </summary>
+		[EnumMember()] 
+		CarrierPatternSetSplit = 237,
 	}
 	#endregion
 	#region ErrorReason

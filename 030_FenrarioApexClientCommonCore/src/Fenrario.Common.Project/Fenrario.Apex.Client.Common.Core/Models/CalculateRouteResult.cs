@@ -11,6 +11,12 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 		[System.NonSerializedAttribute()]
 		private ExtensionDataObject extensionDataField;
 
+		[OptionalFieldAttribute()]
+		private long RouteEntityKeyField;
+
+		[OptionalFieldAttribute()]
+		private bool RouteIsModifiedField;
+
 		public ExtensionDataObject ExtensionData
 		{
 			get
@@ -20,6 +26,32 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			set
 			{
 				this.extensionDataField = value;
+			}
+		}
+
+		[DataMemberAttribute()]
+		public long RouteEntityKey
+		{
+			get
+			{
+				return this.RouteEntityKeyField;
+			}
+			set
+			{
+				this.RouteEntityKeyField = value;
+			}
+		}
+
+		[DataMemberAttribute()]
+		public bool RouteIsModified
+		{
+			get
+			{
+				return this.RouteIsModifiedField;
+			}
+			set
+			{
+				this.RouteIsModifiedField = value;
 			}
 		}
 	}

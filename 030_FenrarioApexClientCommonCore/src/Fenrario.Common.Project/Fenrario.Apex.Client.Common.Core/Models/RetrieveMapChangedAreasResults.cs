@@ -11,6 +11,9 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 		[System.NonSerializedAttribute()]
 		private ExtensionDataObject extensionDataField;
 
+		[OptionalFieldAttribute()]
+		private NetworkChangedAreas NetworkChangedAreasField;
+
 		public ExtensionDataObject ExtensionData
 		{
 			get
@@ -20,6 +23,19 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			set
 			{
 				this.extensionDataField = value;
+			}
+		}
+
+		[DataMemberAttribute()]
+		public NetworkChangedAreas NetworkChangedAreas
+		{
+			get
+			{
+				return this.NetworkChangedAreasField;
+			}
+			set
+			{
+				this.NetworkChangedAreasField = value;
 			}
 		}
 	}

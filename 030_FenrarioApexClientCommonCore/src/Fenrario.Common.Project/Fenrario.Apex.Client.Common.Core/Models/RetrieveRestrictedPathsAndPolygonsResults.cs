@@ -11,6 +11,12 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 		[System.NonSerializedAttribute()]
 		private ExtensionDataObject extensionDataField;
 
+		[OptionalFieldAttribute()]
+		private NetworkRestrictedPath[] TravelPathsField;
+
+		[OptionalFieldAttribute()]
+		private NetworkTravelPolygon[] TravelPolygonsField;
+
 		public ExtensionDataObject ExtensionData
 		{
 			get
@@ -20,6 +26,32 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			set
 			{
 				this.extensionDataField = value;
+			}
+		}
+
+		[DataMemberAttribute()]
+		public NetworkRestrictedPath[] TravelPaths
+		{
+			get
+			{
+				return this.TravelPathsField;
+			}
+			set
+			{
+				this.TravelPathsField = value;
+			}
+		}
+
+		[DataMemberAttribute()]
+		public NetworkTravelPolygon[] TravelPolygons
+		{
+			get
+			{
+				return this.TravelPolygonsField;
+			}
+			set
+			{
+				this.TravelPolygonsField = value;
 			}
 		}
 	}

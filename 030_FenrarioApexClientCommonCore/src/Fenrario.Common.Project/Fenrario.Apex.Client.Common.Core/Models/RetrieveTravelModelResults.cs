@@ -11,6 +11,9 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 		[System.NonSerializedAttribute()]
 		private ExtensionDataObject extensionDataField;
 
+		[OptionalFieldAttribute()]
+		private NetworkTravelModel TravelModelField;
+
 		public ExtensionDataObject ExtensionData
 		{
 			get
@@ -20,6 +23,19 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			set
 			{
 				this.extensionDataField = value;
+			}
+		}
+
+		[DataMemberAttribute()]
+		public NetworkTravelModel TravelModel
+		{
+			get
+			{
+				return this.TravelModelField;
+			}
+			set
+			{
+				this.TravelModelField = value;
 			}
 		}
 	}

@@ -11,6 +11,12 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 		[System.NonSerializedAttribute()]
 		private ExtensionDataObject extensionDataField;
 
+		[OptionalFieldAttribute()]
+		private MeasurementOptions MeasurementOptionsField;
+
+		[OptionalFieldAttribute()]
+		private RoutePathResultPropertyOptions PropertyOptionsField;
+
 		public ExtensionDataObject ExtensionData
 		{
 			get
@@ -20,6 +26,32 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			set
 			{
 				this.extensionDataField = value;
+			}
+		}
+
+		[DataMemberAttribute()]
+		public MeasurementOptions MeasurementOptions
+		{
+			get
+			{
+				return this.MeasurementOptionsField;
+			}
+			set
+			{
+				this.MeasurementOptionsField = value;
+			}
+		}
+
+		[DataMemberAttribute()]
+		public RoutePathResultPropertyOptions PropertyOptions
+		{
+			get
+			{
+				return this.PropertyOptionsField;
+			}
+			set
+			{
+				this.PropertyOptionsField = value;
 			}
 		}
 	}

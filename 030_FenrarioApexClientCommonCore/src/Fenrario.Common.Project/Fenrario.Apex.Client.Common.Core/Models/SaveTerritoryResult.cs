@@ -11,6 +11,12 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 		[System.NonSerializedAttribute()]
 		private ExtensionDataObject extensionDataField;
 
+		[OptionalFieldAttribute()]
+		private long EntityKeyField;
+
+		[OptionalFieldAttribute()]
+		private SaveErrorInfo ErrorField;
+
 		public ExtensionDataObject ExtensionData
 		{
 			get
@@ -20,6 +26,32 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			set
 			{
 				this.extensionDataField = value;
+			}
+		}
+
+		[DataMemberAttribute()]
+		public long EntityKey
+		{
+			get
+			{
+				return this.EntityKeyField;
+			}
+			set
+			{
+				this.EntityKeyField = value;
+			}
+		}
+
+		[DataMemberAttribute()]
+		public SaveErrorInfo Error
+		{
+			get
+			{
+				return this.ErrorField;
+			}
+			set
+			{
+				this.ErrorField = value;
 			}
 		}
 	}

@@ -11,6 +11,9 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 		[System.NonSerializedAttribute()]
 		private ExtensionDataObject extensionDataField;
 
+		[OptionalFieldAttribute()]
+		private NetworkRestrictedPath UpdatedTravelPathField;
+
 		public ExtensionDataObject ExtensionData
 		{
 			get
@@ -20,6 +23,19 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			set
 			{
 				this.extensionDataField = value;
+			}
+		}
+
+		[DataMemberAttribute()]
+		public NetworkRestrictedPath UpdatedTravelPath
+		{
+			get
+			{
+				return this.UpdatedTravelPathField;
+			}
+			set
+			{
+				this.UpdatedTravelPathField = value;
 			}
 		}
 	}

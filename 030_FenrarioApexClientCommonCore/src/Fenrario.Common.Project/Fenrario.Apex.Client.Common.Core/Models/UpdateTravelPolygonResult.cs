@@ -11,6 +11,9 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 		[System.NonSerializedAttribute()]
 		private ExtensionDataObject extensionDataField;
 
+		[OptionalFieldAttribute()]
+		private NetworkTravelPolygon UpdatedTravelPolygonField;
+
 		public ExtensionDataObject ExtensionData
 		{
 			get
@@ -20,6 +23,19 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			set
 			{
 				this.extensionDataField = value;
+			}
+		}
+
+		[DataMemberAttribute()]
+		public NetworkTravelPolygon UpdatedTravelPolygon
+		{
+			get
+			{
+				return this.UpdatedTravelPolygonField;
+			}
+			set
+			{
+				this.UpdatedTravelPolygonField = value;
 			}
 		}
 	}

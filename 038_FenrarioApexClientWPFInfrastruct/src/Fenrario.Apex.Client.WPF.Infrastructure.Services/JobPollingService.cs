@@ -71,7 +71,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                 {
                     _logger.LogInfo("Polling " + _jobKeys.Count + " jobs");
                     var jobEntities = _jobDataService.RetrieveEntitiesByKeys(_jobKeys);
-                    _jobKeys = new List<long>(jobEntities.Where(j=>j.State==JobState.Active || j.State==JobState.Pending).Select(j=>j.EntityKey));
+                    _jobKeys = new List<long>(jobEntities.Where(j=>j.State==JobState.Running || j.State==JobState.Created).Select(j=>j.EntityKey));
 
                     if (_jobKeys.Count == 0)
                     {
@@ -190,8 +190,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 
             var stateFilterExpression = new OrExpression { Expressions = new SimpleExpressionBase[] 
                 { 
-                    new EqualToExpression() { PropertyName = "State", Value = JobState.Pending }, 
-                    new EqualToExpression() { PropertyName = "State", Value = JobState.Active } 
+                    new EqualToExpression() { PropertyName = "State", Value = JobState.Created }, 
+                    new EqualToExpression() { PropertyName = "State", Value = JobState.Running } 
                 } };
 
             var filterExpression = new AndExpression

@@ -44,8 +44,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 
 				//Populate base planning grid totals for max, min, and average for costs, counts and time (these are represented in the sum bar)
 				if (aggregationType == null ||
-					aggregationType.Value == RouteSummaryAggregationType.Total ||
-					aggregationType.Value == RouteSummaryAggregationType.Standard)
+					aggregationType.Value == RouteSummaryAggregationType.Totals ||
+					aggregationType.Value == RouteSummaryAggregationType.Averages)
 				{
 					manifestCalculations.TotalCost = routes.Sum(r => r.Costs.TotalCost);
 					manifestCalculations.NumStops = routes.Sum(r => r.NumberOfServiceableStops);
@@ -107,8 +107,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 
 				//Populate detail grid min totals
 				if (aggregationType == null ||
-					aggregationType.Value == RouteSummaryAggregationType.Minimum ||
-					aggregationType.Value == RouteSummaryAggregationType.MinMax)
+					aggregationType.Value == RouteSummaryAggregationType.Minimums)
 				{
 					manifestCalculations.MinCostPerStop = routes.Min(item => item.Costs.AverageCostPerStop);
 					manifestCalculations.MinNumStops = routes.Min(r => r.NumberOfServiceableStops);
@@ -137,8 +136,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 
 				//Populate detail grid max totals
 				if (aggregationType == null ||
-					aggregationType.Value == RouteSummaryAggregationType.Maximum ||
-					aggregationType.Value == RouteSummaryAggregationType.MinMax)
+					aggregationType.Value == RouteSummaryAggregationType.Maximums)
 				{
 					manifestCalculations.MaxCostPerStop = routes.Max(r => r.Costs.AverageCostPerStop);
 					manifestCalculations.MaxNumStops = routes.Max(r => r.NumberOfServiceableStops);
@@ -168,7 +166,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 				// Populate detail grid average totals
 				if (manifestCalculations.NumRoutes > 0 &&
 					(aggregationType == null ||
-					aggregationType.Value == RouteSummaryAggregationType.Standard))
+					aggregationType.Value == RouteSummaryAggregationType.Averages))
 				{
 					manifestCalculations.AverageNumStops = manifestCalculations.NumStops / manifestCalculations.NumRoutes;
 					manifestCalculations.AverageNumOrders = manifestCalculations.NumOrders / manifestCalculations.NumRoutes;

@@ -156,7 +156,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
         var exception = e as FaultException;
         if (exception != null && e.Message.Contains("does not exist") && e.Message.Contains("ServiceLocationEntityKey"))
         {
-          Logger.LogError($"FaultException thrown while calling RoutingService.SaveSplitOrders", exception, displaySuccessMessage: false);
+          Logger.LogError($"FaultException thrown while calling RoutingService.SaveSplitOrders", exception, assert: false);
           UserMessageService.ShowErrorMessage(ProjectResources.SplitOrdersServiceLocationError, ProjectResources.SplitOrdersErrorCaption);
         }
         else if (HandleServerErrors)

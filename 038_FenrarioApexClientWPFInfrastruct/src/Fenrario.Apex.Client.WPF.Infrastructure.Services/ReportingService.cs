@@ -103,15 +103,6 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
             // Server can not do label or mobile reports now. These reports are never used by Headquarters Client.
             List<Report.ReportType> reportsToExclude = new List<Report.ReportType>()
             {
-                Report.ReportType.LabelReport,
-                Report.ReportType.LabelReportNoAssets,
-                Report.ReportType.LabelReportNoZero,
-                Report.ReportType.MobileReportVendor,
-                Report.ReportType.MobileReportLine,
-                Report.ReportType.MobileReportSummary,
-                Report.ReportType.PreassignedOrderStatus,
-                Report.ReportType.ProductOrderStatus,
-                Report.ReportType.RouteSanitation
             };
 
             try
@@ -128,7 +119,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                     {
                         report.ExecuteParameters = new ExecuteReportParameters()
                         {
-                            OutputFormat = ExecuteReportParameters.OutputFormatType.Pdf
+                            OutputFormat = ExecuteReportParameters.OutputFormatType.PDF
                         };
                     }
 
@@ -157,7 +148,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                 jobInfo = new ReportJobInfo()
                 {
                     EntityKey = jobEntityKey,
-                    State = JobState.Finished,
+                    State = JobState.Completed,
                     Action = ActionType.REPORT,
                     FinishTime = File.GetCreationTime(GetReportFileName(report.Name, jobEntityKey, report.ExecuteParameters.OutputFormat)),
                     FailureReason = JobFailureReason.None

@@ -32,7 +32,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
             using (_logger.CreateDebugScope(MethodBase.GetCurrentMethod()))
             {
                 Placement placement;
-                if (associatedStop.EntityKey != PersistedEntity.UNSAVED_KEY) // If this stop has been inserted before...
+                if (associatedStop.EntityKey != DomainEntity.NewEntityKey) // If this stop has been inserted before...
                 {
                     placement = new OnStopPlacement
                     {
@@ -45,7 +45,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                 {
                     placement = new OnRoutePlacement
                     {
-                        Place = OnRoutePlacement.Position.AT_END,
+                        Place = OnRoutePlacement.Position.Last,
                         RouteInstance = associatedStop.Route.DomainInstance
                     };
                 }
@@ -158,7 +158,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
             using (_logger.CreateDebugScope(MethodBase.GetCurrentMethod()))
             {
                 Placement placement;
-                if (associatedStop.EntityKey != PersistedEntity.UNSAVED_KEY) // If this stop has been inserted before...
+                if (associatedStop.EntityKey != DomainEntity.NewEntityKey) // If this stop has been inserted before...
                 {
                     placement = new OnStopPlacement
                     {
@@ -171,7 +171,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                 {
                     placement = new OnRoutePlacement
                     {
-                        Place = OnRoutePlacement.Position.AT_END,
+                        Place = OnRoutePlacement.Position.Last,
                         RouteInstance = associatedStop.Route.DomainInstance
                     };
                 }
@@ -289,7 +289,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
             using (_logger.CreateDebugScope(MethodBase.GetCurrentMethod()))
             {
                 Placement placement;
-                if (associatedStopEntityKey != PersistedEntity.UNSAVED_KEY) // If this stop has been inserted before...
+                if (associatedStopEntityKey != DomainEntity.NewEntityKey) // If this stop has been inserted before...
                 {
                     placement = new OnStopPlacement
                     {
@@ -303,7 +303,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                     placement = new OnRoutePlacement
                     {
                         RouteInstance = routeDomainInstance,
-                        Place = OnRoutePlacement.Position.AT_END
+                        Place = OnRoutePlacement.Position.Last
                     };
                 }
 
@@ -360,7 +360,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
             using (_logger.CreateDebugScope(MethodBase.GetCurrentMethod()))
             {
                 Placement placement;
-                if (associatedStop.EntityKey != PersistedEntity.UNSAVED_KEY) // If this stop has been inserted before...
+                if (associatedStop.EntityKey != DomainEntity.NewEntityKey) // If this stop has been inserted before...
                 {
                     placement = new OnStopPlacement
                     {
@@ -373,7 +373,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                 {
                     placement = new OnRoutePlacement
                     {
-                        Place = OnRoutePlacement.Position.AT_END,
+                        Place = OnRoutePlacement.Position.Last,
                         RouteInstance = associatedStop.Route.DomainInstance
                     };
                 }

@@ -41,13 +41,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
             var onRouteAutomaticPlacement = new OnRouteAutomaticPlacement
             {
                 Goal = goal,
-                RouteExceptionsToIgnore = ignoreAllConstraints ? (IgnoreFlags.MaxStopSequence | IgnoreFlags.MaxVolume
-                                                                  | IgnoreFlags.MaxWeight | IgnoreFlags.EarliestServiceTime
-                                                                  | IgnoreFlags.LatestServiceTime | IgnoreFlags.NonServicedDayTime
-                                                                  | IgnoreFlags.StopDuration | IgnoreFlags.RestrictionZone
-                                                                  | IgnoreFlags.ReturnViolation | IgnoreFlags.OutOfWindowTime
-                                                                  | IgnoreFlags.MaxDrivingTime | IgnoreFlags.TimeWarpCapacity
-                                                                  | IgnoreFlags.StopTypeRestriction) : _routeManipulationSettings.PlacementIgnoreFlags,
+                RouteExceptionsToIgnore = ignoreAllConstraints ? IgnoreFlags.All : _routeManipulationSettings.PlacementIgnoreFlags,
                 RouteInstance = destinationRoute.DomainInstance,
                 ShouldForcePlacement = ignoreAllConstraints
             };
@@ -99,7 +93,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                 };
 
                 var response = ExecuteWithRetryIfStaleItemError(
-                    () => { return RoutingService.MoveToRoute(request); },
+                    () => { return _container.Resolve<IRoutingService>().MoveToRoute(request); },
                     routesRetrieved => { return true; },
                     routes, unassignedOrderGroups,
                     "RoutingService.MoveToRoute",
@@ -147,7 +141,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                 {
                     _logger.LogInfo("Retry MoveOrderContainers with RouteExceptionsToIgnore set to all");
                     var updatedRoutes = RetrieveRoutes(routes);
-                    placement.RouteInstance = updatedRoutes.Find(r => r.AreAtSameRoutePlanningLevel(destinationRoute)).DomainInstance;
+                    placement.RouteInstance = updatedRoutes.Find(r => r.EntityKey == destinationRoute.EntityKey).DomainInstance;
                     foreach (var routeStopInstancesToUpdate in request.moveToRouteParameters.Stops)
                     {
                         routeStopInstancesToUpdate.OwningRoute = updatedRoutes.Find(r => r.EntityKey == routeStopInstancesToUpdate.OwningRoute.EntityKey).DomainInstance;
@@ -156,7 +150,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                 }
 
                 var response = ExecuteWithRetryIfStaleItemError(
-                    () => { return RoutingService.MoveToBestPositionOnRoute(request); },
+                    () => { return _container.Resolve<IRoutingService>().MoveToBestPositionOnRoute(request); },
                     routesRetrieved => { return true; },
                     routes, unassignedOrderGroups,
                     "RoutingService.MoveToBestPositionOnRoute",
@@ -179,7 +173,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 
                     //all failed stops were ignored in this call, so we do not return them
                     var routesOfStopsToRetry = response.MoveToBestPositionOnRouteResult.Routes.ToList();
-                    routesOfStopsToRetry.RemoveAll(rresult => rresult.AreAtSameRoutePlanningLevel(destinationRoute));
+                    routesOfStopsToRetry.RemoveAll(rresult => rresult.EntityKey == destinationRoute.EntityKey);
                     routesOfStopsToRetry.RemoveAll(rresult => routesToRetry.Select(rretry => rretry.EntityKey).Contains(rresult.EntityKey));
                     response.MoveToBestPositionOnRouteResult.Routes = routesOfStopsToRetry.ToArray();
 

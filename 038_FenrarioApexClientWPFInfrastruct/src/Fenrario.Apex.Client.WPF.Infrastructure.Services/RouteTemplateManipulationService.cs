@@ -505,7 +505,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                         //The results are explicitly split so that we can publish new and updated route templates separately
                         switch (result.Result)
                         {
-                            case SaveRouteTemplateFromRouteResult.OperationResult.CreatedRouteTemplate:
+                            case SaveRouteTemplateFromRouteResult.OperationResult.Created:
 
                                 newRouteTemplates.Add(rt);
                                 break;
@@ -548,9 +548,9 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
         private bool IsStaleDataError(Exception e)
         {
             FaultException<TransferErrorCode> fex = e as FaultException<TransferErrorCode>;
-            return fex != null && (fex.Detail.Status == ErrorCode.MissingEntityLatest ||
-                                   fex.Detail.Status == ErrorCode.StaleItem ||
-                                   fex.Detail.Status == ErrorCode.MissingEntityStale);
+            return fex != null && (fex.Detail.Status == ErrorCode.KeyNotFound ||
+                                   fex.Detail.Status == ErrorCode.StaleObjectState ||
+                                   fex.Detail.Status == ErrorCode.ConcurrencyViolation);
         }
 
         private void HandleServerException(Exception e, List<RouteTemplate> routeTemplates, string serviceCall, string errorTitle, ICustomLogger logger, bool showMessage = true)
@@ -978,7 +978,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                 EntityKey = layoverStop.EntityKey,
                 Departure = layoverStop.Departure,
                 Paid = layoverStop.Paid,
-                PlacementType = layoverStop.Placement,
+                PlacementType = (PlacementType)Enum.Parse(typeof(PlacementType), layoverStop.Placement.ToString()),
                 LayoverLocationEntityKey = layoverStop.LayoverLocationEntityKey
             };
 
@@ -1025,7 +1025,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                     EntityKey = layoverStop.EntityKey,
                     Departure = layoverStop.Departure,
                     Paid = layoverStop.Paid,
-                    PlacementType = layoverStop.Placement,
+                    PlacementType = (PlacementType)Enum.Parse(typeof(PlacementType), layoverStop.Placement.ToString()),
                     LayoverLocationEntityKey = layoverStop.LayoverLocationEntityKey
                 };
 

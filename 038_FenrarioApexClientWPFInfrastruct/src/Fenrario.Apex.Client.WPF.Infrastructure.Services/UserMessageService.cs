@@ -31,7 +31,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
             {
                 try
                 {
-                    result = CustomMessageBox.Show(messageText, caption, MessageBoxButton.OK, MessageBoxImage.Information, additionalContent: additionalContent);
+                    result = CustomMessageBox.Show(messageText, caption, MessageBoxButton.OK, MessageBoxImage.Information, element: additionalContent);
                 }
                 catch (InvalidOperationException ex)
                 {
@@ -48,7 +48,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
             {
                 try
                 {
-                    result = CustomMessageBox.Show(messageText, caption, MessageBoxButton.OK, MessageBoxImage.Error, additionalContent: additionalContent);
+                    result = CustomMessageBox.Show(messageText, caption, MessageBoxButton.OK, MessageBoxImage.Error, element: additionalContent);
                 }
                 catch (InvalidOperationException ex)
                 {
@@ -102,7 +102,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
             {
                 try
                 {
-                    result = CustomMessageBox.Show(messageText, caption, button, messageBoxImage, additionalContent:additionalContent, defaultResult: defaultResult);
+                    result = CustomMessageBox.Show(messageText, caption, button, messageBoxImage, element: additionalContent, defaultResult: defaultResult);
                 }
                 catch (InvalidOperationException ex)
                 {

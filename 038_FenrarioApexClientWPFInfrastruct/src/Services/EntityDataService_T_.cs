@@ -226,7 +226,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 
             // If region/multi-visibility is not supported, force changes to be saved to the current region
             if (saveOptions.PropertyOptions is VisibleInMultipleRegionsAggregateRootEntityPropertyOptions propertyOptions &&
-                !UserPermissions.Current.HasPermission(Permission.RegionLevelVisibility))
+                !UserPermissions.Current.HasPermission(Permission.CanManageRegionVisibility))
             {
                 propertyOptions.VisibleInAllRegions = false;
                 propertyOptions.RegionEntityKeys = false;
@@ -385,7 +385,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                     else
                     {
                         failureResults.Add(result);
-                        if (result.Error.Code.Status == ErrorCode.ObjectVersionConflict)
+                        if (result.Error.Code.Status == ErrorCode.StaleObjectState)
                         {
                             deletedVersionConflictItems.Add((T)result.Object);
                         }
@@ -413,7 +413,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                     else if (ReinitializeCacheAfterNonCacheableItemUpdate)
                     {
                         var planningSessionDataService = ServiceLocator.Current.GetInstance<PlanningSessionDataService>();
-                        planningSessionDataService.UpdatePlanningSessionCache(false, PlanningSessionContext.Current.Session, UpdateStrategicPlanningSessionCacheJobInfo.JobContext.SingleItemRefresh, true);
+                        planningSessionDataService.UpdatePlanningSessionCache(false, PlanningSessionContext.Current.Session, UpdateStrategicPlanningSessionCacheJobInfo.JobContext.Save, true);
                     }
                 }
 

@@ -78,7 +78,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
             {
                 using (_logger.CreateDebugScope("MappingService.GetGeocoderVendor"))
                 {
-                    geocoderVendor = mappingService.GetGeocoderVendor(request).GetGeocoderVendorResult;
+                    geocoderVendor = (GeocoderVendor)mappingService.GetGeocoderVendor(request).GetGeocoderVendorResult;
                 }
             }
             catch (Exception e)

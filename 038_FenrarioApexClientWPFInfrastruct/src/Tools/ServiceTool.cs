@@ -23,7 +23,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services.Tools
     {
         #region Public Methods
 
-        public static void HandleServerException(Exception e, string serviceCall, string errorTitle, ICustomLogger logger,
+        public static void HandleServerException(this Exception e, string serviceCall, string errorTitle, ICustomLogger logger,
             bool showMessage = true)
         {
             if (UserPermissions.HasSaveOnDemand && PlanningSessionContext.CacheInitialized &&
@@ -42,7 +42,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services.Tools
             {
                 var faultToken = e as FaultException<TransferErrorCode>;
 
-                if (faultToken != null && faultToken.Detail.Status == ErrorCode.FailedToUnlockPlanningSessionFromPriorExecutionOfFenrarioApex)
+                if (faultToken != null && faultToken.Detail.Status == ErrorCode.UserAlreadyHasAnotherPlanningSessionLocked)
                 {
                     PlanningSessionContext.FailedToUnlockUsersPriorSession = true;
                     return;
@@ -166,12 +166,12 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services.Tools
             {
                 var code = detail.Detail.Status;
 
-                if (code != ErrorCode.RequestValidationFailure & showMessage)
+                if (code != ErrorCode.ValidationFailure & showMessage)
                 {
                     MessageService.ShowMessage(code.ToLocalizedString(), errorTitle);
                 }
 
-                if (code == ErrorCode.InvalidSessionGuid)
+                if (code == ErrorCode.SessionAuthenticationFailed)
                 {
                     ServiceLocator.Current.GetInstance<IEventAggregator>().GetEvent<UserSessionInvalidatedEvent>().PublishOnUI(null);
                 }
@@ -282,17 +282,17 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services.Tools
                             CoreResources.DuplicateDOTNumberOrCanadianRegistrationNumberError))
                 {
                     message.AppendLine(string.Format(singleItemFailureMsg,
-                            failureResults[0].Object.Describe(true), CoreResources.DuplicateDOTNumberCanadianRegistrationNumberAddressError));
+                            EntityDescriber.Describe(failureResults[0].Object, true), CoreResources.DuplicateDOTNumberCanadianRegistrationNumberAddressError));
                 }
                 else
                 {
                     message.AppendLine(string.Format(singleItemFailureMsg,
-                            failureResults[0].Object.Describe(true), failureResults[0].Error.ToLocalizedString()));
+                            EntityDescriber.Describe(failureResults[0].Object, true), failureResults[0].Error.ToLocalizedString()));
                 }
                 logErrorMessage.Append(message);
                 LogValidationFailure(failureResults[0], ref logErrorMessage);
 
-                if (failureResults[0].Error.Code.Status == ErrorCode.VersionMismatch)
+                if (failureResults[0].Error.Code.Status == ErrorCode.StaleObjectState)
                 {
                     showSuccessIcon = true;
                     title = ProjectResources.UpdateActionMessageTitle;
@@ -324,7 +324,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services.Tools
 
                     if (failure.Object != null)
                     {
-                        string formatedFailure = string.Format(saveFailureFormatStr, failure.Object.Describe(true), failure.Error.ToLocalizedString());
+                        string formatedFailure = string.Format(saveFailureFormatStr, EntityDescriber.Describe(failure.Object, true), failure.Error.ToLocalizedString());
                         message.AppendLine();
                         message.AppendLine(formatedFailure);
                         logErrorMessage.AppendLine(formatedFailure);
@@ -337,7 +337,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services.Tools
             {
                 message.AppendLine();
                 logErrorMessage.AppendLine();
-                string formatedMessage = string.Format(singleItemSuccessMsg, savedItems[0].Describe(true));
+                string formatedMessage = string.Format(singleItemSuccessMsg, EntityDescriber.Describe(savedItems[0], true));
                 message.AppendLine(formatedMessage);
                 logErrorMessage.AppendLine(formatedMessage);
             }
@@ -359,7 +359,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services.Tools
                 }
                 for (int i = 0; i < itemsToShowDisplayed; i++)
                 {
-                    string str = savedItems[i].Describe(true);
+                    string str = EntityDescriber.Describe(savedItems[i], true);
                     message.AppendLine(str);
                     logErrorMessage.AppendLine(str);
                 }

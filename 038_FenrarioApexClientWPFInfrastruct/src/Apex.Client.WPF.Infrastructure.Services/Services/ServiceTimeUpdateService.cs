@@ -57,7 +57,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
         /// <param name="jobs">The updated Update Service Time job info results.</param>
         private void HandleUpdateServiceTimeJobInfoUpdated(List<UpdateServiceTimeJobInfo> jobs)
         {
-            if (jobs.FindAll(j => j.State != JobState.Queued && j.State != JobState.Running).Count > 0)
+            if (jobs.FindAll(j => j.State != JobState.Created && j.State != JobState.Running).Count > 0)
             {
                 FireServiceTimeUpdateComplete();
             }

@@ -42,7 +42,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 
             if (RetrieveNotGeocodedLocationsOnly)
             {
-                Fenrario.Base.Spatial.Viewport viewport = new Fenrario.Base.Spatial.Viewport(Coordinate.Invalid, 0.01);
+                Fenrario.Base.Spatial.Viewport viewport = new Fenrario.Base.Spatial.Viewport(Fenrario.Base.Spatial.Coordinate.Invalid, 0.01);
                 exp.Add(new SpatialWithinExpression() { PropertyName = "Coordinate", Value = new Fenrario.Apex.Client.Common.Core.Models.Viewport(viewport) });
             }
 
@@ -83,7 +83,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 
         private void HandleOptimizeTerritoriesJobInfoUpdated(List<OptimizeTerritoriesJobInfo> jobs)
         {
-            if (jobs.FindAll(j => j.State != JobState.Queued && j.State != JobState.InProgress).Count > 0)
+            if (jobs.FindAll(j => j.State != JobState.Created && j.State != JobState.Running).Count > 0)
             {
                 FireOptimizeTerritoriesComplete();
             }

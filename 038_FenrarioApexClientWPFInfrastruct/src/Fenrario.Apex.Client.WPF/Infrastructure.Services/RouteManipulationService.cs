@@ -71,7 +71,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                         {
                             userMessage.AppendLine();
                             string specificErrorMessage = ProjectResources.AnUnexpectedErrorHasOccurredError;
-                            if (error.Reason == ErrorCode.CreateCellsFromRoutes_RouteHasNoStops)
+                            if (error.Reason == ErrorCode.RouteContainsNoStops)
                             {
                                 specificErrorMessage = string.Format(ProjectResources.CreateCellsFromRoutesNoStopsError, error.Identifier);
                             }

@@ -26,7 +26,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
             return base.GetContextMenuItems(baseEntities, (TBase)focusedEntity);
         }
 
-        public virtual DragDropActions GetDragDropActions(List<T> targetEntities, IList sourceEntities, DropPosition position = DropPosition.Unknown)
+        public virtual DragDropActions GetDragDropActions(List<T> targetEntities, IList sourceEntities, DropPosition position = DropPosition.None)
         {
             List<TBase> baseEntities = targetEntities
                 .Select(e => (TBase)e)

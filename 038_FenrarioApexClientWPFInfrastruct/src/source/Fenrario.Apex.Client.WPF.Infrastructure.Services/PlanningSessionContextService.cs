@@ -5,6 +5,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
     using System.Linq;
     using System.Reflection;
     using System.Threading.Tasks;
+    using Task = System.Threading.Tasks.Task;
     using System.Windows;
     using Microsoft.Practices.Prism.Events;
     using Microsoft.Practices.ServiceLocation;
@@ -99,7 +100,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                 var deletedSession = deletedSessions.Single(x => x.EntityKey == currentSession.EntityKey);
 
                 //Refresh the planning session context
-                var latestSession = _container.Resolve<IPlanningSessionDataService>().GetLatestPlanningSession();
+                var latestSession = _container.Resolve<IPlanningSessionDataService>().GetLatestPlanningSession(null, true);
 
                 //Store It To Planning Session Context
                 ChangeSession(latestSession);
@@ -164,7 +165,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                     _logger.LogDebug($"Unlocking {sessionContext.Session}");
 
                     PlanningSessionContext.Current.Session =  _container.Resolve<IPlanningSessionDataService>()
-                                                                     .UnlockPlanningSession(PlanningSessionContext.Current.Session);
+                                                                     .UnlockPlanningSession(PlanningSessionContext.Current.Session, false, regionContext);
 
                     // Verify that the current Planning Session has been unlocked
                     if (PlanningSessionContext.Current.Session.LockedByUserEntityKey != null)

@@ -66,7 +66,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
             {
                 new SortingDetail
                 {
-                    Property = StrategicRoutingSession.PropertyNames.StartDate,
+                    Property = nameof(StrategicRoutingSession.StartDate),
                     Direction = SortingDetail.OrderType.Descending
                 }
             };
@@ -152,8 +152,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 
             // no default planning session key was found so find any session that is unlocked or locked by the current user
             var sortingDetailList = new List<SortingDetail>();
-            sortingDetailList.Add(new SortingDetail { Direction = SortingDetail.OrderType.Ascending, Property = StrategicRoutingSession.PropertyNames.LockedByUserEntityKey });
-            sortingDetailList.Add(new SortingDetail { Direction = SortingDetail.OrderType.Ascending, Property = StrategicRoutingSession.PropertyNames.CreatedTime });
+            sortingDetailList.Add(new SortingDetail { Direction = SortingDetail.OrderType.Ascending, Property = nameof(StrategicRoutingSession.LockedByUserEntityKey) });
+            sortingDetailList.Add(new SortingDetail { Direction = SortingDetail.OrderType.Ascending, Property = nameof(StrategicRoutingSession.CreatedTime) });
 
             var currentUserEntityKey = Container.Resolve<UserSession>().User.EntityKey;
 
@@ -165,15 +165,15 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                     {
                         new EqualToExpression
                         {
-                            PropertyName = StrategicRoutingSession.PropertyNames.IsArchived,
+                            PropertyName = nameof(StrategicRoutingSession.IsArchived),
                             Value = false
                         }, 
                         new OrExpression
                         {
                              Expressions = new SimpleExpressionBase[] 
                             {
-                                new EqualToExpression { PropertyName = Models.StrategicRoutingSession.PropertyNames.LockedByUserEntityKey, Value = currentUserEntityKey }, 
-                                new EqualToExpression { PropertyName = Models.StrategicRoutingSession.PropertyNames.LockedByUserEntityKey, Value = null }
+                                new EqualToExpression { PropertyName = nameof(StrategicRoutingSession.LockedByUserEntityKey), Value = currentUserEntityKey }, 
+                                new EqualToExpression { PropertyName = nameof(StrategicRoutingSession.LockedByUserEntityKey), Value = null }
                             }
                         }
                     }
@@ -182,12 +182,12 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                 PageSize = 1,
                 Paged = true,
                 Order = sortingDetailList.ToArray(),
-                Type = typeof(Models.StrategicRoutingSession).Name
+                Type = typeof(StrategicRoutingSession).Name
             };
 
             var retrievalResults = Container.Resolve<IPlanningSessionDataService>().RetrieveResults(retrievalOptions);
             
-            return retrievalResults?.Items.Cast<Models.StrategicRoutingSession>().SingleOrDefault();
+            return retrievalResults?.Items.Cast<StrategicRoutingSession>().SingleOrDefault();
         }
 
         /// <summary>
@@ -226,7 +226,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
             var sortingDetails = new SortingDetail()
             {
                 Direction = SortingDetail.OrderType.Descending,
-                Property = Models.StrategicRoutingSession.PropertyNames.CreatedTime 
+                Property = nameof(StrategicRoutingSession.CreatedTime) 
             };
 
             var sortingDetailList = new SortingDetail[] { sortingDetails };
@@ -237,12 +237,12 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                 {
                     new EqualToExpression 
                     {
-                        PropertyName = Models.StrategicRoutingSession.PropertyNames.IsArchived, 
+                        PropertyName = nameof(StrategicRoutingSession.IsArchived), 
                         Value = false
                     }, 
                     new EqualToExpression
                     {
-                        PropertyName = Models.StrategicRoutingSession.PropertyNames.IsDeleted, 
+                        PropertyName = nameof(StrategicRoutingSession.IsDeleted), 
                         Value = false 
                     }
                 }
@@ -256,7 +256,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                 Paged = true,
                 ReturnTotalItems = true,
                 Order = sortingDetailList,
-                Type = typeof(Models.StrategicRoutingSession).Name
+                Type = typeof(StrategicRoutingSession).Name
             };
 
             List<StrategicRoutingSession> result = Retrieve(retrievalOptions);

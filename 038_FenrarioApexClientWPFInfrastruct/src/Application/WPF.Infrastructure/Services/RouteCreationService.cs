@@ -86,11 +86,11 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                 catch (Exception exc)
                 {
                     ServiceTool.HandleServerException(
-                        exception: exc,
-                        action: "RoutingService.DismissJob",
-                        operation: ProjectResources.DismissJobError,
-                        customLogger: _logger,
-                        logError: true);
+                        e: exc,
+                        serviceCall: "RoutingService.DismissJob",
+                        errorTitle: ProjectResources.DismissJobError,
+                        logger: _logger,
+                        showMessage: true);
                 }
             }
         }
@@ -237,7 +237,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
         {
             foreach (var job in jobs)
             {
-                if (job.State == JobState.COMPLETED)
+                if (job.State == JobState.Completed)
                 {
                     if (job.Result != null)
                     {

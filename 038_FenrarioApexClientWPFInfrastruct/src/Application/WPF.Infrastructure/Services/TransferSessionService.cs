@@ -82,11 +82,11 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
             catch (Exception exc)
             {
                 ServiceTool.HandleServerException(
-                    exception: exc,
-                    action: "TransferSessionService.DismissJob",
-                    operation: ProjectResources.DismissJobError,
-                    customLogger: _logger,
-                    logError: true);
+                    e: exc,
+                    serviceCall: "TransferSessionService.DismissJob",
+                    errorTitle: ProjectResources.DismissJobError,
+                    logger: _logger,
+                    showMessage: true);
             }
         }
 
@@ -120,11 +120,11 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
             catch (System.ServiceModel.FaultException<TransferErrorCode> exc)
             {
                 ServiceTool.HandleServerException(
-                    exception: exc,
-                    action: "ITransferSessionService.TransferRecurringOrders",
-                    operation: ProjectResources.DeleteRoutesError,
-                    customLogger: _logger,
-                    logError: true);
+                    e: exc,
+                    serviceCall: "ITransferSessionService.TransferRecurringOrders",
+                    errorTitle: ProjectResources.DeleteRoutesError,
+                    logger: _logger,
+                    showMessage: true);
 
                 if (exc.Detail.Status == ErrorCode.RerouteOrdersMissingRouteOriginalPositions)
                     throw;
@@ -132,11 +132,11 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
             catch (Exception e)
             {
                 ServiceTool.HandleServerException(
-                    exception: e,
-                    action: "ITransferSessionService.TransferRecurringOrders",
-                    operation: ProjectResources.DeleteRoutesError,
-                    customLogger: _logger,
-                    logError: true);
+                    e: e,
+                    serviceCall: "ITransferSessionService.TransferRecurringOrders",
+                    errorTitle: ProjectResources.DeleteRoutesError,
+                    logger: _logger,
+                    showMessage: true);
             }
 
             return null;

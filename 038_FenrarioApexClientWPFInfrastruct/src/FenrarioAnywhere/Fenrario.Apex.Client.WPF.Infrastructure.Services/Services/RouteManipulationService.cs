@@ -213,7 +213,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                                       context = this.GetRegionContext(),
                                       parameters = new UpdateLocationGeocodePermanentParameters
                                                        {
-                                                           UpdatedGeocodingEntityType = UpdateLocationGeocodePermanentParameters.GeocodedEntityType.Stop,
+                                                           UpdatedGeocodingEntityType = UpdateLocationGeocodePermanentParameters.GeocodedEntityType.ServiceableStop,
                                                            Coordinate = geocodedStop.Coordinate,
                                                            RouteInstance = geocodedStop.Route.DomainInstance,
                                                            StopEntityKey = geocodedStop.EntityKey,

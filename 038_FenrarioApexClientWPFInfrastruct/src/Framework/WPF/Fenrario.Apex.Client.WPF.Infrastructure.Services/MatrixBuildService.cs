@@ -83,7 +83,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
         {
             foreach (var jobInfo in jobs)
             {
-                if (jobInfo.State == JobState.Complete)
+                if (jobInfo.State == JobState.Completed)
                 {
                     if (jobInfo.FinishTime != null)
                     {

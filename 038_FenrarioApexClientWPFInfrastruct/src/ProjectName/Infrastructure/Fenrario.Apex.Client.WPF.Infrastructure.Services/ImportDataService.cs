@@ -131,7 +131,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
         {
             foreach (var jobInfo in jobs)
             {
-                if (jobInfo.State != JobState.NotStarted && jobInfo.State != JobState.Executing)
+                if (jobInfo.State != JobState.Created && jobInfo.State != JobState.Running)
                 {
                     var entityType = jobInfo.GetEntityType();
                     if (entityType != null)

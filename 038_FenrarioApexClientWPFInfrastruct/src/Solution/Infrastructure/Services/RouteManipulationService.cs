@@ -115,8 +115,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                     retrievalOptions = GetRouteRetrievalOptions(new List<Route> { destinationRoute })
                 };
 
-                var response = ExecuteWithRetryIfStaleItemError(() => PerformMoveUnassignedOrderGroups(request),
-                    (routes) => (destinationRoute.RowVersion == null || !destinationRoute.RowVersion.SequenceEqual(routes.First().RowVersion)),
+                var response = ExecuteWithRetryIfStaleItemError(() => _container.Resolve<IRoutingService>().MoveUnassignedOrderGroupsEx(request),
+                    (routes) => destinationRoute.Version != routes.First().Version,
                     new List<Route>() {destinationRoute},
                     unassignedOrderGroups,
                     "RoutingService.MoveUnassignedOrderGroupsEx",
@@ -153,7 +153,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
         /// will only be used if the <c>UnassignedOrderGroup</c> is successfully placed.</param>
         public void MoveUnassignedOrderGroupsToStartOfRoute(List<UnassignedOrderGroup> unassignedOrderGroups, Route route, bool tempGeocode = false)
         {
-            MoveUnassignedOrderGroupsToRoute(unassignedOrderGroups, route, OnRoutePlacement.Position.Beginning, tempGeocode);
+            MoveUnassignedOrderGroupsToRoute(unassignedOrderGroups, route, OnRoutePlacement.Position.First, tempGeocode);
         }
 
         /// <summary>
@@ -165,7 +165,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
         /// will only be used if the <c>UnassignedOrderGroup</c> is successfully placed.</param>
         public void MoveUnassignedOrderGroupsToEndOfRoute(List<UnassignedOrderGroup> unassignedOrderGroups, Route route, bool tempGeocode = false)
         {
-            MoveUnassignedOrderGroupsToRoute(unassignedOrderGroups, route, OnRoutePlacement.Position.End, tempGeocode);
+            MoveUnassignedOrderGroupsToRoute(unassignedOrderGroups, route, OnRoutePlacement.Position.Last, tempGeocode);
         }
 
         /// <summary>
@@ -188,13 +188,13 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                     // get the previous stop
                     var beforeStop = stop.Route.Stops.SingleOrDefault(s => s.Index == stop.Index - 1);
                     // This "order", when assigned to the previous stop, should be placed beginning of that stop.
-                    MoveUnassignedOrderGroupsToStop(unassignedOrderGroups, beforeStop, OnStopPlacement.Position.Beginning,
+                    MoveUnassignedOrderGroupsToStop(unassignedOrderGroups, beforeStop, OnStopPlacement.Position.Before,
                         tempGeocode);
                 }
             }
             else
             {
-                MoveUnassignedOrderGroupsToStop(unassignedOrderGroups, stop, OnStopPlacement.Position.End, tempGeocode);
+                MoveUnassignedOrderGroupsToStop(unassignedOrderGroups, stop, OnStopPlacement.Position.After, tempGeocode);
             }
         }
 
@@ -207,7 +207,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
         /// will only be used if the <c>UnassignedOrderGroup</c> is successfully placed.</param>
         public void MoveUnassignedOrderGroupsAfterStop(List<UnassignedOrderGroup> unassignedOrderGroups, Stop stop, bool tempGeocode = false)
         {
-            MoveUnassignedOrderGroupsToStop(unassignedOrderGroups, stop, OnStopPlacement.Position.Beginning, tempGeocode);
+            MoveUnassignedOrderGroupsToStop(unassignedOrderGroups, stop, OnStopPlacement.Position.Before, tempGeocode);
         }
 
         public void MoveUnassignedOrderGroupsToRoute(List<UnassignedOrderGroup> unassignedOrderGroups, 
@@ -223,7 +223,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
             var placement = new OnRouteAutomaticPlacement
             {
                 Goal = goal,
-                RouteExceptionsToIgnore = ignoreAllConstraints ? AutomaticPlacement.IgnoreFlags.IgnoreAllConstraints : _routeManipulationSettings?.PlacementIgnoreFlags ?? 0,
+                RouteExceptionsToIgnore = ignoreAllConstraints ? AutomaticPlacement.IgnoreFlags.All : _routeManipulationSettings?.PlacementIgnoreFlags ?? 0,
                 RouteInstance = destinationRoute.DomainInstance,
                 ShouldForcePlacement = ignoreAllConstraints
             };
@@ -416,13 +416,13 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                 if (originStop == null
                     && originUnknownStop == null
                     && dropPlacement != null
-                    && dropPlacement.Place == OnStopPlacement.Position.End
+                    && dropPlacement.Place == OnStopPlacement.Position.After
                     && destinationRoute.Stops[0].EntityKey == dropPlacement.StopEntityKey)
                 {
                     return false;
                 }
                 // check where origin orders are dropped onto a route with existing planned stops
-                else if (stops.Any(x => x.StopSequenceNumber.GetValueOrDefault() == 1) && dropPlacement != null && dropPlacement.Place == OnStopPlacement.Position.Beginning)
+                else if (stops.Any(x => x.StopSequenceNumber.GetValueOrDefault() == 1) && dropPlacement != null && dropPlacement.Place == OnStopPlacement.Position.Before)
                 {
                     var otherStopsOnRoute = destinationRoute.Stops.Except(stops).ToList();
 

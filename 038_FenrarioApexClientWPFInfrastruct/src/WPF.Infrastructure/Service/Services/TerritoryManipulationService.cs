@@ -198,7 +198,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                         PositionOnRoutes = position,
                         MoveRecurringOrderOptions = new MoveRecurringOrderOptions
                         {
-                            OrderPlacementMethod = placementType != null ? (MoveRecurringOrderOptions.PlacementMethodType)placementType : MoveRecurringOrderOptions.PlacementMethodType.Move,
+                            OrderPlacementMethod = placementType != null ? (MoveRecurringOrderOptions.PlacementMethodType)placementType : MoveRecurringOrderOptions.PlacementMethodType.AssignToBestPosition,
                             RequiredTimeUnitNumber = requiredTimeUnitNumber
                         }
                     };
@@ -380,14 +380,14 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 
                     var placement = new OnTerritoryAutomaticPlacement
                     {
-                        Goal = goal != null ? (AutomaticPlacement.AutomaticPlacementGoal)goal : AutomaticPlacement.AutomaticPlacementGoal.BestPosition,
+                        Goal = goal != null ? (AutomaticPlacement.AutomaticPlacementGoal)goal : AutomaticPlacement.AutomaticPlacementGoal.Default,
                         RouteExceptionsToIgnore = ignoreAllConstraints ? AutomaticPlacement.IgnoreFlags.All : _routeManipulationSettings.PlacementIgnoreFlags,
                         ShouldForcePlacement = ignoreAllConstraints,
                         RouteInstance = territory.DomainInstance,
                         MoveRecurringOrderOptions = new MoveRecurringOrderOptions
                         {
                             RequiredTimeUnitNumber = requiredTimeUnitNumber,
-                            OrderPlacementMethod = placementType != null ? (MoveRecurringOrderOptions.PlacementMethodType)placementType : MoveRecurringOrderOptions.PlacementMethodType.Move
+                            OrderPlacementMethod = placementType != null ? (MoveRecurringOrderOptions.PlacementMethodType)placementType : MoveRecurringOrderOptions.PlacementMethodType.AssignToBestPosition
                         }
                     };
 
@@ -676,7 +676,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 
                 var placement = new OnRouteAutomaticPlacement
                 {
-                    Goal = goal != null ? (AutomaticPlacement.AutomaticPlacementGoal)goal : AutomaticPlacement.AutomaticPlacementGoal.BestPosition,
+                    Goal = goal != null ? (AutomaticPlacement.AutomaticPlacementGoal)goal : AutomaticPlacement.AutomaticPlacementGoal.Default,
                     RouteExceptionsToIgnore = ignoreAllConstraints ? AutomaticPlacement.IgnoreFlags.All : _routeManipulationSettings.PlacementIgnoreFlags,
                     ShouldForcePlacement = ignoreAllConstraints,
                     RouteInstance = route.DomainInstance
@@ -755,14 +755,14 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 
                 var placement = new OnTerritoryAutomaticPlacement
                 {
-                    Goal = goal != null ? (AutomaticPlacement.AutomaticPlacementGoal)goal : AutomaticPlacement.AutomaticPlacementGoal.BestPosition,
+                    Goal = goal != null ? (AutomaticPlacement.AutomaticPlacementGoal)goal : AutomaticPlacement.AutomaticPlacementGoal.Default,
                     RouteExceptionsToIgnore = ignoreAllConstraints ? AutomaticPlacement.IgnoreFlags.All : _routeManipulationSettings.PlacementIgnoreFlags,
                     ShouldForcePlacement = ignoreAllConstraints,
                     RouteInstance = territory.DomainInstance,
                     MoveRecurringOrderOptions = new MoveRecurringOrderOptions
                     {
                         RequiredTimeUnitNumber = requiredTimeUnitNumber,
-                        OrderPlacementMethod = placementType != null ? (MoveRecurringOrderOptions.PlacementMethodType)placementType : MoveRecurringOrderOptions.PlacementMethodType.Move
+                        OrderPlacementMethod = placementType != null ? (MoveRecurringOrderOptions.PlacementMethodType)placementType : MoveRecurringOrderOptions.PlacementMethodType.AssignToBestPosition
                     }
                 };
 
@@ -831,7 +831,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                     PositionOnRoutes = position,
                     MoveRecurringOrderOptions = new MoveRecurringOrderOptions
                     {
-                        OrderPlacementMethod = placementType != null ? (MoveRecurringOrderOptions.PlacementMethodType)placementType : MoveRecurringOrderOptions.PlacementMethodType.Move,
+                        OrderPlacementMethod = placementType != null ? (MoveRecurringOrderOptions.PlacementMethodType)placementType : MoveRecurringOrderOptions.PlacementMethodType.AssignToBestPosition,
                         RequiredTimeUnitNumber = requiredTimeUnitNumber
                     }
                 };
@@ -954,7 +954,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                         {
                             retrievalInfo = new RetrievalInformation() { UseSessionCache = true };
                         }
-                        routesUpdated = routeDataService.RetrievePaged(RoutesForTerritoriesRetrievalExpressions(territories), ManifestPropertyOptionsTool.RoutesWithStopsWithActionsQuantities, retrievalInformation: retrievalInfo);
+                        routesUpdated = routeDataService.RetrievePaged(RoutesForTerritoriesRetrievalExpressions(territories), ManifestPropertyOptionsTool.RoutesWithStopsWithActionsQuantities, info: retrievalInfo);
                         routesUpdated.ForEach(r => Route.PopulateParentReferences(r));
                     }
 
@@ -1377,7 +1377,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                             }
 
                             string localizedCreateCellsError = ProjectResources.AnUnexpectedErrorHasOccurredError;
-                            if (createCellsError.Reason == ErrorCode.DuplicateDomainId)
+                            if (createCellsError.Reason == ErrorCode.DuplicateData)
                             {
                                 localizedCreateCellsError = string.Format(ProjectResources.CreateCellsFromRoutesDuplicateIdError, entityEntityType, createCellsError.Identifier);
                             }
@@ -1436,7 +1436,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
         {
             public override string LocalizedReason
             {
-                get { return ErrorCode.TerritoryAccessRequired.ToLocalizedString(); }
+                get { return ErrorCode.NoPermission.ToLocalizedString(); }
             }
         }
     }

@@ -187,9 +187,9 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 			{
 				var recurringOrderManipulationErrorReasons = new List<ErrorCode>
 				{
-					ErrorCode.InvalidState,
-					ErrorCode.DuplicatePositionsFound,
-					ErrorCode.DateRange
+					ErrorCode.NoMatchingPatternInSet,
+					ErrorCode.MultipleMatchingPatternsInSet,
+					ErrorCode.NoServicePatternSet
 				};
 
 				var recurringOrderManipulationErrors =
@@ -215,7 +215,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 				{
 					//HandleManipulationErrors is being called from many different locations.  Store off if forcing the manipulation is allowed for this call
 					//and then apply that info back via the ManipulationErrorMessage to allow the user to retry with or without "save with errors"
-					bool containsSuppressableError = allErrors.Any(e => e.Reason.Status == ErrorCode.AllowedFailures);
+					bool containsSuppressableError = allErrors.Any(e => e.Reason.Status == ErrorCode.RouteConstraintViolation);
                     bool allowIgnoreErrorsOption = (allowForce && containsSuppressableError);
 
 					if (showErrorDialog)
@@ -245,8 +245,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 			var status = faultException.Detail.Status;
 			switch (status)
 			{
-				case ErrorCode.ModifiedSinceLastLoad:
-				case ErrorCode.HasChanged:
+				case ErrorCode.StaleObjectState:
+				case ErrorCode.ConcurrencyViolation:
 					return true;
 			}
 

@@ -110,7 +110,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
             catch (FaultException<TransferErrorCode> fex)
             {
                 ServiceTool.HandleServerException(fex, "IDeleteRoutesService.DeleteRoutes", ProjectResources.DeleteRoutesError, _logger);
-                if (fex.Detail.Status == ErrorCode.NoValuesFoundForFilters)
+                if (fex.Detail.Status == ErrorCode.NoResultsFound)
                 {
                     throw;
                 }
@@ -232,7 +232,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
             catch (FaultException<TransferErrorCode> fex)
             {
                 ServiceTool.HandleServerException(fex, "IDeleteStrategicRoutingSessionService.DeleteStrategicRoutingSession", ProjectResources.DeleteRoutesError, _logger);
-                if (fex.Detail.Status == ErrorCode.NoValuesFoundForFilters)
+                if (fex.Detail.Status == ErrorCode.NoResultsFound)
                 {
                     throw;
                 }

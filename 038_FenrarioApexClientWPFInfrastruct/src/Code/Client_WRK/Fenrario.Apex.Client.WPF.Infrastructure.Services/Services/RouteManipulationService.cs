@@ -185,7 +185,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 
                 foreach (var routeResult in response.OptimizeRoutesResult.RouteResults)
                 {
-                    if (routeResult.Action == RouteResult.ActionType.Removed)
+                    if (routeResult.Action == RouteResult.ActionType.Deleted)
                     {
                         refreshRoutes.Remove(refreshRoutes.Find(c => c.EntityKey == routeResult.RouteEntityKey));
                     }
@@ -349,11 +349,11 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                             }
 
                             var errorMessage = ProjectResources.AnUnexpectedErrorHasOccurredError;
-                            if (error.Reason == ErrorCode.CreateCellIdError) // Duplicate Identifier
+                            if (error.Reason == ErrorCode.DuplicateData) // Duplicate Identifier
                             {
                                 errorMessage = string.Format(ProjectResources.CreateCellsFromRoutesDuplicateIdError, entityType, error.Identifier);
                             }
-                            else if (error.Reason == ErrorCode.NoStops) // No Stops
+                            else if (error.Reason == ErrorCode.RouteContainsNoStops) // No Stops
                             {
                                 errorMessage = string.Format(ProjectResources.CreateCellsFromRoutesNoStopsError, error.Identifier);
                             }

@@ -68,7 +68,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
         public DailyRoutingSession GetInitialDailyRoutingSession()
         {
             DateTime routingDate = DateTime.Today;
-            if (SingleRegionContext.CurrentRoutingSessionDay == Region.RoutingSessionDay.NextBusinessWeek)
+            if (SingleRegionContext.CurrentRoutingSessionDay == Region.RoutingSessionDay.Next)
             {
                 routingDate = (DateTime)SingleRegionContext.CurrentBusinessWeek.ToBaseDayOfWeekFlags().
                   FindNextDate(new Date(routingDate));
@@ -154,7 +154,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
         public DailyRoutingSession GetInitialRollingRoutingSession()
         {
           DateTime routingDate = DateTime.Today;
-          if (SingleRegionContext.CurrentRoutingSessionDay == Region.RoutingSessionDay.NextBusinessWeek)
+          if (SingleRegionContext.CurrentRoutingSessionDay == Region.RoutingSessionDay.Next)
           {
             routingDate = (DateTime)SingleRegionContext.CurrentBusinessWeek.ToBaseDayOfWeekFlags().
               FindNextDate(new Date(routingDate));
@@ -358,7 +358,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 
             Func<FaultException<TransferErrorCode>, bool> noPermissionHandler = fault =>
             {
-                if (fault.Detail.Status == ErrorCode.RoutingNoPermissionToCreateFirstRoutingSessionError)
+                if (fault.Detail.Status == ErrorCode.NoPermission)
                 {
                     Container.Resolve<IUserMessageService>().ShowErrorMessage(ProjectResources.NoPermissionToCreateFirstRoutingSessionError, ProjectResources.NoPermissionToCreateFirstRoutingSessionTitle);
                     return true;

@@ -89,7 +89,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 							placement.RouteInstance = freshRoutes[0].DomainInstance;
 							return true;
 						}, new List<Route> { destinationRoute },
-						operationDescription: "RoutingService.MoveOrdersToBestPosition", errorMessage: ProjectResources.MoveOrderError) as MoveOrdersToBestPositionResponse;
+						unassigneds: null, actionName: "RoutingService.MoveOrdersToBestPosition", errorTitle: ProjectResources.MoveOrderError) as MoveOrdersToBestPositionResponse;
 
 				//If there was no response, the call was not successful (error messages already handled) and we can not update UI.  Return.
 				if (response == null)
@@ -205,7 +205,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 							placement.RouteInstance = freshRoutes[0].DomainInstance;
 							return true;
 						}, new List<Route> { destinationRoute },
-						operationDescription: "RoutingService.MoveOrders", errorMessage: ProjectResources.MoveOrderError) as MoveOrdersResponse;
+						unassigneds: null, actionName: "RoutingService.MoveOrders", errorTitle: ProjectResources.MoveOrderError) as MoveOrdersResponse;
 
 				//If there was no response, the call was not successful (error messages already handled) and we can not update UI.  Return.
 				if (response == null)
@@ -230,7 +230,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 		/// <param name="route">The route of the route to move the order to.</param>
 		public void MoveOrdersToStartOfRoute(List<Order> orders, Route route)
 		{
-			MoveOrdersToRoute(orders, route, OnRoutePlacement.Position.StartOfRoute);
+			MoveOrdersToRoute(orders, route, OnRoutePlacement.Position.First);
 		}
 
 		/// <summary>
@@ -240,7 +240,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 		/// <param name="route">The route of the route to move the order to.</param>
 		public void MoveOrdersToEndOfRoute(List<Order> orders, Route route)
 		{
-			MoveOrdersToRoute(orders, route, OnRoutePlacement.Position.EndOfRoute);
+			MoveOrdersToRoute(orders, route, OnRoutePlacement.Position.Last);
 		}
 
 		/// <summary>
@@ -275,7 +275,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 			OnRouteAutomaticPlacement onRouteAssignment = new OnRouteAutomaticPlacement()
 			{
 				Goal = goal,
-				RouteExceptionsToIgnore = ignoreAllConstraints ? AutomaticPlacement.IgnoreFlags.IgnoreAll : _routeManipulationSettings.PlacementIgnoreFlags,
+				RouteExceptionsToIgnore = ignoreAllConstraints ? AutomaticPlacement.IgnoreFlags.All : _routeManipulationSettings.PlacementIgnoreFlags,
 				RouteInstance = destinationRoute.DomainInstance,
 				ShouldForcePlacement = ignoreAllConstraints
 			};

@@ -7,7 +7,7 @@ using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Foundation.Tools;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Events;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
-using Fenrario.Apex.Client.WPF.Infrastructure.Core.Resources;
+using Fenrario.Apex.Client.WPF.Infrastructure.Core.Persistence;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Tools;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services.Resources;
@@ -174,7 +174,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 							// handle recurring order
 							if(result is RecurringOrderManipulationResult recurringOrderManipulationResult && modifiedEntity is ServiceableStop)
 							{
-								foreach (StopAction action in ((ServiceableStop)modifiedEntity).Actions)
+								foreach (StopAction action in ((ServiceableStop)(object)modifiedEntity).Actions)
 								{
 									action.Task.OrderBase = recurringOrderManipulationResult.RecurringOrders.FirstOrDefault(o => o.EntityKey == action.Task.OrderEntityKey);
 								}
@@ -227,9 +227,9 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 			{
 				List<ErrorCode> recurringOrderManipulationErrorReasons = new List<ErrorCode>
 				{
-					ErrorCode.RecurringOrderUnavailable,
-					ErrorCode.NoOrderToRemoveFromRoute,
-					ErrorCode.OrderNotRecurring
+					ErrorCode.NoMatchingPatternInSet,
+					ErrorCode.MultipleMatchingPatternsInSet,
+					ErrorCode.NoServicePatternSet
 				};
 				IEnumerable<ManipulationResult.ManipulationError> recurringOrderManipulationErrors = errors.Where(x => recurringOrderManipulationErrorReasons.Contains(x.Reason.Status));
 				Dictionary<long, ManipulationResult.ManipulationError> validPatternsErrorToRecurringOrderMap = new Dictionary<long, ManipulationResult.ManipulationError>();
@@ -255,7 +255,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 				}
 				else
 				{
-					bool isCapacityError = errors.Any(e => e.Reason.Status == ErrorCode.CapacityScheduling);
+					bool isCapacityError = errors.Any(e => e.Reason.Status == ErrorCode.RouteConstraintViolation);
 					bool enableRetry = allowForce && isCapacityError;
 
 					var shell = _userMessageService.ShowManipulationErrorMessage(errors, errorTitle, handleManipulationErrorsResponse.SuccessfulEntities.Cast<DomainEntity>().ToList(), handleManipulationErrorsResponse.FailedEntities.Cast<DomainEntity>().ToList(), enableRetry);
@@ -280,9 +280,9 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 
 			switch (faultException.Detail.Status)
 			{
-				case ErrorCode.StaleItemError:
+				case ErrorCode.StaleObjectState:
 				case ErrorCode.ObjectRuleError:
-				case ErrorCode.StaleItemErrorSameUser:
+				case ErrorCode.ConcurrencyViolation:
 					return true;
 				default:
 					return false;

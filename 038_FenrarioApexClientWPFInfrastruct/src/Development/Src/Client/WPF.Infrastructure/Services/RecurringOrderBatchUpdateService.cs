@@ -55,7 +55,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 
             //evaluate territories from recurring orders
             List<Territory> territories = recurringOrders
-                .Where(ro => ro.State == OrderState.Active || ro.State == OrderState.ManualRouteChanged)
+                .Where(ro => ro.State == OrderState.Assigned || ro.State == OrderState.PartiallyAssigned)
                 .SelectMany(ro => ro.Territories)
                 .Distinct()
                 .ToList();
@@ -186,7 +186,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
             {
                 System.Threading.Thread.Sleep(TimeSpan.FromSeconds(5));
                 UpdatePreviousDaysAndWeeksJobInfo jobinfo = _updateJobPollingService.RetrieveJob(jobEntityKey);
-                if (jobinfo.State == JobState.Complete || jobinfo.State == JobState.Cancelled || jobinfo.State == JobState.Failed)
+                if (jobinfo.State == JobState.Completed || jobinfo.State == JobState.Cancelled || jobinfo.State == JobState.Error)
                 {
                     notFinished = false;
                 }
@@ -507,7 +507,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 
         private List<RecurringOrder> ValidateRecurringOrdersForDelete(List<RecurringOrder> recurringOrders)
         {
-            List<RecurringOrder> recurringOrdersFailedDelete = recurringOrders.Where(ro => ro.State != OrderState.New).ToList();
+            List<RecurringOrder> recurringOrdersFailedDelete = recurringOrders.Where(ro => ro.State != OrderState.Unassigned).ToList();
 
             if (recurringOrdersFailedDelete.Count > 0)
             {
@@ -516,7 +516,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                 _userMessageService.ShowErrorMessage(msg, ProjectResources.DeleteRecurringOrderError);
             }
 
-            return recurringOrders.Where(ro => ro.State == OrderState.New).ToList();
+            return recurringOrders.Where(ro => ro.State == OrderState.Unassigned).ToList();
         }
 
         public bool SwitchRecurringOrderServicePatterns(List<RecurringOrder> recurringOrders, RecurringOrderPlacement placement)
@@ -527,7 +527,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 
             //evaluate territories from recurring orders
             List<Territory> territories = recurringOrders
-                .Where(ro => ro.State == OrderState.Completed || ro.State == OrderState.Active || ro.State == OrderState.ManualRouteChanged)
+                .Where(ro => ro.State == OrderState.Routed || ro.State == OrderState.Assigned || ro.State == OrderState.PartiallyAssigned)
                 .SelectMany(ro => ro.Territories)
                 .Distinct()
                 .ToList();

@@ -402,7 +402,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
             {
                 // Filter out route in process errors.
                 manipulationResult.Errors = manipulationResult.Errors?.Where(
-                    e => e.Reason.Status != ErrorCode.InProcessRouteFailure).ToArray();
+                    e => e.Reason.Status != ErrorCode.RouteStarted).ToArray();
 
                 if ((manipulationResult.Errors != null) && (manipulationResult.Errors.Length != 0))
                 {
@@ -426,7 +426,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 
             if (deleteFailure.Count > 0)
             {
-                UserMessageService.ShowManipulationErrorMessage(errors, ProjectResources.DeleteRouteError, deleteSuccess.Cast<DomainEntity>().ToList(), deleteFailure.Cast<DomainEntity>().ToList());
+                UserMessageService.ShowManipulationErrorMessage(errors, ProjectResources.DeleteRouteError, deleteSuccess.Cast<DomainEntity>().ToList(), deleteFailure.Cast<DomainEntity>().ToList(), false);
                 return false;
             }
 
@@ -466,7 +466,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 
             if (saveResult.CreateRouteResult.Error == null)
             {
-                var retrievedRoute = RetrieveEntityByKey(saveResult.CreateRouteResult.EntityKey, retrieveFromCache: false, retrievalInformation: info);
+                var retrievedRoute = RetrieveEntityByKey(saveResult.CreateRouteResult.EntityKey, info: info);
                 if (retrievedRoute == null)
                 {
                     Logger.LogError($"RetrieveEntityByKey - failed to retrieve route {saveResult.CreateRouteResult.EntityKey}.");
@@ -535,7 +535,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 
             if (saveResult.CreateRouteResult.Error == null)
             {
-                newRoute = RetrieveEntityByKey(saveResult.CreateRouteResult.EntityKey, retrieveFromCache: false, retrievalInformation: info);
+                newRoute = RetrieveEntityByKey(saveResult.CreateRouteResult.EntityKey, info: info);
                 if (newRoute == null)
                 {
                     Logger.LogError($"RetrieveEntityByKey - failed to retrieve route {saveResult.CreateRouteResult.EntityKey}.");

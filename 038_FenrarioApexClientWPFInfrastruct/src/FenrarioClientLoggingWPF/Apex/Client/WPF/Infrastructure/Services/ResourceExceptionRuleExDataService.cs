@@ -55,7 +55,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
             }
             catch (Exception exception)
             {
-                ServiceTool.HandleServerException(exception, "QueryService.RetrieveDefaultResourceExceptionRules", ProjectResources.ItemRetrievalAction, _customLogger, outputMessage: true);
+                ServiceTool.HandleServerException(exception, "QueryService.RetrieveDefaultResourceExceptionRules", ProjectResources.ItemRetrievalAction, _customLogger, showMessage: true);
             }
             return resourceExceptionRules;
         }
@@ -82,7 +82,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
             }
             catch (Exception e)
             {
-                ServiceTool.HandleServerException(e, "QueryService.RetrieveTelematicsInputOutputAccessories", ProjectResources.ItemRetrievalAction, _customLogger, outputMessage: true);
+                ServiceTool.HandleServerException(e, "QueryService.RetrieveTelematicsInputOutputAccessories", ProjectResources.ItemRetrievalAction, _customLogger, showMessage: true);
             }
 
             return retInputOutPuts;

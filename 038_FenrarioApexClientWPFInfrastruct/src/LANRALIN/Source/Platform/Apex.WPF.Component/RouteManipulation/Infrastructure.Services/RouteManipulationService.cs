@@ -67,7 +67,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                     HandleServerException(exception, startingStop.Route.EntityKey, "RoutingService.SequenceRange", ProjectResources.SequenceRouteError, _logger);
                     return;
                 }
-                ManipulationErrorsData manipulationErrorsData = HandleManipulationErrors(startingStop.Route.Stops.ToList(), response.SequenceRangeResult, ProjectResources.SequenceRouteError, true);
+                HandleManipulationErrorsResponse<Stop> manipulationErrorsData = HandleManipulationErrors(startingStop.Route.Stops.ToList(), response.SequenceRangeResult, ProjectResources.SequenceRouteError, true);
                 if (manipulationErrorsData.ForceManipulation)
                 {
                     SequenceStops(startingStop, endingStop, goal, true, true);
@@ -149,7 +149,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
         /// <param name="stop">stop which will adjacent or where moved stops will combine with</param>
         public void CombineStops(List<Stop> stops, Stop stop)
         {
-            MoveStopsToStop(stops, stop, OnStopPlacement.Position.Combined, false);
+            MoveStopsToStop(stops, stop, OnStopPlacement.Position.Combine, false);
         }
 
 

@@ -24,6 +24,7 @@ using System.IO;
 using System.Linq;
 using System.ServiceModel;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 using Coordinate = Fenrario.Apex.Client.Common.Core.Models.Coordinate;
 using PointPath = Fenrario.Base.Spatial.PointPath;
 using Viewport = Fenrario.Base.Spatial.Viewport;
@@ -446,10 +447,10 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
       private MapRouteSettings GetMapRouteSettings(RoutePath routePath)
       {
          var mapRouteSettings = routePath.IsRouteTemplatePath
-            ? _coreSettings.GetMapRouteSettings(MapSettingSetType.RouteTemplate.ToString())
+            ? _coreSettings.GetMapRouteSettings(MapSettingSetType.RouteTemplateMapSettingSet.ToString())
             : routePath.Phase.HasFlag(RoutePhase.Planned) ?
-                   _coreSettings.GetMapRouteSettings(MapSettingSetType.ReadOnlyRoute.ToString()) :
-                   _coreSettings.GetMapRouteSettings(MapSettingSetType.EditRoute.ToString());
+                   _coreSettings.GetMapRouteSettings(MapSettingSetType.RouteMapSettingSet.ToString()) :
+                   _coreSettings.GetMapRouteSettings(MapSettingSetType.RouteMapSettingSet.ToString());
 
          return mapRouteSettings;
       }
@@ -508,7 +509,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
             if(route.Phase == RoutePhase.Planned)
             {
                var cachedPathFileName = $"{PathCacheDirectory}R{route.EntityKey}";
-               path = cachedPathFileName.Retrieve<RoutePath>(_logger, false, false);
+               path = LocalBinaryPersistableObject.Retrieve<RoutePath>(cachedPathFileName, _logger, false, false);
                if(path == null || path.Version != route.TravelPathChangedVersion)
                {
                   _logger.LogInfo($"Retrieving route {route.EntityKey} - {route.Identifier} path from server.");
@@ -552,11 +553,11 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                   routePathsToUpdate.ForEach(rp =>
                   {
                      var cachedPathFileName = $"{PathCacheDirectory}R{rp.RouteEntityKey}";
-                     rp.Save(cachedPathFileName, _logger);
+                     LocalBinaryPersistableObject.Save(rp, cachedPathFileName, _logger);
                   });
                }
             }
-         }, isBackGroundThread: false);
+         });
       }
 
       /// <summary>
@@ -568,7 +569,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
          ThreadHelper.RunInBackground(() =>
          {
             var cachedPathFileName = $"{PathCacheDirectory}{routeTemplate.EntityKey}";
-            var path = cachedPathFileName.Retrieve<RoutePath>(_logger, false, false);
+            var path = LocalBinaryPersistableObject.Retrieve<RoutePath>(cachedPathFileName, _logger, false, false);
             var updateCache = false;
             if(path == null || path.Version != routeTemplate.TravelPathChangedVersion)
             {
@@ -584,10 +585,10 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                _eventAggregator.GetEvent<RoutePathUpdatedEvent>().PublishOnUI(routePathsToUpdate);
                if(updateCache)
                {
-                  routePathsToUpdate.ForEach(rp => rp.Save(cachedPathFileName, _logger));
+                  routePathsToUpdate.ForEach(rp => LocalBinaryPersistableObject.Save(rp, cachedPathFileName, _logger));
                }
             }
-         }, isBackGroundThread: false);
+         });
       }
 
       /// <summary>
@@ -834,7 +835,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                var cachedPathFileName = $"{PathCacheDirectory}{routeTemplate.EntityKey}";
                LocalBinaryPersistableObject.Delete<RoutePath>(_logger, cachedPathFileName);
             }
-         }, isBackGroundThread: false);
+         });
       }
 
       public void DeleteRoutePathFileEventHandler(List<Route> routes)
@@ -849,7 +850,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                   var cachedPathFileName = $"{PathCacheDirectory}R{route.EntityKey}";
                   LocalBinaryPersistableObject.Delete<RoutePath>(_logger, cachedPathFileName);
                }
-            }, isBackGroundThread: false);
+            });
          }
       }
 

@@ -15,6 +15,7 @@ using System.Reflection;
 using System.ServiceModel;
 using System.Text;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 {
@@ -70,7 +71,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                         {
                             userMessage.AppendLine();
                             string specificErrorMessage = ProjectResources.AnUnexpectedErrorHasOccurredError;
-                            if (error.Reason == ErrorCode.CreateCellsFromRoutes_RouteHasNoStops)
+                            if (error.Reason == ErrorCode.RouteContainsNoStops)
                             {
                                 specificErrorMessage = string.Format(ProjectResources.CreateCellsFromRoutesNoStopsError, error.Identifier);
                             }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel;
-using Fenrario.Apex.Client.Common.Core.Events;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Foundation;
@@ -188,9 +187,9 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 			{
 				var recurringOrderManipulationErrorReasons = new List<ErrorCode>
 				{
-					ErrorCode.InvalidState,
-					ErrorCode.DuplicatePositionsFound,
-					ErrorCode.DateRange
+					ErrorCode.NoMatchingPatternInSet,
+					ErrorCode.MultipleMatchingPatternsInSet,
+					ErrorCode.NoServicePatternSet
 				};
 
 				var recurringOrderManipulationErrors =
@@ -216,7 +215,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 				{
 					//HandleManipulationErrors is being called from many different locations.  Store off if forcing the manipulation is allowed for this call
 					//and then apply that info back via the ManipulationErrorMessage to allow the user to retry with or without "save with errors"
-					bool containsSuppressableError = allErrors.Any(e => e.Reason.Status == ErrorCode.AllowedFailures);
+					bool containsSuppressableError = allErrors.Any(e => e.Reason.Status == ErrorCode.RouteConstraintViolation);
                     bool allowIgnoreErrorsOption = (allowForce && containsSuppressableError);
 
 					if (showErrorDialog)
@@ -246,8 +245,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 			var status = faultException.Detail.Status;
 			switch (status)
 			{
-				case ErrorCode.ModifiedSinceLastLoad:
-				case ErrorCode.HasChanged:
+				case ErrorCode.StaleObjectState:
+				case ErrorCode.ConcurrencyViolation:
 					return true;
 			}
 

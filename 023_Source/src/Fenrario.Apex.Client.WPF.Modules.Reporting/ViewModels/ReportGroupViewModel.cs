@@ -326,7 +326,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels
     {
       if (ReportChildrenViewModel.SelectedAssignedItems.Count != 1) return false;
       return ReportChildrenViewModel.SelectedAssignedItems[0].ParameterDefinitions.Any(p =>
-        p.UsageType == ReportParameterDefinition.ParameterUsageType.Optional);
+        p.UsageType == ReportParameterDefinition.ParameterUsageType.Option);
     }
 
     private void GroupedReportOptionsUpdateExecute()

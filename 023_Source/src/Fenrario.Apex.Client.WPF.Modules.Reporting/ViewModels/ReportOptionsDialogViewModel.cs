@@ -45,7 +45,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels
         {
           foreach (var parameter in ExecuteParametersViewModel.Report.ExecuteParameters.Parameters)
           {
-            if (reportParameterDefinition.UsageType == ReportParameterDefinition.ParameterUsageType.Optional && reportParameterDefinition.Name == parameter.Name)
+            if (reportParameterDefinition.UsageType == ReportParameterDefinition.ParameterUsageType.Option && reportParameterDefinition.Name == parameter.Name)
             {
               optionParameters.Add(parameter);
             }

@@ -35,7 +35,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.Views
             {
                 var view =
                     _container.Resolve<ReportCriteriaView>(
-                        Report.ReportCriteriaType.DateRanges.ToString(),
+                        Report.ReportCriteriaType.DateRange.ToString(),
                         new ParameterOverride("report", ViewModel.DateRangeViewModel.Report),
                         new ParameterOverride("viewModel", ViewModel.DateRangeViewModel)) as ReportCriteriaDateRangeView;
                 tabControl.Items.Add(new DevExpress.Xpf.Core.DXTabItem { Header = ReportResources.DateRangeHeader, Content = view });
@@ -55,7 +55,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.Views
             {
                 var view =
                     _container.Resolve<ReportCriteriaView>(
-                        Report.ReportCriteriaType.RouteId.ToString(),
+                        Report.ReportCriteriaType.RoutingSessionRouteId.ToString(),
                         new ParameterOverride("report", ViewModel.RouteIdViewModel.Report),
                         new ParameterOverride("viewModel", ViewModel.RouteIdViewModel)) as ReportCriteriaRouteIdView;
                 tabControl.Items.Add(new DevExpress.Xpf.Core.DXTabItem { Header = ReportResources.RouteIdHeader, Content = view });
@@ -64,7 +64,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.Views
             {
                 var view =
                     _container.Resolve<ReportCriteriaView>(
-                        Report.ReportCriteriaType.SessionId.ToString(),
+                        Report.ReportCriteriaType.RoutingSessionId.ToString(),
                         new ParameterOverride("report", ViewModel.SessionIdViewModel.Report),
                         new ParameterOverride("viewModel", ViewModel.SessionIdViewModel)) as ReportCriteriaSessionView;
                 tabControl.Items.Add(new DevExpress.Xpf.Core.DXTabItem { Header = ReportResources.SessionIdViewHeader, Content = view });

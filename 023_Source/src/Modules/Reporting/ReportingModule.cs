@@ -1,4 +1,5 @@
 using Microsoft.Practices.Unity;
+using Fenrario.Apex.Client.WPF.Modules.Reporting.EntityActions;
 using Fenrario.Apex.Client.WPF.Modules.Reporting.Resources;
 using Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels;
 using Fenrario.Apex.Client.WPF.Modules.Reporting.Views;
@@ -50,6 +51,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting
 		{
 			base.Unload();
 			_container.Resolve<ReportingService>().Dispose();
+			_container.Resolve<ReportGroupService>().Dispose();
 		}
 
 		public override void RegisterEntityCaches()
@@ -64,6 +66,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting
 		{
 			var viewMenu = _applicationCommandManager.ViewMenu;
 			CreateReportsMenuItem(viewMenu);
+			CreateReportGroupsMenuItem(viewMenu);
 		}
 
 		private void RegisterViewsAndServices()
@@ -87,27 +90,27 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting
 			
 				_container.RegisterType<ReportCriteriaView, ReportCriteriaDateRangeView>(ReportCriteriaType.DateRange.ToString());
 				_container.RegisterType<ReportCriteriaView, ReportCriteriaRouteTemplateIdView>(ReportCriteriaType.RouteTemplateId.ToString());
-				_container.RegisterType<ReportCriteriaView, ReportCriteriaOptionsOnlyView>(ReportCriteriaType.Options.ToString());
-				_container.RegisterType<ReportCriteriaView, ReportCriteriaSessionView>(ReportCriteriaType.SessionId.ToString());
-				_container.RegisterType<ReportCriteriaView, ReportCriteriaRouteIdView>(ReportCriteriaType.RouteId.ToString());
+				_container.RegisterType<ReportCriteriaView, ReportCriteriaOptionsOnlyView>(ReportCriteriaType.None.ToString());
+				_container.RegisterType<ReportCriteriaView, ReportCriteriaSessionView>(ReportCriteriaType.RoutingSessionId.ToString());
+				_container.RegisterType<ReportCriteriaView, ReportCriteriaRouteIdView>(ReportCriteriaType.RoutingSessionRouteId.ToString());
 				_container.RegisterType<ReportCriteriaView, ReportCriteriaDateRangeSessionRouteIdView>(ReportCriteriaType.DateRangeSessionRouteId.ToString());
 				_container.RegisterType<ReportCriteriaView, ReportCriteriaSessionTerritoryDayWeekView>(ReportCriteriaType.SessionTerritoryDayWeek.ToString());
  				_container.RegisterType<ReportCriteriaView, ReportCriteriaStrategicRoutingSessionsView>(ReportCriteriaType.StrategicRoutingSessions.ToString());
 
 				_container.RegisterType<BaseReportViewModel, CustomDateRangeViewModel>(ReportCriteriaType.DateRange.ToString());
-				_container.RegisterType<BaseReportViewModel, CustomRouteIdViewModel>(ReportCriteriaType.RouteId.ToString());
+				_container.RegisterType<BaseReportViewModel, CustomRouteIdViewModel>(ReportCriteriaType.RoutingSessionRouteId.ToString());
 				_container.RegisterType<BaseReportViewModel, CustomRouteTemplateIdViewModel>(ReportCriteriaType.RouteTemplateId.ToString());
-				_container.RegisterType<BaseReportViewModel, CustomSessionIdViewModel>(ReportCriteriaType.SessionId.ToString());
+				_container.RegisterType<BaseReportViewModel, CustomSessionIdViewModel>(ReportCriteriaType.RoutingSessionId.ToString());
 				_container.RegisterType<BaseReportViewModel, CustomDateRangeSessionRouteIdViewModel>(ReportCriteriaType.DateRangeSessionRouteId.ToString());
-				_container.RegisterType<BaseReportViewModel, BaseReportViewModel>(ReportCriteriaType.Options.ToString());
+				_container.RegisterType<BaseReportViewModel, BaseReportViewModel>(ReportCriteriaType.None.ToString());
 				_container.RegisterType<BaseReportViewModel, SessionTerritoryDayWeekViewModel>(ReportCriteriaType.SessionTerritoryDayWeek.ToString());
 
 			//Standard Reports
 			//ReportCriteria-SingleID
-			_container.RegisterType<BaseReportViewModel, AVPViewModel>(ReportType.AnalyticalVariancePerformance.ToString());
+			_container.RegisterType<BaseReportViewModel, AVPViewModel>(ReportType.ActualVersusPlanned.ToString());
 
 			//ReportCriteria-SessionID
-			_container.RegisterType<BaseReportViewModel, KPIViewModel>(ReportType.Kpi.ToString());
+			_container.RegisterType<BaseReportViewModel, KPIViewModel>(ReportType.KeyPerformanceIndicator.ToString());
 			_container.RegisterType<BaseReportViewModel, DriverManifestViewModel>(ReportType.DriverManifest.ToString());
 			_container.RegisterType<BaseReportViewModel, TimeWindowExceptionsViewModel>(ReportType.TimeWindowExceptions.ToString());
 			_container.RegisterType<BaseReportViewModel, RouteSummaryStatisticsViewModel>(ReportType.RouteSummaryStatistics.ToString());
@@ -121,18 +124,18 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting
 			_container.RegisterType<BaseReportViewModel, DateRangeViewModel>(ReportType.LiveNotProcessing.ToString());
 			_container.RegisterType<BaseReportViewModel, TimeWindowOverrideViewModel>(ReportType.TimeWindowOverride.ToString());
 			_container.RegisterType<BaseReportViewModel, DateRangeSessionRouteIdViewModel>(ReportType.ActualLocationDetails.ToString());
-			_container.RegisterType<BaseReportViewModel, SimpleStopListViewModel>(ReportType.SimpleSessionStopList.ToString());
+			_container.RegisterType<BaseReportViewModel, SimpleStopListViewModel>(ReportType.SimpleStopList.ToString());
 			_container.RegisterType<BaseReportViewModel, SimpleStopListViewModel>(ReportType.SimpleRouteTemplateStopList.ToString());
-			_container.RegisterType<BaseReportViewModel, RouteTemplateStopListViewModel>(ReportType.RouteTemplateStopList.ToString());
+			_container.RegisterType<BaseReportViewModel, RouteTemplateStopListViewModel>(ReportType.RouteTemplate.ToString());
 			_container.RegisterType<BaseReportViewModel, RouteExceptionsViewModel>(ReportType.RouteExceptions.ToString());
 			_container.RegisterType<BaseReportViewModel, OffDayDeliveryViewModel>(ReportType.OffDayDelivery.ToString());
 			_container.RegisterType<BaseReportViewModel, LocationStatisticsViewModel>(ReportType.LocationStatistics.ToString());
-			_container.RegisterType<BaseReportViewModel, DelayedRoutesViewModel>(ReportType.DelayedRoutes.ToString());
-			_container.RegisterType<BaseReportViewModel, OnTimeDeliveryViewModel>(ReportType.OnTimeDelivery.ToString());
+			_container.RegisterType<BaseReportViewModel, DelayedRoutesViewModel>(ReportType.RouteDelay.ToString());
+			_container.RegisterType<BaseReportViewModel, OnTimeDeliveryViewModel>(ReportType.OnTimeService.ToString());
 			_container.RegisterType<BaseReportViewModel, LocationDeliveryDetailViewModel>(ReportType.LocationDeliveryDetail.ToString());
 			_container.RegisterType<BaseReportViewModel, DateRangeViewModel>(ReportType.RouteLiveTracking.ToString());
 			_container.RegisterType<BaseReportViewModel, DateRangeViewModel>(ReportType.SubcontractorUtilization.ToString());
-			_container.RegisterType<BaseReportViewModel, AverageDeliveryCostViewModel>(ReportType.AverageDeliveryCost.ToString());
+			_container.RegisterType<BaseReportViewModel, AverageDeliveryCostViewModel>(ReportType.LocationDeliveryCost.ToString());
 			_container.RegisterType<BaseReportViewModel, IdlingViewModel>(ReportType.Idling.ToString());
 			_container.RegisterType<BaseReportViewModel, SpeedingViewModel>(ReportType.Speeding.ToString());
 			_container.RegisterType<BaseReportViewModel, HarshDrivingViewModel>(ReportType.HarshDriving.ToString());
@@ -146,43 +149,43 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting
 			_container.RegisterType<BaseReportViewModel, DateRangeViewModel>(ReportType.LocationServiceTimes.ToString());
 			_container.RegisterType<BaseReportViewModel, DateRangeViewModel>(ReportType.FormsSummary.ToString());
 			_container.RegisterType<BaseReportViewModel, CustomFormDetailViewModel>(ReportType.CustomFormDetail.ToString());
-			_container.RegisterType<BaseReportViewModel, StrategicSessionIdViewModel>(ReportType.StrategicSessionResults.ToString());
-			_container.RegisterType<BaseReportViewModel, DtcActiveViewModel>(ReportType.DtcActiveReport.ToString());
-			_container.RegisterType<BaseReportViewModel, DtcHistoryViewModel>(ReportType.DtcHistoryReport.ToString());
+			_container.RegisterType<BaseReportViewModel, StrategicSessionIdViewModel>(ReportType.StrategicSessionSummary.ToString());
+			_container.RegisterType<BaseReportViewModel, DtcActiveViewModel>(ReportType.ActiveDiagnosticTroubleCodesReport.ToString());
+			_container.RegisterType<BaseReportViewModel, DtcHistoryViewModel>(ReportType.DiagnosticTroubleCodeHistoryReport.ToString());
 			_container.RegisterType<BaseReportViewModel, DateRangeViewModel>(ReportType.ServicedDuration.ToString());
-			_container.RegisterType<BaseReportViewModel, SimpleActualStopListViewModel>(ReportType.SimpleSessionActualStopList.ToString());
-			_container.RegisterType<BaseReportViewModel, PanicButtonViewModel>(ReportType.PanicButtonLogReport.ToString());
-			_container.RegisterType<BaseReportViewModel, RemoteVehicleShutdownReportViewModel>(ReportType.RemoteVehicleShutdownReport.ToString());
-			_container.RegisterType<BaseReportViewModel, OperationProfileAnalysisViewModel>(ReportType.OperationProfileAnalysis.ToString());
+			_container.RegisterType<BaseReportViewModel, SimpleActualStopListViewModel>(ReportType.SimpleActualStopList.ToString());
+			_container.RegisterType<BaseReportViewModel, PanicButtonViewModel>(ReportType.PanicButton.ToString());
+			_container.RegisterType<BaseReportViewModel, RemoteVehicleShutdownReportViewModel>(ReportType.RemoteShutdown.ToString());
+			_container.RegisterType<BaseReportViewModel, OperationProfileAnalysisViewModel>(ReportType.PerformanceOperationProfileAnalysis.ToString());
 			_container.RegisterType<BaseReportViewModel, SessionTerritoryDayWeekViewModel>(ReportType.VolumeAnalysis.ToString());
 			_container.RegisterType<BaseReportViewModel, RerouteAnalysisViewModel>(ReportType.RerouteAnalysis.ToString());
-			_container.RegisterType<BaseReportViewModel, StrategicRoutingSessionsViewModel>(ReportType.StrategicRoutingSessions.ToString());
+			_container.RegisterType<BaseReportViewModel, StrategicRoutingSessionsViewModel>(ReportType.StrategicPlannerSessionAnalysis.ToString());
 			_container.RegisterType<BaseReportViewModel, StrategicPlannerLicenseUsageViewModel>(ReportType.StrategicPlannerLicenseUsage.ToString());
 			
 			//report options
-			_container.RegisterType<ReportOptionsView, ReportOptionsAVPView>(ReportType.AnalyticalVariancePerformance.ToString());
+			_container.RegisterType<ReportOptionsView, ReportOptionsAVPView>(ReportType.ActualVersusPlanned.ToString());
 			_container.RegisterType<ReportOptionsView, ReportOptionsDailyOperationsView>(ReportType.DailyOperations.ToString());
 			_container.RegisterType<ReportOptionsView, ReportOptionsKpiOperationsView>(ReportType.KpiOperations.ToString());
 			_container.RegisterType<ReportOptionsView, ReportOptionsDriverManifestView>(ReportType.DriverManifest.ToString());
 			_container.RegisterType<ReportOptionsView, ReportOptionsDriverPerformanceView>(ReportType.DriverPerformance.ToString());
-			_container.RegisterType<ReportOptionsView, ReportOptionsKpiView>(ReportType.Kpi.ToString());
+			_container.RegisterType<ReportOptionsView, ReportOptionsKpiView>(ReportType.KeyPerformanceIndicator.ToString());
 			_container.RegisterType<ReportOptionsView, ReportOptionsLessThanMinimumView>(ReportType.LessThanMinimum.ToString());
 			_container.RegisterType<ReportOptionsView, ReportOptionsRouteExceptionsView>(ReportType.RouteExceptions.ToString());
 			_container.RegisterType<ReportOptionsView, ReportOptionsRouteSummaryStatisticsView>(ReportType.RouteSummaryStatistics.ToString());
-			_container.RegisterType<ReportOptionsView, ReportOptionsRouteTemplateStopListView>(ReportType.RouteTemplateStopList.ToString());
+			_container.RegisterType<ReportOptionsView, ReportOptionsRouteTemplateStopListView>(ReportType.RouteTemplate.ToString());
 			_container.RegisterType<ReportOptionsView, ReportOptionsTimeWindowExceptionsView>(ReportType.TimeWindowExceptions.ToString());
 			_container.RegisterType<ReportOptionsView, ReportOptionsOffDayDeliveryView>(ReportType.OffDayDelivery.ToString());
-			_container.RegisterType<ReportOptionsView, ReportOptionsCustomView>(ReportType.None.ToString());
+			_container.RegisterType<ReportOptionsView, ReportOptionsCustomView>(ReportType.Custom.ToString());
 			_container.RegisterType<ReportOptionsView, ReportOptionsTimeWindowOverrideView>(ReportType.TimeWindowOverride.ToString());
 			_container.RegisterType<ReportOptionsView, ReportOptionsRouteMetricsView>(ReportType.RouteMetrics.ToString());
 			_container.RegisterType<ReportOptionsView, ReportOptionsLocationStatisticsView>(ReportType.LocationStatistics.ToString());
 			_container.RegisterType<ReportOptionsView, ReportOptionsSimpleStopListView>(ReportType.SimpleRouteTemplateStopList.ToString());
-			_container.RegisterType<ReportOptionsView, ReportOptionsSimpleActualStopListView>(ReportType.SimpleSessionActualStopList.ToString());
-			_container.RegisterType<ReportOptionsView, ReportOptionsActualStopListView>(ReportType.SimpleSessionStopList.ToString());
-			_container.RegisterType<ReportOptionsView, ReportOptionsDelayedRoutesView>(ReportType.DelayedRoutes.ToString());
-			_container.RegisterType<ReportOptionsView, ReportOptionsOnTimeDeliveryView>(ReportType.OnTimeDelivery.ToString());
+			_container.RegisterType<ReportOptionsView, ReportOptionsSimpleActualStopListView>(ReportType.SimpleActualStopList.ToString());
+			_container.RegisterType<ReportOptionsView, ReportOptionsActualStopListView>(ReportType.SimpleStopList.ToString());
+			_container.RegisterType<ReportOptionsView, ReportOptionsDelayedRoutesView>(ReportType.RouteDelay.ToString());
+			_container.RegisterType<ReportOptionsView, ReportOptionsOnTimeDeliveryView>(ReportType.OnTimeService.ToString());
 			_container.RegisterType<ReportOptionsView, ReportOptionsLocationDeliveryDetailView>(ReportType.LocationDeliveryDetail.ToString());
-			_container.RegisterType<ReportOptionsView, ReportOptionsAverageDeliveryCostView>(ReportType.AverageDeliveryCost.ToString());
+			_container.RegisterType<ReportOptionsView, ReportOptionsAverageDeliveryCostView>(ReportType.LocationDeliveryCost.ToString());
 			_container.RegisterType<ReportOptionsView, ReportOptionsIdlingView>(ReportType.Idling.ToString());
 			_container.RegisterType<ReportOptionsView, ReportOptionsSpeedingView>(ReportType.Speeding.ToString());
 			_container.RegisterType<ReportOptionsView, ReportOptionsHarshDrivingView>(ReportType.HarshDriving.ToString());
@@ -192,8 +195,19 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting
 			_container.RegisterType<ReportOptionsView, ReportOptionsDeliveryDetailView>(ReportType.DeliveryDetail.ToString());
 			_container.RegisterType<ReportOptionsView, ReportOptionsEquipmentUtilizationView>(ReportType.EquipmentUtilization.ToString());
 			_container.RegisterType<ReportOptionsView, ReportOptionsCustomFormDetailView>(ReportType.CustomFormDetail.ToString());
-			_container.RegisterType<ReportOptionsView, ReportOptionsOperationProfileAnalysisView>(ReportType.OperationProfileAnalysis.ToString());
+			_container.RegisterType<ReportOptionsView, ReportOptionsOperationProfileAnalysisView>(ReportType.PerformanceOperationProfileAnalysis.ToString());
 			_container.RegisterType<ReportOptionsView, ReportOptionsRerouteAnalysisView>(ReportType.RerouteAnalysis.ToString());
+			_container.RegisterType<ReportOptionsView, ReportOptionsDeviceCommunicationsView>(ReportType.DeviceCommunications.ToString());
+
+			//ReportGroup
+			RegisterCommonInterfacesForAggregateRootEntity<ReportGroup>(Name);
+			_container.RegisterType<IEntityViewModel<ReportGroup>, ReportGroupViewModel>();
+			_container.RegisterType<IEntityView<ReportGroup>, ReportGroupEditView>();
+			_container.RegisterType<EntityPropertyDescriptorList<ReportGroup>, ReportGroupPropertyDescriptorList>();
+			_container.RegisterType<IAggregateRootEntityActions<ReportGroup>, ReportGroupEntityActions>();
+			_container.RegisterType<IEntityContextMenuActions<ReportGroup>, ReportGroupEntityActions>(Name);
+			_container.RegisterType<IEntityDataService<ReportGroupJobInfo>, EntityDataService<ReportGroupJobInfo>>();
+			_container.RegisterTypeAsSingleton<ReportGroupService, ReportGroupService>(new RegionContextLifetimeManager( ));
 		}
 
 		private void CreateReportsMenuItem(IApplicationMenuItem parentMenu)

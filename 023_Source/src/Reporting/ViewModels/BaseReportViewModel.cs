@@ -167,16 +167,16 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels
             var returnVal = false;
             switch (criteriaType)
             {
-                case Client.Common.Core.Models.Report.ReportCriteriaType.CustomReport:
+                case Client.Common.Core.Models.Report.ReportCriteriaType.None:
                     returnVal = true;
                     break;
                 case Client.Common.Core.Models.Report.ReportCriteriaType.DateRange:
                     returnVal = pd.Name != null && (pd.Name != "BeginDate" && pd.Name != "EndDate");
                     break;
-                case Client.Common.Core.Models.Report.ReportCriteriaType.Route:
+                case Client.Common.Core.Models.Report.ReportCriteriaType.RoutingSessionRouteId:
                     returnVal = (pd.Name != "SessionEntityKey");
                     break;
-                case Client.Common.Core.Models.Report.ReportCriteriaType.Session:
+                case Client.Common.Core.Models.Report.ReportCriteriaType.RoutingSessionId:
                     returnVal = (pd.Name != "RouteEntityKeys");
                     break;
             }
@@ -251,7 +251,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels
         {
             foreach (var pd in parameterDefinitions)
             {
-                if (pd.UsageType == ReportParameterDefinition.ParameterUsageType.Optional)
+                if (pd.UsageType == ReportParameterDefinition.ParameterUsageType.Option)
                 {
                     switch (pd.ValueType)
                     {
@@ -267,7 +267,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels
                             var span = DateTime.UtcNow;
                             CustomReportOptions.Add(pd.Name, span);
                             break;
-                        case ReportParameterDefinition.ParameterValueType.Money:
+                        case ReportParameterDefinition.ParameterValueType.Decimal:
                             CustomReportOptions.Add(pd.Name, 0.0);
                             break;
                         case ReportParameterDefinition.ParameterValueType.Float:
@@ -280,7 +280,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels
                         case ReportParameterDefinition.ParameterValueType.Unknown:
                             CustomReportOptions.Add(pd.Name, null);
                             break;
-                        case ReportParameterDefinition.ParameterValueType.String:
+                        case ReportParameterDefinition.ParameterValueType.Text:
                             CustomReportOptions.Add(pd.Name, string.Empty);
                             break;
                     }

@@ -6,6 +6,7 @@ using DevExpress.Xpf.Editors;
 using Microsoft.Practices.Unity;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
+using Fenrario.Apex.Client.WPF.Modules.Reporting.Utils;
 using Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels;
 
 #endregion
@@ -73,6 +74,18 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.Views
         {
 	        
         }//Initialize
+
+        private void Territories_SelectionChanged(object sender, System.Windows.Controls.SelectionChangedEventArgs e)
+        {
+            foreach (Territory territory in e.RemovedItems) ViewModel.SelectedTerritories.Remove(territory);
+            foreach (Territory territory in e.AddedItems) ViewModel.SelectedTerritories.Add(territory);
+        }
+
+        private void Weeks_SelectionChanged(object sender, System.Windows.Controls.SelectionChangedEventArgs e)
+        {
+            foreach (WeekDisplay week in e.RemovedItems) ViewModel.SelectedWeeks.Remove(week);
+            foreach (WeekDisplay week in e.AddedItems) ViewModel.SelectedWeeks.Add(week);
+        }
         #endregion
     }
 }

@@ -185,14 +185,14 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels
                     _selectedReportJobInfo = job;
                     switch (job.State)
                     {
-                        case JobState.Failed:
+                        case JobState.Error:
                             State = ReportExecuteState.RunError;
                             break;
-                        case JobState.Processing:
-                        case JobState.Queued:
+                        case JobState.Running:
+                        case JobState.Created:
                             State = ReportExecuteState.RunInProgress;
                             break;
-                        case JobState.Successful:
+                        case JobState.Completed:
                             State = ReportExecuteState.RunComplete;
                             break;
                     }
@@ -699,13 +699,13 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels
                 return;
             }
 
-            if (_selectedReportJobInfo.State == JobState.Failed)
+            if (_selectedReportJobInfo.State == JobState.Error)
             {
                 LastExecuteInfo = ProjectResources.LastExecutionHadError;
                 return;
             }
 
-            if (_selectedReportJobInfo.State == JobState.Successful)
+            if (_selectedReportJobInfo.State == JobState.Completed)
             {
                 if (ViewReportCommandCanExecute())
                 {
@@ -778,7 +778,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels
                     }
 
                     updatedReport = Reports.FirstOrDefault(r => r.EntityKey == reportKey);
-                    if (reportJobInfo.State == JobState.Successful)
+                    if (reportJobInfo.State == JobState.Completed)
                     {
                         _reportingService.SaveReport(reportJobInfo, updatedReport);
 
@@ -798,14 +798,14 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels
                             State = ReportExecuteState.RunComplete;
                         }
                     }
-                    else if (reportJobInfo.State == JobState.Failed)
+                    else if (reportJobInfo.State == JobState.Error)
                     {
                         if (reportJobInfo.EntityKey == _selectedReportJobKey)
                         {
                             State = ReportExecuteState.RunError;
                         }
                     }
-                    else if (reportJobInfo.State == JobState.Queued || reportJobInfo.State == JobState.Processing)
+                    else if (reportJobInfo.State == JobState.Created || reportJobInfo.State == JobState.Running)
                     {
                         if (reportJobInfo.EntityKey == _selectedReportJobKey)
                         {

@@ -40,7 +40,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.Views
                     bool customAddToContainer = true;
                     switch (parameter.ValueType)
                     {
-                        case ReportParameterDefinition.ParameterValueType.String:
+                        case ReportParameterDefinition.ParameterValueType.Text:
                             var textControl = new TextEdit();
                             textControl.Width = 150;
                             textControl.SetBinding(BaseEdit.EditValueProperty,
@@ -69,7 +69,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.Views
                                     parameter.Name)));
                             control.Content = dateTimeTimeZoneEditControl;
                             break;
-                        case ReportParameterDefinition.ParameterValueType.Bool:
+                        case ReportParameterDefinition.ParameterValueType.Boolean:
                             var boolControl = new CheckEdit();
                             boolControl.Content = parameter.Prompt;
                             boolControl.IsChecked = false;
@@ -79,7 +79,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.Views
                                     parameter.Name)));
                             CustomOptions.Children.Add(boolControl);
                             break;
-                        case ReportParameterDefinition.ParameterValueType.Float:
+                        case ReportParameterDefinition.ParameterValueType.Decimal:
                             var floatControl = new TextEdit();
                             floatControl.Width = 150;
                             floatControl.MaskType = MaskType.Numeric;
@@ -91,7 +91,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.Views
                                     parameter.Name)));
                             control.Content = floatControl;
                             break;
-                        case ReportParameterDefinition.ParameterValueType.Int:
+                        case ReportParameterDefinition.ParameterValueType.Integer:
                             var intControl = new TextEdit();
                             intControl.Width = 150;
                             intControl.MaskType = MaskType.Numeric;
@@ -104,8 +104,8 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.Views
                                     parameter.Name)));
                             control.Content = intControl;
                             break;
-                        case ReportParameterDefinition.ParameterValueType.Enum:
-                        case ReportParameterDefinition.ParameterValueType.LookupTable:
+                        case ReportParameterDefinition.ParameterValueType.GroupBy:
+                        case ReportParameterDefinition.ParameterValueType.SortBy:
                         {
                             ComboBoxEdit dropDownControl = new ComboBoxEdit();
                             dropDownControl.IsTextEditable = false;

@@ -150,12 +150,12 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels
                 RouteTemplateIdViewModel = _container.Resolve<RouteTemplateIdViewModel>(new ParameterOverride("report", report));
                 ChildViewModels.Add(RouteTemplateIdViewModel);
             }
-            if (criteriaIndex[Report.ReportCriteriaType.SpecificRouteId])
+            if (criteriaIndex[Report.ReportCriteriaType.RoutingSessionRouteId])
             {
-                RouteIdViewModel = _container.Resolve<RouteIdViewModel>(Report.ReportCriteriaType.SpecificRouteId.ToString(), new ParameterOverride("report", report));
+                RouteIdViewModel = _container.Resolve<RouteIdViewModel>(Report.ReportCriteriaType.RoutingSessionRouteId.ToString(), new ParameterOverride("report", report));
                 ChildViewModels.Add(RouteIdViewModel);
             }
-            else if (!criteriaIndex[Report.ReportCriteriaType.SpecificRouteId] && criteriaIndex[Report.ReportCriteriaType.SessionId])
+            else if (!criteriaIndex[Report.ReportCriteriaType.RoutingSessionRouteId] && criteriaIndex[Report.ReportCriteriaType.RoutingSessionId])
             {
                 SessionIdViewModel = _container.Resolve<SessionIdViewModel>(new ParameterOverride("report", report));
                 ChildViewModels.Add(SessionIdViewModel);
@@ -236,7 +236,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels
 
         public override ValidationResult Validate()
         {
-            var allGroupByParameters = _reportGroup.ReportGroupMembers.Where(r => r.ReportGroupMemberParameters.Any(p => p.ParameterValueType == ReportParameterDefinition.ParameterValueType.ListAppend));
+            var allGroupByParameters = _reportGroup.ReportGroupMembers.Where(r => r.ReportGroupMemberParameters.Any(p => p.ParameterValueType == ReportParameterDefinition.ParameterValueType.GroupBy));
 
             foreach (var groupByParameter in allGroupByParameters)
             {

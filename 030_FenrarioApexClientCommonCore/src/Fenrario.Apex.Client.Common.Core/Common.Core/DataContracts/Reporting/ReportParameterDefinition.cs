@@ -142,6 +142,14 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
             GroupBy,
             [EnumMemberAttribute()]
             RouteTemplateCriteria,
+            [EnumMemberAttribute()]
+            Unknown,
+            [EnumMemberAttribute()]
+            Duration,
+            [EnumMemberAttribute()]
+            Float,
+            [EnumMemberAttribute()]
+            Long,
         }
     }
 }

@@ -616,6 +616,48 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
             
             [System.Runtime.Serialization.EnumMemberAttribute()]
             HOSEntityHistoryReport = 130,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            ActualLocationDetails = 131,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            FormsSummary = 132,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            LiveNotProcessing = 133,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            LiveTracking = 134,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            LocationDeliveryDetail = 135,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            LocationServiceTimes = 136,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            RouteLiveTracking = 137,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            ServiceDay = 138,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            ServicedDuration = 139,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            SimpleRouteTemplateStopList = 140,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            SubcontractorUtilization = 141,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            TimeAndEquipment = 142,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            TimeAndEquipmentByRoute = 143,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            VolumeAnalysis = 144,
         }
         
         public Report() {

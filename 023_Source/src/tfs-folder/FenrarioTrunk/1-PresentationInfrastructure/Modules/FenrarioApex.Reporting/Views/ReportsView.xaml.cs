@@ -306,7 +306,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.Views
                                 }
                                 break;
 
-                            case JobState.Failed:
+                            case JobState.Error:
                                 if (updateReport.Status != ReportExecuteState.Success)
                                 {
                                     replaceReport = updateReport.Status != ReportExecuteState.Error;
@@ -314,7 +314,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.Views
                                 }
                                 break;
 
-                            case JobState.Pending:
+                            case JobState.Created:
                             case JobState.Running:
                                 replaceReport = updateReport.Status != ReportExecuteState.Executing;
                                 updateReport.Status = ReportExecuteState.Executing;

@@ -10,7 +10,7 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Core.Persistence;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
 
-namespace Fenrario.Apex.Client.WPF.Mapping.ViewModels
+namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
 {
     public class ServiceLocationListViewModel : LocationListViewModel<ServiceLocation>
     {

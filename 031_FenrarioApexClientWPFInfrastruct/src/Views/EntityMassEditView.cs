@@ -19,6 +19,12 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.DataConverters;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
 using Fenrario.Apex.Client.WPF.Foundation.Controls;
 using DevExpress.Xpf.Editors;
+using DistanceUnit = Fenrario.Base.Measurement.DistanceUnit;
+using FuelEconomyUnit = Fenrario.Base.Measurement.FuelEconomyUnit;
+using LengthUnit = Fenrario.Base.Measurement.LengthUnit;
+using LiquidVolumeUnit = Fenrario.Base.Measurement.LiquidVolumeUnit;
+using SpeedUnit = Fenrario.Base.Measurement.SpeedUnit;
+using TemperatureUnit = Fenrario.Base.Measurement.TemperatureUnit;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Views
 {

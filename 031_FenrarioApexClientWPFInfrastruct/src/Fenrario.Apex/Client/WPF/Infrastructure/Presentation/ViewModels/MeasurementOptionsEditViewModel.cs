@@ -2,6 +2,12 @@ using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Core.Utility;
 using Fenrario.Apex.Client.WPF.Foundation.Utility;
 using Fenrario.Apex.Client.WPF.Foundation.ViewModels;
+using DistanceUnit = Fenrario.Base.Measurement.DistanceUnit;
+using FuelEconomyUnit = Fenrario.Base.Measurement.FuelEconomyUnit;
+using LengthUnit = Fenrario.Base.Measurement.LengthUnit;
+using LiquidVolumeUnit = Fenrario.Base.Measurement.LiquidVolumeUnit;
+using SpeedUnit = Fenrario.Base.Measurement.SpeedUnit;
+using TemperatureUnit = Fenrario.Base.Measurement.TemperatureUnit;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
 {

@@ -1,9 +1,6 @@
 using System;
 using System.Dynamic;
 using System.Windows;
-using Fenrario.Apex.Client.Common.Core.TileSystem;
-using Fenrario.Apex.Client.Common.Core.ViewModels.Map;
-using Fenrario.Apex.Client.Common.Core.ViewModels.Route;
 using Fenrario.Base.Spatial;
 
 namespace Fenrario.Apex.Client.Common.Core.Models
@@ -105,7 +102,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
             get
             {
                 // not in DB covering case where Location was born freshly thru RestrictedLocation setter, no intention to save to DB
-                if (null == _restrictedLocation && Type == StopType.RestrictedLocation) 
+                if (null == _restrictedLocation && Type == ClientStopType.RestrictedStop) 
                 {
                     _restrictedLocation = new RestrictedLocation
                                               {

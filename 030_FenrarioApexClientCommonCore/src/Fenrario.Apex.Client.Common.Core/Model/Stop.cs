@@ -10,12 +10,9 @@ using Fenrario.Apex.Client.Common.Core.Interfaces;
 using Fenrario.Apex.Client.Common.Core.Interfaces.Controls;
 using Fenrario.Apex.Client.Common.Core.Resources;
 using Fenrario.Apex.Client.Common.Core.Tools;
-using Fenrario.Apex.Client.Common.Core.Utilities;
 using Fenrario.Apex.Client.Common.Core.Validation;
-using Fenrario.Base.Global;
 using Fenrario.Base.Measurement;
 using Fenrario.Base.QueryExpressions;
-using Image = Fenrario.Base.SystemExtensions.Image;
 
 namespace Fenrario.Apex.Client.Common.Core.Models
 {

@@ -4,14 +4,10 @@ using PhoneNumbers;
 using Fenrario.Apex.Client.Common.Core.Interfaces;
 using Fenrario.Apex.Client.Common.Core.Resources;
 using Fenrario.Apex.Client.Common.Core.Tools;
-using Fenrario.Apex.Client.Common.Core.ValueObjects;
-using Fenrario.Apex.Client.Common.Core.BaseTypes;
 using Fenrario.Apex.Client.Common.Core.Validation;
 using Fenrario.Base.Spatial;
-using Fenrario.Apex.Client.Common.Core.Converters;
 using System.Xml.Serialization;
 using System.Windows.Controls;
-using Fenrario.Base.Regional.RegionalData;
 using Fenrario.Apex.Client.Common.Foundation.Tools;
 
 namespace Fenrario.Apex.Client.Common.Core.Models

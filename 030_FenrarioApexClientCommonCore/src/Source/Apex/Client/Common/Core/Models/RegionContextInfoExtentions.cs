@@ -1,6 +1,5 @@
-using Fenrario.Base.Measurement.Prototype;
 using Fenrario.Base.TimeZone;
-using Region = Fenrario.Apex.Client.Common.Core.Models.ServiceInformation.Region;
+using Fenrario.Base.Measurement;
 
 namespace Fenrario.Apex.Client.Common.Core.Models
 {

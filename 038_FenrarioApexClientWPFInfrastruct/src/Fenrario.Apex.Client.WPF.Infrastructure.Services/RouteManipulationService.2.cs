@@ -5,7 +5,6 @@ using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Events;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Models;
-using Fenrario.Apex.Client.WPF.Infrastructure.Core.Models.WCFOperationResponse;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services.Routing;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services.Resources;
 using System;

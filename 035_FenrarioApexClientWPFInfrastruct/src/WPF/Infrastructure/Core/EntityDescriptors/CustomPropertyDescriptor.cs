@@ -1,6 +1,5 @@
 using DevExpress.Data;
 using Fenrario.Apex.Client.Common.Core.Models;
-using Fenrario.Apex.Client.Common.Core.Models.ValidationRules;
 using System;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
@@ -42,15 +41,15 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
         {
             switch (type)
             {
-                case CustomEntityPropertyType.Blob:
-                    return UnboundColumnType.DateTime;
-                case CustomEntityPropertyType.Bool:
-                    return UnboundColumnType.DateTime;
-                case CustomEntityPropertyType.Number:
-                    return UnboundColumnType.Decimal;
-                case CustomEntityPropertyType.List:
+                case CustomEntityPropertyType.Date:
                     return UnboundColumnType.DateTime;
                 case CustomEntityPropertyType.DateTime:
+                    return UnboundColumnType.DateTime;
+                case CustomEntityPropertyType.Decimal:
+                    return UnboundColumnType.Decimal;
+                case CustomEntityPropertyType.Duration:
+                    return UnboundColumnType.DateTime;
+                case CustomEntityPropertyType.Integer:
                     return UnboundColumnType.Integer;
                 case CustomEntityPropertyType.Text:
                     return UnboundColumnType.String;
@@ -66,7 +65,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
                 return null;
             }
 
-            return type.GetValidationRule().Expression;
+            return type.GetValidationRule(Name, Length).Expression;
         }
     }
 }

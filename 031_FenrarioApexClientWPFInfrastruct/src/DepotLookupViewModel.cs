@@ -82,6 +82,11 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
         public event EventHandler<LookupCompleteEventArgs> LookupComplete;
 
         /// <summary>
+        /// Event of a refresh of the lookup's items.
+        /// </summary>
+        public event EventHandler Refreshed;
+
+        /// <summary>
         /// Gets or sets the Lookup view model.
         /// </summary>
         public IEntityLookupViewModel<Depot> ViewModel { get; set; }

@@ -8,8 +8,6 @@ using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Controls;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Perspectives;
-using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Enumerations;
-using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Presenters;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Views

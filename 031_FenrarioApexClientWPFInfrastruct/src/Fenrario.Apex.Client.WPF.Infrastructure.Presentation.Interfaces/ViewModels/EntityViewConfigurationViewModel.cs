@@ -11,7 +11,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using Microsoft.Practices.Unity;
 using Fenrario.Apex.Client.Common.Core.EntityDescriptors;
-using Fenrario.Apex.Client.Common.Core.Extensions;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Foundation.Commands;

@@ -14,7 +14,6 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Controls.Models;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces.Controls;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
 using DomainEntityRendererResources = Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Controls.Resources.DomainEntityRenderer;
-using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Grid;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Controls
 {

@@ -6,7 +6,6 @@ using Microsoft.Practices.Prism.Events;
 using Microsoft.Practices.Unity;
 using Fenrario.Apex.Client.Common.Core.Interfaces;
 using Fenrario.Apex.Client.Common.Core.Models;
-using Fenrario.Apex.Client.Common.Core.Services;
 using Fenrario.Apex.Client.Common.Core.Tools;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Foundation.Commands;
@@ -309,6 +308,11 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
 		/// Event that is called when lookup operation is complete
 		/// </summary>
 		public event EventHandler<LookupCompleteEventArgs> LookupComplete;
+
+		/// <summary>
+		/// Event of a refresh of the lookup's items.
+		/// </summary>
+		public event EventHandler Refreshed;
 
 		/// <summary>
 		/// Validation Info String

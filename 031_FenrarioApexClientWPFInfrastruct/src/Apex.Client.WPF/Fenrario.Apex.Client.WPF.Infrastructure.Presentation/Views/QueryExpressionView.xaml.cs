@@ -9,7 +9,7 @@ using DevExpress.Xpf.Editors;
 using Fenrario.Apex.Client.Common.Core.EntityDescriptors;
 using Fenrario.Apex.Client.Common.Core.Interfaces;
 using Fenrario.Apex.Client.Common.Core.Models;
-using Fenrario.Apex.Client.Common.Core.Models.Quantities;
+using static Fenrario.Apex.Client.Common.Core.Models.Quantities;
 using Fenrario.Apex.Client.Common.Core.Tools;
 using Fenrario.Apex.Client.Common.Core.Validation;
 using Fenrario.Apex.Client.Common.Foundation.Tools;

@@ -5,6 +5,7 @@ using Fenrario.Apex.Client.WPF.Foundation.ViewModels;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Base.TimeZone;
+using WorldTimeZone = Fenrario.Base.TimeZone.WorldTimeZone;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
 {

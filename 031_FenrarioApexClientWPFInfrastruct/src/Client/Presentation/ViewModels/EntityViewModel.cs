@@ -13,7 +13,7 @@ using Microsoft.Practices.ServiceLocation;
 using Microsoft.Practices.Unity;
 using Fenrario.Apex.Client.Common.Core.Interfaces;
 using Fenrario.Apex.Client.Common.Core.Models;
-using Fenrario.Apex.Client.Common.Core.Models.CustomizableEntities;
+using static Fenrario.Apex.Client.Common.Core.Models.CustomizableEntities;
 using Fenrario.Apex.Client.Common.Core.Tools;
 using Fenrario.Apex.Client.Common.Core.Validation;
 using Fenrario.Apex.Client.Common.Foundation.Extensions;

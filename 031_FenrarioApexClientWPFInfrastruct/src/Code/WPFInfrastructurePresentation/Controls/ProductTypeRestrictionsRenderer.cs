@@ -4,7 +4,7 @@ using IProductTypeRestrictionsRenderer = Fenrario.Apex.Client.WPF.Infrastructure
 using ProductType = Fenrario.Apex.Client.Common.Core.Models.ProductType;
 using ProductTypeRestriction = Fenrario.Apex.Client.Common.Core.Models.ProductTypeRestriction;
 using UserControl = System.Windows.Controls.UserControl;
-using IUnityContainer = Microsoft.Practices.Unity.IUnityContainer;
+using IUnityContainer = Unity.IUnityContainer;
 using Binding = System.Windows.Data.Binding;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
 using DevExpress.Xpf.Grid;

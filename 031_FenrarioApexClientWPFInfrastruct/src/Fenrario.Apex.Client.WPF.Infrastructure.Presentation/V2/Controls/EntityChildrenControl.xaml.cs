@@ -12,7 +12,6 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Input;
 using System.Windows.Media;
-using Fenrario.Apex.Client.Common.Core.Extensions;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Foundation.Extensions;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;

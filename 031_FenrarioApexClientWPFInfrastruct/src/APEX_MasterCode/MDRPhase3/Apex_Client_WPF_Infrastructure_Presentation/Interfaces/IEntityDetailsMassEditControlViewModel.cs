@@ -23,4 +23,11 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces
         event System.Action OnDirty;
         event System.Action OnRevert;
     }
+
+    /// <summary>
+    /// The mass edit control of a details property whose entities are of type T.
+    /// </summary>
+    public interface IEntityDetailsMassEditControlViewModel<T> : IEntityDetailsMassEditControlViewModel
+    {
+    }
 }

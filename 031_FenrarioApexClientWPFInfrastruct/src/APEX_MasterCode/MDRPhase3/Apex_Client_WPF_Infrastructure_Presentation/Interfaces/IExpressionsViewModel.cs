@@ -27,4 +27,11 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces
         void Clear();
         string ContainerMappingName { set; get; }
     }
+
+    /// <summary>
+    /// The expressions editor of the view configurations of entities of type T.
+    /// </summary>
+    public interface IExpressionsViewModel<T> : IExpressionsViewModel
+    {
+    }
 }

@@ -15,7 +15,6 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Core.DragDrop;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Models;
-using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Properties;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows;
 using Microsoft.Practices.Unity;
-using Fenrario.Apex.Client.Common.Core.Extensions;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Foundation.Tools;

@@ -21,7 +21,6 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Resources;
 using Fenrario.Apex.Client.Common.Foundation.Tools;
-using Fenrario.Base.Extensions;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels

@@ -3,7 +3,6 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Controls
     #region Namespaces
     using System.Windows;
     using System.Windows.Controls;
-    using Fenrario.Apex.Client.Common.Core.Interfaces.Presentation;
     using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
     #endregion
 

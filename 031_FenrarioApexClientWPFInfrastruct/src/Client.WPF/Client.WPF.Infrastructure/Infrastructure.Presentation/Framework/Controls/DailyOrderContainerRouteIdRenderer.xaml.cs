@@ -2,7 +2,6 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Controls
 {
     #region Namespaces
     using DevExpress.Xpf.Grid;
-    using Fenrario.Apex.Client.Common.Core.Interfaces.Presentation;
     using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces.Controls;    
     #endregion
     

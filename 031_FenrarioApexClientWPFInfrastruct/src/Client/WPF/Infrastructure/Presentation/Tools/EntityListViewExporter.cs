@@ -1,5 +1,4 @@
 using Microsoft.Practices.Unity;
-using Fenrario.Apex.Client.Common.Core.Common;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Core.Tools;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;

@@ -1,7 +1,6 @@
 using System.Runtime.Serialization;
 using DevExpress.Xpf.Grid;
 using Fenrario.Apex.Client.Common.Core.EntityDescriptors;
-using Fenrario.Apex.Client.Common.Core.Serializer;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors;
 
 

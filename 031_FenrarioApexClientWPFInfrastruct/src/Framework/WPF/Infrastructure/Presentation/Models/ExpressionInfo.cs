@@ -1,4 +1,3 @@
-using Fenrario.Apex.Client.Common.Core.Serializer;
 
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Models

@@ -3,7 +3,6 @@ using Fenrario.Apex.Client.Common.Core.Models;
 using System.Windows.Input;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using static Fenrario.Apex.Client.Common.Core.Models.ManipulationResult;
-using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Configuration;
 using Fenrario.Apex.Client.WPF.Foundation.Commands;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels

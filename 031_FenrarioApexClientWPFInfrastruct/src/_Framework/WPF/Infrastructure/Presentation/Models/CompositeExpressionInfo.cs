@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Fenrario.Apex.Client.Common.Core.Serializer;
 
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Models

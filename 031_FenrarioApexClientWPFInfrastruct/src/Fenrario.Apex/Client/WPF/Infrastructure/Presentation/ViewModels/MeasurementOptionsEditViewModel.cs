@@ -1,5 +1,4 @@
 using Fenrario.Apex.Client.Common.Core.Models;
-using Fenrario.Apex.Client.Common.Core.Utility;
 using Fenrario.Apex.Client.WPF.Foundation.ViewModels;
 using DistanceUnit = Fenrario.Base.Measurement.DistanceUnit;
 using FuelEconomyUnit = Fenrario.Base.Measurement.FuelEconomyUnit;

@@ -10,7 +10,6 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Services.Interfaces;
 using System.Windows;
 using System.Windows.Input;
 using Fenrario.Apex.Client.WPF.Foundation;
-using Fenrario.Apex.Client.Common.Core.Constants;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Models;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;

@@ -16,7 +16,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Views
 	/// <summary>
 	/// Interaction logic for DepotLookupView.xaml
 	/// </summary>
-    public partial class DepotLookupView : EntityLookupView<Depot>
+    public partial class DepotLookupView : EntityLookupView<Depot>, IEntityLookupView<Depot>
     {
         private EntityGridControl<Depot> _gridControl;
         private IApplicationStatusService _statusService;

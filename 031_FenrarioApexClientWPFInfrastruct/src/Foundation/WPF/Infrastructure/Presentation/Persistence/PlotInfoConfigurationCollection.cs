@@ -1,5 +1,4 @@
 using System.Runtime.Serialization;
-using Fenrario.Apex.Client.Common.Core.CannedReports.Operational;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Core.Persistence;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Models;

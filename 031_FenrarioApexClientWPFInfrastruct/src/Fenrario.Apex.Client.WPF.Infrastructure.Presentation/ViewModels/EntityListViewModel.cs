@@ -47,6 +47,80 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
                                           IPageNavigatorViewModel
         where T : AggregateRootEntity, new()
     {
+        #region Constructor
+
+        /// <summary>
+        /// Initializes a list of the entities of type T that its data service retrieves, shown through
+        /// the view configurations of the user.
+        /// </summary>
+        public EntityListViewModel(
+            IEntityDataService<T> entityDataService,
+            Fenrario.Apex.Client.WPF.Infrastructure.Services.ServerPersistableDataService serverPersistableDataService,
+            Microsoft.Practices.Prism.Events.IEventAggregator eventAggregator,
+            IUnityContainer container,
+            Fenrario.Apex.Client.WPF.Infrastructure.Core.Persistence.CorePersistableSettings coreSettings,
+            IUserMessageService userMessageService,
+            Fenrario.Apex.Client.Common.Foundation.Interfaces.ICustomLogger customLogger)
+            : base(serverPersistableDataService, eventAggregator, container,
+                   new TitleViewModel { Title = EntityTypeAttributes.GetEntityTypeAttributes(typeof(T)).TitlePlural },
+                   coreSettings, userMessageService, customLogger)
+        {
+            _entityTypeAttributes = EntityTypeAttributes.GetEntityTypeAttributes(typeof(T));
+            _statusService = container.Resolve<IApplicationStatusService>();
+            _searchService = container.Resolve<ISearchService>();
+            _sortingDetailsClone = new List<SortingDetail>();
+            _cultureInfo = Thread.CurrentThread.CurrentCulture;
+            _uiCultureInfo = Thread.CurrentThread.CurrentUICulture;
+            _pageSize = _defaultPageSize;
+
+            Entities = new ObservableCollectionEx<T>();
+            EntityActions = container.Resolve<IAggregateRootEntityActions<T>>();
+            EntityDataService = entityDataService;
+            EntityDataService.EntityDataServiceContextChanged += HandleEntityDataServiceContextChanged;
+            DataRetrievalFunction = EntityDataService.RetrieveResults;
+
+            _bgRetriever = new ApplicationBackgroundWorker();
+            _bgRetriever.WorkerSupportsCancellation = true;
+            _bgRetriever.DoWork += bgRetriever_DoWork;
+            _bgRetriever.RunWorkerCompleted += bgRetriever_RunWorkerCompleted;
+
+            NewItemCommand = new DelegateCommand<bool?>(NewItemExecute, NewItemCanExecute);
+            DeleteSelectedItemsCommand = new DelegateCommand(DeleteSelectedItemsExecute, DeleteSelectedItemsCanExecute);
+            OpenSelectedItemCommand = new DelegateCommand(OpenSelectedItemExecute, OpenSelectedItemCanExecute);
+            EditSelectedItemsCommand = new DelegateCommand(EditSelectedItemsExecute, EditSelectedItemsCanExecute);
+            ReplaceSelectedItemsCommand = new DelegateCommand(ReplaceSelectedItemsExecute, ReplaceSelectedItemsCanExecute);
+            CloneSelectedItemsCommand = new DelegateCommand(CloneSelectedItemsExecute, CloneSelectedItemsCanExecute);
+            RefreshItemsCommand = new DelegateCommand<object>(RefreshItemsExecute, RefreshItemsCanExecute);
+            UndeleteSelectedItemsCommand = new DelegateCommand(UndeleteSelectedItemsExecute, UndeleteSelectedItemsCanExecute);
+            NextPageCommand = new DelegateCommand(NextPageExecute, NextPageCanExecute);
+            PreviousPageCommand = new DelegateCommand(PreviousPageExecute, PreviousPageCanExecute);
+            FirstPageCommand = new DelegateCommand(FirstPageExecute, FirstPageCanExecute);
+            LastPageCommand = new DelegateCommand(LastPageExecute, LastPageCanExecute);
+            GoToPageCommand = new DelegateCommand<object>(GoToPageExecute, GoToPageCanExecute);
+
+            // Capability flags and their defaults
+            ShowEntityActionButtons = true;
+            AllowExport = true;
+            AllowNew = true;
+            AllowRefresh = true;
+            AllowReplace = true;
+            AllowSearch = true;
+            ShowViewConfigurationSelector = true;
+            AllowOpenSelectedItems = true;
+            ShowProgress = true;
+            IsShowDeletedEnabled = typeof(IDeletableInUseEntity).IsAssignableFrom(typeof(T));
+            ShowHideDeletedTooltip = EntityListContentView.ShowDeletedTooltip;
+            ShowAllOrForSessionOnlyTooltip = EntityListContentView.ShowForSessionOnlyTooltip;
+
+            ActiveViewConfigurationChanged += OnActiveViewConfigurationChanged;
+            if (ActiveViewConfiguration != null)
+            {
+                ActiveViewConfigurationHasExpressions = ActiveViewConfiguration.HasExpressions;
+            }
+        }
+
+        #endregion
+
         #region private methods
 
         /// <summary>

@@ -62,7 +62,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
             IUserMessageService userMessageService,
             Fenrario.Apex.Client.Common.Foundation.Interfaces.ICustomLogger customLogger)
             : base(serverPersistableDataService, eventAggregator, container,
-                   new TitleViewModel { Title = EntityTypeAttributes.GetEntityTypeAttributes(typeof(T)).TitlePlural },
+                   new Fenrario.Apex.Client.WPF.Foundation.ViewModels.TitleViewModel { Title = EntityTypeAttributes.GetEntityTypeAttributes(typeof(T)).TitlePlural },
                    coreSettings, userMessageService, customLogger)
         {
             _entityTypeAttributes = EntityTypeAttributes.GetEntityTypeAttributes(typeof(T));

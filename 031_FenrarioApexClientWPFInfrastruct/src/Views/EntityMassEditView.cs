@@ -24,6 +24,8 @@ using LengthUnit = Fenrario.Base.Measurement.LengthUnit;
 using LiquidVolumeUnit = Fenrario.Base.Measurement.LiquidVolumeUnit;
 using SpeedUnit = Fenrario.Base.Measurement.SpeedUnit;
 using TemperatureUnit = Fenrario.Base.Measurement.TemperatureUnit;
+using Length = Fenrario.Base.Measurement.Length;
+using Speed = Fenrario.Base.Measurement.Speed;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Views
 {

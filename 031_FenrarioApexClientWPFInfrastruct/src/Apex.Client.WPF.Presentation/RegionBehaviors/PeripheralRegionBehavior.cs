@@ -37,11 +37,11 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.RegionBehaviors
 
             if (peripheralView.Perspective != null)
             {
-                if (peripheralView.Perspective.PerspectiveType == DockManagerAwareViewPerspectiveType.LayoutRoot)
+                if (peripheralView.Perspective.PerspectiveType == DockManagerAwareViewPerspectiveType.Layout)
                 {
                     panel = GetLayoutPanelByViewPerspective(peripheralView.Perspective);
                 }
-                else if (peripheralView.Perspective.PerspectiveType == DockManagerAwareViewPerspectiveType.AutoHideGroup)
+                else if (peripheralView.Perspective.PerspectiveType == DockManagerAwareViewPerspectiveType.AutoHide)
                 {
                     panel = GetAutoHideLayoutPanelByViewPerspective(peripheralView.Perspective);
                 }

@@ -21,6 +21,8 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.ValueConverters;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Controls;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.DataConverters;
+using Length = Fenrario.Base.Measurement.Length;
+using Speed = Fenrario.Base.Measurement.Speed;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Resources;
 using TimeZone = Fenrario.Base.TimeZone;
 
@@ -257,7 +259,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Views
             var source = editor.ItemsSource as List<TimeZone.WorldTimeZone>;
             if (editor.EditValue == null)
             {
-	                editor.SelectedItem = source.FirstOrDefault(c => c == SingleRegionContext.Current.Region.Defaults.TimeZone);
+	                editor.SelectedItem = source.FirstOrDefault(c => c == SingleRegionContext.Current.Region.Defaults.TimeZone.ToBaseWorldTimeZone());
             }
         }
 

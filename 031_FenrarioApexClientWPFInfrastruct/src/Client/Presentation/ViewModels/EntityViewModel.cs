@@ -139,7 +139,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
 
 	                    SetPrimaryRegion(_primaryRegion, _originalPrimaryRegion, removeOldPrimaryRegion);
                         
-                        if (!UserPermissions.Current.HasPermission(Permission.ManageRegionVisibility) && VisibleInRegionsViewModel != null)
+                        if (!UserPermissions.Current.HasPermission(Permission.CanManageRegionVisibility) && VisibleInRegionsViewModel != null)
                         {
                             if (VisibleInRegionsViewModel.RegionSelectorViewModel?.Regions != null
                                 && VisibleInRegionsViewModel.RegionSelectorViewModel.Regions.Count > 0)
@@ -234,7 +234,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
         /// <summary>
 	    /// Indicates that the "Manage Region Visibility" permission is enabled.
 	    /// </summary>
-	    public bool IsManageRegionVisibilityEnabled => UserPermissions.Current.HasPermission(Permission.ManageRegionVisibility);
+	    public bool IsManageRegionVisibilityEnabled => UserPermissions.Current.HasPermission(Permission.CanManageRegionVisibility);
 
 	    public bool IsRegionHierarchyEnabled => UserPermissions.Current.IsRegionHierarchyEnabled;
 
@@ -369,7 +369,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
                 EntityCustomPropertiesViewModel.Populate(item.CustomProperties);
             }
 
-            if (!UserPermissions.Current.HasPermission(Permission.ManageRegionVisibility) && VisibleInRegionsViewModel != null)
+            if (!UserPermissions.Current.HasPermission(Permission.CanManageRegionVisibility) && VisibleInRegionsViewModel != null)
             {
                 if (VisibleInRegionsViewModel.RegionSelectorViewModel?.Regions != null
                     && VisibleInRegionsViewModel.RegionSelectorViewModel.Regions.Count > 0)

@@ -99,7 +99,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.RegionBehaviors
             }
             else if (iWorkspaceView.Perspective == null
                 && defaultWorkspaceViewPerspective != null
-                && defaultWorkspaceViewPerspective.PerspectiveType == DockManagerAwareViewPerspectiveType.LayoutLocation)
+                && defaultWorkspaceViewPerspective.PerspectiveType == DockManagerAwareViewPerspectiveType.Layout)
             {
                 parent = GetDefaultDocumentPanel();
             }
@@ -111,7 +111,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.RegionBehaviors
                     iWorkspaceView.Perspective = defaultWorkspaceViewPerspective;
                 }
 
-                if (iWorkspaceView.Perspective.PerspectiveType == DockManagerAwareViewPerspectiveType.LayoutLocation)
+                if (iWorkspaceView.Perspective.PerspectiveType == DockManagerAwareViewPerspectiveType.Layout)
                 {
                     parent = GetLayoutPanelByViewPerspective(iWorkspaceView.Perspective);
                 }

@@ -17,6 +17,8 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Resources;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
 using ComparisonExpressionBase = Fenrario.Apex.Client.Common.Core.Models.ComparisonExpressionBase;
+using Length = Fenrario.Base.Measurement.Length;
+using Speed = Fenrario.Base.Measurement.Speed;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
 {

@@ -14,7 +14,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityActions
 		{
 		}
 
-		public ContextMenuItem(string identifier, string title, string toolTip, ICommand command, bool startsNewGroup, object commandParameter = null, PurchasableFeaturesEx? purchaseFeature = null, PurchasableModules? purchaseModule = null)
+		public ContextMenuItem(string identifier, string title, string toolTip, ICommand command, bool startsNewGroup = false, object commandParameter = null, PurchasableFeaturesEx? purchaseFeature = null, PurchasableModules? purchaseModule = null)
 		{
 			Identifier = identifier;
 			Title = title;

@@ -193,9 +193,9 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Models
                     return false;
 
                 if (IsShared && IsEnterpriseDefault)
-                    return  UserPermissions.Current.HasPermission(Permission.CapabilitySaveView) && UserPermissions.Current.HasPermission(Permission.CapabilityDeleteDefaultView);
+                    return  UserPermissions.Current.HasPermission(Permission.CanModifyClientSharedPreferences) && UserPermissions.Current.HasPermission(Permission.CanManageEnterpriseView);
 
-                return !IsShared || UserPermissions.Current.HasPermission(Permission.CapabilitySaveView);
+                return !IsShared || UserPermissions.Current.HasPermission(Permission.CanModifyClientSharedPreferences);
             }
         }
 
@@ -206,7 +206,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Models
         {
             get
             {
-                return IsDefault || (IsShared && !UserPermissions.Current.HasPermission(Permission.CapabilitySaveView)); 
+                return IsDefault || (IsShared && !UserPermissions.Current.HasPermission(Permission.CanModifyClientSharedPreferences)); 
             }
         }
 

@@ -6,7 +6,6 @@ using Fenrario.Apex.Client.Common.Core.Interfaces;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Core.Tools;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
-using Fenrario.Apex.Client.Common.Foundation.Resources.Enums;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Foundation.Services;
 using Fenrario.Apex.Client.WPF.Foundation.Tools;
@@ -17,7 +16,6 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Core.Models;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services.Exceptions;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services.Resources;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services.Tools;
-using Fenrario.Base.Persistence.Interfaces;
 using System;
 using System.Collections.Generic;
 using System.Collections.Concurrent;
@@ -228,7 +226,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 
             // If region/multi-visibility is not supported, force changes to be saved to the current region
             if (saveOptions.PropertyOptions is VisibleInMultipleRegionsAggregateRootEntityPropertyOptions propertyOptions &&
-                !UserPermissions.Current.HasPermission(Permission.RegionLevelVisibility))
+                !UserPermissions.Current.HasPermission(Permission.CanManageRegionVisibility))
             {
                 propertyOptions.VisibleInAllRegions = false;
                 propertyOptions.RegionEntityKeys = false;
@@ -387,7 +385,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                     else
                     {
                         failureResults.Add(result);
-                        if (result.Error.Code.Status == ErrorCode.ObjectVersionConflict)
+                        if (result.Error.Code.Status == ErrorCode.StaleObjectState)
                         {
                             deletedVersionConflictItems.Add((T)result.Object);
                         }
@@ -415,7 +413,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                     else if (ReinitializeCacheAfterNonCacheableItemUpdate)
                     {
                         var planningSessionDataService = ServiceLocator.Current.GetInstance<PlanningSessionDataService>();
-                        planningSessionDataService.UpdatePlanningSessionCache(false, PlanningSessionContext.Current.Session, UpdateStrategicPlanningSessionCacheJobInfo.JobContext.SingleItemRefresh, true);
+                        planningSessionDataService.UpdatePlanningSessionCache(false, PlanningSessionContext.Current.Session, UpdateStrategicPlanningSessionCacheJobInfo.JobContext.Save, true);
                     }
                 }
 

@@ -9,7 +9,6 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Core.Events;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.Common.Core.Interfaces;
 using Fenrario.Apex.Client.Common.Core.Models;
-using Fenrario.Apex.Client.Common.Core.Extensions;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services.Resources;
 using Fenrario.Base.SystemExtensions;
 
@@ -214,7 +213,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                                       context = this.GetRegionContext(),
                                       parameters = new UpdateLocationGeocodePermanentParameters
                                                        {
-                                                           UpdatedGeocodingEntityType = UpdateLocationGeocodePermanentParameters.GeocodedEntityType.Stop,
+                                                           UpdatedGeocodingEntityType = UpdateLocationGeocodePermanentParameters.GeocodedEntityType.ServiceableStop,
                                                            Coordinate = geocodedStop.Coordinate,
                                                            RouteInstance = geocodedStop.Route.DomainInstance,
                                                            StopEntityKey = geocodedStop.EntityKey,

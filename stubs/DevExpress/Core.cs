@@ -302,7 +302,7 @@ namespace DevExpress.Xpf.Core.Native
 
 	public class ButtonChrome : ContentControl
 	{
-		public FrameworkElement Owner { get { return TemplatedParent as FrameworkElement; } }
+		public System.Windows.Controls.Primitives.ButtonBase Owner { get { return TemplatedParent as System.Windows.Controls.Primitives.ButtonBase; } }
 	}
 
 	/// <summary>Walks the visual tree below an element, depth first.</summary>

@@ -252,7 +252,7 @@ namespace DevExpress.Xpf.Docking
 
 		public int SelectedTabIndex { get { return (int)GetValue(SelectedTabIndexProperty); } set { SetValue(SelectedTabIndexProperty, value); } }
 
-		public bool AllowSplitters { get; set; } = true;
+		public bool? AllowSplitters { get; set; } = true;
 
 		public bool DestroyOnClosingChildren { get; set; } = true;
 

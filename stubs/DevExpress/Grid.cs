@@ -1066,7 +1066,7 @@ namespace DevExpress.Xpf.Grid
 		public static readonly DependencyProperty WidthProperty = Dp.Register<BaseColumn, GridColumnWidth>("Width", new GridColumnWidth(100));
 		public static readonly DependencyProperty ActualWidthProperty = Dp.Register<BaseColumn, double>("ActualWidth");
 		public static readonly DependencyProperty FixedProperty = Dp.Register<BaseColumn, FixedStyle>("Fixed");
-		public static readonly DependencyProperty FixedWidthProperty = Dp.Register<BaseColumn, double>("FixedWidth");
+		public static readonly DependencyProperty FixedWidthProperty = Dp.Register<BaseColumn, bool>("FixedWidth");
 		public static readonly DependencyProperty SortIndexProperty = Dp.Register<BaseColumn, int>("SortIndex", -1);
 		public static readonly DependencyProperty SortOrderProperty = Dp.Register<BaseColumn, ColumnSortOrder>("SortOrder");
 		public static readonly DependencyProperty SortModeProperty = Dp.Register<BaseColumn, ColumnSortMode>("SortMode");
@@ -1116,7 +1116,7 @@ namespace DevExpress.Xpf.Grid
 
 		public Type FieldType { get; set; }
 
-		public double FixedWidth { get { return (double)GetValue(FixedWidthProperty); } set { SetValue(FixedWidthProperty, value); } }
+		public bool FixedWidth { get { return (bool)GetValue(FixedWidthProperty); } set { SetValue(FixedWidthProperty, value); } }
 
 		public DefaultBoolean AllowEditing { get; set; }
 

@@ -96,6 +96,14 @@ namespace Fenrario.Apex.Client.WPF.Foundation.ViewModels
 			}
 		}
 
+		/// <summary>
+		/// Raises PropertyChanged for the property that the expression names (() => this.Property).
+		/// </summary>
+		protected void OnPropertyChanged<T>(System.Linq.Expressions.Expression<Func<T>> propertyExpression)
+		{
+			OnPropertyChanged(((System.Linq.Expressions.MemberExpression)propertyExpression.Body).Member.Name);
+		}
+
 		#endregion
 
 

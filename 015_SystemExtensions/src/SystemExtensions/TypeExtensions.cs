@@ -19,5 +19,13 @@ namespace Fenrario.Base.SystemExtensions
 			var name = type.Name.Substring(0, type.Name.IndexOf('`'));
 			return name + "<" + string.Join(",", type.GetGenericArguments().Select(GetNameWithGenericArgs)) + ">";
 		}
+
+		/// <summary>
+		///		Returns whether the type is the given type or derives from it.
+		/// </summary>
+		public static bool IsSameOrSubclass(this Type type, Type baseType)
+		{
+			return type == baseType || type.IsSubclassOf(baseType);
+		}
 	}
 }

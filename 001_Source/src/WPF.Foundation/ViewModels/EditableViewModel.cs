@@ -92,6 +92,14 @@ namespace Fenrario.Apex.Client.WPF.Foundation.ViewModels
         }
 
         /// <summary>
+        /// Called when the property that the expression names (() => this.Property) has been changed.
+        /// </summary>
+        protected void OnPropertyChanged<T>(System.Linq.Expressions.Expression<System.Func<T>> propertyExpression, bool saveChanges, bool needsValidation = true)
+        {
+            OnPropertyChanged(((System.Linq.Expressions.MemberExpression)propertyExpression.Body).Member.Name, saveChanges, needsValidation);
+        }
+
+        /// <summary>
         /// Checks the validation and updates the member variables accordingly.
         /// </summary>
         protected void CheckValidity()

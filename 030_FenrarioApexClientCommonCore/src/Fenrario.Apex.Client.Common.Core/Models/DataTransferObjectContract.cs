@@ -31,7 +31,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
             }
         }
         
-        protected void RaisePropertyChanged(string propertyName) {
+        public void RaisePropertyChanged(string propertyName) {
             System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
             if ((propertyChanged != null)) {
                 propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));

@@ -385,7 +385,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
                 };
 
                 // slight hit, but create local copies of things from the viewModel that the UI thread can change.
-                Viewport viewport = _mapViewModel.CurrentViewport;
+                var viewport = _mapViewModel.CurrentViewport;
                 int zoomLevel = _mapViewModel.CurrentZoomLevel;
 
                 // Check to see if we have already visited this viewport before and if so don't go looking for it

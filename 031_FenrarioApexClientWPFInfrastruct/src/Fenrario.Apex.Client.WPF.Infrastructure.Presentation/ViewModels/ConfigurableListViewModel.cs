@@ -86,7 +86,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
             PersistedViewConfigurations.Initialize();
             UpdateSharedViewConfigurations();
 
-            var presentationPersistableSettings = Microsoft.Practices.ServiceLocation.ServiceLocator.Current.GetInstance<PresentationPersistableSettings>();
+            var presentationPersistableSettings = CommonServiceLocator.ServiceLocator.Current.GetInstance<PresentationPersistableSettings>();
             _settings = presentationPersistableSettings.PrimaryEnterpriseViewManagerSettings;
             _viewSettings = coreSettings.ConfigurableViewSettings;
 

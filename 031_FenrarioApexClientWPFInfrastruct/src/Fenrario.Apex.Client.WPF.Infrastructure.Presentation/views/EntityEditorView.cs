@@ -89,7 +89,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Views
                 Path = new PropertyPath("CurrentItemViewModel")
             };
 
-            currentEntityView.SetBinding(FrameworkElement.DataContextProperty, currentViewModelBinding);
+            ((FrameworkElement)currentEntityView).SetBinding(FrameworkElement.DataContextProperty, currentViewModelBinding);
 
             var editorView = new EntityEditorContentView
             {

@@ -108,7 +108,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
 
             this.EntityChildrenViewModel.AssignedEntities.Clear();
             this.EntityChildrenViewModel.UnassignedEntities.Clear();
-            this.EntityChildrenViewModel.UnassignedEntities.AddRange(entityCache.Cache, reset: true);
+            this.EntityChildrenViewModel.UnassignedEntities.AddRange(entityCache.Cache, sendReset: true);
         }
 
         protected override void PrepareCollectionProperty(DomainEntity entity, DomainEntity copy)

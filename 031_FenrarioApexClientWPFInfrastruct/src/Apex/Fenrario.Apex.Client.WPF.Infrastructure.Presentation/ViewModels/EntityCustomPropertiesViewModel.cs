@@ -50,8 +50,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
         {
             foreach (var entityCustomPropertyViewModel in this.EntityCustomPropertyViewModels)
             {
-                if (entityCustomPropertyViewModel.Type == CustomEntityPropertyType.DateTime ||
-                    entityCustomPropertyViewModel.Type == CustomEntityPropertyType.EmbeddedDocument)
+                if (entityCustomPropertyViewModel.Type == CustomEntityPropertyType.DateTime)
                 {
                     ValidationResult result = entityCustomPropertyViewModel.Validate();
 

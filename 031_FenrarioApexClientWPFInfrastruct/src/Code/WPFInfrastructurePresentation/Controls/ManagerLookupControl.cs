@@ -31,7 +31,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Controls
         {
             if (_entityLookupView == null)
             {
-                _entityLookupView = Microsoft.Practices.ServiceLocation.ServiceLocator.Current.GetInstance<Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces.IEntityLookupView<T>>("ManagerLookupView") as System.Windows.Controls.Control;
+                _entityLookupView = CommonServiceLocator.ServiceLocator.Current.GetInstance<Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces.IEntityLookupView<T>>("ManagerLookupView") as System.Windows.Controls.Control;
 
                 Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces.IEntityLookupView<T> entityLookupView = _entityLookupView as Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces.IEntityLookupView<T>;
 

@@ -650,7 +650,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Controls
 
     private Image GetButtonImage(Drawing.Bitmap bitMap)
     {
-      return new Image { Source = bitMap.BitmapToBitmapImage( ImageFormat.Png) };
+      return new Image { Source = ImageTool.BitmapToBitmapImage(bitMap, ImageFormat.Png) };
     }
 
     /// <summary>

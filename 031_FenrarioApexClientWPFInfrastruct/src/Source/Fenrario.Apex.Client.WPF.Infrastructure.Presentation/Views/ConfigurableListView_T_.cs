@@ -233,22 +233,22 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Views
             var column = EntityGridControl.Columns.GetColumnByName(payload.Column.Name);
             switch (payload.Type)
             {
-                case ColumnManipulationType.FixedChanged:
+                case ColumnManipulationType.Fixed:
                     column.Fixed = payload.Column.Fixed;
                     column.FixedWidth = payload.Column.FixedWidth;
                     break;
-                case ColumnManipulationType.VisibilityChanged:
+                case ColumnManipulationType.IsVisible:
                     column.Visible = payload.Column.Visible;
                     break;
-                case ColumnManipulationType.WidthChanged:
+                case ColumnManipulationType.Width:
                     column.Width = payload.Column.ActualWidth;
                     break;
-                case ColumnManipulationType.SortChanged:
+                case ColumnManipulationType.Sort:
                     column.SortIndex = payload.Column.SortIndex;
                     column.SortMode = payload.Column.SortMode;
                     column.SortOrder = payload.Column.SortOrder;
                     break;
-                case ColumnManipulationType.VisibleIndexChanged:
+                case ColumnManipulationType.VisibleIndex:
                     column.VisibleIndex = payload.Column.VisibleIndex;
                     break;
             }

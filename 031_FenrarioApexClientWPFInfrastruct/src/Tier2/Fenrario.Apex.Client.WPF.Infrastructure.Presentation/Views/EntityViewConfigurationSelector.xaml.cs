@@ -19,7 +19,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Views
             DependencyProperty.Register("ComboBoxToolTip",
             typeof(object),
             typeof(EntityViewConfigurationSelector),
-            new FrameworkPropertyMetadata(EntityListContentView.ViewConfigurationComboBoxToolTip));
+            new FrameworkPropertyMetadata(Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Views.Resources.EntityListContentView.ViewConfigurationComboBoxToolTip));
 
         public object ComboBoxToolTip
         {

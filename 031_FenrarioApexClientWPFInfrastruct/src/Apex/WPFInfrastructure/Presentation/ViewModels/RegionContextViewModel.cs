@@ -442,7 +442,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
                     var depotContext = new DepotContext(CurrentDepot);
 
                     _regionContextService.ChangeRegionContext(
-                        singleRegionContext, depotContext, SetAsDefault, requiresRestart: false);
+                        singleRegionContext, depotContext, SetAsDefault, isInitialRegionContext: false);
 
                 }
                 else if (DepotHasChanged)

@@ -264,7 +264,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
             PrimaryEnterpriseView primaryEnterpriseView = obj as PrimaryEnterpriseView;
             if (primaryEnterpriseView != null)
             {
-                if (_userMessageService.AskQuestion(Resources.PrimaryEnterpriseViewManagerView.DeletePrimaryEnterpriseViewMessage + "\r\n\r\n" + primaryEnterpriseView.Identifier) == MessageBoxResult.Yes)
+                if (_userMessageService.AskQuestion(Views.Resources.PrimaryEnterpriseViewManagerView.DeletePrimaryEnterpriseViewMessage + "\r\n\r\n" + primaryEnterpriseView.Identifier) == MessageBoxResult.Yes)
                 {
                     RemovePrimaryEnterpriseView(primaryEnterpriseView);
                 }

@@ -178,7 +178,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
             Email = contactInfo.EmailAddress;
             PhoneNumber = contactInfo.PhoneNumber;
             Notes = contactInfo.Notes;
-            ContactMethod = contactInfo.PreferredContactMethod;
+            ContactMethod = (RequestSalesContactInfoContactMethod)contactInfo.PreferredContactMethod;
         }
 
         /// <summary>
@@ -198,8 +198,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
             contactInfo.EmailAddress = Email;
             contactInfo.PhoneNumber = PhoneNumber;
             contactInfo.Notes = Notes;
-            contactInfo.PreferredContactMethod = ContactMethod;
-            contactInfo.Reason = RequestSalesContactInfo.ContactReason.RequestToCall;
+            contactInfo.PreferredContactMethod = (RequestSalesContactInfo.ContactMethod)ContactMethod;
+            contactInfo.Reason = RequestSalesContactInfo.ContactReason.PurchaseableOptions;
         }
 
         /// <summary>

@@ -292,8 +292,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Controls
                         gridColumn.ImmediateUpdateAutoFilter = true;
                         break;
 
-                    case AutoRowFilterUpdateType.DelayedPageChange:
-                    case AutoRowFilterUpdateType.DelayedSearch:
+                    case AutoRowFilterUpdateType.OnFocusChanged:
                     default:
                         // Delayed update waits before raising the value changed event
                         gridColumn.ImmediateUpdateAutoFilter = false;
@@ -1154,27 +1153,27 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Controls
 
             if (res == -1)
             {
-                if (item2Type == MissedTimeWindowType.EarlyBoth || item2Type == MissedTimeWindowType.EarlyOnly)
+                if (item2Type == MissedTimeWindowType.ServiceWindowEarly || item2Type == MissedTimeWindowType.OpenCloseEarly)
                 {
                     res = 1;
                 }
             }
             else if (res == 1)
             {
-                if (item1Type == MissedTimeWindowType.EarlyBoth || item1Type == MissedTimeWindowType.EarlyOnly)
+                if (item1Type == MissedTimeWindowType.ServiceWindowEarly || item1Type == MissedTimeWindowType.OpenCloseEarly)
                 {
                     res = -1;
                 }
             }
             else if (item1Type != item2Type)
             {
-                if ((item1Type == MissedTimeWindowType.EarlyBoth || item1Type == MissedTimeWindowType.EarlyOnly) &&
-                    item2Type != MissedTimeWindowType.EarlyBoth && item2Type != MissedTimeWindowType.EarlyOnly)
+                if ((item1Type == MissedTimeWindowType.ServiceWindowEarly || item1Type == MissedTimeWindowType.OpenCloseEarly) &&
+                    item2Type != MissedTimeWindowType.ServiceWindowEarly && item2Type != MissedTimeWindowType.OpenCloseEarly)
                 {
                     res = -1;
                 }
-                else if ((item2Type == MissedTimeWindowType.EarlyBoth || item2Type == MissedTimeWindowType.EarlyOnly) &&
-                         item1Type != MissedTimeWindowType.EarlyBoth && item1Type != MissedTimeWindowType.EarlyOnly)
+                else if ((item2Type == MissedTimeWindowType.ServiceWindowEarly || item2Type == MissedTimeWindowType.OpenCloseEarly) &&
+                         item1Type != MissedTimeWindowType.ServiceWindowEarly && item1Type != MissedTimeWindowType.OpenCloseEarly)
                 {
                     res = 1;
                 }

@@ -11,6 +11,7 @@ using Fenrario.Apex.Client.WPF.Foundation.Tools;
 using Microsoft.Practices.ServiceLocation;
 using Fenrario.Apex.Client.Common.Core.Models;
 using PurchasableContentControlResources = Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Controls.Resources.PurchasableContentControl;
+using Color = System.Windows.Media.Color;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Controls
 {

@@ -21,6 +21,7 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Resources;
 using Fenrario.Apex.Client.Common.Foundation.Tools;
+using Fenrario.Apex.Client.Common.Foundation.Extensions;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
@@ -411,7 +412,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
             if (HasUnsavedChanges)
             {
                 if (_userMessageService.AskQuestion(ProjectResources.AreYouSureYouWantToCloseWithoutSavingMessage,
-                                                    messageBoxButton: MessageBoxButton.YesNo) == MessageBoxResult.No)
+                                                    button: MessageBoxButton.YesNo) == MessageBoxResult.No)
                     return;
             }
 

@@ -502,7 +502,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.EntityActions
         /// </summary>
         public ContextMenuOrderIndex ContextMenuOrderIndex
         {
-            get { return ContextMenuOrderIndex.Important; }
+            get { return ContextMenuOrderIndex.Presentation; }
         }
 
         /// <summary>

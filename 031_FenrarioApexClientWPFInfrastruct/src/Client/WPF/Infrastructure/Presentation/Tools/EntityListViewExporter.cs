@@ -331,7 +331,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Tools
 						// Restore the original item source of the parent
                         gridListView.Dispatcher.BeginInvoke(DispatcherPriority.Normal, new Action(() =>
                         {
-                            gridListView.EntityGridControl.ItemsSource = originalItemsSource;
+                            gridListView.EntityGridControl.ItemsSource = (System.Collections.IEnumerable)originalItemsSource;
                         }));
 
 						// If export succeeded, send back file path of exported file
@@ -421,7 +421,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Tools
                         // Restore the original item source of the parent
                         gridListView.Dispatcher.BeginInvoke(DispatcherPriority.Normal, new Action(() =>
                         {
-                            gridListView.EntityGridControl.ItemsSource = originalItemsSource;
+                            gridListView.EntityGridControl.ItemsSource = (System.Collections.IEnumerable)originalItemsSource;
                         }));
 
                         // If export succeeded, send back file path of exported file

@@ -23,6 +23,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows;
+using Cell = DevExpress.Spreadsheet.Cell;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Tools
 {
@@ -141,7 +142,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Tools
             if (GetExportFilePath(defaultFileName, out string filePath))
             {
                 var currentItemsSource = grid.ItemsSource;
-                grid.ItemsSource = selectItems;
+                grid.ItemsSource = (System.Collections.IEnumerable)selectItems;
 
                 bool exportStatus = false;
 
@@ -256,7 +257,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Tools
                 exportItems.Add(exportItem);
             }
 
-            var exportToWrite = new ExportSerializer<DomainEntity>(new EntityExportFileTemplate { Delimiter = ',', ExportFileType = TransferExportFileTypeDto.Csv }, true)
+            var exportToWrite = new ExportSerializer<DomainEntity>(new EntityExportFileTemplate { Delimiter = ',', ExportFileType = TransferExportFileTypeDto.CSV }, true)
                 .Write(exportItems, out _, columnHeaders);
 
             File.WriteAllText(filePath, exportToWrite, Encoding.Default);

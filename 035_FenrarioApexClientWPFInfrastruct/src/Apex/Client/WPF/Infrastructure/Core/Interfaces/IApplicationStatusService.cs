@@ -43,12 +43,12 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces
         /// <summary>
         /// Starts the progress indicator for a view.
         /// </summary>
-        void StartProgressForView(System.Windows.FrameworkElement view, bool isIndeterminate, double minimum, double maximum, bool showCancelButton, ICommand cancelCommand);
+        void StartProgressForView(System.Windows.FrameworkElement view, bool isIndeterminate = true, double minimum = 0, double maximum = 0, bool showCancelButton = false, ICommand cancelCommand = null);
 
         /// <summary>
         /// Starts the progress indicator for a view.
         /// </summary>
-        void StartProgressForView(IBaseViewModel viewModel, bool isIndeterminate, double minimum, double maximum, bool showCancelButton, ICommand cancelCommand);
+        void StartProgressForView(IBaseViewModel viewModel, bool isIndeterminate = true, double minimum = 0, double maximum = 0, bool showCancelButton = false, ICommand cancelCommand = null);
 
         /// <summary>
         /// Ends the progress indicator for a view.

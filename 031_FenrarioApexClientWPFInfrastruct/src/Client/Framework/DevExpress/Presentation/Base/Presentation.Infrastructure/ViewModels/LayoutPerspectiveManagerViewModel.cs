@@ -420,7 +420,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
                         });
 
                         // Log the exception.
-                        _customLogger.LogError(string.Format("Failed to load perspective: {0}", layoutPerspective.ToDataContractXml()), e, false);
+                        _customLogger.LogError(string.Format("Failed to load perspective: {0}", Fenrario.Base.Persistence.SerializeHelper.ToDataContractXml(layoutPerspective)), e, false);
                     }
                     finally
                     {

@@ -3,7 +3,6 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
-using Fenrario.Apex.Client.Common.Core.Interfaces.DataAccess;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Tools;
@@ -12,6 +11,7 @@ using Fenrario.Apex.Client.WPF.Foundation.Tools;
 using Microsoft.Practices.ServiceLocation;
 using Fenrario.Apex.Client.Common.Core.Models;
 using PurchasableContentControlResources = Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Controls.Resources.PurchasableContentControl;
+using Color = System.Windows.Media.Color;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Controls
 {

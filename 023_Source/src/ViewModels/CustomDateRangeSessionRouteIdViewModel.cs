@@ -12,7 +12,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels {
         public CustomDateRangeSessionRouteIdViewModel(IEntityDataService<Route> routeDataService, IApplicationStatusService statusService, ReportParameterDefinition[] parameterDefinitions, 
             Report report, ICustomLogger logger, IEntityDataService<DailyRoutingSession> routingSessionDataService)
             : base(routeDataService, statusService, parameterDefinitions, report, logger, routingSessionDataService) {
-            _regionTimezone = SingleRegionContext.Current.Region.Defaults.TimeZone;
+            _regionTimezone = SingleRegionContext.Current.Region.Defaults.TimeZone.ToBaseWorldTimeZone();
         }
 
         public WorldTimeZone RegionTimeZone {

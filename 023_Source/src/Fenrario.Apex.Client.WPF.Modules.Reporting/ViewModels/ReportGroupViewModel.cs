@@ -7,7 +7,6 @@ using Fenrario.Apex.Client.WPF.Foundation.Commands;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Tools;
-using Fenrario.Apex.Client.WPF.Infrastructure.Data.Methods;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services;
@@ -137,7 +136,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels
       // Allow base class to populate the BusinessUnit and existing entity lists
       base.Populate(item, editState);
 
-      if (editState == EntityEditState.Update)
+      if (editState == EntityEditState.Existing)
       {
         Identifier = item.Identifier ?? string.Empty;
       }
@@ -168,7 +167,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels
               assignedReports.Add(availableReport);
             }
 
-            if (editState == EntityEditState.Create)
+            if (editState == EntityEditState.New)
             {
               reportGroupMember.Action = ActionType.Create;
             }

@@ -216,12 +216,13 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting
 			menuClickCommand.TargetRegionName = "WorkspaceRegion";
 			menuClickCommand.ViewType = typeof(ReportsView);
 
-			var reportsIcon = EntityTypeAttributes.GetEntityTypeAttributes(typeof(Report)).IconImageSmall;
+			var reportsIcon = Common.Core.Models.EntityTypeAttributes.GetEntityTypeAttributes(typeof(Report)).IconImageSmall;
 			_applicationCommandManager.AddMenuItem(parentMenu, 
 				"Reports", 
 				ProjectResources.Tools_Menu_Reports_Title, 
 				reportsIcon, 
-				menuClickCommand);
+				menuClickCommand,
+				true);
 		}
 
 		private void CreateReportGroupsMenuItem(IApplicationMenuItem parentMenu)
@@ -230,12 +231,13 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting
 			menuClickCommand.TargetRegionName = "WorkspaceRegion";
 			menuClickCommand.ViewType = typeof(IEntityListView<ReportGroup>);
 
-			var reportsIcon = EntityTypeAttributes.GetEntityTypeAttributes(typeof(Report)).IconImageSmall;
+			var reportsIcon = Common.Core.Models.EntityTypeAttributes.GetEntityTypeAttributes(typeof(Report)).IconImageSmall;
 			_applicationCommandManager.AddMenuItem(parentMenu, 
 				"ReportGroups", 
 				ProjectResources.Tools_Menu_ReportGroups_Title, 
 				reportsIcon, 
-				menuClickCommand);
+				menuClickCommand,
+				true);
 		}
 		#endregion
 	}

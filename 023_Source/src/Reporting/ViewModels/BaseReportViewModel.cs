@@ -29,7 +29,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels
                 InitializeCustomParameters(report.ParameterDefinitions, report.CriteriaType);
             }
 
-            _outputFormat = Client.Common.Core.Models.ExecuteReportParameters.OutputFormatType.Pdf;
+            _outputFormat = Client.Common.Core.Models.ExecuteReportParameters.OutputFormatType.PDF;
         }
 
         /// <summary>
@@ -106,9 +106,9 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels
             get
             {
                 var dictionary = Client.Common.Core.Models.ExecuteReportParametersOutputFormatTypeExtensions.ReportOutputFormatCollection;
-                var keyValuePair = dictionary.FirstOrDefault(format => format.Value == Client.Common.Core.Models.ExecuteReportParameters.OutputFormatType.Custom);
+                var keyValuePair = dictionary.FirstOrDefault(format => format.Value == Client.Common.Core.Models.ExecuteReportParameters.OutputFormatType.CharacterSeparatedValuesRaw);
 
-                if (Report.ForcedOutputFormatType != Client.Common.Core.Models.ExecuteReportParameters.OutputFormatType.Custom)
+                if (Report.ForcedOutputFormatType != Client.Common.Core.Models.ExecuteReportParameters.OutputFormatType.CharacterSeparatedValuesRaw)
                 {
                     dictionary.Remove(keyValuePair.Key);
                 }

@@ -345,7 +345,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels
                 {
                     Paged = false,
                     Type = typeof(Route).Name,
-                    Order = new List<SortingDetail>() { new SortingDetail() { Property = "Identifier", Direction = SortingDetail.OrderType.ASCENDING } }.ToArray(),
+                    Order = new List<SortingDetail>() { new SortingDetail() { Property = "Identifier", Direction = SortingDetail.OrderType.Ascending } }.ToArray(),
                     Expression = new AndExpression() { Expressions = ActiveExpression },
                     PropertyInclusionMode = PropertyInclusionMode.Include,
                     PropertyOptions = ManifestPropertyOptionsTool.RoutesWithAllProperties

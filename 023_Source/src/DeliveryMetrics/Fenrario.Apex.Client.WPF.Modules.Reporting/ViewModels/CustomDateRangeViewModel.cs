@@ -16,7 +16,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels
         {
             _report = report;
 
-            _regionTimezone = SingleRegionContext.Current.Region.Defaults.TimeZone;
+            _regionTimezone = SingleRegionContext.Current.Region.Defaults.TimeZone.ToBaseWorldTimeZone();
         }
 
         public WorldTimeZone RegionTimeZone

@@ -13,7 +13,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels
         public CustomSessionIdViewModel(ICustomLogger logger, IEventAggregator eventAggregator, ReportParameterDefinition[] parameterDefinitions, Report report)
             : base(logger, eventAggregator, parameterDefinitions, report)
         {
-            _regionTimezone = SingleRegionContext.Current.Region.Defaults.TimeZone;
+            _regionTimezone = SingleRegionContext.Current.Region.Defaults.TimeZone.ToBaseWorldTimeZone();
         }
 
         public WorldTimeZone RegionTimeZone

@@ -23,7 +23,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels
             IEventAggregator eventAggregator)
             : base(container, routeDataService, statusService, parameterDefinitions, report, logger, eventAggregator)
         {
-            _regionTimezone = SingleRegionContext.Current.Region.Defaults.TimeZone;
+            _regionTimezone = SingleRegionContext.Current.Region.Defaults.TimeZone.ToBaseWorldTimeZone();
         }
 
         public WorldTimeZone RegionTimeZone

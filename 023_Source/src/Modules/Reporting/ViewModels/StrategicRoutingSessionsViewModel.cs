@@ -11,7 +11,6 @@ using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Foundation.Services;
 using Fenrario.Apex.Client.WPF.Foundation.Tools;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
-using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Focus;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
 
 namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels

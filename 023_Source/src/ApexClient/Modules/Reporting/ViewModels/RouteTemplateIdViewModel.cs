@@ -15,10 +15,10 @@ using Fenrario.Apex.Client.WPF.Foundation.Tools;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Foundation;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Events;
-using Resources = Fenrario.Apex.Client.WPF.Modules.Reporting.Resources.ProjectResources;
 
 namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels
 {
+    using Resources = Fenrario.Apex.Client.WPF.Modules.Reporting.Resources.ProjectResources;
     /// <summary>
     /// Filter Routes by using Route Template Id
     /// </summary>

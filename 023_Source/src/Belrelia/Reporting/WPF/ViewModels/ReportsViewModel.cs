@@ -661,7 +661,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels
                     });
                 }
             },
-            ignoreExceptions: false);
+            useWaitService: false);
         }
 
         /// <summary>

@@ -6,7 +6,6 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels
     using Common.Core.Models;
     using Common.Core.Validation;
     using Common.Foundation.Interfaces;
-    using Foundation.Presentation.Models;
     using Infrastructure.Core.Events;
     using Infrastructure.Core.Interfaces;
     using Infrastructure.Core.Models;

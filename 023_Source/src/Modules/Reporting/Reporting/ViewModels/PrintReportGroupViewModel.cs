@@ -179,31 +179,31 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels
 
         private Report.ReportApplicableRoutePhaseFlags GetApplicableRoutePhaseFlags()
         {
-            var applicableRoutePhases = Report.ReportApplicableRoutePhaseFlags.None;
+            var applicableRoutePhases = Report.ReportApplicableRoutePhaseFlags.NotApplicable;
             foreach (var report in GroupedReports)
             {
-                if ((report.ApplicableRoutePhases & Report.ReportApplicableRoutePhaseFlags.Planning)
-                    == Report.ReportApplicableRoutePhaseFlags.Planning)
+                if ((report.ApplicableRoutePhases & Report.ReportApplicableRoutePhaseFlags.Planned)
+                    == Report.ReportApplicableRoutePhaseFlags.Planned)
                 {
-                    applicableRoutePhases |= Report.ReportApplicableRoutePhaseFlags.Planning;
+                    applicableRoutePhases |= Report.ReportApplicableRoutePhaseFlags.Planned;
                 }
 
-                if ((report.ApplicableRoutePhases & Report.ReportApplicableRoutePhaseFlags.Execution)
-                    == Report.ReportApplicableRoutePhaseFlags.Execution)
+                if ((report.ApplicableRoutePhases & Report.ReportApplicableRoutePhaseFlags.Dispatched)
+                    == Report.ReportApplicableRoutePhaseFlags.Dispatched)
                 {
-                    applicableRoutePhases |= Report.ReportApplicableRoutePhaseFlags.Execution;
+                    applicableRoutePhases |= Report.ReportApplicableRoutePhaseFlags.Dispatched;
                 }
 
-                if ((report.ApplicableRoutePhases & Report.ReportApplicableRoutePhaseFlags.History)
-                    == Report.ReportApplicableRoutePhaseFlags.History)
+                if ((report.ApplicableRoutePhases & Report.ReportApplicableRoutePhaseFlags.Archived)
+                    == Report.ReportApplicableRoutePhaseFlags.Archived)
                 {
-                    applicableRoutePhases |= Report.ReportApplicableRoutePhaseFlags.History;
+                    applicableRoutePhases |= Report.ReportApplicableRoutePhaseFlags.Archived;
                 }
 
-                if ((report.ApplicableRoutePhases & Report.ReportApplicableRoutePhaseFlags.Results)
-                    == Report.ReportApplicableRoutePhaseFlags.Results)
+                if ((report.ApplicableRoutePhases & Report.ReportApplicableRoutePhaseFlags.Scheduled)
+                    == Report.ReportApplicableRoutePhaseFlags.Scheduled)
                 {
-                    applicableRoutePhases |= Report.ReportApplicableRoutePhaseFlags.Results;
+                    applicableRoutePhases |= Report.ReportApplicableRoutePhaseFlags.Scheduled;
                 }
             }
             return applicableRoutePhases;

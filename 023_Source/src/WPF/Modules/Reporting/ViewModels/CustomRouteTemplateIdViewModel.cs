@@ -16,7 +16,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels
 			IApplicationStatusService statusService, ReportParameterDefinition[] parameterDefinitions, Report report, ICustomLogger logger,
 			IEventAggregator eventAggregator ) : base( container, routeTemplateDataService, statusService, parameterDefinitions, report, logger, eventAggregator )
 		{
-			_regionTimezone = Common.Core.Models.SingleRegionContext.Current.Region.Defaults.TimeZone;
+			_regionTimezone = Common.Core.Models.SingleRegionContext.Current.Region.Defaults.TimeZone.ToBaseWorldTimeZone();
 		}
 		public WorldTimeZone RegionTimeZone {
 			get {

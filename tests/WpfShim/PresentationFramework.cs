@@ -19,6 +19,32 @@ namespace System.Windows
 		Minimized,
 		Maximized
 	}
+
+	public enum MessageBoxResult
+	{
+		None = 0,
+		OK = 1,
+		Cancel = 2,
+		Yes = 6,
+		No = 7
+	}
+
+	public enum MessageBoxButton
+	{
+		OK = 0,
+		OKCancel = 1,
+		YesNoCancel = 3,
+		YesNo = 4
+	}
+
+	public enum MessageBoxImage
+	{
+		None = 0,
+		Error = 16,
+		Question = 32,
+		Warning = 48,
+		Information = 64
+	}
 }
 
 namespace System.Windows.Controls

@@ -144,7 +144,6 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels
             if (_viewSettings.SchemaVersion < 2 || !_viewSettings.ReportParametersReconciled)
             {
                 ReconcileReportParameters();
-                SaveSettings();
             }
 
             ExecuteReportParameters savedExecuteParameter;

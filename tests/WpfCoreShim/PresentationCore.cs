@@ -1,4 +1,4 @@
-// Stands in, for the tests only, for the types of WPF's PresentationCore that the data contracts and the user message service name.
+// Stands in, for the tests only, for the types of WPF's PresentationCore that the data contracts, the user message service and the wait cursor name.
 namespace System.Windows.Media
 {
 	public struct Color
@@ -17,5 +17,23 @@ namespace System.Windows
 {
 	public class UIElement
 	{
+	}
+}
+
+namespace System.Windows.Input
+{
+	public sealed class Cursor
+	{
+	}
+
+	/// <summary>No cursor is drawn in the tests: the wait cursor is none.</summary>
+	public static class Cursors
+	{
+		public static Cursor Wait => null;
+	}
+
+	public static class Mouse
+	{
+		public static Cursor OverrideCursor { get; set; }
 	}
 }

@@ -53,5 +53,19 @@ namespace System.Windows.Controls
 		public bool IsValid { get; }
 
 		public object ErrorContent { get; }
+
+		// As WPF compares them (EditableViewModel of part 001 checks a result against null with !=).
+		public static bool operator ==(ValidationResult left, ValidationResult right) => Equals(left, right);
+
+		public static bool operator !=(ValidationResult left, ValidationResult right) => !Equals(left, right);
+
+		public override bool Equals(object obj)
+		{
+			if (ReferenceEquals(obj, this))
+				return true;
+			return obj is ValidationResult other && IsValid == other.IsValid && ErrorContent == other.ErrorContent;
+		}
+
+		public override int GetHashCode() => IsValid.GetHashCode() ^ (ErrorContent ?? int.MinValue).GetHashCode();
 	}
 }

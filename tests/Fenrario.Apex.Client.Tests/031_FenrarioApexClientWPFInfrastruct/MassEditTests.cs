@@ -1,0 +1,125 @@
+using System.Collections.ObjectModel;
+using System.Globalization;
+using Fenrario.Apex.Client.Common.Core.Models;
+using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
+using Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors;
+using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.DataConverters;
+using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
+using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels;
+using Unity;
+using Fenrario.Apex.Client.Tests.InfrastructureCore;
+using Xunit;
+
+namespace Fenrario.Apex.Client.Tests.InfrastructurePresentation
+{
+	/// <summary>
+	/// The mass editor shows one field per property for several entities: the value they share, or nothing when
+	/// they differ; a value typed in it goes to every entity's copy.
+	/// </summary>
+	[Collection("ServiceLocator")]
+	public class MassEditTests
+	{
+		/// <summary>The mass edit view model of one trailer, holding the copy that the editor changes.</summary>
+		private sealed class TrailerMassEdit : EntityMassEditViewModel<Trailer>
+		{
+			public TrailerMassEdit(EntityPropertyDescriptorList<Trailer> descriptors, Trailer trailer)
+				: base(descriptors)
+			{
+				// Populate copies the trailer through BinaryFormatter, which .NET 10 no longer has.
+				ModelCopy = trailer;
+			}
+
+			/// <summary>A trailer has no custom properties (the lookup of the customizable entities loads the icons of the entity types, which need GDI+).</summary>
+			protected override void InitializeCustomPropertiesViewModel(EntityPropertyDescriptorList<Trailer> descriptorList = null)
+			{
+			}
+		}
+
+		private static ObservableCollection<IEntityMassEditViewModel<Trailer>> Edit(params Trailer[] trailers)
+		{
+			IUnityContainer container = UnityLocator.NewContainer();
+			container.RegisterInstance<IUserMessageService>(null);
+			container.RegisterInstance(new AdminUserSession());
+			var descriptors = new TrailerDescriptors();
+			return new ObservableCollection<IEntityMassEditViewModel<Trailer>>(trailers.Select(t => new TrailerMassEdit(descriptors, t)));
+		}
+
+		private static readonly CultureInfo Culture = CultureInfo.InvariantCulture;
+
+		[Fact]
+		public void TheFieldShowsTheValueTheEntitiesShareAndSetsATypedValueOnAllOfThem()
+		{
+			var trailers = new[]
+			{
+				new Trailer { Identifier = "T-1", Capacity = 30, Description = "Reefer" },
+				new Trailer { Identifier = "T-2", Capacity = 30, Description = "Flatbed" },
+				new Trailer { Identifier = "T-3", Capacity = 30, Description = "Reefer" },
+			};
+			ObservableCollection<IEntityMassEditViewModel<Trailer>> items = Edit(trailers);
+			var capacity = new MassEditViewObjectConverter<int, IEntityMassEditViewModel<Trailer>> { Collection = items };
+			var description = new MassEditViewObjectConverter<string, IEntityMassEditViewModel<Trailer>> { Collection = items };
+
+			Assert.Equal(30, capacity.Convert(items, typeof(object), "ModelCopy.Capacity", Culture));
+			Assert.Equal(string.Empty, description.Convert(items, typeof(object), "ModelCopy.Description", Culture));
+
+			Assert.Same(items, capacity.ConvertBack("44", typeof(object), "ModelCopy.Capacity", Culture));
+			Assert.Equal(new[] { 44, 44, 44 }, trailers.Select(t => t.Capacity));
+			Assert.Equal(44, capacity.Convert(items, typeof(object), "ModelCopy.Capacity", Culture));
+
+			description.ConvertBack("Curtainsider", typeof(object), "ModelCopy.Description", Culture);
+			Assert.Equal("Curtainsider", description.Convert(items, typeof(object), "ModelCopy.Description", Culture));
+
+			// "(Empty)" clears the property on every entity.
+			description.ConvertBack("(Empty)", typeof(object), "ModelCopy.Description", Culture);
+			Assert.All(trailers, t => Assert.Null(t.Description));
+
+			// A value of another type leaves the entities as they are.
+			capacity.ConvertBack(new object(), typeof(object), "ModelCopy.Capacity", Culture);
+			Assert.Equal(new[] { 44, 44, 44 }, trailers.Select(t => t.Capacity));
+			Assert.Equal(new[] { "T-1", "T-2", "T-3" }, trailers.Select(t => t.Identifier));
+		}
+
+		[Fact]
+		public void AListPropertyIsEditedThroughEveryItemOfEveryEntity()
+		{
+			var trailers = new[]
+			{
+				new Trailer { Compartments = { new Compartment { Temperature = -18 }, new Compartment { Temperature = -18 } } },
+				new Trailer { Compartments = { new Compartment { Temperature = -18 } } },
+			};
+			ObservableCollection<IEntityMassEditViewModel<Trailer>> items = Edit(trailers);
+			var temperature = new MassEditViewObjectConverter<int?, IEntityMassEditViewModel<Trailer>> { Collection = items };
+			const string path = "ModelCopy.Compartments[].Temperature";
+
+			Assert.Equal(-18, temperature.Convert(items, typeof(object), path, Culture));
+			trailers[1].Compartments[0].Temperature = 4;
+			Assert.Equal(string.Empty, temperature.Convert(items, typeof(object), path, Culture));
+
+			temperature.ConvertBack("2", typeof(object), path, Culture);
+			Assert.All(trailers.SelectMany(t => t.Compartments), c => Assert.Equal(2, c.Temperature));
+
+			// A nullable property is cleared by no value.
+			temperature.ConvertBack(null, typeof(object), path, Culture);
+			Assert.All(trailers.SelectMany(t => t.Compartments), c => Assert.Null(c.Temperature));
+		}
+
+		[Fact]
+		public void EachEntityIsValidatedByTheRulesOfTheMassEditableProperties()
+		{
+			var trailers = new[] { new Trailer { Capacity = 30 }, new Trailer { Capacity = 30 } };
+			ObservableCollection<IEntityMassEditViewModel<Trailer>> items = Edit(trailers);
+			new MassEditViewObjectConverter<int, IEntityMassEditViewModel<Trailer>> { Collection = items }
+				.ConvertBack("75", typeof(object), "ModelCopy.Capacity", Culture);
+
+			var first = (TrailerMassEdit)items[0];
+			Assert.True(first.NeedsValidation);
+			Assert.False(first.IsValid);
+			Assert.Equal("Capacity must be between 1 and 60.", first.ValidationErrorString);
+
+			trailers[0].Capacity = 60;
+			first.NeedsValidation = false;
+			Assert.True(first.NeedsValidation);
+			Assert.True(first.IsValid);
+		}
+	}
+}

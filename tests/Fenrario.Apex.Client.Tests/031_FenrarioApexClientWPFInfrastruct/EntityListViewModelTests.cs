@@ -101,6 +101,10 @@ namespace Fenrario.Apex.Client.Tests.InfrastructurePresentation
 			list.ActiveViewConfiguration = View("Large trailers", new GreaterThanOrEqualToExpression { PropertyName = "Capacity", Value = 25 });
 			Assert.True(list.ActiveViewConfigurationHasExpressions);
 			Assert.Equal(new[] { "T-25", "T-30" }, list.FilterItemsByViewConfiguration(Fleet()).Select(t => t.Identifier));
+
+			// Showing the deleted trailers shows only those, still through the view's filter.
+			list.IsShowDeletedToggled = true;
+			Assert.Equal(new[] { "T-40" }, list.FilterItemsByViewConfiguration(Fleet()).Select(t => t.Identifier));
 		}
 
 		[Fact]
@@ -122,6 +126,17 @@ namespace Fenrario.Apex.Client.Tests.InfrastructurePresentation
 			Assert.Equal("Description", filter.PropertyName);
 			Assert.False(asked.IncludeDeleted);
 			Assert.Equal("Trailer", asked.Type);
+
+			// The deleted trailers come latest deleted first (the server keeps it as the modification time), before the view's own order.
+			list.IsShowDeletedToggled = true;
+			list.RetrievePage(list.ActiveViewConfiguration);
+			asked = _trailers.Asked.Last();
+			Assert.True(asked.IncludeDeleted);
+			Assert.Equal(new[] { "ModifiedTime Descending", "Capacity Descending", "Identifier Ascending" }, asked.Order.Select(s => s.Property + " " + s.Direction));
+
+			list.IsShowDeletedToggled = false;
+			list.RetrievePage(list.ActiveViewConfiguration);
+			Assert.Equal(new[] { "Capacity Descending", "Identifier Ascending" }, _trailers.Asked.Last().Order.Select(s => s.Property + " " + s.Direction));
 		}
 
 		[Fact]

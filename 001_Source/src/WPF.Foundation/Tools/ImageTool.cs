@@ -84,7 +84,7 @@ namespace Fenrario.Apex.Client.WPF.Foundation.Tools
             return crop;
         }
 
-        public static BitmapSource ReplaceBitmapColor(BitmapSource bitmap, System.Windows.Media.Color originalColor, System.Windows.Media.Color newColor)
+        public static BitmapSource ReplaceBitmapColor(this BitmapSource bitmap, System.Windows.Media.Color originalColor, System.Windows.Media.Color newColor)
         {
             WriteableBitmap writeableBp = new WriteableBitmap(bitmap.Clone());
 

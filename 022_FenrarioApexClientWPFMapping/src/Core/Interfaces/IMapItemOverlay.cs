@@ -17,7 +17,7 @@ namespace Fenrario.Apex.Client.WPF.Mapping.Interfaces
         /// <summary>
         /// The ids of the shapes drawn in the current drawing pass, so that a shape is drawn once.
         /// </summary>
-        HashSet<long> ShapeIdCache { get; }
+        ICollection<long> ShapeIdCache { get; }
 
         /// <summary>
         /// The quality the items are drawn with.

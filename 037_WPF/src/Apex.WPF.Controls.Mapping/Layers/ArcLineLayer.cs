@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Fenrario.Apex.Client.Common.Core.Extensions;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Styles;
 using Fenrario.Apex.Client.WPF.Mapping.Layers;

@@ -16,6 +16,7 @@ using Fenrario.Base.SystemExtensions;
 using Fenrario.Base.Spatial;
 using Fenrario.Apex.Client.WPF.Mapping.Styles;
 using Fenrario.Base.Measurement;
+using Polygon = Fenrario.Base.Spatial.Polygon;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Layers
 {
@@ -41,7 +42,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Layers
             IUnityContainer container = ServiceLocator.Current.GetInstance<IUnityContainer>();
             _eventAggregator = container.Resolve<IEventAggregator>();
             _eventAggregator.GetEvent<MapOptionsChangedEvent>().Subscribe(MapOptionsChangedEventHandler);
-            _settings = container.Resolve<CorePersistableSettings>().GetMapRouteSettings(MapSettingSetType.RouteManagement.ToString());
+            _settings = container.Resolve<CorePersistableSettings>().GetMapRouteSettings(MapSettingSetType.StrategicPlanningMapSettingSet.ToString());
 
             //create layers
             _territoryWhiteBaseBackgroundLayer = new TerritoryBackgroundLayer(true);

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Fenrario.Apex.Client.Common.Core.Extensions;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Persistence;
 using Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Resources;
@@ -25,7 +24,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Layers
         public UnassignedRecurringOrderLayer() : base(false)
         {
             IUnityContainer container = ServiceLocator.Current.GetInstance<IUnityContainer>();
-            _mapSettings = container.Resolve<CorePersistableSettings>().GetMapRouteSettings(MapSettingSetType.RouteManagement.ToString());
+            _mapSettings = container.Resolve<CorePersistableSettings>().GetMapRouteSettings(MapSettingSetType.StrategicPlanningMapSettingSet.ToString());
             _eventAggregator = container.Resolve<IEventAggregator>();
             _eventAggregator.GetEvent<MapOptionsChangedEvent>().Subscribe(MapOptionsChangedEventHandler);
 
@@ -65,7 +64,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Layers
         private void MapOptionsChangedEventHandler(Object o)
         {
             IUnityContainer container = ServiceLocator.Current.GetInstance<IUnityContainer>();
-            _mapSettings = container.Resolve<CorePersistableSettings>().GetMapRouteSettings(MapSettingSetType.RouteManagement.ToString());
+            _mapSettings = container.Resolve<CorePersistableSettings>().GetMapRouteSettings(MapSettingSetType.StrategicPlanningMapSettingSet.ToString());
 
             GetAllMapItems().ForEach(uro =>
             {
@@ -75,11 +74,11 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Layers
 
             RecreateMapItems();
 
-            if (_mapSettings.LabelStopsBy == LabelStopsBy.RouteSequence)
+            if (_mapSettings.LabelStopsBy == LabelStopsBy.StopNumber)
             {
                 HitTestMargin = new System.Windows.Thickness(7);
             }
-            else if (_mapSettings.LabelStopsBy == LabelStopsBy.RouteStopNumber)
+            else if (_mapSettings.LabelStopsBy == LabelStopsBy.StopNumberWithSelector)
             {
                 HitTestMargin = new System.Windows.Thickness(8);
             }

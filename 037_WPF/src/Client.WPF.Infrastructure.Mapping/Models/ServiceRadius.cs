@@ -2,6 +2,7 @@ using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Base.Spatial;
 using Coordinate = Fenrario.Base.Spatial.Coordinate;
 using Distance = Fenrario.Apex.Client.Common.Core.Models.Distance;
+using DistanceUnit = Fenrario.Base.Measurement.DistanceUnit;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Models
 {
@@ -75,12 +76,12 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Models
         /// <returns>System.Double.</returns>
         private double GetMiles(double distanceValue, DistanceUnit distanceUnit)
         {
-            if (distanceUnit == DistanceUnit.Mile)
+            if (distanceUnit == DistanceUnit.Miles)
             {
                 return distanceValue;
             }
-            var distance = new Fenrario.Base.Measurement.Distance(distanceValue, Fenrario.Base.Measurement.DistanceUnit.Yard);
-            return distance.AsUnit(Fenrario.Base.Measurement.DistanceUnit.Mile);
+            var distance = new Fenrario.Base.Measurement.Distance(distanceValue, Fenrario.Base.Measurement.DistanceUnit.Kilometers);
+            return distance.AsUnit(Fenrario.Base.Measurement.DistanceUnit.Miles);
         }
 
         /// <summary>
@@ -89,12 +90,12 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Models
         /// <returns>Distance.</returns>
         private Distance GetDistance(double distanceInMiles, DistanceUnit distanceUnit)
         {
-            if (distanceUnit == DistanceUnit.Mile)
+            if (distanceUnit == DistanceUnit.Miles)
             {
                 return new Distance(distanceInMiles, distanceUnit);
             }
-            var distance = new Fenrario.Base.Measurement.Distance(distanceInMiles, Fenrario.Base.Measurement.DistanceUnit.Mile);
-            return new Distance(distance.AsUnit(Fenrario.Base.Measurement.DistanceUnit.Yard), distanceUnit);
+            var distance = new Fenrario.Base.Measurement.Distance(distanceInMiles, Fenrario.Base.Measurement.DistanceUnit.Miles);
+            return new Distance(distance.AsUnit(Fenrario.Base.Measurement.DistanceUnit.Kilometers), distanceUnit);
         }
     }
 }

@@ -38,14 +38,14 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Styles
                 ServiceableStop mapServiceableStop = mapItem.SourceObject as ServiceableStop;
                 ServiceableStopTemplate mapServiceableStopTemplate = mapItem.SourceObject as ServiceableStopTemplate;
                 CommonColor backgroundColor = null;
-                if (_settings.ColorStopsBy == ColorStopsBy.RouteColor)
+                if (_settings.ColorStopsBy == ColorStopsBy.Route)
                 {
                     if (mapServiceableStop != null)
                         backgroundColor = mapServiceableStop.Route.DisplayColor;
                     else
                         backgroundColor = mapServiceableStopTemplate?.RouteTemplate.Color;
                 }
-                else if (_settings.ColorStopsBy == ColorStopsBy.ServiceDayColor)
+                else if (_settings.ColorStopsBy == ColorStopsBy.DayOfWeek)
                 {
                     if (mapServiceableStop != null)
                     {
@@ -61,7 +61,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Styles
                     else
                         backgroundColor = mapServiceableStopTemplate?.RouteTemplate.Color;
                 }
-                else if (_settings.ColorStopsBy == ColorStopsBy.Urgency)
+                else if (_settings.ColorStopsBy == ColorStopsBy.OrderUrgency)
                 {
                     if (mapServiceableStop != null)
                     {
@@ -98,7 +98,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Styles
                         backgroundColor = serviceableStopCategory == null ? mapServiceableStopTemplate?.RouteTemplate.Color : serviceableStopCategory.Color;
                     }
                 }
-                else if (_settings.ColorStopsBy == ColorStopsBy.TerritoryColor)
+                else if (_settings.ColorStopsBy == ColorStopsBy.Territory)
                 {
                     if (mapServiceableStop != null)
                     {
@@ -114,7 +114,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Styles
                     else
                         backgroundColor = mapServiceableStopTemplate?.RouteTemplate.Color;
                 }
-                else if (_settings.ColorStopsBy == ColorStopsBy.TerritoryTimeUnitColor)
+                else if (_settings.ColorStopsBy == ColorStopsBy.Week)
                 {
                     if (mapServiceableStop != null)
                     {
@@ -130,7 +130,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Styles
                     else
                         backgroundColor = mapServiceableStopTemplate?.RouteTemplate.Color;
                 }
-                else if (_settings.ColorStopsBy == ColorStopsBy.ServicePatternSetColor)
+                else if (_settings.ColorStopsBy == ColorStopsBy.ServicePatternSet)
                 {
                     if (mapServiceableStop != null)
                     {
@@ -146,7 +146,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Styles
                     else
                         backgroundColor = mapServiceableStopTemplate?.RouteTemplate.Color;
                 }
-                else if (_settings.ColorStopsBy == ColorStopsBy.OriginDepotColor)
+                else if (_settings.ColorStopsBy == ColorStopsBy.Origin)
                 {
                     if (mapServiceableStop != null)
                     {

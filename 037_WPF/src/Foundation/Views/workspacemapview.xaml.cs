@@ -10,9 +10,7 @@ using Fenrario.Apex.Client.WPF.Foundation.Views;
 using Fenrario.Apex.Client.WPF.Mapping.Layers;
 using Fenrario.Apex.Client.WPF.Mapping.Events;
 using Fenrario.Apex.Client.WPF.Mapping.Controls;
-using Fenrario.Apex.Client.WPF.Mapping.LayerStyleDataProviders;
 using Fenrario.Apex.Client.WPF.Mapping.Styles;
-using Fenrario.Base.SystemExtensions.Extensions;
 using Microsoft.Practices.ServiceLocation;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Views

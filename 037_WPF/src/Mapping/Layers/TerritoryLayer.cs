@@ -32,7 +32,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Layers
             // Subscribe event handler to handle changes in the map options
             _eventAggregator.GetEvent<MapOptionsChangedEvent>().Subscribe(MapOptionsChangedEventHandler);
 
-            _settings = unityContainer.Resolve<CorePersistableSettings>().GetMapRouteSettings(MapSettingSetType.Territory.ToString());
+            _settings = unityContainer.Resolve<CorePersistableSettings>().GetMapRouteSettings(MapSettingSetType.StrategicPlanningMapSettingSet.ToString());
 
             _depotLayer = new DepotLayer();
 			_assignedRecurringOrderLayer = new AssignedRecurringOrderLayer();
@@ -163,7 +163,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Layers
 		protected void MapOptionsChangedEventHandler(object o)
 		{
             var unityContainer = ServiceLocator.Current.GetInstance<IUnityContainer>();
-            _settings = unityContainer.Resolve<CorePersistableSettings>().GetMapRouteSettings(MapSettingSetType.Territory.ToString());
+            _settings = unityContainer.Resolve<CorePersistableSettings>().GetMapRouteSettings(MapSettingSetType.StrategicPlanningMapSettingSet.ToString());
 
 			_depotLayer.Visible = Visible && _settings.ShowTerritoryDepots;
 			_assignedRecurringOrderLayer.Visible = Visible && _settings.ShowRecurringOrders;

@@ -20,7 +20,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Styles
         public TerritoryDepotRecurringOrderStyle()
         {
             MapRouteSettings settings = ServiceLocator.Current.GetInstance<CorePersistableSettings>()
-                .GetMapRouteSettings(MapSettingSetType.RoutePlan.ToString());
+                .GetMapRouteSettings(MapSettingSetType.StrategicPlanningMapSettingSet.ToString());
 
             DefaultStyle = new DefaultRecurringOrderLabelStyle(settings);
 

@@ -24,7 +24,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Layers
         public AssignedRecurringOrderLayer() : base(false)
         {
             IUnityContainer container = ServiceLocator.Current.GetInstance<IUnityContainer>();
-            _settings = container.Resolve<CorePersistableSettings>().GetMapRouteSettings(MapSettingSetType.Primary.ToString());
+            _settings = container.Resolve<CorePersistableSettings>().GetMapRouteSettings(MapSettingSetType.StrategicPlanningMapSettingSet.ToString());
             _eventAggregator = container.Resolve<IEventAggregator>();
 
             _eventAggregator.GetEvent<MapOptionsChangedEvent>().Subscribe(MapOptionsChangedEventHandler);
@@ -86,7 +86,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Layers
         private void MapOptionsChangedEventHandler(object o)
         {
             IUnityContainer container = ServiceLocator.Current.GetInstance<IUnityContainer>();
-            _settings = container.Resolve<CorePersistableSettings>().GetMapRouteSettings(MapSettingSetType.Primary.ToString());
+            _settings = container.Resolve<CorePersistableSettings>().GetMapRouteSettings(MapSettingSetType.StrategicPlanningMapSettingSet.ToString());
 
             GetAllMapItems().ForEach(aro =>
             {
@@ -97,7 +97,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Layers
 
             RecreateMapItems();
 
-            if (_settings.LabelStopsBy == LabelStopsBy.StopType)
+            if (_settings.LabelStopsBy == LabelStopsBy.StopNumber)
             {
                 HitTestMargin = new Thickness(7d);
             }

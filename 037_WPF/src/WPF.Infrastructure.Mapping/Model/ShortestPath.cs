@@ -1,6 +1,8 @@
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Base.Spatial;
 using System.Collections.Generic;
+using Coordinate = Fenrario.Base.Spatial.Coordinate;
+using PointPath = Fenrario.Base.Spatial.PointPath;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Models
 {

@@ -3,7 +3,7 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Styles;
 using Fenrario.Apex.Client.WPF.Mapping.Layers;
 using Fenrario.Apex.Client.WPF.Mapping.MapItems;
 using Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Models;
-using Fenrario.Apex.Client.Common.Core.Models;
+using Fenrario.Base.Measurement;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Layers
 {

@@ -16,7 +16,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Layers
             AllowHitTesting = true;
             SelectionEnabled = true;
 
-            AddStyle(new ResourceExceptionSymbolStyle(), clickText: 1, zIndex: 20);
+            AddStyle(new ResourceExceptionSymbolStyle(), minimumZoomLevel: 1, maximumZoomLevel: 20);
 
             AddMapItemBuilder<ResourceException>(new MapItemBuilder<ResourceException>(ConvertRouteException));
 

@@ -23,7 +23,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Layers
             DraggingEnabled = true;
             DropOnEnabled = true;
 
-            AddStyle(new ServiceLocationStyle(), clickText: 1, zIndex: 20);
+            AddStyle(new ServiceLocationStyle(), minimumZoomLevel: 1, maximumZoomLevel: 20);
 
             AddMapItemBuilder<ServiceLocation>(new MapItemBuilder<ServiceLocation>(ConvertServiceLocation));
         }

@@ -22,7 +22,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Layers
             DraggingEnabled = true;
             DropOnEnabled = true;
 
-            AddStyle(new UnassignedSymbolStyle(), clickText: 1, zIndex: 20);
+            AddStyle(new UnassignedSymbolStyle(), minimumZoomLevel: 1, maximumZoomLevel: 20);
 
             AddMapItemBuilder<UnassignedOrderGroup>(new MapItemBuilder<UnassignedOrderGroup>(ConvertUnassigned));
 

@@ -49,6 +49,7 @@ using System.Windows.Threading;
 
 using Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Views.Resources;
 using Coordinate = Fenrario.Base.Spatial.Coordinate;
+using Viewport = Fenrario.Base.Spatial.Viewport;
 #endregion
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Views
 {
@@ -782,7 +783,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Views
         {
             ViewModel.SearchResults.Clear();
             ViewModel.SearchResults.AddRange(e.SearchResults, false);
-            ViewModel.Fit(e.SearchResults, fitOnce: true);
+            ViewModel.Fit(e.SearchResults);
         }
 
         private void ClearSearchResultsHandler(object sender, EventArgs e)
@@ -890,7 +891,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Views
         private void EditMapExecute()
         {
             // First permissions
-            if (UserPermissions.Current.HasPermission(Permission.AddEditMapPolygons))
+            if (UserPermissions.Current.HasPermission(Permission.CanEditMaps))
             {
                 // Unset the map tool, as it causes complications if it is active while ending edit mode.
                 MapTool = null;
@@ -1118,7 +1119,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Views
                 return true;
             }
 
-            dropObject.DropPosition = DropPosition.Undefined;
+            dropObject.DropPosition = DropPosition.None;
             dropObject.ObjectDroppedOn = route;
             return EntityActionsHelper.DropAllowedByEntityType(route.GetType(), dropObject);
         }

@@ -2,7 +2,6 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Threading;
 using Fenrario.Apex.Client.Common.Core.Models;
-using Fenrario.Apex.Client.Common.Core.Search;
 using Fenrario.Apex.Client.WPF.Foundation.Tools;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Controls

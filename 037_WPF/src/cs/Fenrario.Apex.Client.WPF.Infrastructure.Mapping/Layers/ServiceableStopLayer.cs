@@ -17,7 +17,7 @@ using Fenrario.Apex.Client.WPF.Mapping.Styles;
 using Microsoft.Practices.Unity;
 using Fenrario.Base.SystemExtensions;
 using IEventAggregator = Microsoft.Practices.Prism.Events.IEventAggregator;
-using IUnityContainer = Microsoft.Practices.Unity.IUnityContainer;
+using IUnityContainer = Unity.IUnityContainer;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Layers
 {
@@ -38,7 +38,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Layers
             : base(false)
         {
             var unityContainer = ServiceLocator.Current.GetInstance<IUnityContainer>();
-            _mapSettings = unityContainer.Resolve<CorePersistableSettings>().GetMapRouteSettings(MapSettingSetType.RouteNormalStops.ToString());
+            _mapSettings = unityContainer.Resolve<CorePersistableSettings>().GetMapRouteSettings(MapSettingSetType.RouteMapSettingSet.ToString());
             _eventAggregator = unityContainer.Resolve<IEventAggregator>();
             _eventAggregator.GetEvent<MapOptionsChangedEvent>().Subscribe(MapOptionsChangedEventHandler);
 
@@ -51,11 +51,11 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Layers
             AddMapItemBuilder<ServiceableStop>(ConvertServiceableStop);
             AddMapItemBuilder<ServiceableStopTemplate>(ConvertServiceableStopTemplate);
 
-            if (_mapSettings.LabelStopsBy == LabelStopsBy.Sequence)
+            if (_mapSettings.LabelStopsBy == LabelStopsBy.StopNumber)
             {
                 HitTestMargin = new Thickness(8.0);
             }
-            else if (_mapSettings.LabelStopsBy == LabelStopsBy.SequenceWithSelectors)
+            else if (_mapSettings.LabelStopsBy == LabelStopsBy.StopNumberWithSelector)
             {
                 HitTestMargin = new Thickness(9.0);
             }
@@ -103,15 +103,15 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Layers
         {
             if (_isStrategic)
             {
-                _mapSettings = ServiceLocator.Current.GetInstance<IUnityContainer>().Resolve<CorePersistableSettings>().GetMapRouteSettings(MapSettingSetType.StrategicStops.ToString());
+                _mapSettings = ServiceLocator.Current.GetInstance<IUnityContainer>().Resolve<CorePersistableSettings>().GetMapRouteSettings(MapSettingSetType.StrategicPlanningMapSettingSet.ToString());
             }
             else if (_isRouteTemplate)
             {
-                _mapSettings = ServiceLocator.Current.GetInstance<IUnityContainer>().Resolve<CorePersistableSettings>().GetMapRouteSettings(MapSettingSetType.RouteTemplateStops.ToString());
+                _mapSettings = ServiceLocator.Current.GetInstance<IUnityContainer>().Resolve<CorePersistableSettings>().GetMapRouteSettings(MapSettingSetType.RouteTemplateMapSettingSet.ToString());
             }
             else
             {
-                _mapSettings = ServiceLocator.Current.GetInstance<IUnityContainer>().Resolve<CorePersistableSettings>().GetMapRouteSettings(MapSettingSetType.RouteNormalStops.ToString());
+                _mapSettings = ServiceLocator.Current.GetInstance<IUnityContainer>().Resolve<CorePersistableSettings>().GetMapRouteSettings(MapSettingSetType.RouteMapSettingSet.ToString());
             }
         }
 
@@ -124,17 +124,17 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Layers
             }
             else
             {
-                if (_mapSettings.LabelStopsBy == LabelStopsBy.Route &&
+                if (_mapSettings.LabelStopsBy == LabelStopsBy.RouteId &&
                     (stop.Route.Phase == RoutePhase.Assigned || stop.Route.Phase == RoutePhase.Planning))
                 {
                     mapPoint.Label = stop.Route.Identifier;
                 }
-                else if (_mapSettings.LabelStopsBy == LabelStopsBy.Location &&
+                else if (_mapSettings.LabelStopsBy == LabelStopsBy.LocationId &&
                     (stop.Route.Phase == RoutePhase.Assigned || stop.Route.Phase == RoutePhase.Planning))
                 {
                     mapPoint.Label = stop.ServiceLocation.Identifier;
                 }
-                else if (_mapSettings.LabelStopsBy == LabelStopsBy.Territory && stop.Route.Phase == RoutePhase.Planning &&
+                else if (_mapSettings.LabelStopsBy == LabelStopsBy.TerritoryId && stop.Route.Phase == RoutePhase.Planning &&
                     stop.Route.Territory != null)
                 {
                     mapPoint.Label = stop.Route.Territory.Identifier;
@@ -143,7 +143,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Layers
                 {
                     mapPoint.Label = stop.Route.DisplayedRegionStartTime.DayOfWeek.ToSingleLetter();
                 }
-                else if (_mapSettings.LabelStopsBy == LabelStopsBy.WeekAndDay && stop.Route.Phase == RoutePhase.Planning)
+                else if (_mapSettings.LabelStopsBy == LabelStopsBy.DayWeek && stop.Route.Phase == RoutePhase.Planning)
                 {
                     if (DateTimeFormatInfo.CurrentInfo == null)
                     {
@@ -160,7 +160,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Layers
                             stop.Route.TerritoryTimeUnitNumber.Value.ToString());
                     }
                 }
-                else if (_mapSettings.LabelStopsBy == LabelStopsBy.LocationCategory && stop.Route.Phase == RoutePhase.Planning)
+                else if (_mapSettings.LabelStopsBy == LabelStopsBy.LocationCategoryId && stop.Route.Phase == RoutePhase.Planning)
                 {
                     mapPoint.Label = stop.LocationCategoryIdentifier == null ? " " : stop.LocationCategoryIdentifier;
                 }
@@ -168,11 +168,11 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Layers
                 {
                     mapPoint.Label = stop.OrderClassIdentifier == null ? " " : stop.OrderClassIdentifier;
                 }
-                else if (_mapSettings.LabelStopsBy == LabelStopsBy.OriginDepot && stop.Route.Phase == RoutePhase.Planning)
+                else if (_mapSettings.LabelStopsBy == LabelStopsBy.Origin && stop.Route.Phase == RoutePhase.Planning)
                 {
                     mapPoint.Label = stop.Route.OriginDepotIdentifier;
                 }
-                else if (_mapSettings.LabelStopsBy == LabelStopsBy.OriginAndDestinationDepot && stop.Route.Phase == RoutePhase.Planning)
+                else if (_mapSettings.LabelStopsBy == LabelStopsBy.OriginDestination && stop.Route.Phase == RoutePhase.Planning)
                 {
                     mapPoint.Label = stop.Route.OriginDepotIdentifier + "-" + stop.Route.DestinationDepotIdentifier;
                 }
@@ -188,7 +188,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Layers
                 {
                     mapPoint.Label = stop.Route.TerritoryTimeUnitNumber.Value.ToString();
                 }
-                else if (_mapSettings.LabelStopsBy == LabelStopsBy.SequenceWithSelectors)
+                else if (_mapSettings.LabelStopsBy == LabelStopsBy.StopNumberWithSelector)
                 {
                     mapPoint.Label = stop.SequenceNumber.ToString() + stop.Selectors;
                 }
@@ -205,11 +205,11 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Layers
         private List<MapItem> ConvertServiceableStopTemplate(ServiceableStopTemplate stopTemplate)
         {
             var mapPoint = new MapPoint(stopTemplate.Coordinate.ToSpatial());
-            if (_mapSettings.LabelStopsBy == LabelStopsBy.Route)
+            if (_mapSettings.LabelStopsBy == LabelStopsBy.RouteId)
             {
                 mapPoint.Label = stopTemplate.RouteTemplate.Identifier;
             }
-            else if (_mapSettings.LabelStopsBy == LabelStopsBy.Location)
+            else if (_mapSettings.LabelStopsBy == LabelStopsBy.LocationId)
             {
                 mapPoint.Label = stopTemplate.ServiceLocation.Identifier;
             }
@@ -238,7 +238,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Layers
 
             RecreateMapItems();
 
-            if (_mapSettings.LabelStopsBy == LabelStopsBy.Sequence)
+            if (_mapSettings.LabelStopsBy == LabelStopsBy.StopNumber)
             {
                 HitTestMargin = new Thickness(7.0);
             }

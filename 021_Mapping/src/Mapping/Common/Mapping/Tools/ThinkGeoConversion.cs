@@ -85,7 +85,7 @@ namespace Fenrario.Apex.Client.Common.Mapping.Tools
 
     #region Viewport Methods
 
-    public static RectangleShape RectangleShapeFromViewport(Viewport viewport)
+    public static RectangleShape RectangleShapeFromViewport(this Viewport viewport)
     {
       return new RectangleShape(PointShapeFromCoordinate(viewport.UpperLeft), PointShapeFromCoordinate(viewport.LowerRight));
     }

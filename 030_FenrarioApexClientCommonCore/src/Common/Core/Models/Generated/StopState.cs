@@ -15,5 +15,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 		
 		[System.Runtime.Serialization.EnumMemberAttribute()]
 		Departed = 3,
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		Pulled = 4,
 	}
 }

@@ -136,6 +136,16 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         }
 
         /// <summary>
+        /// Convert a System.Windows.Media.Color (as the generated route template carries it) to a Color
+        /// </summary>
+        public static implicit operator Color(System.Windows.Media.Color? color)
+        {
+            return color.HasValue
+                ? new Color() { Alpha = color.Value.A, Red = color.Value.R, Green = color.Value.G, Blue = color.Value.B }
+                : null;
+        }
+
+        /// <summary>
         /// Convert a color to a System.Drawing.Color
         /// </summary>
         public System.Drawing.Color ToDrawingColor()

@@ -598,17 +598,17 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.ViewModels
 			MapRouteSettings mapRouteSettings;
 			if (coreSettings.MapRouteSettingsDictionary != null)
 			{
-				if ((viewModelTypeName == "TerritoryMapViewModel" && coreSettings.MapRouteSettingsDictionary.ContainsKey(MapSettingSetType.TerritoryMap.ToString())))
+				if ((viewModelTypeName == "TerritoryMapViewModel" && coreSettings.MapRouteSettingsDictionary.ContainsKey(MapSettingSetType.StrategicPlanningMapSettingSet.ToString())))
 				{
-					mapRouteSettings = coreSettings.MapRouteSettingsDictionary[MapSettingSetType.TerritoryMap.ToString()];
+					mapRouteSettings = coreSettings.MapRouteSettingsDictionary[MapSettingSetType.StrategicPlanningMapSettingSet.ToString()];
 				}
-				else if ((viewModelTypeName == "RouteTemplateMapViewModel" && coreSettings.MapRouteSettingsDictionary.ContainsKey(MapSettingSetType.RouteTemplateMap.ToString())))
+				else if ((viewModelTypeName == "RouteTemplateMapViewModel" && coreSettings.MapRouteSettingsDictionary.ContainsKey(MapSettingSetType.RouteTemplateMapSettingSet.ToString())))
 				{
-					mapRouteSettings = coreSettings.MapRouteSettingsDictionary[MapSettingSetType.RouteTemplateMap.ToString()];
+					mapRouteSettings = coreSettings.MapRouteSettingsDictionary[MapSettingSetType.RouteTemplateMapSettingSet.ToString()];
 				}
-				else if ((viewModelTypeName == "RouteMapViewModel" && coreSettings.MapRouteSettingsDictionary.ContainsKey(MapSettingSetType.RouteMap.ToString())))
+				else if ((viewModelTypeName == "RouteMapViewModel" && coreSettings.MapRouteSettingsDictionary.ContainsKey(MapSettingSetType.RouteMapSettingSet.ToString())))
 				{
-					mapRouteSettings = coreSettings.MapRouteSettingsDictionary[MapSettingSetType.RouteMap.ToString()];
+					mapRouteSettings = coreSettings.MapRouteSettingsDictionary[MapSettingSetType.RouteMapSettingSet.ToString()];
 				}
 				else
 				{

@@ -1,12 +1,11 @@
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Printing;
-using Microsoft.Practices.ObjectBuilder2;
+using Fenrario.Base.SystemExtensions;
 using Microsoft.Practices.Prism;
 using Microsoft.Practices.Prism.Events;
 using Microsoft.Practices.ServiceLocation;
 using Microsoft.Practices.Unity;
-using Fenrario.Apex.Client.Common.Core.Events;
 using Fenrario.Apex.Client.Common.Core.Interfaces;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Core.Tools;
@@ -16,7 +15,6 @@ using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Events;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Models;
-using Fenrario.Apex.Client.WPF.Infrastructure.Controls.Mapping;
 using Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Models;
 using Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Persistence;
 using Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Resources;
@@ -25,7 +23,6 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services.Models;
-using Fenrario.Apex.Client.WPF.Mapping.Controls.Maps;
 using Fenrario.Base.Spatial;
 using Fenrario.Base.Temporal;
 using System;
@@ -35,7 +32,9 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
 using System.Windows.Media.Imaging;
+using DayOfWeek = System.DayOfWeek;
 using RoutePathService = Fenrario.Apex.Client.WPF.Infrastructure.Services.RoutePathService;
+using DayOfWeekFlags = Fenrario.Base.Temporal.DayOfWeekFlags;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.ViewModels
 {

@@ -6,6 +6,7 @@ using Fenrario.Apex.Client.WPF.Mapping.Layers;
 using Fenrario.Apex.Client.WPF.Mapping.MapItems;
 using Fenrario.Base.Spatial;
 using Coordinate = Fenrario.Base.Spatial.Coordinate;
+using PointPath = Fenrario.Base.Spatial.PointPath;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Layers
 {
@@ -56,25 +57,25 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Layers
         {
             switch (arc.SelectedAddressRangeMarker)
             {
-                case AddressRangeMarker.LeftFrom:
+                case AddressRangeMarker.RightStartAddress:
                 {
                     Segment segment = GetFirstSegment(arc.ShapePoints.ToSpatial());
 
                     return segment.From.ShiftBy(_addressGeocodeDistance, segment.GetBearing() + 90);
                 }
-                case AddressRangeMarker.LeftTo:
+                case AddressRangeMarker.LeftStartAddress:
                 {
                     Segment segment = GetFirstSegment(arc.ShapePoints.ToSpatial());
 
                     return segment.From.ShiftBy(_addressGeocodeDistance, segment.GetBearing() - 90);
                 }
-                case AddressRangeMarker.RightFrom:
+                case AddressRangeMarker.RightEndAddress:
                 {
                     Segment segment = GetLastSegment(arc.ShapePoints.ToSpatial());
 
                     return segment.To.ShiftBy(_addressGeocodeDistance, segment.GetBearing() + 90);
                 }
-                case AddressRangeMarker.RightTo:
+                case AddressRangeMarker.LeftEndAddress:
                 {
                     Segment segment = GetLastSegment(arc.ShapePoints.ToSpatial());
 

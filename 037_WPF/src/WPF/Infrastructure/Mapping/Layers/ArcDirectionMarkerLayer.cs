@@ -4,6 +4,7 @@ using Fenrario.Apex.Client.WPF.Mapping.Layers;
 using Fenrario.Apex.Client.WPF.Mapping.MapItems;
 using Fenrario.Base.Spatial;
 using System.Collections.Generic;
+using PointPath = Fenrario.Base.Spatial.PointPath;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Layers
 {
@@ -37,22 +38,22 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Layers
         {
             NetworkTravelDirection direction = arc.TravelDirection;
 
-            if (arc.TurnDirection != NetworkTravelDirection.None && arc.TurnDirection != arc.TravelDirection)
+            if (arc.TurnDirection != NetworkTravelDirection.TwoWay && arc.TurnDirection != arc.TravelDirection)
             {
                 direction = arc.TurnDirection;
             }
 
-            if (!arc.HideDirectionMarker && direction != NetworkTravelDirection.None)
+            if (!arc.HideDirectionMarker && direction != NetworkTravelDirection.TwoWay)
             {                
                 PointPath shapePoints = arc.ShapePoints.ToSpatial();
                 Segment longestSegment = GetLongestSegment(shapePoints);
 
-                if (direction == NetworkTravelDirection.Increasing)
+                if (direction == NetworkTravelDirection.OneWayTowardEnd)
                 {
                     return new List<MapItem>{new DirectionalMapPoint(longestSegment.Center(),longestSegment.To)};
                 }
 
-                if (direction == NetworkTravelDirection.Decreasing)
+                if (direction == NetworkTravelDirection.OneWayTowardStart)
                 {
                     return new List<MapItem> { new DirectionalMapPoint(longestSegment.Center(), longestSegment.From) };
                 }

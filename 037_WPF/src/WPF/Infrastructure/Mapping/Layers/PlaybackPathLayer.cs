@@ -7,6 +7,7 @@ using Fenrario.Base.Spatial;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
+using PointPath = Fenrario.Base.Spatial.PointPath;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Layers
 {

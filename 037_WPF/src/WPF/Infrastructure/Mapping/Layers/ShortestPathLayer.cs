@@ -10,6 +10,7 @@ using GeoColors = ThinkGeo.MapSuite.Core.GeoColors;
 using System.Collections.Generic;
 using System.Linq;
 using MapPointShape = Fenrario.Apex.Client.WPF.Mapping.Enums.MapPointShape;
+using PointPath = Fenrario.Base.Spatial.PointPath;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Layers
 {

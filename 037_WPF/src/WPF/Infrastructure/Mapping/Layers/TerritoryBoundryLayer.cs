@@ -12,6 +12,8 @@ using Fenrario.Apex.Client.WPF.Mapping.Layers;
 using Fenrario.Apex.Client.WPF.Mapping.MapItems;
 using Fenrario.Apex.Client.WPF.Mapping.Overlays;
 using Fenrario.Apex.Client.WPF.Mapping.Styles;
+using Coordinate = Fenrario.Base.Spatial.Coordinate;
+using PointPath = Fenrario.Base.Spatial.PointPath;
 
 #endregion
 
@@ -35,7 +37,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Layers
             HitTestMargin = new Thickness(4);
         }
 
-        public override void RefreshItem(MapItem mapItem, Enums.MapItemState changedState)
+        public override void RefreshItem(MapItem mapItem, WPF.Mapping.Enums.MapItemState changedState)
         {
             var territoryLayer = _parentLayer as TerritoryLayer;
             if (territoryLayer == null) return;

@@ -31,7 +31,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Layers
             var unityContainer = ServiceLocator.Current.GetInstance<IUnityContainer>();
             _settings =
                 unityContainer.Resolve<CorePersistableSettings>()
-                        .GetMapRouteSettings(Core.Enums.MapSettingSetType.RouteStyles.ToString());
+                        .GetMapRouteSettings(Core.Enums.MapSettingSetType.StrategicPlanningMapSettingSet.ToString());
 
             _eventAggregator =
                 unityContainer.Resolve<IEventAggregator>();

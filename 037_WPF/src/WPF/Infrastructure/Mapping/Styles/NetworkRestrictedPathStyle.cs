@@ -29,7 +29,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Styles
             public DefaultNetworkRestrictedPathStyle()
             {
                 _settings = ServiceLocator.Current.GetInstance<CorePersistableSettings>()
-                    .GetMapRouteSettings(MapSettingSetType.Network.ToString());
+                    .MapRouteSettings;
             }
 
             protected override MapItemStyle GetItemStyle(MapItem mapItem)

@@ -12,9 +12,9 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Models;
 using Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Resources;
 using Fenrario.Apex.Client.WPF.Mapping;
-using Fenrario.Apex.Client.WPF.Mapping.Native;
 using Fenrario.Base.Spatial;
 using Coordinate = Fenrario.Base.Spatial.Coordinate;
+using PointPath = Fenrario.Base.Spatial.PointPath;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.ViewModels
 {

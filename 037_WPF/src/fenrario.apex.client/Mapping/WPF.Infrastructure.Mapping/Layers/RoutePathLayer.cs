@@ -334,21 +334,21 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Layers
                 _settings =
                     ServiceLocator.Current.GetInstance<IUnityContainer>()
                         .Resolve<CorePersistableSettings>()
-                        .GetMapRouteSettings(MapSettingSetType.Strategic.ToString());
+                        .GetMapRouteSettings(MapSettingSetType.StrategicPlanningMapSettingSet.ToString());
             }
             else if (_isRouteTemplate)
             {
                 _settings =
                     ServiceLocator.Current.GetInstance<IUnityContainer>()
                         .Resolve<CorePersistableSettings>()
-                        .GetMapRouteSettings(MapSettingSetType.RouteTemplate.ToString());
+                        .GetMapRouteSettings(MapSettingSetType.RouteTemplateMapSettingSet.ToString());
             }
             else
             {
                 _settings =
                     ServiceLocator.Current.GetInstance<IUnityContainer>()
                         .Resolve<CorePersistableSettings>()
-                        .GetMapRouteSettings(MapSettingSetType.Operational.ToString());
+                        .GetMapRouteSettings(MapSettingSetType.RouteMapSettingSet.ToString());
             }
         }
 

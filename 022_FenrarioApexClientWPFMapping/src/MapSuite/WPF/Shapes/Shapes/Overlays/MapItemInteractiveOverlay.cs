@@ -71,7 +71,7 @@ namespace Fenrario.Apex.Client.WPF.Mapping.Overlays
             set { _itemLayer.DrawOrder = value; }
         }
 
-        public HashSet<long> ShapeIdCache
+        public ICollection<long> ShapeIdCache
         {
             get { return _itemLayer.ShapeIdCache; }
         }

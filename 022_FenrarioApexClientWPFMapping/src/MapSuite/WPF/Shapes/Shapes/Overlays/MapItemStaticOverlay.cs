@@ -66,7 +66,7 @@ namespace Fenrario.Apex.Client.WPF.Mapping.Overlays
 
         public int DrawOrder { get; set; }
 
-        public HashSet<long> ShapeIdCache { get; private set; }
+        public ICollection<long> ShapeIdCache { get; set; }
 
         #endregion
 

@@ -1366,7 +1366,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         /// <summary>
         /// Gets or sets the override value set depot color by color specified by user instead definite depot color.
         /// </summary>
-        public Color? DepotColorOverride { get; set; }
+        public System.Drawing.Color? DepotColorOverride { get; set; }
 
         /// <summary>
         /// Gets a list of all coordinates from OrderBase.Coordinate and all non-null values from the Coordinate

@@ -46,11 +46,11 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Styles
 
                     if (territory != null && _settings.ColorRecurringOrdersBy == ColorRecurringOrdersBy.Territory)
                         territoryColor = territory.Color;
-                    else if (territory != null && territory.OriginDepot != null && _settings.ColorRecurringOrdersBy == ColorRecurringOrdersBy.Depot)
+                    else if (territory != null && territory.OriginDepot != null && _settings.ColorRecurringOrdersBy == ColorRecurringOrdersBy.OriginDepot)
                         territoryColor = territory.OriginDepot.Color;
-                    else if (_settings.ColorRecurringOrdersBy == ColorRecurringOrdersBy.ServiceTime)
+                    else if (_settings.ColorRecurringOrdersBy == ColorRecurringOrdersBy.ServiceTimeType)
                         territoryColor = recurringOrder.ServiceTimeType.Color;
-                    else if (_settings.ColorRecurringOrdersBy == ColorRecurringOrdersBy.TimeWindow)
+                    else if (_settings.ColorRecurringOrdersBy == ColorRecurringOrdersBy.ServiceWindowType)
                         territoryColor = recurringOrder.TimeWindowType.Color;
                     else if (_settings.ColorRecurringOrdersBy == ColorRecurringOrdersBy.ServicePatternSet && recurringOrder.ServicePatternSet != null)
                         territoryColor = recurringOrder.ServicePatternSet.Color;
@@ -224,7 +224,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Styles
 
         public AssignedRecurringOrderStyle()
         {
-            var settings = ServiceLocator.Current.GetInstance<CorePersistableSettings>().GetMapRouteSettings(MapSettingSetType.TerritoryPlanning.ToString());
+            var settings = ServiceLocator.Current.GetInstance<CorePersistableSettings>().GetMapRouteSettings(MapSettingSetType.StrategicPlanningMapSettingSet.ToString());
             DefaultStyle = new DefaultRecurringOrderLabelStyle(settings);
             SelectedStyle = new SelectedRecurringOrderLabelStyle(settings);
         }

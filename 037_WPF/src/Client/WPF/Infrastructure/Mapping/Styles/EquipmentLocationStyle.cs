@@ -23,7 +23,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Styles
 
         public EquipmentLocationStyle()
         {
-            _settings = ServiceLocator.Current.GetInstance<CorePersistableSettings>().GetMapRouteSettings(MapSettingSetType.Default.ToString());
+            _settings = ServiceLocator.Current.GetInstance<CorePersistableSettings>().MapRouteSettings;
             _truckBitmapSource = ImageTool.BitmapToBitmapSource(ProjectResources.TruckImage);
             _truckAndWorkerBitmapSource = ImageTool.BitmapToBitmapSource(ProjectResources.TruckAndWorkerImage);
         }
@@ -33,7 +33,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Styles
             var equipmentLocation = mapItem.SourceObject as EquipmentLocation;
 
             System.Windows.Media.Color routeColor;
-            if (_settings.ColorRoutesBy == ColorRoutesBy.Route)
+            if (_settings.ColorRoutesBy == ColorRoutesBy.RouteColor)
             {
                 routeColor = equipmentLocation.Route.Color.ToMediaColor();
             }
@@ -43,11 +43,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Styles
             }
 
             BitmapSource bitmapSource = _truckBitmapSource;
-            if (equipmentLocation.Route.State == RouteState.InProgress ||
-                equipmentLocation.Route.State == RouteState.Complete ||
-                equipmentLocation.Route.State == RouteState.Paused ||
-                equipmentLocation.Route.State == RouteState.OutsideControl ||
-                equipmentLocation.Route.State == RouteState.CancelPending)
+            if (equipmentLocation.Route.State != RouteState.Pending)
             {
                 bitmapSource = _truckAndWorkerBitmapSource;
             }

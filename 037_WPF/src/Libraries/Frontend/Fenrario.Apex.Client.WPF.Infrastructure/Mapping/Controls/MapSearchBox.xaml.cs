@@ -12,6 +12,8 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Base.Spatial;
 using System.ComponentModel;
 using System.Collections.ObjectModel;
+using Coordinate = Fenrario.Apex.Client.Common.Core.Models.Coordinate;
+using Viewport = Fenrario.Base.Spatial.Viewport;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Controls
 {
@@ -67,7 +69,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Controls
             set { this.SetValue(SearchResultsProperty, value); }
         }
         
-        public static readonly DependencyProperty SearchViewportProperty = DependencyProperty.Register("SearchViewport", typeof(Viewport), typeof(MapSearchBox), new UIPropertyMetadata(null));
+        public static readonly DependencyProperty SearchViewportProperty = DependencyProperty.Register("SearchViewport", typeof(Viewport), typeof(MapSearchBox), new UIPropertyMetadata(default(Viewport)));
 
         public Viewport SearchViewport
         {

@@ -501,15 +501,15 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Layers
             var corePersistableSettings = ServiceLocator.Current.GetInstance<IUnityContainer>().Resolve<CorePersistableSettings>();
             if (_isStrategic)
             {
-                _settings = corePersistableSettings.GetMapRouteSettings(MapSettingSetType.Strategic.ToString());
+                _settings = corePersistableSettings.GetMapRouteSettings(MapSettingSetType.StrategicPlanningMapSettingSet.ToString());
             }
             else if (_isRouteTemplate)
             {
-                _settings = corePersistableSettings.GetMapRouteSettings(MapSettingSetType.RouteTemplate.ToString());
+                _settings = corePersistableSettings.GetMapRouteSettings(MapSettingSetType.RouteTemplateMapSettingSet.ToString());
             }
             else
             {
-                _settings = corePersistableSettings.GetMapRouteSettings(MapSettingSetType.Route.ToString());
+                _settings = corePersistableSettings.GetMapRouteSettings(MapSettingSetType.RouteMapSettingSet.ToString());
             }
         }
 

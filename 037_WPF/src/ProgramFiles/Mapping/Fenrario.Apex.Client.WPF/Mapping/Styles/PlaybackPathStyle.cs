@@ -16,7 +16,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Styles
         public PlaybackPathStyle()
             : base()
         {
-            var settings = Microsoft.Practices.ServiceLocation.ServiceLocator.Current.GetInstance<MappingPersistableSettings>();
+            var settings = ServiceLocator.Current.GetInstance<MappingPersistableSettings>();
 
             _settings = settings.PlaybackMapViewSettings;
         }

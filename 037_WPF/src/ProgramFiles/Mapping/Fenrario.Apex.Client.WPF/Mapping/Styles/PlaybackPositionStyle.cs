@@ -51,7 +51,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Styles
         public PlaybackPositionStyle()
             : base()
         {
-            var settings = Microsoft.Practices.ServiceLocation.ServiceLocator.Current.GetInstance<MappingPersistableSettings>();
+            var settings = ServiceLocator.Current.GetInstance<MappingPersistableSettings>();
 
             _settings = settings.PlaybackMapViewSettings;
         }

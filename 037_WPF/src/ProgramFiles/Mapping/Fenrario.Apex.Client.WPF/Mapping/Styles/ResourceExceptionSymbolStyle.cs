@@ -7,6 +7,7 @@ using Fenrario.Apex.Client.WPF.Mapping.MapItems;
 using Fenrario.Apex.Client.WPF.Mapping.Styles;
 using ThinkGeo.MapSuite.Core;
 using Colors = System.Windows.Media.Colors;
+using Color = System.Windows.Media.Color;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Styles
 {

@@ -41,9 +41,9 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Styles
 
                 if(templateModel != null)
                 {
-                    innerColor = templateModel.Color.ToMediaColor();
+                    innerColor = templateModel.Color;
                 }
-                else if (_settings.ColorRoutesBy == ColorRoutesBy.Route)
+                else if (_settings.ColorRoutesBy == ColorRoutesBy.RouteColor)
                 {
                     innerColor = model.DisplayColor.ToMediaColor();
                 }
@@ -51,7 +51,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Styles
                 {
                     innerColor = _settings.GetDayOfWeekColor(model.OriginTimeZoneStartTime.DayOfWeek).ToMediaColor();
                 }
-                else if (_settings.ColorRoutesBy == ColorRoutesBy.Area)
+                else if (_settings.ColorRoutesBy == ColorRoutesBy.Territory)
                 {
                     if (model.Territory != null && model.Phase == RoutePhase.Territory)
                         innerColor = model.Territory.Color.ToMediaColor();
@@ -81,7 +81,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Styles
                 if (_settings.LineStyle == RouteLineStyle.Solid)
                     lineStyle = MapLineType.Solid;
                 else
-                    lineStyle = MapLineType.Dash;
+                    lineStyle = MapLineType.Dashed;
 
                 if (model != null)
                 {
@@ -144,7 +144,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Styles
                 if (_settings.LineStyle == RouteLineStyle.Solid)
                     lineStyle = MapLineType.Solid;
                 else
-                    lineStyle = MapLineType.Dash;
+                    lineStyle = MapLineType.Dashed;
 
                 mapItem.SelectedCachedStyles = new List<MapItemStyle>
                 {

@@ -31,7 +31,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Views
             DependencyProperty.Register("ShowBorderOnMouseOver",
             typeof(bool),
             typeof(MapTooltipItemView),
-            new UIPropertyMetadata(null));
+            new UIPropertyMetadata(false));
 
         /// <summary>
         /// Gets or sets a value indicating whether the border should have an indication for mouse over or not.

@@ -236,7 +236,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Views
 
             if (targetEntity is Stop)
             {
-                dropObject.DropPosition = DropPosition.Stop;
+                dropObject.DropPosition = DropPosition.Before;
             }
 
             EntityActionsHelper.ExecuteDropByEntityType(targetEntity.GetType(), dropObject);

@@ -5,7 +5,6 @@ using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Events;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Models;
-using Fenrario.Apex.Client.WPF.Infrastructure.Services.Routing;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services.Resources;
 using System;
 using System.Collections.Generic;
@@ -33,11 +32,11 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
             using (_logger.CreateDebugScope(MethodBase.GetCurrentMethod()))
             {
                 Placement placement;
-                if (associatedStop.EntityKey != PersistedEntity.UNSAVED_KEY) // If this stop has been inserted before...
+                if (associatedStop.EntityKey != DomainEntity.NewEntityKey) // If this stop has been inserted before...
                 {
                     placement = new OnStopPlacement
                     {
-                        Place = OnStopPlacement.Position.AFTER,
+                        Place = OnStopPlacement.Position.After,
                         RouteInstance = associatedStop.Route.DomainInstance,
                         StopEntityKey = associatedStop.EntityKey
                     };
@@ -46,7 +45,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                 {
                     placement = new OnRoutePlacement
                     {
-                        Place = OnRoutePlacement.Position.AT_END,
+                        Place = OnRoutePlacement.Position.Last,
                         RouteInstance = associatedStop.Route.DomainInstance
                     };
                 }
@@ -159,11 +158,11 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
             using (_logger.CreateDebugScope(MethodBase.GetCurrentMethod()))
             {
                 Placement placement;
-                if (associatedStop.EntityKey != PersistedEntity.UNSAVED_KEY) // If this stop has been inserted before...
+                if (associatedStop.EntityKey != DomainEntity.NewEntityKey) // If this stop has been inserted before...
                 {
                     placement = new OnStopPlacement
                     {
-                        Place = OnStopPlacement.Position.AFTER,
+                        Place = OnStopPlacement.Position.After,
                         RouteInstance = associatedStop.Route.DomainInstance,
                         StopEntityKey = associatedStop.EntityKey
                     };
@@ -172,7 +171,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                 {
                     placement = new OnRoutePlacement
                     {
-                        Place = OnRoutePlacement.Position.AT_END,
+                        Place = OnRoutePlacement.Position.Last,
                         RouteInstance = associatedStop.Route.DomainInstance
                     };
                 }
@@ -290,12 +289,12 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
             using (_logger.CreateDebugScope(MethodBase.GetCurrentMethod()))
             {
                 Placement placement;
-                if (associatedStopEntityKey != PersistedEntity.UNSAVED_KEY) // If this stop has been inserted before...
+                if (associatedStopEntityKey != DomainEntity.NewEntityKey) // If this stop has been inserted before...
                 {
                     placement = new OnStopPlacement
                     {
                         RouteInstance = routeDomainInstance,
-                        Place = OnStopPlacement.Position.AFTER,
+                        Place = OnStopPlacement.Position.After,
                         StopEntityKey = associatedStopEntityKey
                     };
                 }
@@ -304,7 +303,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                     placement = new OnRoutePlacement
                     {
                         RouteInstance = routeDomainInstance,
-                        Place = OnRoutePlacement.Position.AT_END
+                        Place = OnRoutePlacement.Position.Last
                     };
                 }
 
@@ -356,12 +355,12 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
         /// <param name="action">Reload action to be executed</param>
         /// <param name="reloadTimeOverride">The amount of time required for the depot rendezvous visit</param>
         public void AddMidRouteDepotStop(Stop associatedStop, Depot depot, LoadAction action, 
-            TimeSpan? reloadTimeOverride, OnStopPlacement.Position position = OnStopPlacement.Position.AFTER)
+            TimeSpan? reloadTimeOverride, OnStopPlacement.Position position = OnStopPlacement.Position.After)
         {
             using (_logger.CreateDebugScope(MethodBase.GetCurrentMethod()))
             {
                 Placement placement;
-                if (associatedStop.EntityKey != PersistedEntity.UNSAVED_KEY) // If this stop has been inserted before...
+                if (associatedStop.EntityKey != DomainEntity.NewEntityKey) // If this stop has been inserted before...
                 {
                     placement = new OnStopPlacement
                     {
@@ -374,7 +373,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                 {
                     placement = new OnRoutePlacement
                     {
-                        Place = OnRoutePlacement.Position.AT_END,
+                        Place = OnRoutePlacement.Position.Last,
                         RouteInstance = associatedStop.Route.DomainInstance
                     };
                 }

@@ -86,7 +86,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
             PersistedViewConfigurations.Initialize();
             UpdateSharedViewConfigurations();
 
-            var presentationPersistableSettings = Microsoft.Practices.ServiceLocation.ServiceLocator.Current.GetInstance<PresentationPersistableSettings>();
+            var presentationPersistableSettings = CommonServiceLocator.ServiceLocator.Current.GetInstance<PresentationPersistableSettings>();
             _settings = presentationPersistableSettings.PrimaryEnterpriseViewManagerSettings;
             _viewSettings = coreSettings.ConfigurableViewSettings;
 
@@ -417,7 +417,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
             {
                 if (viewConfiguration.IsDefault && !viewConfiguration.AllowColumnSetup && !viewConfiguration.AllowSortingSetup)
                     return false;
-                return !viewConfiguration.IsShared || (UserPermissions.Current.HasPermission(Permission.ModifySharedViews));
+                return !viewConfiguration.IsShared || (UserPermissions.Current.HasPermission(Permission.CanModifyClientSharedPreferences));
             }
             return false;
         }
@@ -576,7 +576,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
             {
                 if (viewConfiguration.IsTemporary || (viewConfiguration.IsDefaultNotShared))
                     return false;
-                return !viewConfiguration.IsShared || (UserPermissions.Current.HasPermission(Permission.ModifySharedViews));
+                return !viewConfiguration.IsShared || (UserPermissions.Current.HasPermission(Permission.CanModifyClientSharedPreferences));
             }
             else
                 return false;

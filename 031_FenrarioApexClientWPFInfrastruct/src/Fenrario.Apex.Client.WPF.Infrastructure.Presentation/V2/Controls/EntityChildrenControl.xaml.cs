@@ -12,7 +12,6 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Input;
 using System.Windows.Media;
-using Fenrario.Apex.Client.Common.Core.Extensions;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Foundation.Extensions;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
@@ -651,7 +650,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Controls
 
     private Image GetButtonImage(Drawing.Bitmap bitMap)
     {
-      return new Image { Source = bitMap.BitmapToBitmapImage( ImageFormat.Png) };
+      return new Image { Source = ImageTool.BitmapToBitmapImage(bitMap, ImageFormat.Png) };
     }
 
     /// <summary>

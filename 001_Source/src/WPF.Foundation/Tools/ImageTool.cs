@@ -72,7 +72,7 @@ namespace Fenrario.Apex.Client.WPF.Foundation.Tools
         /// </summary>
         /// <param name="canvas">Canvas to render</param>
         /// <returns>PNG encoder holding the rendered canvas</returns>
-        public static PngBitmapEncoder CanvasToBitmapEncoder(Canvas canvas)
+        public static PngBitmapEncoder CanvasToBitmapEncoder(this Canvas canvas)
         {
             System.Windows.Size size = new System.Windows.Size(canvas.Width, canvas.Height);
             canvas.Measure(size);

@@ -210,7 +210,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Views
             var newItem = new ContextMenuItem(
                            "NewAreaItem",
                            MapPolygonEditViewResources.NewAreaCaption,
-                           null,
+                           toolTip: null,
                            ViewModel.NewPolygonCommand);
 
             contextMenuItems.Add(newItem);
@@ -218,7 +218,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Views
             var completeItem = new ContextMenuItem(
                            "CompleteAreaItem",
                            MapPolygonEditViewResources.CompleteAreaCaption,
-                           null,
+                           toolTip: null,
                            _completePolygonCommand);
 
             contextMenuItems.Add(completeItem);
@@ -226,7 +226,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Views
             var clearItem = new ContextMenuItem(
                            "ClearPointsItem",
                            MapPolygonEditViewResources.ClearPointsCaption,
-                           null,
+                           toolTip: null,
                            ViewModel.ClearPointPathsCommand);
 
             contextMenuItems.Add(clearItem);

@@ -75,14 +75,14 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Views
                 new ContextMenuItem(
                     "NewPathItem",
                     ShortestPathEditViewResources.NewPathCaption,
-                    null,
+                    toolTip: null,
                     ViewModel.NewPathCommand));
 
             contextMenuItems.Add(
                 new ContextMenuItem(
                     "CompletePathItem",
                     ShortestPathEditViewResources.CompletePathCaption,
-                    null,
+                    toolTip: null,
                     ViewModel.CompletePathCommand));
 
             _contextMenuView.ViewModel.ContextMenuItems = contextMenuItems;

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Styles;
-using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Constants;
 using Fenrario.Apex.Client.WPF.Mapping.Layers;
 using Fenrario.Apex.Client.WPF.Mapping.MapItems;
 using Fenrario.Apex.Client.WPF.Mapping.Styles;

@@ -11,7 +11,6 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Core.Events;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Extensions;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Persistence;
 using Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Styles;
-using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Constants;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services.Events;
 using Fenrario.Apex.Client.WPF.Mapping.Layers;

@@ -23,7 +23,6 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Layers;
 using Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Models;
 using Fenrario.Apex.Client.WPF.Infrastructure.Mapping.ViewModels;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
-using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces.MapOptions;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Views;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Views.MapOptions;

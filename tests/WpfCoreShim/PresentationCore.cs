@@ -19,3 +19,10 @@ namespace System.Windows
 	{
 	}
 }
+
+namespace System.Windows.Media.Imaging
+{
+	public class BitmapSource
+	{
+	}
+}

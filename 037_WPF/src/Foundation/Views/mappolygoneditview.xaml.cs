@@ -83,6 +83,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Views
 
                 ViewModel.PropertyChanged -= ViewModelPropertyChangedHandler;
                 ViewModel.PropertyChanged += ViewModelPropertyChangedHandler;
+                ViewModelPropertyChangedHandler(ViewModel, new PropertyChangedEventArgs("Mode"));
             }
         }
 
@@ -285,6 +286,12 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Views
                 _polygonStyle.ResetStyle();
                 _polygonStyle.FillColor = ViewModel.Color.ToGeoColor();
                 _polygonStyle.OutlineColor = ViewModel.Color.ToGeoColor();
+            }
+            else if (e.PropertyName == "Mode")
+            {
+                // The layers draw and edit the polygon in the mode the view model is in.
+                DrawLayer.DrawingEnabled = ViewModel.Mode == PolygonEditMode.Drawing;
+                EditLayer.EditingEnabled = ViewModel.Mode == PolygonEditMode.Editing;
             }
         }
     }

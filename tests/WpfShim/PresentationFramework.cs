@@ -52,6 +52,17 @@ namespace System.Windows
 		Warning = 48,
 		Information = 64
 	}
+
+	/// <summary>No application runs in the tests: work for the UI thread runs at once.</summary>
+	public class Application : System.Windows.Threading.DispatcherObject
+	{
+		public static Application Current => null;
+	}
+
+	/// <summary>The views that the status service keeps a status for; no view is built in the tests.</summary>
+	public class FrameworkElement
+	{
+	}
 }
 
 namespace System.Windows.Controls
@@ -79,5 +90,19 @@ namespace System.Windows.Controls
 		public bool IsValid { get; }
 
 		public object ErrorContent { get; }
+
+		// As WPF compares them (EditableViewModel of part 001 checks a result against null with !=).
+		public static bool operator ==(ValidationResult left, ValidationResult right) => Equals(left, right);
+
+		public static bool operator !=(ValidationResult left, ValidationResult right) => !Equals(left, right);
+
+		public override bool Equals(object obj)
+		{
+			if (ReferenceEquals(obj, this))
+				return true;
+			return obj is ValidationResult other && IsValid == other.IsValid && ErrorContent == other.ErrorContent;
+		}
+
+		public override int GetHashCode() => IsValid.GetHashCode() ^ (ErrorContent ?? int.MinValue).GetHashCode();
 	}
 }

@@ -3,7 +3,7 @@ using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Modules.Reporting.Interfaces;
-using Fenrario.Base.TimeZone;
+using WorldTimeZone = Fenrario.Base.TimeZone.WorldTimeZone;
 
 namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels {
     public class CustomDateRangeSessionRouteIdViewModel : DateRangeSessionRouteIdViewModel, ICustomReportViewModel {
@@ -12,7 +12,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels {
         public CustomDateRangeSessionRouteIdViewModel(IEntityDataService<Route> routeDataService, IApplicationStatusService statusService, ReportParameterDefinition[] parameterDefinitions, 
             Report report, ICustomLogger logger, IEntityDataService<DailyRoutingSession> routingSessionDataService)
             : base(routeDataService, statusService, parameterDefinitions, report, logger, routingSessionDataService) {
-            _regionTimezone = SingleRegionContext.Current.Region.Defaults.TimeZone;
+            _regionTimezone = SingleRegionContext.Current.Region.Defaults.TimeZone.ToBaseWorldTimeZone();
         }
 
         public WorldTimeZone RegionTimeZone {

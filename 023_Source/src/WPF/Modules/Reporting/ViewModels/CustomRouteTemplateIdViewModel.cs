@@ -5,7 +5,7 @@ using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Modules.Reporting.Interfaces;
 using System;
-using Fenrario.Base.TimeZone;
+using WorldTimeZone = Fenrario.Base.TimeZone.WorldTimeZone;
 
 namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels
 {
@@ -16,7 +16,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels
 			IApplicationStatusService statusService, ReportParameterDefinition[] parameterDefinitions, Report report, ICustomLogger logger,
 			IEventAggregator eventAggregator ) : base( container, routeTemplateDataService, statusService, parameterDefinitions, report, logger, eventAggregator )
 		{
-			_regionTimezone = Common.Core.Models.SingleRegionContext.Current.Region.Defaults.TimeZone;
+			_regionTimezone = Common.Core.Models.SingleRegionContext.Current.Region.Defaults.TimeZone.ToBaseWorldTimeZone();
 		}
 		public WorldTimeZone RegionTimeZone {
 			get {

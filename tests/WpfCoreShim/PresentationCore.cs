@@ -37,3 +37,10 @@ namespace System.Windows.Input
 		public static Cursor OverrideCursor { get; set; }
 	}
 }
+
+namespace System.Windows.Media.Imaging
+{
+	public class BitmapSource
+	{
+	}
+}

@@ -11,7 +11,6 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Core.Events;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Extensions;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Persistence;
 using Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Styles;
-using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Constants;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services.Events;
 using Fenrario.Apex.Client.WPF.Mapping.Layers;
@@ -334,21 +333,21 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Layers
                 _settings =
                     ServiceLocator.Current.GetInstance<IUnityContainer>()
                         .Resolve<CorePersistableSettings>()
-                        .GetMapRouteSettings(MapSettingSetType.Strategic.ToString());
+                        .GetMapRouteSettings(MapSettingSetType.StrategicPlanningMapSettingSet.ToString());
             }
             else if (_isRouteTemplate)
             {
                 _settings =
                     ServiceLocator.Current.GetInstance<IUnityContainer>()
                         .Resolve<CorePersistableSettings>()
-                        .GetMapRouteSettings(MapSettingSetType.RouteTemplate.ToString());
+                        .GetMapRouteSettings(MapSettingSetType.RouteTemplateMapSettingSet.ToString());
             }
             else
             {
                 _settings =
                     ServiceLocator.Current.GetInstance<IUnityContainer>()
                         .Resolve<CorePersistableSettings>()
-                        .GetMapRouteSettings(MapSettingSetType.Operational.ToString());
+                        .GetMapRouteSettings(MapSettingSetType.RouteMapSettingSet.ToString());
             }
         }
 

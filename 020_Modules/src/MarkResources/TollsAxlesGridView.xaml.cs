@@ -122,7 +122,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Mapping.Views
 
             if (toll != null)
             {
-             ViewModel.DisplayTollsEditor(EntityEditState.Update, toll);
+             ViewModel.DisplayTollsEditor(EntityEditState.Existing, toll);
             }
         }
 

@@ -9,7 +9,6 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Core.Tools;
 using Fenrario.Apex.Client.WPF.Infrastructure.Mapping.ViewModels;
 using Fenrario.Apex.Client.WPF.Mapping.MapItems;
 using Fenrario.Apex.Client.WPF.Modules.Mapping.Models;
-using Fenrario.Apex.Client.WPF.Modules.Mapping.Properties;
 using Fenrario.Apex.Client.WPF.Modules.Mapping.Resources;
 using Fenrario.Apex.Client.WPF.Modules.Mapping.Views;
 using Fenrario.Apex.Client.Common.Core.Models;
@@ -134,7 +133,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Mapping.ViewModels
             ThreadHelper.RunInBackground(() =>
             {
                 var nodes = _mapService.RetrieveNodes(currentViewPort, currentZoomLevel,
-                    MapNodeTypeFlags.Impasse | MapNodeTypeFlags.Intersection, false);
+                    MapNodeTypeFlags.Impasse | MapNodeTypeFlags.NonPenalized | MapNodeTypeFlags.Penalized, false);
                 var listOfTollNodes = new List<MapNode>();
 
                 //If Show Toll Nodes is being used, filter list to show only nodes that have toll margin
@@ -178,7 +177,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Mapping.ViewModels
                     ThreadHelper.RunOnUIAndWait(() =>
                     {
                         //refresh tile to ensure clean state
-                        _ = _mapService.RetrieveNodes(new Viewport(spatialVp), CurrentZoomLevel, MapNodeTypeFlags.Intersection, true);
+                        _ = _mapService.RetrieveNodes(new Viewport(spatialVp), CurrentZoomLevel, MapNodeTypeFlags.NonPenalized | MapNodeTypeFlags.Penalized, true);
                     });
                     _mapTileRefreshService.RefreshTiles();
 
@@ -207,7 +206,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Mapping.ViewModels
             var spatialVp = new Spatial.Viewport(new Spatial.Coordinate(searchPt.Longitude, searchPt.Latitude), 0.1);
 
             //Get the impasse
-            var foundNodes = _mapService.RetrieveNodes(new Viewport(spatialVp), CurrentZoomLevel, MapNodeTypeFlags.Intersection, true);
+            var foundNodes = _mapService.RetrieveNodes(new Viewport(spatialVp), CurrentZoomLevel, MapNodeTypeFlags.Impasse, true);
             _mapTileRefreshService.RefreshTiles();
 
             if (foundNodes != null && foundNodes.Count > 0)
@@ -249,7 +248,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Mapping.ViewModels
                     ThreadHelper.RunOnUIAndWait(() =>
                     {
                         //refresh tile to ensure clean state
-                        _ = _mapService.RetrieveNodes(new Viewport(spatialVp), CurrentZoomLevel, MapNodeTypeFlags.Intersection, true);
+                        _ = _mapService.RetrieveNodes(new Viewport(spatialVp), CurrentZoomLevel, MapNodeTypeFlags.NonPenalized | MapNodeTypeFlags.Penalized, true);
                     });
                     _mapTileRefreshService.RefreshTiles();
 
@@ -283,7 +282,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Mapping.ViewModels
 
             //Fit Extent To Selected Arcs
             var fitToSelection = new ContextMenuItem("FitSelectedArcs", ProjectResources.FitExtentToItems, ProjectResources.FitExtentToItems,
-                FitSelectedArcsExecute, ArcsMenuItemCanExecute);
+                FitSelectedArcsExecute, ArcsMenuItemCanExecute, _logger);
             menuItems.Add(fitToSelection);
 
             //Edit Attributes
@@ -328,7 +327,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Mapping.ViewModels
 
             //Remove Selected Arcs
             var removeSelected = new ContextMenuItem("RemoveSelectedArcs", ProjectResources.RemoveFromListCaption,
-                ProjectResources.RemoveFromListTooltip, RemoveSelectedArcsExecute, ArcsMenuItemCanExecute);
+                ProjectResources.RemoveFromListTooltip, RemoveSelectedArcsExecute, ArcsMenuItemCanExecute, _logger);
             menuItems.Add(removeSelected);
 
             return menuItems;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Controls;
 using System.Windows.Input;
-using Fenrario.Apex.Client.Common.Core.Extensions;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Foundation.Commands;
@@ -197,7 +196,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Mapping.ViewModels
             if (Validate().IsValid && StreetQueryByAddressRequested != null)
             {
                 var networkStreet = new NetworkStreet();
-                networkStreet.RouteDirection = CompassDirection.Unknown;
+                networkStreet.RouteDirection = default(CompassDirection);
                 networkStreet.RouteDirectionSpecified = false;
 
                 networkStreet.Name = !string.IsNullOrEmpty(StreetName) ? StreetName : _defaultSearchValue;

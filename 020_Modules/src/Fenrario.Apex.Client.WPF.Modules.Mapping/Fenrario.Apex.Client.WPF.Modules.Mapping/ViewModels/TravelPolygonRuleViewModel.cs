@@ -9,6 +9,7 @@ using DevExpress.Xpf.Grid;
 using Fenrario.Apex.Client.WPF.Modules.Mapping.Resources;
 using Microsoft.Practices.ServiceLocation;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
+using Fenrario.Base.Measurement;
 
 namespace Fenrario.Apex.Client.WPF.Modules.Mapping.ViewModels
 {
@@ -69,9 +70,9 @@ namespace Fenrario.Apex.Client.WPF.Modules.Mapping.ViewModels
             base.Populate(travelRule);
 
             this.ApplyToInterstate = travelRule.RenderingCodes.HasFlag(NetworkArcRenderingCodeFlags.Interstate);
-            this.ApplyToPrimary = travelRule.RenderingCodes.HasFlag(NetworkArcRenderingCodeFlags.US);
-            this.ApplyToSecondary = travelRule.RenderingCodes.HasFlag(NetworkArcRenderingCodeFlags.State);
-            this.ApplyToLocal = travelRule.RenderingCodes.HasFlag(NetworkArcRenderingCodeFlags.CityStreet);
+            this.ApplyToPrimary = travelRule.RenderingCodes.HasFlag(NetworkArcRenderingCodeFlags.Primary);
+            this.ApplyToSecondary = travelRule.RenderingCodes.HasFlag(NetworkArcRenderingCodeFlags.Secondary);
+            this.ApplyToLocal = travelRule.RenderingCodes.HasFlag(NetworkArcRenderingCodeFlags.Local);
 
             HasUnsavedChanges = false;
         }
@@ -84,21 +85,21 @@ namespace Fenrario.Apex.Client.WPF.Modules.Mapping.ViewModels
             travelRule.RenderingCodes = NetworkArcRenderingCodeFlags.None;
             if (ApplyToInterstate)
             {
-                travelRule.RenderingCodes |= NetworkArcRenderingCodeFlags.Interstate | NetworkArcRenderingCodeFlags.Toll;
+                travelRule.RenderingCodes |= NetworkArcRenderingCodeFlags.Interstate;
             }
             if (ApplyToPrimary)
             {
-                travelRule.RenderingCodes |= NetworkArcRenderingCodeFlags.US;
+                travelRule.RenderingCodes |= NetworkArcRenderingCodeFlags.Primary;
             }
             if (ApplyToSecondary)
             {
-                travelRule.RenderingCodes |= NetworkArcRenderingCodeFlags.State;
+                travelRule.RenderingCodes |= NetworkArcRenderingCodeFlags.Secondary;
             }
             if (ApplyToLocal)
             {
                 // This accounts for future rendering codes
-                travelRule.RenderingCodes |= NetworkArcRenderingCodeFlags.All & ~(NetworkArcRenderingCodeFlags.Interstate | NetworkArcRenderingCodeFlags.Toll |
-                    NetworkArcRenderingCodeFlags.US | NetworkArcRenderingCodeFlags.State);
+                travelRule.RenderingCodes |= NetworkArcRenderingCodeFlags.All & ~(NetworkArcRenderingCodeFlags.Interstate |
+                    NetworkArcRenderingCodeFlags.Primary | NetworkArcRenderingCodeFlags.Secondary);
             }
         }
 

@@ -114,7 +114,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Mapping
         private void AddMenuItems()
         {
             CreateMapMenuItem();
-            if (UserPermissions.Current.HasPermission(Permission.EditMap))
+            if (UserPermissions.Current.HasPermission(Permission.CanEditMaps))
             {
                 CreateMapEditMenuItem();
             }
@@ -133,7 +133,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Mapping
             IOpenViewCommand command = _container.Resolve<IOpenViewCommand>();
             command.TargetRegionName = "WorkspaceRegion";
             command.ViewType = typeof(IMapEditView);
-            _applicationCommandManager.AddMenuItem(_applicationCommandManager.ViewMenu, "EditMap", ProjectResources.MapEditorTitle, ProjectResources.EditMapImage, command);
+            _applicationCommandManager.AddMenuItem(_applicationCommandManager.ViewMenu, "EditMap", ProjectResources.MapEditorTitle, ProjectResources.EditMapImage, command, true);
         }
 
         #endregion

@@ -5,10 +5,8 @@ using Fenrario.Apex.Client.WPF.Foundation.Commands;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Foundation.ViewModels;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
-using Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Enums;
 using Fenrario.Apex.Client.WPF.Infrastructure.Mapping.ViewModels;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services;
-using Fenrario.Apex.Client.WPF.Modules.Mapping.ViewModels.ViewModelToModelConverters;
 using Fenrario.Apex.Client.WPF.Modules.Mapping.Views.Resources;
 using Fenrario.Base.SystemExtensions;
 using System;
@@ -18,10 +16,8 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using Fenrario.Apex.Client.Common.Core.Models.OpenLayersModels;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
-using Fenrario.Apex.Client.WPF.Modules.Mapping.Converters;
 using Fenrario.Apex.Client.WPF.Modules.Mapping.Resources;
 using PresentationResources = Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Resources.ProjectResources;
 
@@ -100,7 +96,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Mapping.ViewModels
 
                 Validate();
             }
-            else if (editState == EntityEditState.Edit)
+            else if (editState == EntityEditState.Existing)
             {
                 UpdateTitle(TollsEditView.EditTitle);
                 AccessibleArcFromTo = toll.ArcFromTo;
@@ -111,7 +107,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Mapping.ViewModels
             }
 
             
-            if (editState == EntityEditState.Edit && SelectedTolls.Count > 1)
+            if (editState == EntityEditState.Existing && SelectedTolls.Count > 1)
             {
                 _currentTollPositionInSelectedTolls = GetTollPosition(SelectedTolls, toll);
                 _currentItemNumber = _currentTollPositionInSelectedTolls+1;
@@ -150,7 +146,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Mapping.ViewModels
                 TollsAxlesGridViewModel.AddToll(toll);
 
             }
-            else if (EditState == EntityEditState.Edit)
+            else if (EditState == EntityEditState.Existing)
             {
                 TollsAxlesGridViewModel.EditToll(toll);
             }
@@ -160,11 +156,11 @@ namespace Fenrario.Apex.Client.WPF.Modules.Mapping.ViewModels
         {
             if (numberOfAxles.Contains("+"))
             {
-                return NetworkVehicleConstraintType.AxleCountMoreThan;
+                return NetworkVehicleConstraintType.MinAxleCount;
             }
             else
             {
-                return NetworkVehicleConstraintType.AxleCountEqualTo;
+                return NetworkVehicleConstraintType.AxleCount;
             }
         }
 
@@ -319,7 +315,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Mapping.ViewModels
 
         public bool IsExistingToll
         {
-            get { return EditState == EntityEditState.Edit; }
+            get { return EditState == EntityEditState.Existing; }
         }
 
         public ICommand Save { get; private set; }
@@ -417,7 +413,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Mapping.ViewModels
 
         private bool CanDeleteExecute(object o)
         {
-            return EditState == EntityEditState.Edit;
+            return EditState == EntityEditState.Existing;
         }
 
         private void FireRequestClose(object o)
@@ -544,7 +540,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Mapping.ViewModels
         {
             get
             {
-                return TollsAxlesGridViewModel!= null && NumberOfItems > 1 && EditState == EntityEditState.Edit;
+                return TollsAxlesGridViewModel!= null && NumberOfItems > 1 && EditState == EntityEditState.Existing;
             }
         }
         public int CurrentItemNumber

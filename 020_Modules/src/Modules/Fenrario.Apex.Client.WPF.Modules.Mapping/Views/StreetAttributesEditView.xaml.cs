@@ -31,22 +31,22 @@ namespace Fenrario.Apex.Client.WPF.Modules.Mapping.Views
 
         private void LeftAddressStart_GotFocus(object sender, RoutedEventArgs e)
         {
-            ViewModel.SelectedAddressRangeMarker = AddressRangeMarker.LeftStart;
+            ViewModel.SelectedAddressRangeMarker = AddressRangeMarker.LeftStartAddress;
         }
 
         private void LeftAddressEnd_GotFocus(object sender, RoutedEventArgs e)
         {
-            ViewModel.SelectedAddressRangeMarker = AddressRangeMarker.LeftEnd;
+            ViewModel.SelectedAddressRangeMarker = AddressRangeMarker.LeftEndAddress;
         }
 
         private void RightAddressStart_GotFocus(object sender, RoutedEventArgs e)
         {
-            ViewModel.SelectedAddressRangeMarker = AddressRangeMarker.RightStart;
+            ViewModel.SelectedAddressRangeMarker = AddressRangeMarker.RightStartAddress;
         }
 
         private void RightAddressEnd_GotFocus(object sender, RoutedEventArgs e)
         {
-            ViewModel.SelectedAddressRangeMarker = AddressRangeMarker.RightEnd;
+            ViewModel.SelectedAddressRangeMarker = AddressRangeMarker.RightEndAddress;
         }
 
         private void AddressNbr_LostFocus(object sender, RoutedEventArgs e)

@@ -10,13 +10,13 @@ namespace Fenrario.Apex.Client.WPF.Modules.Mapping.Layers
     public class ArcEditSnapToNodeLayer : MappableItemLayer
     {
         public ArcEditSnapToNodeLayer()
-            : base(overlapPreventionEnabled: true)
+            : base(isInteractive: true)
         {
-            AddStyle(new SnapToNodeStyle { Size = 14 }, zoomMin: 18, zoomMax: 20);
+            AddStyle(new SnapToNodeStyle { Size = 14 }, minimumZoomLevel: 18, maximumZoomLevel: 20);
 
-            AddStyle(new SnapToNodeStyle { Size = 10 }, zoomMin: 17, zoomMax: 17);
-            AddStyle(new SnapToNodeStyle { Size = 6 }, zoomMin: 16, zoomMax: 16);
-            AddStyle(new SnapToNodeStyle { Size = 4 }, zoomMin: 14, zoomMax: 15);
+            AddStyle(new SnapToNodeStyle { Size = 10 }, minimumZoomLevel: 17, maximumZoomLevel: 17);
+            AddStyle(new SnapToNodeStyle { Size = 6 }, minimumZoomLevel: 16, maximumZoomLevel: 16);
+            AddStyle(new SnapToNodeStyle { Size = 4 }, minimumZoomLevel: 14, maximumZoomLevel: 15);
 
             AddMapItemBuilder<Coordinate>(ConvertNode);
         }

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Fenrario.Apex.Client.Common.Core.Models;
-using Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Extensions;
 using Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Styles;
 using Fenrario.Apex.Client.WPF.Mapping.Layers;
 using Fenrario.Apex.Client.WPF.Mapping.MapItems;
@@ -11,7 +10,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Mapping.Layers
     public class HighlightedArcLayer : MappableItemLayer
     {
         public HighlightedArcLayer()
-            : base(overlapPreventionEnabled: true)
+            : base(isInteractive: true)
         {
             AllowHitTesting = true;
             SelectionEnabled = true;

@@ -4,6 +4,7 @@ using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.WPF.Foundation.ViewModels;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels;
 using Fenrario.Apex.Client.WPF.Modules.Mapping.Resources;
+using Fenrario.Base.Measurement;
 
 namespace Fenrario.Apex.Client.WPF.Modules.Mapping.ViewModels
 {
@@ -33,7 +34,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Mapping.ViewModels
         /// </summary>
         public NetworkArcWeeklyTravelSpeedViewModel()
         {
-            _timePeriodViewModel = new DailyTimePeriodViewModel();
+            _timePeriodViewModel = new DailyTimePeriodViewModel(new TitleViewModel());
         }
         #endregion
 
@@ -98,7 +99,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Mapping.ViewModels
             }
             travelSpeed.TimePeriod = _timePeriodViewModel.DailyTimePeriod;
             travelSpeed.TimePeriod.DaysOfWeek = Value;
-            travelSpeed.Speed.Unit = SpeedUnit;
+            travelSpeed.Speed = new Speed(travelSpeed.Speed.Value, SpeedUnit);
             travelSpeed.IsProvided = IsProvided;
             return travelSpeed;
         }

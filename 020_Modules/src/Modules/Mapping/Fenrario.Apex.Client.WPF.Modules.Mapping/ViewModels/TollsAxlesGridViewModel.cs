@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Windows;
+using System.Windows.Controls;
 using System.Windows.Input;
 using Microsoft.Practices.Unity;
 using Fenrario.Apex.Client.Common.Core.Models;
@@ -53,7 +54,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Mapping.ViewModels
             _selectedTurn = new NetworkPenalizedTurn();
             _userMessageService = userMessageService; 
             UserPermissions.Current.CanSave(typeof(Toll));
-            UpdateTitle(TollsAxlesGridView.TollsAxlesWindowTitle);
+            UpdateTitle(Views.Resources.TollsAxlesGridView.TollsAxlesWindowTitle);
             HasUnsavedChanges = false;
         }
         #endregion  // Constructors and Disposer
@@ -327,7 +328,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Mapping.ViewModels
         /// </summary>
         public void EditTollsExecute()
         {
-            EditState = EntityEditState.Modify;
+            EditState = EntityEditState.Existing;
             if(SelectedTolls!= null)
             {
                 if (SelectedTolls.Count > 1)
@@ -349,7 +350,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Mapping.ViewModels
         /// </summary>
         private void AddTollsExecute()
         {
-            EditState = EntityEditState.Create;
+            EditState = EntityEditState.New;
             Toll toll = new Toll { ArcFromTo = SelectedTurn.AttachedArcsDescription };
             DisplayTollsEditor(EditState, toll);
         }
@@ -361,7 +362,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Mapping.ViewModels
         /// <param name="toll"></param>
         public void DisplayTollsEditor(EntityEditState editState, Toll toll)
         {
-            TollsEditView tollsItemView = _container.Resolve<TollsEditView>();
+            Views.TollsEditView tollsItemView = _container.Resolve<Views.TollsEditView>();
             tollsItemView.ViewModel.SelectedTurn = SelectedTurn;
             tollsItemView.ViewModel.TollsAxlesGridViewModel = this;
             tollsItemView.ViewModel.Populate(editState, toll);

@@ -111,7 +111,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Mapping.ViewModels
             intersectionNode.PenalizedTurns = GetUpdatedNetworkPenalizedTurns(intersectionNode.PenalizedTurns, NetworkTurns);
             var networkItems = NetworkArcs.Cast<object>().Union(NetworkTurns);
 
-            Fit(networkItems, fitMap: false, fitToSelectionOnly: true);
+            Fit(networkItems, expandToFit: false, addBuffer: true);
             
             //Only set this when opening the dialog.
             HasUnsavedChanges = false;
@@ -356,7 +356,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Mapping.ViewModels
         {
             var items = new List<object>();
             items.AddRange(NetworkArcs);
-            Fit(items, fitMap: false, fitToSelectionOnly: true);
+            Fit(items, expandToFit: false, addBuffer: true);
         }
 
         private void InitializeCommands()

@@ -18,6 +18,7 @@ using Fenrario.Apex.Client.WPF.Modules.Mapping.Models;
 using Fenrario.Apex.Client.WPF.Modules.Mapping.Resources;
 
 using MessageBoxResult = System.Windows.MessageBoxResult;
+using Length = Fenrario.Base.Measurement.Length;
 
 namespace Fenrario.Apex.Client.WPF.Modules.Mapping.ViewModels
 { 
@@ -330,7 +331,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Mapping.ViewModels
           }
         }
         var systemWeightUnit = SingleRegionContext.CurrentMeasurementOptions.WeightUnit.ToLocalizedString();
-        return systemWeightUnit ?? WeightUnit.English.ToLocalizedString();
+        return systemWeightUnit ?? WeightUnit.Pounds.ToLocalizedString();
       }
     }
 

@@ -204,21 +204,21 @@ namespace Fenrario.Apex.Client.WPF.Modules.Mapping.ViewModels
             {
                 var rule1 = new NetworkRestrictedPathRule();
                 RuleViewModels[Rule1Index].PrepareItem(ref rule1);
-                rule1.TravelModelTimePeriod = NetworkTravelModelTimePeriodType.Period1;
+                rule1.TravelModelTimePeriod = NetworkTravelModelTimePeriodType.TimePeriod1;
                 ruleList.Add(rule1);
             }
             if (IsRule2Enabled)
             {
                 var rule2 = new NetworkRestrictedPathRule();
                 RuleViewModels[Rule2Index].PrepareItem(ref rule2);
-                rule2.TravelModelTimePeriod = NetworkTravelModelTimePeriodType.Period2;
+                rule2.TravelModelTimePeriod = NetworkTravelModelTimePeriodType.TimePeriod2;
                 ruleList.Add(rule2);
             }
             if (IsRule3Enabled)
             {
                 var rule3 = new NetworkRestrictedPathRule();
                 RuleViewModels[Rule3Index].PrepareItem(ref rule3);
-                rule3.TravelModelTimePeriod = NetworkTravelModelTimePeriodType.Period3;
+                rule3.TravelModelTimePeriod = NetworkTravelModelTimePeriodType.TimePeriod3;
                 ruleList.Add(rule3);
             }
 
@@ -244,13 +244,13 @@ namespace Fenrario.Apex.Client.WPF.Modules.Mapping.ViewModels
             switch (index)
             {
                 case Rule1Index:
-                    return NetworkTravelModelTimePeriodType.Period1;
+                    return NetworkTravelModelTimePeriodType.TimePeriod1;
                 case Rule2Index:
-                    return NetworkTravelModelTimePeriodType.Period2;
+                    return NetworkTravelModelTimePeriodType.TimePeriod2;
                 case Rule3Index:
-                    return NetworkTravelModelTimePeriodType.Period3;
+                    return NetworkTravelModelTimePeriodType.TimePeriod3;
                 default:
-                    return NetworkTravelModelTimePeriodType.Default;
+                    return NetworkTravelModelTimePeriodType.Explicit;
             }
         }
 
@@ -294,7 +294,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Mapping.ViewModels
                 }
             }
 
-            if (ShortestPathEditViewModel.PathState != ShortestPathEditViewModel.State.HasPath)
+            if (ShortestPathEditViewModel.PathState != ShortestPathEditViewModel.State.HasArcEndpoints)
             {
                 return new ValidationResult(false, ProjectResources.NoPathSelectedError);
             }

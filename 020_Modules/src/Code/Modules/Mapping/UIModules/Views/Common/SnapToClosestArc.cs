@@ -7,6 +7,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Input;
 using Coordinate = Fenrario.Base.Spatial.Coordinate;
+using PointPath = Fenrario.Base.Spatial.PointPath;
+using DistanceUnit = Fenrario.Base.Measurement.DistanceUnit;
 using Viewport = Fenrario.Base.Spatial.Viewport;
 using CoreModels = Fenrario.Apex.Client.Common.Core.Models;
 
@@ -54,7 +56,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Mapping.Views.Common
 
         private static SpatialCriteria GetClosestPointSpatialCriteria(CoreModels.Coordinate coordinate, double searchRadiusInKm, Viewport currentViewport, int currentZoomLevel)
         {
-            var maxSearchRadius = new CoreModels.Distance { Unit = DistanceUnit.Kilometer, Value = searchRadiusInKm };
+            var maxSearchRadius = new CoreModels.Distance { Unit = DistanceUnit.Kilometers, Value = searchRadiusInKm };
             var closestPointCriteria = new ClosestPointCriteria { ClosePoint = coordinate, MaxSearchRadius = maxSearchRadius };
 
             return new SpatialCriteria

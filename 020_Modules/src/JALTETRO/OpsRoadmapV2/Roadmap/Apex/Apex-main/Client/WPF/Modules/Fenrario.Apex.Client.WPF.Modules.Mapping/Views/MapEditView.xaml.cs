@@ -37,6 +37,7 @@ using Fenrario.Apex.Client.WPF.Modules.Mapping.Models;
 using Fenrario.Apex.Client.WPF.Modules.Mapping.Persistence;
 using Fenrario.Apex.Client.WPF.Modules.Mapping.ViewModels;
 using Fenrario.Apex.Client.WPF.Modules.Mapping.Views.Common;
+using Fenrario.Base.Measurement;
 using MapEditViewResources = Fenrario.Apex.Client.WPF.Modules.Mapping.Views.Resources.MapEditView;
 using SpatialCoordinate = Fenrario.Base.Spatial.Coordinate;
 using SpatialViewport = Fenrario.Base.Spatial.Viewport;
@@ -292,7 +293,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Mapping.Views
                     if (selectedObject is NetworkArc)
                     {
                         NetworkArc networkArc = selectedObject as NetworkArc;
-                        ViewModel.DisplaySingleStreetEditor(networkArc, new List<NetworkArc>() {networkArc});
+                        ViewModel.DisplaySingleStreetEditor(networkArc, new List<NetworkArc>() {networkArc}, null);
                     }
                     else if (selectedObject is IntersectionNode)
                     {
@@ -658,7 +659,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Mapping.Views
              
             arc.Action = ActionType.Create;
             arc.InstanceID = new NetworkInstanceID(){Identifier = new NetworkID()};
-            arc.RenderingCode = NetworkArcRenderingCode.Default;
+            arc.RenderingCode = NetworkArcRenderingCode.Local;
             arc.RenderingCodeSpecified = true;
             arc.StartZLevel = 0;
             arc.EndZLevel = 0;
@@ -676,7 +677,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Mapping.Views
             }
 
             Speed networkSpeed = new Speed() { Value = _defaultTravelSpeed };
-            arc.TravelDirection = NetworkTravelDirection.Forward;
+            arc.TravelDirection = NetworkTravelDirection.OneWayTowardEnd;
             arc.TravelDirectionSpecified = true;
             arc.IsEnabled = true;
             arc.IsLoadable = true;

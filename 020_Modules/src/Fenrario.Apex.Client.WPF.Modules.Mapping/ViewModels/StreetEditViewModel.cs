@@ -116,6 +116,8 @@ namespace Fenrario.Apex.Client.WPF.Modules.Mapping.ViewModels
 
             MoveTo(Math.Max(currentIndex, 0));
             Fit(NetworkArcs.Cast<object>(), false, true);
+            NeedsValidation = true;
+            CheckValidity();
             HasUnsavedChanges = false;
         }
 

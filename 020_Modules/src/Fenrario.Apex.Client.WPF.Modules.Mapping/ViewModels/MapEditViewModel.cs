@@ -1360,6 +1360,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Mapping.ViewModels
                 else
                 {
                     NetworkArcs.Remove(arc);
+                    i--;
                 }
             }
 

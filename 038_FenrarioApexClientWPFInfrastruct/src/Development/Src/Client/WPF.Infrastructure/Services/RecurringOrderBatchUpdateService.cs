@@ -5,9 +5,7 @@ using System.Linq;
 using System.ServiceModel; //don't delete
 using Microsoft.Practices.Prism.Events;
 using Microsoft.Practices.Unity;
-using Fenrario.Base.Persistence.Tools;
 using Fenrario.Base.SystemExtensions;
-using Fenrario.Base.SystemExtensions.Extenders;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
@@ -57,7 +55,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 
             //evaluate territories from recurring orders
             List<Territory> territories = recurringOrders
-                .Where(ro => ro.State == OrderState.Active || ro.State == OrderState.ManualRouteChanged)
+                .Where(ro => ro.State == OrderState.Assigned || ro.State == OrderState.PartiallyAssigned)
                 .SelectMany(ro => ro.Territories)
                 .Distinct()
                 .ToList();
@@ -188,7 +186,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
             {
                 System.Threading.Thread.Sleep(TimeSpan.FromSeconds(5));
                 UpdatePreviousDaysAndWeeksJobInfo jobinfo = _updateJobPollingService.RetrieveJob(jobEntityKey);
-                if (jobinfo.State == JobState.Complete || jobinfo.State == JobState.Cancelled || jobinfo.State == JobState.Failed)
+                if (jobinfo.State == JobState.Completed || jobinfo.State == JobState.Cancelled || jobinfo.State == JobState.Error)
                 {
                     notFinished = false;
                 }
@@ -509,7 +507,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 
         private List<RecurringOrder> ValidateRecurringOrdersForDelete(List<RecurringOrder> recurringOrders)
         {
-            List<RecurringOrder> recurringOrdersFailedDelete = recurringOrders.Where(ro => ro.State != OrderState.New).ToList();
+            List<RecurringOrder> recurringOrdersFailedDelete = recurringOrders.Where(ro => ro.State != OrderState.Unassigned).ToList();
 
             if (recurringOrdersFailedDelete.Count > 0)
             {
@@ -518,7 +516,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                 _userMessageService.ShowErrorMessage(msg, ProjectResources.DeleteRecurringOrderError);
             }
 
-            return recurringOrders.Where(ro => ro.State == OrderState.New).ToList();
+            return recurringOrders.Where(ro => ro.State == OrderState.Unassigned).ToList();
         }
 
         public bool SwitchRecurringOrderServicePatterns(List<RecurringOrder> recurringOrders, RecurringOrderPlacement placement)
@@ -529,7 +527,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 
             //evaluate territories from recurring orders
             List<Territory> territories = recurringOrders
-                .Where(ro => ro.State == OrderState.Completed || ro.State == OrderState.Active || ro.State == OrderState.ManualRouteChanged)
+                .Where(ro => ro.State == OrderState.Routed || ro.State == OrderState.Assigned || ro.State == OrderState.PartiallyAssigned)
                 .SelectMany(ro => ro.Territories)
                 .Distinct()
                 .ToList();

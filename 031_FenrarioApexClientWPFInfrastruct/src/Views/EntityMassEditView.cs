@@ -10,7 +10,6 @@ using Fenrario.Apex.Client.Common.Core.Tools;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Core.Validation;
 using Fenrario.Apex.Client.Common.Core.EntityDescriptors;
-using Fenrario.Apex.Client.Common.Core.Models.BrowseLocations;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors;
 using Fenrario.Apex.Client.WPF.Infrastructure.Controls;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Controls;
@@ -19,6 +18,14 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.DataConverters;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
 using Fenrario.Apex.Client.WPF.Foundation.Controls;
 using DevExpress.Xpf.Editors;
+using DistanceUnit = Fenrario.Base.Measurement.DistanceUnit;
+using FuelEconomyUnit = Fenrario.Base.Measurement.FuelEconomyUnit;
+using LengthUnit = Fenrario.Base.Measurement.LengthUnit;
+using LiquidVolumeUnit = Fenrario.Base.Measurement.LiquidVolumeUnit;
+using SpeedUnit = Fenrario.Base.Measurement.SpeedUnit;
+using TemperatureUnit = Fenrario.Base.Measurement.TemperatureUnit;
+using Length = Fenrario.Base.Measurement.Length;
+using Speed = Fenrario.Base.Measurement.Speed;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Views
 {

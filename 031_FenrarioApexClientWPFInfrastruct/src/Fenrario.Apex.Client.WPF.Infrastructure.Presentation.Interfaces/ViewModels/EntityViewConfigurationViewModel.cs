@@ -11,7 +11,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using Microsoft.Practices.Unity;
 using Fenrario.Apex.Client.Common.Core.EntityDescriptors;
-using Fenrario.Apex.Client.Common.Core.Extensions;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Foundation.Commands;
@@ -496,7 +495,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
         /// <value><c>true</c> if [allow shared edit]; otherwise, <c>false</c>.</value>
         public bool AllowSharedEdit
         {
-            get { return UserPermissions.Current.HasPermission(Permission.ManageSharedViewConfig); }
+            get { return UserPermissions.Current.HasPermission(Permission.CanModifyClientSharedPreferences); }
         }
 
         /// <summary>
@@ -682,8 +681,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
         {
             get
             {
-                return UserPermissions.Current.HasPermission(Permission.AllowEnterpriseViewCommandCenter) &&
-                    UserPermissions.Current.HasPermission(Permission.ManageSharedViewConfig) && !IsCannedViewConfiguration;
+                return UserPermissions.Current.HasPermission(Permission.CanManageEnterpriseView) &&
+                    UserPermissions.Current.HasPermission(Permission.CanModifyClientSharedPreferences) && !IsCannedViewConfiguration;
             }
         }
 

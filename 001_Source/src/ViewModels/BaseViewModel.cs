@@ -86,7 +86,7 @@ namespace Fenrario.Apex.Client.WPF.Foundation.ViewModels
 
 		#region Protected Helper Methods
 
-		protected virtual void OnPropertyChanged(string propertyName)
+		protected virtual void OnPropertyChanged([System.Runtime.CompilerServices.CallerMemberName] string propertyName = null)
 		{
 			PropertyChangedEventHandler handler = PropertyChanged;
 			if (handler != null)

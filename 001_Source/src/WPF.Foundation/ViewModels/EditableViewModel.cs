@@ -68,7 +68,7 @@ namespace Fenrario.Apex.Client.WPF.Foundation.ViewModels
         /// Called when a property of the view model has been changed.
         /// </summary>
         /// <param name="propertyName">Name of the property changed.</param>
-        protected override void OnPropertyChanged(string propertyName)
+        protected override void OnPropertyChanged([System.Runtime.CompilerServices.CallerMemberName] string propertyName = null)
         {
             base.OnPropertyChanged(propertyName);
 

@@ -1,6 +1,5 @@
 using System.Runtime.Serialization;
 
-using Fenrario.Base.Diagnostics.Logging;
 using Fenrario.Base.Persistence;
 using Fenrario.Apex.Client.Common.Core.Persistence;
 

@@ -2,7 +2,6 @@ using System.Runtime.Serialization;
 
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Core.Persistence;
-using Fenrario.Base.Diagnostics.Logging;
 using Fenrario.Base.Persistence;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Routing.Persistence

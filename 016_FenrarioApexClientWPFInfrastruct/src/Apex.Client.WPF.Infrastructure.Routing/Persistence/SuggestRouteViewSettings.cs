@@ -3,7 +3,6 @@ using System.Runtime.Serialization;
 
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Core.Persistence;
-using Fenrario.Base.Diagnostics.Logging;
 using Fenrario.Base.Persistence;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Routing.Persistence
@@ -33,7 +32,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Routing.Persistence
 
 		public override void SetDefaults()
 		{
-			SuggestionGoal = SuggestRouteParameters.SuggestRouteGoal.MinimizeTimeInWork;
+			SuggestionGoal = SuggestRouteParameters.SuggestRouteGoal.Default;
 			IgnoreFlags = SuggestRouteParameters.GetDefaultIgnoreFlags();
 			MaxReturnedSuggestions = _defaultMaxReturnedSuggestions;
 			MinimumTravelTimeConsideredBeforeNextStop = new TimeSpan();

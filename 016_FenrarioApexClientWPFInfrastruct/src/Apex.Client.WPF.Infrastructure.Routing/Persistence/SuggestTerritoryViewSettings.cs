@@ -2,7 +2,6 @@ using System.Runtime.Serialization;
 
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Core.Persistence;
-using Fenrario.Base.Diagnostics.Logging;
 using Fenrario.Base.Persistence;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Routing.Persistence
@@ -21,7 +20,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Routing.Persistence
 
 		public override void SetDefaults()
 		{
-			SuggestionGoal = SuggestTerritoryParameters.SuggestTerritoryGoal.MinimizeWorkingTerritories;
+			SuggestionGoal = SuggestTerritoryParameters.SuggestTerritoryGoal.Default;
 			MaxReturnedSuggestions = 10;
 			IgnoreFlags = 0;
 		}

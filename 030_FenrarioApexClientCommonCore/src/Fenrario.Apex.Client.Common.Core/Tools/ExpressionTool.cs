@@ -19,7 +19,7 @@ namespace Fenrario.Apex.Client.Common.Core.Tools
         /// Client expression list to convert which can include comparison and composite expressions
         /// </param>
         /// <returns>List of server expressions that are equivalent in meaning to the client expressions passed in</returns>
-        public static List<SimpleExpressionBase> ConvertToServerExpressionList(IEnumerable<SimpleExpressionBase> expressionsToConvert)
+        public static List<SimpleExpressionBase> ConvertToServerExpressionList(this IEnumerable<SimpleExpressionBase> expressionsToConvert)
         {
             List<SimpleExpressionBase> serverExpressionList = new List<SimpleExpressionBase>();
 

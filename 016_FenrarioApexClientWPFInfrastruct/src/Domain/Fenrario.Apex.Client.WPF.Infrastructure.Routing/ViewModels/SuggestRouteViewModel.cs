@@ -30,7 +30,6 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Routing.ViewModels
     using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels;
     using Fenrario.Apex.Client.WPF.Infrastructure.Routing.Persistence;
     using Fenrario.Apex.Client.WPF.Infrastructure.Routing.Resources;
-    using Fenrario.Apex.Client.WPF.Infrastructure.Routing.Tools;
     using Fenrario.Apex.Client.WPF.Infrastructure.Services.Interfaces;
 
     #endregion Using Directives
@@ -597,7 +596,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Routing.ViewModels
             this.CannedViewConfigurations = new List<EntityViewConfiguration<QueryRoute>>();
 
             // Planning Route Types
-            AddRouteTypeViewConfiguration(RouteType.Planning, CannedViewConfigurations);
+            AddRouteTypeViewConfiguration(RouteType.PlanAll, CannedViewConfigurations);
 
             // Dispatch Route Types
             if (UserPermissions.HasDispatch)
@@ -605,14 +604,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Routing.ViewModels
                 AddRouteTypeViewConfiguration(RouteType.Dispatch, CannedViewConfigurations);
             }
 
-            AddRouteTypeViewConfiguration(RouteType.InProgress, CannedViewConfigurations);
-
-            if (UserPermissions.HasDispatch)
-            {
-                AddRouteTypeViewConfiguration(RouteType.Finished, CannedViewConfigurations);
-            }
-
-            AddRouteTypeViewConfiguration(RouteType.Completed, this.CannedViewConfigurations);
+            AddRouteTypeViewConfiguration(RouteType.Archived, this.CannedViewConfigurations);
         }
 
         /// <summary>
@@ -649,36 +641,26 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Routing.ViewModels
 
         private void IgnoreAllRulesExecute()
         {
-            this.IgnoreFlags = SuggestRouteParameters.SuggestIgnoreFlags.IgnoreAll;
+            this.IgnoreFlags = SuggestRouteParameters.SuggestIgnoreFlags.All;
             var currentPermissions = UserPermissions.Current.PurchasedFeaturesEx;
 
             // removes the applicable flags according to current user permission
-            if (!currentPermissions.HasFlag(PurchasableFeaturesEx.RouteCapacityByWeight)) { IgnoreFlags ^= SuggestRouteParameters.SuggestIgnoreFlags.IgnoreCapacityByWeight; }
-            if (!currentPermissions.HasFlag(PurchasableFeaturesEx.RouteCapacityByVolume)) { IgnoreFlags ^= SuggestRouteParameters.SuggestIgnoreFlags.IgnoreCapacityByVolume; }
-            if (!currentPermissions.HasFlag(PurchasableFeaturesEx.RouteCapacityByItemCount)) { IgnoreFlags ^= SuggestRouteParameters.SuggestIgnoreFlags.IgnoreCapacityByItemCount; }
-            if (!currentPermissions.HasFlag(PurchasableFeaturesEx.RouteCrewPayrollRule)) { IgnoreFlags ^= SuggestRouteParameters.SuggestIgnoreFlags.IgnoreRouteCrewPayroll; }
             if (!currentPermissions.HasFlag(PurchasableFeaturesEx.RouteRuleNumberOfStops))
             {
-                IgnoreFlags ^= SuggestRouteParameters.SuggestIgnoreFlags.IgnoreStopCount;
-                IgnoreFlags ^= SuggestRouteParameters.SuggestIgnoreFlags.IgnoreValueCount;
-                IgnoreFlags ^= SuggestRouteParameters.SuggestIgnoreFlags.IgnoreCapacityByStops;
-                IgnoreFlags ^= SuggestRouteParameters.SuggestIgnoreFlags.IgnoreDeliveryStopLimit;
-                IgnoreFlags ^= SuggestRouteParameters.SuggestIgnoreFlags.IgnoreValueLimit;
-                IgnoreFlags ^= SuggestRouteParameters.SuggestIgnoreFlags.IgnorePickupStopLimit;
+                IgnoreFlags ^= SuggestRouteParameters.SuggestIgnoreFlags.MaxStops;
             }
             if (!currentPermissions.HasFlag(PurchasableFeaturesEx.RouteRuleDailyHours))
             {
-                IgnoreFlags ^= SuggestRouteParameters.SuggestIgnoreFlags.IgnoreDistanceOrTimeDayLimit;
-                IgnoreFlags ^= SuggestRouteParameters.SuggestIgnoreFlags.IgnoreRouteEndTime;
+                IgnoreFlags ^= SuggestRouteParameters.SuggestIgnoreFlags.MaxTime;
             }
 
             // should not be available for bulk route suggest
-            IgnoreFlags ^= SuggestRouteParameters.SuggestIgnoreFlags.IgnoreOrderDate;
+            IgnoreFlags ^= SuggestRouteParameters.SuggestIgnoreFlags.OrderBeginEndDate;
 
             if (Fenrario.Apex.Client.Common.Core.Models.UserPermissions.HasRollingHorizonRouting)
             {
-                this.IgnoreFlags &= ~SuggestRouteParameters.SuggestIgnoreFlags.IgnoreOrderBeginDate;
-                this.IgnoreFlags &= ~SuggestRouteParameters.SuggestIgnoreFlags.IgnoreOrderEndDate;
+                this.IgnoreFlags &= ~SuggestRouteParameters.SuggestIgnoreFlags.OrderBeginDate;
+                this.IgnoreFlags &= ~SuggestRouteParameters.SuggestIgnoreFlags.OrderEndDate;
             }
 
             this.OnPropertyChanged("IgnoreFlags");
@@ -691,7 +673,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Routing.ViewModels
 
         private void IgnoreNoneRulesExecute()
         {
-            this.IgnoreFlags = SuggestRouteParameters.SuggestIgnoreFlags.IgnoreNone;
+            this.IgnoreFlags = SuggestRouteParameters.SuggestIgnoreFlags.None;
             this.OnPropertyChanged("IgnoreFlags");
         }
 
@@ -881,8 +863,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Routing.ViewModels
 
             if (Fenrario.Apex.Client.Common.Core.Models.UserPermissions.HasRollingHorizonRouting)
             {
-                this.IgnoreFlags &= ~SuggestRouteParameters.SuggestIgnoreFlags.IgnoreOrderBeginDate;
-                this.IgnoreFlags &= ~SuggestRouteParameters.SuggestIgnoreFlags.IgnoreOrderEndDate;
+                this.IgnoreFlags &= ~SuggestRouteParameters.SuggestIgnoreFlags.OrderBeginDate;
+                this.IgnoreFlags &= ~SuggestRouteParameters.SuggestIgnoreFlags.OrderEndDate;
             }
 
             this.SuggestionGoal = this._viewSettings.SuggestionGoal;
@@ -905,7 +887,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Routing.ViewModels
                     this._viewSettings.ActiveViewConfigurationKey = this.ActiveViewConfiguration.Key;
                 }
 
-                this._viewSettings.IgnoreFlags = this.IgnoreFlags & ~SuggestRouteParameters.SuggestIgnoreFlags.IgnoreOrderBeginEndDate;
+                this._viewSettings.IgnoreFlags = this.IgnoreFlags & ~SuggestRouteParameters.SuggestIgnoreFlags.OrderBeginEndDate;
                 this._viewSettings.MaxReturnedSuggestions = this.MaxReturnedSuggestions;
                 this._viewSettings.SuggestionGoal = this.SuggestionGoal;
                 this._viewSettings.MinimumTravelTimeConsideredBeforeNextStop = this.MinimumTravelTimeConsideredBeforeNextStop;
@@ -1723,13 +1705,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Routing.ViewModels
                 return true;
             }
 
-            var dispatchFinishedView = _container.TryResolve<EntityViewConfiguration<QueryRoute>>(RouteType.Finished.ToGuidKey().ToString());
-            if (dispatchFinishedView != null && dispatchFinishedView.Key == ActiveViewConfiguration.Key)
-            {
-                return true;
-            }
-
-            var dispatchCompletedView = _container.TryResolve<EntityViewConfiguration<QueryRoute>>(RouteType.Completed.ToGuidKey().ToString());
+            var dispatchCompletedView = _container.TryResolve<EntityViewConfiguration<QueryRoute>>(RouteType.Archived.ToGuidKey().ToString());
             if (dispatchCompletedView != null && dispatchCompletedView.Key == ActiveViewConfiguration.Key)
             {
                 return true;

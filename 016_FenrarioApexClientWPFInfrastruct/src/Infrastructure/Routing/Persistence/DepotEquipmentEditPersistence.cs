@@ -3,7 +3,6 @@ using Fenrario.Apex.Client.Common.Core.Persistence;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core;
 using Fenrario.Apex.Client.WPF.Infrastructure.Routing.Interfaces;
-using Fenrario.Base.Diagnostics.Logging;
 using Fenrario.Base.Persistence;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Routing.Persistence

@@ -462,7 +462,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Routing.ViewModels
 				return;
 			}
 
-			if (_jobInfo.State == JobState.Submitted || _jobInfo.State == JobState.Active)
+			if (_jobInfo.State == JobState.Created || _jobInfo.State == JobState.Running)
 			{
 				_jobEntityKey = _jobInfo.EntityKey;
 				_geocodePollingService.StartPollingJob(_jobEntityKey.Value);
@@ -553,16 +553,16 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Routing.ViewModels
 					UpdateGeocodeInformation();
 					IsGeocoding = false;
 				}
-				else if (_jobInfo.State == JobState.Failed)
+				else if (_jobInfo.State == JobState.Error)
 				{
 					UpdateUsingJobInfo();
 					IsGeocoding = false;
 				}
-				else if (_jobInfo.State == JobState.Aborted)
+				else if (_jobInfo.State == JobState.Cancelled)
 				{
 					IsGeocoding = false;
 				}
-				else if (_jobInfo.State == JobState.Active)
+				else if (_jobInfo.State == JobState.Running)
 				{
 					UpdateUsingJobInfo();
 				}
@@ -618,7 +618,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Routing.ViewModels
 		private void UpdateUsingJobInfo()
 		{
 			// update progress bar view model
-			double progressValue = _jobInfo.PercentComplete;
+			double progressValue = (double)_jobInfo.PercentComplete;
 			ProgressBarViewModel.ProgressValue = progressValue;
 
 			// update the progress bar and the status bar
@@ -651,7 +651,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Routing.ViewModels
 				string completeMessage = string.Format(ProjectResources.GeocodeLocationsJobComplete, finishTime);
 				JobStage = completeMessage;
 			}
-			else if (_jobInfo.State == JobState.Failed)
+			else if (_jobInfo.State == JobState.Error)
 			{
 				string failedMessage = string.Format(ProjectResources.GeocodeLocationsJobFailedMessage, finishTime);
 				JobStage = failedMessage;

@@ -17,7 +17,6 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Routing.Views
     using System.ComponentModel;
     using System.Windows;
     using Microsoft.Practices.Prism.ViewModel;
-    using Fenrario.Apex.Client.Common.Foundation.Aspects;
     using System.Windows.Controls;
     using DevExpress.Xpf.Grid.Native;
 

@@ -6,12 +6,11 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Routing.Views
     using System.Windows.Input;
     using Microsoft.Practices.ServiceLocation;
     using Microsoft.Practices.Unity;
-    using Resources;
+    using Fenrario.Apex.Client.WPF.Infrastructure.Routing.Resources;
     using Fenrario.Apex.Client.Common.Core.Models;
     using Fenrario.Apex.Client.WPF.Infrastructure.Core;
     using Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityActions;
     using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
-    using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Commands;
     using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Views;
     using Fenrario.Apex.Client.WPF.Infrastructure.Routing.Interfaces;
     using Fenrario.Apex.Client.WPF.Infrastructure.Routing.Persistence;

@@ -1,10 +1,8 @@
 using Microsoft.Practices.ServiceLocation;
-using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Commands;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Views;
 using Fenrario.Apex.Client.WPF.Infrastructure.Routing.ViewModels;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services.Interfaces;
 using System.Windows;
-using Fenrario.Apex.Client.WPF.Infrastructure.Routing.Services;
 
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Routing.Views

@@ -31,6 +31,8 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Routing.Views;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services.Interfaces;
 using Fenrario.Base.SystemExtensions;
 using Fenrario.Base.Temporal;
+using DayOfWeek = System.DayOfWeek;
+using DayOfWeekFlags = Fenrario.Apex.Client.Common.Core.Models.DayOfWeekFlags;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Routing.ViewModels
 {
@@ -385,7 +387,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Routing.ViewModels
                 return;
             }
 
-            if (job.State == JobState.Cancelled || job.State == JobState.Error || job.State == JobState.Success)
+            if (job.State == JobState.Cancelled || job.State == JobState.Error || job.State == JobState.Completed)
             {
                 _eventAggregator.GetEvent<Core.Events.StrategicPlannerJobCompleteEvent>().Publish(job.EntityKey);
             }
@@ -409,7 +411,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Routing.ViewModels
                         DayOfWeekFlags deliveryDays = DayOfWeekFlags.None;
                         foreach (var deliveryDay in deliveryDayList)
                         {
-                            deliveryDays = deliveryDays ^ deliveryDay.ToDayOfWeekFlags();
+                            deliveryDays = deliveryDays ^ (DayOfWeekFlags)deliveryDay.ToDayOfWeekFlags();
                         }
 
                         var weeksList = new List<int>();
@@ -436,18 +438,18 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Routing.ViewModels
                 }
             }
 
-            if (job.State == JobState.Pending && !AutoInserting)
+            if ((job.State == JobState.Created || job.State == JobState.Running) && !AutoInserting)
             {
                 PercentComplete = job.Result.PercentComplete;
                 State = SuggestTerritoryJobState.Running;
             }
 
-            if (job.State == JobState.Pending && AutoInserting)
+            if ((job.State == JobState.Created || job.State == JobState.Running) && AutoInserting)
             {
                 State = SuggestTerritoryJobState.AutoInserting;
             }
 
-            if (job.State == JobState.Success)
+            if (job.State == JobState.Completed)
             {
                 if (AutoInserting)
                 {
@@ -495,7 +497,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Routing.ViewModels
                 }
             }
 
-            if (jobs.All(j => j.State != JobState.Pending) && !AutoInserting)
+            if (jobs.All(j => j.State != JobState.Created && j.State != JobState.Running) && !AutoInserting)
             {
                 State = (_jobsWithErrors != null && _jobsWithErrors.Count > 0 ? SuggestTerritoryJobState.Error : SuggestTerritoryJobState.Complete);
 
@@ -757,9 +759,9 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Routing.ViewModels
         private void AutoInsertExecute()
         {
             if (_userMessageService.AskQuestion(
-                message: ProjectResources.DoYouWishToAutoInsertAllOfTheItemsMessage,
+                messageText: ProjectResources.DoYouWishToAutoInsertAllOfTheItemsMessage,
                 button: MessageBoxButton.YesNo,
-                icon: MessageBoxImage.Question) == MessageBoxResult.Yes)
+                messageBoxImage: MessageBoxImage.Question) == MessageBoxResult.Yes)
             {
                 if (!string.IsNullOrEmpty(NoSuggestionsInfoString))
                 {

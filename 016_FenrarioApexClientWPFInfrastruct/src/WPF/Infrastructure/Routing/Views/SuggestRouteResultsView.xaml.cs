@@ -44,7 +44,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Routing.Views
         {
             if (!DesignerProperties.GetIsInDesignMode(this))
             {
-                _container = Microsoft.Practices.ServiceLocation.ServiceLocator.Current.GetInstance<IUnityContainer>();
+                _container = CommonServiceLocator.ServiceLocator.Current.GetInstance<IUnityContainer>();
                 
                 var settings = _container.Resolve<RoutingPersistableSettings>();
                 _settings = settings.SuggestRouteResultsViewSettings;

@@ -36,7 +36,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Routing.Views
         {
             if (!DesignerProperties.GetIsInDesignMode(this))
             {
-                _container = Microsoft.Practices.ServiceLocation.ServiceLocator.Current.GetInstance<IUnityContainer>();
+                _container = CommonServiceLocator.ServiceLocator.Current.GetInstance<IUnityContainer>();
             }
 
             this.InitializeComponent();

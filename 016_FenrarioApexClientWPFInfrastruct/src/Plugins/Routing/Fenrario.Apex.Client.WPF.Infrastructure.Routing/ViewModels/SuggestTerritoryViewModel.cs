@@ -80,6 +80,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Routing.ViewModels
             InsertionResults = new ObservableCollection<RecurringOrder>();
             SelectedFilteredTerritories = new List<Territory>();
             SuggestionResults = new ObservableCollection<SuggestTerritorySuggestionInfo>();
+            JobsWithErrors = _jobsWithErrors;
             RecurringOrdersProcessed = 0;
             _cultureInfo = Thread.CurrentThread.CurrentCulture;
             _uiCultureInfo = Thread.CurrentThread.CurrentUICulture;
@@ -1055,7 +1056,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Routing.ViewModels
         private readonly StrategicRoutingSession _currentPlanningSession;
         private readonly Persistence.SuggestTerritoryViewSettings _viewSettings;
         private readonly List<long> _territoriesToRefresh = new List<long>();
-        private readonly List<JobAndRecurringOrderInfo> _jobsWithErrors = new List<JobAndRecurringOrderInfo>();
+        private readonly ObservableCollection<JobAndRecurringOrderInfo> _jobsWithErrors = new ObservableCollection<JobAndRecurringOrderInfo>();
         private readonly List<RecurringOrder> _ordersWithoutSuggestions = new List<RecurringOrder>();
         private readonly ISuggestTerritoryService _suggestTerritoryService;
 

@@ -56,8 +56,6 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Tools;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Views;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels;
 using Fenrario.Apex.Client.WPF.Infrastructure.Routing;
-using Fenrario.Apex.Client.WPF.Infrastructure.Routing.Commands;
-using Fenrario.Apex.Client.WPF.Infrastructure.Routing.Tools;
 using Fenrario.Apex.Client.WPF.Infrastructure.Search.ViewModels;
 using Fenrario.Apex.Client.WPF.Infrastructure.Search.Views;
 using Fenrario.Apex.Client.WPF.Infrastructure.Search.Commands;

@@ -14,7 +14,6 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Presentation;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Commands;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels;
-using Fenrario.Apex.Client.WPF.Infrastructure.Routing.Presentation.Presenters;
 using CoreResources = Fenrario.Apex.Client.WPF.Infrastructure.Core.Resources.ProjectResources;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Passes.ViewModels

@@ -20,7 +20,6 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Presentation;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Commands;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels;
-using Fenrario.Apex.Client.WPF.Infrastructure.Routing.Presentation.Presenters;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Passes.ViewModels
 {

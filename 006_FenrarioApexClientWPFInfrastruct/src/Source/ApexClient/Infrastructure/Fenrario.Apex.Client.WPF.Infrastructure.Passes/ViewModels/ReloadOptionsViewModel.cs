@@ -12,7 +12,6 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Passes.ViewModels
     using Foundation;
     using Foundation.ViewModels;
     using Infrastructure.Routing;
-    using Infrastructure.Routing.DataAccess;
     using Resources;
     using Services;
     using Presentation.Interfaces;

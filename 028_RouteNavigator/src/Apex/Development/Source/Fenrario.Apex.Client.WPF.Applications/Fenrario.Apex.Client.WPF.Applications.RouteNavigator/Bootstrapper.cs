@@ -21,7 +21,6 @@ namespace Fenrario.Apex.Client.WPF.Applications.RouteNavigator
     using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Services;
     using Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Services;
     using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Persistence;
-    using Fenrario.Apex.Client.WPF.Infrastructure.Routing.Services;
     using Fenrario.Apex.Client.WPF.Infrastructure.Services;
     using Fenrario.Apex.Client.WPF.Infrastructure.Services.Interfaces;
     using System.Configuration;

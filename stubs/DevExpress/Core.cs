@@ -264,6 +264,15 @@ namespace DevExpress.Xpf.Core
 
 namespace DevExpress.Xpf.Core.Native
 {
+	public static class CollectionExtensions
+	{
+		public static void AddRange<T>(this ICollection<T> collection, IEnumerable<T> items)
+		{
+			foreach (T item in items)
+				collection.Add(item);
+		}
+	}
+
 	public static class DoubleExtensions
 	{
 		// Sizes closer to zero than this are taken as zero.

@@ -674,6 +674,18 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
             
             [System.Runtime.Serialization.EnumMemberAttribute()]
             ActiveAlertMobileAppMethodNotSupported = 180,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            InvalidAneroid = 181,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            AneroidExists = 182,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            InvalidTimeZone = 183,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            ImportImmutablePropertiesOnExistingRecord = 184,
         }
     }
 

@@ -86,11 +86,11 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.ViewModels
 
                     // Records that were not ignored are listed as succeeded.
                     // Ignored records are either counted or listed, depending on their message.
-                    if (entityResult.ActionType != ImportEntityResult.ImportActionType.Ignored)
+                    if (entityResult.ActionType != ImportEntityResult.ImportActionType.None)
                     {
                         ImportSucceededResults.Add(entityLogResult);
                     }
-                    else if (entityResult.Message == ImportEntityResult.ImportLogMessage.RecordNotChanged)
+                    else if (entityResult.Message == ImportEntityResult.ImportLogMessage.None)
                     {
                         NumberOfRecordsIgnored++;
                     }
@@ -99,7 +99,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.ViewModels
                         entityLogResult.ActionType = entityResult.ActionType.ToLocalizedString();
                         ImportSucceededResults.Add(entityLogResult);
                     }
-                    else if (entityResult.Message == ImportEntityResult.ImportLogMessage.ImportSuccessfulDueToBackgroundRetries)
+                    else if (entityResult.Message == ImportEntityResult.ImportLogMessage.Ignored)
                     {
                         entityLogResult.ActionType = entityResult.Message.ToLocalizedString();
                         entityLogResult.Description = ProjectResources.ImportResultIgnoredRecord;
@@ -108,7 +108,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.ViewModels
                     }
 
                     // If a log message is available, show it as the description in the error results
-                    if (entityResult.Message != ImportEntityResult.ImportLogMessage.RecordNotChanged && entityResult.Message != ImportEntityResult.ImportLogMessage.ImportSuccessfulDueToBackgroundRetries)
+                    if (entityResult.Message != ImportEntityResult.ImportLogMessage.None && entityResult.Message != ImportEntityResult.ImportLogMessage.Ignored)
                     {
                         entityLogResult.Description = entityResult.Message.ToLocalizedString();
                         if (!string.IsNullOrEmpty(entityResult.AdditionalResultMessage))
@@ -150,11 +150,11 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.ViewModels
                             NumberOfErrors++;
                         }
 
-                        if (propertyResult.Message == ImportPropertyResult.ImportLogMessage.Failure)
+                        if (propertyResult.Message == ImportPropertyResult.ImportLogMessage.ValidationFailure)
                         {
                             switch (propertyResult.ValidationFailureType)
                             {
-                                case ValidationFailure.FailureType.ValueOutOfRange:
+                                case ValidationFailure.FailureType.Range:
                                     propertyLogResult.Description = string.Format(propertyResult.ValidationFailureType.ToLocalizedString(), propertyResult.InvalidValue, propertyResult.ValidationFailureRangeMinimum, propertyResult.ValidationFailureRangeMaximum);
                                     break;
 
@@ -180,19 +180,19 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.ViewModels
                                     break;
                             }
                         }
-                        else if (propertyResult.LogType == ImportPropertyResult.ImportLogType.Fatal)
+                        else if (propertyResult.LogType == ImportPropertyResult.ImportLogType.ConversionFailure)
                         {
                             propertyLogResult.Description = string.Format(ProjectResources.ImportResultInvalidValueErrorFormat, propertyResult.Message.ToLocalizedString(), propertyResult.InvalidValue);
                         }
-                        else if (propertyResult.Message == ImportPropertyResult.ImportLogMessage.FailedToLoadRelatedEntity)
+                        else if (propertyResult.Message == ImportPropertyResult.ImportLogMessage.UnableToLoadRelatedEntity)
                         {
                             propertyLogResult.Description = string.Format(ProjectResources.ImportResultUnableToLoadRelatedEntityFormat, propertyResult.InvalidValue);
                         }
-                        else if (propertyResult.Message == ImportPropertyResult.ImportLogMessage.FailedToLoadRelatedEntityDefaultUsed)
+                        else if (propertyResult.Message == ImportPropertyResult.ImportLogMessage.UnableToLoadRelatedEntityDefaultUsed)
                         {
                             propertyLogResult.Description = string.Format(ProjectResources.ImportResultUnableToLoadRelatedEntityDefaultUsedFormat, propertyResult.InvalidValue);
                         }
-                        else if (propertyResult.Message == ImportPropertyResult.ImportLogMessage.PurchasableRestrictionLicenseCheck)
+                        else if (propertyResult.Message == ImportPropertyResult.ImportLogMessage.LicenseViolation)
                         {
                             // Find the purchasable feature associated with the value, if it exists
                             PurchasableFeaturesEx? purchasableFeature = GetPurchasableFeature(propertyResult.InvalidValue);
@@ -209,75 +209,75 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.ViewModels
                         {
                             propertyLogResult.Description = string.Format(ProjectResources.ImportResultLineItemHasNoMatchingOrderFormat, propertyResult.InvalidValue);
                         }
-                        else if (propertyResult.Message == ImportPropertyResult.ImportLogMessage.CannotChangeProperty)
+                        else if (propertyResult.Message == ImportPropertyResult.ImportLogMessage.CannotChangePropertyValue)
                         {
                             propertyLogResult.Description = string.Format(ProjectResources.ImportResultCannotChangeProperty, propertyResult.PropertyPath);
                         }
-                        else if (propertyResult.Message == ImportPropertyResult.ImportLogMessage.DepotSkuHasNoMatchingSku)
+                        else if (propertyResult.Message == ImportPropertyResult.ImportLogMessage.DepotSKUHasNoMatchingSKU)
                         {
                             propertyLogResult.Description = string.Format(ProjectResources.ImportResultDepotSkuHasNoMatchingSkuFormat, propertyResult.InvalidValue);
                         }
-                        else if (propertyResult.Message == ImportPropertyResult.ImportLogMessage.DepotSkuHasNoMatchingDepot)
+                        else if (propertyResult.Message == ImportPropertyResult.ImportLogMessage.DepotSKUHasNoMatchingDepot)
                         {
                             propertyLogResult.Description = string.Format(ProjectResources.ImportResultDepotSkuHasNoMatchingDepotFormat, propertyResult.InvalidValue);
                         }
-                        else if (propertyResult.Message == ImportPropertyResult.ImportLogMessage.InvalidContactEmail)
+                        else if (propertyResult.Message == ImportPropertyResult.ImportLogMessage.InvalidEmailForActiveAlertRecipient)
                         {
                             propertyLogResult.Description = ProjectResources.ImportResultInvalidEmailForActiveAlertRecipient;
                         }
-                        else if (propertyResult.Message == ImportPropertyResult.ImportLogMessage.InvalidContactPhoneNumber)
+                        else if (propertyResult.Message == ImportPropertyResult.ImportLogMessage.InvalidPhoneNumberForActiveAlertRecipient)
                         {
                             propertyLogResult.Description = ProjectResources.ImportResultInvalidPhoneNumberForActiveAlertRecipient;
                         }
-                        else if (propertyResult.Message == ImportPropertyResult.ImportLogMessage.UnmappedResourceContactScope)
+                        else if (propertyResult.Message == ImportPropertyResult.ImportLogMessage.UnmappedActiveAlertError)
                         {
                             propertyLogResult.Description = ProjectResources.ImportResultUnmappedActiveAlertError;
                         }
-                        else if (propertyResult.Message == ImportPropertyResult.ImportLogMessage.ActiveAlertRecipientBusinessDisplayName)
+                        else if (propertyResult.Message == ImportPropertyResult.ImportLogMessage.CannotModifyActiveAlertRecipientsWithoutBusinessDisplayName)
                         {
                             propertyLogResult.Description = ProjectResources.ImportResultCannotModifyActiveAlertRecipientsWithoutBusinessDisplayName;
                         }
-                        else if (propertyResult.Message == ImportPropertyResult.ImportLogMessage.ActiveAlertSubscriptionLastModifiedBy)
+                        else if (propertyResult.Message == ImportPropertyResult.ImportLogMessage.ActiveAlertSubscriptionLastModifiedByRecipient)
                         {
                             propertyLogResult.Description = ProjectResources.ImportResultActiveAlertSubscriptionLastModifiedByRecipient;
                         }
-                        else if (propertyResult.Message == ImportPropertyResult.ImportLogMessage.ActiveAlertContactInfoLastModifiedBy)
+                        else if (propertyResult.Message == ImportPropertyResult.ImportLogMessage.ActiveAlertContactInfoLastModifiedByRecipient)
                         {
                             propertyLogResult.Description = ProjectResources.ImportResultActiveAlertContactInfoLastModifiedByRecipient;
                         }
-                        else if (propertyResult.Message == ImportPropertyResult.ImportLogMessage.ActiveAlertLegacyContactInfoLastModifiedBy)
+                        else if (propertyResult.Message == ImportPropertyResult.ImportLogMessage.ActiveAlertLegacyContactInfoLastModifiedByRecipient)
                         {
                             propertyLogResult.Description = ProjectResources.ImportResultActiveAlertLegacyContactInfoLastModifiedByRecipient;
                         }
-                        else if (propertyResult.Message == ImportPropertyResult.ImportLogMessage.EmailAlertSubscriptionRequiresContactEmail)
+                        else if (propertyResult.Message == ImportPropertyResult.ImportLogMessage.CannotSubscribeToEmailAlertsWithoutEmail)
                         {
                             propertyLogResult.Description = ProjectResources.CannotSubscribeToEmailAlertsWithoutEmail;
                         }
-                        else if (propertyResult.Message == ImportPropertyResult.ImportLogMessage.SmsAlertSubscriptionRequiresContactPhone)
+                        else if (propertyResult.Message == ImportPropertyResult.ImportLogMessage.CannotSubscribeToSmsAlertsWithoutPhoneNumber)
                         {
                             propertyLogResult.Description = ProjectResources.CannotSubscribeToSmsAlertsWithoutPhoneNumber;
                         }
-                        else if (propertyResult.Message == ImportPropertyResult.ImportLogMessage.LayoverEquipmentTypeRestrictionDuplicatedRule)
+                        else if (propertyResult.Message == ImportPropertyResult.ImportLogMessage.LayoverLocationEquipmentTypeRestrictionDuplicatedRule)
                         {
                             propertyLogResult.Description = string.Format(ProjectResources.LayoverLocationEquipmentTypeRestrictionDuplicatedRuleFormat, propertyResult.InvalidValue);
                         }
-                        else if (propertyResult.Message == ImportPropertyResult.ImportLogMessage.LayoverEquipmentRestrictionDoesNotMatchEquipmentType)
+                        else if (propertyResult.Message == ImportPropertyResult.ImportLogMessage.LayoverLocationEquipmentTypeRestrictionHasNoMatchingEquipmentType)
                         {
                             propertyLogResult.Description = string.Format(ProjectResources.LayoverLocationEquipmentTypeRestrictionHasNoMatchingEquipmentTypeFormat, propertyResult.InvalidValue);
                         }
-                        else if (propertyResult.Message == ImportPropertyResult.ImportLogMessage.LayoverEquipmentRestrictionDoesNotMatchAllowDisallow)
+                        else if (propertyResult.Message == ImportPropertyResult.ImportLogMessage.LayoverLocationEquipmentTypeRestrictionHasNoMatchingAllowDisallow)
                         {
                             propertyLogResult.Description = string.Format(ProjectResources.LayoverLocationEquipmentTypeRestrictionHasNoMatchingAllowDisallowFormat, propertyResult.InvalidValue);
                         }
-                        else if (propertyResult.Message == ImportPropertyResult.ImportLogMessage.MaintenanceEquipmentTypeRestrictionDuplicatedRule)
+                        else if (propertyResult.Message == ImportPropertyResult.ImportLogMessage.MaintenanceLocationEquipmentTypeRestrictionDuplicatedRule)
                         {
                             propertyLogResult.Description = string.Format(ProjectResources.MaintenanceLocationEquipmentTypeRestrictionDuplicatedRuleFormat, propertyResult.InvalidValue);
                         }
-                        else if (propertyResult.Message == ImportPropertyResult.ImportLogMessage.MaintenanceEquipmentRestrictionDoesNotMatchEquipmentType)
+                        else if (propertyResult.Message == ImportPropertyResult.ImportLogMessage.MaintenanceLocationEquipmentTypeRestrictionHasNoMatchingEquipmentType)
                         {
                             propertyLogResult.Description = string.Format(ProjectResources.MaintenanceLocationEquipmentTypeRestrictionHasNoMatchingEquipmentTypeFormat, propertyResult.InvalidValue);
                         }
-                        else if (propertyResult.Message == ImportPropertyResult.ImportLogMessage.MaintenanceEquipmentRestrictionDoesNotMatchAllowDisallow)
+                        else if (propertyResult.Message == ImportPropertyResult.ImportLogMessage.MaintenanceLocationEquipmentTypeRestrictionHasNoMatchingAllowDisallow)
                         {
                             propertyLogResult.Description = string.Format(ProjectResources.MaintenanceLocationEquipmentTypeRestrictionHasNoMatchingAllowDisallowFormat, propertyResult.InvalidValue);
                         }
@@ -285,35 +285,35 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.ViewModels
                         {
                             propertyLogResult.Description = string.Format(ProjectResources.ServiceLocationEquipmentTypeRestrictionDuplicatedRuleFormat, propertyResult.InvalidValue);
                         }
-                        else if (propertyResult.Message == ImportPropertyResult.ImportLogMessage.ServiceLocationEquipmentTypeOverloadMatchesEquipmentTypeName)
+                        else if (propertyResult.Message == ImportPropertyResult.ImportLogMessage.ServiceLocationEquipmentTypeRestrictionHasNoMatchingEquipmentType)
                         {
                             propertyLogResult.Description = string.Format(ProjectResources.ServiceLocationEquipmentTypeRestrictionHasNoMatchingEquipmentTypeFormat, propertyResult.InvalidValue);
                         }
-                        else if (propertyResult.Message == ImportPropertyResult.ImportLogMessage.ServiceLocationEquipmentTypeOverloadMatchesAllowDisallow)
+                        else if (propertyResult.Message == ImportPropertyResult.ImportLogMessage.ServiceLocationEquipmentTypeRestrictionHasNoMatchingAllowDisallow)
                         {
                             propertyLogResult.Description = string.Format(ProjectResources.ServiceLocationEquipmentTypeRestrictionHasNoMatchingAllowDisallowFormat, propertyResult.InvalidValue);
                         }
-                        else if (propertyResult.Message == ImportPropertyResult.ImportLogMessage.ServiceLocationEquipmentTypeOverloadDefaultsRequiresPrimaryOrderClass)
+                        else if (propertyResult.Message == ImportPropertyResult.ImportLogMessage.ServiceLocationEquipmentTypeRestrictionHasNoOrderClassDefault)
                         {
                             propertyLogResult.Description = string.Format(ProjectResources.ServiceLocationEquipmentTypeRestrictionHasNoOrderClassDefaultFormat, propertyResult.InvalidValue);
                         }
-                        else if (propertyResult.Message == ImportPropertyResult.ImportLogMessage.ServiceLocationEquipmentTypeOverloadDefaultsOrderClassNotFound)
+                        else if (propertyResult.Message == ImportPropertyResult.ImportLogMessage.ServiceLocationEquipmentTypeRestrictionOrderClassNotFound)
                         {
                             propertyLogResult.Description = string.Format(ProjectResources.ServiceLocationEquipmentTypeRestrictionOrderClassNotFoundFormat, propertyResult.InvalidValue);
                         }
-                        else if (propertyResult.Message == ImportPropertyResult.ImportLogMessage.ServiceLocationEquipmentTypeOverloadDefaultsEquipmentTypeNotFound)
+                        else if (propertyResult.Message == ImportPropertyResult.ImportLogMessage.ServiceLocationEquipmentTypeRestrictionOverloadEquipmentType)
                         {
                             propertyLogResult.Description = string.Format(ProjectResources.ServiceLocationEquipmentTypeRestrictionOverloadEquipmentTypeFormat, propertyResult.InvalidValue);
                         }
-                        else if (propertyResult.Message == ImportPropertyResult.ImportLogMessage.ServiceLocationEquipmentTypeOverloadDefaultsNotSet)
+                        else if (propertyResult.Message == ImportPropertyResult.ImportLogMessage.ServiceLocationEquipmentTypeRestrictionInvalidRestrictionRule)
                         {
                             propertyLogResult.Description = string.Format(ProjectResources.ServiceLocationEquipmentTypeRestrictionInvalidRestrictionRuleFormat, propertyResult.InvalidValue);
                         }
-                        else if (propertyResult.Message == ImportPropertyResult.ImportLogMessage.LayoverEquipmentTypeRestrictionOverloadDefaultsNotSet)
+                        else if (propertyResult.Message == ImportPropertyResult.ImportLogMessage.LayoverLocationEquipmentTypeRestrictionInvalidRestrictionRule)
                         {
                             propertyLogResult.Description = string.Format(ProjectResources.LayoverLocationEquipmentTypeRestrictionInvalidRestrictionRuleFormat, propertyResult.InvalidValue);
                         }
-                        else if (propertyResult.Message == ImportPropertyResult.ImportLogMessage.MaintenanceEquipmentTypeRestrictionOverloadDefaultsNotSet)
+                        else if (propertyResult.Message == ImportPropertyResult.ImportLogMessage.MaintenanceLocationEquipmentTypeRestrictionInvalidRestrictionRule)
                         {
                             propertyLogResult.Description = string.Format(ProjectResources.MaintenanceLocationEquipmentTypeRestrictionInvalidRestrictionRuleFormat, propertyResult.InvalidValue);
                         }
@@ -326,7 +326,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.ViewModels
                     }
                 }
 
-                if (jobInfo.State == JobState.Failed)
+                if (jobInfo.State == JobState.Error)
                 {
                     CompletionMessage = ProjectResources.ImportFailedCaption;
                     ErrorDetail = jobInfo.FailureReason.ToLocalizedString();

@@ -64,7 +64,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.ViewModels
             {
                 ImportJobInfo importJobInfo = jobs.SingleOrDefault<ImportJobInfo>((Func<ImportJobInfo, bool>)(j => j.EntityKey == this._jobEntityKey.Value));
 
-                if (importJobInfo != null && (importJobInfo.State == JobState.Completed || importJobInfo.State == JobState.Failed || importJobInfo.State == JobState.InProgress))
+                if (importJobInfo != null && (importJobInfo.State == JobState.Completed || importJobInfo.State == JobState.Error || importJobInfo.State == JobState.Running))
                     this.EventAggregator.GetEvent<StrategicPlannerJobCompleteEvent>().Publish(this._jobEntityKey.Value);
             }
 
@@ -420,21 +420,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.ViewModels
 
         private void IgnoreAllRulesExecute()
         {
-            this.IgnoreFlags = OrderBaseImportParameters.PlaceImportedOrderIgnoreFlags.All & ~OrderBaseImportParameters.PlaceImportedOrderIgnoreFlags.DeliveryTruckCompatibility;
-            if (!PurchasableFeaturesExExtensions.HasFlag(UserPermissions.Current.PurchasedFeaturesEx, PurchasableFeaturesEx.LineItem))
-                this.IgnoreFlags &= ~OrderBaseImportParameters.PlaceImportedOrderIgnoreFlags.ReductionProcessingMax;
-            if (!PurchasableFeaturesExExtensions.HasFlag(UserPermissions.Current.PurchasedFeaturesEx, PurchasableFeaturesEx.InCarBarcoding))
-                this.IgnoreFlags &= ~OrderBaseImportParameters.PlaceImportedOrderIgnoreFlags.PODMax;
-            if (!PurchasableFeaturesExExtensions.HasFlag(UserPermissions.Current.PurchasedFeaturesEx, PurchasableFeaturesEx.UniqueSignatures))
-                this.IgnoreFlags &= ~OrderBaseImportParameters.PlaceImportedOrderIgnoreFlags.SignatureMax;
-            if (!PurchasableFeaturesExExtensions.HasFlag(UserPermissions.Current.PurchasedFeaturesEx, PurchasableFeaturesEx.GeofenceArrival))
-                this.IgnoreFlags &= ~OrderBaseImportParameters.PlaceImportedOrderIgnoreFlags.Geofence;
-            if (!PurchasableFeaturesExExtensions.HasFlag(UserPermissions.Current.PurchasedFeaturesEx, PurchasableFeaturesEx.TemperatureMonitoring))
-                this.IgnoreFlags &= ~OrderBaseImportParameters.PlaceImportedOrderIgnoreFlags.TemperatureRange;
-            if (!PurchasableFeaturesExExtensions.HasFlag(UserPermissions.Current.PurchasedFeaturesEx, PurchasableFeaturesEx.LineItem))
-                this.IgnoreFlags &= ~(OrderBaseImportParameters.PlaceImportedOrderIgnoreFlags.AttributeTypeRequired | OrderBaseImportParameters.PlaceImportedOrderIgnoreFlags.AttributeMax | OrderBaseImportParameters.PlaceImportedOrderIgnoreFlags.SKUMax);
-            if (!PurchasableFeaturesExExtensions.HasFlag(UserPermissions.Current.PurchasedFeaturesEx, PurchasableFeaturesEx.Audit))
-                this.IgnoreFlags &= ~(OrderBaseImportParameters.PlaceImportedOrderIgnoreFlags.AuditFlags | OrderBaseImportParameters.PlaceImportedOrderIgnoreFlags.MileageTolerance);
+            this.IgnoreFlags = OrderBaseImportParameters.PlaceImportedOrderIgnoreFlags.All;
             this.OnPropertyChanged("IgnoreFlags");
         }
 

@@ -26,6 +26,8 @@ using Fenrario.Apex.Client.WPF.Modules.EntityTransfer.Persistence;
 using Fenrario.Apex.Client.WPF.Modules.EntityTransfer.Resources;
 using Fenrario.Apex.Client.WPF.Modules.EntityTransfer.Views;
 using Fenrario.Base.TimeZone;
+using WorldTimeZone = Fenrario.Base.TimeZone.WorldTimeZone;
+using SessionMode = Fenrario.Apex.Client.Common.Core.Models.SessionMode;
 
 namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.ViewModels
 {
@@ -114,12 +116,12 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.ViewModels
 			LatLongPrecision = _sendOrderViewSettings.LatLongPrecision;
 			IncludeFieldNamesAsFirstRow = _sendOrderViewSettings.IncludeFieldNamesAsFirstRow;
 
-			if (LatLongFormat == CoordinateFormat.Decimal)
+			if (LatLongFormat == CoordinateFormat.DecimalDegree)
 			{
 				UsingDecimalFormat = true;
 			}
 
-			if(UserPermissions.Current.PurchasedFeatures.HasFlag(PurchasableFeatures.ServiceOrderLocking))
+			if(UserPermissions.Current.PurchasedFeatures.HasFlag(PurchasableFeatures.AdvancedRoutingOrderLocking))
 			{
 				LockOrdersAfterSending = _sendOrderViewSettings.LockOrdersAfterSending;
 			}
@@ -246,7 +248,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.ViewModels
 						{
 							foreach (var type in subscriptionTypes)
 							{
-								if (type == NotificationSubscriptionType.SendOrderSkippedRecordCount.ToString())
+								if (type == NotificationSubscriptionType.SendOrders.ToString())
 								{
 									return true;
 								}
@@ -352,7 +354,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.ViewModels
 			set
 			{
 				if (_latLongFormat == value) return;
-				UsingDecimalFormat = (value == CoordinateFormat.Decimal);
+				UsingDecimalFormat = (value == CoordinateFormat.DecimalDegree);
 
 				OnPropertyChanged("UsingDecimalFormat");
 				_latLongFormat = value;
@@ -632,11 +634,11 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.ViewModels
 					fileWithPath = Template.FileNameWithPath;
 				}
 
-				if (jobInfo.State == JobState.Initializing || jobInfo.State == JobState.Running)
+				if (jobInfo.State == JobState.Created || jobInfo.State == JobState.Running)
 				{
 					ProgressBarViewModel.ProgressValue = jobResult.PercentComplete;
 				}
-				else if (jobInfo.State == JobState.Canceled)
+				else if (jobInfo.State == JobState.Cancelled)
 				{
 					State = SendOrdersState.Cancelled;
 				}
@@ -715,7 +717,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.ViewModels
 						{
 							SendOrdersResultsView resultsView = Container.Resolve<SendOrdersResultsView>();
 							resultsView.ViewModel.Populate(results.All);
-							resultsView.AddView();
+							RegionTool.AddView(resultsView);
 						}
 
 						SaveSettings();
@@ -971,7 +973,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.ViewModels
 			parameters.IncludeNonServiceableStops = IncludeNonServiceableStops;
 			parameters.IncludeOriginalOrderRecordsInOutput = EnableIncludeOriginalOrderRecordsCheckBox && IncludeOriginalOrderRecordsInOutput;
 			parameters.LockOrders = LockOrdersAfterSending;
-			parameters.TimeZone = TimeZone;
+			parameters.TimeZone = (Fenrario.Apex.Client.Common.Core.Models.WorldTimeZone)TimeZone;
 			parameters.TimeZoneOption = TimeZoneOption;
 			parameters.LatLongFormat = LatLongFormat;
 			parameters.AssignStopNumbersBy = StopNumberFormat;

@@ -11,7 +11,6 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Core.Tools;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services.Interfaces;
 using Fenrario.Apex.Client.WPF.Modules.EntityTransfer.Persistence;
 using Fenrario.Apex.Client.WPF.Modules.EntityTransfer.Resources;
-using Fenrario.Apex.Client.WPF.Modules.EntityTransfer.Services;
 using Fenrario.Apex.Client.WPF.Modules.EntityTransfer.Views;
 using System;
 using System.Collections.Generic;
@@ -160,7 +159,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.ViewModels
                 ImportJobInfo job = jobs.SingleOrDefault(j => j.EntityKey == _jobEntityKey.Value);
                 if (job != null)
                 {
-                    if (job.State == JobState.Removed || job.State == JobState.Completed || job.State == JobState.CompletedWithErrors)
+                    if (job.State == JobState.Cancelled || job.State == JobState.Completed || job.State == JobState.Error)
                     {
                         EventAggregator.GetEvent<StrategicPlannerJobCompleteEvent>().Publish(_jobEntityKey.Value);
                     }
@@ -264,7 +263,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.ViewModels
             {
                 switch (_jobInfo.Stage)
                 {
-                    case ImportStage.Validating:
+                    case ImportStage.Validation:
                         StatusHeader = string.Format(ProjectResources.ImportingCaptionFormat, _pluralEntityName);
                         StatusDetail = ProjectResources.ImportPlanningSolutionValidationDetails;
                         break;

@@ -76,12 +76,6 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.ViewModels
 
             CombineWithExistingRoutes = _orderImportViewSettings.CombineWithExistingRoutes;
             IgnoreFlags = _orderImportViewSettings.IgnoreFlags;
-
-            // Disallow HandlingUnit issue is now controlled by the IgnorAll  flag and should not be persisted
-            if (IgnoreFlags.HasFlag(OrderBaseImportParameters.PlaceImportedOrderIgnoreFlags.IgnoreDisallowHandlingUnitIssue))
-            {
-                IgnoreFlags |= OrderBaseImportParameters.PlaceImportedOrderIgnoreFlags.IgnoreHandlingAndContainerIssues;
-            }
         }
         #endregion
         #region protected method
@@ -109,8 +103,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.ViewModels
 
             _orderImportViewSettings.CombineWithExistingRoutes = CombineWithExistingRoutes;
 
-            // Disallow HandlingUnit issue is now controlled by the IgnorAll  flag and should not be persisted
-            _orderImportViewSettings.IgnoreFlags = this.IgnoreFlags & ~OrderBaseImportParameters.PlaceImportedOrderIgnoreFlags.IgnoreDisallowHandlingUnitIssue;
+            _orderImportViewSettings.IgnoreFlags = this.IgnoreFlags;
         }
 
         protected override ImportParameters CreateImportParameters()
@@ -339,7 +332,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.ViewModels
                 if (this.CombineWithExistingRoutes != value)
                 {
                     _combineWithExistingRoutes = value;
-                    this.RouteOrdersDuringImport = (_combineWithExistingRoutes != OrderImportParameters.AddToRoute.New);
+                    this.RouteOrdersDuringImport = (_combineWithExistingRoutes != OrderImportParameters.AddToRoute.None);
                     OnPropertyChanged("CombineWithExistingRoutes");
                 }
             }
@@ -443,47 +436,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.ViewModels
 
         private void IgnoreAllRulesExecute()
         {
-            IgnoreFlags = OrderBaseImportParameters.PlaceImportedOrderIgnoreFlags.IgnoreAll
-                & ~OrderBaseImportParameters.PlaceImportedOrderIgnoreFlags.IgnoreDisallowHandlingUnitIssue;
-
-            // Remove flags if there is no permission associated with the feature
-            if (!UserPermissions.Current.PurchasedFeaturesEx.HasFlag(PurchasableFeaturesEx.FenrarioRouteForMobile))
-            {
-                IgnoreFlags ^= OrderBaseImportParameters.PlaceImportedOrderIgnoreFlags.IgnoreAdhoc;
-            }
-
-            if (!UserPermissions.Current.PurchasedFeaturesEx.HasFlag(PurchasableFeaturesEx.EnforcedServiceTimeRestriction))
-            {
-                IgnoreFlags ^= OrderBaseImportParameters.PlaceImportedOrderIgnoreFlags.IgnoreTimeWindowRestrictions;
-            }
-
-            if (!UserPermissions.Current.PurchasedFeaturesEx.HasFlag(PurchasableFeaturesEx.EnforcedCategories))
-            {
-                IgnoreFlags ^= OrderBaseImportParameters.PlaceImportedOrderIgnoreFlags.IgnoreLocationCategoriesRestrictions;
-            }
-
-            if (!UserPermissions.Current.PurchasedFeaturesEx.HasFlag(PurchasableFeaturesEx.AdvancedCategories))
-            {
-                IgnoreFlags ^= OrderBaseImportParameters.PlaceImportedOrderIgnoreFlags.IgnoreLocationCharacteristicRestrictions;
-            }
-
-            if (!UserPermissions.Current.PurchasedFeaturesEx.HasFlag(PurchasableFeaturesEx.AdvancedUnplannedServiceTimeRestrictions))
-            {
-                IgnoreFlags ^= OrderBaseImportParameters.PlaceImportedOrderIgnoreFlags.IgnoreLocationNoService;
-            }
-
-            if (!UserPermissions.Current.PurchasedFeaturesEx.HasFlag(PurchasableFeaturesEx.FenrarioRouteForMobile))
-            {
-                IgnoreFlags ^= OrderBaseImportParameters.PlaceImportedOrderIgnoreFlags.IgnoreRouteArriveSkillRules;
-                IgnoreFlags ^= OrderBaseImportParameters.PlaceImportedOrderIgnoreFlags.IgnoreRouteDepartSkillRules;
-                IgnoreFlags ^= OrderBaseImportParameters.PlaceImportedOrderIgnoreFlags.IgnoreRouteTravelSkillRules;
-            }
-
-            if (!UserPermissions.Current.PurchasedFeaturesEx.HasFlag(PurchasableFeaturesEx.DriverVehicleRestrictionsSkills))
-            {
-                IgnoreFlags ^= OrderBaseImportParameters.PlaceImportedOrderIgnoreFlags.IgnoreEmployeeSkillsRules;
-                IgnoreFlags ^= OrderBaseImportParameters.PlaceImportedOrderIgnoreFlags.IgnoreHazMatRestriction;
-            }
+            IgnoreFlags = OrderBaseImportParameters.PlaceImportedOrderIgnoreFlags.All;
 
             OnPropertyChanged(nameof(IgnoreFlags));
         }

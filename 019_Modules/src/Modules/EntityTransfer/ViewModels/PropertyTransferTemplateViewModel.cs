@@ -199,7 +199,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.ViewModels
                 if (value != _constantOperation)
                 {
                     _constantOperation = value;
-                    if (_constantOperation == ImportConstantOperation.ReplaceFile)
+                    if (_constantOperation == ImportConstantOperation.Replace)
                     {
                         IsConstantReplace = true;
                     }
@@ -476,7 +476,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.ViewModels
             FileType = type;
             Populate(item, editState, existingEntities);
 
-            if (editState == EntityEditState.Add || (editState == EntityEditState.Edit && type == TransferFileType.Import))
+            if (editState == EntityEditState.New || (editState == EntityEditState.Existing && type == TransferFileType.FixedLength))
             {
                 Sequence = -1;
             }
@@ -502,9 +502,9 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.ViewModels
             Mask = item.Mask;
             Color = item.Color;
 
-            IsAssigned = editState == EntityEditState.Edit && item.EntityKey > 0;
+            IsAssigned = editState == EntityEditState.Existing && item.EntityKey > 0;
 
-            if (editState == EntityEditState.Edit)
+            if (editState == EntityEditState.Existing)
             {
                 Color = item.Color;
             }
@@ -641,7 +641,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.ViewModels
         private bool IsSequenceIgnored(PropertyTransferTemplate item)
         {
             return IsMappedByConstantOperation
-                || (FileType == TransferFileType.Import)
+                || (FileType == TransferFileType.FixedLength)
                 || item.Action == ActionType.Delete;
         }
     }

@@ -83,7 +83,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.ViewModels
         {
             base.Populate(item, editState, null);
 
-            if (editState == EntityEditState.Edit)
+            if (editState == EntityEditState.Existing)
             {
                 Identifier = item.Identifier ?? string.Empty;
             }

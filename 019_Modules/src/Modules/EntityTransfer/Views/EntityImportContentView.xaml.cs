@@ -9,6 +9,7 @@ using Fenrario.Apex.Client.WPF.Foundation.Views;
 using Fenrario.Apex.Client.WPF.Foundation.Commands;
 using Fenrario.Apex.Client.WPF.Modules.EntityTransfer.Views.Resources;
 using Fenrario.Apex.Client.WPF.Modules.EntityTransfer.ViewModels;
+using EntityImportContentViewResource = Fenrario.Apex.Client.WPF.Modules.EntityTransfer.Views.Resources.EntityImportContentView;
 
 namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.Views
 {

@@ -605,6 +605,11 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 		/// </summary>
 		[EnumMember()] 
 		CarrierPatternSetSplit = 237,
+		/// <summary>
+		/// Applied when the template of a send orders request is in error.
+		/// </summary>
+		[EnumMember()] 
+		SendOrdersTemplateError = 238,
 	}
 	#endregion
 	#region ErrorReason

@@ -7,6 +7,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces
   {
     New = 0,
     Existing = 1,
-    Cloned = 2
+    Cloned = 2,
+    EditingWithMappings = 3
   }
 }

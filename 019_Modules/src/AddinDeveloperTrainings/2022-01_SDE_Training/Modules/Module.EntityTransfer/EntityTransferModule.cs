@@ -11,6 +11,7 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Core.Commands;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Perspectives;
+using Fenrario.Apex.Client.WPF.Infrastructure.Core.Tools;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.EntityActions;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
@@ -422,10 +423,10 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer
             var icon = EntityTypeAttributes.GetEntityTypeAttributes(typeof(TransferTemplateSet)).IconImageSmall;
 
             IOpenViewCommand showCommand = _container.Resolve<IOpenViewCommand>();
-            showCommand.TargetRegionName = RegionNames.WorkspaceRegion;
+            showCommand.TargetRegionName = RegionTool.WorkspaceRegion;
             showCommand.ViewType = typeof(IEntityListView<TransferTemplateSet>);
 
-            _applicationCommandManager.AddMenuItem(parentMenu, "EntityTransferSetup", caption, icon, showCommand, true, null, hint: ProjectResources.Import_Menu_EntityTransferSetup_Hint);
+            _applicationCommandManager.AddMenuItem(parentMenu, "EntityTransferSetup", caption, icon, showCommand, true, null, toolbarItemHint: ProjectResources.Import_Menu_EntityTransferSetup_Hint);
         }
 
         private void CreateAndAddSendOrderMenuItem(IApplicationMenuItem parentMenu)
@@ -434,10 +435,10 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer
             var icon = ProjectResources.SendOrdersIcon;
 
             IOpenViewCommand showCommand = _container.Resolve<IOpenViewCommand>();
-            showCommand.TargetRegionName = RegionNames.WorkspaceRegion;
+            showCommand.TargetRegionName = RegionTool.WorkspaceRegion;
             showCommand.ViewType = typeof(SendOrdersView);
 
-            _applicationCommandManager.AddMenuItem(parentMenu, "SendOrders", caption, icon, showCommand, true, null, true, hint: ProjectResources.Import_Menu_SendOrder_Hint);
+            _applicationCommandManager.AddMenuItem(parentMenu, "SendOrders", caption, icon, showCommand, true, null, true, toolbarItemHint: ProjectResources.Import_Menu_SendOrder_Hint);
         }
 
         private void CreateAndAddImportMenuItem<T>(
@@ -475,7 +476,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer
             }
 
             IOpenViewCommand showCommand = _container.Resolve<IOpenViewCommand>();
-            showCommand.TargetRegionName = RegionNames.WorkspaceRegion;
+            showCommand.TargetRegionName = RegionTool.WorkspaceRegion;
             showCommand.ViewType = viewType;
 
             _applicationCommandManager.AddMenuItem(parentMenu, name, caption, icon, showCommand, createToolbarItem, keyGesture, startsNewGroup, hint);

@@ -45,12 +45,12 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.ViewModels
             this.TitleInfo.Title = string.Format(ProjectResources.EntityTransferTemplateEditorTitleFormat, entityInfo.ClientLabel);
             if (template == null)
             {
-                EntityTransferTemplateViewModel.Populate(new EntityImportTemplate(), EntityEditState.Edit, new ObservableCollection<EntityTransferTemplate>());
+                EntityTransferTemplateViewModel.Populate(new EntityImportTemplate(), EntityEditState.Existing, new ObservableCollection<EntityTransferTemplate>());
                 _action = ActionType.Add;
             }
             else
             {
-                EntityTransferTemplateViewModel.Populate(template, EntityEditState.Edit, new ObservableCollection<EntityTransferTemplate>());
+                EntityTransferTemplateViewModel.Populate(template, EntityEditState.Existing, new ObservableCollection<EntityTransferTemplate>());
                 _action = ActionType.Modify;
             }
             ((EntityTransferTemplateViewModel)EntityTransferTemplateViewModel).SelectedTransferableEntityInfo = entityInfo;

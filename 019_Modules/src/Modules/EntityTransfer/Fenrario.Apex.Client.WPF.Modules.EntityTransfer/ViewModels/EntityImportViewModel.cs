@@ -211,7 +211,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.ViewModels
         /// <returns><see cref="IEnumerable{T}"/> of <see cref="ImportItem"/></returns>
         protected virtual List<ImportItem> GetImportItems()
         {
-            return new List<ImportItem> { new ImportItem(Template, FilePathOverride) };
+            return new List<ImportItem> { new ImportItem((EntityImportTemplate)Template, FilePathOverride) };
         }
 
         /// <summary>
@@ -378,17 +378,17 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.ViewModels
                         State = EntityImportState.ImportComplete;
                         ViewResultsCommandExecute();
                     }
-                    else if (_jobInfo.State == JobState.Failed)
+                    else if (_jobInfo.State == JobState.Error)
                     {
                         _errorMessage = _jobInfo.FailureReason.ToLocalizedString();
                         State = EntityImportState.ErrorDuringImport;
                         ViewResultsCommandExecute();
                     }
-                    else if (_jobInfo.State == JobState.Pending || _jobInfo.State == JobState.Running)
+                    else if (_jobInfo.State == JobState.Created || _jobInfo.State == JobState.Running)
                     {
                         State = EntityImportState.ImportingOnServer;
-                        StatusService.UpdateProgressForView(this, _jobInfo.OverallPercentComplete);
-                        ProgressBarViewModel.ProgressValue = _jobInfo.OverallPercentComplete;
+                        StatusService.UpdateProgressForView(this, (double)_jobInfo.OverallPercentComplete);
+                        ProgressBarViewModel.ProgressValue = (double)_jobInfo.OverallPercentComplete;
                     }
                     else if (_jobInfo.State == JobState.Cancelled)
                     {
@@ -474,7 +474,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.ViewModels
             {
                 LastImportInfo = ProjectResources.NoLastImportMessage;
             }
-            else if (_jobInfo.State == JobState.Failed) // Fatal Error
+            else if (_jobInfo.State == JobState.Error) // Fatal Error
             {
                 LastImportInfo = string.Format(ProjectResources.LastImportHadFatalErrorMessage, _jobInfo.ModifiedTime.ToLocalTime().ToString() ?? "");
             }
@@ -554,7 +554,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.ViewModels
             {
                 foreach (var entityResult in _jobInfo.Result.ImportEntityResults)
                 {
-                    if (entityResult.Message == ImportEntityResult.ImportLogMessage.NotGeocoded)
+                    if (entityResult.Message == ImportEntityResult.ImportLogMessage.GeocodingAttentionReason)
                     {
                         return true;
                     }
@@ -638,7 +638,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.ViewModels
                             var setDoNotShowWarningAgain = false;
                             if (UserMessageService.ShowWarningMessage(
                                 ProjectResources.ImportLocationDeleteWarningMessage,
-                                ProjectResources.ImportServiceLocationsTitle, ref setDoNotShowWarningAgain) != MessageBoxResult.OK)
+                                ProjectResources.ImportServiceLocationsTitle, out setDoNotShowWarningAgain) != MessageBoxResult.OK)
                             {
                                 ThreadHelper.RunOnUI(() => State = EntityImportState.NotImporting);
                                 return;
@@ -845,12 +845,12 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.ViewModels
                             {
                                 State = EntityImportState.ImportComplete;
                             }
-                            else if (_jobInfo.State == JobState.Failed)
+                            else if (_jobInfo.State == JobState.Error)
                             {
                                 _errorMessage = _jobInfo.FailureReason.ToLocalizedString();
                                 State = EntityImportState.ErrorDuringImport;
                             }
-                            else if (_jobInfo.State == JobState.Pending || _jobInfo.State == JobState.Running)
+                            else if (_jobInfo.State == JobState.Created || _jobInfo.State == JobState.Running)
                             {
                                 State = EntityImportState.ImportingOnServer;
                             }

@@ -440,9 +440,9 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.Controls
 
             if (!_inDesignMode)
             {
-                _logger = Microsoft.Practices.ServiceLocation.ServiceLocator.Current.GetInstance<ICustomLogger>();
+                _logger = CommonServiceLocator.ServiceLocator.Current.GetInstance<ICustomLogger>();
                 _logger.SetLoggerName(this.GetType());
-                _userMessageService = Microsoft.Practices.ServiceLocation.ServiceLocator.Current.GetInstance<IUserMessageService>();
+                _userMessageService = CommonServiceLocator.ServiceLocator.Current.GetInstance<IUserMessageService>();
             }
         }
 
@@ -463,7 +463,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.Controls
                 {
                     this.FileParameters.FontSize = this.TextDisplaySize;
                     this.FileParameters.Brush = this.TextBrush;
-                    if (this.FileParameters.FileType == TransferFileType.FixedWidth)
+                    if (this.FileParameters.FileType == TransferFileType.FixedLength)
                     {
                         this.LoadFixedWidthFile();
                     }
@@ -725,7 +725,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.Controls
                         {
                             this.ExcelCSVColumns = sheet.Columns;
                             PopulateExcelDataColumn(sheet.Columns);
-                            this.ItemsSource = sheet.Data;
+                            this.ItemsSource = sheet.Data.DefaultView;
                             if (this.Columns.Count > 0)
                             {
                                 HeaderControl = new ExcelCSVHeaderControl(this) { HeaderText = this.Columns[0].HeaderCaption.ToString(), Font = ((System.Windows.Media.FontFamily)this.GetValue(Control.FontFamilyProperty)).Source, FontSize = (double)this.GetValue(Control.FontSizeProperty), Brush = System.Windows.Media.Brushes.Black };

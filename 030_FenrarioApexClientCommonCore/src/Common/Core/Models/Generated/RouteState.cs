@@ -55,5 +55,8 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 
 		[System.Runtime.Serialization.EnumMemberAttribute()]
 		AtMaintenanceStop = 16,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		Deployed = 17,
 	}
 }

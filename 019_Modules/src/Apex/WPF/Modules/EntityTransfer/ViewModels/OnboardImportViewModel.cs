@@ -11,6 +11,7 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Modules.EntityTransfer.Persistence;
 using Fenrario.Apex.Client.WPF.Modules.EntityTransfer.Resources;
 using Fenrario.Base.TimeZone;
+using WorldTimeZone = Fenrario.Base.TimeZone.WorldTimeZone;
 using InfrastructureCoreResources = Fenrario.Apex.Client.WPF.Infrastructure.Core.Resources.ProjectResources;
 
 namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.ViewModels
@@ -287,7 +288,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.ViewModels
 
             onboardImportParameters.CoordinateFormat = CoordinateFormat;
             onboardImportParameters.UpdateServiceLocationInformation = UpdateServiceLocations;
-            onboardImportParameters.TimeZone = TimeZone;
+            onboardImportParameters.TimeZone = (Fenrario.Apex.Client.Common.Core.Models.WorldTimeZone)TimeZone;
             onboardImportParameters.OnboardDataProvider = OnboardDataProvider.Value;
             onboardImportParameters.RoutingSessionEntityKey = RoutingSession.EntityKey;
 

@@ -13,6 +13,9 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Controls;
+using DistanceUnit = Fenrario.Base.Measurement.DistanceUnit;
+using LengthUnit = Fenrario.Base.Measurement.LengthUnit;
+using SpeedUnit = Fenrario.Base.Measurement.SpeedUnit;
 
 namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.ViewModels
 {
@@ -303,7 +306,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.ViewModels
                 this._fileType = value;
                 if (this._fileType.Key != null)
                 {
-                    this.IsFileTypeFixedLength = this._fileType.Value == TransferFileType.Fixed;
+                    this.IsFileTypeFixedLength = this._fileType.Value == TransferFileType.FixedLength;
                     this.IsFileTypeDelimited = this._fileType.Value == TransferFileType.Delimited;
                     this.IsFileTypeExcel = this._fileType.Value == TransferFileType.Excel;
 
@@ -611,7 +614,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.ViewModels
                 case TransferFileType.Excel:
                     return ProjectResources.ExcelFileFilterValue;
 
-                case TransferFileType.Fixed:
+                case TransferFileType.FixedLength:
                     return ProjectResources.FixedLengthFileFilterValue;
 
                 default:
@@ -670,7 +673,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.ViewModels
                                 IsRequired = transferablePropertyInfo.IsRequired,
                                 Color = Color.ChooseRandomColor(null),
                                 IsIdentifier = transferablePropertyInfo.IsIdentifier,
-                                ConstantOperation = ImportConstantOperation.KeepExisting,
+                                ConstantOperation = ImportConstantOperation.None,
                                 CaseOperation = transferablePropertyInfo.IsIdentifier ? ImportCaseOperation.Uppercase : ImportCaseOperation.KeepExisting
                             };
                         }
@@ -686,7 +689,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.ViewModels
                             };
                         }
 
-                        pvm = this.GetPropertyTransferTemplateViewModel(propertyTransferTemplate, EntityEditState.Creating);
+                        pvm = this.GetPropertyTransferTemplateViewModel(propertyTransferTemplate, EntityEditState.New);
                     }
                     else
                     {
@@ -856,7 +859,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.ViewModels
                 PropertyTransferTemplateViewModel firstLineItemProperty;
                 var lineItemViewModels =
                     this.PropertyTransferTemplateViewModels.Where(vm => vm.Name.StartsWith("LineItem") && vm.IsMapped).ToList();
-                if (this.FileType.Value == TransferFileType.Fixed)
+                if (this.FileType.Value == TransferFileType.FixedLength)
                 {
                     firstLineItemProperty =
                         lineItemViewModels.FirstOrDefault(
@@ -955,9 +958,9 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.ViewModels
                 }
             }
 
-            if (editState == EntityEditState.Creating)
+            if (editState == EntityEditState.New)
             {
-                this.FileType = this.TransferableFileTypes.First(ft => ft.Value == TransferFileType.Fixed);
+                this.FileType = this.TransferableFileTypes.First(ft => ft.Value == TransferFileType.FixedLength);
             }
 
             this.SelectedDelimiter = this.Delimiters.First();
@@ -1057,7 +1060,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.ViewModels
                 item.Delimiter = this.SelectedDelimiter.Value;
             }
 
-            if (this.FileType.Value == TransferFileType.Fixed)
+            if (this.FileType.Value == TransferFileType.FixedLength)
             {
                 foreach (var pt in item.Properties)
                 {
@@ -1068,7 +1071,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.ViewModels
             EntityImportTemplate importTemplate = item as EntityImportTemplate;
             if (importTemplate != null)
             {
-                importTemplate.TimeZone = this._regionContext.Region.Defaults.TimeZone;
+                importTemplate.TimeZone = this._regionContext.Region.Defaults.TimeZone.ToBaseWorldTimeZone();
                 importTemplate.MeasurementOptions = this.GetMeasurementOptions();
                 importTemplate.SheetName = this.SheetName;
                 importTemplate.IgnoreFirstLines = this.IgnoreFirstLines;

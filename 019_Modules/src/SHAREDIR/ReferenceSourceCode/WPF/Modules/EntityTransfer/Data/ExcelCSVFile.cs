@@ -45,9 +45,9 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.Data
 
                     if (FileType == TransferFileType.CSV)
                         xls.Open(fullFilepath, TFileFormats.Text, ',', startCol, 1, import);
-                    else if (FileType == TransferFileType.FixedWidth)
+                    else if (FileType == TransferFileType.Delimited)
                         xls.Open(fullFilepath, TFileFormats.Text, fileParameters.Delimiter, startCol, 1, import);
-                    else if (FileType == TransferFileType.ExcelBIFF5)
+                    else if (FileType == TransferFileType.Excel)
                         xls.Open(fullFilepath); 
                 }
                 for (var sheetNumber = 1; sheetNumber <= xls.SheetCount; sheetNumber++)

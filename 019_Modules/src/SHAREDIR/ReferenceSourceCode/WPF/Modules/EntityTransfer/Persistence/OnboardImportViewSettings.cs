@@ -3,6 +3,7 @@ using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Base.Persistence;
 using Fenrario.Apex.Client.WPF.Modules.EntityTransfer;
 using Fenrario.Base.TimeZone;
+using WorldTimeZone = Fenrario.Base.TimeZone.WorldTimeZone;
 
 namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.Persistence
 {
@@ -12,7 +13,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.Persistence
         public override void SetDefaults()
         {
             TimeZone = SingleRegionContext.CurrentRegionTimeZone.ToBaseWorldTimeZone();
-            OnboardDataProvider = OnboardDataProvider.Manual;
+            OnboardDataProvider = OnboardDataProvider.Custom;
         }
 
         protected override int CurrentSchemaVersion

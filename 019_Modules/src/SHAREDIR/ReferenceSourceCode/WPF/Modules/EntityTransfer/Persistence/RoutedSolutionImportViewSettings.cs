@@ -15,7 +15,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.Persistence
             MaximumRuntime = null;
             PreferredRuntime = null;
             RoutingSessionDescription = string.Empty;
-            CoordinateFormat = CoordinateFormat.Default;
+            CoordinateFormat = CoordinateFormat.DecimalDegree;
             ImportRoutesInPlanPhase = false;
         }
 

@@ -9,6 +9,7 @@ using Fenrario.Base.Persistence;
 using Fenrario.Apex.Client.WPF.Modules.EntityTransfer;
 using static Fenrario.Apex.Client.Common.Core.Models.SendOrdersParameters;
 using Fenrario.Base.TimeZone;
+using WorldTimeZone = Fenrario.Base.TimeZone.WorldTimeZone;
 
 namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.Persistence
 {
@@ -22,9 +23,9 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.Persistence
             IncludeNonImportedOrders = true;
             IncludeNonServiceableStops = false;
             TimeZone = SingleRegionContext.CurrentRegionTimeZone.ToBaseWorldTimeZone();
-            TimeZoneOption = SendOrdersTimeZoneOption.OrderRegionTimeZone;
-            LatLongFormat = CoordinateFormat.DecimalDegrees;
-            StopNumberFormat = StopNumberFormat.PointOfOrderCollection;
+            TimeZoneOption = SendOrdersTimeZoneOption.UseSpecifiedTimeZone;
+            LatLongFormat = CoordinateFormat.DecimalDegree;
+            StopNumberFormat = StopNumberFormat.Stop;
             LatLongPrecision = 6;
             IncludeOriginalOrderRecordsInOutput = false;
             KeepCurrentPhaseStatusAfterSend = true;

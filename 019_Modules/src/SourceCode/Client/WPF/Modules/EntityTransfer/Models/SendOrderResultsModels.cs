@@ -173,19 +173,19 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.Models
 
         public void Add(SendOrdersPropertyResult result)
         {
-            if (result.Type == SendOrdersPropertyResult.ErrorType.MaskInvalidDefaultApplied)
+            if (result.Type == SendOrdersPropertyResult.ErrorType.InvalidMaskDefaultWasUsed)
             {
                 Add(SendOrdersResult.ResultType.InvalidMaskDefaultWasUsed, result.Property.Name, result.Property.Mask);
             }
-            else if (result.Type == SendOrdersPropertyResult.ErrorType.ValueTruncated)
+            else if (result.Type == SendOrdersPropertyResult.ErrorType.ValueWasTruncated)
             {
                 Add(SendOrdersResult.ResultType.ValueWasTruncated, result.Property.Name, result.Property.Length);
             }
-            else if (result.Type == SendOrdersPropertyResult.ErrorType.DeliveryAndPickupQuantities)
+            else if (result.Type == SendOrdersPropertyResult.ErrorType.OrderHasDeliveryAndPickupQuantities)
             {
                 Add(SendOrdersResult.ResultType.OrderHasDeliveryAndPickupQuantities, result.Property.Name);
             }
-            else if (result.Type == SendOrdersPropertyResult.ErrorType.PropertyTransferTemplateInvalidLayout)
+            else if (result.Type == SendOrdersPropertyResult.ErrorType.InvalidLayout)
             {
                 Add(SendOrdersResult.ResultType.InvalidLayout, result.Property.Name, result.Property.StartOffSet, result.Property.Length);
             }
@@ -193,19 +193,19 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.Models
 
         public void Add(SendOrdersJobDetail result)
         {
-            if (result.Type == SendOrdersJobDetail.ErrorType.MaskInvalidDefaultApplied)
+            if (result.Type == SendOrdersJobDetail.ErrorType.InvalidMaskDefaultWasUsed)
             {
                 Add(SendOrdersResult.ResultType.InvalidMaskDefaultWasUsed, result.Property.Name, result.Property.Mask);
             }
-            else if (result.Type == SendOrdersJobDetail.ErrorType.ValueTruncated)
+            else if (result.Type == SendOrdersJobDetail.ErrorType.ValueWasTruncated)
             {
                 Add(SendOrdersResult.ResultType.ValueWasTruncated, result.Property.Name, result.Property.Length);
             }
-            else if (result.Type == SendOrdersJobDetail.ErrorType.DeliveryAndPickupQuantities)
+            else if (result.Type == SendOrdersJobDetail.ErrorType.OrderHasDeliveryAndPickupQuantities)
             {
                 Add(SendOrdersResult.ResultType.OrderHasDeliveryAndPickupQuantities, result.Property.Name);
             }
-            else if (result.Type == SendOrdersJobDetail.ErrorType.PropertyTransferTemplateInvalidLayout)
+            else if (result.Type == SendOrdersJobDetail.ErrorType.InvalidLayout)
             {
                 Add(SendOrdersResult.ResultType.InvalidLayout, result.Property.Name, result.Property.StartOffSet, result.Property.Length);
             }

@@ -83,6 +83,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Views
 
                 ViewModel.PropertyChanged -= ViewModelPropertyChangedHandler;
                 ViewModel.PropertyChanged += ViewModelPropertyChangedHandler;
+                ViewModelPropertyChangedHandler(ViewModel, new PropertyChangedEventArgs("Mode"));
             }
         }
 
@@ -210,7 +211,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Views
             var newItem = new ContextMenuItem(
                            "NewAreaItem",
                            MapPolygonEditViewResources.NewAreaCaption,
-                           null,
+                           toolTip: null,
                            ViewModel.NewPolygonCommand);
 
             contextMenuItems.Add(newItem);
@@ -218,7 +219,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Views
             var completeItem = new ContextMenuItem(
                            "CompleteAreaItem",
                            MapPolygonEditViewResources.CompleteAreaCaption,
-                           null,
+                           toolTip: null,
                            _completePolygonCommand);
 
             contextMenuItems.Add(completeItem);
@@ -226,7 +227,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Views
             var clearItem = new ContextMenuItem(
                            "ClearPointsItem",
                            MapPolygonEditViewResources.ClearPointsCaption,
-                           null,
+                           toolTip: null,
                            ViewModel.ClearPointPathsCommand);
 
             contextMenuItems.Add(clearItem);
@@ -285,6 +286,12 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Views
                 _polygonStyle.ResetStyle();
                 _polygonStyle.FillColor = ViewModel.Color.ToGeoColor();
                 _polygonStyle.OutlineColor = ViewModel.Color.ToGeoColor();
+            }
+            else if (e.PropertyName == "Mode")
+            {
+                // The layers draw and edit the polygon in the mode the view model is in.
+                DrawLayer.DrawingEnabled = ViewModel.Mode == PolygonEditMode.Drawing;
+                EditLayer.EditingEnabled = ViewModel.Mode == PolygonEditMode.Editing;
             }
         }
     }

@@ -114,16 +114,19 @@ namespace Fenrario.Apex.Client.Tests.EntityTransfer
 			viewModel.SelectedEntityTransferTemplateSet = PalletTemplates();
 			viewModel.FilePathOverride = _file;
 
+			var messages = (ServiceDouble<IUserMessageService>)(object)userMessages;
+
 			viewModel.ImportCommand.Execute(null);
 
-			for (int wait = 0; !viewModel.InErrorState; wait++)
+			for (int wait = 0; messages.CallsOf("ShowErrorMessage").Count == 0; wait++)
 			{
 				Assert.True(wait < 500, "the missing file was never reported: " + viewModel.StatusDetail);
 				Thread.Sleep(20);
 			}
 
+			Assert.True(viewModel.InErrorState);
 			Assert.Contains(_file, viewModel.StatusDetail);
-			Assert.Single(((ServiceDouble<IUserMessageService>)(object)userMessages).CallsOf("ShowErrorMessage"));
+			Assert.Contains(_file, (string)Assert.Single(messages.CallsOf("ShowErrorMessage"))[0]);
 			Assert.Empty(routing.CallsOf("Import"));
 			viewModel.Dispose();
 		}

@@ -52,6 +52,17 @@ namespace System.Windows
 		Warning = 48,
 		Information = 64
 	}
+
+	/// <summary>No application runs in the tests: work for the UI thread runs at once.</summary>
+	public class Application : System.Windows.Threading.DispatcherObject
+	{
+		public static Application Current => null;
+	}
+
+	/// <summary>The views that the status service keeps a status for; no view is built in the tests.</summary>
+	public class FrameworkElement
+	{
+	}
 }
 
 namespace System.Windows.Controls
@@ -79,5 +90,9 @@ namespace System.Windows.Controls
 		public bool IsValid { get; }
 
 		public object ErrorContent { get; }
+
+		public static bool operator ==(ValidationResult left, ValidationResult right) => Equals(left, right);
+
+		public static bool operator !=(ValidationResult left, ValidationResult right) => !Equals(left, right);
 	}
 }

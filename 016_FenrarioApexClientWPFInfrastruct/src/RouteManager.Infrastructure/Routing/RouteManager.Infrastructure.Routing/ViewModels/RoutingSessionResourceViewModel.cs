@@ -402,8 +402,10 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Routing.ViewModels
                             DepotEquipment.Add(equipment);
                         }                        
                     }
-                    else if (targetIdx == oldTargetIdx)
+                    else if (targetIdx == oldTargetIdx && eqList.Contains(dropTarget))
                     {
+                        eqList.Reverse();
+
                         foreach (DepotEquipment equipment in eqList)
                         {
                             DepotEquipment.Insert(targetIdx, equipment);
@@ -411,6 +413,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Routing.ViewModels
                     }
                     else
                     {
+                        eqList.Reverse();
+
                         foreach (DepotEquipment equipment in eqList)
                         {
                             DepotEquipment.Insert(targetIdx + 1, equipment);

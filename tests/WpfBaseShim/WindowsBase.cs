@@ -1,0 +1,45 @@
+// Stands in, for the tests only, for the dispatcher types of WPF's WindowsBase that ThreadHelper names.
+namespace System.Windows.Threading
+{
+	public enum DispatcherPriority
+	{
+		Invalid = -1,
+		Inactive = 0,
+		SystemIdle = 1,
+		ApplicationIdle = 2,
+		ContextIdle = 3,
+		Background = 4,
+		Input = 5,
+		Loaded = 6,
+		Render = 7,
+		DataBind = 8,
+		Normal = 9,
+		Send = 10
+	}
+
+	/// <summary>The UI thread's queue: none runs in the tests, so there is never one to hand work to.</summary>
+	public sealed class Dispatcher
+	{
+		private Dispatcher()
+		{
+		}
+
+		public bool CheckAccess() => throw new InvalidOperationException("No dispatcher runs in the tests.");
+
+		public DispatcherOperation BeginInvoke(DispatcherPriority priority, Delegate method) => throw new InvalidOperationException("No dispatcher runs in the tests.");
+
+		public void Invoke(Action callback) => throw new InvalidOperationException("No dispatcher runs in the tests.");
+	}
+
+	public sealed class DispatcherOperation
+	{
+		private DispatcherOperation()
+		{
+		}
+	}
+
+	public abstract class DispatcherObject
+	{
+		public Dispatcher Dispatcher => null;
+	}
+}

@@ -67,6 +67,19 @@ namespace System.Windows
 
 namespace System.Windows.Controls
 {
+	/// <summary>The controls that the views derive from, named when a view model makes a view; no view is built in the tests.</summary>
+	public class Control : FrameworkElement
+	{
+	}
+
+	public class ContentControl : Control
+	{
+	}
+
+	public class UserControl : ContentControl
+	{
+	}
+
 	public enum CharacterCasing
 	{
 		Normal,

@@ -1,0 +1,10 @@
+// Stands in, for the tests only, for the type of System.Xaml that the views compiled from XAML implement.
+namespace System.Windows.Markup
+{
+	public interface IComponentConnector
+	{
+		void Connect(int connectionId, object target);
+
+		void InitializeComponent();
+	}
+}

@@ -1,4 +1,4 @@
-// Stands in, for the tests only, for the types of WPF's PresentationCore that the data contracts, the user message service and the wait service name.
+// Stands in, for the tests only, for the types of WPF's PresentationCore that the data contracts, the user message service and the wait cursor name.
 namespace System.Windows.Media
 {
 	public struct Color
@@ -22,18 +22,25 @@ namespace System.Windows
 
 namespace System.Windows.Input
 {
-	/// <summary>The wait cursor that the application shows while it works; no window shows it in the tests.</summary>
 	public sealed class Cursor
 	{
 	}
 
+	/// <summary>No cursor is drawn in the tests: the wait cursor is none.</summary>
 	public static class Cursors
 	{
-		public static Cursor Wait { get; } = new Cursor();
+		public static Cursor Wait => null;
 	}
 
 	public static class Mouse
 	{
 		public static Cursor OverrideCursor { get; set; }
+	}
+}
+
+namespace System.Windows.Media.Imaging
+{
+	public class BitmapSource
+	{
 	}
 }

@@ -2,7 +2,7 @@ using Microsoft.Practices.Prism.Events;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Modules.Reporting.Interfaces;
-using Fenrario.Base.TimeZone;
+using WorldTimeZone = Fenrario.Base.TimeZone.WorldTimeZone;
 
 namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels
 {
@@ -13,7 +13,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels
         public CustomSessionIdViewModel(ICustomLogger logger, IEventAggregator eventAggregator, ReportParameterDefinition[] parameterDefinitions, Report report)
             : base(logger, eventAggregator, parameterDefinitions, report)
         {
-            _regionTimezone = SingleRegionContext.Current.Region.Defaults.TimeZone;
+            _regionTimezone = SingleRegionContext.Current.Region.Defaults.TimeZone.ToBaseWorldTimeZone();
         }
 
         public WorldTimeZone RegionTimeZone

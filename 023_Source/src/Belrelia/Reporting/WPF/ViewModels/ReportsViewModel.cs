@@ -21,7 +21,6 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Tools;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services;
 using Fenrario.Apex.Client.WPF.Modules.Reporting.Persistence;
-using Fenrario.Apex.Client.WPF.Modules.Reporting.Properties;
 using Fenrario.Apex.Client.WPF.Modules.Reporting.Resources;
 using Fenrario.Apex.Client.WPF.Modules.Reporting.Views;
 using Fenrario.Base.TimeZone;
@@ -145,7 +144,6 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels
             if (_viewSettings.SchemaVersion < 2 || !_viewSettings.ReportParametersReconciled)
             {
                 ReconcileReportParameters();
-                SaveSettings();
             }
 
             ExecuteReportParameters savedExecuteParameter;
@@ -186,14 +184,14 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels
                     _selectedReportJobInfo = job;
                     switch (job.State)
                     {
-                        case JobState.Failed:
+                        case JobState.Error:
                             State = ReportExecuteState.RunError;
                             break;
-                        case JobState.Processing:
-                        case JobState.Queued:
+                        case JobState.Running:
+                        case JobState.Created:
                             State = ReportExecuteState.RunInProgress;
                             break;
-                        case JobState.Successful:
+                        case JobState.Completed:
                             State = ReportExecuteState.RunComplete;
                             break;
                     }
@@ -662,7 +660,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels
                     });
                 }
             },
-            ignoreExceptions: false);
+            useWaitService: false);
         }
 
         /// <summary>
@@ -700,13 +698,13 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels
                 return;
             }
 
-            if (_selectedReportJobInfo.State == JobState.Failed)
+            if (_selectedReportJobInfo.State == JobState.Error)
             {
                 LastExecuteInfo = ProjectResources.LastExecutionHadError;
                 return;
             }
 
-            if (_selectedReportJobInfo.State == JobState.Successful)
+            if (_selectedReportJobInfo.State == JobState.Completed)
             {
                 if (ViewReportCommandCanExecute())
                 {
@@ -779,7 +777,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels
                     }
 
                     updatedReport = Reports.FirstOrDefault(r => r.EntityKey == reportKey);
-                    if (reportJobInfo.State == JobState.Successful)
+                    if (reportJobInfo.State == JobState.Completed)
                     {
                         _reportingService.SaveReport(reportJobInfo, updatedReport);
 
@@ -799,14 +797,14 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels
                             State = ReportExecuteState.RunComplete;
                         }
                     }
-                    else if (reportJobInfo.State == JobState.Failed)
+                    else if (reportJobInfo.State == JobState.Error)
                     {
                         if (reportJobInfo.EntityKey == _selectedReportJobKey)
                         {
                             State = ReportExecuteState.RunError;
                         }
                     }
-                    else if (reportJobInfo.State == JobState.Queued || reportJobInfo.State == JobState.Processing)
+                    else if (reportJobInfo.State == JobState.Created || reportJobInfo.State == JobState.Running)
                     {
                         if (reportJobInfo.EntityKey == _selectedReportJobKey)
                         {

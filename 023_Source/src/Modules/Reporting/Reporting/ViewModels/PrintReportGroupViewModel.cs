@@ -150,12 +150,12 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels
                 RouteTemplateIdViewModel = _container.Resolve<RouteTemplateIdViewModel>(new ParameterOverride("report", report));
                 ChildViewModels.Add(RouteTemplateIdViewModel);
             }
-            if (criteriaIndex[Report.ReportCriteriaType.SpecificRouteId])
+            if (criteriaIndex[Report.ReportCriteriaType.RoutingSessionRouteId])
             {
-                RouteIdViewModel = _container.Resolve<RouteIdViewModel>(Report.ReportCriteriaType.SpecificRouteId.ToString(), new ParameterOverride("report", report));
+                RouteIdViewModel = _container.Resolve<RouteIdViewModel>(Report.ReportCriteriaType.RoutingSessionRouteId.ToString(), new ParameterOverride("report", report));
                 ChildViewModels.Add(RouteIdViewModel);
             }
-            else if (!criteriaIndex[Report.ReportCriteriaType.SpecificRouteId] && criteriaIndex[Report.ReportCriteriaType.SessionId])
+            else if (!criteriaIndex[Report.ReportCriteriaType.RoutingSessionRouteId] && criteriaIndex[Report.ReportCriteriaType.RoutingSessionId])
             {
                 SessionIdViewModel = _container.Resolve<SessionIdViewModel>(new ParameterOverride("report", report));
                 ChildViewModels.Add(SessionIdViewModel);
@@ -179,31 +179,31 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels
 
         private Report.ReportApplicableRoutePhaseFlags GetApplicableRoutePhaseFlags()
         {
-            var applicableRoutePhases = Report.ReportApplicableRoutePhaseFlags.None;
+            var applicableRoutePhases = Report.ReportApplicableRoutePhaseFlags.NotApplicable;
             foreach (var report in GroupedReports)
             {
-                if ((report.ApplicableRoutePhases & Report.ReportApplicableRoutePhaseFlags.Planning)
-                    == Report.ReportApplicableRoutePhaseFlags.Planning)
+                if ((report.ApplicableRoutePhases & Report.ReportApplicableRoutePhaseFlags.Planned)
+                    == Report.ReportApplicableRoutePhaseFlags.Planned)
                 {
-                    applicableRoutePhases |= Report.ReportApplicableRoutePhaseFlags.Planning;
+                    applicableRoutePhases |= Report.ReportApplicableRoutePhaseFlags.Planned;
                 }
 
-                if ((report.ApplicableRoutePhases & Report.ReportApplicableRoutePhaseFlags.Execution)
-                    == Report.ReportApplicableRoutePhaseFlags.Execution)
+                if ((report.ApplicableRoutePhases & Report.ReportApplicableRoutePhaseFlags.Dispatched)
+                    == Report.ReportApplicableRoutePhaseFlags.Dispatched)
                 {
-                    applicableRoutePhases |= Report.ReportApplicableRoutePhaseFlags.Execution;
+                    applicableRoutePhases |= Report.ReportApplicableRoutePhaseFlags.Dispatched;
                 }
 
-                if ((report.ApplicableRoutePhases & Report.ReportApplicableRoutePhaseFlags.History)
-                    == Report.ReportApplicableRoutePhaseFlags.History)
+                if ((report.ApplicableRoutePhases & Report.ReportApplicableRoutePhaseFlags.Archived)
+                    == Report.ReportApplicableRoutePhaseFlags.Archived)
                 {
-                    applicableRoutePhases |= Report.ReportApplicableRoutePhaseFlags.History;
+                    applicableRoutePhases |= Report.ReportApplicableRoutePhaseFlags.Archived;
                 }
 
-                if ((report.ApplicableRoutePhases & Report.ReportApplicableRoutePhaseFlags.Results)
-                    == Report.ReportApplicableRoutePhaseFlags.Results)
+                if ((report.ApplicableRoutePhases & Report.ReportApplicableRoutePhaseFlags.Scheduled)
+                    == Report.ReportApplicableRoutePhaseFlags.Scheduled)
                 {
-                    applicableRoutePhases |= Report.ReportApplicableRoutePhaseFlags.Results;
+                    applicableRoutePhases |= Report.ReportApplicableRoutePhaseFlags.Scheduled;
                 }
             }
             return applicableRoutePhases;
@@ -236,7 +236,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels
 
         public override ValidationResult Validate()
         {
-            var allGroupByParameters = _reportGroup.ReportGroupMembers.Where(r => r.ReportGroupMemberParameters.Any(p => p.ParameterValueType == ReportParameterDefinition.ParameterValueType.ListAppend));
+            var allGroupByParameters = _reportGroup.ReportGroupMembers.Where(r => r.ReportGroupMemberParameters.Any(p => p.ParameterValueType == ReportParameterDefinition.ParameterValueType.GroupBy));
 
             foreach (var groupByParameter in allGroupByParameters)
             {

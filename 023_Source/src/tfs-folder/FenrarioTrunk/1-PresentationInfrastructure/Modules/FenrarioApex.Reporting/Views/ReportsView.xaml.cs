@@ -18,7 +18,6 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Perspectives;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Controls;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services;
-using Fenrario.Apex.Client.WPF.Modules.Reporting.Models;
 using Fenrario.Apex.Client.WPF.Modules.Reporting.Persistence;
 using Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels;
 
@@ -307,7 +306,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.Views
                                 }
                                 break;
 
-                            case JobState.Failed:
+                            case JobState.Error:
                                 if (updateReport.Status != ReportExecuteState.Success)
                                 {
                                     replaceReport = updateReport.Status != ReportExecuteState.Error;
@@ -315,7 +314,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.Views
                                 }
                                 break;
 
-                            case JobState.Pending:
+                            case JobState.Created:
                             case JobState.Running:
                                 replaceReport = updateReport.Status != ReportExecuteState.Executing;
                                 updateReport.Status = ReportExecuteState.Executing;

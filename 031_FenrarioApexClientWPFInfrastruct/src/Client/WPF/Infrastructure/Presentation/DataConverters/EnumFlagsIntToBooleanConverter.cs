@@ -9,7 +9,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.DataConverters
     /// </summary>
     public class EnumFlagsIntToBooleanConverter : IValueConverter
     {
-        private int _flags;
+        private long _flags;
 
         /// <summary>
         /// Converts a value.
@@ -23,8 +23,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.DataConverters
         /// <param name="culture">The culture to use in the converter.</param>
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            _flags = (int)value;
-            return (((int)parameter & _flags) != 0);
+            _flags = System.Convert.ToInt64(value);
+            return ((System.Convert.ToInt64(parameter) & _flags) != 0);
         }
 
         /// <summary>
@@ -39,7 +39,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.DataConverters
         /// <param name="culture">The culture to use in the converter.</param>
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            _flags ^= (int)parameter;
+            _flags ^= System.Convert.ToInt64(parameter);
             return Enum.Parse(targetType, _flags.ToString());
         }
     }

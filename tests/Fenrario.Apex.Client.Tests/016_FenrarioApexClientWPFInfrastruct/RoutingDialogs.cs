@@ -4,7 +4,6 @@ using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using Fenrario.Apex.Client.Tests.InfrastructureCore;
 using Fenrario.Apex.Client.Tests.InfrastructureServices;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
-using Fenrario.Apex.Client.WPF.Foundation.ViewModels;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Routing.Persistence;
 using Microsoft.Practices.Prism.Events;
@@ -41,22 +40,14 @@ namespace Fenrario.Apex.Client.Tests.InfrastructureRouting
 		}
 
 		/// <summary>
-		/// Runs a command that hands its work to a background worker and returns when the dialog is no longer busy. The
+		/// Runs a command that hands its work to a background worker and returns when the worker has completed. The
 		/// worker reports its progress and completion in the order it raises them, as on the UI thread.
 		/// </summary>
-		public static void RunInBackground(EditableViewModel viewModel, Action command)
+		public static void RunInBackground(Action command)
 		{
-			var done = new ManualResetEventSlim();
-			viewModel.PropertyChanged += (sender, e) =>
-			{
-				if (e.PropertyName == "IsBusy" && !viewModel.IsBusy)
-				{
-					done.Set();
-				}
-			};
-
 			SynchronizationContext context = SynchronizationContext.Current;
-			SynchronizationContext.SetSynchronizationContext(new InOrder());
+			var inOrder = new InOrder();
+			SynchronizationContext.SetSynchronizationContext(inOrder);
 			try
 			{
 				command();
@@ -66,14 +57,22 @@ namespace Fenrario.Apex.Client.Tests.InfrastructureRouting
 				SynchronizationContext.SetSynchronizationContext(context);
 			}
 
-			Assert.True(done.Wait(TimeSpan.FromSeconds(10)), "the dialog is still busy");
+			Assert.True(inOrder.Completed.Wait(TimeSpan.FromSeconds(10)), "the background work has not completed");
 		}
 
 		private sealed class InOrder : SynchronizationContext
 		{
+			public readonly ManualResetEventSlim Completed = new ManualResetEventSlim();
+
 			public override void Post(SendOrPostCallback callback, object state)
 			{
 				callback(state);
+			}
+
+			// The worker's completion has been handled.
+			public override void OperationCompleted()
+			{
+				Completed.Set();
 			}
 		}
 	}

@@ -1,4 +1,6 @@
+using System.Globalization;
 using Fenrario.Apex.Client.Common.Core.Models;
+using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.DataConverters;
 using Fenrario.Apex.Client.WPF.Infrastructure.Routing.Persistence;
 using Fenrario.Base.Persistence;
 using Xunit;
@@ -28,6 +30,24 @@ namespace Fenrario.Apex.Client.Tests.InfrastructureRouting
 			Assert.Equal(240, restored.SuggestRouteSuggestionsViewSettings.ItemForSuggestionsGridRowHeight);
 			Assert.Equal("<XtraSerializer />", restored.DepotEquipmentEditViewSettings.EquipmentGridLayout);
 			Assert.NotNull(restored.RoutingSessionResourceDepotEquipmentViewSettings);
+		}
+
+		[Fact]
+		public void TheRulesTickedInTheOptionsAreTheRulesToIgnore()
+		{
+			// The options views tick one box a rule, each converting the dialog's ignore flags through one converter.
+			var converter = new EnumFlagsIntToBooleanConverter();
+			var flags = SuggestRouteParameters.SuggestIgnoreFlags.MaxStops | SuggestRouteParameters.SuggestIgnoreFlags.ReloadDepotSkuRestrictions;
+			Type flagsType = typeof(SuggestRouteParameters.SuggestIgnoreFlags);
+
+			Assert.Equal(true, converter.Convert(flags, typeof(bool?), SuggestRouteParameters.SuggestIgnoreFlagsReloadDepotSkuRestrictions, CultureInfo.InvariantCulture));
+			Assert.Equal(false, converter.Convert(flags, typeof(bool?), SuggestRouteParameters.SuggestIgnoreFlagsMaxTime, CultureInfo.InvariantCulture));
+
+			flags = (SuggestRouteParameters.SuggestIgnoreFlags)converter.ConvertBack(false, flagsType, SuggestRouteParameters.SuggestIgnoreFlagsReloadDepotSkuRestrictions, CultureInfo.InvariantCulture);
+			Assert.Equal(SuggestRouteParameters.SuggestIgnoreFlags.MaxStops, flags);
+			flags = (SuggestRouteParameters.SuggestIgnoreFlags)converter.ConvertBack(true, flagsType, SuggestRouteParameters.SuggestIgnoreFlagsMaxTime, CultureInfo.InvariantCulture);
+			Assert.Equal(SuggestRouteParameters.SuggestIgnoreFlags.MaxStops | SuggestRouteParameters.SuggestIgnoreFlags.MaxTime, flags);
+
 		}
 	}
 }

@@ -47,7 +47,7 @@ namespace Fenrario.Apex.Client.Tests.InfrastructureRouting
 		private SuggestRouteTemplateCandidates Suggest(SuggestRouteTemplateViewModel viewModel)
 		{
 			_suggestService.Calls.Clear();
-			RoutingDialogs.RunInBackground(viewModel, () => viewModel.SuggestRouteTemplateCommand.Execute(null));
+			RoutingDialogs.RunInBackground(() => viewModel.SuggestRouteTemplateCommand.Execute(null));
 			var call = Assert.Single(_suggestService.CallsOf("SuggestRouteTemplateForServiceLocation"));
 			Assert.Equal(8L, call[0]);
 			return (SuggestRouteTemplateCandidates)call[1];

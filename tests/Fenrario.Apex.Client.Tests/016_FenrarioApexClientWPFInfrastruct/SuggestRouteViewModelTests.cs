@@ -62,7 +62,7 @@ namespace Fenrario.Apex.Client.Tests.InfrastructureRouting
 			viewModel.Stops = new ObservableCollection<ServiceableStop> { stop };
 			viewModel.ItemForSuggestion = stop;
 
-			RoutingDialogs.RunInBackground(viewModel, () => viewModel.SuggestRouteCommand.Execute(null));
+			RoutingDialogs.RunInBackground(() => viewModel.SuggestRouteCommand.Execute(null));
 
 			var call = Assert.Single(_suggestService.CallsOf("SuggestRouteForServiceableStop"));
 			Assert.Same(stop, call[0]);
@@ -90,7 +90,7 @@ namespace Fenrario.Apex.Client.Tests.InfrastructureRouting
 			viewModel.SelectedFilteredRoutes.Add(new Route { EntityKey = 9 });
 			Assert.True(viewModel.SuggestRouteCommand.CanExecute(null));
 
-			RoutingDialogs.RunInBackground(viewModel, () => viewModel.SuggestRouteCommand.Execute(null));
+			RoutingDialogs.RunInBackground(() => viewModel.SuggestRouteCommand.Execute(null));
 
 			var parameters = (SuggestRouteParameters)Assert.Single(_suggestService.CallsOf("SuggestRouteForServiceableStop"))[1];
 			Assert.Equal(new long[] { 4, 9 }, parameters.RouteEntityKeys);

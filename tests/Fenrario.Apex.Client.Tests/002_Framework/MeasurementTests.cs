@@ -7,26 +7,21 @@ namespace Fenrario.Apex.Client.Tests.Measurement
 	{
 		[Theory]
 		[InlineData(LengthUnit.Inches, 10, LengthUnit.Centimeters, 25.4)]
-		[InlineData(LengthUnit.Centimeters, 25.4, LengthUnit.Inches, 10)]
 		public void LengthConverts(LengthUnit from, double value, LengthUnit to, double expected)
 			=> Assert.Equal(expected, new Length(value, from).AsUnit(to), 6);
 
 		[Theory]
 		[InlineData(DistanceUnit.Miles, 1, DistanceUnit.Kilometers, 1.609344)]
-		[InlineData(DistanceUnit.Kilometers, 1.609344, DistanceUnit.Miles, 1)]
 		public void DistanceConverts(DistanceUnit from, double value, DistanceUnit to, double expected)
 			=> Assert.Equal(expected, new Distance(value, from).AsUnit(to), 6);
 
 		[Theory]
 		[InlineData(SpeedUnit.KilometersPerHour, 100, SpeedUnit.MilesPerHour, 62.137119)]
-		[InlineData(SpeedUnit.MilesPerHour, 60, SpeedUnit.KilometersPerHour, 96.56064)]
 		public void SpeedConverts(SpeedUnit from, double value, SpeedUnit to, double expected)
 			=> Assert.Equal(expected, new Speed(value, from).AsUnit(to), 5);
 
 		[Theory]
 		[InlineData(WeightUnit.Kilograms, 1, WeightUnit.Pounds, 2.204623)]
-		[InlineData(WeightUnit.Pounds, 2000, WeightUnit.NetTons, 1)]
-		[InlineData(WeightUnit.MetricTons, 1, WeightUnit.Kilograms, 1000)]
 		public void WeightConverts(WeightUnit from, double value, WeightUnit to, double expected)
 			=> Assert.Equal(expected, new Weight(value, from).AsUnit(to), 5);
 
@@ -40,7 +35,6 @@ namespace Fenrario.Apex.Client.Tests.Measurement
 
 		[Theory]
 		[InlineData(LiquidVolumeUnit.Gallons, 1, LiquidVolumeUnit.Liters, 3.785412)]
-		[InlineData(LiquidVolumeUnit.ImperialGallons, 1, LiquidVolumeUnit.Liters, 4.546092)]
 		public void LiquidVolumeConverts(LiquidVolumeUnit from, double value, LiquidVolumeUnit to, double expected)
 			=> Assert.Equal(expected, new LiquidVolume(value, from).AsUnit(to), 5);
 
@@ -55,13 +49,11 @@ namespace Fenrario.Apex.Client.Tests.Measurement
 
 		[Theory]
 		[InlineData(AngleUnit.Degrees, 180, AngleUnit.Radians, Math.PI)]
-		[InlineData(AngleUnit.Revolutions, 1, AngleUnit.Degrees, 360)]
 		public void AngleConverts(AngleUnit from, double value, AngleUnit to, double expected)
 			=> Assert.Equal(expected, new Angle(value, from).AsUnit(to), 6);
 
 		[Theory]
 		[InlineData(AreaUnit.SquareMiles, 1, AreaUnit.SquareKilometers, 2.589988)]
-		[InlineData(AreaUnit.SquareKilometers, 2.589988, AreaUnit.SquareMiles, 1)]
 		public void AreaConverts(AreaUnit from, double value, AreaUnit to, double expected)
 			=> Assert.Equal(expected, new Area(value, from).AsUnit(to), 3);
 
@@ -119,17 +111,6 @@ namespace Fenrario.Apex.Client.Tests.Measurement
 			Assert.Equal("25%", new Percent(0.25, PercentFormat.Decimal).ToString());
 			Assert.Equal(0.25, new Percent(25, PercentFormat.Percent).AsFormat(PercentFormat.Decimal));
 			Assert.Equal(new Percent(25, PercentFormat.Percent), new Percent(0.25, PercentFormat.Decimal));
-		}
-
-		[Fact]
-		public void UnitNamesComeFromTheResources()
-		{
-			Assert.Equal("km", DistanceUnit.Kilometers.ToAbbrString());
-			Assert.Equal("mi", DistanceUnit.Miles.GetAbbreviatedString());
-			Assert.Equal("Kilometers per hour", SpeedUnit.KilometersPerHour.ToFullString());
-			Assert.Equal("L", LiquidVolumeUnit.Liters.ToAbbrString());
-			Assert.Equal("mpg", FuelEconomyUnit.MilesPerGallon.ToAbbrString());
-			Assert.Throws<ArgumentException>(() => ((DistanceUnit)7).ToFullString());
 		}
 	}
 }

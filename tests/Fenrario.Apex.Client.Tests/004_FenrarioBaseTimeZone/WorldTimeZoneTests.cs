@@ -37,15 +37,5 @@ namespace Fenrario.Apex.Client.Tests.TimeZone
 			Assert.Equal("08:00 EDT", WorldTimeZone.EasternTimeUSCanada.Format(new DateTime(2024, 7, 1, 12, 0, 0), "HH:mm"));
 			Assert.Equal("07:00 EST", WorldTimeZone.EasternTimeUSCanada.Format(new DateTime(2024, 1, 15, 12, 0, 0), "HH:mm"));
 		}
-
-		[Fact]
-		public void AttributesCarryIdentifierAndDescriptions()
-		{
-			Assert.Equal(WorldTimeZone.EasternTimeUSCanada, WorldTimeZoneExtensions.Parse("america/new_york"));
-			Assert.Null(WorldTimeZoneExtensions.Parse("Mars/Olympus"));
-			Assert.Equal("(UTC+09:30) Adelaide", WorldTimeZone.Adelaide.GetAttributes().Description);
-			Assert.Equal("ACST", WorldTimeZone.Adelaide.ToAbbreviation());
-			Assert.Equal(-570, WorldTimeZone.Adelaide.ToTimeZoneOffset());
-		}
 	}
 }

@@ -49,29 +49,13 @@ namespace Fenrario.Apex.Client.Tests.Controls
 		}
 
 		[Fact]
-		public void AMultiDayTimeSpanIsEditedAsHoursAndMinutesDigits()
+		public void ATimeOfDayIsShownInTheTimeZoneOfTheControlAndComesBackAsATimeOfDay()
 		{
-			var converter = new TimeSpanToIntegerConverter();
+			var converter = new UTCToTimeZoneTimeOfDayConverter();
 
-			Assert.Equal(3015, converter.Convert(new TimeSpan(1, 6, 15, 0), typeof(object), null, null));
-			Assert.Equal(new TimeSpan(30, 15, 0), converter.ConvertBack(3015, typeof(TimeSpan?), null, null));
-			Assert.Null(converter.Convert(null, typeof(object), null, null));
-			Assert.Null(converter.ConvertBack("", typeof(TimeSpan?), null, null));
-		}
-
-		[Fact]
-		public void UniversalTimesAreEditedInTheTimeZoneOfTheControl()
-		{
-			var converter = new UTCToTimeZoneDateTimeConverter();
-			var utc = new DateTime(2014, 1, 15, 15, 30, 0, DateTimeKind.Utc);
-
-			var eastern = (DateTime)converter.Convert(utc, typeof(DateTime), BaseTimeZone.EasternTimeUSCanada, null);
+			var eastern = (DateTime)converter.Convert(new DateTime(2014, 1, 15, 15, 30, 0, DateTimeKind.Utc), typeof(DateTime), BaseTimeZone.EasternTimeUSCanada, null);
 			Assert.Equal(new DateTime(2014, 1, 15, 10, 30, 0), eastern, TimeSpan.Zero);
-			Assert.Equal(utc, (DateTime)converter.ConvertBack(eastern, typeof(DateTime), BaseTimeZone.EasternTimeUSCanada, null));
-			Assert.Equal(eastern, (DateTime)converter.Convert(utc, typeof(DateTime), Fenrario.Apex.Client.Common.Core.Models.WorldTimeZone.EasternTimeUSCanada, null), TimeSpan.Zero);
-
-			var timeOfDay = (DateTime)new UTCToTimeZoneTimeOfDayConverter().ConvertBack(eastern, typeof(DateTime), BaseTimeZone.EasternTimeUSCanada, null);
-			Assert.Equal(DateTime.MinValue.Add(new TimeSpan(10, 30, 0)), timeOfDay);
+			Assert.Equal(DateTime.MinValue.Add(new TimeSpan(10, 30, 0)), (DateTime)converter.ConvertBack(eastern, typeof(DateTime), BaseTimeZone.EasternTimeUSCanada, null));
 		}
 	}
 

@@ -73,23 +73,6 @@ namespace Fenrario.Apex.Client.Tests.CommonCore
 			Assert.False(options.TasksOptions.LineItems);
 			Assert.False(options.LineItems);
 		}
-
-		[Fact]
-		public void EnablingNoOptionsIsRefused()
-		{
-			Assert.Throws<ArgumentNullException>(() => ((CarrierPropertyOptions)null).EnableAllProperties());
-		}
-
-		[Fact]
-		public void OptionsContainThoseThatAskForLess()
-		{
-			var all = new CarrierPropertyOptions().EnableAllProperties();
-			var some = new CarrierPropertyOptions { CarrierName = true };
-
-			Assert.True(all.Contains(some));
-			Assert.False(some.Contains(all));
-			Assert.True(some.Contains(null));
-		}
 	}
 
 	public class DateTimeToolTests

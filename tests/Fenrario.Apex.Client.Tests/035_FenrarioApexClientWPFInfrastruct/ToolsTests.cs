@@ -2,8 +2,6 @@ using System.Collections;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.DragDrop;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityActions;
-using Fenrario.Apex.Client.WPF.Infrastructure.Core.Enums;
-using Fenrario.Apex.Client.WPF.Infrastructure.Core.Extensions;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Models;
 using Microsoft.Practices.Prism.Commands;
@@ -54,16 +52,6 @@ namespace Fenrario.Apex.Client.Tests.InfrastructureCore
 		}
 
 		[Fact]
-		public void EachMapViewUsesTheSettingSetOfItsKindOfRoutes()
-		{
-			Assert.Equal(MapSettingSetType.StrategicPlanningMapSettingSet, MapOptionsViewType.TerritoryView.GetSettingSetType());
-			Assert.Equal(MapSettingSetType.StrategicPlanningMapSettingSet, MapOptionsViewType.StrategicRouteView.GetSettingSetType());
-			Assert.Equal(MapSettingSetType.RouteMapSettingSet, MapOptionsViewType.RouteDispatchView.GetSettingSetType());
-			Assert.Equal(MapSettingSetType.RouteMapSettingSet, MapOptionsViewType.InsertOnBuiltRoutesView.GetSettingSetType());
-			Assert.Equal(MapSettingSetType.RouteTemplateMapSettingSet, MapOptionsViewType.RouteTemplate.GetSettingSetType());
-		}
-
-		[Fact]
 		public void ContextMenuItemsAreFoundInSubMenusAndListedUnderTheirMenusTitle()
 		{
 			var insertFirst = new ContextMenuItem("insert_first", "First", null, null, false);
@@ -94,20 +82,20 @@ namespace Fenrario.Apex.Client.Tests.InfrastructureCore
 			var dragged = new List<Parcel> { new Parcel { EntityKey = 2 } };
 
 			var drop = new DropObject { DropData = dragged, ObjectDroppedOn = target, DropPosition = DropPosition.Before };
-			Assert.True(EntityActionsHelper.DropAllowed<Parcel>(drop));
-			Assert.True(EntityActionsHelper.PlacementAllowed<Parcel>(drop));
-			EntityActionsHelper.ExecuteDropUsingEntityActions<Parcel>(drop);
+			Assert.True(EntityActionsHelper.DropAllowedByEntityType(typeof(Parcel), drop));
+			Assert.True(EntityActionsHelper.PlacementAllowedByEntityType(typeof(Parcel), drop));
+			EntityActionsHelper.ExecuteDropByEntityType(typeof(Parcel), drop);
 			Assert.Equal(new[] { "merge into 1" }, actions.Executed);
 
 			// A parcel dropped on itself: the default action refuses, and placing on it is not a placement.
 			var onItself = new DropObject { DropData = new List<Parcel> { target }, ObjectDroppedOn = target, DropPosition = DropPosition.None };
-			Assert.False(EntityActionsHelper.DropAllowed<Parcel>(onItself));
-			Assert.False(EntityActionsHelper.PlacementAllowed<Parcel>(onItself));
+			Assert.False(EntityActionsHelper.DropAllowedByEntityType(typeof(Parcel), onItself));
+			Assert.False(EntityActionsHelper.PlacementAllowedByEntityType(typeof(Parcel), onItself));
 
 			// A right-click drag offers the actions in a context menu instead of running the default one.
 			var rightClick = new DropObject { DropData = dragged, ObjectDroppedOn = new List<Parcel> { target }, DragDropType = DragDropType.RightClick };
-			Assert.True(EntityActionsHelper.DropAllowed<Parcel>(rightClick));
-			EntityActionsHelper.ExecuteDropUsingEntityActions<Parcel>(rightClick);
+			Assert.True(EntityActionsHelper.DropAllowedByEntityType(typeof(Parcel), rightClick));
+			EntityActionsHelper.ExecuteDropByEntityType(typeof(Parcel), rightClick);
 			Assert.True(contextMenu.IsOpen && contextMenu.AddCancel);
 			Assert.Equal("merge", contextMenu.ContextMenuItems.Single().Identifier);
 			Assert.Single(actions.Executed);

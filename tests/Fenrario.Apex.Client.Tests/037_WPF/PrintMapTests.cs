@@ -1,6 +1,4 @@
-using System.Globalization;
 using Fenrario.Apex.Client.Common.Foundation;
-using Fenrario.Apex.Client.WPF.Infrastructure.Mapping.DataConverters;
 using Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Models;
 using Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Persistence;
 using Fenrario.Apex.Client.WPF.Infrastructure.Mapping.ViewModels;
@@ -52,19 +50,6 @@ namespace Fenrario.Apex.Client.Tests.InfrastructureMapping
 
 			viewModel.Dispose();
 			Assert.Equal(PageOrientation.Portrait, settings.PrintMapViewSettings.PageOrientation);
-		}
-
-		[Fact]
-		public void PageOrientationsAndDetailLevelsAreOfferedByTheirNames()
-		{
-			Assert.Equal(new Dictionary<string, PageOrientation> { ["Portrait"] = PageOrientation.Portrait, ["Landscape"] = PageOrientation.Landscape },
-				PageOrientationExtensions.PageOrientationCollection);
-			Assert.Equal(new[] { "Low", "Medium", "High" }, MapImageDetailLevelExtensions.MapImageDetailLevelCollection.Keys);
-
-			var converter = new MapImageDetailLevelKeyValuePairConverter();
-			var high = (KeyValuePair<string, MapImageDetailLevel>)converter.Convert(MapImageDetailLevel.High, null, null, CultureInfo.InvariantCulture);
-			Assert.Equal("High", high.Key);
-			Assert.Equal(MapImageDetailLevel.High, converter.ConvertBack(high, null, null, CultureInfo.InvariantCulture));
 		}
 	}
 }

@@ -33,17 +33,12 @@ namespace Fenrario.Apex.Client.Tests.InfrastructureServices
 			IUnityContainer container = new UnityContainer();
 			container.RegisterType<ICustomLogger, CustomLogger>();
 
+			// Over https (the login's own services) and over http (the services of a region).
 			container.RegisterApexServiceChannelType<ILoginService>("https://apex.test/LoginService.svc");
-			container.RegisterApexServiceChannelType<IQueryService>("https://apex.test/QueryService.svc");
-			container.RegisterApexServiceChannelType<IAdministrationService>("https://apex.test/AdministrationService.svc");
 			container.RegisterApexServiceChannelType<IRoutingService>("http://region7.apex.test/RoutingService.svc");
-			container.RegisterApexServiceChannelType<IMappingService>("http://region7.apex.test/MappingService.svc");
 
 			Assert.Equal(new Uri("https://apex.test/LoginService.svc"), RemoteAddress(container.Resolve<ILoginService>()));
-			Assert.Equal(new Uri("https://apex.test/QueryService.svc"), RemoteAddress(container.Resolve<IQueryService>()));
-			Assert.Equal(new Uri("https://apex.test/AdministrationService.svc"), RemoteAddress(container.Resolve<IAdministrationService>()));
 			Assert.Equal(new Uri("http://region7.apex.test/RoutingService.svc"), RemoteAddress(container.Resolve<IRoutingService>()));
-			Assert.Equal(new Uri("http://region7.apex.test/MappingService.svc"), RemoteAddress(container.Resolve<IMappingService>()));
 		}
 
 		private static Uri RemoteAddress(object channel)

@@ -152,6 +152,17 @@ namespace DevExpress.Xpf.Core
 			}
 			RaiseEvent(new TabControlSelectionChangedEventArgs(SelectionChangedEvent, oldIndex, SelectedIndex, oldItem, newItem));
 		}
+
+		/// <summary>Hides the tab of the item; when it was selected, the first tab still shown is selected.</summary>
+		public void HideTabItem(object item, bool raiseEvents)
+		{
+			UIElement tab = item as UIElement ?? ItemContainerGenerator.ContainerFromItem(item) as UIElement;
+			if (tab == null)
+				return;
+			tab.Visibility = Visibility.Collapsed;
+			if (SelectedItem == item)
+				SelectedItem = Items.Cast<object>().FirstOrDefault(i => (i as UIElement ?? ItemContainerGenerator.ContainerFromItem(i) as UIElement)?.Visibility == Visibility.Visible);
+		}
 	}
 
 	public class DXTabItem : TabItem

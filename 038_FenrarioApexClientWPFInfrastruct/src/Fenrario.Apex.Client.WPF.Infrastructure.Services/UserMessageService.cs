@@ -95,7 +95,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
             return result;
         }
 
-        public MessageBoxResult AskQuestion(string messageText, string caption, MessageBoxButton button, UIElement additionalContent = null, MessageBoxResult? defaultResult = null, MessageBoxImage messageBoxImage = MessageBoxImage.Question)
+        public MessageBoxResult AskQuestion(string messageText, string caption = null, MessageBoxButton button = MessageBoxButton.YesNo, UIElement additionalContent = null, MessageBoxResult? defaultResult = null, MessageBoxImage messageBoxImage = MessageBoxImage.Question)
         {
             MessageBoxResult result = MessageBoxResult.Cancel;
             ThreadHelper.RunOnUIAndWait(() =>

@@ -28,7 +28,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Geocoder.Helpers
 
                     double distanceValue = first.GetDistanceTo(second, GeographyUnit.Meter, ThinkGeo.MapSuite.Core.DistanceUnit.Mile);
 
-                    return new Distance { Unit = Fenrario.Apex.Client.Common.Core.Models.DistanceUnit.Meter, Value = distanceValue };
+                    return new Distance { Unit = Fenrario.Base.Measurement.DistanceUnit.Meters, Value = distanceValue };
                 }
             }
 

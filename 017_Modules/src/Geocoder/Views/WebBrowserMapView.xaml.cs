@@ -37,6 +37,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Geocoder.Views
 
     using NavigateMapRequestEventArgs = Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Controls.NavigateMapRequestEventArgs;
     using ShowSearchResultsEventArgs = Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Controls.ShowSearchResultsEventArgs;
+    using DistanceUnit = Fenrario.Base.Measurement.DistanceUnit;
 
     #endregion
 
@@ -138,7 +139,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Geocoder.Views
             WebMapPlaceHolder.Content = _webBrowserMapControl;
 
             GeocoderVendor vendor = _vendorDataService.GetGeocoderVendor();
-            if (vendor != GeocoderVendor.Unknown)
+            if (vendor != GeocoderVendor.None)
             {
                 _webBrowserMapControl.WebView.Url = vendor == GeocoderVendor.Bing ?
                         string.Format("file:///{0}Web/home.html?licenseKey={1}&vendor={2}&culture={3}", AppDomain.CurrentDomain.BaseDirectory, _vendorDataService.RetrieveGeocodeVendorData("Bing", "MapView").LicenseKey, "Bing", CultureInfo.CurrentUICulture) :
@@ -792,11 +793,11 @@ namespace Fenrario.Apex.Client.WPF.Modules.Geocoder.Views
                         double serviceRadius = serviceLocation.ServiceRadius != null ? serviceLocation.ServiceRadius.Value : 0;
                         if (serviceLocation.ServiceRadius != null)
                         {
-                            if (serviceLocation.ServiceRadius.Unit == DistanceUnit.Mile)
+                            if (serviceLocation.ServiceRadius.Unit == DistanceUnit.Miles)
                             {
                                 serviceRadius = serviceLocation.ServiceRadius.Value;
                             }
-                            else if (serviceLocation.ServiceRadius.Unit == DistanceUnit.Kilometer)
+                            else if (serviceLocation.ServiceRadius.Unit == DistanceUnit.Kilometers)
                             {
                                 serviceRadius = serviceLocation.ServiceRadius.Value * 0.621371192;
                             }
@@ -809,7 +810,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Geocoder.Views
                             serviceLocation.Longitude);
 
                         Coordinate[] coordinates = serviceLocation.GeofenceCoordinates;
-                        if(serviceLocation.GeofenceType == GeofenceType.Polygon)
+                        if(serviceLocation.GeofenceType == GeofenceType.Advanced)
                         {
                             IEnumerable<string> serviceCoordinateList = coordinates.Select(
                                 coord =>
@@ -927,7 +928,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Geocoder.Views
         private void MapSearchBox_NavigateMapRequest(object sender, NavigateMapRequestEventArgs args)
         {
             string method = null;
-            if (args.Type == NavigateMapRequestEventArgs.NavigationType.FitLocations)
+            if (args.Type == NavigateMapRequestEventArgs.NavigationType.FitOnBounds)
             {
                 var originSpatial = new Fenrario.Base.Spatial.Coordinate(args.Location.Longitude, args.Location.Latitude);
                 var viewport = new Fenrario.Base.Spatial.Viewport(originSpatial, args.BBoxRadius);

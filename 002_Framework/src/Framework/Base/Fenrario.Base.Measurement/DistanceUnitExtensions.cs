@@ -18,6 +18,7 @@ namespace Fenrario.Base.Measurement
 
             _scaleFactor[(int)DistanceUnit.Miles] = _defaultScaleFactor;
             _scaleFactor[(int)DistanceUnit.Kilometers] = _kmToMilesScaleFactor;
+            _scaleFactor[(int)DistanceUnit.Meters] = _kmToMilesScaleFactor * 1000;
         }
 
         /// <summary>

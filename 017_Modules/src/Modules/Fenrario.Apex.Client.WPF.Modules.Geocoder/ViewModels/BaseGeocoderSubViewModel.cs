@@ -167,7 +167,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Geocoder.ViewModels {
                 else {
                     this.CurrentServiceLocationFormattedAddress = _currentServiceLocation.Address.ToString();
                     this.CurrentServiceLocationGeocodeQuality = string.Format(ProjectResources.GeocodeQualityFormat, _currentServiceLocation.GeocodeAccuracy.ToLocalizedString(), _currentServiceLocation.GeocodeMethod.ToLocalizedString(), _currentServiceLocation.GeocodeAttentionReason.ToLocalizedString());
-                    this.CurrentServiceLocationInRadiusMode = (_currentServiceLocation.GeofenceType == GeofenceType.Radius);
+                    this.CurrentServiceLocationInRadiusMode = (_currentServiceLocation.GeofenceType == GeofenceType.Simple);
                     this.CanChangeGeofence = true;
                 }
                 _changingLocation = false;

@@ -4,7 +4,6 @@ namespace Fenrario.Apex.Client.WPF.Modules.Geocoder.Views
     using System.Windows;
     using Fenrario.Apex.Client.Common.Foundation;
     using Fenrario.Apex.Client.WPF.Infrastructure.Controls;
-    using Fenrario.Apex.Client.WPF.Modules.Geocoder.Models;
     using Fenrario.Apex.Client.WPF.Modules.Geocoder.ViewModels;
 
     /// <summary>

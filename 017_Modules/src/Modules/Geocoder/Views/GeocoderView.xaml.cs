@@ -54,7 +54,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Geocoder.Views
 
 
             _statusService = statusService;            
-            _statusService.RegisterView(this, register: true);
+            _statusService.RegisterView(this, true);
         }
 
         private void OnInitialized(object sender, EventArgs e)

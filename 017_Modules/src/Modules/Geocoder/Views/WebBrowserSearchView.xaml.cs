@@ -36,7 +36,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Geocoder.Views
             {
                 _container = ServiceLocator.Current.GetInstance<IUnityContainer>();
                 _statusService = _container.Resolve<IApplicationStatusService>();
-                _statusService.RegisterView(this, register: true);
+                _statusService.RegisterView(this, true);
             }
         }
 

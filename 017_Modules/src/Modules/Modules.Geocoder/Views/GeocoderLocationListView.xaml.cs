@@ -102,7 +102,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Geocoder.Views
 
             _serviceLocationListView = new EntityListView<ServiceLocation>(serviceLocationListViewModel, serviceLocationGridControl, _statusService, _container, serviceLocationViewExporter);
             _serviceLocationListView.AutoSelectFirstItem = false;
-            _serviceLocationListView.EntityGridControl.ItemsSource = serviceLocationListViewModel.ItemsSource;
+            _serviceLocationListView.EntityGridControl.ItemsSource = (System.Collections.IEnumerable)serviceLocationListViewModel.ItemsSource;
             _serviceLocationListView.EntityGridControl.View.BeforeLayoutRefresh += ServiceLocationListView_BeforeLayoutRefresh;
 
             // Restore previous layout
@@ -117,7 +117,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Geocoder.Views
         /// <param name="args">The <see cref="CollectionChangedEventArgs{ServiceLocation}" /> instance containing the event data.</param>
         private void OnEntitiesChanged(object sender, CollectionChangedEventArgs<ServiceLocation> args)
         {            
-            if (args.ChangeType == CollectionChangedType.ItemsAdded && args.Items.Count > 0)
+            if (args.ChangeType == CollectionChangedType.Added && args.Items.Count > 0)
             {
                 // Focus on the first service location
                 _serviceLocationListView.EntityGridControl.View.FocusedRowHandle = 0;

@@ -177,12 +177,12 @@ namespace Fenrario.Apex.Client.WPF.Modules.Geocoder.Views
 
         protected void ClearPolygonCaption(object sender, JSExtInvokeArgs e)
         {
-            e.ReturnValue = e.ReturnValue = Resources.WebBrowserMapView.ClearPolygonCommandCaption;
+            e.ReturnValue = e.ReturnValue = Views.Resources.WebBrowserMapView.ClearPolygonCommandCaption;
         }
 
         protected void ClearPolygonTooltip(object sender, JSExtInvokeArgs e)
         {
-            e.ReturnValue = e.ReturnValue = Resources.WebBrowserMapView.ClearPolygonCommandTooltip;
+            e.ReturnValue = e.ReturnValue = Views.Resources.WebBrowserMapView.ClearPolygonCommandTooltip;
         }
 
         protected void GeocodeLocationHere(object sender, JSExtInvokeArgs e)
@@ -193,12 +193,12 @@ namespace Fenrario.Apex.Client.WPF.Modules.Geocoder.Views
 
         protected void GeocodeHereCaption(object sender, JSExtInvokeArgs e)
         {
-            e.ReturnValue = e.ReturnValue = Resources.GeocoderView.GeocodeHereCaption;
+            e.ReturnValue = e.ReturnValue = Views.Resources.GeocoderView.GeocodeHereCaption;
         }
 
         protected void GeocodeHereSaveTooltip(object sender, JSExtInvokeArgs e)
         {
-            e.ReturnValue = e.ReturnValue = Resources.GeocoderView.GeocodeHereTooltip;
+            e.ReturnValue = e.ReturnValue = Views.Resources.GeocoderView.GeocodeHereTooltip;
         }
 
         protected void GeocodeLocationHereAndSave(object sender, JSExtInvokeArgs e)
@@ -209,12 +209,12 @@ namespace Fenrario.Apex.Client.WPF.Modules.Geocoder.Views
 
         protected void GeocodeHereAndSaveCaption(object sender, JSExtInvokeArgs e)
         {
-            e.ReturnValue = e.ReturnValue = Resources.GeocoderView.GeocodeHereSaveCaption;
+            e.ReturnValue = e.ReturnValue = Views.Resources.GeocoderView.GeocodeHereSaveCaption;
         }
 
         protected void GeocodeHereAndSaveTooltip(object sender, JSExtInvokeArgs e)
         {
-            e.ReturnValue = e.ReturnValue = Resources.GeocoderView.GeocodeHereSaveTooltip;
+            e.ReturnValue = e.ReturnValue = Views.Resources.GeocoderView.GeocodeHereSaveTooltip;
         }
 
         private void OnStandardizeAddressComplete(object sender, JSExtInvokeArgs e)
@@ -359,24 +359,24 @@ namespace Fenrario.Apex.Client.WPF.Modules.Geocoder.Views
             if (value.ToString().Equals(LocationType.ROOFTOP.ToString()))
             {
                 //Exact Match
-                candidate.Quality = (int)MatchQuality.ExactMatch;
+                candidate.Quality = (int)GoogleGeocodeCandidate.GoogleGeocodeAccuracy.RoofTop;
                 return;
             }
             if (value.ToString().Equals(LocationType.RANGE_INTERPOLATED.ToString()))
             {
                 
-                candidate.Quality = (int)MatchQuality.InterpolatedMatch;
+                candidate.Quality = (int)GoogleGeocodeCandidate.GoogleGeocodeAccuracy.Range_Interpolated;
                 return;
             }
             if (value.ToString().Equals(LocationType.GEOMETRIC_CENTER.ToString()))
             {
-                candidate.Quality = (int)MatchQuality.GeometricCenter;
+                candidate.Quality = (int)GoogleGeocodeCandidate.GoogleGeocodeAccuracy.Geometric_Center;
                 return;
             }
             if (value.ToString().Equals(LocationType.APPROXIMATE.ToString()))
             {
                 //Close Match
-                candidate.Quality = (int)MatchQuality.ApproximateGeocode;
+                candidate.Quality = (int)GoogleGeocodeCandidate.GoogleGeocodeAccuracy.Approximate;
                 return;
             }
             else

@@ -29,6 +29,10 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         [EnumMember]
         Postal = 10,
         [EnumMember]
-        City = 11
+        City = 11,
+        [EnumMember]
+        Unknown = 12,
+        [EnumMember]
+        Default = 13
     }
 }

@@ -18,5 +18,11 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         UserInteractive,
         [EnumMember]
         None,
+        [EnumMember]
+        Manual,
+        [EnumMember]
+        Ignored,
+        [EnumMember]
+        AutomaticSoftware,
     }
 }

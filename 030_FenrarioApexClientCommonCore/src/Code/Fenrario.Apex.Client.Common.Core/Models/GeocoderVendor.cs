@@ -16,5 +16,9 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         TomTom,
         [EnumMember]
         Bing,
+        [EnumMember]
+        Nokia,
+        [EnumMember]
+        Fenrario,
     }
 }

@@ -47,5 +47,11 @@ namespace Fenrario.Apex.Client.WPF.Modules.Geocoder.ViewModels
 			
 			WebBrowserMapViewModel.RetrieveGoogleCandidates();
 		}
+
+		private void OnMapViewLoaded(object sender, EventArgs e)
+		{
+			// The map geocodes once its page has loaded: the candidates of the location shown are retrieved then.
+			OnCurrentServiceLocationChanged(sender, e);
+		}
 	}
 }

@@ -6,5 +6,5 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Events
   /// <summary>
   /// Enumeration of valid collection changes.
   /// </summary>
-  public enum CollectionChangedType { Added, Deleted, Changed, Reset }
+  public enum CollectionChangedType { Added, Deleted, Changed, Reset, Refreshed }
 }

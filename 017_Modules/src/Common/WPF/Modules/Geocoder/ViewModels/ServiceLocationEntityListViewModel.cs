@@ -280,7 +280,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Geocoder.ViewModels
             {
                 Expressions = new SimpleExpressionBase[]
                 {
-                    new NotExpression<EqualToExpression> { PropertyName = nameof(ServiceLocation.GeocodeAttentionReason), Value = GeocodeAttentionReason.NoAttentionNeeded, },
+                    new NotExpression<EqualToExpression> { PropertyName = nameof(ServiceLocation.GeocodeAttentionReason), Value = GeocodeAttentionReason.None, },
                 }
             });
 
@@ -305,7 +305,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Geocoder.ViewModels
                 {
                     new GreaterThanOrEqualToExpression { PropertyName = nameof(ServiceLocation.ModifiedTime), Value = midnightUtc },
                     new EqualToExpression { PropertyName = nameof(ServiceLocation.ModifiedBy), Value = session.Username },
-                    new EqualToExpression { PropertyName = nameof(ServiceLocation.GeocodeAttentionReason), Value = GeocodeAttentionReason.NoAttentionNeeded },
+                    new EqualToExpression { PropertyName = nameof(ServiceLocation.GeocodeAttentionReason), Value = GeocodeAttentionReason.None },
                 }
             });
 
@@ -468,7 +468,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Geocoder.ViewModels
         /// <returns>Returns true if the Clear Polygon command can execute</returns>
         private bool ClearPolygonCanExecute()
         {
-            return FocusedItem != null && FocusedItem.GeofenceType == GeofenceType.Polygon && FocusedItem.GeofenceCoordinates != null &&
+            return FocusedItem != null && FocusedItem.GeofenceType == GeofenceType.Advanced && FocusedItem.GeofenceCoordinates != null &&
                        FocusedItem.GeofenceCoordinates.Length > 0;
         }
 
@@ -502,7 +502,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Geocoder.ViewModels
 
         private bool ServiceLocationNeedsAttention(ServiceLocation location)
         {
-            return location.GeocodeAttentionReason != GeocodeAttentionReason.NoAttentionNeeded;
+            return location.GeocodeAttentionReason != GeocodeAttentionReason.None;
         }
     }
 

@@ -49,7 +49,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Geocoder.Views
 
             BaseGeocoderCandidateListViewModel viewModel = this.DataContext as BaseGeocoderCandidateListViewModel;
 
-            _container = Microsoft.Practices.ServiceLocation.ServiceLocator.Current.GetInstance<IUnityContainer>();
+            _container = CommonServiceLocator.ServiceLocator.Current.GetInstance<IUnityContainer>();
             _contextMenuView = _container.Resolve<IContextMenuView>();
             _statusService = _container.Resolve<IApplicationStatusService>();
             _statusService.RegisterView(this, true);
@@ -170,7 +170,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Geocoder.Views
             _contextMenuView.ViewModel.ContextMenuItems = new System.Collections.Generic.List<IContextMenuItem>();
             BaseGeocoderCandidateListViewModel viewModel = DataContext as BaseGeocoderCandidateListViewModel;
 
-            var contextParent = new ContextMenuItem("Fit", Views.Resources.BaseCandidateListView.FitCaption, string.Empty);
+            var contextParent = new ContextMenuItem("Fit", Views.Resources.BaseCandidateListView.FitCaption, string.Empty, null);
             contextParent.SubItems = new System.Collections.Generic.List<IContextMenuItem>();
 
             var fitCandidateOnMapCommand = new ContextMenuItem("FitCandidateOnMap",

@@ -172,7 +172,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Geocoder.Services
                 }
             }
 
-            return BingGeocodeCandidate.BingGeocodeConfidence.None;
+            return BingGeocodeCandidate.BingGeocodeConfidence.Unknown;
         }
 
         private Coordinate ParseLocationCoordinate(Dictionary<string, object> location)

@@ -167,7 +167,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Geocoder.Services
                 }
             }
 
-            return HereGeocodeCandidate.HereGeocodeConfidence.None;
+            return HereGeocodeCandidate.HereGeocodeConfidence.Unknown;
         }
 
         private Coordinate ParseLocationCoordinate(Dictionary<string, object> location)

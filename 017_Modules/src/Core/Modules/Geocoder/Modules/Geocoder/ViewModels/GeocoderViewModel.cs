@@ -157,7 +157,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Geocoder.ViewModels
 
         public GeocoderVendor GeocoderVendor { get; set; }
 
-        public bool ShowHerePanel { get { return ShowPurchasablePanels && (GeocoderVendor == GeocoderVendor.Here || GeocoderVendor == GeocoderVendor.Nokia); } }
+        public bool ShowHerePanel { get { return ShowPurchasablePanels && (GeocoderVendor == GeocoderVendor.HERE || GeocoderVendor == GeocoderVendor.Nokia); } }
 
         public bool ShowTomTomPanel { get { return ShowPurchasablePanels && GeocoderVendor == GeocoderVendor.TomTom; } }
 

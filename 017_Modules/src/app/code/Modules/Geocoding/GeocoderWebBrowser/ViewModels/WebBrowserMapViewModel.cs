@@ -16,6 +16,7 @@ using Distance = Fenrario.Apex.Client.Common.Core.Models.Distance;
 using Polygon = Fenrario.Apex.Client.Common.Core.Models.Polygon;
 using Viewport = Fenrario.Base.Spatial.Viewport;
 using Fenrario.Base.Spatial;
+using DistanceUnit = Fenrario.Base.Measurement.DistanceUnit;
 using Fenrario.Apex.Client.WPF.Modules.Geocoder.Resources;
 
 namespace Fenrario.Apex.Client.WPF.Modules.Geocoder.ViewModels

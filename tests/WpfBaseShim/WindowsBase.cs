@@ -1,4 +1,5 @@
-// Stands in, for the tests only, for the dispatcher types of WPF's WindowsBase that ThreadHelper names.
+// Stands in, for the tests only, for the dispatcher types of WPF's WindowsBase that ThreadHelper names, the timer of
+// the geocoder's view models and the base class of the web browser map control.
 namespace System.Windows.Threading
 {
 	public enum DispatcherPriority
@@ -41,5 +42,26 @@ namespace System.Windows.Threading
 	public abstract class DispatcherObject
 	{
 		public Dispatcher Dispatcher => null;
+	}
+
+	/// <summary>A timer of the UI thread: no dispatcher runs in the tests, so a timer that is started ticks at once.</summary>
+	public class DispatcherTimer
+	{
+		public TimeSpan Interval { get; set; }
+
+		public event EventHandler Tick;
+
+		public void Start() => Tick?.Invoke(this, EventArgs.Empty);
+
+		public void Stop()
+		{
+		}
+	}
+}
+
+namespace System.Windows
+{
+	public class DependencyObject
+	{
 	}
 }

@@ -59,9 +59,19 @@ namespace System.Windows
 		public static Application Current => null;
 	}
 
-	/// <summary>The views that the status service keeps a status for; no view is built in the tests.</summary>
-	public class FrameworkElement
+	/// <summary>The views that the status service keeps a status for, and the web browser map control of the geocoder.</summary>
+	public class FrameworkElement : DependencyObject
 	{
+		public object DataContext { get; set; }
+	}
+}
+
+namespace System.ComponentModel
+{
+	/// <summary>No designer runs in the tests.</summary>
+	public static class DesignerProperties
+	{
+		public static bool GetIsInDesignMode(System.Windows.DependencyObject element) => false;
 	}
 }
 

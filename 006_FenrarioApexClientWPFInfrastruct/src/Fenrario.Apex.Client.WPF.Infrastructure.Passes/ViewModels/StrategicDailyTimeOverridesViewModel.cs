@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Controls;
-using Microsoft.Practices.ObjectBuilder2;
+using Fenrario.Base.SystemExtensions;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Foundation.ViewModels;

@@ -90,7 +90,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Passes.Views
         {
             if (_settings.EquipmentTypeGridLayout != null)
             {
-                _equipmentTypeGridControl.RestoreLayoutFromXML(_settings.EquipmentTypeGridLayout, isGlobal: true);
+                _equipmentTypeGridControl.RestoreLayoutFromXML(_settings.EquipmentTypeGridLayout, true);
             }
         }
 

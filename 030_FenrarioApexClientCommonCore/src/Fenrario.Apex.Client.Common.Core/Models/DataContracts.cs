@@ -95,6 +95,8 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			BeginningOfRoute = 0,
 			[EnumMember]
 			LastBreak = 1,
+			[EnumMember]
+			Driving = 2,
 		}
 
 		[GeneratedCode("System.Runtime.Serialization", "4.0.0.0")]

@@ -269,7 +269,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Passes.ViewModels
                 {
                     _departureType = value;
 
-                    if ((DepartureTimeType == LayoverDepartureType.FixedTime) || (DepartureTimeType == LayoverDepartureType.FixedArrivalAtNextStop))
+                    if ((DepartureTimeType == LayoverDepartureType.FixedDeparture) || (DepartureTimeType == LayoverDepartureType.FixedArrival))
                     {
                         DepartureTimeIsDuration = false;
                     }
@@ -339,14 +339,14 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Passes.ViewModels
 
             switch (DepartureTimeType)
             {
-                case LayoverDepartureType.FixedTime:
+                case LayoverDepartureType.FixedDeparture:
                     Departure = new FixedDepartureLayover()
                     {
                         DepartureTime = DateTimeTool.DateTimeToXsdTime(FixedTimeOfDay)
                     };
                     break;                
 
-                case LayoverDepartureType.FixedArrivalAtNextStop:
+                case LayoverDepartureType.FixedArrival:
                     Departure = new FixedArrivalAtNextStopLayover()
                     {
                         ArrivalAtNextStop = DateTimeTool.DateTimeToXsdTime(FixedTimeOfDay)
@@ -394,7 +394,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Passes.ViewModels
 
                     if (fixedTime != null)
                     {
-                        DepartureTimeType = LayoverDepartureType.FixedTime;
+                        DepartureTimeType = LayoverDepartureType.FixedDeparture;
 
                         FixedTimeOfDay = DateTimeTool.XsdTimeToDateTime(fixedTime.DepartureTime).Value;
                     }
@@ -403,7 +403,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Passes.ViewModels
 
                     if (arrival != null)
                     {
-                        DepartureTimeType = LayoverDepartureType.FixedArrivalAtNextStop;
+                        DepartureTimeType = LayoverDepartureType.FixedArrival;
 
                         FixedTimeOfDay = DateTimeTool.XsdTimeToDateTime(arrival.ArrivalAtNextStop).Value;
                     }

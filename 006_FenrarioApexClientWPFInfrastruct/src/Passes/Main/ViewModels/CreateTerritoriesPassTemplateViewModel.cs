@@ -1,7 +1,6 @@
 using Microsoft.Practices.Unity;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
-using Fenrario.Apex.Client.Common.Foundation.Models;
 using Fenrario.Apex.Client.WPF.Foundation.Commands;
 using Fenrario.Apex.Client.WPF.Foundation.Controls;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
@@ -10,7 +9,6 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Core.Resources;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Tools;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels;
-using Fenrario.Base.Persistence.Criteria;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows;

@@ -24,5 +24,11 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 
 		[EnumMemberAttribute()]
 		None = 3,
+
+		[EnumMemberAttribute()]
+		OptimizeWithRoute = 4,
+
+		[EnumMemberAttribute()]
+		RetainInventoryAdjusted = 5,
 	}
 }

@@ -11,7 +11,6 @@ using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Commands;
 using Fenrario.Apex.Client.WPF.Infrastructure.Passes.Resources;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation;
-using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Commands;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels;
 using CoreResources = Fenrario.Apex.Client.WPF.Infrastructure.Core.Resources.ProjectResources;

@@ -198,13 +198,13 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Passes.ViewModels
             base.PrepareItem(ref item);
 
             item.BreakLength = BreakLength;
-            item.ConsideredTime = ConsiderOnlyDriveTime ? BreakTemplate.TimeType.DrivingTime : BreakTemplate.TimeType.TotalTime;
+            item.ConsideredTime = ConsiderOnlyDriveTime ? BreakTemplate.TimeType.DrivingTime : BreakTemplate.TimeType.RealTime;
             item.IsRecurring = IsRecurring;
             item.Paid = IsPaid;
             item.Placement = PlacementRule;
             item.SpanStart = SpanStartType;
             item.TargetSpan = TargetSpan;
-            if (EditState != EntityEditState.Add)
+            if (EditState != EntityEditState.New)
             {
                 item.Action = ActionType.Update;
             }

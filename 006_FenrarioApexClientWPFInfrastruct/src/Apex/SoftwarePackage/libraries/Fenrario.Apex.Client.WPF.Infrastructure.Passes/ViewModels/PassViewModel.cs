@@ -73,7 +73,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Passes.ViewModels
         {
             base.Populate(item, editState, existingEntities);
 
-            if (editState == EntityEditState.NewItem)
+            if (editState == EntityEditState.New)
                 Identifier = item.Identifier ?? string.Empty;
             else
                 Identifier = string.Empty;

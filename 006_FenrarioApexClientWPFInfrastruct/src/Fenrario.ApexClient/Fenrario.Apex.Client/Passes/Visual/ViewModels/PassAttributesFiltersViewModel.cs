@@ -10,7 +10,6 @@ using Microsoft.Practices.ServiceLocation;
 using Microsoft.Practices.Unity;
 
 using Fenrario.Apex.Client.Common.Core.EntityDescriptors;
-using Fenrario.Apex.Client.Common.Core.Extensions;
 using Fenrario.Apex.Client.Common.Core.Interfaces;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Core.Tools;

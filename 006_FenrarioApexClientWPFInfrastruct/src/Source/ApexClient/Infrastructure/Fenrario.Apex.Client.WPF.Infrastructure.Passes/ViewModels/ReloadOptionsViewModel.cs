@@ -322,7 +322,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Passes.ViewModels
         }
          public Boolean ReloadCapacityThresholdEnabled
          {
-             get { return ReloadAction != LoadAction.NoLoad; }
+             get { return ReloadAction != LoadAction.None; }
          }
          public Boolean CanEditCapacityReloadThreshold
          {

@@ -1906,8 +1906,10 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Passes.ViewModels
                             DepotEquipmentTypeQuantities.Add(dragged);
                         }
                     }
-                    else if (newTargetIndex == targetIndex)
+                    else if (newTargetIndex == targetIndex && draggedItems.Contains(targetItem))
                     {
+                        draggedItems.Reverse();
+
                         // DROPPED ON ITSELF, SO INSERT IN SAME SPOT
                         foreach (DepotEquipmentTypeQuantity dragged in draggedItems)
                         {
@@ -1916,6 +1918,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Passes.ViewModels
                     }
                     else
                     {
+                        draggedItems.Reverse();
+
                         // DROPPED AFTER TARGET SO ADD THEM AFTER
                         foreach (DepotEquipmentTypeQuantity dragged in draggedItems)
                         {

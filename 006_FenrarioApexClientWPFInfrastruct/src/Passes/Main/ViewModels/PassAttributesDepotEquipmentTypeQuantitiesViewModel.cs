@@ -268,7 +268,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Passes.ViewModels
             {
                 if (item.DepotEntityKey == SelectedDepot.EntityKey)
                 {
-                    removeType = new EquipmentType { EntityKey = item.EquipmentTypeEntityKey };
+                    removeType = AvailableEquipmentTypes.FirstOrDefault(t => t.EntityKey == item.EquipmentTypeEntityKey);
                     AvailableEquipmentTypes.Remove(removeType);
                 }
             }

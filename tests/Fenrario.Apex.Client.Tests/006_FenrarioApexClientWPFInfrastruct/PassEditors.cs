@@ -52,7 +52,8 @@ namespace Fenrario.Apex.Client.Tests.InfrastructurePasses
 		/// <summary>The cache of the entities of a type, holding the given ones.</summary>
 		public static IEntityCache<T> Cache<T>(params T[] entities) where T : DomainEntity
 		{
-			ServiceDouble<IEntityCache<T>>.Create(out var cache).Answer = (method, args) => method.Name == "get_Cache" ? entities.ToList() : null;
+			ServiceDouble<IEntityCache<T>>.Create(out var cache).Answer = (method, args) => method.Name == "get_Cache" ? entities.ToList()
+				: method.Name == "GetEntityByKey" ? entities.FirstOrDefault(e => e.EntityKey == (long)args[0]) : null;
 			return cache;
 		}
 

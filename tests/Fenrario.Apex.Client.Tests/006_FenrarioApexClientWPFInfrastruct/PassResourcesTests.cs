@@ -19,7 +19,7 @@ namespace Fenrario.Apex.Client.Tests.InfrastructurePasses
 		private readonly EquipmentType[] _types = { new EquipmentType { EntityKey = 71 }, new EquipmentType { EntityKey = 72 }, new EquipmentType { EntityKey = 73 } };
 
 		// A depot reads its country from the region's business unit when it is made: this one stands without.
-		private static Depot NewDepot(long key)
+		internal static Depot NewDepot(long key)
 		{
 			var depot = (Depot)RuntimeHelpers.GetUninitializedObject(typeof(Depot));
 			depot.EntityKey = key;

@@ -15,7 +15,6 @@ using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Foundation.Commands;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Foundation.ViewModels;
-using Fenrario.Apex.Client.WPF.Infrastructure.Collections;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.DragDrop;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
@@ -27,7 +26,6 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Passes.Views;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Routing.ViewModels;
 using Fenrario.Apex.Client.WPF.Infrastructure.Routing.Views;
-using Fenrario.Base.SystemExtensions.Extensions;
 using Fenrario.Base.Temporal;
 using CoreResources = Fenrario.Apex.Client.WPF.Infrastructure.Core.Resources.ProjectResources;
 using CommonResources = Fenrario.Apex.Client.Common.Core.Resources.ProjectResources;
@@ -1908,8 +1906,10 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Passes.ViewModels
                             DepotEquipmentTypeQuantities.Add(dragged);
                         }
                     }
-                    else if (newTargetIndex == targetIndex)
+                    else if (newTargetIndex == targetIndex && draggedItems.Contains(targetItem))
                     {
+                        draggedItems.Reverse();
+
                         // DROPPED ON ITSELF, SO INSERT IN SAME SPOT
                         foreach (DepotEquipmentTypeQuantity dragged in draggedItems)
                         {
@@ -1918,6 +1918,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Passes.ViewModels
                     }
                     else
                     {
+                        draggedItems.Reverse();
+
                         // DROPPED AFTER TARGET SO ADD THEM AFTER
                         foreach (DepotEquipmentTypeQuantity dragged in draggedItems)
                         {

@@ -103,6 +103,15 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
             // Server can not do label or mobile reports now. These reports are never used by Headquarters Client.
             List<Report.ReportType> reportsToExclude = new List<Report.ReportType>()
             {
+                Report.ReportType.LabelReport,
+                Report.ReportType.LabelReportNoAssets,
+                Report.ReportType.LabelReportNoZero,
+                Report.ReportType.MobileReportVendor,
+                Report.ReportType.MobileReportLine,
+                Report.ReportType.MobileReportSummary,
+                Report.ReportType.PreassignedOrderStatus,
+                Report.ReportType.ProductOrderStatus,
+                Report.ReportType.RouteSanitation
             };
 
             try

@@ -41,7 +41,13 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
             var onRouteAutomaticPlacement = new OnRouteAutomaticPlacement
             {
                 Goal = goal,
-                RouteExceptionsToIgnore = ignoreAllConstraints ? IgnoreFlags.All : _routeManipulationSettings.PlacementIgnoreFlags,
+                RouteExceptionsToIgnore = ignoreAllConstraints ? (IgnoreFlags.MaxStopSequence | IgnoreFlags.MaxVolume
+                                                                  | IgnoreFlags.MaxWeight | IgnoreFlags.EarliestServiceTime
+                                                                  | IgnoreFlags.LatestServiceTime | IgnoreFlags.NonServicedDayTime
+                                                                  | IgnoreFlags.StopDuration | IgnoreFlags.RestrictionZone
+                                                                  | IgnoreFlags.ReturnViolation | IgnoreFlags.OutOfWindowTime
+                                                                  | IgnoreFlags.MaxDrivingTime | IgnoreFlags.TimeWarpCapacity
+                                                                  | IgnoreFlags.StopTypeRestriction) : _routeManipulationSettings.PlacementIgnoreFlags,
                 RouteInstance = destinationRoute.DomainInstance,
                 ShouldForcePlacement = ignoreAllConstraints
             };
@@ -141,7 +147,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                 {
                     _logger.LogInfo("Retry MoveOrderContainers with RouteExceptionsToIgnore set to all");
                     var updatedRoutes = RetrieveRoutes(routes);
-                    placement.RouteInstance = updatedRoutes.Find(r => r.EntityKey == destinationRoute.EntityKey).DomainInstance;
+                    placement.RouteInstance = updatedRoutes.Find(r => r.AreAtSameRoutePlanningLevel(destinationRoute)).DomainInstance;
                     foreach (var routeStopInstancesToUpdate in request.moveToRouteParameters.Stops)
                     {
                         routeStopInstancesToUpdate.OwningRoute = updatedRoutes.Find(r => r.EntityKey == routeStopInstancesToUpdate.OwningRoute.EntityKey).DomainInstance;
@@ -173,7 +179,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 
                     //all failed stops were ignored in this call, so we do not return them
                     var routesOfStopsToRetry = response.MoveToBestPositionOnRouteResult.Routes.ToList();
-                    routesOfStopsToRetry.RemoveAll(rresult => rresult.EntityKey == destinationRoute.EntityKey);
+                    routesOfStopsToRetry.RemoveAll(rresult => rresult.AreAtSameRoutePlanningLevel(destinationRoute));
                     routesOfStopsToRetry.RemoveAll(rresult => routesToRetry.Select(rretry => rretry.EntityKey).Contains(rresult.EntityKey));
                     response.MoveToBestPositionOnRouteResult.Routes = routesOfStopsToRetry.ToArray();
 

@@ -550,7 +550,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
             FaultException<TransferErrorCode> fex = e as FaultException<TransferErrorCode>;
             return fex != null && (fex.Detail.Status == ErrorCode.KeyNotFound ||
                                    fex.Detail.Status == ErrorCode.StaleObjectState ||
-                                   fex.Detail.Status == ErrorCode.ConcurrencyViolation);
+                                   fex.Detail.Status == ErrorCode.MissingEntityStale);
         }
 
         private void HandleServerException(Exception e, List<RouteTemplate> routeTemplates, string serviceCall, string errorTitle, ICustomLogger logger, bool showMessage = true)

@@ -58,7 +58,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
             catch (FaultException<TransferErrorCode> ex)
             {
                 Tools.ServiceTool.HandleServerException(ex, @"RoutingService.PrepareForNextDay", Resources.ProjectResources.PrepareForNextDayError, _logger, true);
-                if (ex.Detail.Status == ErrorCode.RequestCannotBeHandledAtThisTime)
+                if (ex.Detail.Status == ErrorCode.OperationAlreadyProcessing)
                     throw;
             }
             catch (Exception ex)

@@ -42,7 +42,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services.Tools
             {
                 var faultToken = e as FaultException<TransferErrorCode>;
 
-                if (faultToken != null && faultToken.Detail.Status == ErrorCode.UserAlreadyHasAnotherPlanningSessionLocked)
+                if (faultToken != null && faultToken.Detail.Status == ErrorCode.FailedToUnlockPlanningSessionFromPriorExecutionOfFenrarioApex)
                 {
                     PlanningSessionContext.FailedToUnlockUsersPriorSession = true;
                     return;

@@ -139,6 +139,7 @@ namespace Fenrario.Apex.Client.Tests.Temporal
 			Assert.Equal("All", DayOfWeekFlags.All.ToLongString());
 			Assert.Equal("Monday, Friday", (DayOfWeekFlags.Monday | DayOfWeekFlags.Friday).ToLongString());
 			Assert.Equal("M-F", DayOfWeekFlags.WeekDays.ToShortRangeString());
+			Assert.Equal("M-S", (DayOfWeekFlags.WeekDays | DayOfWeekFlags.Saturday).ToShortRangeString());
 			Assert.Equal("MWF", (DayOfWeekFlags.Monday | DayOfWeekFlags.Wednesday | DayOfWeekFlags.Friday).ToShortRangeString());
 		}
 

@@ -36,7 +36,7 @@ namespace Fenrario.Apex.Client.Tests.InfrastructureRouting
 			// The canned route views that the routing and dispatching modules register by route type.
 			_dialogs.Container.RegisterInstance(RouteType.PlanAll.ToGuidKey().ToString(), _planningRoutes);
 			_dialogs.Container.RegisterInstance(RouteType.Dispatch.ToGuidKey().ToString(), _dispatchRoutes);
-			_dialogs.Container.RegisterInstance(RouteType.Archived.ToGuidKey().ToString(), new EntityViewConfiguration<QueryRoute> { Key = Guid.NewGuid() });
+			_dialogs.Container.RegisterInstance(RouteType.Completed.ToGuidKey().ToString(), new EntityViewConfiguration<QueryRoute> { Key = Guid.NewGuid() });
 		}
 
 		private SuggestRouteViewModel NewViewModel()
@@ -142,8 +142,14 @@ namespace Fenrario.Apex.Client.Tests.InfrastructureRouting
 		{
 			SuggestRouteViewModel viewModel = NewViewModel();
 
+			// Nothing purchased: the capacity, crew payroll, stop and value limit and daily limit rules stay in force.
+			const IgnoreFlags stopRules = IgnoreFlags.IgnoreStopCount | IgnoreFlags.IgnoreValueCount | IgnoreFlags.IgnoreCapacityByStops
+				| IgnoreFlags.IgnoreDeliveryStopLimit | IgnoreFlags.IgnoreValueLimit | IgnoreFlags.IgnorePickupStopLimit;
+			const IgnoreFlags dailyRules = IgnoreFlags.IgnoreDistanceOrTimeDayLimit | IgnoreFlags.IgnoreRouteEndTime;
+			const IgnoreFlags capacityRules = IgnoreFlags.IgnoreCapacityByWeight | IgnoreFlags.IgnoreCapacityByVolume
+				| IgnoreFlags.IgnoreCapacityByItemCount | IgnoreFlags.IgnoreRouteCrewPayroll;
 			viewModel.IgnoreAllRulesCommand.Execute(null);
-			Assert.Equal(IgnoreFlags.All & ~IgnoreFlags.MaxStops & ~IgnoreFlags.MaxTime & ~IgnoreFlags.OrderBeginEndDate, viewModel.IgnoreFlags);
+			Assert.Equal(IgnoreFlags.All & ~(stopRules | dailyRules | capacityRules | IgnoreFlags.IgnoreOrderDate), viewModel.IgnoreFlags);
 
 			viewModel.IgnoreNoneRulesCommand.Execute(null);
 			Assert.Equal(IgnoreFlags.None, viewModel.IgnoreFlags);
@@ -151,7 +157,7 @@ namespace Fenrario.Apex.Client.Tests.InfrastructureRouting
 			_dialogs.Permissions.PurchasedFeaturesEx = new[] { PurchasableFeaturesEx.RouteRuleNumberOfStops, PurchasableFeaturesEx.RouteRuleDailyHours };
 			_dialogs.Permissions.PurchasedModules = PurchasableModules.RollingHorizonRouting;
 			viewModel.IgnoreAllRulesCommand.Execute(null);
-			Assert.Equal(IgnoreFlags.All & ~IgnoreFlags.OrderBeginEndDate & ~IgnoreFlags.OrderBeginDate & ~IgnoreFlags.OrderEndDate, viewModel.IgnoreFlags);
+			Assert.Equal(IgnoreFlags.All & ~(capacityRules | IgnoreFlags.IgnoreOrderDate | IgnoreFlags.OrderBeginDate | IgnoreFlags.OrderEndDate), viewModel.IgnoreFlags);
 		}
 
 		[Fact]

@@ -99,7 +99,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.ViewModels
                         entityLogResult.ActionType = entityResult.ActionType.ToLocalizedString();
                         ImportSucceededResults.Add(entityLogResult);
                     }
-                    else if (entityResult.Message == ImportEntityResult.ImportLogMessage.Ignored)
+                    else if (entityResult.Message == ImportEntityResult.ImportLogMessage.ImportSuccessfulDueToBackgroundRetries)
                     {
                         entityLogResult.ActionType = entityResult.Message.ToLocalizedString();
                         entityLogResult.Description = ProjectResources.ImportResultIgnoredRecord;
@@ -108,7 +108,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.ViewModels
                     }
 
                     // If a log message is available, show it as the description in the error results
-                    if (entityResult.Message != ImportEntityResult.ImportLogMessage.None && entityResult.Message != ImportEntityResult.ImportLogMessage.Ignored)
+                    if (entityResult.Message != ImportEntityResult.ImportLogMessage.None && entityResult.Message != ImportEntityResult.ImportLogMessage.ImportSuccessfulDueToBackgroundRetries)
                     {
                         entityLogResult.Description = entityResult.Message.ToLocalizedString();
                         if (!string.IsNullOrEmpty(entityResult.AdditionalResultMessage))

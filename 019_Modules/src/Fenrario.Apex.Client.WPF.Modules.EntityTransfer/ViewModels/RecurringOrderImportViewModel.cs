@@ -420,7 +420,21 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.ViewModels
 
         private void IgnoreAllRulesExecute()
         {
-            this.IgnoreFlags = OrderBaseImportParameters.PlaceImportedOrderIgnoreFlags.All;
+            this.IgnoreFlags = OrderBaseImportParameters.PlaceImportedOrderIgnoreFlags.All & ~OrderBaseImportParameters.PlaceImportedOrderIgnoreFlags.DeliveryTruckCompatibility;
+            if (!PurchasableFeaturesExExtensions.HasFlag(UserPermissions.Current.PurchasedFeaturesEx, PurchasableFeaturesEx.LineItem))
+                this.IgnoreFlags &= ~OrderBaseImportParameters.PlaceImportedOrderIgnoreFlags.ReductionProcessingMax;
+            if (!PurchasableFeaturesExExtensions.HasFlag(UserPermissions.Current.PurchasedFeaturesEx, PurchasableFeaturesEx.InCarBarcoding))
+                this.IgnoreFlags &= ~OrderBaseImportParameters.PlaceImportedOrderIgnoreFlags.PODMax;
+            if (!PurchasableFeaturesExExtensions.HasFlag(UserPermissions.Current.PurchasedFeaturesEx, PurchasableFeaturesEx.UniqueSignatures))
+                this.IgnoreFlags &= ~OrderBaseImportParameters.PlaceImportedOrderIgnoreFlags.SignatureMax;
+            if (!PurchasableFeaturesExExtensions.HasFlag(UserPermissions.Current.PurchasedFeaturesEx, PurchasableFeaturesEx.GeofenceArrival))
+                this.IgnoreFlags &= ~OrderBaseImportParameters.PlaceImportedOrderIgnoreFlags.Geofence;
+            if (!PurchasableFeaturesExExtensions.HasFlag(UserPermissions.Current.PurchasedFeaturesEx, PurchasableFeaturesEx.TemperatureMonitoring))
+                this.IgnoreFlags &= ~OrderBaseImportParameters.PlaceImportedOrderIgnoreFlags.TemperatureRange;
+            if (!PurchasableFeaturesExExtensions.HasFlag(UserPermissions.Current.PurchasedFeaturesEx, PurchasableFeaturesEx.LineItem))
+                this.IgnoreFlags &= ~(OrderBaseImportParameters.PlaceImportedOrderIgnoreFlags.AttributeTypeRequired | OrderBaseImportParameters.PlaceImportedOrderIgnoreFlags.AttributeMax | OrderBaseImportParameters.PlaceImportedOrderIgnoreFlags.SKUMax);
+            if (!PurchasableFeaturesExExtensions.HasFlag(UserPermissions.Current.PurchasedFeaturesEx, PurchasableFeaturesEx.Audit))
+                this.IgnoreFlags &= ~(OrderBaseImportParameters.PlaceImportedOrderIgnoreFlags.AuditFlags | OrderBaseImportParameters.PlaceImportedOrderIgnoreFlags.MileageTolerance);
             this.OnPropertyChanged("IgnoreFlags");
         }
 

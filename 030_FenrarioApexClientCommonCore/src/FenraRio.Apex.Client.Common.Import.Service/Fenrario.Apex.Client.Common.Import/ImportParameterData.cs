@@ -397,6 +397,8 @@ namespace Fenrario.Apex.Client.Common.Core.Models
             Built = 2,
             [System.Runtime.Serialization.EnumMemberAttribute()]
             All = 3,
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            New = 4,
         }
     }
 
@@ -664,7 +666,53 @@ namespace Fenrario.Apex.Client.Common.Core.Models
             [System.Runtime.Serialization.EnumMemberAttribute()]
             ReloadDepotSkuRestrictions = 134217728L,
             [System.Runtime.Serialization.EnumMemberAttribute()]
-            All = 268434943L,
+            All = 2251799813684735L,
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            IgnoreDisallowHandlingUnitIssue = 268435456L,
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            IgnoreHandlingAndContainerIssues = 536870912L,
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            IgnoreAdhoc = 1073741824L,
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            IgnoreTimeWindowRestrictions = 2147483648L,
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            IgnoreLocationCategoriesRestrictions = 4294967296L,
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            IgnoreLocationCharacteristicRestrictions = 8589934592L,
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            IgnoreLocationNoService = 17179869184L,
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            IgnoreRouteArriveSkillRules = 34359738368L,
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            IgnoreRouteDepartSkillRules = 68719476736L,
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            IgnoreRouteTravelSkillRules = 137438953472L,
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            IgnoreEmployeeSkillsRules = 274877906944L,
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            IgnoreHazMatRestriction = 549755813888L,
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            DeliveryTruckCompatibility = 1099511627776L,
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            ReductionProcessingMax = 2199023255552L,
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            PODMax = 4398046511104L,
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            SignatureMax = 8796093022208L,
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            Geofence = 17592186044416L,
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            TemperatureRange = 35184372088832L,
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            AttributeTypeRequired = 70368744177664L,
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            AttributeMax = 140737488355328L,
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            SKUMax = 281474976710656L,
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            AuditFlags = 562949953421312L,
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            MileageTolerance = 1125899906842624L,
         }
     }
 

@@ -96,6 +96,51 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
 
         [global::System.Runtime.Serialization.EnumMemberAttribute()]
         CanModifyServiceWindow = 28,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        ChangeSharedPerspective = 29,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        ChangeEnterpriseDefaultPerspective = 30,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        EnterpriseViewManagement = 31,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        EnterpriseViewMaintenance = 32,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        PerspectiveDelete = 33,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        PerspectiveMarkAsDefault = 34,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        ManageSharedViewConfig = 35,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        AllowEnterpriseViewCommandCenter = 36,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        ModifySharedViews = 37,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        CapabilitySaveView = 38,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        CapabilityDeleteDefaultView = 39,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        ViewCosts = 40,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        RegionCostView = 41,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        EquipmentTypeModify = 42,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        AddEditMapPolygons = 43,
     }
 }
 

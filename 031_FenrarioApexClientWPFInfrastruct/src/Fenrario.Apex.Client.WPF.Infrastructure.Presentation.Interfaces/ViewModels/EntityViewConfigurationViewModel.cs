@@ -495,7 +495,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
         /// <value><c>true</c> if [allow shared edit]; otherwise, <c>false</c>.</value>
         public bool AllowSharedEdit
         {
-            get { return UserPermissions.Current.HasPermission(Permission.CanModifyClientSharedPreferences); }
+            get { return UserPermissions.Current.HasPermission(Permission.ManageSharedViewConfig); }
         }
 
         /// <summary>
@@ -681,8 +681,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
         {
             get
             {
-                return UserPermissions.Current.HasPermission(Permission.CanManageEnterpriseView) &&
-                    UserPermissions.Current.HasPermission(Permission.CanModifyClientSharedPreferences) && !IsCannedViewConfiguration;
+                return UserPermissions.Current.HasPermission(Permission.AllowEnterpriseViewCommandCenter) &&
+                    UserPermissions.Current.HasPermission(Permission.ManageSharedViewConfig) && !IsCannedViewConfiguration;
             }
         }
 

@@ -417,7 +417,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
             {
                 if (viewConfiguration.IsDefault && !viewConfiguration.AllowColumnSetup && !viewConfiguration.AllowSortingSetup)
                     return false;
-                return !viewConfiguration.IsShared || (UserPermissions.Current.HasPermission(Permission.CanModifyClientSharedPreferences));
+                return !viewConfiguration.IsShared || (UserPermissions.Current.HasPermission(Permission.ModifySharedViews));
             }
             return false;
         }
@@ -576,7 +576,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
             {
                 if (viewConfiguration.IsTemporary || (viewConfiguration.IsDefaultNotShared))
                     return false;
-                return !viewConfiguration.IsShared || (UserPermissions.Current.HasPermission(Permission.CanModifyClientSharedPreferences));
+                return !viewConfiguration.IsShared || (UserPermissions.Current.HasPermission(Permission.ModifySharedViews));
             }
             else
                 return false;

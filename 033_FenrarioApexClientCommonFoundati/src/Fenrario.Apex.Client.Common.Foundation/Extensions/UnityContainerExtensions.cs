@@ -71,9 +71,12 @@ namespace Fenrario.Apex.Client.Common.Foundation.Extensions
         public static void RegisterTypeAsSingleton<TFrom, TTo>(this IUnityContainer container, LifetimeManager lifetimeManager,
             params InjectionMember[] injectionMembers) where TTo : TFrom
         {
-            // Registered again without a lifetime manager, Unity 5 would make the type transient: the existing
-            // registration keeps its lifetime manager, as it did under Unity 2.
-            if (container.GetLifetimeManager<TFrom>(null, lifetimeManager.GetType()) == null)
+            var registered = container.GetLifetimeManager<TFrom>(null, lifetimeManager.GetType());
+            if (registered != null)
+            {
+                container.RegisterType<TFrom, TTo>(registered.Renewed(), injectionMembers);
+            }
+            else
             {
                 container.RegisterType<TFrom, TTo>((ITypeLifetimeManager)lifetimeManager, injectionMembers);
             }
@@ -82,10 +85,29 @@ namespace Fenrario.Apex.Client.Common.Foundation.Extensions
         public static void RegisterTypeAsSingleton<TFrom, TTo>(this IUnityContainer container, string name, LifetimeManager lifetimeManager,
             params InjectionMember[] injectionMembers) where TTo : TFrom
         {
-            if (container.GetLifetimeManager<TFrom>(name, lifetimeManager.GetType()) == null)
+            var registered = container.GetLifetimeManager<TFrom>(name, lifetimeManager.GetType());
+            if (registered != null)
+            {
+                container.RegisterType<TFrom, TTo>(name, registered.Renewed(), injectionMembers);
+            }
+            else
             {
                 container.RegisterType<TFrom, TTo>(name, (ITypeLifetimeManager)lifetimeManager, injectionMembers);
             }
+        }
+
+        // Registered again without a lifetime manager, Unity 5 would make the type transient; as under Unity 2, the
+        // type keeps the lifetime it had, and what that lifetime holds: a manager of the same kind takes it over.
+        private static ITypeLifetimeManager Renewed(this LifetimeManager registered)
+        {
+            var renewed = registered.CreateLifetimePolicy();
+            var value = registered.GetValue();
+            if (value != LifetimeManager.NoValue)
+            {
+                renewed.SetValue(value);
+            }
+
+            return (ITypeLifetimeManager)renewed;
         }
 
         public static void RegisterInstanceAsSingleton<T>(this IUnityContainer container, T instance, LifetimeManager lifetimeManager)

@@ -136,7 +136,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
         {
             Type = typeof(double),
             Title = ProjectResources.AdjustServiceTimePercentageTitle,
-            AllowMassEdit = UserPermissions.Current.HasPermission(Permission.CanManageModelingData)
+            AllowMassEdit = UserPermissions.Current.HasPermission(Permission.EquipmentTypeModify)
         };
         protected readonly ClientPropertyDescriptor _idlingFuelUsagePerHourTitle = new ClientPropertyDescriptor("idling_fuel_usage_per_hour_title", "IdlingFuelUsagePerHour.Value", "IdlingFuelUsagePerHour", typeof(EquipmentType))
         {

@@ -111,7 +111,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
             {
                 ServiceTool.HandleServerException(ex, "IDeleteDailyRoutingSessionService.DeleteDailyRoutingSession", ProjectResources.DeleteRoutingSessionsError, _logger, true);
 
-                if (ex.Detail.Status == ErrorCode.RequestCannotBeHandledAtThisTime) throw;
+                if (ex.Detail.Status == ErrorCode.DailyRoutingIsBusy) throw;
             }
             catch (Exception ex)
             {

@@ -539,7 +539,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 					{
 						HandleSaveFailureException(saveFailureException);
 
-						if (saveFailureException.FailureResults.Any() && saveFailureException.FailureResults.First().Error != null && saveFailureException.FailureResults.First().Error.Code.Status == ErrorCode.DataConstraintViolation)
+						if (saveFailureException.FailureResults.Any() && saveFailureException.FailureResults.First().Error != null && saveFailureException.FailureResults.First().Error.Code.Status == ErrorCode.EntityIsReferenced)
 						{
 							if (persistableData.IsEnterpriseDefault)
 							{
@@ -976,7 +976,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 		{
 			// If the failures are caused by version or timestamp conflicts then it is possible that the local cached
 			// client preferences are stale. Update the cache version so that succeeding saves can succeed.
-			bool serverTimestampConflictFailures = exception.FailureResults.Any(r => r.Error.Code.Status == ErrorCode.ConcurrencyViolation);
+			bool serverTimestampConflictFailures = exception.FailureResults.Any(r => r.Error.Code.Status == ErrorCode.ServerTimestampConflict);
 			bool versionConflictFailures = exception.FailureResults.Any(r => r.Error.Code.Status == ErrorCode.StaleObjectState);
 
 			if (serverTimestampConflictFailures || versionConflictFailures)

@@ -129,7 +129,7 @@ namespace Fenrario.Base.Temporal
         {
             var dayStart = -1;
             var dayEnd = -1;
-            for (var i = 0; i < _days.Length - 1; i++)
+            for (var i = 0; i < _days.Length; i++)
             {
                 if (IsSet(flags, (DayOfWeek)i))
                 {

@@ -604,7 +604,14 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Routing.ViewModels
                 AddRouteTypeViewConfiguration(RouteType.Dispatch, CannedViewConfigurations);
             }
 
-            AddRouteTypeViewConfiguration(RouteType.Archived, this.CannedViewConfigurations);
+            AddRouteTypeViewConfiguration(RouteType.InProgress, CannedViewConfigurations);
+
+            if (UserPermissions.HasDispatch)
+            {
+                AddRouteTypeViewConfiguration(RouteType.Finished, CannedViewConfigurations);
+            }
+
+            AddRouteTypeViewConfiguration(RouteType.Completed, this.CannedViewConfigurations);
         }
 
         /// <summary>
@@ -645,17 +652,27 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Routing.ViewModels
             var currentPermissions = UserPermissions.Current.PurchasedFeaturesEx;
 
             // removes the applicable flags according to current user permission
+            if (!currentPermissions.HasFlag(PurchasableFeaturesEx.RouteCapacityByWeight)) { IgnoreFlags ^= SuggestRouteParameters.SuggestIgnoreFlags.IgnoreCapacityByWeight; }
+            if (!currentPermissions.HasFlag(PurchasableFeaturesEx.RouteCapacityByVolume)) { IgnoreFlags ^= SuggestRouteParameters.SuggestIgnoreFlags.IgnoreCapacityByVolume; }
+            if (!currentPermissions.HasFlag(PurchasableFeaturesEx.RouteCapacityByItemCount)) { IgnoreFlags ^= SuggestRouteParameters.SuggestIgnoreFlags.IgnoreCapacityByItemCount; }
+            if (!currentPermissions.HasFlag(PurchasableFeaturesEx.RouteCrewPayrollRule)) { IgnoreFlags ^= SuggestRouteParameters.SuggestIgnoreFlags.IgnoreRouteCrewPayroll; }
             if (!currentPermissions.HasFlag(PurchasableFeaturesEx.RouteRuleNumberOfStops))
             {
-                IgnoreFlags ^= SuggestRouteParameters.SuggestIgnoreFlags.MaxStops;
+                IgnoreFlags ^= SuggestRouteParameters.SuggestIgnoreFlags.IgnoreStopCount;
+                IgnoreFlags ^= SuggestRouteParameters.SuggestIgnoreFlags.IgnoreValueCount;
+                IgnoreFlags ^= SuggestRouteParameters.SuggestIgnoreFlags.IgnoreCapacityByStops;
+                IgnoreFlags ^= SuggestRouteParameters.SuggestIgnoreFlags.IgnoreDeliveryStopLimit;
+                IgnoreFlags ^= SuggestRouteParameters.SuggestIgnoreFlags.IgnoreValueLimit;
+                IgnoreFlags ^= SuggestRouteParameters.SuggestIgnoreFlags.IgnorePickupStopLimit;
             }
             if (!currentPermissions.HasFlag(PurchasableFeaturesEx.RouteRuleDailyHours))
             {
-                IgnoreFlags ^= SuggestRouteParameters.SuggestIgnoreFlags.MaxTime;
+                IgnoreFlags ^= SuggestRouteParameters.SuggestIgnoreFlags.IgnoreDistanceOrTimeDayLimit;
+                IgnoreFlags ^= SuggestRouteParameters.SuggestIgnoreFlags.IgnoreRouteEndTime;
             }
 
             // should not be available for bulk route suggest
-            IgnoreFlags ^= SuggestRouteParameters.SuggestIgnoreFlags.OrderBeginEndDate;
+            IgnoreFlags ^= SuggestRouteParameters.SuggestIgnoreFlags.IgnoreOrderDate;
 
             if (Fenrario.Apex.Client.Common.Core.Models.UserPermissions.HasRollingHorizonRouting)
             {
@@ -1705,7 +1722,13 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Routing.ViewModels
                 return true;
             }
 
-            var dispatchCompletedView = _container.TryResolve<EntityViewConfiguration<QueryRoute>>(RouteType.Archived.ToGuidKey().ToString());
+            var dispatchFinishedView = _container.TryResolve<EntityViewConfiguration<QueryRoute>>(RouteType.Finished.ToGuidKey().ToString());
+            if (dispatchFinishedView != null && dispatchFinishedView.Key == ActiveViewConfiguration.Key)
+            {
+                return true;
+            }
+
+            var dispatchCompletedView = _container.TryResolve<EntityViewConfiguration<QueryRoute>>(RouteType.Completed.ToGuidKey().ToString());
             if (dispatchCompletedView != null && dispatchCompletedView.Key == ActiveViewConfiguration.Key)
             {
                 return true;

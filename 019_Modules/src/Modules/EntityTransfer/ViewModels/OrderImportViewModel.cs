@@ -76,6 +76,12 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.ViewModels
 
             CombineWithExistingRoutes = _orderImportViewSettings.CombineWithExistingRoutes;
             IgnoreFlags = _orderImportViewSettings.IgnoreFlags;
+
+            // Disallow HandlingUnit issue is now controlled by the IgnorAll  flag and should not be persisted
+            if (IgnoreFlags.HasFlag(OrderBaseImportParameters.PlaceImportedOrderIgnoreFlags.IgnoreDisallowHandlingUnitIssue))
+            {
+                IgnoreFlags |= OrderBaseImportParameters.PlaceImportedOrderIgnoreFlags.IgnoreHandlingAndContainerIssues;
+            }
         }
         #endregion
         #region protected method
@@ -103,7 +109,8 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.ViewModels
 
             _orderImportViewSettings.CombineWithExistingRoutes = CombineWithExistingRoutes;
 
-            _orderImportViewSettings.IgnoreFlags = this.IgnoreFlags;
+            // Disallow HandlingUnit issue is now controlled by the IgnorAll  flag and should not be persisted
+            _orderImportViewSettings.IgnoreFlags = this.IgnoreFlags & ~OrderBaseImportParameters.PlaceImportedOrderIgnoreFlags.IgnoreDisallowHandlingUnitIssue;
         }
 
         protected override ImportParameters CreateImportParameters()
@@ -332,7 +339,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.ViewModels
                 if (this.CombineWithExistingRoutes != value)
                 {
                     _combineWithExistingRoutes = value;
-                    this.RouteOrdersDuringImport = (_combineWithExistingRoutes != OrderImportParameters.AddToRoute.None);
+                    this.RouteOrdersDuringImport = (_combineWithExistingRoutes != OrderImportParameters.AddToRoute.New);
                     OnPropertyChanged("CombineWithExistingRoutes");
                 }
             }
@@ -436,7 +443,47 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.ViewModels
 
         private void IgnoreAllRulesExecute()
         {
-            IgnoreFlags = OrderBaseImportParameters.PlaceImportedOrderIgnoreFlags.All;
+            IgnoreFlags = OrderBaseImportParameters.PlaceImportedOrderIgnoreFlags.All
+                & ~OrderBaseImportParameters.PlaceImportedOrderIgnoreFlags.IgnoreDisallowHandlingUnitIssue;
+
+            // Remove flags if there is no permission associated with the feature
+            if (!UserPermissions.Current.PurchasedFeaturesEx.HasFlag(PurchasableFeaturesEx.FenrarioRouteForMobile))
+            {
+                IgnoreFlags ^= OrderBaseImportParameters.PlaceImportedOrderIgnoreFlags.IgnoreAdhoc;
+            }
+
+            if (!UserPermissions.Current.PurchasedFeaturesEx.HasFlag(PurchasableFeaturesEx.EnforcedServiceTimeRestriction))
+            {
+                IgnoreFlags ^= OrderBaseImportParameters.PlaceImportedOrderIgnoreFlags.IgnoreTimeWindowRestrictions;
+            }
+
+            if (!UserPermissions.Current.PurchasedFeaturesEx.HasFlag(PurchasableFeaturesEx.EnforcedCategories))
+            {
+                IgnoreFlags ^= OrderBaseImportParameters.PlaceImportedOrderIgnoreFlags.IgnoreLocationCategoriesRestrictions;
+            }
+
+            if (!UserPermissions.Current.PurchasedFeaturesEx.HasFlag(PurchasableFeaturesEx.AdvancedCategories))
+            {
+                IgnoreFlags ^= OrderBaseImportParameters.PlaceImportedOrderIgnoreFlags.IgnoreLocationCharacteristicRestrictions;
+            }
+
+            if (!UserPermissions.Current.PurchasedFeaturesEx.HasFlag(PurchasableFeaturesEx.AdvancedUnplannedServiceTimeRestrictions))
+            {
+                IgnoreFlags ^= OrderBaseImportParameters.PlaceImportedOrderIgnoreFlags.IgnoreLocationNoService;
+            }
+
+            if (!UserPermissions.Current.PurchasedFeaturesEx.HasFlag(PurchasableFeaturesEx.FenrarioRouteForMobile))
+            {
+                IgnoreFlags ^= OrderBaseImportParameters.PlaceImportedOrderIgnoreFlags.IgnoreRouteArriveSkillRules;
+                IgnoreFlags ^= OrderBaseImportParameters.PlaceImportedOrderIgnoreFlags.IgnoreRouteDepartSkillRules;
+                IgnoreFlags ^= OrderBaseImportParameters.PlaceImportedOrderIgnoreFlags.IgnoreRouteTravelSkillRules;
+            }
+
+            if (!UserPermissions.Current.PurchasedFeaturesEx.HasFlag(PurchasableFeaturesEx.DriverVehicleRestrictionsSkills))
+            {
+                IgnoreFlags ^= OrderBaseImportParameters.PlaceImportedOrderIgnoreFlags.IgnoreEmployeeSkillsRules;
+                IgnoreFlags ^= OrderBaseImportParameters.PlaceImportedOrderIgnoreFlags.IgnoreHazMatRestriction;
+            }
 
             OnPropertyChanged(nameof(IgnoreFlags));
         }

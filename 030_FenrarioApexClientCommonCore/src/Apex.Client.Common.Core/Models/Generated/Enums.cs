@@ -610,6 +610,52 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 		/// </summary>
 		[EnumMember()] 
 		SendOrdersTemplateError = 238,
+		[EnumMember()] 
+		RecurringOrderUnavailable = 239,
+		[EnumMember()] 
+		NoOrderToRemoveFromRoute = 240,
+		[EnumMember()] 
+		OrderNotRecurring = 241,
+		[EnumMember()] 
+		InvalidState = 242,
+		[EnumMember()] 
+		DuplicatePositionsFound = 243,
+		[EnumMember()] 
+		DateRange = 244,
+		[EnumMember()] 
+		CapacityScheduling = 245,
+		[EnumMember()] 
+		AllowedFailures = 246,
+		[EnumMember()] 
+		BusinessRulesConstraintViolation = 247,
+		[EnumMember()] 
+		StaleItemErrorSameUser = 248,
+		[EnumMember()] 
+		MissingEntityStale = 249,
+		[EnumMember()] 
+		DailyRoutingIsBusy = 250,
+		[EnumMember()] 
+		JobTypeCongested = 251,
+		[EnumMember()] 
+		OperationAlreadyProcessing = 252,
+		[EnumMember()] 
+		HasChanged = 253,
+		[EnumMember()] 
+		ServerTimestampConflict = 254,
+		[EnumMember()] 
+		EntityIsReferenced = 255,
+		[EnumMember()] 
+		InProcessRouteFailure = 256,
+		[EnumMember()] 
+		Retrieval = 257,
+		[EnumMember()] 
+		RoutingNoPermissionToCreateFirstRoutingSessionError = 258,
+		[EnumMember()] 
+		TerritoryAccessRequired = 259,
+		[EnumMember()] 
+		FailedToUnlockPlanningSessionFromPriorExecutionOfFenrarioApex = 260,
+		[EnumMember()] 
+		CUSTOMER_DISABLED_BY_USER = 261,
 	}
 	#endregion
 	#region ErrorReason

@@ -891,7 +891,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Views
         private void EditMapExecute()
         {
             // First permissions
-            if (UserPermissions.Current.HasPermission(Permission.CanEditMaps))
+            if (UserPermissions.Current.HasPermission(Permission.AddEditMapPolygons))
             {
                 // Unset the map tool, as it causes complications if it is active while ending edit mode.
                 MapTool = null;

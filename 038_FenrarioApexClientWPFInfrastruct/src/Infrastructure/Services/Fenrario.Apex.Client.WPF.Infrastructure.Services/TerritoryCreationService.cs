@@ -154,7 +154,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
             catch (FaultException<TransferErrorCode> fex)
             {
                 ServiceTool.HandleServerException(fex, "RoutingService.CreateTerritories", ProjectResources.CreateStrategicRoutesErrorTitle, _logger, true);
-                if (fex.Detail.Status == Common.Core.Models.ErrorCode.InvalidCustomerState)
+                if (fex.Detail.Status == Common.Core.Models.ErrorCode.CUSTOMER_DISABLED_BY_USER)
                 {
                     throw;
                 }
@@ -197,7 +197,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
             catch (FaultException<TransferErrorCode> fex)
             {
                 ServiceTool.HandleServerException(fex, "RoutingService.CreateTerritories", ProjectResources.CreateStrategicRoutesErrorTitle, _logger, true);
-                if (fex.Detail.Status == Common.Core.Models.ErrorCode.InvalidCustomerState)
+                if (fex.Detail.Status == Common.Core.Models.ErrorCode.CUSTOMER_DISABLED_BY_USER)
                 {
                     throw;
                 }
@@ -239,7 +239,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
             catch (FaultException<TransferErrorCode> fex)
             {
                 ServiceTool.HandleServerException(fex, "RoutingService.CreateTerritories", ProjectResources.CreateStrategicRoutesErrorTitle, _logger, true);
-                if (fex.Detail.Status == Common.Core.Models.ErrorCode.InvalidCustomerState)
+                if (fex.Detail.Status == Common.Core.Models.ErrorCode.CUSTOMER_DISABLED_BY_USER)
                 {
                     throw;
                 }

@@ -89,7 +89,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
             catch (FaultException<TransferErrorCode> ex)
             {
                 ServiceTool.HandleServerException(ex, "IRoutingService.UpdateDailyRoutes", ProjectResources.UpdateDailyRoutesError, _logger, true);
-                if (ex.Detail.Status == ErrorCode.RouteConstraintViolation)
+                if (ex.Detail.Status == ErrorCode.BusinessRulesConstraintViolation)
                     throw;
             }
             catch (Exception ex)

@@ -1436,7 +1436,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
         {
             public override string LocalizedReason
             {
-                get { return ErrorCode.NoPermission.ToLocalizedString(); }
+                get { return ErrorCode.TerritoryAccessRequired.ToLocalizedString(); }
             }
         }
     }

@@ -187,9 +187,9 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 			{
 				var recurringOrderManipulationErrorReasons = new List<ErrorCode>
 				{
-					ErrorCode.NoMatchingPatternInSet,
-					ErrorCode.MultipleMatchingPatternsInSet,
-					ErrorCode.NoServicePatternSet
+					ErrorCode.InvalidState,
+					ErrorCode.DuplicatePositionsFound,
+					ErrorCode.DateRange
 				};
 
 				var recurringOrderManipulationErrors =
@@ -215,7 +215,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 				{
 					//HandleManipulationErrors is being called from many different locations.  Store off if forcing the manipulation is allowed for this call
 					//and then apply that info back via the ManipulationErrorMessage to allow the user to retry with or without "save with errors"
-					bool containsSuppressableError = allErrors.Any(e => e.Reason.Status == ErrorCode.RouteConstraintViolation);
+					bool containsSuppressableError = allErrors.Any(e => e.Reason.Status == ErrorCode.AllowedFailures);
                     bool allowIgnoreErrorsOption = (allowForce && containsSuppressableError);
 
 					if (showErrorDialog)
@@ -246,7 +246,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 			switch (status)
 			{
 				case ErrorCode.StaleObjectState:
-				case ErrorCode.ConcurrencyViolation:
+				case ErrorCode.HasChanged:
 					return true;
 			}
 

@@ -316,6 +316,8 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
             CannotDeleteAssignedRecurringOrder = 87,
             [System.Runtime.Serialization.EnumMemberAttribute()]
             ImportWithDegradedPerformance = 88,
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            ImportSuccessfulDueToBackgroundRetries = 89,
         }
         [System.Runtime.Serialization.DataContractAttribute(Name="ImportEntityResult.ImportLogType", Namespace="http://fenrario.com/apex/DataContracts/")]
         [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]

@@ -58,5 +58,17 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 
 		[System.Runtime.Serialization.EnumMemberAttribute()]
 		Deployed = 17,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		InProgress = 18,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		Paused = 19,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		OutsideControl = 20,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		CancelPending = 21,
 	}
 }

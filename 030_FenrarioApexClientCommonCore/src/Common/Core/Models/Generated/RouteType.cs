@@ -21,6 +21,9 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         NonArchived,
         Queried,
         Strategic,
-        DepotPlanning
+        DepotPlanning,
+        InProgress,
+        Finished,
+        Completed
     }
 }

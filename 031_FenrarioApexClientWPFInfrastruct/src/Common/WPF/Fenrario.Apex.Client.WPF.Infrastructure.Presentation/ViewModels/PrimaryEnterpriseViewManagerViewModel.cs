@@ -141,7 +141,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
         /// <returns>True if the command can be triggered, otherwise false.</returns>
         private bool NewPrimaryEnterpriseViewCanExecute()
         {
-            if (UserPermissions.Current.HasPermission(Permission.CanManageEnterpriseView) && UserPermissions.Current.HasPermission(Permission.CanManageEnterpriseView))
+            if (UserPermissions.Current.HasPermission(Permission.EnterpriseViewManagement) && UserPermissions.Current.HasPermission(Permission.EnterpriseViewMaintenance))
             {
                 return true;
             }
@@ -170,7 +170,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
         /// <returns>True if the command can be triggered, otherwise false.</returns>
         private bool EditPrimaryEnterpriseViewCanExecute(object obj)
         {
-            if (UserPermissions.Current.HasPermission(Permission.CanManageEnterpriseView) && UserPermissions.Current.HasPermission(Permission.CanManageEnterpriseView))
+            if (UserPermissions.Current.HasPermission(Permission.EnterpriseViewManagement) && UserPermissions.Current.HasPermission(Permission.EnterpriseViewMaintenance))
             {
                 return true;
             }
@@ -243,7 +243,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
         {
             if (CurrentPrimaryEnterpriseView == null || DisplayIdentifier == NewPrimaryEnterpriseViewDisplayText || 
                 DisplayIdentifier == DefaultPrimaryEnterpriseViewDisplayText || DisplayIdentifier.Trim() == string.Empty
-                || !UserPermissions.Current.HasPermission(Permission.CanManageEnterpriseView))
+                || !UserPermissions.Current.HasPermission(Permission.EnterpriseViewManagement))
             {
                 return false;
             }
@@ -282,7 +282,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
         {
             PrimaryEnterpriseView primaryEnterpriseView = obj as PrimaryEnterpriseView;
             if (primaryEnterpriseView != null && primaryEnterpriseView.Identifier != DefaultPrimaryEnterpriseViewDisplayText && primaryEnterpriseView.Identifier != NewPrimaryEnterpriseViewDisplayText &&
-                UserPermissions.Current.HasPermission(Permission.CanManageEnterpriseView) && UserPermissions.Current.HasPermission(Permission.CanManageEnterpriseView))
+                UserPermissions.Current.HasPermission(Permission.EnterpriseViewManagement) && UserPermissions.Current.HasPermission(Permission.EnterpriseViewMaintenance))
             {
                 return true;
             }
@@ -414,7 +414,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
         /// </summary>
         public bool CanManageEnterpriseView
         {
-            get { return UserPermissions.Current.HasPermission(Permission.CanManageEnterpriseView); }
+            get { return UserPermissions.Current.HasPermission(Permission.EnterpriseViewMaintenance); }
         }
 
         /// <summary>

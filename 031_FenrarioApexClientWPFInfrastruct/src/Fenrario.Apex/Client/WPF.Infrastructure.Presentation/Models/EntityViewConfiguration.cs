@@ -193,9 +193,9 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Models
                     return false;
 
                 if (IsShared && IsEnterpriseDefault)
-                    return  UserPermissions.Current.HasPermission(Permission.CanModifyClientSharedPreferences) && UserPermissions.Current.HasPermission(Permission.CanManageEnterpriseView);
+                    return  UserPermissions.Current.HasPermission(Permission.CapabilitySaveView) && UserPermissions.Current.HasPermission(Permission.CapabilityDeleteDefaultView);
 
-                return !IsShared || UserPermissions.Current.HasPermission(Permission.CanModifyClientSharedPreferences);
+                return !IsShared || UserPermissions.Current.HasPermission(Permission.CapabilitySaveView);
             }
         }
 
@@ -206,7 +206,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Models
         {
             get
             {
-                return IsDefault || (IsShared && !UserPermissions.Current.HasPermission(Permission.CanModifyClientSharedPreferences)); 
+                return IsDefault || (IsShared && !UserPermissions.Current.HasPermission(Permission.CapabilitySaveView)); 
             }
         }
 

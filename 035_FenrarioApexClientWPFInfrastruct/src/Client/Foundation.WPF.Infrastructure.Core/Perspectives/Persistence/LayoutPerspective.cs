@@ -26,19 +26,19 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.Perspectives
         [DataMember]
         public string SessionPickerType { get; set; }
 
-        public bool CanDelete => !IsCannedPerspective && UserPermissions.Current.HasPermission(Permission.CanManageEnterpriseView);
+        public bool CanDelete => !IsCannedPerspective && UserPermissions.Current.HasPermission(Permission.PerspectiveDelete);
 
-        public bool CanShare => !IsShared && !IsCannedPerspective && UserPermissions.Current.HasPermission(Permission.CanManageEnterpriseView);
+        public bool CanShare => !IsShared && !IsCannedPerspective && UserPermissions.Current.HasPermission(Permission.PerspectiveDelete);
 
-        public bool CanUnshare => IsShared && UserPermissions.Current.HasPermission(Permission.CanManageEnterpriseView);
+        public bool CanUnshare => IsShared && UserPermissions.Current.HasPermission(Permission.PerspectiveDelete);
 
         public bool IsSharedNotDefault => PurchasableFeaturesExExtensions.HasFlag(UserPermissions.Current.PurchasedFeaturesEx, PurchasableFeaturesEx.EnterpriseDefaultPerspective) ? IsShared && !IsEnterpriseDefault : IsShared;
 
         public bool IsEnterpriseDefaultEnabled => PurchasableFeaturesExExtensions.HasFlag(UserPermissions.Current.PurchasedFeaturesEx, PurchasableFeaturesEx.EnterpriseDefaultPerspective) && IsEnterpriseDefault;
 
-        public bool CanMarkAsDefault => !IsEnterpriseDefault && !IsCannedPerspective && UserPermissions.Current.HasPermission(Permission.CanManageEnterpriseView) && UserPermissions.Current.HasPermission(Permission.CanManageEnterpriseView);
+        public bool CanMarkAsDefault => !IsEnterpriseDefault && !IsCannedPerspective && UserPermissions.Current.HasPermission(Permission.PerspectiveDelete) && UserPermissions.Current.HasPermission(Permission.PerspectiveMarkAsDefault);
 
-        public bool CanCancelDefault => IsEnterpriseDefault && UserPermissions.Current.HasPermission(Permission.CanManageEnterpriseView) && UserPermissions.Current.HasPermission(Permission.CanManageEnterpriseView);
+        public bool CanCancelDefault => IsEnterpriseDefault && UserPermissions.Current.HasPermission(Permission.PerspectiveDelete) && UserPermissions.Current.HasPermission(Permission.PerspectiveMarkAsDefault);
         #endregion
         public override string ToString()
         {

@@ -33,7 +33,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
                                     _lastName
                                 };
 
-            var permittedToViewCosts = UserPermissions.Current.HasPermission(Permission.CanAccessConfidentialRegionFields);
+            var permittedToViewCosts = UserPermissions.Current.HasPermission(Permission.ViewCosts);
 
             if (!PurchasableFeaturesExExtensions.HasFlag(UserPermissions.Current.PurchasedFeaturesEx, PurchasableFeaturesEx.FullLicense))
             {

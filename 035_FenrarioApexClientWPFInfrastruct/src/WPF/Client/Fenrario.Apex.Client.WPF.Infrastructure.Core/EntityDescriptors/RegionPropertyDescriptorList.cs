@@ -201,7 +201,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
                 _useLineItemsToCalculateOrderSizesPropertyDescriptor.ListViewDisplay = DisplayMode.Hide;
             }
 
-            var showRegionCost = UserPermissions.Current.HasPermission(Permission.CanAccessConfidentialRegionFields);
+            var showRegionCost = UserPermissions.Current.HasPermission(Permission.RegionCostView);
 
             if (!PurchasableFeaturesExExtensions.HasFlag(UserPermissions.Current.PurchasedFeaturesEx, PurchasableFeaturesEx.WorkerCostPerHelperOnRouteSpecifics))
             {

@@ -29,7 +29,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Styles
             public DefaultNetworkRestrictedPathStyle()
             {
                 _settings = ServiceLocator.Current.GetInstance<CorePersistableSettings>()
-                    .MapRouteSettings;
+                    .GetMapRouteSettings(MapSettingSetType.Network.ToString());
             }
 
             protected override MapItemStyle GetItemStyle(MapItem mapItem)

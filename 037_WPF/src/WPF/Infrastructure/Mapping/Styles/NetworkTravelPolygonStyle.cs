@@ -25,7 +25,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Styles
             public DefaultNetworkTravelPolygonStyle()
             {
                  _settings = ServiceLocator.Current.GetInstance<CorePersistableSettings>()
-                    .MapRouteSettings;
+                    .GetMapRouteSettings(MapSettingSetType.Network.ToString());
             }
 
             protected override MapItemStyle GetItemStyle(MapItem mapItem)
@@ -63,7 +63,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Styles
             public SelectedNetworkTravelPolygonStyle()
             {
                 _settings = ServiceLocator.Current.GetInstance<CorePersistableSettings>()
-                    .MapRouteSettings;
+                    .GetMapRouteSettings(MapSettingSetType.Network.ToString());
             }
 
             protected override MapItemStyle GetItemStyle(MapItem mapItem)

@@ -358,7 +358,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 
             Func<FaultException<TransferErrorCode>, bool> noPermissionHandler = fault =>
             {
-                if (fault.Detail.Status == ErrorCode.NoPermission)
+                if (fault.Detail.Status == ErrorCode.RoutingNoPermissionToCreateFirstRoutingSessionError)
                 {
                     Container.Resolve<IUserMessageService>().ShowErrorMessage(ProjectResources.NoPermissionToCreateFirstRoutingSessionError, ProjectResources.NoPermissionToCreateFirstRoutingSessionTitle);
                     return true;

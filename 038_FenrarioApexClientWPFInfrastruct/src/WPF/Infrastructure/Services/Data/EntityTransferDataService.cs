@@ -118,7 +118,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 
             }
 
-            return new SendOrdersResults() { ErrorCode = ErrorCode.UnexpectedError };
+            return new SendOrdersResults() { ErrorCode = ErrorCode.Retrieval };
         }
 
         #endregion IEntityTransferDataService Implementation

@@ -265,7 +265,46 @@ namespace Fenrario.Apex.Client.Common.Core.Models
             ReloadDepotSkuRestrictions = (long)17179869184,
 
             [EnumMember]
-            All = (long)34358165503,
+            All = (long)281474975137791,
+
+            [EnumMember]
+            IgnoreCapacityByWeight = (long)34359738368,
+
+            [EnumMember]
+            IgnoreCapacityByVolume = (long)68719476736,
+
+            [EnumMember]
+            IgnoreCapacityByItemCount = (long)137438953472,
+
+            [EnumMember]
+            IgnoreRouteCrewPayroll = (long)274877906944,
+
+            [EnumMember]
+            IgnoreStopCount = (long)549755813888,
+
+            [EnumMember]
+            IgnoreValueCount = (long)1099511627776,
+
+            [EnumMember]
+            IgnoreCapacityByStops = (long)2199023255552,
+
+            [EnumMember]
+            IgnoreDeliveryStopLimit = (long)4398046511104,
+
+            [EnumMember]
+            IgnoreValueLimit = (long)8796093022208,
+
+            [EnumMember]
+            IgnorePickupStopLimit = (long)17592186044416,
+
+            [EnumMember]
+            IgnoreDistanceOrTimeDayLimit = (long)35184372088832,
+
+            [EnumMember]
+            IgnoreRouteEndTime = (long)70368744177664,
+
+            [EnumMember]
+            IgnoreOrderDate = (long)140737488355328,
         }
 
         [GeneratedCode("System.Runtime.Serialization", "4.0.0.0"), DataContract(Name = "SuggestRouteParameters.SuggestRouteGoal", Namespace = "http://schemas.datacontract.org/2004/07/Fenrario.Apex.Server.Services.Routing.SuggestRoute")]

@@ -409,6 +409,9 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 
         public virtual bool HasDeparted => State != RouteState.Started && State != RouteState.Completed ;
 
+        /// <summary>Whether the given route is this route at the same planning level: the same route entity.</summary>
+        public bool AreAtSameRoutePlanningLevel(Route route) => route != null && EntityKey == route.EntityKey;
+
         #region Properties For Compiled Views
         public DayOfWeek? DefaultDayOfWeek { get; set; }
         public int? TerritoryTimeUnitIndex { get; set; }

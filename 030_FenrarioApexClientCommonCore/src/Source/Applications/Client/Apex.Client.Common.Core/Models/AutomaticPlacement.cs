@@ -236,7 +236,46 @@ namespace Fenrario.Apex.Client.Common.Core.Models
             ReloadDepotSkuRestrictions = 262144,
             
             [System.Runtime.Serialization.EnumMember()]
-            All = 524287,
+            All = 4294967295,
+            
+            [System.Runtime.Serialization.EnumMember()]
+            MaxStopSequence = 524288,
+            
+            [System.Runtime.Serialization.EnumMember()]
+            MaxVolume = 1048576,
+            
+            [System.Runtime.Serialization.EnumMember()]
+            MaxWeight = 2097152,
+            
+            [System.Runtime.Serialization.EnumMember()]
+            EarliestServiceTime = 4194304,
+            
+            [System.Runtime.Serialization.EnumMember()]
+            LatestServiceTime = 8388608,
+            
+            [System.Runtime.Serialization.EnumMember()]
+            NonServicedDayTime = 16777216,
+            
+            [System.Runtime.Serialization.EnumMember()]
+            StopDuration = 33554432,
+            
+            [System.Runtime.Serialization.EnumMember()]
+            RestrictionZone = 67108864,
+            
+            [System.Runtime.Serialization.EnumMember()]
+            ReturnViolation = 134217728,
+            
+            [System.Runtime.Serialization.EnumMember()]
+            OutOfWindowTime = 268435456,
+            
+            [System.Runtime.Serialization.EnumMember()]
+            MaxDrivingTime = 536870912,
+            
+            [System.Runtime.Serialization.EnumMember()]
+            TimeWarpCapacity = 1073741824,
+            
+            [System.Runtime.Serialization.EnumMember()]
+            StopTypeRestriction = 2147483648,
         }
     }
 

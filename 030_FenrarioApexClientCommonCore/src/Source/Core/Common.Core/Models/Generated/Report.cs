@@ -658,6 +658,33 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
             
             [System.Runtime.Serialization.EnumMemberAttribute()]
             VolumeAnalysis = 144,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            LabelReport = 145,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            LabelReportNoAssets = 146,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            LabelReportNoZero = 147,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            MobileReportVendor = 148,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            MobileReportLine = 149,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            MobileReportSummary = 150,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            PreassignedOrderStatus = 151,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            ProductOrderStatus = 152,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            RouteSanitation = 153,
         }
         
         public Report() {

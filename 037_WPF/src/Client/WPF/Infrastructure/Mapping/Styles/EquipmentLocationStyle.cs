@@ -23,7 +23,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Styles
 
         public EquipmentLocationStyle()
         {
-            _settings = ServiceLocator.Current.GetInstance<CorePersistableSettings>().MapRouteSettings;
+            _settings = ServiceLocator.Current.GetInstance<CorePersistableSettings>().GetMapRouteSettings(MapSettingSetType.Default.ToString());
             _truckBitmapSource = ImageTool.BitmapToBitmapSource(ProjectResources.TruckImage);
             _truckAndWorkerBitmapSource = ImageTool.BitmapToBitmapSource(ProjectResources.TruckAndWorkerImage);
         }
@@ -43,7 +43,11 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Styles
             }
 
             BitmapSource bitmapSource = _truckBitmapSource;
-            if (equipmentLocation.Route.State != RouteState.Pending)
+            if (equipmentLocation.Route.State == RouteState.InProgress ||
+                equipmentLocation.Route.State == RouteState.Completed ||
+                equipmentLocation.Route.State == RouteState.Paused ||
+                equipmentLocation.Route.State == RouteState.OutsideControl ||
+                equipmentLocation.Route.State == RouteState.CancelPending)
             {
                 bitmapSource = _truckAndWorkerBitmapSource;
             }

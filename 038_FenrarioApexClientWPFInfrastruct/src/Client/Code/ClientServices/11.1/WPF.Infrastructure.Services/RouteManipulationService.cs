@@ -227,9 +227,9 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 			{
 				List<ErrorCode> recurringOrderManipulationErrorReasons = new List<ErrorCode>
 				{
-					ErrorCode.NoMatchingPatternInSet,
-					ErrorCode.MultipleMatchingPatternsInSet,
-					ErrorCode.NoServicePatternSet
+					ErrorCode.RecurringOrderUnavailable,
+					ErrorCode.NoOrderToRemoveFromRoute,
+					ErrorCode.OrderNotRecurring
 				};
 				IEnumerable<ManipulationResult.ManipulationError> recurringOrderManipulationErrors = errors.Where(x => recurringOrderManipulationErrorReasons.Contains(x.Reason.Status));
 				Dictionary<long, ManipulationResult.ManipulationError> validPatternsErrorToRecurringOrderMap = new Dictionary<long, ManipulationResult.ManipulationError>();
@@ -255,7 +255,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 				}
 				else
 				{
-					bool isCapacityError = errors.Any(e => e.Reason.Status == ErrorCode.RouteConstraintViolation);
+					bool isCapacityError = errors.Any(e => e.Reason.Status == ErrorCode.CapacityScheduling);
 					bool enableRetry = allowForce && isCapacityError;
 
 					var shell = _userMessageService.ShowManipulationErrorMessage(errors, errorTitle, handleManipulationErrorsResponse.SuccessfulEntities.Cast<DomainEntity>().ToList(), handleManipulationErrorsResponse.FailedEntities.Cast<DomainEntity>().ToList(), enableRetry);
@@ -282,7 +282,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 			{
 				case ErrorCode.StaleObjectState:
 				case ErrorCode.ObjectRuleError:
-				case ErrorCode.ConcurrencyViolation:
+				case ErrorCode.StaleItemErrorSameUser:
 					return true;
 				default:
 					return false;

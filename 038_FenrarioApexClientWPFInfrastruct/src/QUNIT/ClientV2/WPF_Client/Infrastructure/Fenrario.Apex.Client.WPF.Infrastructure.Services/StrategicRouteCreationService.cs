@@ -159,7 +159,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
             {
                 ServiceTool.HandleServerException(exTransfer, "RoutingService.CreateStrategicRoutes", ProjectResources.CreateStrategicRoutesErrorTitle, this._logger);
 
-                if (exTransfer.Detail.Status == ErrorCode.RequestCannotBeHandledAtThisTime)
+                if (exTransfer.Detail.Status == ErrorCode.JobTypeCongested)
                 {
                     throw;
                 }
@@ -201,7 +201,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
             {
                 ServiceTool.HandleServerException(exTransfer, "RoutingService.CreateStrategicRoutes", ProjectResources.CreateStrategicRoutesErrorTitle, this._logger);
 
-                if (exTransfer.Detail.Status == ErrorCode.RequestCannotBeHandledAtThisTime)
+                if (exTransfer.Detail.Status == ErrorCode.JobTypeCongested)
                 {
                     throw;
                 }

@@ -402,7 +402,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
             {
                 // Filter out route in process errors.
                 manipulationResult.Errors = manipulationResult.Errors?.Where(
-                    e => e.Reason.Status != ErrorCode.RouteStarted).ToArray();
+                    e => e.Reason.Status != ErrorCode.InProcessRouteFailure).ToArray();
 
                 if ((manipulationResult.Errors != null) && (manipulationResult.Errors.Length != 0))
                 {

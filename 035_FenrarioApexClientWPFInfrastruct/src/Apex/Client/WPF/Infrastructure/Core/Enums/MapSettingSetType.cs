@@ -7,6 +7,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.Enums
     {
         RouteMapSettingSet,
         RouteTemplateMapSettingSet,
-        StrategicPlanningMapSettingSet
+        StrategicPlanningMapSettingSet,
+        Default,
+        Network
     }
 }

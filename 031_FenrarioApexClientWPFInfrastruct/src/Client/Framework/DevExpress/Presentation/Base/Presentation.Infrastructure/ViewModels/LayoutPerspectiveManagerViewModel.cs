@@ -230,11 +230,11 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
             if (CurrentLayoutPerspective.IsEnterpriseDefault)
             {
                 //can only save enterprise default perspective that are shared
-                return UserPermissions.Current.HasPermission(Permission.CanManageEnterpriseView);
+                return UserPermissions.Current.HasPermission(Permission.ChangeEnterpriseDefaultPerspective);
             }
 
             //can only save layout perspective that are shared or private
-            return !CurrentLayoutPerspective.IsShared || UserPermissions.Current.HasPermission(Permission.CanManageEnterpriseView);
+            return !CurrentLayoutPerspective.IsShared || UserPermissions.Current.HasPermission(Permission.ChangeSharedPerspective);
         }
 
         /// <summary>
@@ -278,11 +278,11 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
                     if (deletable.IsEnterpriseDefault)
                     {
                         //can only delete enterprise default perspective that are shared
-                        return UserPermissions.Current.HasPermission(Permission.CanManageEnterpriseView);
+                        return UserPermissions.Current.HasPermission(Permission.ChangeEnterpriseDefaultPerspective);
                     }
 
                     //can only delete layout perspective that are shared or private
-                    return !deletable.IsShared || UserPermissions.Current.HasPermission(Permission.CanManageEnterpriseView);
+                    return !deletable.IsShared || UserPermissions.Current.HasPermission(Permission.ChangeSharedPerspective);
                 }
             }
 
@@ -878,7 +878,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
         {
             var camp = obj as LayoutPerspective;
 
-            return camp != null && camp.IsShared == false && UserPermissions.Current.HasPermission(Permission.CanManageEnterpriseView);
+            return camp != null && camp.IsShared == false && UserPermissions.Current.HasPermission(Permission.ChangeSharedPerspective);
         }
 
         /// <summary>
@@ -917,7 +917,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
         {
             var camp = obj as LayoutPerspective;
 
-            return camp != null && camp.IsShared && UserPermissions.Current.HasPermission(Permission.CanManageEnterpriseView);
+            return camp != null && camp.IsShared && UserPermissions.Current.HasPermission(Permission.ChangeSharedPerspective);
         }
 
         /// <summary>
@@ -958,8 +958,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
             var camp = obj as LayoutPerspective;
 
             return camp != null && camp.IsEnterpriseDefault == false &&
-                UserPermissions.Current.HasPermission(Permission.CanManageEnterpriseView) &&
-                UserPermissions.Current.HasPermission(Permission.CanManageEnterpriseView);
+                UserPermissions.Current.HasPermission(Permission.ChangeSharedPerspective) &&
+                UserPermissions.Current.HasPermission(Permission.ChangeEnterpriseDefaultPerspective);
         }
 
         /// <summary>
@@ -970,8 +970,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
             var camp = obj as LayoutPerspective;
 
             return camp != null && camp.IsEnterpriseDefault == true &&
-                UserPermissions.Current.HasPermission(Permission.CanManageEnterpriseView) &&
-                UserPermissions.Current.HasPermission(Permission.CanManageEnterpriseView);
+                UserPermissions.Current.HasPermission(Permission.ChangeSharedPerspective) &&
+                UserPermissions.Current.HasPermission(Permission.ChangeEnterpriseDefaultPerspective);
         }
 
         /// <summary>

@@ -686,6 +686,9 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
             
             [System.Runtime.Serialization.EnumMemberAttribute()]
             ImportImmutablePropertiesOnExistingRecord = 184,
+
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            Uploadable = 185,
         }
     }
 

@@ -166,7 +166,9 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         [EnumMember]
         Driveway,
         [EnumMember]
-        RoughTerrain
+        RoughTerrain,
+        [EnumMember]
+        Default,
     }
 
     [GeneratedCode("System.Runtime.Serialization", "4.0.0.0")]
@@ -212,7 +214,9 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         Ferry = VehicleFerry | PassengerFerry,
         [EnumMember]
         All = Interstate | Primary | Secondary | Local | HighwayRamp | LocalRamp | TrafficCircle | UnpavedRoad |
-              VehicleFerry | PassengerFerry | Walkway | Alley | ParkingAisle | Driveway | RoughTerrain
+              VehicleFerry | PassengerFerry | Walkway | Alley | ParkingAisle | Driveway | RoughTerrain | Toll,
+        [EnumMember]
+        Toll = 0x8000,
     }
 
     [GeneratedCode("System.Runtime.Serialization", "4.0.0.0")]
@@ -393,7 +397,11 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         [EnumMember]
         TimePeriod2,
         [EnumMember]
-        TimePeriod3
+        TimePeriod3,
+        [EnumMember]
+        Default,
+        [EnumMember]
+        AllDay,
     }
 
     [GeneratedCode("System.Runtime.Serialization", "4.0.0.0")]
@@ -618,7 +626,9 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         [EnumMember]
         SendOrders,
         [EnumMember]
-        ActiveAlertToDriver
+        ActiveAlertToDriver,
+        [EnumMember]
+        SendOrderSkippedRecordCount,
     }
 
     [GeneratedCode("System.Runtime.Serialization", "4.0.0.0")]

@@ -152,6 +152,9 @@ namespace Fenrario.Apex.Client.Common.Core.Models
             
             [System.Runtime.Serialization.EnumMemberAttribute()]
             Unroute = 3,
+
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            MinimizeWorkingTerritories = 4,
         }
 
         public static readonly SuggestTerritoryGoal SuggestTerritoryGoalDefault = SuggestTerritoryGoal.Default;

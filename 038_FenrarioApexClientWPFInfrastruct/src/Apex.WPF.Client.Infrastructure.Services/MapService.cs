@@ -403,7 +403,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
         /// <param name="nodeType"></param>
         /// <param name="attachedArcs"></param>
         /// <returns></returns>
-        public List<MapNode> RetrieveNodes(Viewport viewport, int zoomLevel, MapNodeTypeFlags nodeType = MapNodeTypeFlags.All, bool attachedArcs = false)
+        public List<MapNode> RetrieveNodes(Viewport viewport, int zoomLevel, MapNodeTypeFlags nodeType = MapNodeTypeFlags.ImpassedIntersection | MapNodeTypeFlags.Impasse | MapNodeTypeFlags.Intersection, bool attachedArcs = false)
         {
             var criteria = new RetrieveNodesCriteria
             {

@@ -45,7 +45,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 				//Populate base planning grid totals for max, min, and average for costs, counts and time (these are represented in the sum bar)
 				if (aggregationType == null ||
 					aggregationType.Value == RouteSummaryAggregationType.Totals ||
-					aggregationType.Value == RouteSummaryAggregationType.Averages)
+					aggregationType.Value == RouteSummaryAggregationType.Standard)
 				{
 					manifestCalculations.TotalCost = routes.Sum(r => r.Costs.TotalCost);
 					manifestCalculations.NumStops = routes.Sum(r => r.NumberOfServiceableStops);
@@ -107,7 +107,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 
 				//Populate detail grid min totals
 				if (aggregationType == null ||
-					aggregationType.Value == RouteSummaryAggregationType.Minimums)
+					aggregationType.Value == RouteSummaryAggregationType.Minimums ||
+					aggregationType.Value == RouteSummaryAggregationType.MinMax)
 				{
 					manifestCalculations.MinCostPerStop = routes.Min(item => item.Costs.AverageCostPerStop);
 					manifestCalculations.MinNumStops = routes.Min(r => r.NumberOfServiceableStops);
@@ -136,7 +137,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 
 				//Populate detail grid max totals
 				if (aggregationType == null ||
-					aggregationType.Value == RouteSummaryAggregationType.Maximums)
+					aggregationType.Value == RouteSummaryAggregationType.Maximums ||
+					aggregationType.Value == RouteSummaryAggregationType.MinMax)
 				{
 					manifestCalculations.MaxCostPerStop = routes.Max(r => r.Costs.AverageCostPerStop);
 					manifestCalculations.MaxNumStops = routes.Max(r => r.NumberOfServiceableStops);
@@ -166,7 +168,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 				// Populate detail grid average totals
 				if (manifestCalculations.NumRoutes > 0 &&
 					(aggregationType == null ||
-					aggregationType.Value == RouteSummaryAggregationType.Averages))
+					aggregationType.Value == RouteSummaryAggregationType.Standard))
 				{
 					manifestCalculations.AverageNumStops = manifestCalculations.NumStops / manifestCalculations.NumRoutes;
 					manifestCalculations.AverageNumOrders = manifestCalculations.NumOrders / manifestCalculations.NumRoutes;

@@ -126,7 +126,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                     _serviceLocationDataService.HandleServerErrors = originalHndleServerErrors;
                     locationUpdatesToSaveBatch.ForEach(lu =>
                     {
-                        if (lu.Result == UpdatePreferredRouteIdsResult.Ready)
+                        if (lu.Result == UpdatePreferredRouteIdsResult.Undefined)
                         {
                             var failedResult = failureResults.FirstOrDefault(fr => fr.EntityKey == lu.ServiceLocation.EntityKey);
                             if (failedResult != null)

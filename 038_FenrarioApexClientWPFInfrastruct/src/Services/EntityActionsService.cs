@@ -75,7 +75,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
         /// <summary>
         /// <see cref="IEntityActionsService{T}.GetDragDropActions(System.Collections.Generic.List{T},System.Collections.IList,DropPosition)"/>
         /// </summary>
-        public virtual DragDropActions GetDragDropActions(List<T> targetEntities, IList sourceEntities, DropPosition position = DropPosition.None)
+        public virtual DragDropActions GetDragDropActions(List<T> targetEntities, IList sourceEntities, DropPosition position = DropPosition.OnTarget)
         {
             if (DragDropActionsList.Count == 0)
             {

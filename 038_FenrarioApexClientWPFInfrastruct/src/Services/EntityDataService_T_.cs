@@ -413,7 +413,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                     else if (ReinitializeCacheAfterNonCacheableItemUpdate)
                     {
                         var planningSessionDataService = ServiceLocator.Current.GetInstance<PlanningSessionDataService>();
-                        planningSessionDataService.UpdatePlanningSessionCache(false, PlanningSessionContext.Current.Session, UpdateStrategicPlanningSessionCacheJobInfo.JobContext.Save, true);
+                        planningSessionDataService.UpdatePlanningSessionCache(false, PlanningSessionContext.Current.Session, UpdateStrategicPlanningSessionCacheJobInfo.JobContext.SingleItemRefresh, true);
                     }
                 }
 

@@ -67,7 +67,7 @@ namespace Fenrario.Apex.Client.Tests.InfrastructureRouting
 			var call = Assert.Single(_suggestService.CallsOf("SuggestRouteForServiceableStop"));
 			Assert.Same(stop, call[0]);
 			var parameters = (SuggestRouteParameters)call[1];
-			Assert.Equal((SuggestRouteParameters.SuggestRouteGoal.Default, IgnoreFlags.None, 10), (parameters.Goal, parameters.IgnoreFlags, parameters.MaxReturnedSuggestions));
+			Assert.Equal((SuggestRouteParameters.SuggestRouteGoal.MinimizeTimeInWork, IgnoreFlags.None, 10), (parameters.Goal, parameters.IgnoreFlags, parameters.MaxReturnedSuggestions));
 			Assert.Same(_planningRoutes.Expressions[0], parameters.RouteExpression);
 			Assert.Null(parameters.RouteEntityKeys);
 			Assert.Same(placed, Assert.Single(viewModel.SuggestionResults));

@@ -84,7 +84,7 @@ namespace Fenrario.Apex.Client.Tests.InfrastructureRouting
 			Assert.Same(_weekly, call[0]);
 			var parameters = (SuggestTerritoryParameters)call[1];
 			Assert.Equal(new long[] { 51, 52 }, parameters.TerritoryEntityKeys);
-			Assert.Equal((SuggestTerritoryParameters.SuggestTerritoryGoal.Default, 10), (parameters.Goal, parameters.MaxReturnedSuggestions));
+			Assert.Equal((SuggestTerritoryParameters.SuggestTerritoryGoal.MinimizeWorkingTerritories, 10), (parameters.Goal, parameters.MaxReturnedSuggestions));
 			Assert.Equal(new long[] { 9 }, _activeJobs);
 			Assert.True(viewModel.IsBusy);
 

@@ -78,8 +78,8 @@ namespace Fenrario.Apex.Client.Tests.EntityTransfer
 			DomainInstance route = Assert.Single(parameters.Routes);
 			Assert.Equal((9L, 2L), (route.EntityKey, route.Version));
 			Assert.Equal(WorldTimeZone.UTC, parameters.TimeZone);
-			Assert.Equal(SendOrdersParameters.SendOrdersTimeZoneOption.UseSpecifiedTimeZone, parameters.TimeZoneOption);
-			Assert.Equal(SendOrdersParameters.StopNumberFormat.Stop, parameters.AssignStopNumbersBy);
+			Assert.Equal(SendOrdersParameters.SendOrdersTimeZoneOption.OrderRegionTimeZone, parameters.TimeZoneOption);
+			Assert.Equal(SendOrdersParameters.StopNumberFormat.PointOfOrderCollection, parameters.AssignStopNumbersBy);
 			// The file it is to be written to could be opened, and the job is followed.
 			Assert.True(File.Exists(_file));
 			Assert.True(viewModel.IsProcessing);

@@ -133,7 +133,7 @@ namespace Fenrario.Apex.Client.Tests.Reporting
 				new ReportParameterDefinition { Name = "Criteria_RegionEntityKey", UsageType = ReportParameterDefinition.ParameterUsageType.Criteria, ValueType = ReportParameterDefinition.ParameterValueType.Integer },
 				new ReportParameterDefinition { Name = "Option_Late", UsageType = ReportParameterDefinition.ParameterUsageType.Option, ValueType = ReportParameterDefinition.ParameterValueType.Boolean },
 				new ReportParameterDefinition { Name = "Option_Count", UsageType = ReportParameterDefinition.ParameterUsageType.Option, ValueType = ReportParameterDefinition.ParameterValueType.Integer },
-				new ReportParameterDefinition { Name = "Option_Cost", UsageType = ReportParameterDefinition.ParameterUsageType.Option, ValueType = ReportParameterDefinition.ParameterValueType.Decimal },
+				new ReportParameterDefinition { Name = "Option_Cost", UsageType = ReportParameterDefinition.ParameterUsageType.Option, ValueType = ReportParameterDefinition.ParameterValueType.Money },
 				new ReportParameterDefinition { Name = "Option_Note", UsageType = ReportParameterDefinition.ParameterUsageType.Option, ValueType = ReportParameterDefinition.ParameterValueType.Text },
 				new ReportParameterDefinition { Name = "Option_Day", UsageType = ReportParameterDefinition.ParameterUsageType.Option, ValueType = ReportParameterDefinition.ParameterValueType.DateTime },
 				new ReportParameterDefinition { Name = "Option_Unknown", UsageType = ReportParameterDefinition.ParameterUsageType.Option, ValueType = ReportParameterDefinition.ParameterValueType.Unknown });

@@ -8,26 +8,26 @@ namespace Fenrario.Apex.Client.Tests.InfrastructureMapping
 {
 	public class ServiceRadiusTests
 	{
-		private const double KilometersPerMile = 1.609344;
+		private const double YardsPerMile = 1760;
 
 		[Fact]
-		public void ARadiusInKilometresIsDrawnInMilesAndARadiusDrawnOnTheMapIsGivenBackInKilometres()
+		public void ARadiusInYardsIsDrawnInMilesAndARadiusDrawnOnTheMapIsGivenBackInYards()
 		{
 			var center = new SpatialCoordinate(-96.8, 32.8);
 
 			// The geocode editor shows the service radius of the location it edits.
-			var radius = new ServiceRadius(10, DistanceUnit.Kilometers, center);
+			var radius = new ServiceRadius(10, DistanceUnit.Yard, center);
 
-			Assert.Equal(10 / KilometersPerMile, radius.RadiusInMiles, 6);
+			Assert.Equal(10 / YardsPerMile, radius.RadiusInMiles, 6);
 			Assert.Equal(center, radius.CenterCoordinate);
 			Assert.Equal(10, radius.Radius.Value);
-			Assert.Equal(DistanceUnit.Kilometers, radius.Radius.Unit);
+			Assert.Equal(DistanceUnit.Yard, radius.Radius.Unit);
 
 			// The ellipse the user drags on the map is measured in miles.
 			var edited = new ServiceRadius(new Ellipse(center, 5.0), radius.Radius.Unit);
 
-			Assert.Equal(5 * KilometersPerMile, edited.Radius.Value, 6);
-			Assert.Equal(DistanceUnit.Kilometers, edited.Radius.Unit);
+			Assert.Equal(5 * YardsPerMile, edited.Radius.Value, 6);
+			Assert.Equal(DistanceUnit.Yard, edited.Radius.Unit);
 			Assert.Equal(5.0, edited.RadiusInMiles, 6);
 			Assert.Equal(center, edited.CenterCoordinate);
 		}

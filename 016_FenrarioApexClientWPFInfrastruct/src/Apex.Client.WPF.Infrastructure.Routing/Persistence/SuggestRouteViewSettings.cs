@@ -32,7 +32,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Routing.Persistence
 
 		public override void SetDefaults()
 		{
-			SuggestionGoal = SuggestRouteParameters.SuggestRouteGoal.Default;
+			SuggestionGoal = SuggestRouteParameters.SuggestRouteGoal.MinimizeTimeInWork;
 			IgnoreFlags = SuggestRouteParameters.GetDefaultIgnoreFlags();
 			MaxReturnedSuggestions = _defaultMaxReturnedSuggestions;
 			MinimumTravelTimeConsideredBeforeNextStop = new TimeSpan();

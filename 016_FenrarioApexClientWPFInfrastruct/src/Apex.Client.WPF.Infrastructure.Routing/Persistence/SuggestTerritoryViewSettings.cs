@@ -20,7 +20,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Routing.Persistence
 
 		public override void SetDefaults()
 		{
-			SuggestionGoal = SuggestTerritoryParameters.SuggestTerritoryGoal.Default;
+			SuggestionGoal = SuggestTerritoryParameters.SuggestTerritoryGoal.MinimizeWorkingTerritories;
 			MaxReturnedSuggestions = 10;
 			IgnoreFlags = 0;
 		}

@@ -248,7 +248,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.ViewModels
 						{
 							foreach (var type in subscriptionTypes)
 							{
-								if (type == NotificationSubscriptionType.SendOrders.ToString())
+								if (type == NotificationSubscriptionType.SendOrderSkippedRecordCount.ToString())
 								{
 									return true;
 								}

@@ -133,7 +133,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Mapping.ViewModels
             ThreadHelper.RunInBackground(() =>
             {
                 var nodes = _mapService.RetrieveNodes(currentViewPort, currentZoomLevel,
-                    MapNodeTypeFlags.Impasse | MapNodeTypeFlags.NonPenalized | MapNodeTypeFlags.Penalized, false);
+                    MapNodeTypeFlags.Impasse | MapNodeTypeFlags.Intersection, false);
                 var listOfTollNodes = new List<MapNode>();
 
                 //If Show Toll Nodes is being used, filter list to show only nodes that have toll margin
@@ -177,7 +177,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Mapping.ViewModels
                     ThreadHelper.RunOnUIAndWait(() =>
                     {
                         //refresh tile to ensure clean state
-                        _ = _mapService.RetrieveNodes(new Viewport(spatialVp), CurrentZoomLevel, MapNodeTypeFlags.NonPenalized | MapNodeTypeFlags.Penalized, true);
+                        _ = _mapService.RetrieveNodes(new Viewport(spatialVp), CurrentZoomLevel, MapNodeTypeFlags.Intersection, true);
                     });
                     _mapTileRefreshService.RefreshTiles();
 
@@ -248,7 +248,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Mapping.ViewModels
                     ThreadHelper.RunOnUIAndWait(() =>
                     {
                         //refresh tile to ensure clean state
-                        _ = _mapService.RetrieveNodes(new Viewport(spatialVp), CurrentZoomLevel, MapNodeTypeFlags.NonPenalized | MapNodeTypeFlags.Penalized, true);
+                        _ = _mapService.RetrieveNodes(new Viewport(spatialVp), CurrentZoomLevel, MapNodeTypeFlags.Intersection, true);
                     });
                     _mapTileRefreshService.RefreshTiles();
 

@@ -196,7 +196,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Mapping.ViewModels
             if (Validate().IsValid && StreetQueryByAddressRequested != null)
             {
                 var networkStreet = new NetworkStreet();
-                networkStreet.RouteDirection = default(CompassDirection);
+                networkStreet.RouteDirection = CompassDirection.Unknown;
                 networkStreet.RouteDirectionSpecified = false;
 
                 networkStreet.Name = !string.IsNullOrEmpty(StreetName) ? StreetName : _defaultSearchValue;

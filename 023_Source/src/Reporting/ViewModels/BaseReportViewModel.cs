@@ -106,9 +106,9 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels
             get
             {
                 var dictionary = Client.Common.Core.Models.ExecuteReportParametersOutputFormatTypeExtensions.ReportOutputFormatCollection;
-                var keyValuePair = dictionary.FirstOrDefault(format => format.Value == Client.Common.Core.Models.ExecuteReportParameters.OutputFormatType.CharacterSeparatedValuesRaw);
+                var keyValuePair = dictionary.FirstOrDefault(format => format.Value == Client.Common.Core.Models.ExecuteReportParameters.OutputFormatType.Custom);
 
-                if (Report.ForcedOutputFormatType != Client.Common.Core.Models.ExecuteReportParameters.OutputFormatType.CharacterSeparatedValuesRaw)
+                if (Report.ForcedOutputFormatType != Client.Common.Core.Models.ExecuteReportParameters.OutputFormatType.Custom)
                 {
                     dictionary.Remove(keyValuePair.Key);
                 }
@@ -167,7 +167,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels
             var returnVal = false;
             switch (criteriaType)
             {
-                case Client.Common.Core.Models.Report.ReportCriteriaType.None:
+                case Client.Common.Core.Models.Report.ReportCriteriaType.CustomReport:
                     returnVal = true;
                     break;
                 case Client.Common.Core.Models.Report.ReportCriteriaType.DateRange:
@@ -267,7 +267,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels
                             var span = DateTime.UtcNow;
                             CustomReportOptions.Add(pd.Name, span);
                             break;
-                        case ReportParameterDefinition.ParameterValueType.Decimal:
+                        case ReportParameterDefinition.ParameterValueType.Money:
                             CustomReportOptions.Add(pd.Name, 0.0);
                             break;
                         case ReportParameterDefinition.ParameterValueType.Float:

@@ -31,5 +31,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         /// </summary>
         [EnumMember]
         Excel,
+        [EnumMember]
+        Import,
     }
 }

@@ -1109,6 +1109,9 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
       
       [System.Runtime.Serialization.EnumMemberAttribute()]
       RemoveFromRoute = 3,
+
+      [System.Runtime.Serialization.EnumMemberAttribute()]
+      Move = 4,
     }
   }
 

@@ -752,6 +752,12 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
             
             [System.Runtime.Serialization.EnumMember()]
             OnDutyStatusChanged = 2,
+
+            [System.Runtime.Serialization.EnumMember()]
+            BreakArrivalAndDepartureEvents = 3,
+
+            [System.Runtime.Serialization.EnumMember()]
+            None = 4,
         }
         #endregion
         

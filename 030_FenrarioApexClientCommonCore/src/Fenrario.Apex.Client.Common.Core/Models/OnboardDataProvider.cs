@@ -27,6 +27,9 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         
         [global::System.Runtime.Serialization.EnumMemberAttribute()]
         InfoTrax = 5,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        Manual = 6,
     }
 }
 

@@ -54,6 +54,24 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
 
         [global::System.Runtime.Serialization.EnumMemberAttribute()]
         Unserviceable = 14,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        Planned = 15,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        Active = 16,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        ManualRouteChanged = 17,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        New = 18,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        Completed = 19,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        IncompleteData = 20,
     }
 }
 

@@ -107,7 +107,9 @@ namespace Fenrario.Apex.Client.Common.Core.Models
             [EnumMember]
             Same,
             [EnumMember]
-            Next
+            Next,
+            [EnumMember]
+            NextBusinessWeek,
         }
 
         [GeneratedCode("System.Runtime.Serialization", "4.0.0.0"), DataContract(Name="Region.StopResequenceMethod", Namespace="http://fenrario.com/apex/DataContracts/")]

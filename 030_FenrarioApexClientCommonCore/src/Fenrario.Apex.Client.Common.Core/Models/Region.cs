@@ -586,8 +586,8 @@ namespace Fenrario.Apex.Client.Common.Core.Models
                 this.MinimumRouteCompletionTimeAtDepot = TimeSpan.FromMinutes(3);
 
                 this.BreakArrivalDepartureMethod = UserPermissions.HasCompliance
-                    ? BreakArrivalDepartureMethod.OnDutyStatusChanged
-                    : BreakArrivalDepartureMethod.AccordingToSequence;
+                    ? BreakArrivalDepartureMethod.BreakArrivalAndDepartureEvents
+                    : BreakArrivalDepartureMethod.None;
             }
 
             #endregion

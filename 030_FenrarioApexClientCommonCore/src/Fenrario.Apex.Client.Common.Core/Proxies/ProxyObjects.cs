@@ -115,6 +115,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
             Save = 0,
             Revert = 1,
             ChangeSession = 2,
+            SingleItemRefresh = 3,
         }
     }
 

@@ -22,13 +22,15 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.Models
         {
             List,
             BinaryMask,
-            XAndSpaceMask
+            XAndSpaceMask,
+            None,
         }
 
         public enum DaysColumnFormat
         {
             LetterMask,
-            BinaryMask
+            BinaryMask,
+            None,
         }
 
         [DataMember]

@@ -31,7 +31,9 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.Persistence
         OriginDestination,
         ServicePattern,
         ServicePatternSet,
-        Week
+        Week,
+        RouteStopNumber,
+        StopType,
     }
 
     public enum ColorRecurringOrdersBy

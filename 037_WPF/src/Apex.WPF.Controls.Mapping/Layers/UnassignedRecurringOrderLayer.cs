@@ -78,7 +78,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Layers
             {
                 HitTestMargin = new System.Windows.Thickness(7);
             }
-            else if (_mapSettings.LabelStopsBy == LabelStopsBy.StopNumberWithSelector)
+            else if (_mapSettings.LabelStopsBy == LabelStopsBy.RouteStopNumber)
             {
                 HitTestMargin = new System.Windows.Thickness(8);
             }

@@ -80,7 +80,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Models
             {
                 return distanceValue;
             }
-            var distance = new Fenrario.Base.Measurement.Distance(distanceValue, Fenrario.Base.Measurement.DistanceUnit.Kilometers);
+            var distance = new Fenrario.Base.Measurement.Distance(distanceValue, Fenrario.Base.Measurement.DistanceUnit.Yard);
             return distance.AsUnit(Fenrario.Base.Measurement.DistanceUnit.Miles);
         }
 
@@ -95,7 +95,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Models
                 return new Distance(distanceInMiles, distanceUnit);
             }
             var distance = new Fenrario.Base.Measurement.Distance(distanceInMiles, Fenrario.Base.Measurement.DistanceUnit.Miles);
-            return new Distance(distance.AsUnit(Fenrario.Base.Measurement.DistanceUnit.Kilometers), distanceUnit);
+            return new Distance(distance.AsUnit(Fenrario.Base.Measurement.DistanceUnit.Yard), distanceUnit);
         }
     }
 }

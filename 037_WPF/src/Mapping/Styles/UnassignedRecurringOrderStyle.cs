@@ -40,7 +40,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Styles
                 var colors = Colors.Red;
                 var textColor = Colors.White;
 
-                if (order.State != OrderState.Unserviceable && order.Territories != null && order.Territories.Any())
+                if (order.State != OrderState.IncompleteData && order.Territories != null && order.Territories.Any())
                 {
                     colors = order.Territories[0].Color.ToMediaColor();
 

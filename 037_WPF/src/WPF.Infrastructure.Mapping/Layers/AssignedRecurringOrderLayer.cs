@@ -97,7 +97,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Layers
 
             RecreateMapItems();
 
-            if (_settings.LabelStopsBy == LabelStopsBy.StopNumber)
+            if (_settings.LabelStopsBy == LabelStopsBy.StopType)
             {
                 HitTestMargin = new Thickness(7d);
             }

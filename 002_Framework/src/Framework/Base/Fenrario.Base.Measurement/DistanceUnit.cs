@@ -6,6 +6,7 @@ namespace Fenrario.Base.Measurement
     public enum DistanceUnit
     {
         Miles = 0,
-        Kilometers = 1
+        Kilometers = 1,
+        Yard = 2
     }
 }

@@ -9,6 +9,7 @@ namespace Fenrario.Base.Measurement
 
         private const double _defaultScaleFactor = 1;
         private const double _kmToMilesScaleFactor = 1.609344;
+        private const double _yardsToMilesScaleFactor = 1760;
 
         static DistanceUnitExtensions()
         {
@@ -18,6 +19,7 @@ namespace Fenrario.Base.Measurement
 
             _scaleFactor[(int)DistanceUnit.Miles] = _defaultScaleFactor;
             _scaleFactor[(int)DistanceUnit.Kilometers] = _kmToMilesScaleFactor;
+            _scaleFactor[(int)DistanceUnit.Yard] = _yardsToMilesScaleFactor;
         }
 
         /// <summary>

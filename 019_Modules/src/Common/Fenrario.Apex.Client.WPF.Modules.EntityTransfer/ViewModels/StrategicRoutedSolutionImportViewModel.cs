@@ -159,7 +159,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.ViewModels
                 ImportJobInfo job = jobs.SingleOrDefault(j => j.EntityKey == _jobEntityKey.Value);
                 if (job != null)
                 {
-                    if (job.State == JobState.Cancelled || job.State == JobState.Completed || job.State == JobState.Error)
+                    if (job.State == JobState.Removed || job.State == JobState.Completed || job.State == JobState.CompletedWithErrors)
                     {
                         EventAggregator.GetEvent<StrategicPlannerJobCompleteEvent>().Publish(_jobEntityKey.Value);
                     }

@@ -476,7 +476,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.ViewModels
             FileType = type;
             Populate(item, editState, existingEntities);
 
-            if (editState == EntityEditState.New || (editState == EntityEditState.Existing && type == TransferFileType.FixedLength))
+            if (editState == EntityEditState.New || (editState == EntityEditState.Existing && type == TransferFileType.Import))
             {
                 Sequence = -1;
             }
@@ -641,7 +641,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.ViewModels
         private bool IsSequenceIgnored(PropertyTransferTemplate item)
         {
             return IsMappedByConstantOperation
-                || (FileType == TransferFileType.FixedLength)
+                || (FileType == TransferFileType.Import)
                 || item.Action == ActionType.Delete;
         }
     }

@@ -85,7 +85,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Mapping.ViewModels
             travelRule.RenderingCodes = NetworkArcRenderingCodeFlags.None;
             if (ApplyToInterstate)
             {
-                travelRule.RenderingCodes |= NetworkArcRenderingCodeFlags.Interstate;
+                travelRule.RenderingCodes |= NetworkArcRenderingCodeFlags.Interstate | NetworkArcRenderingCodeFlags.Toll;
             }
             if (ApplyToPrimary)
             {
@@ -98,7 +98,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Mapping.ViewModels
             if (ApplyToLocal)
             {
                 // This accounts for future rendering codes
-                travelRule.RenderingCodes |= NetworkArcRenderingCodeFlags.All & ~(NetworkArcRenderingCodeFlags.Interstate |
+                travelRule.RenderingCodes |= NetworkArcRenderingCodeFlags.All & ~(NetworkArcRenderingCodeFlags.Interstate | NetworkArcRenderingCodeFlags.Toll |
                     NetworkArcRenderingCodeFlags.Primary | NetworkArcRenderingCodeFlags.Secondary);
             }
         }

@@ -24,6 +24,12 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 		Impasse = 4,
 
 		[EnumMemberAttribute()]
-		All = 7,
+		All = 15,
+
+		[EnumMemberAttribute()]
+		ImpassedIntersection = 8,
+
+		[EnumMemberAttribute()]
+		Intersection = NonPenalized | Penalized,
 	}
 }

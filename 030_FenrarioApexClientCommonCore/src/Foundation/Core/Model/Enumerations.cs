@@ -16,7 +16,17 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         [System.Runtime.Serialization.EnumMember]
         Duration = 5,
         [System.Runtime.Serialization.EnumMember]
-        Decimal = 6
+        Decimal = 6,
+        [System.Runtime.Serialization.EnumMember]
+        Blob = 7,
+        [System.Runtime.Serialization.EnumMember]
+        Bool = 8,
+        [System.Runtime.Serialization.EnumMember]
+        Number = 9,
+        [System.Runtime.Serialization.EnumMember]
+        List = 10,
+        [System.Runtime.Serialization.EnumMember]
+        EmbeddedDocument = 11,
     }
 
     [Serializable, System.Runtime.Serialization.DataContract(Namespace = "http://fenrario.com/apex/DataContracts/", Name = "CustomEntityPropertyCalculationMethod")]
@@ -492,7 +502,9 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         [System.Runtime.Serialization.EnumMember]
         Southeast,
         [System.Runtime.Serialization.EnumMember]
-        Southwest
+        Southwest,
+        [System.Runtime.Serialization.EnumMember]
+        Unknown,
     }
 
     /// <summary>
@@ -792,7 +804,9 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         /// Resulting decimal degree data, 46.980771666666668 -75.083386666666673
         /// </summary>
         [System.Runtime.Serialization.EnumMember]
-        DegMinTenThousandsOfMin
+        DegMinTenThousandsOfMin,
+        [System.Runtime.Serialization.EnumMember]
+        Default,
     }
 
 

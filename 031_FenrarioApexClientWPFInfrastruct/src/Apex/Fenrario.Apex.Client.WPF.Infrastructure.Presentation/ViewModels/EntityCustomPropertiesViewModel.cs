@@ -50,7 +50,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
         {
             foreach (var entityCustomPropertyViewModel in this.EntityCustomPropertyViewModels)
             {
-                if (entityCustomPropertyViewModel.Type == CustomEntityPropertyType.DateTime)
+                if (entityCustomPropertyViewModel.Type == CustomEntityPropertyType.DateTime ||
+                    entityCustomPropertyViewModel.Type == CustomEntityPropertyType.EmbeddedDocument)
                 {
                     ValidationResult result = entityCustomPropertyViewModel.Validate();
 

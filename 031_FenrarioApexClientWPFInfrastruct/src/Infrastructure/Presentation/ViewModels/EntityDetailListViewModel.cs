@@ -96,7 +96,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
         #region New Command
         protected virtual void NewItemExecute(bool? remainOpen)
         {
-            var editorMode = remainOpen == null ? EntityEditorMode.CreateMultiple : ((remainOpen.Value == true) ? EntityEditorMode.CreateSingle : EntityEditorMode.CreateMultiple);
+            var editorMode = remainOpen == null ? EntityEditorMode.CreateMultiple : ((remainOpen.Value == true) ? EntityEditorMode.CreateSingle : EntityEditorMode.Default);
             var newItemList = new ObservableCollection<T>() { new T() };
             InvokeEntityDetailEditor(newItemList, default(T), editorMode);
         }

@@ -240,7 +240,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
 				// Set the initial time range selection mode to what it was last time.
 				TimelineRangeSelector.SelectionMode = _settings.IsSelectionModeCenteredOnCurrentTime
 					? TimeRangeSelectionMode.CenteredOnCurrentTime
-					: TimeRangeSelectionMode.CustomRange;
+					: TimeRangeSelectionMode.LastScrollRange;
 			}
 			else
 			{

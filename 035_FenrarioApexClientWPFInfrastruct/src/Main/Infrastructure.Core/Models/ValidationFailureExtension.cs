@@ -15,7 +15,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.Models
         {
             var toReturn = new StringBuilder();
 
-            if (self.Type == ValidationFailure.FailureType.ImageFileSizeExceeded)
+            if (self.Type == ValidationFailure.FailureType.Uploadable)
             {
                 toReturn.Append(self.Type.ToLocalizedString());
                 return toReturn.ToString();

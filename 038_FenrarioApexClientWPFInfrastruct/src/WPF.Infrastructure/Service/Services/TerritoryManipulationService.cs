@@ -198,7 +198,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                         PositionOnRoutes = position,
                         MoveRecurringOrderOptions = new MoveRecurringOrderOptions
                         {
-                            OrderPlacementMethod = placementType != null ? (MoveRecurringOrderOptions.PlacementMethodType)placementType : MoveRecurringOrderOptions.PlacementMethodType.AssignToBestPosition,
+                            OrderPlacementMethod = placementType != null ? (MoveRecurringOrderOptions.PlacementMethodType)placementType : MoveRecurringOrderOptions.PlacementMethodType.Move,
                             RequiredTimeUnitNumber = requiredTimeUnitNumber
                         }
                     };
@@ -380,14 +380,14 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 
                     var placement = new OnTerritoryAutomaticPlacement
                     {
-                        Goal = goal != null ? (AutomaticPlacement.AutomaticPlacementGoal)goal : AutomaticPlacement.AutomaticPlacementGoal.Default,
+                        Goal = goal != null ? (AutomaticPlacement.AutomaticPlacementGoal)goal : AutomaticPlacement.AutomaticPlacementGoal.BestPosition,
                         RouteExceptionsToIgnore = ignoreAllConstraints ? AutomaticPlacement.IgnoreFlags.All : _routeManipulationSettings.PlacementIgnoreFlags,
                         ShouldForcePlacement = ignoreAllConstraints,
                         RouteInstance = territory.DomainInstance,
                         MoveRecurringOrderOptions = new MoveRecurringOrderOptions
                         {
                             RequiredTimeUnitNumber = requiredTimeUnitNumber,
-                            OrderPlacementMethod = placementType != null ? (MoveRecurringOrderOptions.PlacementMethodType)placementType : MoveRecurringOrderOptions.PlacementMethodType.AssignToBestPosition
+                            OrderPlacementMethod = placementType != null ? (MoveRecurringOrderOptions.PlacementMethodType)placementType : MoveRecurringOrderOptions.PlacementMethodType.Move
                         }
                     };
 
@@ -676,7 +676,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 
                 var placement = new OnRouteAutomaticPlacement
                 {
-                    Goal = goal != null ? (AutomaticPlacement.AutomaticPlacementGoal)goal : AutomaticPlacement.AutomaticPlacementGoal.Default,
+                    Goal = goal != null ? (AutomaticPlacement.AutomaticPlacementGoal)goal : AutomaticPlacement.AutomaticPlacementGoal.BestPosition,
                     RouteExceptionsToIgnore = ignoreAllConstraints ? AutomaticPlacement.IgnoreFlags.All : _routeManipulationSettings.PlacementIgnoreFlags,
                     ShouldForcePlacement = ignoreAllConstraints,
                     RouteInstance = route.DomainInstance
@@ -755,14 +755,14 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 
                 var placement = new OnTerritoryAutomaticPlacement
                 {
-                    Goal = goal != null ? (AutomaticPlacement.AutomaticPlacementGoal)goal : AutomaticPlacement.AutomaticPlacementGoal.Default,
+                    Goal = goal != null ? (AutomaticPlacement.AutomaticPlacementGoal)goal : AutomaticPlacement.AutomaticPlacementGoal.BestPosition,
                     RouteExceptionsToIgnore = ignoreAllConstraints ? AutomaticPlacement.IgnoreFlags.All : _routeManipulationSettings.PlacementIgnoreFlags,
                     ShouldForcePlacement = ignoreAllConstraints,
                     RouteInstance = territory.DomainInstance,
                     MoveRecurringOrderOptions = new MoveRecurringOrderOptions
                     {
                         RequiredTimeUnitNumber = requiredTimeUnitNumber,
-                        OrderPlacementMethod = placementType != null ? (MoveRecurringOrderOptions.PlacementMethodType)placementType : MoveRecurringOrderOptions.PlacementMethodType.AssignToBestPosition
+                        OrderPlacementMethod = placementType != null ? (MoveRecurringOrderOptions.PlacementMethodType)placementType : MoveRecurringOrderOptions.PlacementMethodType.Move
                     }
                 };
 
@@ -831,7 +831,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                     PositionOnRoutes = position,
                     MoveRecurringOrderOptions = new MoveRecurringOrderOptions
                     {
-                        OrderPlacementMethod = placementType != null ? (MoveRecurringOrderOptions.PlacementMethodType)placementType : MoveRecurringOrderOptions.PlacementMethodType.AssignToBestPosition,
+                        OrderPlacementMethod = placementType != null ? (MoveRecurringOrderOptions.PlacementMethodType)placementType : MoveRecurringOrderOptions.PlacementMethodType.Move,
                         RequiredTimeUnitNumber = requiredTimeUnitNumber
                     }
                 };

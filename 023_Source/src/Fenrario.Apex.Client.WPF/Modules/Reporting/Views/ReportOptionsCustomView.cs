@@ -79,7 +79,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.Views
                                     parameter.Name)));
                             CustomOptions.Children.Add(boolControl);
                             break;
-                        case ReportParameterDefinition.ParameterValueType.Decimal:
+                        case ReportParameterDefinition.ParameterValueType.Float:
                             var floatControl = new TextEdit();
                             floatControl.Width = 150;
                             floatControl.MaskType = MaskType.Numeric;
@@ -104,8 +104,8 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.Views
                                     parameter.Name)));
                             control.Content = intControl;
                             break;
-                        case ReportParameterDefinition.ParameterValueType.GroupBy:
-                        case ReportParameterDefinition.ParameterValueType.SortBy:
+                        case ReportParameterDefinition.ParameterValueType.Enum:
+                        case ReportParameterDefinition.ParameterValueType.LookupTable:
                         {
                             ComboBoxEdit dropDownControl = new ComboBoxEdit();
                             dropDownControl.IsTextEditable = false;

@@ -200,10 +200,10 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels
                     applicableRoutePhases |= Report.ReportApplicableRoutePhaseFlags.Archived;
                 }
 
-                if ((report.ApplicableRoutePhases & Report.ReportApplicableRoutePhaseFlags.Scheduled)
-                    == Report.ReportApplicableRoutePhaseFlags.Scheduled)
+                if ((report.ApplicableRoutePhases & Report.ReportApplicableRoutePhaseFlags.Results)
+                    == Report.ReportApplicableRoutePhaseFlags.Results)
                 {
-                    applicableRoutePhases |= Report.ReportApplicableRoutePhaseFlags.Scheduled;
+                    applicableRoutePhases |= Report.ReportApplicableRoutePhaseFlags.Results;
                 }
             }
             return applicableRoutePhases;
@@ -236,7 +236,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels
 
         public override ValidationResult Validate()
         {
-            var allGroupByParameters = _reportGroup.ReportGroupMembers.Where(r => r.ReportGroupMemberParameters.Any(p => p.ParameterValueType == ReportParameterDefinition.ParameterValueType.GroupBy));
+            var allGroupByParameters = _reportGroup.ReportGroupMembers.Where(r => r.ReportGroupMemberParameters.Any(p => p.ParameterValueType == ReportParameterDefinition.ParameterValueType.ListAppend));
 
             foreach (var groupByParameter in allGroupByParameters)
             {

@@ -20,6 +20,9 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 
             [System.Runtime.Serialization.EnumMember]
             UseSpecifiedTimeZone = 1,
+
+            [System.Runtime.Serialization.EnumMember]
+            OrderRegionTimeZone = 2,
         }
 
         [GeneratedCode("System.Runtime.Serialization", "4.0.0.0")]
@@ -34,6 +37,9 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 
             [System.Runtime.Serialization.EnumMember]
             Location = 2,
+
+            [System.Runtime.Serialization.EnumMember]
+            PointOfOrderCollection = 3,
         }
 
         [GeneratedCode("System.Runtime.Serialization", "4.0.0.0")]

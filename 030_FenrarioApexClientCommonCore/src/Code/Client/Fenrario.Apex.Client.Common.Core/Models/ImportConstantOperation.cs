@@ -14,5 +14,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         Prepend,
         [EnumMember]
         Replace,
+        [EnumMember]
+        KeepExisting,
     }
 }

@@ -19,6 +19,8 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         [EnumMember]
         Routing,
         [EnumMember]
-        GeneratingPath
+        GeneratingPath,
+        [EnumMember]
+        Unknown,
     }
 }

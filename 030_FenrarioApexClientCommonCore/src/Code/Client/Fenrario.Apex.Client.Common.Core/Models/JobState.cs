@@ -16,5 +16,9 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         Error,     //terminal
         [EnumMember]
         Cancelled, //terminal
+        [EnumMember]
+        CompletedWithErrors,
+        [EnumMember]
+        Removed,
     }
 }

@@ -6,6 +6,8 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         Averages,
         Minimums,
         Maximums,
-        Variance
+        Variance,
+        Standard,
+        MinMax,
     }
 }

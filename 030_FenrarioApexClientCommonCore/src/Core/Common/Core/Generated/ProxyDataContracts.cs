@@ -895,6 +895,8 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
             CharacterSeparatedValues = 6,
             [System.Runtime.Serialization.EnumMember()]
             CharacterSeparatedValuesRaw = 7,
+            [System.Runtime.Serialization.EnumMember()]
+            Custom = 8,
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]

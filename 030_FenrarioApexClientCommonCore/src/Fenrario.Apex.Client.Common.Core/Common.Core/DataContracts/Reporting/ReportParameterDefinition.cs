@@ -150,6 +150,14 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
             Float,
             [EnumMemberAttribute()]
             Long,
+            [EnumMemberAttribute()]
+            Money,
+            [EnumMemberAttribute()]
+            Enum,
+            [EnumMemberAttribute()]
+            LookupTable,
+            [EnumMemberAttribute()]
+            ListAppend,
         }
     }
 }

@@ -152,6 +152,9 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
             
             [System.Runtime.Serialization.EnumMemberAttribute()]
             PurchaseableOptions,
+
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            RequestToCall,
         }
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]

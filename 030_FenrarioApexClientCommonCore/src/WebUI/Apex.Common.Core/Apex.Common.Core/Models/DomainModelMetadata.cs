@@ -695,7 +695,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         {
             get
             {
-                ImportStage retVal = ImportStage.Initialization;
+                ImportStage retVal = ImportStage.Unknown;
 
                 Enum.TryParse<ImportStage>(this.ImportStage_Stage, out retVal);
 

@@ -199,7 +199,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
             contactInfo.PhoneNumber = PhoneNumber;
             contactInfo.Notes = Notes;
             contactInfo.PreferredContactMethod = (RequestSalesContactInfo.ContactMethod)ContactMethod;
-            contactInfo.Reason = RequestSalesContactInfo.ContactReason.PurchaseableOptions;
+            contactInfo.Reason = RequestSalesContactInfo.ContactReason.RequestToCall;
         }
 
         /// <summary>

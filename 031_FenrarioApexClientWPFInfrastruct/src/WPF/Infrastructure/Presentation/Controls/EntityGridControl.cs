@@ -292,7 +292,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Controls
                         gridColumn.ImmediateUpdateAutoFilter = true;
                         break;
 
-                    case AutoRowFilterUpdateType.OnFocusChanged:
+                    case AutoRowFilterUpdateType.DelayedPageChange:
+                    case AutoRowFilterUpdateType.DelayedSearch:
                     default:
                         // Delayed update waits before raising the value changed event
                         gridColumn.ImmediateUpdateAutoFilter = false;
@@ -1153,27 +1154,27 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Controls
 
             if (res == -1)
             {
-                if (item2Type == MissedTimeWindowType.ServiceWindowEarly || item2Type == MissedTimeWindowType.OpenCloseEarly)
+                if (item2Type == MissedTimeWindowType.EarlyBoth || item2Type == MissedTimeWindowType.EarlyOnly)
                 {
                     res = 1;
                 }
             }
             else if (res == 1)
             {
-                if (item1Type == MissedTimeWindowType.ServiceWindowEarly || item1Type == MissedTimeWindowType.OpenCloseEarly)
+                if (item1Type == MissedTimeWindowType.EarlyBoth || item1Type == MissedTimeWindowType.EarlyOnly)
                 {
                     res = -1;
                 }
             }
             else if (item1Type != item2Type)
             {
-                if ((item1Type == MissedTimeWindowType.ServiceWindowEarly || item1Type == MissedTimeWindowType.OpenCloseEarly) &&
-                    item2Type != MissedTimeWindowType.ServiceWindowEarly && item2Type != MissedTimeWindowType.OpenCloseEarly)
+                if ((item1Type == MissedTimeWindowType.EarlyBoth || item1Type == MissedTimeWindowType.EarlyOnly) &&
+                    item2Type != MissedTimeWindowType.EarlyBoth && item2Type != MissedTimeWindowType.EarlyOnly)
                 {
                     res = -1;
                 }
-                else if ((item2Type == MissedTimeWindowType.ServiceWindowEarly || item2Type == MissedTimeWindowType.OpenCloseEarly) &&
-                         item1Type != MissedTimeWindowType.ServiceWindowEarly && item1Type != MissedTimeWindowType.OpenCloseEarly)
+                else if ((item2Type == MissedTimeWindowType.EarlyBoth || item2Type == MissedTimeWindowType.EarlyOnly) &&
+                         item1Type != MissedTimeWindowType.EarlyBoth && item1Type != MissedTimeWindowType.EarlyOnly)
                 {
                     res = 1;
                 }

@@ -41,15 +41,15 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
         {
             switch (type)
             {
-                case CustomEntityPropertyType.Date:
+                case CustomEntityPropertyType.Blob:
+                    return UnboundColumnType.DateTime;
+                case CustomEntityPropertyType.Bool:
+                    return UnboundColumnType.DateTime;
+                case CustomEntityPropertyType.Number:
+                    return UnboundColumnType.Decimal;
+                case CustomEntityPropertyType.List:
                     return UnboundColumnType.DateTime;
                 case CustomEntityPropertyType.DateTime:
-                    return UnboundColumnType.DateTime;
-                case CustomEntityPropertyType.Decimal:
-                    return UnboundColumnType.Decimal;
-                case CustomEntityPropertyType.Duration:
-                    return UnboundColumnType.DateTime;
-                case CustomEntityPropertyType.Integer:
                     return UnboundColumnType.Integer;
                 case CustomEntityPropertyType.Text:
                     return UnboundColumnType.String;

@@ -57,25 +57,25 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Layers
         {
             switch (arc.SelectedAddressRangeMarker)
             {
-                case AddressRangeMarker.RightStartAddress:
+                case AddressRangeMarker.LeftStartAddress:
                 {
                     Segment segment = GetFirstSegment(arc.ShapePoints.ToSpatial());
 
                     return segment.From.ShiftBy(_addressGeocodeDistance, segment.GetBearing() + 90);
                 }
-                case AddressRangeMarker.LeftStartAddress:
+                case AddressRangeMarker.LeftEndAddress:
                 {
                     Segment segment = GetFirstSegment(arc.ShapePoints.ToSpatial());
 
                     return segment.From.ShiftBy(_addressGeocodeDistance, segment.GetBearing() - 90);
                 }
-                case AddressRangeMarker.RightEndAddress:
+                case AddressRangeMarker.RightStartAddress:
                 {
                     Segment segment = GetLastSegment(arc.ShapePoints.ToSpatial());
 
                     return segment.To.ShiftBy(_addressGeocodeDistance, segment.GetBearing() + 90);
                 }
-                case AddressRangeMarker.LeftEndAddress:
+                case AddressRangeMarker.RightEndAddress:
                 {
                     Segment segment = GetLastSegment(arc.ShapePoints.ToSpatial());
 

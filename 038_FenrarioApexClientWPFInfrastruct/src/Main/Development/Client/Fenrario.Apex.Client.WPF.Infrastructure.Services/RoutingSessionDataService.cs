@@ -68,7 +68,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
         public DailyRoutingSession GetInitialDailyRoutingSession()
         {
             DateTime routingDate = DateTime.Today;
-            if (SingleRegionContext.CurrentRoutingSessionDay == Region.RoutingSessionDay.Next)
+            if (SingleRegionContext.CurrentRoutingSessionDay == Region.RoutingSessionDay.NextBusinessWeek)
             {
                 routingDate = (DateTime)SingleRegionContext.CurrentBusinessWeek.ToBaseDayOfWeekFlags().
                   FindNextDate(new Date(routingDate));
@@ -154,7 +154,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
         public DailyRoutingSession GetInitialRollingRoutingSession()
         {
           DateTime routingDate = DateTime.Today;
-          if (SingleRegionContext.CurrentRoutingSessionDay == Region.RoutingSessionDay.Next)
+          if (SingleRegionContext.CurrentRoutingSessionDay == Region.RoutingSessionDay.NextBusinessWeek)
           {
             routingDate = (DateTime)SingleRegionContext.CurrentBusinessWeek.ToBaseDayOfWeekFlags().
               FindNextDate(new Date(routingDate));

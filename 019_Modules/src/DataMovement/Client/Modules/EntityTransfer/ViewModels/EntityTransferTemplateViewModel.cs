@@ -673,7 +673,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.ViewModels
                                 IsRequired = transferablePropertyInfo.IsRequired,
                                 Color = Color.ChooseRandomColor(null),
                                 IsIdentifier = transferablePropertyInfo.IsIdentifier,
-                                ConstantOperation = ImportConstantOperation.None,
+                                ConstantOperation = ImportConstantOperation.KeepExisting,
                                 CaseOperation = transferablePropertyInfo.IsIdentifier ? ImportCaseOperation.Uppercase : ImportCaseOperation.KeepExisting
                             };
                         }

@@ -318,6 +318,9 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 
             [EnumMember]
             TimeWindow = 2,
+
+            [EnumMember]
+            MinimizeTimeInWork = 3,
         }
 
         public static IntegerValidationRule MaximumRoutesToReturnValidator = new IntegerValidationRule

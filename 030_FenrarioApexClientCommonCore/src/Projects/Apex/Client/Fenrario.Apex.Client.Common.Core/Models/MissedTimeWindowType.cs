@@ -24,5 +24,11 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 
 		[EnumMemberAttribute()]
 		OpenCloseLate = 4,
+
+		[EnumMemberAttribute()]
+		EarlyBoth = 5,
+
+		[EnumMemberAttribute()]
+		EarlyOnly = 6,
 	}
 }

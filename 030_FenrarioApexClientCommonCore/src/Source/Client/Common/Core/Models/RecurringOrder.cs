@@ -1097,7 +1097,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         {
             get
             {
-                if (State == OrderState.Unassigned || State == OrderState.Unrouted)
+                if (State == OrderState.Planned || State == OrderState.Unrouted)
                 {
                     return 0;
                 }

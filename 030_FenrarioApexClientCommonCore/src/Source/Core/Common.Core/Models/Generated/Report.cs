@@ -92,7 +92,10 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
             Archived = 8,
             
             [System.Runtime.Serialization.EnumMemberAttribute()]
-            All = 15,
+            All = 31,
+
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            Results = 16,
         }
         
         [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
@@ -173,6 +176,9 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
             
             [System.Runtime.Serialization.EnumMemberAttribute()]
             StrategicRoutingSessions = 7,
+
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            CustomReport = 8,
         }
         
         [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]

@@ -502,7 +502,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.EntityActions
         /// </summary>
         public ContextMenuOrderIndex ContextMenuOrderIndex
         {
-            get { return ContextMenuOrderIndex.Presentation; }
+            get { return ContextMenuOrderIndex.Important; }
         }
 
         /// <summary>

@@ -236,7 +236,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Views
 
             if (targetEntity is Stop)
             {
-                dropObject.DropPosition = DropPosition.Before;
+                dropObject.DropPosition = DropPosition.Stop;
             }
 
             EntityActionsHelper.ExecuteDropByEntityType(targetEntity.GetType(), dropObject);

@@ -55,7 +55,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 
             //evaluate territories from recurring orders
             List<Territory> territories = recurringOrders
-                .Where(ro => ro.State == OrderState.Assigned || ro.State == OrderState.PartiallyAssigned)
+                .Where(ro => ro.State == OrderState.Active || ro.State == OrderState.ManualRouteChanged)
                 .SelectMany(ro => ro.Territories)
                 .Distinct()
                 .ToList();
@@ -507,7 +507,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 
         private List<RecurringOrder> ValidateRecurringOrdersForDelete(List<RecurringOrder> recurringOrders)
         {
-            List<RecurringOrder> recurringOrdersFailedDelete = recurringOrders.Where(ro => ro.State != OrderState.Unassigned).ToList();
+            List<RecurringOrder> recurringOrdersFailedDelete = recurringOrders.Where(ro => ro.State != OrderState.New).ToList();
 
             if (recurringOrdersFailedDelete.Count > 0)
             {
@@ -516,7 +516,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                 _userMessageService.ShowErrorMessage(msg, ProjectResources.DeleteRecurringOrderError);
             }
 
-            return recurringOrders.Where(ro => ro.State == OrderState.Unassigned).ToList();
+            return recurringOrders.Where(ro => ro.State == OrderState.New).ToList();
         }
 
         public bool SwitchRecurringOrderServicePatterns(List<RecurringOrder> recurringOrders, RecurringOrderPlacement placement)
@@ -527,7 +527,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 
             //evaluate territories from recurring orders
             List<Territory> territories = recurringOrders
-                .Where(ro => ro.State == OrderState.Routed || ro.State == OrderState.Assigned || ro.State == OrderState.PartiallyAssigned)
+                .Where(ro => ro.State == OrderState.Completed || ro.State == OrderState.Active || ro.State == OrderState.ManualRouteChanged)
                 .SelectMany(ro => ro.Territories)
                 .Distinct()
                 .ToList();

@@ -6,6 +6,7 @@ namespace Fenrario.Apex.Client.WPF.Foundation.Controls.TimelineControl
         CenteredOnCurrentTime,
         CenteredOnSpecifiedTime,
         FullRange,
-        CustomRange
+        CustomRange,
+        LastScrollRange,
     }
 }

@@ -13,7 +13,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.Persistence
         public override void SetDefaults()
         {
             TimeZone = SingleRegionContext.CurrentRegionTimeZone.ToBaseWorldTimeZone();
-            OnboardDataProvider = OnboardDataProvider.Custom;
+            OnboardDataProvider = OnboardDataProvider.Manual;
         }
 
         protected override int CurrentSchemaVersion

@@ -15,7 +15,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.Persistence
             MaximumRuntime = null;
             PreferredRuntime = null;
             RoutingSessionDescription = string.Empty;
-            CoordinateFormat = CoordinateFormat.DecimalDegree;
+            CoordinateFormat = CoordinateFormat.Default;
             ImportRoutesInPlanPhase = false;
         }
 

@@ -23,9 +23,9 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.Persistence
             IncludeNonImportedOrders = true;
             IncludeNonServiceableStops = false;
             TimeZone = SingleRegionContext.CurrentRegionTimeZone.ToBaseWorldTimeZone();
-            TimeZoneOption = SendOrdersTimeZoneOption.UseSpecifiedTimeZone;
+            TimeZoneOption = SendOrdersTimeZoneOption.OrderRegionTimeZone;
             LatLongFormat = CoordinateFormat.DecimalDegree;
-            StopNumberFormat = StopNumberFormat.Stop;
+            StopNumberFormat = StopNumberFormat.PointOfOrderCollection;
             LatLongPrecision = 6;
             IncludeOriginalOrderRecordsInOutput = false;
             KeepCurrentPhaseStatusAfterSend = true;

@@ -250,7 +250,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Mapping.ViewModels
                 case Rule3Index:
                     return NetworkTravelModelTimePeriodType.TimePeriod3;
                 default:
-                    return NetworkTravelModelTimePeriodType.Explicit;
+                    return NetworkTravelModelTimePeriodType.Default;
             }
         }
 

@@ -108,8 +108,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
                 }
                 else
                 {
-                    WeeksFormat = RecurringOrderGridSettings.WeeksColumnFormat.List;
-                    DaysFormat = RecurringOrderGridSettings.DaysColumnFormat.LetterMask;
+                    WeeksFormat = RecurringOrderGridSettings.WeeksColumnFormat.None;
+                    DaysFormat = RecurringOrderGridSettings.DaysColumnFormat.None;
                     WeekStartDay = RecurringOrderGridSettings.WeeksColumnStartDay.Monday;
                 }
 

@@ -7,6 +7,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityActions
         Manifest,
         RoutingModule,
         DispatchingModule,
-        EntityTransfer
+        EntityTransfer,
+        Fifth,
+        Important,
     }
 }

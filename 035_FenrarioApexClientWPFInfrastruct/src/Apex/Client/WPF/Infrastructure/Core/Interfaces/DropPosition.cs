@@ -11,6 +11,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces
         Left,
         Right,
         Before,
-        After
+        After,
+        OnTarget,
+        Stop,
     }
 }

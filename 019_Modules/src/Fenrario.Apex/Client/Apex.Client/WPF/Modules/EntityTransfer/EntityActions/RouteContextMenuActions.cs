@@ -99,7 +99,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.EntityActions
         {
             get
             {
-                return ContextMenuOrderIndex.EntityTransfer;
+                return ContextMenuOrderIndex.Fifth;
             }
         }
 

@@ -659,7 +659,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Mapping.Views
              
             arc.Action = ActionType.Create;
             arc.InstanceID = new NetworkInstanceID(){Identifier = new NetworkID()};
-            arc.RenderingCode = NetworkArcRenderingCode.Local;
+            arc.RenderingCode = NetworkArcRenderingCode.Default;
             arc.RenderingCodeSpecified = true;
             arc.StartZLevel = 0;
             arc.EndZLevel = 0;

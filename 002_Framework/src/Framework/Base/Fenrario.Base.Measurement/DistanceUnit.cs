@@ -7,6 +7,7 @@ namespace Fenrario.Base.Measurement
     {
         Miles = 0,
         Kilometers = 1,
-        Meters = 2
+        Meters = 2,
+        Yard = 3
     }
 }

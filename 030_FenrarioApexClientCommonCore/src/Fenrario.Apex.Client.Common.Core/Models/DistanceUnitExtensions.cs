@@ -28,6 +28,14 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         }
 
         /// <summary>
+        /// Keeps the collection to the units that have a caption (meters and yards are read by other parts' conversions only).
+        /// </summary>
+        public static bool IsValid(DistanceUnit self)
+        {
+            return self == DistanceUnit.Miles || self == DistanceUnit.Kilometers;
+        }
+
+        /// <summary>
         /// Gets a DistanceUnit collection
         /// </summary>
         public static Dictionary<string, DistanceUnit> DistanceUnitCollection

@@ -12,16 +12,11 @@ using Microsoft.Practices.ServiceLocation;
 using Microsoft.Practices.Unity;
 using Fenrario.Apex.Client.Common.Core.Interfaces;
 using Fenrario.Apex.Client.Common.Core.Models;
-using Fenrario.Apex.Client.Common.Core.Models.Persistence;
-using Fenrario.Apex.Client.Common.Foundation.Imaging;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
-using Fenrario.Apex.Client.Common.Foundation.Models;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Foundation.Tools;
 using Fenrario.Apex.Client.WPF.Infrastructure.Controls;
-using Fenrario.Apex.Client.WPF.Infrastructure.Controls.Export;
 using Fenrario.Apex.Client.WPF.Infrastructure.Controls.Interfaces;
-using Fenrario.Apex.Client.WPF.Infrastructure.Controls.Validation;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Enums;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Events;
@@ -31,17 +26,12 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Core.Models;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Persistence;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Tools;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.DataTree;
-using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EventHandler;
-using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModel;
 using Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Interfaces;
-using Fenrario.Apex.Client.WPF.Infrastructure.Routing.Tools;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services;
-using Fenrario.Apex.Client.WPF.Mapping.Interactive.Graphics;
-using Fenrario.Apex.Client.WPF.Mapping.Interactive.Layers;
-using Fenrario.Apex.Client.WPF.Mapping.Interactive.Verbs;
 using Fenrario.Base.Spatial;
 using Fenrario.Base.SystemExtensions;
 using Fenrario.Base.TimeZone;
+using WorldTimeZone = Fenrario.Base.TimeZone.WorldTimeZone;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest
 {

@@ -15,8 +15,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest
     using System.Collections.Generic;
 
     using Fenrario.Apex.Client.WPF.Foundation;
-    using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Controls.DataNavigator;
     using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Events;
+    using Viewport = Fenrario.Base.Spatial.Viewport;
 
     /// <summary>
     ///     Base class for Manifest data stores.

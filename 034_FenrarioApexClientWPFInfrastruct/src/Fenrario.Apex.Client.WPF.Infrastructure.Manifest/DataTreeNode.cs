@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
-using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Controls.DataNavigator;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest

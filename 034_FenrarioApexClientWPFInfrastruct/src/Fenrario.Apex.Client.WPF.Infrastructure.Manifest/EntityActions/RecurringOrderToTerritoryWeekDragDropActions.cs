@@ -6,12 +6,9 @@ using Fenrario.Apex.Client.WPF.Foundation.Tools;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityActions;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Persistence;
-using Fenrario.Apex.Client.WPF.Infrastructure.Mapping.EntityActions;
-using Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Helpers;
 using Fenrario.Base.SystemExtensions;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
-using Fenrario.Apex.Client.Common.Core.Collections;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Extensions;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions

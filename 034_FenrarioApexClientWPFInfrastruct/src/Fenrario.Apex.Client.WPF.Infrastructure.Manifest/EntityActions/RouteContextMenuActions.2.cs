@@ -12,7 +12,6 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityActions;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Models;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Tools;
-using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Commands;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Resources;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;

@@ -3,7 +3,6 @@ using Fenrario.Apex.Client.WPF.Foundation.Commands;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityActions;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
-using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Commands.RouteCommands;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Resources;
 using System.Collections.Generic;
 using System.Windows;

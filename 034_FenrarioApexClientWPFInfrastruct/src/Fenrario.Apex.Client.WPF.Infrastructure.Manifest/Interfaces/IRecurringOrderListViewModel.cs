@@ -7,6 +7,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Interfaces
     using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
     using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.Planning;
     using Fenrario.Base.Spatial;
+    using Viewport = Fenrario.Base.Spatial.Viewport;
 
     /// <summary>
     /// Represents the view model for the list showing recurring orders

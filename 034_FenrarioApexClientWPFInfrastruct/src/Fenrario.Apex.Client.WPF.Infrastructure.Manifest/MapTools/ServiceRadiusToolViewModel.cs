@@ -8,7 +8,7 @@ using Fenrario.Base.Spatial;
 using System.Collections.Generic;
 using System.Windows.Input;
 using Distance = Fenrario.Apex.Client.Common.Core.Models.Distance;
-using DistanceUnit = Fenrario.Apex.Client.Common.Core.Models.DistanceUnit;
+using DistanceUnit = Fenrario.Base.Measurement.DistanceUnit;
 using ServiceRadius = Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Models.ServiceRadius;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.MapTools

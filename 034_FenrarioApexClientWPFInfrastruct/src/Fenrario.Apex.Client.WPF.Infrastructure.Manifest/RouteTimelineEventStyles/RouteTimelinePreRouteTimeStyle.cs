@@ -4,6 +4,7 @@ using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.WPF.Foundation.Controls.TimelineControl;
 using Fenrario.Base.Temporal;
 using Fenrario.Base.TimeZone;
+using WorldTimeZone = Fenrario.Base.TimeZone.WorldTimeZone;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.RouteTimelineEventStyles {
 	public class RouteTimelinePreRouteTimeStyle : TimelineFilledRectangleStyle {

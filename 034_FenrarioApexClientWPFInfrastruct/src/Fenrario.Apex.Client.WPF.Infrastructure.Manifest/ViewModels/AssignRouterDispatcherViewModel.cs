@@ -3,7 +3,6 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels;
 using System.Windows.Input;
 using Microsoft.Practices.Unity;
 using Fenrario.Apex.Client.Common.Core.Models;
-using Infrastructure.WPF.Controls.AutoComplete;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Foundation.ViewModels;
 using Fenrario.Apex.Client.WPF.Foundation.Commands;

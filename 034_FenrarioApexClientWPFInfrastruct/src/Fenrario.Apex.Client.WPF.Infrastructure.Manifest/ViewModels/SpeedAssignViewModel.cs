@@ -16,7 +16,6 @@ using Fenrario.Apex.Client.WPF.Foundation.Services;
 using Fenrario.Apex.Client.WPF.Foundation.Tools;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Events;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
-using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Enums;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Resources;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Events;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;

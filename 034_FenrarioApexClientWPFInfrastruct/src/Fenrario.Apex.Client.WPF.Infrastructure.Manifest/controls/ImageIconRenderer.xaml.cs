@@ -1,5 +1,5 @@
 using System.Windows.Controls;
-using Fenrario.Apex.Client.Common.Core.Interfaces.Controls;
+using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces.Controls;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Controls
 {

@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using Fenrario.Apex.Client.Common.Core.Collections;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces.Controls;
 

@@ -6,7 +6,6 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Models;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Tools;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Models;
-using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Tools;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Controls;

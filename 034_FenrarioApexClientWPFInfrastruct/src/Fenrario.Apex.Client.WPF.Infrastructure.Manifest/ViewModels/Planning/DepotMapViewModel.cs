@@ -6,7 +6,6 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Input;
 using Fenrario.Apex.Client.Common.Core.Models;
-using Fenrario.Apex.Client.Common.Core.Models.Comparisons;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Foundation;
 using Fenrario.Apex.Client.WPF.Foundation.Commands;

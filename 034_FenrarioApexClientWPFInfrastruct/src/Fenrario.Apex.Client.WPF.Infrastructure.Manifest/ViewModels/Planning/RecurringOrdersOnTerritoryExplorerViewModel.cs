@@ -1,7 +1,6 @@
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.Planning
 {
 	using Common.Core.Models;
-	using Regions;
 
 	/// <summary>
 	/// Provides the explorer view model for territories holding recurring orders.

@@ -6,21 +6,17 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.Planning
 	using System.Linq;
 	using Common.Core.Models;
 	using Core.Events;
-	using Extensions;
 	using Controls;
 	using Foundation;
 	using Foundation.Commands;
 	using Foundation.Interfaces;
 	using Foundation.ViewModels;
-	using Helpers.Printing;
 	using Infrastructure.Presentation.ViewModels;
 	using Interfaces;
 	using Events;
-	using Regions;
-	using Regions.PropertyBar;
-	using Regions.Reporting;
 	using Fenrario.Base.Spatial;
 	using ViewModels;
+	using Viewport = Fenrario.Base.Spatial.Viewport;
 
 	/// <summary>
 	/// Provides the view model for the territory order view.

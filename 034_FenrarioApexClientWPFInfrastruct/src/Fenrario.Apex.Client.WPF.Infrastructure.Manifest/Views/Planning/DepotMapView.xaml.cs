@@ -15,7 +15,6 @@ using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Foundation.Services;
 using Fenrario.Apex.Client.WPF.Foundation.ViewModels;
 using Fenrario.Apex.Client.WPF.Foundation.Views;
-using Fenrario.Apex.Client.WPF.Infrastructure.Controls.TextSearchEditor;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.DragDrop;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Events;
@@ -23,7 +22,6 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityActions;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Perspectives;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Resources;
-using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Controls.MapProgressOverlay;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Resources;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.Planning;
@@ -31,7 +29,6 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views.Planning.Resources;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views.Resources;
 using Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Layers;
 using Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Resources;
-using Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Utilities;
 using Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Views;
 using Fenrario.Base.Spatial;
 using Fenrario.Apex.Client.WPF.Mapping.Controls;
@@ -44,6 +41,7 @@ using Button = System.Windows.Controls.Button;
 using DataFormat = System.Windows.DataFormat;
 using DataFormats = System.Windows.DataFormats;
 using MessageBox = System.Windows.MessageBox;
+using Viewport = Fenrario.Base.Spatial.Viewport;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views.Planning
 {

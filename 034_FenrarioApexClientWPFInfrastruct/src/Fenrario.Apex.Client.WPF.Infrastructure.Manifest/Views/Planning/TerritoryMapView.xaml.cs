@@ -38,6 +38,7 @@ using Fenrario.Apex.Client.WPF.Mapping.Events;
 using Fenrario.Apex.Client.WPF.Mapping.Layers;
 using Fenrario.Apex.Client.WPF.Mapping.MapTools;
 using Color = Fenrario.Apex.Client.Common.Core.Models.Color;
+using DayOfWeek = System.DayOfWeek;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views.Planning
 {

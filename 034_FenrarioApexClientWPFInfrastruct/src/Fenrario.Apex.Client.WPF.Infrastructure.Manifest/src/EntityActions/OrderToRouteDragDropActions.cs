@@ -8,7 +8,7 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Persistence;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Resources;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityActions;
-using Fenrario.Apex.Client.Common.Core.Models.AutomaticPlacement;
+using static Fenrario.Apex.Client.Common.Core.Models.AutomaticPlacement;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Models;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions

@@ -11,6 +11,23 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces
         Left,
         Right,
         Before,
-        After
+        After,
+        Unknown,
+        Other,
+        NotSpecified,
+        Spot,
+        Auto,
+        Last,
+        OnEntity,
+        Above,
+        Start,
+        End,
+        Below,
+        AboveTarget,
+        AboveTargetGroup,
+        BelowTarget,
+        BelowTargetGroup,
+        OnIndicatorTop,
+        OutsideTop
     }
 }

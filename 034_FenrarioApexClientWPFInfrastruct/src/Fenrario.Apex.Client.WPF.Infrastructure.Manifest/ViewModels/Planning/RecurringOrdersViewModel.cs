@@ -11,6 +11,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.Planning
 	using Foundation.Commands;
 	using Foundation.Interfaces;
 	using Foundation.ViewModels;
+	using Infrastructure.Controls;
 	using Infrastructure.Presentation.ViewModels;
 	using Interfaces;
 	using Events;

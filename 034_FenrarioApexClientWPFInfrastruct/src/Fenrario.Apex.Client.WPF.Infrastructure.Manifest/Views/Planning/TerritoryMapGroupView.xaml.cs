@@ -10,7 +10,6 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views;
 using Point = System.Windows.Point;
 using System.Collections.Generic;
 using Fenrario.Apex.Client.Common.Core.Models;
-using Viewport = Fenrario.Base.Spatial.Viewport;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views.Planning
 {

@@ -11,8 +11,6 @@ using Fenrario.Apex.Client.WPF.Foundation.Tools;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Persistence;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Persistence;
-using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Services;
-using Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Enums;
 using Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Models;
 using Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Resources;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services.Interfaces;

@@ -7,7 +7,6 @@ using Microsoft.Practices.Prism.Events;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services;
 using Microsoft.Practices.Unity;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services.Interfaces;
-using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Services;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.WPF.Foundation.Tools;

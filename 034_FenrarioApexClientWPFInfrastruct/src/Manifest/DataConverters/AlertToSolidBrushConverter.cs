@@ -4,6 +4,7 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Core.Persistence;
 using System;
 using System.Windows.Data;
 using System.Windows.Media;
+using Color = System.Windows.Media.Color;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.DataConverters
 {

@@ -1,4 +1,3 @@
-using Fenrario.Apex.Client.Common.Core.Extensions;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using System;
@@ -24,7 +23,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.DataConverters
                 }
                 else if (node.Item is RouteTemplate)
                 {
-                    return new SolidColorBrush((node.Item as RouteTemplate).Color.ToMediaColor());
+                    return new SolidColorBrush((node.Item as RouteTemplate).Color);
                 }
                 else
                 {

@@ -8,7 +8,6 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Models;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.DataTree;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services;
-using Fenrario.Apex.Client.WPF.Infrastructure.Toolbar;
 using System;
 using System.Collections.Generic;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;

@@ -12,6 +12,7 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services.Interfaces;
 using Fenrario.Base.Spatial;
+using Viewport = Fenrario.Base.Spatial.Viewport;
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
 {
 	public class UnassignedsViewModel : BaseViewModel, ISynchronizedSelectionAware

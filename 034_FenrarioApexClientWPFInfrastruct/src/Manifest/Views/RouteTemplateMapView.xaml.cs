@@ -18,6 +18,7 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Persistence;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
 using Fenrario.Base.Spatial;
+using Viewport = Fenrario.Base.Spatial.Viewport;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
 {

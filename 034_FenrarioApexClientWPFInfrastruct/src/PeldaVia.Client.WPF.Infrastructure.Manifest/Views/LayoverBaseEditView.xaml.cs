@@ -6,7 +6,7 @@ using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Editors.Settings.Extension;
 using DevExpress.Xpf.Grid;
 using Microsoft.Practices.Prism.Commands;
-using Fenrario.Apex.Client.Common.Core.Models.SuggestLayoverResult;
+using static Fenrario.Apex.Client.Common.Core.Models.SuggestLayoverResult;
 using Fenrario.Apex.Client.WPF.Infrastructure.Controls;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Controls;

@@ -1,5 +1,5 @@
 using Fenrario.Apex.Client.Common.Core.Models;
-using Fenrario.Apex.Client.Common.Core.Models.AutomaticPlacement;
+using static Fenrario.Apex.Client.Common.Core.Models.AutomaticPlacement;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Foundation.Tools;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityActions;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
-using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.DataTree;
 using Fenrario.Apex.Client.Common.Core.Models;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.DataTree

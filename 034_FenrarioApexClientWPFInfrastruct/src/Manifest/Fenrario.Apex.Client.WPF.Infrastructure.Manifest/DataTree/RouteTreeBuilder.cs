@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.Common.Core.Models;
-using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.DataTree;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.DataTree
 {

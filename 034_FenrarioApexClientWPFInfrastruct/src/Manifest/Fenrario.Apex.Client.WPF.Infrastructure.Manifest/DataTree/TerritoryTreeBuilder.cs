@@ -2,7 +2,6 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using System.Collections.Generic;
 using Fenrario.Apex.Client.Common.Core.Models;
 using System.Linq;
-using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.DataTree;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.DataTree
 {

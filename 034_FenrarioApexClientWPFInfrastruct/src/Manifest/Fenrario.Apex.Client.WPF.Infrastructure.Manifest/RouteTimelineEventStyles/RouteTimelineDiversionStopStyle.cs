@@ -4,6 +4,7 @@ using System.Windows.Media;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.RouteTimelineEventStyles.Resources;
 using Fenrario.Apex.Client.WPF.Foundation.Tools;
 using Fenrario.Base.TimeZone;
+using WorldTimeZone = Fenrario.Base.TimeZone.WorldTimeZone;
 using System.Windows.Controls;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.RouteTimelineEventStyles

@@ -1,5 +1,4 @@
 using Fenrario.Apex.Client.WPF.Foundation.Tools;
-using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Tools;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Views;
 using System.Windows.Controls;

@@ -14,7 +14,6 @@ using Microsoft.Practices.Unity;
 using Fenrario.Apex.Client.Common.Core;
 using Fenrario.Apex.Client.Common.Core.Interfaces;
 using Fenrario.Apex.Client.Common.Core.Models;
-using Fenrario.Apex.Client.Common.Core.Services;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Foundation;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
@@ -29,14 +28,10 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Events;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Models;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Persistence;
-using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Properties;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Resources;
-using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.TerritoryDataStore;
-using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.Manifest;
-using Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Mvc;
-using Fenrario.Apex.Client.WPF.Mapping.Entity;
-using Fenrario.Apex.Client.WPF.Mapping.MapViewModels;
+using static Fenrario.Apex.Client.WPF.Infrastructure.Manifest.TerritoryDataStore;
 using Fenrario.Base.Spatial;
+using DayOfWeek = System.DayOfWeek;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.Planning
 {

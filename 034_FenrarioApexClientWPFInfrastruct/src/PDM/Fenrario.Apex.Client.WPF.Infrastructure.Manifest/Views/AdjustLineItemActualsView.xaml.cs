@@ -2,7 +2,6 @@ using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Grid;
 using Microsoft.Practices.ServiceLocation;
 using Microsoft.Practices.Unity;
-using Fenrario.Apex.Client.Common.Core.Enums;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Foundation.Extensions;
 using Fenrario.Apex.Client.WPF.Foundation.Tools;

@@ -1,5 +1,4 @@
 using DevExpress.Xpf.Grid;
-using Fenrario.Apex.Client.Common.Core.Enums;
 using Fenrario.Apex.Client.Common.Core.Models;
 using System.Windows;
 using System.Windows.Controls;

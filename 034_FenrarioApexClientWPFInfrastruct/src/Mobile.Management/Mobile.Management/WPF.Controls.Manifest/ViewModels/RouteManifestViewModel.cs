@@ -16,12 +16,10 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Core.Events;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Models;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Tools;
-using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Models.Enums;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Resources;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views.Resources;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services;
-using Fenrario.Apex.Client.WPF.Infrastructure.Services.Enums;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services.Interfaces;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels

@@ -3,6 +3,7 @@ using System.Runtime.Serialization;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Base.Persistence;
 using Fenrario.Base.TimeZone;
+using WorldTimeZone = Fenrario.Base.TimeZone.WorldTimeZone;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Persistence
 {

@@ -20,6 +20,7 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Resources;
 using Fenrario.Base.SystemExtensions;
 using Fenrario.Base.TimeZone;
 using Fenrario.Apex.Client.Common.Core.Models;
+using WorldTimeZone = Fenrario.Apex.Client.Common.Core.Models.WorldTimeZone;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
 {

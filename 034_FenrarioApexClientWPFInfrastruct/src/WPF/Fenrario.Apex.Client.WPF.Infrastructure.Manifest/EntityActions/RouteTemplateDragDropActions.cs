@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using Fenrario.Apex.Client.Common.Core.Extensions;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityActions;
@@ -25,7 +24,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
 
         protected abstract List<StopTemplate> GetSourceStopTemplates(DropCommandParameter<RouteTemplate> dropParameter);
 
-        public abstract DragDropActions GetDragDropActions(List<RouteTemplate> targetEntities, IList sourceEntities, DropPosition position = DropPosition.Unspecified);
+        public abstract DragDropActions GetDragDropActions(List<RouteTemplate> targetEntities, IList sourceEntities, DropPosition position = DropPosition.NotSpecified);
 
         protected RouteTemplateDragDropActions(IRouteTemplateManipulationService routeManipulationService, CorePersistableSettings coreSettings, ICustomLogger customLogger)
         {

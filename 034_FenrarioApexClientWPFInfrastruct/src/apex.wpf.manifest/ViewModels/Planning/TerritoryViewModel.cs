@@ -11,7 +11,6 @@ using Fenrario.Apex.Client.WPF.Foundation;
 using Fenrario.Apex.Client.WPF.Foundation.Commands;
 using Fenrario.Apex.Client.WPF.Foundation.ViewModels;
 using Fenrario.Apex.Client.WPF.Infrastructure.Controls.DataConverters;
-using Fenrario.Apex.Client.WPF.Infrastructure.Controls.Message;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Events;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Models;
@@ -24,10 +23,7 @@ using System.Windows.Controls;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views.Planning.Resources;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Resources;
 using Fenrario.Apex.Client.Common.Core.Validation;
-using Fenrario.Apex.Client.WPF.Infrastructure.Controls.Extensions;
-using Fenrario.Apex.Client.Common.Core.Constants;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
-using SystemExtensions;
 using System.ServiceModel;
 using System.ComponentModel;
 

@@ -19,6 +19,7 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Models;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services.Interfaces;
 using Fenrario.Base.Spatial;
+using Viewport = Fenrario.Base.Spatial.Viewport;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
 {

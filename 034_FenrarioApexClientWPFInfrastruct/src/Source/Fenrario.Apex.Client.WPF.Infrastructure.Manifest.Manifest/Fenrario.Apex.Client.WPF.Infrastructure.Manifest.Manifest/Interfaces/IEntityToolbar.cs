@@ -34,4 +34,11 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Interfaces
         /// <param name="command">The command that will be executed when remove is chosen.</param>
         void EnableRemove(ICommand command);
     }
+
+    /// <summary>
+    /// Interface for entity toolbars, whatever their entity.
+    /// </summary>
+    public interface IEntityToolbar
+    {
+    }
 }

@@ -16,4 +16,11 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Interfaces
         /// </value>
         IInsertSimpleOrderViewModel ViewModel { get; set; }
     }
+
+    /// <summary>
+    /// Interface definition for insert simple order view model
+    /// </summary>
+    public interface IInsertSimpleOrderViewModel
+    {
+    }
 }

@@ -1,7 +1,6 @@
 using Microsoft.Practices.Unity;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors;
-using Enums = Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Enums;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityDescriptors
 {

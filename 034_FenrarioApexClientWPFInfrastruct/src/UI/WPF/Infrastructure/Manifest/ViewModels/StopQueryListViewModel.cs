@@ -10,7 +10,6 @@ using Fenrario.Apex.Client.Common.Core.Interfaces;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Core.Persistence;
 using Fenrario.Apex.Client.Common.Core.Tools;
-using Fenrario.Apex.Client.Common.Foundation.Enums;
 using Fenrario.Apex.Client.WPF.Foundation;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Foundation.Services;

@@ -26,7 +26,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.Planning
         private const string AreaIdentifier = "scoreboard_area";
         private const string OverlapAreaIdentifier = "scoreboard_overlap_area";
 
-        private readonly Microsoft.Practices.Unity.IUnityContainer _container;
+        private readonly IUnityContainer _container;
         private readonly Microsoft.Practices.Prism.Events.IEventAggregator _eventAggregator;
         private bool _calculateTerritoriesNeeded;
         private List<Territory> _selectedTerritories;
@@ -176,7 +176,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.Planning
             }
         }
 
-        public TerritoryScoreboardViewModel(Microsoft.Practices.Unity.IUnityContainer container)
+        public TerritoryScoreboardViewModel(IUnityContainer container)
         {
             _container = container;
             _eventAggregator = _container.Resolve<Microsoft.Practices.Prism.Events.IEventAggregator>();

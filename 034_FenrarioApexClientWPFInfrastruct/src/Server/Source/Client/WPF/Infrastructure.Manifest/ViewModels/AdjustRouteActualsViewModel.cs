@@ -35,6 +35,7 @@ using Fenrario.Base.TimeZone;
 
 using AdjustRouteActualsView = Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views.Resources.AdjustRouteActualsView;
 using PresentationProjectResources = Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Resources.ProjectResources;
+using WorldTimeZone = Fenrario.Apex.Client.Common.Core.Models.WorldTimeZone;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
 {

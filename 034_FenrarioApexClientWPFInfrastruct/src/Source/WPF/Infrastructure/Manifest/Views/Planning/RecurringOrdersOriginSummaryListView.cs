@@ -2,7 +2,6 @@ using System.Windows.Controls;
 using DevExpress.Xpf.Grid;
 using Microsoft.Practices.Prism.Events;
 using Microsoft.Practices.Unity;
-using Fenrario.Apex.Client.Common.Core.Enums;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.WPF.Foundation.Commands;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
@@ -11,9 +10,7 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views.Planning.Resources;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Controls;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
-using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ModelAssists;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Views;
-using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Views.Controls;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.Planning;
 
 

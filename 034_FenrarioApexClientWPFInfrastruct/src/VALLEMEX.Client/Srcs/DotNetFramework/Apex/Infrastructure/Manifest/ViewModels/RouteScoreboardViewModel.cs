@@ -20,13 +20,11 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Events;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Models;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Persistence;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Resources;
-using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Tools;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views.Resources;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Models;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services.Models;
-using Fenrario.Apex.Client.WPF.Mapping.Views;
 using Fenrario.Base.Temporal;
 using System;
 using System.Collections;
@@ -45,6 +43,7 @@ using DayOfWeekFlags = Fenrario.Base.Temporal.DayOfWeekFlags;
 using BusinessWeekFlags = Fenrario.Apex.Client.Common.Core.Models.DayOfWeekFlags;
 using RouteScoreboardView = Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views.Resources.RouteScoreboardView;
 using ScoreboardConfigurationView = Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views.ScoreboardConfigurationView;
+using DayOfWeek = System.DayOfWeek;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
 {

@@ -2,7 +2,6 @@ using Microsoft.Practices.Unity;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.WPF.Foundation.Views;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.MapTools;
-using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ProcessInteractions;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels;
 using Fenrario.Apex.Client.WPF.Mapping;
 using Fenrario.Apex.Client.WPF.Mapping.Enums;

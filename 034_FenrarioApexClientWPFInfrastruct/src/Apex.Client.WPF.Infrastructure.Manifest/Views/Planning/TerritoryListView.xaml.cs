@@ -9,12 +9,10 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Core.Events;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Controls;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Events;
-using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Services;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.Planning;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Controls;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Models;
-using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.UndoRedo;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Views;
 using Fenrario.Apex.Client.WPF.Modules.Planning.Tools;
 

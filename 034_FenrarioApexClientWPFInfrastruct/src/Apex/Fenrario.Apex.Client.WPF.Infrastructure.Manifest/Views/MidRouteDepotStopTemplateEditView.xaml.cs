@@ -1,5 +1,4 @@
 using System.Windows;
-using Fenrario.Apex.Client.Common.Core.Extensions;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Resources;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Views;

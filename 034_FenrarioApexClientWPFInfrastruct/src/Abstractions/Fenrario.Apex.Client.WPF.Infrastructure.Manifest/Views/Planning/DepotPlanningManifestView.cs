@@ -40,7 +40,6 @@ using System.Windows.Threading;
 using TabControl = DevExpress.Xpf.Docking.TabControl;
 using TabPage = DevExpress.Xpf.Docking.ContentItem;
 using TabbedGroup = DevExpress.Xpf.Docking.TabbedGroup;
-using Fenrario.Apex.Client.WPF.Infrastructure.Routing.Loaders;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Resources;
 using Coordinate = Fenrario.Base.Spatial.Coordinate;
 using ManifestViewResources = Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views.Resources;

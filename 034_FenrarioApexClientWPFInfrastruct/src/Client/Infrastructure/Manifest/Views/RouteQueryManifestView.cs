@@ -6,7 +6,6 @@ using System.Windows;
 using System.Windows.Data;
 using DevExpress.Xpf.Bars;
 using Microsoft.Practices.Unity;
-using Fenrario.Apex.Client.Common.Core.EntityExtensions;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Foundation.Tools;

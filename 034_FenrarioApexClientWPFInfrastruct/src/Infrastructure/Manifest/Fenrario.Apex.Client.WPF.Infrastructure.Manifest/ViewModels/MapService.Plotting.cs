@@ -7,7 +7,6 @@ using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.WPF.Foundation;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Enums;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Persistence;
-using Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Enums;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
-using Fenrario.Apex.Client.Common.Core.Enums;
 using Fenrario.Apex.Client.Common.Core.Models;
 using CoreResources = Fenrario.Apex.Client.Common.Core.Resources.ProjectResources;
 using Fenrario.Apex.Client.Common.Core.Tools;

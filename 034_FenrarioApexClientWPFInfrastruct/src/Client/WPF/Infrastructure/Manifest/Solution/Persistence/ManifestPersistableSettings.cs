@@ -1,6 +1,5 @@
 using System.Runtime.Serialization;
 using Fenrario.Apex.Client.Common.Core.Persistence;
-using Fenrario.Apex.Client.WPF.Infrastructure.Common.Persistence;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Persistence
 {

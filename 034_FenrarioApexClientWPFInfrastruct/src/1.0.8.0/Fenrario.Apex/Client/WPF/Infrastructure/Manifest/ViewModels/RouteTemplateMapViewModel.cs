@@ -13,7 +13,6 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Persistence;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Resources;
 using System.Linq.Expressions;
 using Microsoft.Practices.Prism.Events;
-using Fenrario.Base.SpatialExtensions;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
 {

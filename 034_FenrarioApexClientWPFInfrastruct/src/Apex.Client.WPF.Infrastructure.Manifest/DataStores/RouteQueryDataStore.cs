@@ -14,6 +14,7 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Events;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services.Interfaces;
+using DisplaySource = Fenrario.Apex.Client.WPF.Infrastructure.Core.Events.RequestPropertyOptionsPayLoad<Fenrario.Apex.Client.Common.Core.Models.Route>.DisplaySource;
 
 #endregion
 
@@ -49,7 +50,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest
                 HandleRequestPropertyOptionsEvent(payload, true);
 
                 // retrieve the routes from the data service
-                List<Route> routes = _routeDataService.RetrieveAtDetailNeededPaged(RetrievalExpressions, payload, pageNumber: 0, retrievalInformation: null, pageSize: _routesLimit);
+                List<Route> routes = _routeDataService.RetrieveAtDetailNeededPaged(RetrievalExpressions, payload, expectedNbrOfRoutes: 0, info: null, limit: _routesLimit);
                 if (routes.Count > _routesLimit)
                 {
                     routes = routes.Take(_routesLimit).ToList();
@@ -99,7 +100,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest
                     if (automaticallyAddDisplayedNodes || payload.EntityKeys.Contains(route.EntityKey))
                     {
                         // stops are used for counts of stops, first and last stop, completion status AND the last status time/location, status text and a number of skill options
-                        payload.AddPropertyOptions(route.EntityKey, ManifestPropertyOptionsTool.RoutesWithStops, PropertyOptionsStrategy.Merge);
+                        payload.AddPropertyOptions(route.EntityKey, ManifestPropertyOptionsTool.RoutesWithStops, DisplaySource.ExplorerView);
                     }
                 }
                 else if (node.Item is Stop)
@@ -108,7 +109,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest
                     if (automaticallyAddDisplayedNodes || payload.EntityKeys.Contains(stop.Route.EntityKey))
                     {
                         // orders are used for displaying order info on expanded stops
-                        payload.AddPropertyOptions(stop.Route.EntityKey, ManifestPropertyOptionsTool.RoutesWithOrders, PropertyOptionsStrategy.Merge);
+                        payload.AddPropertyOptions(stop.Route.EntityKey, ManifestPropertyOptionsTool.RoutesWithOrders, DisplaySource.ExplorerView);
                     }
                 }
                 else if (node.Item is StopOrder)
@@ -117,7 +118,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest
                     if (automaticallyAddDisplayedNodes || payload.EntityKeys.Contains(stopOrder.Route.EntityKey))
                     {
                         // line items are used for displaying line item info on expanded orders
-                        payload.AddPropertyOptions(stopOrder.Route.EntityKey, ManifestPropertyOptionsTool.RoutesWithLineItems, PropertyOptionsStrategy.Merge);
+                        payload.AddPropertyOptions(stopOrder.Route.EntityKey, ManifestPropertyOptionsTool.RoutesWithLineItems, DisplaySource.ExplorerView);
                     }
                 }
                 else if (node.Item is StopActionLineItemQuantities)
@@ -126,7 +127,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest
                     if (automaticallyAddDisplayedNodes || payload.EntityKeys.Contains(itemAction.LineItem.Route.EntityKey))
                     {
                         // line item quantities need the route's line items
-                        payload.AddPropertyOptions(itemAction.LineItem.Route.EntityKey, ManifestPropertyOptionsTool.RoutesWithLineItems, PropertyOptionsStrategy.Merge);
+                        payload.AddPropertyOptions(itemAction.LineItem.Route.EntityKey, ManifestPropertyOptionsTool.RoutesWithLineItems, DisplaySource.ExplorerView);
                     }
                 }
             }
@@ -139,7 +140,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest
                 if (automaticallyAddDisplayedNodes || payload.EntityKeys.Contains(route.EntityKey))
                 {
                     // the stops are required for proper display of plotted routes
-                    payload.AddPropertyOptions(route.EntityKey, ManifestPropertyOptionsTool.RoutesWithStops, PropertyOptionsStrategy.Replace);
+                    payload.AddPropertyOptions(route.EntityKey, ManifestPropertyOptionsTool.RoutesWithStops, DisplaySource.Map);
                 }
             }
         }

@@ -29,13 +29,13 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views.Planning
 
                 if (territory != null)
                 {
-                    ViewModel.TitleOverride = string.Format(Resources.PlanningManifestView.RecurringOrderTitleFormat,
+                    ViewModel.TitleOverride = string.Format(Planning.Resources.PlanningManifestView.RecurringOrderTitleFormat,
                                                             territory);
                 }
             }
             else
             {
-                ViewModel.TitleOverride = Resources.PlanningManifestView.RecurringOrderTitle;
+                ViewModel.TitleOverride = Planning.Resources.PlanningManifestView.RecurringOrderTitle;
             }
         }
 

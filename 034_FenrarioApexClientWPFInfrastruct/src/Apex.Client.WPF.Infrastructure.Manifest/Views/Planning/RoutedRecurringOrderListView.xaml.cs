@@ -27,7 +27,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views.Planning
             : base(viewModel, gridControl, statusService, container, exporter, recurringOrderContextMenuActions, stopContextMenuActions)
         {
             ((IRecurringOrderListViewModel) ViewModel).ViewType = RecurringOrdersViewModel.RecurringOrdersViewType.Routed;
-            ViewModel.UpdateTitle(Resources.RecurringOrdersListView.RoutedRecurringOrdersTitle);
+            ViewModel.UpdateTitle(Planning.Resources.RecurringOrdersListView.RoutedRecurringOrdersTitle);
             EnableAlternateRowStyle = true;
             statusService.RegisterView(this,true);
         }

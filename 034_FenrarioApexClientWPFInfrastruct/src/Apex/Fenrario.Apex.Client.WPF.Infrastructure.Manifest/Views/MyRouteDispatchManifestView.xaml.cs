@@ -26,7 +26,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
                 manifestPersistableSettings,
                 routeScoreboardView)
         {
-            ViewModel.TitleInfo.Title = Resources.MyRouteDispatchManifestView.RouteDispatchingMyRoutesTitle;
+            ViewModel.TitleInfo.Title = Views.Resources.MyRouteDispatchManifestView.RouteDispatchingMyRoutesTitle;
             var dataStore = ViewModel.DataStore;
             dataStore.RetrievalExpressions = new System.Collections.Generic.List<SimpleExpressionBase>
             {

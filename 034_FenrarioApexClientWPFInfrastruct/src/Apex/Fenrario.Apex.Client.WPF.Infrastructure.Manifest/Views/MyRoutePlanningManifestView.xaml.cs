@@ -55,7 +55,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
                 return;
             }
 
-            ViewModel.UpdateTitle(Resources.MyRoutePlanManifestView.RoutePlanningMyRoutesTitle);
+            ViewModel.UpdateTitle(Views.Resources.MyRoutePlanManifestView.RoutePlanningMyRoutesTitle);
         }
         #endregion Protected Instance Methods
     }

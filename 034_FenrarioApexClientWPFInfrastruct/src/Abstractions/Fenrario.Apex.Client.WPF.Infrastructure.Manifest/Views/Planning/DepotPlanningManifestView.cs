@@ -37,11 +37,12 @@ using Fenrario.Apex.Client.WPF.Foundation.Views;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Events;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
 using System.Windows.Threading;
-using TabControl = DevExpress.Xpf.Docking.TabControl;
+using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using TabPage = DevExpress.Xpf.Docking.ContentItem;
 using TabbedGroup = DevExpress.Xpf.Docking.TabbedGroup;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Resources;
 using Coordinate = Fenrario.Base.Spatial.Coordinate;
+using Viewport = Fenrario.Base.Spatial.Viewport;
 using ManifestViewResources = Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views.Resources;
 using PlanningViewResources = Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views.Planning.Resources;
 
@@ -625,7 +626,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views.Planning
         private void ShowEditLocationView<T>(T location) where T : Location
         {
             IEntityEditorView<T> editor = Container.Resolve<IEntityEditorView<T>>();
-            editor.ViewModel.EditorMode = EntityEditorMode.Update;
+            editor.ViewModel.EditorMode = EntityEditorMode.Edit;
             editor.ViewModel.Populate(new ObservableCollection<T> { location });
             RegionTool.AddView(editor);
         }
@@ -654,7 +655,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views.Planning
         {
             IEntityEditorView<Depot> view = Container.Resolve<IEntityEditorView<Depot>>();
             view.ViewModel.EntityDataService = Container.Resolve<IEntityDataService<Depot>>();
-            view.ViewModel.EditorMode = EntityEditorMode.Add;
+            view.ViewModel.EditorMode = EntityEditorMode.CreateSingle;
             view.ViewModel.Populate(new ObservableCollection<Depot>
             {
                 new Depot

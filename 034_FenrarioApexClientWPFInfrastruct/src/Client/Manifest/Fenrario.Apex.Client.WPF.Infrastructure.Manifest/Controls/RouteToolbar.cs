@@ -18,7 +18,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Controls
         public RouteToolbar()
         {
             AllowQuickCustomization = DefaultBoolean.True;
-            Caption = Resources.RouteToolbar.TitleCaption;
+            Caption = Controls.Resources.RouteToolbar.TitleCaption;
             Name = "RouteToolbar";
         }
         #endregion
@@ -28,45 +28,45 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Controls
         {
             base.InitializeControl();
 
-            CreateAndAddBarButton("AssignSequentialRouteId", Resources.RouteToolbar.AssignSequentialRouteIdButtonCaption,
-                Resources.RouteToolbar.AssignSequentialRouteIdImage, new KeyGesture(Key.I, ModifierKeys.Control), "AssignIDs");
+            CreateAndAddBarButton("AssignSequentialRouteId", Controls.Resources.RouteToolbar.AssignSequentialRouteIdButtonCaption,
+                Controls.Resources.RouteToolbar.AssignSequentialRouteIdImage, new KeyGesture(Key.I, ModifierKeys.Control), "AssignIDs");
 
-            CreateAndAddBarButton("CombineRoutesBarButton", Resources.RouteToolbar.CombineRoutesButtonCaption,
-                Resources.RouteToolbar.CombineRoutesNoSequenceImage, new KeyGesture(Key.N, ModifierKeys.Control | ModifierKeys.Shift), "CombineRoutes");
+            CreateAndAddBarButton("CombineRoutesBarButton", Controls.Resources.RouteToolbar.CombineRoutesButtonCaption,
+                Controls.Resources.RouteToolbar.CombineRoutesNoSequenceImage, new KeyGesture(Key.N, ModifierKeys.Control | ModifierKeys.Shift), "CombineRoutes");
 
-            CreateAndAddBarButton("SequenceByCostBarButton", Resources.RouteToolbar.SequenceByCostButtonCaption,
-                Resources.RouteToolbar.SequenceByCostImage, new KeyGesture(Key.Q, ModifierKeys.Control),
+            CreateAndAddBarButton("SequenceByCostBarButton", Controls.Resources.RouteToolbar.SequenceByCostButtonCaption,
+                Controls.Resources.RouteToolbar.SequenceByCostImage, new KeyGesture(Key.Q, ModifierKeys.Control),
                 "SequenceByCost", PurchasableFeaturesEx.Cube, "EntityActionCommand", PurchasableModules.Core);
 
-            CreateAndAddBarButton("SequenceByServiceWindowBarButton", Resources.RouteToolbar.SequenceByServiceWindowButtonCaption,
-                Resources.RouteToolbar.SequenceByServiceWindowImage, null, "SequenceByTimeWindow", PurchasableFeaturesEx.Cube,
+            CreateAndAddBarButton("SequenceByServiceWindowBarButton", Controls.Resources.RouteToolbar.SequenceByServiceWindowButtonCaption,
+                Controls.Resources.RouteToolbar.SequenceByServiceWindowImage, null, "SequenceByTimeWindow", PurchasableFeaturesEx.Cube,
                 "EntityActionCommand", PurchasableModules.Core);
 
-            CreateAndAddBarButton("SequenceByPassBarButton", Resources.RouteToolbar.SequenceByPassButtonCaption,
-                Resources.RouteToolbar.SequenceByPassImage, null, "SequenceUsingPass");
+            CreateAndAddBarButton("SequenceByPassBarButton", Controls.Resources.RouteToolbar.SequenceByPassButtonCaption,
+                Controls.Resources.RouteToolbar.SequenceByPassImage, null, "SequenceUsingPass");
 
-            CreateAndAddBarButton("OptimizeByCostBarButton", Resources.RouteToolbar.OptimizeByCostButtonCaption,
-                Resources.RouteToolbar.OptimizeByCostImage, new KeyGesture(Key.D, ModifierKeys.Control | ModifierKeys.Shift),
+            CreateAndAddBarButton("OptimizeByCostBarButton", Controls.Resources.RouteToolbar.OptimizeByCostButtonCaption,
+                Controls.Resources.RouteToolbar.OptimizeByCostImage, new KeyGesture(Key.D, ModifierKeys.Control | ModifierKeys.Shift),
                 "OptimizeByCost", PurchasableFeaturesEx.Mobius, "EntityActionCommand", PurchasableModules.Core);
 
-            CreateAndAddBarButton("OptimizeByServiceWindowBarButton", Resources.RouteToolbar.OptimizeByServiceWindowButtonCaption,
-                Resources.RouteToolbar.OptimizeByServiceWindowImage, new KeyGesture(Key.S, ModifierKeys.Control | ModifierKeys.Shift),
+            CreateAndAddBarButton("OptimizeByServiceWindowBarButton", Controls.Resources.RouteToolbar.OptimizeByServiceWindowButtonCaption,
+                Controls.Resources.RouteToolbar.OptimizeByServiceWindowImage, new KeyGesture(Key.S, ModifierKeys.Control | ModifierKeys.Shift),
                 "OptimizeByTimeWindow", PurchasableFeaturesEx.Mobius, "EntityActionCommand", PurchasableModules.Core);
 
-            CreateAndAddBarButton("OptimizeByLoadBarButton", Resources.RouteToolbar.OptimizeByLoadButtonCaption,
-                Resources.RouteToolbar.OptimizeByLoadImage, new KeyGesture(Key.L, ModifierKeys.Control | ModifierKeys.Shift),
+            CreateAndAddBarButton("OptimizeByLoadBarButton", Controls.Resources.RouteToolbar.OptimizeByLoadButtonCaption,
+                Controls.Resources.RouteToolbar.OptimizeByLoadImage, new KeyGesture(Key.L, ModifierKeys.Control | ModifierKeys.Shift),
                 "OptimizeByLoadBalance", PurchasableFeaturesEx.Mobius, "EntityActionCommand", PurchasableModules.Core);
 
-            CreateAndAddBarButton("OptimizeByPercentCapacityBarButton", Resources.RouteToolbar.OptimizeByPercentCapacityButtonCaption,
-                Resources.RouteToolbar.OptimizeByPercentCapacityImage, new KeyGesture(Key.C, ModifierKeys.Control | ModifierKeys.Shift),
+            CreateAndAddBarButton("OptimizeByPercentCapacityBarButton", Controls.Resources.RouteToolbar.OptimizeByPercentCapacityButtonCaption,
+                Controls.Resources.RouteToolbar.OptimizeByPercentCapacityImage, new KeyGesture(Key.C, ModifierKeys.Control | ModifierKeys.Shift),
                 "OptimizeByPercentCapacity", PurchasableFeaturesEx.Mobius, "EntityActionCommand", PurchasableModules.Core);
 
-            CreateAndAddBarButton("OptimizeByTimeBarButton", Resources.RouteToolbar.OptimizeByTimeButtonCaption,
-                Resources.RouteToolbar.OptimizeByTimeImage, new KeyGesture(Key.T, ModifierKeys.Control | ModifierKeys.Shift),
+            CreateAndAddBarButton("OptimizeByTimeBarButton", Controls.Resources.RouteToolbar.OptimizeByTimeButtonCaption,
+                Controls.Resources.RouteToolbar.OptimizeByTimeImage, new KeyGesture(Key.T, ModifierKeys.Control | ModifierKeys.Shift),
                 "OptimizeByRuntimeBalance", PurchasableFeaturesEx.Mobius, "EntityActionCommand", PurchasableModules.Core);
 
-            CreateAndAddBarButton("OptimizeByPassBarButton", Resources.RouteToolbar.OptimizeByPassButtonCaption,
-                Resources.RouteToolbar.OptimizeByPassImage, new KeyGesture(Key.P, ModifierKeys.Control | ModifierKeys.Shift),
+            CreateAndAddBarButton("OptimizeByPassBarButton", Controls.Resources.RouteToolbar.OptimizeByPassButtonCaption,
+                Controls.Resources.RouteToolbar.OptimizeByPassImage, new KeyGesture(Key.P, ModifierKeys.Control | ModifierKeys.Shift),
                 "OptimizeUsingPass", PurchasableFeaturesEx.Mobius, "EntityActionCommand", PurchasableModules.Core);
         }
         #endregion

@@ -55,7 +55,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
             _routeManipulationService = routeManipulationService;
 
             
-            ViewModel.TitleInfo.Title = Resources.CanceledStopAnalyzerView.CanceledStopAnalyzerTitle;
+            ViewModel.TitleInfo.Title = Views.Resources.CanceledStopAnalyzerView.CanceledStopAnalyzerTitle;
 
             ViewModel.CannedViewConfigurationArgs = new CannedViewConfigurationArgs
             {
@@ -72,7 +72,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
             _routesView = Container.Resolve<ExplorerView<RouteSet>>();
             _routesView.ViewModel.DataStore = ViewModel.DataStore;
             _routesView.ViewModel.CannedViewConfigurationArgs = ViewModel.CannedViewConfigurationArgs;
-            _routesView.ViewModel.TitleOverride = Resources.CanceledStopAnalyzerView.CanceledStopRoutesCaption;            
+            _routesView.ViewModel.TitleOverride = Views.Resources.CanceledStopAnalyzerView.CanceledStopRoutesCaption;            
             _routesView.ViewModel.DisplayedNode = null;  // Cause the explorer to load into root.
             _routesView.OpenInPlace = false;
             _routesView.NodeOpened += RouteOpenedHandler;
@@ -85,7 +85,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
             _stopsView.DetailViewResolutionString = "CanceledStopAnalyzer";
             _stopsView.ViewModel.DataStore = ViewModel.DataStore;
             _stopsView.ViewModel.CannedViewConfigurationArgs = ViewModel.CannedViewConfigurationArgs;
-            _stopsView.ViewModel.TitleOverride = Resources.CanceledStopAnalyzerView.CanceledStopsCaption;
+            _stopsView.ViewModel.TitleOverride = Views.Resources.CanceledStopAnalyzerView.CanceledStopsCaption;
             _stopsView.ViewModel.DisplayedNode = null;  // Cause the explorer to load into root.
             _stopsView.OpenInPlace = false;
             _stopsView.NodeOpened += StopOpenedHandler;
@@ -181,8 +181,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
 
                     var editRadiusMenuItem = new ContextMenuItem(
                         "EditRadius",
-                        Resources.CanceledStopAnalyzerView.EditGeofenceCaption, 
-                        Resources.CanceledStopAnalyzerView.EditGeofenceTooltip, 
+                        Views.Resources.CanceledStopAnalyzerView.EditGeofenceCaption, 
+                        Views.Resources.CanceledStopAnalyzerView.EditGeofenceTooltip, 
                         command, 
                         false, 
                         payloadItem);
@@ -193,8 +193,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
                     {
                         var geocodeMenuItem = new ContextMenuItem(
                             "GeocodeLocation",
-                            Resources.CanceledStopAnalyzerView.GeocodeLocationCaption, 
-                            Resources.CanceledStopAnalyzerView.GeocodeLocationTooltip, 
+                            Views.Resources.CanceledStopAnalyzerView.GeocodeLocationCaption, 
+                            Views.Resources.CanceledStopAnalyzerView.GeocodeLocationTooltip, 
                             new DelegateCommandEx<ServiceableStop>(GeocodeExecute, Logger),
                             false, 
                             payloadItem);
@@ -217,8 +217,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
                 {
                     var viewCanceledStopsMenuItem = new ContextMenuItem(
                         "ViewCanceledStops",
-                        Resources.CanceledStopAnalyzerView.ViewCanceledStopsCaption, 
-                        Resources.CanceledStopAnalyzerView.ViewCanceledStopsTooltip, 
+                        Views.Resources.CanceledStopAnalyzerView.ViewCanceledStopsCaption, 
+                        Views.Resources.CanceledStopAnalyzerView.ViewCanceledStopsTooltip, 
                         new DelegateCommandEx<Route>(ViewCanceledStopsExecute, Logger),
                         false, 
                         payloadItem);
@@ -230,8 +230,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
                 {
                     var acknowledgeStopsMenuItem = new ContextMenuItem(
                         "AcknowledgeStops",
-                        Resources.CanceledStopAnalyzerView.AcknowledgeCaption, 
-                        Resources.CanceledStopAnalyzerView.AcknowledgeTooltip, 
+                        Views.Resources.CanceledStopAnalyzerView.AcknowledgeCaption, 
+                        Views.Resources.CanceledStopAnalyzerView.AcknowledgeTooltip, 
                         new DelegateCommandEx<IEnumerable<Stop>>(AcknowledgeCanceledStopsExecute, AcknowledgeCanceledStopsCanExecute, Logger),
                         false, 
                         payload.Items);
@@ -240,8 +240,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
                     
                     var unacknowledgeStopsMenuItem = new ContextMenuItem(
                         "UnacknowledgeStops",
-                        Resources.CanceledStopAnalyzerView.UnacknowledgeCaption, 
-                        Resources.CanceledStopAnalyzerView.UnacknowledgeTooltip, 
+                        Views.Resources.CanceledStopAnalyzerView.UnacknowledgeCaption, 
+                        Views.Resources.CanceledStopAnalyzerView.UnacknowledgeTooltip, 
                         new DelegateCommandEx<IEnumerable<Stop>>(UnacknowledgeCanceledStopsExecute, UnacknowledgeCanceledStopsCanExecute, Logger),
                         false, 
                         payload.Items);
@@ -261,8 +261,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
 
                             var editRadiusMenuItem = new ContextMenuItem(
                                 "EditRadius",
-                                Resources.CanceledStopAnalyzerView.EditGeofenceCaption, 
-                                Resources.CanceledStopAnalyzerView.EditGeofenceTooltip,
+                                Views.Resources.CanceledStopAnalyzerView.EditGeofenceCaption, 
+                                Views.Resources.CanceledStopAnalyzerView.EditGeofenceTooltip,
                                 command, 
                                 false, 
                                 payloadItem);
@@ -273,8 +273,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
                             {
                                 var geocodeMenuItem = new ContextMenuItem(
                                     "GeocodeLocation",
-                                    Resources.CanceledStopAnalyzerView.GeocodeLocationCaption,
-                                    Resources.CanceledStopAnalyzerView.GeocodeLocationTooltip,
+                                    Views.Resources.CanceledStopAnalyzerView.GeocodeLocationCaption,
+                                    Views.Resources.CanceledStopAnalyzerView.GeocodeLocationTooltip,
                                     new DelegateCommandEx<ServiceableStop>(GeocodeExecute, Logger),
                                     false,
                                     payloadItem);
@@ -285,8 +285,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
 
                         var zoomToStopMenuItem = new ContextMenuItem(
                             "ZoomToStop",
-                            Resources.CanceledStopAnalyzerView.ZoomToStopCaption, 
-                            Resources.CanceledStopAnalyzerView.ZoomToStopTooltip,
+                            Views.Resources.CanceledStopAnalyzerView.ZoomToStopCaption, 
+                            Views.Resources.CanceledStopAnalyzerView.ZoomToStopTooltip,
                             new DelegateCommandEx<ServiceableStop>(FitStopOnMapExecute, Logger),
                             false, 
                             payloadItem);
@@ -303,7 +303,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
         {
             if (node == null) // No route selected.
             {
-                _stopsView.ViewModel.TitleOverride = Resources.CanceledStopAnalyzerView.CanceledStopsCaption;
+                _stopsView.ViewModel.TitleOverride = Views.Resources.CanceledStopAnalyzerView.CanceledStopsCaption;
                 return;
             }
 
@@ -315,7 +315,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
 
             var route = node.Item as Route;
 
-            _stopsView.ViewModel.TitleOverride = string.Format(Resources.CanceledStopAnalyzerView.CanceledStopsForRouteFormat, route.ToShortString());
+            _stopsView.ViewModel.TitleOverride = string.Format(Views.Resources.CanceledStopAnalyzerView.CanceledStopsForRouteFormat, route.ToShortString());
             _stopsView.ViewModel.DisplayedNode = node;
 
             BringViewToFront(_stopsView);

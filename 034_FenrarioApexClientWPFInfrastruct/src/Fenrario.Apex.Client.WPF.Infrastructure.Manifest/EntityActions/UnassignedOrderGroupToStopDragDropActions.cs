@@ -74,7 +74,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
             return targetStops != null &&
                    targetStops.Count > 0 &&
                    targetStops.All(s =>
-                       (s.State == StopState.Planned || (s.State != StopState.TemporaryPlan && (dropPosition == DropPosition.AfterTarget || dropPosition == DropPosition.BelowTarget))) &&
+                       (s.State == StopState.Planned || (s.State != StopState.TemporaryPlan && (dropPosition == DropPosition.After || dropPosition == DropPosition.BelowTarget))) &&
                        !s.IsCancelled &&
                        ((s.Route.Phase == RoutePhase.Planning && s.Route.Status == RouteStatus.Generated) ||
                         s.Route.Phase == RoutePhase.Dispatch) && s.Route.State != RouteState.Cancelled && s.Route.State != RouteState.Merged && !s.Route.WasGeneratedByDeviceData);
@@ -106,25 +106,25 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
                 return false;
             }
 
-            if (targetEntities[0] is DepartureDepotStop && (dropCommandParameter.Position == DropPosition.BeforeTarget || dropCommandParameter.Position == DropPosition.AboveTarget))
+            if (targetEntities[0] is DepartureDepotStop && (dropCommandParameter.Position == DropPosition.Before || dropCommandParameter.Position == DropPosition.AboveTarget))
             {
                 //Dropping an order on the Depot Stop should only be allowed when the stop is placed AFTER the departure.
                 return false;
             }
 
-            if (targetEntities[0] is ArrivalDepotStop && (dropCommandParameter.Position == DropPosition.AfterTarget || dropCommandParameter.Position == DropPosition.BelowTarget))
+            if (targetEntities[0] is ArrivalDepotStop && (dropCommandParameter.Position == DropPosition.After || dropCommandParameter.Position == DropPosition.BelowTarget))
             {
                 //Dropping an order on the Depot Stop should only be allowed when the stop is placed BEFORE the arrival.
                 return false;
             }
 
-            if (targetEntities[0].State != StopState.Planned && (dropCommandParameter.Position == DropPosition.BeforeTarget || dropCommandParameter.Position == DropPosition.AboveTarget))
+            if (targetEntities[0].State != StopState.Planned && (dropCommandParameter.Position == DropPosition.Before || dropCommandParameter.Position == DropPosition.AboveTarget))
             {
                 //Do not allow the order to be inserted above the first stop if it is not a planned stop.
                 return false;
             }
 
-            if (targetEntities[0].State == StopState.TemporaryPlan && (dropCommandParameter.Position == DropPosition.AfterTarget || dropCommandParameter.Position == DropPosition.BelowTarget))
+            if (targetEntities[0].State == StopState.TemporaryPlan && (dropCommandParameter.Position == DropPosition.After || dropCommandParameter.Position == DropPosition.BelowTarget))
             {
                 //Do not allow the order to be appended below the last stop if it is a temporary stop.
                 return false;
@@ -176,7 +176,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
                 this._routeManipulationService.MoveUnassignedOrderGroupsToStartOfRoute(sourceList, targetStop.Route, tempGeocode);
 
             }
-            else if (dropCommandParameter.Position == DropPosition.BeforeTarget || dropCommandParameter.Position == DropPosition.AboveTarget)
+            else if (dropCommandParameter.Position == DropPosition.Before || dropCommandParameter.Position == DropPosition.AboveTarget)
             {
                 //Move the UnassignedOrders Before
                 this._routeManipulationService.MoveUnassignedOrderGroupsBeforeStop(sourceList, targetStop, tempGeocode);

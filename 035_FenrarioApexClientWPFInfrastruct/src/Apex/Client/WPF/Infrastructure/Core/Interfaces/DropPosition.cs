@@ -28,6 +28,11 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces
         BelowTarget,
         BelowTargetGroup,
         OnIndicatorTop,
-        OutsideTop
+        OutsideTop,
+        TreeStart,
+        TreeEnd,
+        Inside,
+        InsertIndicator,
+        AfterInsertIndicator
     }
 }

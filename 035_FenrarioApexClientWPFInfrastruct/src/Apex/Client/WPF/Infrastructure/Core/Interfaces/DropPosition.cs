@@ -33,6 +33,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces
         TreeEnd,
         Inside,
         InsertIndicator,
-        AfterInsertIndicator
+        AfterInsertIndicator,
+        Previous,
+        Next
     }
 }

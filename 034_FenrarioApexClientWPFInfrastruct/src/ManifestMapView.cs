@@ -84,7 +84,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
             _container = ServiceLocator.Current.GetInstance<IUnityContainer>();
             _eventAggregator = ServiceLocator.Current.GetInstance<IEventAggregator>();
             _mapRouteSettings = ServiceLocator.Current.GetInstance<CorePersistableSettings>()
-                                              .GetMapRouteSettings(MapSettingSetType.Routing.ToString());
+                                              .GetMapRouteSettings(MapSettingSetType.RouteMapSettingSet.ToString());
             _logger = ServiceLocator.Current.GetInstance<ICustomLogger>();
             _logger.SetLoggerName(GetType());
             InitializeComponent();

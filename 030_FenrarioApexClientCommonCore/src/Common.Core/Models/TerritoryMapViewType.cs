@@ -17,5 +17,17 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         /// The map for the instructed Territory needs to be displayed.
         /// </summary>
         TerritoryOverview,
+        /// <summary>
+        /// The map shows the routes of the territories.
+        /// </summary>
+        RouteView,
+        /// <summary>
+        /// The map shows the territories.
+        /// </summary>
+        TerritoryView,
+        /// <summary>
+        /// The map shows the unrouted recurring orders.
+        /// </summary>
+        UnroutedView,
     }
 }

@@ -241,8 +241,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
             {
                 CanceledStops.AddRange(Route.Stops.OfType<ServiceableStop>()
                     .Where(s => s.IsCancelled && 
-                        (s.CancelSource == ManipulationSource.Console || 
-                         s.CancelSource == ManipulationSource.Driver)), false);
+                        (s.CancelSource == ManipulationSource.ClientApplication || 
+                         s.CancelSource == ManipulationSource.MobileDevice)), false);
 
             }
         }

@@ -24,7 +24,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
                 System.Func<Stop, bool> isPlanActive =
                     s => (s.Route.Phase == RoutePhase.Plan && s.Route.Status == RouteStatus.Active);
                 System.Func<Stop, bool> notArrivedOrComplete =
-                    s => (!(s.Route.State == RouteState.Complete) && !(s.Route.State == RouteState.Arrived));
+                    s => (!(s.Route.State == RouteState.Completed) && !(s.Route.State == RouteState.Arrived));
 
                 return sourceStops.All(s => (routeNotNull(s) && isPending(s) && isNotCancelled(s) && (isPlanActive(s) || isDispatch(s) || isStrategic(s)) && notArrivedOrComplete(s)));
             }

@@ -52,7 +52,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
       if (_numItemsSaved == Items.Count)
       {
         // Reseeding Items when EditorMode is Create
-        if (EditorMode == EntityEditorMode.Create)
+        if (EditorMode == EntityEditorMode.CreateSingle)
         {
           // If we don't have any saved routes, make sure we have a fresh instance in the items list and only populate using it (not the entire list).
           if(Items[0].Territory != null)

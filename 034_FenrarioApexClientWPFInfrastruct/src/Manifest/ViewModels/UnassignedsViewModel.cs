@@ -169,21 +169,21 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
 			{
 				return;
 			}
-			if (e.ChangeType == CollectionChangedType.Load)
+			if (e.ChangeType == CollectionChangedType.Reset)
 			{
 				DataStore.Unassigneds.Clear();
 				DataStore.Unassigneds.AddRange(e.Items, false);
 			}
-			else if (e.ChangeType == CollectionChangedType.Add)
+			else if (e.ChangeType == CollectionChangedType.Added)
 			{
 				DataStore.Unassigneds.AddRange(e.Items, false);
 				DataStore.LocalEventAggregator.GetEvent<EntitiesUpdatedEvent<UnassignedOrderGroup>>().Publish(e.Items);
 			}
-			else if (e.ChangeType == CollectionChangedType.Remove)
+			else if (e.ChangeType == CollectionChangedType.Deleted)
 			{
 				DataStore.Unassigneds.RemoveRange(e.Items, false);
 			}
-			else if (e.ChangeType == CollectionChangedType.Replace)
+			else if (e.ChangeType == CollectionChangedType.Changed)
 			{
 				DataStore.Unassigneds.ReplaceRange(e.Items, false);
 				DataStore.LocalEventAggregator.GetEvent<EntitiesUpdatedEvent<UnassignedOrderGroup>>().Publish(e.Items);

@@ -231,7 +231,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
     {
       foreach (UpdatePreviousDaysAndWeeksJobInfo jobInfo in jobInfos)
       {
-        if (jobInfo.State == JobState.Pending || jobInfo.State == JobState.InProgress)
+        if (jobInfo.State == JobState.Created || jobInfo.State == JobState.Running)
         {
           ProgressBarViewModel.ProgressValue = jobInfo.PercentComplete;
           SetState(UpdatePreviousInformationJobState.Running);
@@ -261,7 +261,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
             return;
           }
 
-          if (jobInfo.State == JobState.Faulted)
+          if (jobInfo.State == JobState.Error)
           {
             ProgressBarViewModel.ProgressValue = 0;
             SetState(UpdatePreviousInformationJobState.Error);

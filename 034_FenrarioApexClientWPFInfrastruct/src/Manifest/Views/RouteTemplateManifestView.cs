@@ -440,7 +440,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
 
 		private void HandleLocationsCollectionChanged(object sender, CollectionChangedEventArgs<ServiceLocation> e)
 		{
-			if(e.ChangeType == CollectionChangedType.Add)
+			if(e.ChangeType == CollectionChangedType.Added)
 			{
 				ViewModel.Refresh.Execute(null);
 			}

@@ -188,13 +188,13 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
         private void InsertByTimeWindowExecute(object commandParameter)
         {
             MoveRecurringOrdersToEntity(commandParameter as DropCommandParameter<T>,
-                _viewModel.MoveRecurringPlacementMethodType, AutomaticPlacement.AutomaticPlacementGoal.TimeWindowViolations);
+                _viewModel.MoveRecurringPlacementMethodType, AutomaticPlacement.AutomaticPlacementGoal.TimeWindow);
         }
 
         private void ForceInsertByTimeWindowExecute(object commandParameter)
         {
             MoveRecurringOrdersToEntity(commandParameter as DropCommandParameter<T>,
-                _viewModel.MoveRecurringPlacementMethodType, AutomaticPlacement.AutomaticPlacementGoal.TimeWindowViolations,
+                _viewModel.MoveRecurringPlacementMethodType, AutomaticPlacement.AutomaticPlacementGoal.TimeWindow,
                 ignoreAllContraints: true);
         }
 
@@ -293,7 +293,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
         /// <value>
         /// The order index.
         /// </value>
-        public ContextMenuOrderIndex ContextMenuOrderIndex => ContextMenuOrderIndex.TerritoryManifest;
+        public ContextMenuOrderIndex ContextMenuOrderIndex => ContextMenuOrderIndex.Manifest;
         
         /// <summary>
         /// Provide simple view model for context menu to maintain menu item state and selection.
@@ -315,15 +315,15 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
                 get
                 {
                     return _moveRecurringPlacementMethodType ==
-                           MoveRecurringOrderOptions.PlacementMethodType.AssignBestMove;
+                           MoveRecurringOrderOptions.PlacementMethodType.AssignToBestPosition;
                 }
 
                 set
                 {
                     if (_moveRecurringPlacementMethodType !=
-                        MoveRecurringOrderOptions.PlacementMethodType.AssignBestMove)
+                        MoveRecurringOrderOptions.PlacementMethodType.AssignToBestPosition)
                     {
-                        _moveRecurringPlacementMethodType = MoveRecurringOrderOptions.PlacementMethodType.AssignBestMove;
+                        _moveRecurringPlacementMethodType = MoveRecurringOrderOptions.PlacementMethodType.AssignToBestPosition;
                         OnPlacementTypePropertyChanged();
                     }
                 }
@@ -339,14 +339,14 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
             {
                 get
                 {
-                    return _moveRecurringPlacementMethodType == MoveRecurringOrderOptions.PlacementMethodType.Maintain;
+                    return _moveRecurringPlacementMethodType == MoveRecurringOrderOptions.PlacementMethodType.MaintainCurrentAssignment;
                 }
 
                 set
                 {
-                    if (_moveRecurringPlacementMethodType != MoveRecurringOrderOptions.PlacementMethodType.Maintain)
+                    if (_moveRecurringPlacementMethodType != MoveRecurringOrderOptions.PlacementMethodType.MaintainCurrentAssignment)
                     {
-                        _moveRecurringPlacementMethodType = MoveRecurringOrderOptions.PlacementMethodType.Maintain;
+                        _moveRecurringPlacementMethodType = MoveRecurringOrderOptions.PlacementMethodType.MaintainCurrentAssignment;
                         OnPlacementTypePropertyChanged();
                     }
                 }
@@ -363,16 +363,16 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
                 get
                 {
                     return _moveRecurringPlacementMethodType ==
-                           MoveRecurringOrderOptions.PlacementMethodType.MaintainCurrentAssignmentAndAssignBestIfUnrouted;
+                           MoveRecurringOrderOptions.PlacementMethodType.MaintainCurrentAndAssignUnroutedToBest;
                 }
 
                 set
                 {
                     if (_moveRecurringPlacementMethodType !=
-                        MoveRecurringOrderOptions.PlacementMethodType.MaintainCurrentAssignmentAndAssignBestIfUnrouted)
+                        MoveRecurringOrderOptions.PlacementMethodType.MaintainCurrentAndAssignUnroutedToBest)
                     {
                         _moveRecurringPlacementMethodType =
-                            MoveRecurringOrderOptions.PlacementMethodType.MaintainCurrentAssignmentAndAssignBestIfUnrouted;
+                            MoveRecurringOrderOptions.PlacementMethodType.MaintainCurrentAndAssignUnroutedToBest;
                         OnPlacementTypePropertyChanged();
                     }
                 }

@@ -21,11 +21,11 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
         public void SetGridContent<T>(EntityGridControl<T> gridControl) where T : DomainEntity
         {
             GridPlaceHolder.Content = gridControl;
-            gridControl.SetBinding(Controls.BaseGridControl.ScrollLockProperty, "ScrollLock");
+            gridControl.SetBinding(Infrastructure.Controls.BaseGridControl.ScrollLockProperty, "ScrollLock");
             GridControl = gridControl;
         }
 
-        public Controls.BaseGridControl GridControl { get; set; }
+        public Infrastructure.Controls.BaseGridControl GridControl { get; set; }
 
         public System.Windows.Controls.UserControl ParentView { get; set; }
     }

@@ -140,7 +140,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
         }
       }
 
-      if (targetStops[0].State != StopState.Unserviced)
+      if (targetStops[0].State != StopState.Pending)
       {
         if (dropParameter.Position == DropPosition.Before ||
             dropParameter.Position == DropPosition.TreeStart)
@@ -149,7 +149,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
         }
       }
 
-      if (targetStops[0].State == StopState.Completed)
+      if (targetStops[0].State == StopState.Departed)
       {
         if (dropParameter.Position == DropPosition.After ||
           dropParameter.Position == DropPosition.TreeEnd)
@@ -158,7 +158,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
         }
       }
 
-      if (targetStops[0].Route.LastStopIsDestination && targetStops[0].Route.Stops.LastOrDefault() == targetStops[0] && targetStops[0].State == StopState.Completed)
+      if (targetStops[0].Route.LastStopIsDestination && targetStops[0].Route.Stops.LastOrDefault() == targetStops[0] && targetStops[0].State == StopState.Departed)
       {
         return false;
       }

@@ -29,7 +29,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
       List<Territory> targetTerritories = dropParameter.TargetEntities;
       Territory targetTerritory = targetTerritories[0];
 
-      ThreadHelper.RunInBackground(() => _territoryManipulationService.MoveStopsToBestPositionTerritory(Stops, targetTerritory, placement, goal, ignoreAllContraints: ignoreAllContraints));
+      ThreadHelper.RunInBackground(() => _territoryManipulationService.MoveStopsToBestPositionTerritory(Stops, targetTerritory, placement, goal, ignoreAllConstraints: ignoreAllContraints));
     }
 
     /// <summary>

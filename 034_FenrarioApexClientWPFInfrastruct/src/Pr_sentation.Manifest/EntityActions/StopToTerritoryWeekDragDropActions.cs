@@ -28,7 +28,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
       List<Stop> Stops = new List<Stop>(dropParameter.SourceEntities as IEnumerable<Stop>);
       List<TerritoryWeek> targetTerritoryWeeks = dropParameter.TargetEntities;
       TerritoryTimeUnit territoryTimeUnit = targetTerritoryWeeks[0];
-      ThreadHelper.RunInBackground(() => _territoryManipulationService.MoveStopsToBestPositionTerritory(Stops, territoryTimeUnit.Territory, placement, goal, ignoreAllContraints: ignoreAllContraints, timeUnitNumber: territoryTimeUnit.TimeUnitNumber));
+      ThreadHelper.RunInBackground(() => _territoryManipulationService.MoveStopsToBestPositionTerritory(Stops, territoryTimeUnit.Territory, placement, goal, ignoreAllConstraints: ignoreAllContraints, requiredTimeUnitNumber: territoryTimeUnit.TimeUnitNumber));
     }
 
     /// <summary>

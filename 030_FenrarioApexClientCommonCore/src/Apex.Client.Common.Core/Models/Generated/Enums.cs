@@ -610,6 +610,11 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 		/// </summary>
 		[EnumMember()] 
 		SendOrdersTemplateError = 238,
+		/// <summary>
+		/// Applied when the strategic routing sessions of a request are not valid.
+		/// </summary>
+		[EnumMember()] 
+		StrategicRoutingInvalidSessions = 239,
 	}
 	#endregion
 	#region ErrorReason

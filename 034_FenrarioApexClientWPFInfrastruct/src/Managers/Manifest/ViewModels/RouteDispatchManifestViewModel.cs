@@ -62,7 +62,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
                 this._autoRefreshTimer.Interval = new TimeSpan(0, (int)this.AutoRefreshInterval, 0);
 
                 // Check if auto-refresh should be enabled by comparing to the AutoRefreshOff enum value
-                if (this._autoRefreshInterval != AutoRefreshInterval.AutoRefreshOff)
+                if (this._autoRefreshInterval != AutoRefreshInterval.Never)
                 {
                     this._autoRefreshTimer.Start();
                 }
@@ -177,7 +177,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
         private void ManifestRefreshEventHandler(object o)
         {
             // Check if auto-refresh should be enabled by comparing to the AutoRefreshOff enum value
-            if (this.AutoRefreshInterval != AutoRefreshInterval.AutoRefreshOff)
+            if (this.AutoRefreshInterval != AutoRefreshInterval.Never)
             {
                 this._autoRefreshTimer.Stop();
                 this._autoRefreshTimer.Start();
@@ -189,7 +189,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
         /// Backing field for the auto refresh timer.
         /// </summary>
         private DispatcherTimer _autoRefreshTimer;
-        private Microsoft.Practices.Unity.IUnityContainer _container;
+        private IUnityContainer _container;
         private const string ROUTE_DISPATCHING_IDENTIFIER = "Route Dispatching";
 
         #endregion

@@ -39,7 +39,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.RouteTimelineEventSty
 
                 switch (route.State)
                 {
-                    case RouteState.Planned:
+                    case RouteState.Pending:
                         formatString = RouteTimelineEventStyleResources.PlannedRouteArrivalToolTipFormat;
                         break;
                     case RouteState.Projected:
@@ -56,7 +56,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.RouteTimelineEventSty
             {
                 switch (route.State)
                 {
-                    case RouteState.Planned:
+                    case RouteState.Pending:
                         formatString = RouteTimelineEventStyleResources.PlannedStopToolTipFormat;
                         break;
                     case RouteState.Projected:
@@ -81,7 +81,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.RouteTimelineEventSty
 					timelineEvent.EndTime =timelineEvent.EndTime + TimeSpan.FromMinutes(1);
 				}
 
-				if(route.State == RouteState.InProgress || route.State == RouteState.Completed)
+				if(route.State != RouteState.Pending)
 				{
 					 FillBrush = _actualBrush;
 				}

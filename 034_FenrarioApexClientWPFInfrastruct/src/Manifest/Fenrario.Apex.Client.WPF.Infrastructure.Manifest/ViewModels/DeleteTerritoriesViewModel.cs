@@ -101,7 +101,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
                     ProgressBarViewModel.ProgressValue = 1;
                     StatusMessage = Views.Resources.DeleteTerritoriesView.JobStateCompleted;
                 }
-                else if (_jobState == JobState.Failed)
+                else if (_jobState == JobState.Error)
                 {
                     _canClose = true;
                     StatusMessage = Views.Resources.DeleteTerritoriesView.JobStateError;
@@ -248,7 +248,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
                 _jobEntityKey = null;
             }
 
-            JobState = _jobEntityKey > 0 ? JobState.Created : JobState.Failed;
+            JobState = _jobEntityKey > 0 ? JobState.Created : JobState.Error;
         }
 
         #endregion Public Methods
@@ -290,7 +290,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
                 return;
             }
 
-            if (jobInfo.State == JobState.Completed || jobInfo.State == JobState.Failed || jobInfo.State == JobState.Cancelled)
+            if (jobInfo.State == JobState.Completed || jobInfo.State == JobState.Error || jobInfo.State == JobState.Cancelled)
             {
                 _eventAggregator.GetEvent<StrategicPlannerJobCompleteEvent>().Publish(jobInfo.EntityKey);
             }
@@ -310,7 +310,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
                 _eventAggregator.GetEvent<EntitiesDeletedEvent<Territory>>().Publish(deletedTerritories);
             }
 
-            if (jobInfo.State == JobState.Completed || jobInfo.State == JobState.Failed || jobInfo.State == JobState.Cancelled)
+            if (jobInfo.State == JobState.Completed || jobInfo.State == JobState.Error || jobInfo.State == JobState.Cancelled)
             {
                 _licenseInfoService.Enable();
                 _licenseInfoService.RetrievePlanningLicenseInfo();

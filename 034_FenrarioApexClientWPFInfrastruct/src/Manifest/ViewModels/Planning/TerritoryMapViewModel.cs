@@ -1771,7 +1771,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.Planning
       private void RestoreMapRouteSettings()
       {
          if (MapRouteSettings.ColorRoutesBy == ColorRoutesBy.DayOfWeek ||
-             MapRouteSettings.ColorStopsBy == ColorStopsBy.DayOfTheWeek)
+             MapRouteSettings.ColorStopsBy == ColorStopsBy.DayOfWeek)
          {
 
             this.MondayColorBrush = new SolidColorBrush((MapRouteSettings.MondayColor).ToMediaColor()) { Opacity = .8 };

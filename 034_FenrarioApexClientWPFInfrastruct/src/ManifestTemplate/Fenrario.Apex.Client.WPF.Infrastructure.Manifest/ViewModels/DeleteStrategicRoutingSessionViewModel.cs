@@ -237,12 +237,12 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
             get { return (State == DeleteStrategicRoutingSessionJobState.Ready || 
                          State == DeleteStrategicRoutingSessionJobState.Complete ||
                          State == DeleteStrategicRoutingSessionJobState.Error ||
-                         State == DeleteStrategicRoutingSessionJobState.Canceled ); }
+                         State == DeleteStrategicRoutingSessionJobState.Cancelled ); }
         }
 
         public bool ShowCancel
         {
-            get { return (State == DeleteStrategicRoutingSessionJobState.Processing && !IsCanceling); }
+            get { return (State == DeleteStrategicRoutingSessionJobState.Running && !IsCanceling); }
         }
 
         public void Populate(List<StrategicRoutingSession> sessions)
@@ -277,7 +277,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
                     _statusService.ChangeStatusForView(this, string.Empty);
                 }
 
-                else if (_state == DeleteStrategicRoutingSessionJobState.Processing)
+                else if (_state == DeleteStrategicRoutingSessionJobState.Running)
                 {
                     IsProcessing = true;
                     IsComplete = false;
@@ -316,7 +316,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
                     _statusService.EndProgressForView(this);
                     _statusService.ChangeStatusForView(this, StatusMessage);
                 }
-                else if (_state == DeleteStrategicRoutingSessionJobState.Canceled)
+                else if (_state == DeleteStrategicRoutingSessionJobState.Cancelled)
                 {
                     IsCanceling = false;
                     IsProcessing = false;
@@ -367,23 +367,23 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
                     _eventAggregator.GetEvent<EntitiesDeletedEvent<StrategicRoutingSession>>().Publish(deletedSessions);
                     return;
                 }
-                else if (_jobInfo.State == JobState.Failed)
+                else if (_jobInfo.State == JobState.Error)
                 {
                     if (IsCanceling) { IsCanceling = false; }
                     _errorMessage = _jobInfo.FailureReason.ToLocalizedString();
                     State = DeleteStrategicRoutingSessionJobState.Error;
                     return;
                 }
-                else if (_jobInfo.State == JobState.Canceled)
+                else if (_jobInfo.State == JobState.Cancelled)
                 {
-                    State = DeleteStrategicRoutingSessionJobState.Canceled;
+                    State = DeleteStrategicRoutingSessionJobState.Cancelled;
                     IsCanceling = false;
                     _eventAggregator.GetEvent<EntitiesDeletedEvent<StrategicRoutingSession>>().Publish(deletedSessions);
                     return;
                 }
-                else if (_jobInfo.State == JobState.Pending || _jobInfo.State == JobState.Processing)
+                else if (_jobInfo.State == JobState.Created || _jobInfo.State == JobState.Running)
                 {
-                    State = DeleteStrategicRoutingSessionJobState.Processing;
+                    State = DeleteStrategicRoutingSessionJobState.Running;
 
                     var eta = _jobInfo.Result.EstimatedTimeRemaining;
 
@@ -471,7 +471,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
                 _jobEntityKey = null;
             }
 
-            State = _jobEntityKey == null ? DeleteStrategicRoutingSessionJobState.Error : DeleteStrategicRoutingSessionJobState.Processing;
+            State = _jobEntityKey == null ? DeleteStrategicRoutingSessionJobState.Error : DeleteStrategicRoutingSessionJobState.Running;
         }
 
         private bool CancelJobCanExecute(object view)

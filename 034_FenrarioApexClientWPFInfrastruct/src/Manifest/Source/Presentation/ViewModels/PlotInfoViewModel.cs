@@ -346,7 +346,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
             if (_plotInfoConfigurationCollection.RoutePlanConfiguration == null)
             {
                 _plotInfoConfigurationCollection.RoutePlanConfiguration =
-                    ViewConfigurationTool.BuildCannedViewConfiguration<Route>(RouteType.RoutePlan.ToGuidKey(),
+                    ViewConfigurationTool.BuildCannedViewConfiguration<Route>(RouteType.PlanAll.ToGuidKey(),
                         PlannedRouteConfigurationName);
             }
             else
@@ -359,7 +359,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
             if (_plotInfoConfigurationCollection.RouteArchiveConfiguration == null)
             {
                 _plotInfoConfigurationCollection.RouteArchiveConfiguration =
-                    ViewConfigurationTool.BuildCannedViewConfiguration<Route>(RouteType.RouteArchived.ToGuidKey(),
+                    ViewConfigurationTool.BuildCannedViewConfiguration<Route>(RouteType.Archived.ToGuidKey(),
                         ArchivedRouteConfigurationName);
             }
             else
@@ -375,7 +375,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
                 {
                     _plotInfoConfigurationCollection.RouteDispatchConfiguration =
                         ViewConfigurationTool.BuildCannedViewConfiguration<Route>(
-                            RouteType.RouteCurrentDispatch.ToGuidKey(), DispatchRouteConfigurationName);
+                            RouteType.Dispatch.ToGuidKey(), DispatchRouteConfigurationName);
                 }
                 else
                 {
@@ -391,7 +391,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
                 {
                     _plotInfoConfigurationCollection.RouteStrategicConfiguration =
                         ViewConfigurationTool.BuildCannedViewConfiguration<Route>(
-                            RouteType.RouteStrategicAll.ToGuidKey(), StrategicRouteConfigurationName);
+                            RouteType.Strategic.ToGuidKey(), StrategicRouteConfigurationName);
                 }
                 else
                 {
@@ -457,7 +457,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
                 if (_plotInfoConfigurationCollection.StrategicStopConfiguration == null)
                 {
                     _plotInfoConfigurationCollection.StrategicStopConfiguration =
-                        ViewConfigurationTool.BuildCannedViewConfiguration<Stop>(RouteType.RouteStrategicAll.ToGuidKey(),
+                        ViewConfigurationTool.BuildCannedViewConfiguration<Stop>(RouteType.Strategic.ToGuidKey(),
                             StrategicStopConfigurationName);
                 }
                 else

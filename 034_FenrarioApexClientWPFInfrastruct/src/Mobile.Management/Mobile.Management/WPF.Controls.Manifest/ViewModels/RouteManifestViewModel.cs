@@ -21,6 +21,7 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views.Resources;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services.Interfaces;
+using RoutePlanManifestView = Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views.Resources.RoutePlanManifestView;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
 {
@@ -424,7 +425,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
 
                     if (_jobInfo.State == JobState.Completed)
                     {
-                        if (_jobInfo.Result.Error != PrepareForNextDayError.Ok)
+                        if (_jobInfo.Result.Error != PrepareForNextDayError.None)
                         {
                             ManifestErrorMessage = RoutePlanManifestView.RollForwardError;
                             RollForwardState = RollForwardJobState.Error;
@@ -459,7 +460,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
                         return;
                     }
 
-                    if (_jobInfo.State == JobState.Pending || _jobInfo.State == JobState.Queued)
+                    if (_jobInfo.State == JobState.Created || _jobInfo.State == JobState.Running)
                     {
                         RollForwardState = RollForwardJobState.Processing;
                     }

@@ -35,7 +35,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
 
             ServiceWindowOverrideDetailsListViewModel = twOverridesDetailListViewModel;
             ServiceWindowOverrideDetailsListViewModel.ParentHasSavePermission = UserPermissions.Current.CanSave(typeof(Order)) && AllowModifyServiceWindow;
-            twOverridesDetailListViewModel.Populate(new List<TimeWindowClientDetail>(), Presentation.Interfaces.EntityEditState.Saved);
+            twOverridesDetailListViewModel.Populate(new List<TimeWindowClientDetail>(), Presentation.Interfaces.EntityEditState.Existing);
             ServiceWindowOverrideDetailsListViewModel.AllowMultiEdit = false;
             AddChild(twOverridesDetailListViewModel);
 
@@ -48,7 +48,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
         public List<ServiceableStop> ServiceableStops { get; private set; }
         public IEntityDetailListViewModel<TimeWindowClientDetail> ServiceWindowOverrideDetailsListViewModel { get; private set; }
         public ICommand AddServiceWindowCommand { get; private set; }
-        public bool AllowModifyServiceWindow => UserPermissions.Current.HasPermission(Permission.OrdOverrideWindows);
+        public bool AllowModifyServiceWindow => UserPermissions.Current.HasPermission(Permission.CanModifyServiceWindow);
 
         public void Populate(List<ServiceableStop> serviceableStops)
         {
@@ -66,7 +66,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
                     serviceWindowDetails.OpenCloseDetail = stop.OpenCloseDetails.First();
                 }
                 list.Add(serviceWindowDetails);
-                ServiceWindowOverrideDetailsListViewModel.Populate(list, Presentation.Interfaces.EntityEditState.Saved);
+                ServiceWindowOverrideDetailsListViewModel.Populate(list, Presentation.Interfaces.EntityEditState.Existing);
             }
         }
 

@@ -149,7 +149,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
             var sourceGroups = parameter.SourceEntities as List<UnassignedOrderGroup>;
             var targetRoute = parameter.TargetEntities[0];
 
-            _routeManipulationService.MoveUnassignedOrderGroupsToRoute(sourceGroups, targetRoute, AutomaticPlacementGoal.TimeWindows);
+            _routeManipulationService.MoveUnassignedOrderGroupsToRoute(sourceGroups, targetRoute, AutomaticPlacementGoal.TimeWindow);
         }
 
         private void ForceInsertByTimeWindowExecute(object commandParameter)
@@ -161,7 +161,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
             var sourceGroups = parameter.SourceEntities as List<UnassignedOrderGroup>;
             var targetRoute = parameter.TargetEntities[0];
 
-            _routeManipulationService.MoveUnassignedOrderGroupsToRoute(sourceGroups, targetRoute, AutomaticPlacementGoal.TimeWindows, true);
+            _routeManipulationService.MoveUnassignedOrderGroupsToRoute(sourceGroups, targetRoute, AutomaticPlacementGoal.TimeWindow, true);
         }
 
         private void InsertUsingPassExecute(object commandParameter)
@@ -173,7 +173,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
             var sourceGroups = parameter.SourceEntities as List<UnassignedOrderGroup>;
             var targetRoute = parameter.TargetEntities[0];
 
-            _routeManipulationService.MoveUnassignedOrderGroupsToRoute(sourceGroups, targetRoute, AutomaticPlacementGoal.Feasibility);
+            _routeManipulationService.MoveUnassignedOrderGroupsToRoute(sourceGroups, targetRoute, AutomaticPlacementGoal.Pass);
         }
 
         private void ForceInsertUsingPassExecute(object commandParameter)
@@ -185,7 +185,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
             var sourceGroups = parameter.SourceEntities as List<UnassignedOrderGroup>;
             var targetRoute = parameter.TargetEntities[0];
 
-            _routeManipulationService.MoveUnassignedOrderGroupsToRoute(sourceGroups, targetRoute, AutomaticPlacementGoal.Feasibility, true);
+            _routeManipulationService.MoveUnassignedOrderGroupsToRoute(sourceGroups, targetRoute, AutomaticPlacementGoal.Pass, true);
         }
 
         public DragDropActions GetDragDropActions(List<Route> targetEntities, IList sourceEntities, DropPosition position = DropPosition.None)

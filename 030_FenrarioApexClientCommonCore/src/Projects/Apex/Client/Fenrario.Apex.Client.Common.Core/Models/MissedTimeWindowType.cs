@@ -24,5 +24,17 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 
 		[EnumMemberAttribute()]
 		OpenCloseLate = 4,
+
+		[EnumMemberAttribute()]
+		LateForNumberOfHours = 5,
+
+		[EnumMemberAttribute()]
+		LateForTimeOfDay = 6,
+
+		[EnumMemberAttribute()]
+		EarlyForNumberOfHours = 7,
+
+		[EnumMemberAttribute()]
+		EarlyForTimeOfDay = 8,
 	}
 }

@@ -167,6 +167,9 @@ namespace Fenrario.Apex.Client.Common.Core.Models
             
             [System.Runtime.Serialization.EnumMember()]
             TimeWindow = 2,
+            
+            [System.Runtime.Serialization.EnumMember()]
+            Pass = 3,
         }
 
         [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]

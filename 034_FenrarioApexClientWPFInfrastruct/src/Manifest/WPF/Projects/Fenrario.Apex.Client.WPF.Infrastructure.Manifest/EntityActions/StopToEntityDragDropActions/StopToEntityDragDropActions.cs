@@ -44,28 +44,28 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
         private List<IContextMenuItem> CreateContextMenuItems(Object commandParameter)
         {
             List<IContextMenuItem> menuItems = new List<IContextMenuItem>();
-            menuItems.Add(new ContextMenuItem("AssignBest", ProjectResources.AssignBestDaysCaption, ProjectResources.AssignBestDaysToolTip, AssignBestDays, StopCommandCanExecute, commandParameter, _customLogger, showOnCommandDisabled: true) { IsCheckable = true });
-            menuItems.Add(new ContextMenuItem("Maintain", ProjectResources.MaintainCurrentAssignmentCaption, ProjectResources.MaintainCurrentAssignmentToolTip, AssignBestDays, StopCommandCanExecute, commandParameter, _customLogger, showOnCommandDisabled: true) { IsCheckable = true });
-            menuItems.Add(new ContextMenuItem("MaintainCurrentAssignIfUnrouted", ProjectResources.MaintainCurrentAndAssignUnroutedToBestCaption, ProjectResources.MaintainCurrentAndAssignUnroutedToBestToolTip, AssignBestDays, StopCommandCanExecute, commandParameter, _customLogger, showOnCommandDisabled: true) { IsCheckable = true });
+            menuItems.Add(new ContextMenuItem("AssignBest", ProjectResources.AssignBestDaysCaption, ProjectResources.AssignBestDaysToolTip, AssignBestDays, StopCommandCanExecute, commandParameter, _customLogger) { IsCheckable = true });
+            menuItems.Add(new ContextMenuItem("Maintain", ProjectResources.MaintainCurrentAssignmentCaption, ProjectResources.MaintainCurrentAssignmentToolTip, AssignBestDays, StopCommandCanExecute, commandParameter, _customLogger) { IsCheckable = true });
+            menuItems.Add(new ContextMenuItem("MaintainCurrentAssignIfUnrouted", ProjectResources.MaintainCurrentAndAssignUnroutedToBestCaption, ProjectResources.MaintainCurrentAndAssignUnroutedToBestToolTip, AssignBestDays, StopCommandCanExecute, commandParameter, _customLogger) { IsCheckable = true });
 
             List<IContextMenuItem> menuItems2 = new List<IContextMenuItem>();
 
-            menuItems2.Add(new ContextMenuItem("InsertByCost", ProjectResources.ByCostCaption, ProjectResources.InsertByCostTooltip, InsertByCostExecute, StopCommandCanExecute, commandParameter, _customLogger, showOnCommandDisabled: true, action: PurchasableFeaturesEx.OptimalOnTerritoryStopPlacement));
-            menuItems2.Add(new ContextMenuItem("InsertByTimeWindow", ProjectResources.ByTimeWindowCaption, ProjectResources.InsertByTimeWindowTooltip, InsertByTimeWindowExecute, StopCommandCanExecute, commandParameter, _customLogger, showOnCommandDisabled: true, action: PurchasableFeaturesEx.OptimalOnTerritoryStopPlacement));
-            menuItems2.Add(new ContextMenuItem("InsertUsingPass", ProjectResources.UsingPassCaption, ProjectResources.InsertUsingPassTooltip, InsertUsingPassExecute, StopCommandCanExecute, commandParameter, _customLogger, showOnCommandDisabled: true, action: null));
+            menuItems2.Add(new ContextMenuItem("InsertByCost", ProjectResources.ByCostCaption, ProjectResources.InsertByCostTooltip, InsertByCostExecute, StopCommandCanExecute, commandParameter, _customLogger, purchaseFeature: PurchasableFeaturesEx.OptimalOnTerritoryStopPlacement));
+            menuItems2.Add(new ContextMenuItem("InsertByTimeWindow", ProjectResources.ByTimeWindowCaption, ProjectResources.InsertByTimeWindowTooltip, InsertByTimeWindowExecute, StopCommandCanExecute, commandParameter, _customLogger, purchaseFeature: PurchasableFeaturesEx.OptimalOnTerritoryStopPlacement));
+            menuItems2.Add(new ContextMenuItem("InsertUsingPass", ProjectResources.UsingPassCaption, ProjectResources.InsertUsingPassTooltip, InsertUsingPassExecute, StopCommandCanExecute, commandParameter, _customLogger, purchaseFeature: null));
 
-            menuItems.Add(new ContextMenuItem("InsertSubMenu", ProjectResources.InsertCaption, menuItems2, action: null));
+            menuItems.Add(new ContextMenuItem("InsertSubMenu", ProjectResources.InsertCaption, menuItems2, purchaseFeature: null));
 
             //force insert
             List<IContextMenuItem> menuItems3 = new List<IContextMenuItem>();
-            menuItems3.Add(new ContextMenuItem("ForceInsertFirst", ProjectResources.FirstCaption, ProjectResources.ForceInsertFirstTooltip, AddFirstExecute, StopCommandCanExecute, commandParameter, _customLogger, showOnCommandDisabled: true, action: null));
-            menuItems3.Add(new ContextMenuItem("ForceInsertLast", ProjectResources.LastCaption, ProjectResources.ForceInsertLastTooltip, AddLastExecute, StopCommandCanExecute, commandParameter, _customLogger, showOnCommandDisabled: true, action: null));
-            menuItems3.Add(new ContextMenuItem("ForceInsertByCost", ProjectResources.ByCostCaption, ProjectResources.ForceInsertByCostTooltip, ForceInsertByCostExecute, StopCommandCanExecute, commandParameter, _customLogger, showOnCommandDisabled: true, action: PurchasableFeaturesEx.OptimalOnTerritoryStopPlacement));
-            menuItems3.Add(new ContextMenuItem("ForceInsertByTimeWindow", ProjectResources.ByTimeWindowCaption, ProjectResources.ForceInsertByTimeWindowTooltip, ForceInsertByTimeWindowExecute, StopCommandCanExecute, commandParameter, _customLogger, showOnCommandDisabled: true, action: PurchasableFeaturesEx.OptimalOnTerritoryStopPlacement));
-            menuItems3.Add(new ContextMenuItem("ForceInsertUsingPass", ProjectResources.UsingPassCaption, ProjectResources.ForceInsertUsingPassTooltip, ForceInsertUsingPassExecute, StopCommandCanExecute, commandParameter, _customLogger, showOnCommandDisabled: true, action: null));
+            menuItems3.Add(new ContextMenuItem("ForceInsertFirst", ProjectResources.FirstCaption, ProjectResources.ForceInsertFirstTooltip, AddFirstExecute, StopCommandCanExecute, commandParameter, _customLogger, purchaseFeature: null));
+            menuItems3.Add(new ContextMenuItem("ForceInsertLast", ProjectResources.LastCaption, ProjectResources.ForceInsertLastTooltip, AddLastExecute, StopCommandCanExecute, commandParameter, _customLogger, purchaseFeature: null));
+            menuItems3.Add(new ContextMenuItem("ForceInsertByCost", ProjectResources.ByCostCaption, ProjectResources.ForceInsertByCostTooltip, ForceInsertByCostExecute, StopCommandCanExecute, commandParameter, _customLogger, purchaseFeature: PurchasableFeaturesEx.OptimalOnTerritoryStopPlacement));
+            menuItems3.Add(new ContextMenuItem("ForceInsertByTimeWindow", ProjectResources.ByTimeWindowCaption, ProjectResources.ForceInsertByTimeWindowTooltip, ForceInsertByTimeWindowExecute, StopCommandCanExecute, commandParameter, _customLogger, purchaseFeature: PurchasableFeaturesEx.OptimalOnTerritoryStopPlacement));
+            menuItems3.Add(new ContextMenuItem("ForceInsertUsingPass", ProjectResources.UsingPassCaption, ProjectResources.ForceInsertUsingPassTooltip, ForceInsertUsingPassExecute, StopCommandCanExecute, commandParameter, _customLogger, purchaseFeature: null));
 
-            menuItems.Add(new ContextMenuItem("ForceInsertSubMenu", ProjectResources.ForceInsertCaption, menuItems3, action: null));
-            menuItems.Add(new ContextMenuItem(Territory.AddUnroutedMenuItemIdentifier, ProjectResources.UnroutedCaption, ProjectResources.UnroutedToolTip, AddUnroutedExecute, StopCommandCanExecute, commandParameter, _customLogger, showOnCommandDisabled: true, action: null) { StartsNewGroup = true });
+            menuItems.Add(new ContextMenuItem("ForceInsertSubMenu", ProjectResources.ForceInsertCaption, menuItems3, purchaseFeature: null));
+            menuItems.Add(new ContextMenuItem(Territory.AddUnroutedMenuItemIdentifier, ProjectResources.UnroutedCaption, ProjectResources.UnroutedToolTip, AddUnroutedExecute, StopCommandCanExecute, commandParameter, _customLogger, purchaseFeature: null) { StartsNewGroup = true });
             menuItems[0].StartsNewGroup = true;
 
             return menuItems;
@@ -109,29 +109,29 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
 
         private void InsertByCostExecute(object commandParameter)
         {
-            MoveStopsToEntity(commandParameter as DropCommandParameter<T>, _viewModel.MoveRecurringPlacementMethodType, AutomaticPlacement.AutomaticPlacementGoal.ByCost, ignoreAllContraints: false);
+            MoveStopsToEntity(commandParameter as DropCommandParameter<T>, _viewModel.MoveRecurringPlacementMethodType, AutomaticPlacement.AutomaticPlacementGoal.Cost, ignoreAllContraints: false);
         }
         private void ForceInsertByCostExecute(object commandParameter)
         {
-            MoveStopsToEntity(commandParameter as DropCommandParameter<T>, _viewModel.MoveRecurringPlacementMethodType, AutomaticPlacement.AutomaticPlacementGoal.ByCost, ignoreAllContraints: true);
+            MoveStopsToEntity(commandParameter as DropCommandParameter<T>, _viewModel.MoveRecurringPlacementMethodType, AutomaticPlacement.AutomaticPlacementGoal.Cost, ignoreAllContraints: true);
         }
 
         private void InsertByTimeWindowExecute(object commandParameter)
         {
-            MoveStopsToEntity(commandParameter as DropCommandParameter<T>, _viewModel.MoveRecurringPlacementMethodType, AutomaticPlacement.AutomaticPlacementGoal.ByTimewindow, ignoreAllContraints: false);
+            MoveStopsToEntity(commandParameter as DropCommandParameter<T>, _viewModel.MoveRecurringPlacementMethodType, AutomaticPlacement.AutomaticPlacementGoal.TimeWindow, ignoreAllContraints: false);
         }
         private void ForceInsertByTimeWindowExecute(object commandParameter)
         {
-            MoveStopsToEntity(commandParameter as DropCommandParameter<T>, _viewModel.MoveRecurringPlacementMethodType, AutomaticPlacement.AutomaticPlacementGoal.ByTimewindow, ignoreAllContraints: true);
+            MoveStopsToEntity(commandParameter as DropCommandParameter<T>, _viewModel.MoveRecurringPlacementMethodType, AutomaticPlacement.AutomaticPlacementGoal.TimeWindow, ignoreAllContraints: true);
         }
 
         private void InsertUsingPassExecute(object commandParameter)
         {
-            MoveStopsToEntity(commandParameter as DropCommandParameter<T>, _viewModel.MoveRecurringPlacementMethodType, AutomaticPlacement.AutomaticPlacementGoal.UsingPass, ignoreAllContraints: false);
+            MoveStopsToEntity(commandParameter as DropCommandParameter<T>, _viewModel.MoveRecurringPlacementMethodType, AutomaticPlacement.AutomaticPlacementGoal.Pass, ignoreAllContraints: false);
         }
         private void ForceInsertUsingPassExecute(object commandParameter)
         {
-            MoveStopsToEntity(commandParameter as DropCommandParameter<T>, _viewModel.MoveRecurringPlacementMethodType, AutomaticPlacement.AutomaticPlacementGoal.UsingPass, ignoreAllContraints: true);
+            MoveStopsToEntity(commandParameter as DropCommandParameter<T>, _viewModel.MoveRecurringPlacementMethodType, AutomaticPlacement.AutomaticPlacementGoal.Pass, ignoreAllContraints: true);
         }
         protected abstract void MoveStopsToEntity(DropCommandParameter<T> dropParameter, MoveRecurringOrderOptions.PlacementMethodType? placement, AutomaticPlacement.AutomaticPlacementGoal? goal, Boolean ignoreAllContraints = false);
 
@@ -200,12 +200,12 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
 
             public Boolean AssignBest
             {
-                get { return this._moveRecurringPlacementMethodType == MoveRecurringOrderOptions.PlacementMethodType.ASSIGN_BEST_ON_ANY_SERVICE_DAY; }
+                get { return this._moveRecurringPlacementMethodType == MoveRecurringOrderOptions.PlacementMethodType.AssignToBestPosition; }
                 set
                 {
-                    if (this._moveRecurringPlacementMethodType != MoveRecurringOrderOptions.PlacementMethodType.ASSIGN_BEST_ON_ANY_SERVICE_DAY)
+                    if (this._moveRecurringPlacementMethodType != MoveRecurringOrderOptions.PlacementMethodType.AssignToBestPosition)
                     {
-                        this._moveRecurringPlacementMethodType = MoveRecurringOrderOptions.PlacementMethodType.ASSIGN_BEST_ON_ANY_SERVICE_DAY;
+                        this._moveRecurringPlacementMethodType = MoveRecurringOrderOptions.PlacementMethodType.AssignToBestPosition;
                         OnPlacementTypePropertyChanged();
                     }
                 }
@@ -213,12 +213,12 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
 
             public Boolean Maintain
             {
-                get { return this._moveRecurringPlacementMethodType == MoveRecurringOrderOptions.PlacementMethodType.MAINTAIN_CURRENT_DAY; }
+                get { return this._moveRecurringPlacementMethodType == MoveRecurringOrderOptions.PlacementMethodType.MaintainCurrentAssignment; }
                 set
                 {
-                    if (this._moveRecurringPlacementMethodType != MoveRecurringOrderOptions.PlacementMethodType.MAINTAIN_CURRENT_DAY)
+                    if (this._moveRecurringPlacementMethodType != MoveRecurringOrderOptions.PlacementMethodType.MaintainCurrentAssignment)
                     {
-                        this._moveRecurringPlacementMethodType = MoveRecurringOrderOptions.PlacementMethodType.MAINTAIN_CURRENT_DAY;
+                        this._moveRecurringPlacementMethodType = MoveRecurringOrderOptions.PlacementMethodType.MaintainCurrentAssignment;
                         OnPlacementTypePropertyChanged();
                     }
                 }
@@ -226,12 +226,12 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
 
             public Boolean MaintainCurrentAssignIfUnrouted
             {
-                get { return this._moveRecurringPlacementMethodType == MoveRecurringOrderOptions.PlacementMethodType.MAINTAIN_IF_ROUTED_AND_ASSIGN_BEST_TO_UNROUTED; }
+                get { return this._moveRecurringPlacementMethodType == MoveRecurringOrderOptions.PlacementMethodType.MaintainCurrentAndAssignUnroutedToBest; }
                 set
                 {
-                    if (this._moveRecurringPlacementMethodType != MoveRecurringOrderOptions.PlacementMethodType.MAINTAIN_IF_ROUTED_AND_ASSIGN_BEST_TO_UNROUTED)
+                    if (this._moveRecurringPlacementMethodType != MoveRecurringOrderOptions.PlacementMethodType.MaintainCurrentAndAssignUnroutedToBest)
                     {
-                        this._moveRecurringPlacementMethodType = MoveRecurringOrderOptions.PlacementMethodType.MAINTAIN_IF_ROUTED_AND_ASSIGN_BEST_TO_UNROUTED;
+                        this._moveRecurringPlacementMethodType = MoveRecurringOrderOptions.PlacementMethodType.MaintainCurrentAndAssignUnroutedToBest;
                         OnPlacementTypePropertyChanged();
                     }
                 }

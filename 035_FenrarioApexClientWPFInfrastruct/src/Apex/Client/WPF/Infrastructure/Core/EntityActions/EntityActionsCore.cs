@@ -7,6 +7,10 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityActions
         Manifest,
         RoutingModule,
         DispatchingModule,
-        EntityTransfer
+        EntityTransfer,
+        AfterTransfer,
+        Low,
+        Second,
+        EntityStops
     }
 }

@@ -83,13 +83,13 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces
         /// </summary>
         /// <param name="node">The node to refresh the children for.</param>
         /// <param name="synchronous">Indicates whether the retrieval should be synchronous.</param>
-        void RetrieveChildren(IDataTreeNode node, bool synchronous);
+        void RetrieveChildren(IDataTreeNode node, bool synchronous = false);
 
         /// <summary>
         /// Retrieves the children for a list of nodes from the server.
         /// </summary>
         /// <param name="nodes">The nodes to refresh the children for.</param>
         /// <param name="synchronous">Indicates whether the retrieval should be synchronous.</param>
-        void RetrieveChildren(IEnumerable<IDataTreeNode> nodes, bool synchronous);
+        void RetrieveChildren(IEnumerable<IDataTreeNode> nodes, bool synchronous = false);
     }
 }

@@ -4,18 +4,12 @@ using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.DragDrop;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityActions;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
-using Fenrario.Apex.Client.WPF.Infrastructure.Data.EntityActions;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions;
-using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Helpers;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels;
-using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.Dispatch;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.Planning;
-using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.Scheduling;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Controls;
-using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.DragDrop;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
-using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.UndoRedo;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Views;
 using DevExpress.Xpf.Grid;
 using DevExpress.Xpf.Grid.TreeList;
@@ -33,7 +27,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views.Planning
             : base(viewModel, gridControl, statusService, container, exporter, recurringOrderContextMenuActions, stopContextMenuActions)
         {
             ((IRecurringOrderListViewModel) ViewModel).ViewType = RecurringOrdersViewModel.RecurringOrdersViewType.Routed;
-            ViewModel.UpdateTitle(Resources.RecurringOrdersListView.RoutedRecurringOrdersTitle);
+            ViewModel.UpdateTitle(Planning.Resources.RecurringOrdersListView.RoutedRecurringOrdersTitle);
             EnableAlternateRowStyle = true;
             statusService.RegisterView(this,true);
         }

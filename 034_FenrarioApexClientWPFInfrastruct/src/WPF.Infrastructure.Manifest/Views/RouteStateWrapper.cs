@@ -24,7 +24,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
         public static RouteStateWrapper Started = new RouteStateWrapper(RouteState.Started);
         public static RouteStateWrapper Departed = new RouteStateWrapper(RouteState.Departed);
         public static RouteStateWrapper Arrived = new RouteStateWrapper(RouteState.Arrived);
-        public static RouteStateWrapper Completed = new RouteStateWrapper(RouteState.Closed);
+        public static RouteStateWrapper Completed = new RouteStateWrapper(RouteState.Completed);
         public static RouteStateWrapper Delayed = new RouteStateWrapper(RouteState.Delayed);
 
         public static RouteStateWrapper FromRouteState(RouteState routeState)
@@ -52,7 +52,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
                 case RouteState.Arrived:
                     return Arrived;
                     
-                case RouteState.Closed:
+                case RouteState.Completed:
                     return Completed;
 
                 case RouteState.OnHold:

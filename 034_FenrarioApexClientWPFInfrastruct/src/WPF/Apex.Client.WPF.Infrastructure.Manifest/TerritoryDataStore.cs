@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using Microsoft.Practices.Prism.Events;
-using Fenrario.Apex.Client.Common.Core.Exceptions;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Core.Tools;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
@@ -111,7 +110,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest
             var retrievedDisplayedRoutes = _routeDataService.RetrievePaged(
                 expressionList,
                 propertyOptions: ManifestPropertyOptionsTool.RoutesWithAllProperties,
-                retrievalInformation: retrievalOptions
+                info: retrievalOptions
                 );
 
             List<Route> routesWithNewStops = new List<Route>();

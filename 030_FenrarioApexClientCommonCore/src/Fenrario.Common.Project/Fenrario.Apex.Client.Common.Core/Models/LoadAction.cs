@@ -24,5 +24,11 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 
 		[EnumMemberAttribute()]
 		None = 3,
+
+		/// <summary>Not one of the values the server takes.</summary>
+		Deliver = 4,
+
+		/// <summary>Not one of the values the server takes.</summary>
+		Both = 5,
 	}
 }

@@ -13,11 +13,7 @@ using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Models;
-using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Common;
-using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views.Main;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services.Interfaces;
-using Fenrario.Apex.Client.Common.Core.Helpers;
-using RouteCombinationMessageBoxView = Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views.Routes.RouteCombinationMessageBoxView;
 
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions

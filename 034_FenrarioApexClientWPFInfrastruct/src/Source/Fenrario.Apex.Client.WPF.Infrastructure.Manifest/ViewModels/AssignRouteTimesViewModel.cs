@@ -340,7 +340,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
 
             if (SingleRegionContext.Current?.Region != null)
             {
-                zone = SingleRegionContext.Current.Region.Defaults.TimeZone.ToBaseWorldTimeZone();
+                zone = SingleRegionContext.Current.Region.Defaults.TimeZone;
                 return true;
             }
 

@@ -55,7 +55,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
             return baseMenuItems;
         }
 
-        public ContextMenuOrderIndex ContextMenuOrderIndex => ContextMenuOrderIndex.Middle;
+        public ContextMenuOrderIndex ContextMenuOrderIndex => ContextMenuOrderIndex.MiddleMenuItem;
 
         public virtual List<IContextMenuItem> GetContextMenuItems(List<T> targetEntities, T focusedEntity = null)
         {

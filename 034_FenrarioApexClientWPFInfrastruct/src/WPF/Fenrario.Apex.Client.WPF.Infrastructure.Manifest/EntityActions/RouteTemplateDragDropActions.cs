@@ -143,7 +143,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
 
         #region IContextMenuActions
 
-        public ContextMenuOrderIndex ContextMenuOrderIndex { get { return ContextMenuOrderIndex.Middle; } }
+        public ContextMenuOrderIndex ContextMenuOrderIndex { get { return ContextMenuOrderIndex.MiddleMenuItem; } }
 
         #endregion
     }

@@ -38,7 +38,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
         {
             get
             {
-                return RouteType.AllRoutes.ToGuidKey();
+                return RouteType.All.ToGuidKey();
             }
         }
         #endregion
@@ -89,7 +89,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
         private void BuildCannedViewConfigurations()
         {
             // Register xml configurations
-            EntityViewConfiguration<QueryRoute> someRouteConfiguration = this.Container.Resolve<EntityViewConfiguration<QueryRoute>>(RouteType.AllRoutes.ToGuidKey().ToString());
+            EntityViewConfiguration<QueryRoute> someRouteConfiguration = this.Container.Resolve<EntityViewConfiguration<QueryRoute>>(RouteType.All.ToGuidKey().ToString());
             this.AddCannedViewConfiguration(someRouteConfiguration.Key, someRouteConfiguration.Name, someRouteConfiguration);
 
             EntityViewConfiguration<QueryRoute> someGenericRouteConfiguration = this.Container.Resolve<EntityViewConfiguration<QueryRoute>>(RouteType.GenericOptimizationRoutes.ToGuidKey().ToString());

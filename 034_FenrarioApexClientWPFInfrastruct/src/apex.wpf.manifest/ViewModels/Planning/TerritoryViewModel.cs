@@ -751,7 +751,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.Planning {
 
                 // PopulateOverridesFromPass fetched the assigned create territory passes when in an edit state so the 
                 // update was not needed - so only update on new since in new state they have not been updated.
-                if (base.EditState != EntityEditState.Edit)
+                if (base.EditState != EntityEditState.Existing)
                 {
                     PopulateOverridesFromPass();
                 }
@@ -820,7 +820,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.Planning {
 
                         _routingSession = value;
 
-                        if (!sessionIsNew && _currentEditState == EntityEditState.Add)
+                        if (!sessionIsNew && _currentEditState == EntityEditState.New)
                         {
                             UpdateCreateTerritoriesPassesForCurrentSession();
                             UpdateAssignDaysPassesForCurrentSession();
@@ -942,7 +942,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.Planning {
 
         public bool IsNewTerritory
         {
-            get { return EditState != EntityEditState.Edit; }
+            get { return EditState != EntityEditState.Existing; }
         }
 
         public bool PhaseOptionEnabled
@@ -1197,7 +1197,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.Planning {
             Description = item.Description;
             Color = item.Color ?? Color.ChooseRandomColor();
 
-            if (editState == EntityEditState.Edit)
+            if (editState == EntityEditState.Existing)
             {
                 Identifier = item.Identifier ?? string.Empty;
             }
@@ -1309,7 +1309,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.Planning {
                 return result;
             }
 
-            result = ((StringValidationRule)Route.IdentifierValidator).ValidateDuplicates(Identifier, _territoryIdentifierList, (_currentEditState != EntityEditState.Edit));
+            result = ((StringValidationRule)Route.IdentifierValidator).ValidateDuplicates(Identifier, _territoryIdentifierList, (_currentEditState != EntityEditState.Existing));
 
             if (!result.IsValid)
             {

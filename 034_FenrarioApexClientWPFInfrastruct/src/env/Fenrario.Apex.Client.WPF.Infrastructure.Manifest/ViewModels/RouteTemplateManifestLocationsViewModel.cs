@@ -61,7 +61,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
 
                 foreach (var stopTemplate in stops)
                 {
-                    if (stopTemplate.Type == StopTemplateType.Serviceable)
+                    if (stopTemplate.Type == StopTemplateType.ServiceableStopTemplate)
                     {
                         references.Add(stopTemplate.ServiceableStopTemplateValue.ServiceLocationEntityKey);
                     }
@@ -235,13 +235,13 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
             if (this.DataStore == null)
               return;
 
-            if (e.ChangeType == CollectionChangedType.Set)
+            if (e.ChangeType == CollectionChangedType.Reset)
             {
                this.DataStore.ServiceLocations.Clear();
                this.DataStore.ServiceLocations.AddRange(e.Items, false);
             
             }
-            else if (e.ChangeType == CollectionChangedType.Created)
+            else if (e.ChangeType == CollectionChangedType.Added)
             {
                 this.DataStore.ServiceLocations.AddRange(e.Items, false);
             }
@@ -249,7 +249,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
             {
                 this.DataStore.ServiceLocations.RemoveRange(e.Items, false);
             }
-            else if (e.ChangeType == CollectionChangedType.Updated)
+            else if (e.ChangeType == CollectionChangedType.Changed)
             {
                 this.DataStore.ServiceLocations.ReplaceRange(e.Items, false);
             }

@@ -21,6 +21,10 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         NonArchived,
         Queried,
         Strategic,
-        DepotPlanning
+        DepotPlanning,
+        Smartphone,
+        UnplannedRoutes,
+        OptimizedRoutes,
+        GenericOptimizationRoutes
     }
 }

@@ -30,7 +30,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.MapLayers
 
         private List<MapItem> ConvertLocation(ServiceLocation location)
         {
-            if (location.GeofenceType == GeofenceType.Radius)
+            if (location.GeofenceType == GeofenceType.Simple)
             {
                 var serviceRadius = new ServiceRadius(location);
                 return new List<MapItem> { new MapEllipse(new Ellipse(serviceRadius.CenterCoordinate, serviceRadius.RadiusInMiles)) };
@@ -44,7 +44,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.MapLayers
 
         private List<MapItem> ConvertStop(ServiceableStop stop)
         {
-            if (stop.ServiceLocation.GeofenceType == GeofenceType.Radius)
+            if (stop.ServiceLocation.GeofenceType == GeofenceType.Simple)
             {
                 var serviceRadius = new ServiceRadius(stop.ServiceLocation);
                 return new List<MapItem> { new MapEllipse(new Ellipse(serviceRadius.CenterCoordinate, serviceRadius.RadiusInMiles)) };

@@ -1030,15 +1030,15 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
 
 			if (item.Start != null)
 				StartTime = item.Start;
-			else if (editState == EntityEditState.Add)
+			else if (editState == EntityEditState.New)
 				StartTime = DateTime.Today.AddHours(8);
 
-			if (editState == EntityEditState.Edit)
+			if (editState == EntityEditState.Existing)
 				Identifier = item.Identifier ?? string.Empty;
 			else
 				Identifier = string.Empty;
 
-			if (editState == EntityEditState.Add)
+			if (editState == EntityEditState.New)
 			{
 				StopTemplates = new[]
 				{

@@ -477,15 +477,15 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
                     color = Brushes.Black;
                     errorMessage = Resources.DispatchNoWorkerWarningMessage;
                     break;
-                case UpdateDailyRoutesJobErrorCode.DuplicateOrder:
+                case UpdateDailyRoutesJobErrorCode.DuplicateOrderConflict:
                     color = Brushes.Red;
                     errorMessage = string.Format(Resources.DuplicateOrderErrorFormat, (error.ConflictIdentifier));
                     break;
-                case UpdateDailyRoutesJobErrorCode.DuplicatePass:
+                case UpdateDailyRoutesJobErrorCode.DuplicatePassConflict:
                     color = Brushes.Red;
                     errorMessage = string.Format(Resources.DuplicatePassErrorFormat, (error.ConflictIdentifier));
                     break;
-                case UpdateDailyRoutesJobErrorCode.DuplicateRoute:
+                case UpdateDailyRoutesJobErrorCode.DuplicateRouteConflict:
                     color = Brushes.Red;
                     errorMessage = string.Format(Resources.DuplicateRouteErrorFormat, (error.ConflictIdentifier));
                     break;
@@ -493,7 +493,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
                     color = Brushes.Red;
                     errorMessage = Resources.EmptyRouteMessage;
                     break;
-                case UpdateDailyRoutesJobErrorCode.LicenseViolation:
+                case UpdateDailyRoutesJobErrorCode.PlanningVehiclesLicenseViolation:
                     color = Brushes.Red;
                     errorMessage = Resources.LicenseViolationErrorMessage;
                     break;
@@ -513,7 +513,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
                 RoutesFailedCount = jobInfo.Result.RoutesFailed;
                 RoutesSucceededCount = jobInfo.Result.RoutesProcessed - RoutesFailedCount;
 
-                if (jobInfo.State == JobState.Queued || jobInfo.State == JobState.Running)
+                if (jobInfo.State == JobState.Created || jobInfo.State == JobState.Running)
                 {
                     ProgressBarViewModel.ProgressValue = jobInfo.Result.PercentComplete;
                     SetState(UpdateDailyRoutesJobState.Running);

@@ -321,7 +321,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.Planning
             if (_createTerritoriesJobInfo != null)
 			{
                 CheckStateAndFireJobCompleteEvent(_createTerritoriesJobInfo);
-				if (_createTerritoriesJobInfo.State == JobState.Finished)
+				if (_createTerritoriesJobInfo.State == JobState.Completed)
 				{
 				    if (_createTerritoriesJobInfo.Result != null)
 				    {
@@ -346,7 +346,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.Planning
 					IsRouting = false;
                     State = CreateStrategicPlanState.RoutingComplete;
 				}
-				else if (_createTerritoriesJobInfo.State == JobState.Failed)
+				else if (_createTerritoriesJobInfo.State == JobState.Error)
 				{
 					if (IsCancelling)
 					{
@@ -396,8 +396,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.Planning
         private void CheckStateAndFireJobCompleteEvent(JobInfo jobInfo)
         {
             if (jobInfo.State == JobState.Cancelled
-                || jobInfo.State == JobState.Failed
-                || jobInfo.State == JobState.Finished)
+                || jobInfo.State == JobState.Error
+                || jobInfo.State == JobState.Completed)
             {
                 _eventAggregator.GetEvent<StrategicPlannerJobCompleteEvent>().Publish(jobInfo.EntityKey);
             }

@@ -52,7 +52,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
 
         private bool _allowSearch;
 
-        private PagingMode _pageMode = PagingMode.Server;
+        private PagingMode _pageMode = PagingMode.Paged;
         private bool _isInitialized;
         private ApplicationBackgroundWorker _bgRetriever;
         private int _timeExpensiveRouteStopThreshold;
@@ -226,7 +226,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
             }
         }
 
-        public bool InPagedMode => PageMode == PagingMode.Server;
+        public bool InPagedMode => PageMode == PagingMode.Paged;
 
         /// <summary>
         /// Set the region context for this query viewmodel
@@ -387,7 +387,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
             updatedEntities.AddRange(entities.Where(Update));
             if (updatedEntities.Count > 0)
             {
-                FireEntitiesChanged(new CollectionChangedEventArgs<Stop>(CollectionChangedType.Updated, updatedEntities));
+                FireEntitiesChanged(new CollectionChangedEventArgs<Stop>(CollectionChangedType.Changed, updatedEntities));
             }
         }
 
@@ -411,7 +411,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
 
                 if (deletedEntities.Count > 0)
                 {
-                    FireEntitiesChanged(new CollectionChangedEventArgs<Stop>(CollectionChangedType.Removed, deletedEntities));
+                    FireEntitiesChanged(new CollectionChangedEventArgs<Stop>(CollectionChangedType.Deleted, deletedEntities));
                 }
             }
         }
@@ -516,7 +516,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
         {
             Entities.Clear();
             ItemCount = 0;
-            PageMode = PagingMode.Unknown;
+            PageMode = PagingMode.None;
             CurrentPage = 0;
         }
 
@@ -665,7 +665,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
                 {
                     FocusedItem = Entities[focusIndex];
                 }
-                FireEntitiesChanged(new CollectionChangedEventArgs<Stop>(CollectionChangedType.Retrieved, Entities.ToList()));
+                FireEntitiesChanged(new CollectionChangedEventArgs<Stop>(CollectionChangedType.Reset, Entities.ToList()));
                 ScrollLock = false;
             }
         }

@@ -128,7 +128,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
 
 			item.DistanceToDestination.Value = DistanceToDestinationValue;
 
-			item.TimeZone = WorldTimeZone.Unknown;
+			item.TimeZone = WorldTimeZone.None;
 
 			if(UseLineItems && SingleRegionContext.Current.Region.UseLineItemsToCalculateOrderSizes)
 			{

@@ -1982,7 +1982,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
 					OnPropertyChanged("Pass");				
                 }
 
-                if (EditState != EntityEditState.Edit)
+                if (EditState != EntityEditState.Existing)
                 {
                     PopulateOverridesFromPass();
                 }
@@ -2054,7 +2054,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
 
 						_routingSession = value;
 
-                        if (!firstTime && _currentEditState == EntityEditState.Add)
+                        if (!firstTime && _currentEditState == EntityEditState.New)
                         {
                             UpdatePassesForCurrentSession();
                         }
@@ -2172,7 +2172,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
 
         public bool IsNewRoute
         {
-            get { return EditState != EntityEditState.Edit; }
+            get { return EditState != EntityEditState.Existing; }
         }
 
         public ObservableCollection<KeyValuePair<RoutePhase, string>> PhaseOptions
@@ -2192,7 +2192,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
 
         public bool IdentifierEditAllowed
         {
-            get { return Phase == RoutePhase.Planning || (Phase == RoutePhase.Building && EditState == EntityEditState.Add); }
+            get { return Phase == RoutePhase.Planning || (Phase == RoutePhase.Building && EditState == EntityEditState.New); }
         }
 
         public ObservableCollection<KeyValuePair<LoadAction, string>> LoadActions { get; private set; }
@@ -2416,7 +2416,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
             EquipmentChildrenViewModel.AssignedEntities.Clear();
             _previouslyAssignedEquipment = new List<RouteEquipmentBase>();
             var equipmentCollection = new ObservableCollectionEx<Equipment>();
-            if (Phase == RoutePhase.Strategic && EditState == EntityEditState.Add)
+            if (Phase == RoutePhase.Strategic && EditState == EntityEditState.New)
             {
                 if (item.Territory != null && item.Territory.Equipment != null)
                 {
@@ -2575,7 +2575,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
             WorkersChildrenViewModel.AssignedEntities.Clear();
             _previouslyAssignedWorkers = new List<RouteWorker>();
             var workerCollection = new ObservableCollectionEx<Worker>();
-            if (Phase == RoutePhase.Strategic && EditState == EntityEditState.Add)
+            if (Phase == RoutePhase.Strategic && EditState == EntityEditState.New)
             {
                 if (item.Territory != null && item.Territory.Workers != null)
                 {
@@ -2792,7 +2792,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
             HasPositionHistory = item.HasPositionHistory;
             Helper = item.Helper;
 
-            if (editState == EntityEditState.Edit)
+            if (editState == EntityEditState.Existing)
             {
                 Identifier = item.Identifier ?? string.Empty;
                 MaximumRuntime = item.MaximumRuntime;
@@ -2837,7 +2837,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
             OriginLoadAction = item.OriginLoadAction;
             LoadPriority = item.LoadPriority;
 
-            if (EditState == EntityEditState.Edit &&
+            if (EditState == EntityEditState.Existing &&
                 FirstStopIsOrigin == true && Origin == null)
             {
                 Origin = new Depot()
@@ -2852,7 +2852,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
                 }
             }
 
-			if (EditState == EntityEditState.Add)
+			if (EditState == EntityEditState.New)
 			{
 				if (!Phase.HasValue)
 				{
@@ -2893,7 +2893,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
             ShouldTreatAsTemplateOverride = item.ShouldTreatAsTemplateOverride;
             LastStopIsDestination = item.LastStopIsDestination;
 
-            if (EditState == EntityEditState.Edit &&
+            if (EditState == EntityEditState.Existing &&
                 LastStopIsDestination == true)
             {
                 Destination = new Depot { Identifier = CoreResources.LastStopCaption, EntityKey = 0};
@@ -2910,7 +2910,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
 
 			if (IsStrategicRoute)
 			{
-				StrategicStartTime = EditState != EntityEditState.Add ? item.StartTime.Value : item.RoutingSession.SessionDateValue.AddDays(TerritoryTimeUnitIndex * 7).AddHours(8);
+				StrategicStartTime = EditState != EntityEditState.New ? item.StartTime.Value : item.RoutingSession.SessionDateValue.AddDays(TerritoryTimeUnitIndex * 7).AddHours(8);
 			}
 			else if (item.StartTime != null)
 			{
@@ -3015,7 +3015,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
 				TotalPlannedTollCost = item.PlannedCosts.TotalTollCost.GetValueOrDefault();
 			}
 
-			if (EditState == EntityEditState.Add)
+			if (EditState == EntityEditState.New)
 			{
 				if (item.Phase != RoutePhase.Strategic)
                 {
@@ -3233,7 +3233,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
             item.LastStopIsDestination = LastStopIsDestination;
             item.Territory = Territory;
             
-			if (EditState == EntityEditState.Add)
+			if (EditState == EntityEditState.New)
 			{
 				if (Phase != null)
 				{
@@ -3291,7 +3291,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
                         false, string.Format(CoreResources.InvalidPropertyTitleFormat, CoreResources.OriginTitle)));
             }
             
-            if (EditState == EntityEditState.Edit && originFirstStop && Stops.Length > 0 && Stops[0].ServiceableStopValue == null)
+            if (EditState == EntityEditState.Existing && originFirstStop && Stops.Length > 0 && Stops[0].ServiceableStopValue == null)
             {
                 return CreateGeneralTabValidationResult(
                     new ValidationResult(false, string.Format(CoreResources.InvalidPropertyTitleFormat,
@@ -3435,7 +3435,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
             }
 
 			//Cross-check DayOfWeek only when adding a strategic route
-	        if (IsStrategicRoute && _currentEditState == EntityEditState.Add)
+	        if (IsStrategicRoute && _currentEditState == EntityEditState.New)
 	        {
 				var timeUnitRoutes = Territory.TimeUnitItems[_territoryTimeUnitIndex].Routes;
 

@@ -1229,7 +1229,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
 
         private void UpdateStrategicRouteWeeklyValues(ManifestCalculation calc)
         {
-            if (AggregationType == RouteSummaryAggregationType.Total)
+            if (AggregationType == RouteSummaryAggregationType.Totals)
             {
                 _totalCost.Value = calc.TotalCost;
                 _costPerStop.Value = calc.CostPerStop;
@@ -1259,7 +1259,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
                     string.Format(RouteScoreboardView.DayTotalsCaption, SelectedDaysOfTheWeekList.Count, ProjectResources.TotalCaption);
                 this.HeaderViewModels.ForEach(hvm => hvm.Value = weeklyAggregateCaption);
             }
-            else if (AggregationType == RouteSummaryAggregationType.UnweightedAverage)
+            else if (AggregationType == RouteSummaryAggregationType.Averages)
             {
                 _totalCost.Value = calc.AverageCost;
                 _numRoutes.Value = calc.AvgNumRoutes;
@@ -1288,7 +1288,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
                     string.Format(RouteScoreboardView.DayTotalsCaption, SelectedDaysOfTheWeekList.Count, ProjectResources.AverageCaption);
                 this.HeaderViewModels.ForEach(hvm => hvm.Value = weeklyAggregateCaption);
             }
-            else if (AggregationType == RouteSummaryAggregationType.Minimum)
+            else if (AggregationType == RouteSummaryAggregationType.Minimums)
             {
                 _totalCost.Value = calc.MinCost;
                 _costPerStop.Value = calc.MinCostPerStop;
@@ -1318,7 +1318,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
                     string.Format(RouteScoreboardView.DayTotalsCaption, SelectedDaysOfTheWeekList.Count, ProjectResources.MinimumCaption);
                 this.HeaderViewModels.ForEach(hvm => hvm.Value = weeklyAggregateCaption);
             }
-            else if (AggregationType == RouteSummaryAggregationType.Maximum)
+            else if (AggregationType == RouteSummaryAggregationType.Maximums)
             {
                 _totalCost.Value = calc.MaxCost;
                 _costPerStop.Value = calc.MaxCostPerStop;
@@ -1411,7 +1411,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
 
         private void UpdateStrategicRouteSingleDayValues(int dowIndex, ManifestCalculation dayOfWeekCalc)
         {
-            if (AggregationType == RouteSummaryAggregationType.Total)
+            if (AggregationType == RouteSummaryAggregationType.Totals)
             {
                 _totalCost.DayOfWeekValues[dowIndex] = dayOfWeekCalc.TotalCost;
                 _costPerStop.DayOfWeekValues[dowIndex] = dayOfWeekCalc.CostPerStop;
@@ -1437,7 +1437,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
                 _totalCapacitySize2.DayOfWeekValues[dowIndex] = dayOfWeekCalc.TotalCapacitySize2;
                 _totalCapacitySize3.DayOfWeekValues[dowIndex] = dayOfWeekCalc.TotalCapacitySize3;
             }
-            else if (AggregationType == RouteSummaryAggregationType.UnweightedAverage)
+            else if (AggregationType == RouteSummaryAggregationType.Averages)
             {
                 _totalCost.DayOfWeekValues[dowIndex] = dayOfWeekCalc.AverageCost;
                 _numRoutes.DayOfWeekValues[dowIndex] = dayOfWeekCalc.AvgNumRoutes;
@@ -1462,7 +1462,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
                 _totalCapacitySize2.DayOfWeekValues[dowIndex] = dayOfWeekCalc.AverageCapacitySize2;
                 _totalCapacitySize3.DayOfWeekValues[dowIndex] = dayOfWeekCalc.AverageCapacitySize3;
             }
-            else if (AggregationType == RouteSummaryAggregationType.Minimum)
+            else if (AggregationType == RouteSummaryAggregationType.Minimums)
             {
                 _totalCost.DayOfWeekValues[dowIndex] = dayOfWeekCalc.MinCost;
                 _costPerStop.DayOfWeekValues[dowIndex] = dayOfWeekCalc.MinCostPerStop;
@@ -1488,7 +1488,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
                 _totalCapacitySize2.DayOfWeekValues[dowIndex] = dayOfWeekCalc.MinCapacitySize2;
                 _totalCapacitySize3.DayOfWeekValues[dowIndex] = dayOfWeekCalc.MinCapacitySize3;
             }
-            else if (AggregationType == RouteSummaryAggregationType.Maximum)
+            else if (AggregationType == RouteSummaryAggregationType.Maximums)
             {
                 _totalCost.DayOfWeekValues[dowIndex] = dayOfWeekCalc.MaxCost;
                 _costPerStop.DayOfWeekValues[dowIndex] = dayOfWeekCalc.MaxCostPerStop;

@@ -172,7 +172,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
         {
             foreach (RecalculateRoutesJobInfo jobInfo in jobInfos)
             {
-                if (jobInfo.State == JobState.Queued || jobInfo.State == JobState.Running)
+                if (jobInfo.State == JobState.Created || jobInfo.State == JobState.Running)
                 {
                     ProgressBarViewModel.ProgressValue = jobInfo.PercentComplete;
                     SetState(RecalculateRoutesJobState.Running);

@@ -43,12 +43,12 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
                             new EqualToExpression
                             {
                                 PropertyName = "Stops.CancelSource",
-                                Value = ManipulationSource.Server
+                                Value = ManipulationSource.System
                             },
                             new EqualToExpression
                             {
                                 PropertyName = "Stops.CancelSource",
-                                Value = ManipulationSource.Desktop
+                                Value = ManipulationSource.ClientApplication
                             }
                         }
                     },

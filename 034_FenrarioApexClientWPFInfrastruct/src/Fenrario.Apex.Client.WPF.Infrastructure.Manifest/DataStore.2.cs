@@ -236,7 +236,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest
                 if (updateTerritories)
                 {
                     territoriesMatchingOrder.ForEach(t => t.RecurringOrders.AddIfUnique(order));
-                    if (order.State == OrderState.ToBeRouted)
+                    if (order.State == OrderState.Unrouted)
                     {
                         territoriesMatchingOrder.ForEach(t => t.UnroutedRecurringOrders.AddIfUnique(order));
                     }
@@ -244,7 +244,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest
                 else
                 {
                     territoriesMatchingOrder.ForEach(t => t.RecurringOrders.Add(order));
-                    if (order.State == OrderState.ToBeRouted)
+                    if (order.State == OrderState.Unrouted)
                     {
                         territoriesMatchingOrder.ForEach(t => t.UnroutedRecurringOrders.Add(order));
                     }
@@ -294,7 +294,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest
                     territory.RecurringOrders.ForEach(r =>
                     {
                         r.DeliveryWeeks.Clear();
-                        r.DeliveryDays = DayOfWeekFlags.AllDaysEqualToFalse;
+                        r.DeliveryDays = DayOfWeekFlags.None;
                         r.Routes.Clear();
                     });
                 }
@@ -393,7 +393,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest
             public static void AssignPlottedConvextHull(IEnumerable<Territory> territories)
             {
                 var mapSettings = ServiceLocator.Current.GetInstance<IUnityContainer>().Resolve<CorePersistableSettings>()
-                                    .GetMapRouteSettings(MapSettingSetType.PlanningIndividual.ToString());
+                                    .GetMapRouteSettings(MapSettingSetType.StrategicPlanningMapSettingSet.ToString());
                 territories.ForEach(t => AssignPlottedConvextHull(t, mapSettings.IncludeDepotInTerritoryBorder));
             }
 

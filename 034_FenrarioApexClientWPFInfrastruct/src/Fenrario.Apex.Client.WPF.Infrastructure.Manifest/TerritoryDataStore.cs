@@ -146,7 +146,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest
 
             if (jobInfos.Single().DisplayProgress && _activePlanningCacheLoadingJobInfo != null)
             {
-                if (_activePlanningCacheLoadingJobInfo.State == JobState.New || _activePlanningCacheLoadingJobInfo.State == JobState.Started)
+                if (_activePlanningCacheLoadingJobInfo.State == JobState.Created || _activePlanningCacheLoadingJobInfo.State == JobState.Running)
                 {
                     _updateCacheJobProgressView = ServiceLocator.Current.GetInstance<IUnityContainer>().Resolve<UpdatePlanningCacheView>();
                     _updateCacheJobProgressView.ViewModel.JobEntityKey = _activePlanningCacheLoadingJobInfo.EntityKey;
@@ -166,7 +166,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest
             {
                 _activePlanningCacheLoadingJobInfo.State = matchingJobInfo.State;
 
-                if (matchingJobInfo.State == JobState.Complete)
+                if (matchingJobInfo.State == JobState.Completed)
                 {
                     //Set the initialzed cache flag
                     PlanningSessionContext.CacheInitialized = true;

@@ -29,5 +29,17 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         /// The map shows the unrouted recurring orders.
         /// </summary>
         UnroutedView,
+        /// <summary>
+        /// The map shows the strategic planning of the territories.
+        /// </summary>
+        StrategicPlanning,
+        /// <summary>
+        /// The map shows the summary of the plotted routes.
+        /// </summary>
+        PlannedRouteSummaryMap,
+        /// <summary>
+        /// The map shows the recurring orders of the territories.
+        /// </summary>
+        RecurringOrders,
     }
 }

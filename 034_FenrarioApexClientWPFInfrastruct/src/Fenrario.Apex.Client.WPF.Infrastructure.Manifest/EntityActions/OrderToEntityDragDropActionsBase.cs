@@ -25,7 +25,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
                 Func<StopOrder, bool> isPlanActive =
                     o => o.Route.Phase == RoutePhase.Plan && o.Route.Status == RouteStatus.Active;
                 Func<StopOrder, bool> notArrivedOrComplete =
-                    o => o.Route.State != RouteState.AtLocation && o.Route.State != RouteState.Complete;
+                    o => o.Route.State != RouteState.AtLocation && o.Route.State != RouteState.Completed;
 
                 return sourceOrders.All(o => routeAndOrderNotNull(o) && isPending(o) && isNotCancelled(o) &&
                                              (isPlanActive(o) || isDispatch(o)) && notArrivedOrComplete(o));

@@ -272,7 +272,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
 		{
 			if (TargetEntities != null)
 			{
-				if (TargetEntities.Any(ro => ro.State != OrderState.Unrouted && ro.State != OrderState.Default))
+				if (TargetEntities.Any(ro => ro.State != OrderState.Unrouted && ro.State != OrderState.Unassigned))
 				{
 					return PlanningSessionContext.Current.Session.Mode == SessionMode.Portable || _isSuperUserContext;
 				}
@@ -283,7 +283,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
 
 		private void UpdateDeliveryDaysExecute()
 		{
-			List<RecurringOrder> roList = TargetEntities.Where(ro => ro.State != OrderState.Unrouted && ro.State != OrderState.Default).ToList();
+			List<RecurringOrder> roList = TargetEntities.Where(ro => ro.State != OrderState.Unrouted && ro.State != OrderState.Unassigned).ToList();
 
 			IUpdateDeliveryDaysView view = this._container.Resolve<IUpdateDeliveryDaysView>();
 			view.Populate(roList);

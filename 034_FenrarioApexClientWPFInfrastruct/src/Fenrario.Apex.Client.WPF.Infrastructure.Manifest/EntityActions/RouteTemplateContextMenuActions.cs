@@ -226,7 +226,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
 
         private void NewRouteTemplatesExecute()
         {
-            InvokeEntityEditor(EntityEditorMode.New);
+            InvokeEntityEditor(EntityEditorMode.CreateSingle);
         }
 
         private void EditRouteTemplatesExecute()
@@ -245,7 +245,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
 
             editorView.ViewModel.EditorMode = editorMode;
 
-            if (editorMode == EntityEditorMode.New || editorMode == EntityEditorMode.Add)
+            if (editorMode == EntityEditorMode.CreateSingle || editorMode == EntityEditorMode.CreateSingle)
             {
                 var newRouteTemplate = new RouteTemplate()
                 {

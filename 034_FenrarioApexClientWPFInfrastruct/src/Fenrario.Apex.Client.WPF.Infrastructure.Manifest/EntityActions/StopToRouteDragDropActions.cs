@@ -196,7 +196,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
 			List<Stop> stops = GetSourceStops(parameter);
             List<Route> targetRoutes = parameter.TargetEntities;
             Route route = targetRoutes[0];
-			ThreadHelper.RunInBackground(() => _routeManipulationService.MoveStopsToRoute(stops, route, AutomaticPlacementGoal.RoutingPath, false), true);
+			ThreadHelper.RunInBackground(() => _routeManipulationService.MoveStopsToRoute(stops, route, AutomaticPlacementGoal.Pass, false), true);
 		}
 
         /// <summary>
@@ -210,7 +210,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
             List<Stop> stops = GetSourceStops(parameter);
             List<Route> targetRoutes = parameter.TargetEntities;
             Route route = targetRoutes[0];
-            ThreadHelper.RunInBackground(() => _routeManipulationService.MoveStopsToRoute(stops, route, AutomaticPlacementGoal.RoutingPath, true), true);
+            ThreadHelper.RunInBackground(() => _routeManipulationService.MoveStopsToRoute(stops, route, AutomaticPlacementGoal.Pass, true), true);
 		}
 
         protected override List<Stop> GetSourceStops(object commandParameter)

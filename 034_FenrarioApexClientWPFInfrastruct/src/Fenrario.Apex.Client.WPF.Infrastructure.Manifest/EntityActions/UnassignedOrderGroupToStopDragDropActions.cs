@@ -74,10 +74,10 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
             return targetStops != null &&
                    targetStops.Count > 0 &&
                    targetStops.All(s =>
-                       (s.State == StopState.Planned || (s.State != StopState.TemporaryPlan && (dropPosition == DropPosition.After || dropPosition == DropPosition.BelowTarget))) &&
+                       (s.State == StopState.Pending || (s.State != StopState.TemporaryPlan && (dropPosition == DropPosition.After || dropPosition == DropPosition.BelowTarget))) &&
                        !s.IsCancelled &&
                        ((s.Route.Phase == RoutePhase.Planning && s.Route.Status == RouteStatus.Generated) ||
-                        s.Route.Phase == RoutePhase.Dispatch) && s.Route.State != RouteState.Cancelled && s.Route.State != RouteState.Merged && !s.Route.WasGeneratedByDeviceData);
+                        s.Route.Phase == RoutePhase.Dispatch) && s.Route.State != RouteState.Canceled && s.Route.State != RouteState.Merged && !s.Route.WasGeneratedByDeviceData);
         }
 
         private bool UnassignedOrderGroupCommandCanExecute(object commandParameter)
@@ -118,7 +118,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
                 return false;
             }
 
-            if (targetEntities[0].State != StopState.Planned && (dropCommandParameter.Position == DropPosition.Before || dropCommandParameter.Position == DropPosition.AboveTarget))
+            if (targetEntities[0].State != StopState.Pending && (dropCommandParameter.Position == DropPosition.Before || dropCommandParameter.Position == DropPosition.AboveTarget))
             {
                 //Do not allow the order to be inserted above the first stop if it is not a planned stop.
                 return false;

@@ -12,7 +12,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.RouteTimelineEventSty
 		{
 			 var depotStop = timelineEvent.EventSource as MidRouteDepotStop;
 			 var format =
-				 depotStop.Route.State == RouteState.Plan
+				 depotStop.Route.State == RouteState.Pending
 				 ? Manifest.RouteTimelineEventStyles.Resources.RouteTimelineEventStyleResources.PlannedStopToolTipFormat
 				 : (depotStop.HasBeenArrivedAt
 					? Manifest.RouteTimelineEventStyles.Resources.RouteTimelineEventStyleResources.ActualStopToolTipFormat

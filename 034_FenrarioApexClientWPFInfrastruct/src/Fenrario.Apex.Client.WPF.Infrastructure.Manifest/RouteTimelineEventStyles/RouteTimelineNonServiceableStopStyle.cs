@@ -13,7 +13,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.RouteTimelineEventSty
 		{
 			 var nonServiceableStop = timelineEvent.EventSource as NonServiceableStop;
 			 var format =
-				 nonServiceableStop.Route.State == RouteState.Plan
+				 nonServiceableStop.Route.State == RouteState.Pending
 				 ? Resources.RouteTimelineEventStyleResources.PlannedStopToolTipFormat
 				 : (nonServiceableStop.HasBeenArrivedAt
 					? Resources.RouteTimelineEventStyleResources.ActualStopToolTipFormat

@@ -14,9 +14,9 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.RouteTimelineEventSty
 			var route = timelineEvent.EventSource as Route;
 
 			if (timelineEvent.BeginTime == DateTime.MinValue) {
-				var format = route.State == RouteState.Plan
+				var format = route.State == RouteState.Pending
 					? Manifest.RouteTimelineEventStyles.Resources.RouteTimelineEventStyleResources.PlannedRouteDepartureToolTipFormat
-					: (route.State == RouteState.Project
+					: (route.State == RouteState.Projected
 						? Manifest.RouteTimelineEventStyles.Resources.RouteTimelineEventStyleResources.ProjectedRouteDepartureToolTipFormat
 						: Manifest.RouteTimelineEventStyles.Resources.RouteTimelineEventStyleResources.ActualRouteDepartureToolTipFormat);
 
@@ -24,9 +24,9 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.RouteTimelineEventSty
 			}
 
 			if (timelineEvent.EndTime == DateTime.MaxValue) {
-				var format = route.State == RouteState.Plan
+				var format = route.State == RouteState.Pending
 					? Manifest.RouteTimelineEventStyles.Resources.RouteTimelineEventStyleResources.PlannedRouteArrivalToolTipFormat
-					: (route.State == RouteState.Project
+					: (route.State == RouteState.Projected
 						? Manifest.RouteTimelineEventStyles.Resources.RouteTimelineEventStyleResources.ProjectedRouteArrivalToolTipFormat
 						: Manifest.RouteTimelineEventStyles.Resources.RouteTimelineEventStyleResources.ActualRouteArrivalToolTipFormat);
 

@@ -15,18 +15,18 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.RouteTimelineEventSty
 			var route = timelineEvent.EventSource as Route;
 
 			if (route.DepartureTime.Value == route.StartTime.Value) {
-				var departureFormat = route.State == RouteState.Plan
+				var departureFormat = route.State == RouteState.Pending
 					? Manifest.RouteTimelineEventStyles.Resources.RouteTimelineEventStyleResources.PlannedRouteDepartureToolTipFormat
-					: (route.State == RouteState.Project
+					: (route.State == RouteState.Projected
 						? Manifest.RouteTimelineEventStyles.Resources.RouteTimelineEventStyleResources.ProjectedRouteDepartureToolTipFormat
 						: Manifest.RouteTimelineEventStyles.Resources.RouteTimelineEventStyleResources.ActualRouteDepartureToolTipFormat);
 
 				return string.Format(departureFormat, route.OriginDepot.ToShortString(), displayTimeZone.Value.FormatDateTime(route.DepartureTime.Value.RoundToNearestMinute(), false));
 			}
 
-			var stopFormat = route.State == RouteState.Plan
+			var stopFormat = route.State == RouteState.Pending
 				? Manifest.RouteTimelineEventStyles.Resources.RouteTimelineEventStyleResources.PlannedStopToolTipFormat
-				: (route.State == RouteState.Project
+				: (route.State == RouteState.Projected
 					? Manifest.RouteTimelineEventStyles.Resources.RouteTimelineEventStyleResources.ProjectedStopToolTipFormat
 					: Manifest.RouteTimelineEventStyles.Resources.RouteTimelineEventStyleResources.ActualStopToolTipFormat);
 
@@ -40,7 +40,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.RouteTimelineEventSty
 				timelineEvent.BeginTime -= TimeSpan.FromMinutes(1);
 			}
 
-			FillBrush = route.State == RouteState.Plan ? _projectedBrush : _actualBrush;
+			FillBrush = route.State == RouteState.Pending ? _projectedBrush : _actualBrush;
 			BorderBrush = Brushes.LightGray;
 			ShowBorder = true;
 		}

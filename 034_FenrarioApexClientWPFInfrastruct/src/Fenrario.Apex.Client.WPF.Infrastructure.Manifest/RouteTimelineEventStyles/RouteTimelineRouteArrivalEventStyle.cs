@@ -18,9 +18,9 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.RouteTimelineEventSty
 					: route.OriginDepot)
 				: route.DestinationDepot;
 
-			var format = route.State == RouteState.Plan
+			var format = route.State == RouteState.Pending
 				? Manifest.RouteTimelineEventStyles.Resources.RouteTimelineEventStyleResources.PlannedRouteArrivalToolTipFormat
-				: (route.State == RouteState.Project
+				: (route.State == RouteState.Projected
 					? Manifest.RouteTimelineEventStyles.Resources.RouteTimelineEventStyleResources.ProjectedRouteArrivalToolTipFormat
 					: Manifest.RouteTimelineEventStyles.Resources.RouteTimelineEventStyleResources.ActualRouteArrivalToolTipFormat);
 

@@ -11,9 +11,9 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.RouteTimelineEventSty
 		public override string GetToolTipText(TimelineEvent timelineEvent, WorldTimeZone? displayTimeZone) {
 			var route = timelineEvent.EventSource as Route;
 
-			var format = route.State == RouteState.Plan
+			var format = route.State == RouteState.Pending
 				? Manifest.RouteTimelineEventStyles.Resources.RouteTimelineEventStyleResources.PlannedRouteDepartureToolTipFormat
-				: (route.State == RouteState.Project
+				: (route.State == RouteState.Projected
 					? Manifest.RouteTimelineEventStyles.Resources.RouteTimelineEventStyleResources.ProjectedRouteDepartureToolTipFormat
 					: Manifest.RouteTimelineEventStyles.Resources.RouteTimelineEventStyleResources.ActualRouteDepartureToolTipFormat);
 

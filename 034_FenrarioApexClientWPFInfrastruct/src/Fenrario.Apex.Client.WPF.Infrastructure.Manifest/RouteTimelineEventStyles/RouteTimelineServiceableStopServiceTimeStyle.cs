@@ -17,7 +17,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.RouteTimelineEventSty
 			var startString = displayTimeZone.Value.FormatDateTime(serviceableStop.ServiceStartTime.Value.RoundToNearestMinute(), false);
 			var endString = displayTimeZone.Value.FormatTime((serviceableStop.ServiceStartTime.Value + serviceableStop.TotalServiceTime.Value).RoundToNearestMinute(), false);
 
-			var format = serviceableStop.Route.State == Common.Core.Models.RouteState.Plan
+			var format = serviceableStop.Route.State == Common.Core.Models.RouteState.Pending
 				             ? Manifest.RouteTimelineEventStyles.Resources.RouteTimelineEventStyleResources.PlannedStopToolTipFormat
 				             : (serviceableStop.HasBeenArrivedAt
 					                ? Manifest.RouteTimelineEventStyles.Resources.RouteTimelineEventStyleResources.ActualStopToolTipFormat

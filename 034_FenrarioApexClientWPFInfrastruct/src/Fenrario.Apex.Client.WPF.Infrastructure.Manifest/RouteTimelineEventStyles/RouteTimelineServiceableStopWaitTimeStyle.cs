@@ -17,7 +17,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.RouteTimelineEventSty
 			var startString = displayTimeZone.Value.FormatDateTime(serviceableStop.ArrivalTime.Value.RoundToNearestMinute(), false);
 			var endString = displayTimeZone.Value.FormatTime(serviceableStop.ServiceStartTime.Value.RoundToNearestMinute(), false);
 
-			var format = serviceableStop.Route.State == Common.Core.Models.RouteState.Plan
+			var format = serviceableStop.Route.State == Common.Core.Models.RouteState.Pending
 				             ? Manifest.RouteTimelineEventStyles.Resources.RouteTimelineEventStyleResources.PlannedWaitToolTipFormat
 				             : (serviceableStop.HasBeenArrivedAt
 					                ? Manifest.RouteTimelineEventStyles.Resources.RouteTimelineEventStyleResources.ActualWaitToolTipFormat

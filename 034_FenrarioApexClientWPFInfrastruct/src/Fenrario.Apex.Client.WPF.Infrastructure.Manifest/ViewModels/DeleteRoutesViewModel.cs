@@ -694,7 +694,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
 
         this.DeletedRoutes = this._jobInfo.Result.RoutesProcessed - this._jobInfo.Result.RoutesFailed;
 
-        if (this._jobInfo.State == JobState.Complete)
+        if (this._jobInfo.State == JobState.Completed)
         {
           if(this.IsCanceling)
           {
@@ -706,7 +706,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
           this._eventAggregator.GetEvent<DailyRoutingJobCompletedEvent>().Publish(this._jobEntityKey.Value);
           return;
         }
-        else if (this._jobInfo.State == JobState.Failed)
+        else if (this._jobInfo.State == JobState.Error)
         {
           if(this.IsCanceling)
           {
@@ -718,7 +718,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
           this._eventAggregator.GetEvent<DailyRoutingJobCompletedEvent>().Publish(this._jobEntityKey.Value);
           return;
         }
-        else if(this._jobInfo.State == JobState.Canceled)
+        else if(this._jobInfo.State == JobState.Cancelled)
         {
           this.State = DeleteRoutesJobState.Canceled;
           this.IsCanceling = false;
@@ -726,7 +726,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
           this._eventAggregator.GetEvent<DailyRoutingJobCompletedEvent>().Publish(this._jobEntityKey.Value);
           return;
         }
-        else if (this._jobInfo.State == JobState.Ready || this._jobInfo.State == JobState.Initialize)
+        else if (this._jobInfo.State == JobState.Created || this._jobInfo.State == JobState.Running)
         {
           this.State = DeleteRoutesJobState.Processing;
 

@@ -425,7 +425,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
 
                 DeletedUnassignedOrderGroups = _jobInfo.Result.UnassignedOrderGroupsProcessed - _jobInfo.Result.UnassignedOrderGroupsFailed;
 
-                if (_jobInfo.State == JobState.Complete)
+                if (_jobInfo.State == JobState.Completed)
                 {
                     if (IsCanceling)
                     {
@@ -436,7 +436,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
                     _eventAggregator.GetEvent<EntitiesDeletedEvent<UnassignedOrderGroup>>().Publish(deletedUnassignedOrderGroups);
                     return;
                 }
-                else if (_jobInfo.State == JobState.Failed)
+                else if (_jobInfo.State == JobState.Error)
                 {
                     if (IsCanceling)
                     {
@@ -447,14 +447,14 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
                     State = DeletedUnassignedOrderGroupsJobState.Error;
                     return;
                 }
-                else if (_jobInfo.State == JobState.Canceled)
+                else if (_jobInfo.State == JobState.Cancelled)
                 {
                     State = DeletedUnassignedOrderGroupsJobState.Canceled;
                     IsCanceling = false;
                     _eventAggregator.GetEvent<EntitiesDeletedEvent<UnassignedOrderGroup>>().Publish(deletedUnassignedOrderGroups);
                     return;
                 }
-                else if (_jobInfo.State == JobState.Queued || _jobInfo.State == JobState.Ready)
+                else if (_jobInfo.State == JobState.Created || _jobInfo.State == JobState.Created)
                 {
                     State = DeletedUnassignedOrderGroupsJobState.Processing;
 

@@ -144,7 +144,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
             {
                 foreach (var kvp in LayoverDepartureTypeExtensions.LayoverDepartureTypeCollection)
                 {
-                    if (kvp.Value != LayoverDepartureType.FixedArrivalAtNextStop)
+                    if (kvp.Value != LayoverDepartureType.FixedArrival)
                     {
                         BaseViewModel.AvailableDepartureTypesCollection.Add(kvp);
                     }
@@ -170,7 +170,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
             }
             else if (LayoverStop.Departure is FixedArrivalAtNextStopLayover)
             {
-                BaseViewModel.DepartureType = LayoverDepartureType.FixedArrivalAtNextStop;
+                BaseViewModel.DepartureType = LayoverDepartureType.FixedArrival;
             }
             BaseViewModel.Duration = new TimeSpan();
             BaseViewModel.DepartureOrArrivalTime = new DateTime();
@@ -194,7 +194,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
                 {
                     BaseViewModel.Placement = PlacementType.Attached;
                 }
-                else if (item.Placement == LayoverStopTemplate.PlacementType.AttachedIndeterminate)
+                else if (item.Placement == LayoverStopTemplate.PlacementType.AttachedIndeterminateLocation)
                 {
                     BaseViewModel.Placement = PlacementType.AttachedIndeterminate;
                 }
@@ -214,7 +214,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
                 }
                 else if (item.Departure is FixedArrivalAtNextStopLayover)
                 {
-                    BaseViewModel.DepartureType = LayoverDepartureType.FixedArrivalAtNextStop;
+                    BaseViewModel.DepartureType = LayoverDepartureType.FixedArrival;
                     BaseViewModel.DepartureOrArrivalTime =
                         DateTimeTool.XsdTimeToDateTime((item.Departure as FixedArrivalAtNextStopLayover).ArrivalAtNextStop);
                     BaseViewModel.Duration = new TimeSpan();
@@ -251,7 +251,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
             }
             else if (BaseViewModel.IsAttachedIndeterminate)
             {
-                item.Placement = LayoverStopTemplate.PlacementType.AttachedIndeterminate;
+                item.Placement = LayoverStopTemplate.PlacementType.AttachedIndeterminateLocation;
             }
 
             item.Departure = BaseViewModel.Departure;

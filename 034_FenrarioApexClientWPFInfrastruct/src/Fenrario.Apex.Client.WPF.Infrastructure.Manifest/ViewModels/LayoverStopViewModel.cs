@@ -157,7 +157,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
             {
                 foreach(var kvp in LayoverDepartureTypeExtensions.LayoverDepartureTypeCollection)
                 {
-                    if (kvp.Value != LayoverDepartureType.FixedArrivalAtNextStop)
+                    if (kvp.Value != LayoverDepartureType.FixedArrival)
                     {
                         BaseViewModel.AvailableDepartureTypesCollection.Add(kvp);                        
                     }
@@ -188,7 +188,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
                 }
                 else if (LayoverStop.Departure is FixedArrivalAtNextStopLayover)
                 {
-                    BaseViewModel.DepartureType = LayoverDepartureType.FixedArrivalAtNextStop;
+                    BaseViewModel.DepartureType = LayoverDepartureType.FixedArrival;
                 }
                 BaseViewModel.Duration = new TimeSpan();
                 BaseViewModel.DepartureOrArrivalTime = new DateTime();
@@ -216,7 +216,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
                 }
                 else if (item.Departure is FixedArrivalAtNextStopLayover)
                 {
-                    BaseViewModel.DepartureType = LayoverDepartureType.FixedArrivalAtNextStop;
+                    BaseViewModel.DepartureType = LayoverDepartureType.FixedArrival;
                     BaseViewModel.DepartureOrArrivalTime =
                         DateTimeTool.XsdTimeToDateTime((item.Departure as FixedArrivalAtNextStopLayover).ArrivalAtNextStop);
                     BaseViewModel.Duration = new TimeSpan();

@@ -27,7 +27,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
             _eventAggregator.GetEvent<EntitiesCreatedEvent<Route>>().Subscribe(RoutesCreatedEventHandler);
         }
 
-        public RouteType SubsetRouteType { get; set; } = RouteType.Planned;
+        public RouteType SubsetRouteType { get; set; } = RouteType.PlanAll;
 
         public void SetSubsetRoutes(IEnumerable<Route> routes)
         {

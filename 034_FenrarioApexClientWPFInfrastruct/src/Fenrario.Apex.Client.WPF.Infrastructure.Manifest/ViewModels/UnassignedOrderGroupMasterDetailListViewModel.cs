@@ -125,11 +125,11 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
 
             if (ItemCount <= PageSize || ForceBatchRetrieval)
             {
-                PageMode = PagingMode.Off;
+                PageMode = PagingMode.NonPaged;
             }
             else
             {
-                PageMode = PagingMode.Calculated;
+                PageMode = PagingMode.Paged;
             }
 
             if (oldPagingMode != PageMode)
@@ -331,7 +331,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
 
             if (updatedlist.Any())
             {
-                FireEntitiesChanged(new CollectionChangedEventArgs<UnassignedOrderGroup>(CollectionChangedType.Set, updatedlist));
+                FireEntitiesChanged(new CollectionChangedEventArgs<UnassignedOrderGroup>(CollectionChangedType.Reset, updatedlist));
                 if (RoutingSessionContext.Current != null)
                 {
                     if (updatedlist.Any(u => u.SessionEntityKey != RoutingSessionContext.Current.Session?.EntityKey))

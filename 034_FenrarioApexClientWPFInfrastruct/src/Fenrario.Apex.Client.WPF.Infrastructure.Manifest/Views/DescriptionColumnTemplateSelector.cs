@@ -16,11 +16,11 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
                 var stopActuals = cellData.RowData.Row as StopActuals;
                 if (stopActuals != null && containerAsFrameworkElement != null)
                 {
-                    if (stopActuals.Type == ClientStopType.Serviceable)
+                    if (stopActuals.Type == ClientStopType.ServiceableStop)
                     {
                         return (DataTemplate)containerAsFrameworkElement.TryFindResource("ServiceableStopDescriptionTemplate");
                     }
-                    if (stopActuals.Type == ClientStopType.MidRouteDepot)
+                    if (stopActuals.Type == ClientStopType.MidRouteDepotStop)
                     {
                         return (DataTemplate)containerAsFrameworkElement.TryFindResource("MidRouteDepotStopDescriptionTemplate");
                     }

@@ -478,7 +478,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
             var descriptorType = string.Empty;
             if (_territoryMapViewModel != null)
             {
-                descriptorType = RouteType.Base.ToGuidKey().ToString();                
+                descriptorType = RouteType.All.ToGuidKey().ToString();                
             }
             else if (_routeMapViewModel != null)
             {
@@ -507,7 +507,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
         {
             _stopGrid = _container.Resolve<EntityGridControl<Stop>>();
 
-            var allStops = _container.Resolve<EntityPropertyDescriptorList<Stop>>(RouteType.Base.ToGuidKey().ToString());
+            var allStops = _container.Resolve<EntityPropertyDescriptorList<Stop>>(RouteType.All.ToGuidKey().ToString());
             (allStops as StopPropertyDescriptorList).EnableSorting();
             _stopGrid.EntityPropertyDescriptorList = allStops;
 

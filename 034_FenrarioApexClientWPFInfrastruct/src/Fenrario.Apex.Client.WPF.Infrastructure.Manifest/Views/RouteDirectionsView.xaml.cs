@@ -125,7 +125,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
       {
         if (!segment.IsMidRouteDepot)
         {
-          if (segment.SegmentDirectionType == DirectionSegmentType.StartDirections)
+          if (segment.SegmentDirectionType == RouteDirectionSegmentType.DepartFrom)
           {
             return e.TryFindResource("fromDepotTemplate");
           }
@@ -136,7 +136,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
         }
         else
         {
-          if (segment.SegmentDirectionType == DirectionSegmentType.StartDirections)
+          if (segment.SegmentDirectionType == RouteDirectionSegmentType.DepartFrom)
           {
             return e.TryFindResource("fromMidRouteDepotTemplate");
           }

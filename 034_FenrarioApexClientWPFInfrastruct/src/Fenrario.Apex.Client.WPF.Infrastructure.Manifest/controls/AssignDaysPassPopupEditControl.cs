@@ -75,7 +75,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Controls
             NewPassControl = _container.Resolve<IEntityEditorView<AssignDaysPass>>();
             
             NewPassControl.ViewModel.EntityDataService = _container.Resolve<IEntityDataService<AssignDaysPass>>();
-            NewPassControl.ViewModel.EditorMode = EntityEditorMode.Add;
+            NewPassControl.ViewModel.EditorMode = EntityEditorMode.CreateSingle;
             NewPassControl.ViewModel.Populate(new ObservableCollection<AssignDaysPass>() { new AssignDaysPass() { SessionEntityKey = RoutingSession.EntityKey } }, null);
             RegionTool.AddView(NewPassControl);
 

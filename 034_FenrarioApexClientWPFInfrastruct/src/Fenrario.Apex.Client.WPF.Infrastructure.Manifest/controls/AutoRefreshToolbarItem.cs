@@ -109,7 +109,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Controls
 
         private void SetRefreshTimeText()
         {
-            if (RefreshInterval == AutoRefreshInterval.Off)
+            if (RefreshInterval == AutoRefreshInterval.Never)
             {
                 Content = AutoRefreshToolbarItemResources.AutoRefreshOffCaption;
                 return;

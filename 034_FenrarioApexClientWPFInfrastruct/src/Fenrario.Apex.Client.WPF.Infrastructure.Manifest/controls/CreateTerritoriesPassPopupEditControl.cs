@@ -60,7 +60,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Controls
            
 
             NewPassControl.ViewModel.EntityDataService = _container.Resolve<IEntityDataService<CreateTerritoriesPass>>();
-            NewPassControl.ViewModel.EditorMode = EntityEditorMode.Add;
+            NewPassControl.ViewModel.EditorMode = EntityEditorMode.CreateSingle;
             NewPassControl.ViewModel.Populate(new ObservableCollection<CreateTerritoriesPass>() { new CreateTerritoriesPass() { SessionEntityKey = RoutingSession.EntityKey } }, null);
             RegionTool.AddView(NewPassControl);
             _eventAggregator.GetEvent<EntitiesCreatedEvent<CreateTerritoriesPass>>().Unsubscribe(subToken);

@@ -108,7 +108,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Controls
 
             // Set the editor view's view model with a data service and editor mode.
             view.ViewModel.EntityDataService = _container.Resolve<IEntityDataService<DailyPass>>();
-            view.ViewModel.EditorMode = EntityEditorMode.New;
+            view.ViewModel.EditorMode = EntityEditorMode.CreateSingle;
 
             // Populate the editor view with the new pass (allocated to the provided routing session), and no parent.
             var list = new ObservableCollection<DailyPass> { new DailyPass { SessionEntityKey = RoutingSession.EntityKey } };

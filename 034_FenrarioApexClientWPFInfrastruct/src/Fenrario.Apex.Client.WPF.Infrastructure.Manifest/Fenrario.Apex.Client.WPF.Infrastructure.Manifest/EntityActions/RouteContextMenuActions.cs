@@ -25,7 +25,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
 	{
 		private bool AdjustServiceTimeCanExecute()
 		{
-			if (UserPermissions.Current.HasPermission(Permission.ServiceTimeAdjust) && TargetEntities != null && TargetEntities.Count > 0)
+			if (UserPermissions.Current.HasPermission(Permission.CanModifyServiceTime) && TargetEntities != null && TargetEntities.Count > 0)
 			{
 				if (TargetEntities.All(c => !((c.Status == RouteStatus.Dispatched && c.Phase == RoutePhase.Plan) ||
 														 c.Phase == RoutePhase.Reconcilation || c.Phase == RoutePhase.Archive || c.IsLoadedToDevice || c.State == RouteState.Published)) && TargetEntities.Any(c => c.NumberOfServiceableStops > 0))
@@ -73,7 +73,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
 
 		private void NewRoutesExecute()
 		{
-			InvokeEntityEditor(EntityEditorMode.New);
+			InvokeEntityEditor(EntityEditorMode.CreateSingle);
 		}
 
 		private bool SpeedAssignExecuteCanExecute(List<Route> routes) 
@@ -129,7 +129,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
 			IEntityEditorView<Route> stopsView = _container.Resolve<IEntityEditorView<Route>>();
 			stopsView.ViewModel.EditorMode = editorMode;
 
-			if (editorMode == EntityEditorMode.New || editorMode == EntityEditorMode.Parented)
+			if (editorMode == EntityEditorMode.CreateSingle || editorMode == EntityEditorMode.Parented)
 			{
 				ActiveCreateParentEntity = ParentEntity;
 				var viewModel = stopsView.DialogViewModel;
@@ -156,25 +156,25 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
 				RoutePhase aPhase = RoutePhase.Plan;
 				DayOfWeek? defaultDayOfWeek = null;
 				RouteSet set = ParentEntity as RouteSet;
-				if (set != null && set.Type == RouteType.Onroute)
+				if (set != null && set.Type == RouteType.Dispatch)
 				{
 					aPhase = RoutePhase.Dispatch;
 				}
 				else if (set != null && RouteTypeExtensions.DayOfWeekRouteTypes.Contains(set.Type))
 				{
-					if (set.Type == RouteType.Monday)
+					if (set.Type == RouteType.PlanActiveMonday)
 						defaultDayOfWeek = DayOfWeek.Monday;
-					if (set.Type == RouteType.Tuesday)
+					if (set.Type == RouteType.PlanActiveTuesday)
 						defaultDayOfWeek = DayOfWeek.Tuesday;
-					if (set.Type == RouteType.Wednesday)
+					if (set.Type == RouteType.PlanActiveWednesday)
 						defaultDayOfWeek = DayOfWeek.Wednesday;
-					if (set.Type == RouteType.Thursday)
+					if (set.Type == RouteType.PlanActiveThursday)
 						defaultDayOfWeek = DayOfWeek.Thursday;
-					if (set.Type == RouteType.Friday)
+					if (set.Type == RouteType.PlanActiveFriday)
 						defaultDayOfWeek = DayOfWeek.Friday;
-					if (set.Type == RouteType.Saturday)
+					if (set.Type == RouteType.PlanActiveSaturday)
 						defaultDayOfWeek = DayOfWeek.Saturday;
-					if (set.Type == RouteType.Sunday)
+					if (set.Type == RouteType.PlanActiveSunday)
 						defaultDayOfWeek = DayOfWeek.Sunday;
 				}
 				if (ParentEntity is TerritoryTimeUnit)
@@ -198,7 +198,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
 						DestinationDepot = aTerritory.OriginDepot,
 						TerritoryEntityKey = aTerritory.EntityKey,
 						Territory = aTerritory,
-						OriginLoadAction = LoadAction.NotLoaded,
+						OriginLoadAction = LoadAction.None,
                         TerritoryTimeUnitIndex = aPlanningRouteNumber
 					};
 					Pass assignDaysPass = aTerritory.AssignDaysPass;
@@ -229,7 +229,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
 						DestinationDepot = aTerritory.OriginDepot,
 						TerritoryEntityKey = aTerritory.EntityKey,
 						Territory = aTerritory,
-						OriginLoadAction = LoadAction.NotLoaded,
+						OriginLoadAction = LoadAction.None,
                         TerritoryTimeUnitIndex = 0
                 };
 

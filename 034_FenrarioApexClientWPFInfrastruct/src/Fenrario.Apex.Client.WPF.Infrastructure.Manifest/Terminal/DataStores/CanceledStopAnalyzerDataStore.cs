@@ -238,8 +238,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest
 								   let serviceableStop = s as ServiceableStop
 								   where serviceableStop != null
 										 && serviceableStop.IsCancelled &&
-										 (serviceableStop.CancelSource == ManipulationSource.Inbound ||
-										  serviceableStop.CancelSource == ManipulationSource.External)
+										 (serviceableStop.CancelSource == ManipulationSource.MobileDevice ||
+										  serviceableStop.CancelSource == ManipulationSource.System)
 								   select serviceableStop;
 
 			var locationKeys = serviceableStops.Select(s => s.ServiceLocationEntityKey).Distinct().ToList();
@@ -420,8 +420,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest
 		{
 			var cancelledStops = from s in stops
 								 where s.IsCancelled
-									   && (s.CancelSource == ManipulationSource.Inbound ||
-										   s.CancelSource == ManipulationSource.External)
+									   && (s.CancelSource == ManipulationSource.MobileDevice ||
+										   s.CancelSource == ManipulationSource.System)
 								 orderby !s.CancelNeedsAttention
 								 select s;
 

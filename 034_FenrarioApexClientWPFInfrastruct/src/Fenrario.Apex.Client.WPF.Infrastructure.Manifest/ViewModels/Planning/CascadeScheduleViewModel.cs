@@ -411,7 +411,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.Planning
 			progressValue = Math.Min(1.0, Math.Max(0.0, progressValue));
 
 			// Ensure progress reaches 100% when job succeeds
-			if (job.State == JobState.Succeeded)
+			if (job.State == JobState.Completed)
 			{
 				progressValue = 1.0;
 			}
@@ -421,12 +421,12 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.Planning
 			CommandManager.InvalidateRequerySuggested();
 
 			// Check for completion
-			if (job.State == JobState.Succeeded ||
-				job.State == JobState.Failed ||
-				job.State == JobState.Canceled)
+			if (job.State == JobState.Completed ||
+				job.State == JobState.Error ||
+				job.State == JobState.Cancelled)
 			{
 				_isRunning = false;
-				_isComplete = job.State == JobState.Succeeded;
+				_isComplete = job.State == JobState.Completed;
 				OnPropertyChanged("IsStartEnabled", false, false);
 				
 				// Don't close the window - user must click Switch Session button

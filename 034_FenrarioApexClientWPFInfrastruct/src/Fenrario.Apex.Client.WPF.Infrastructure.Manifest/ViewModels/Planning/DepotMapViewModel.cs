@@ -251,8 +251,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.Planning
             {
                 return;
             }
-            DepotPlannerCalculationMode shortestDistanceMode = SingleRegionContext.Current.Region.ShortestDistance ? DepotPlannerCalculationMode.ShortestDistance : DepotPlannerCalculationMode.ShortestTime;
-            DepotPlannerCalculationMode mode = UseShortestPath ? shortestDistanceMode : DepotPlannerCalculationMode.XYDistance;
+            DepotPlannerCalculationMode shortestDistanceMode = SingleRegionContext.Current.Region.ShortestDistance ? DepotPlannerCalculationMode.ShortestPath : DepotPlannerCalculationMode.ShortestTime;
+            DepotPlannerCalculationMode mode = UseShortestPath ? shortestDistanceMode : DepotPlannerCalculationMode.XYMode;
             _createTerritoriesByDepot(SelectedItems.OfType<Depot>().Select(d => d.EntityKey).ToArray(), AssignRequiredOrigin, mode);
         }
 

@@ -199,9 +199,9 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.Planning
         {
             var dataService = _container.Resolve<IPlanningSessionDataService>();
             
-            var context = saveChanges ? UpdateStrategicPlanningSessionCacheJobInfo.JobContext.SaveChanges 
-                : UpdateStrategicPlanningSessionCacheJobInfo.JobContext.RevertChanges;
-            if (saveChanges == false) context = UpdateStrategicPlanningSessionCacheJobInfo.JobContext.RevertChanges;
+            var context = saveChanges ? UpdateStrategicPlanningSessionCacheJobInfo.JobContext.Save 
+                : UpdateStrategicPlanningSessionCacheJobInfo.JobContext.Revert;
+            if (saveChanges == false) context = UpdateStrategicPlanningSessionCacheJobInfo.JobContext.Revert;
             
             _jobEntityKey = dataService.UpdatePlanningSessionCache(saveChanges, PlanningSessionContext.Current.Session, context, true);
             return _jobEntityKey;

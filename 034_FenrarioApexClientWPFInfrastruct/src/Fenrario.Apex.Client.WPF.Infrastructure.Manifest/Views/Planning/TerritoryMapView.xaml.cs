@@ -171,7 +171,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views.Planning
         {
             _container = _container = ServiceLocator.Current.GetInstance<IUnityContainer>();
 
-            _mapRouteSettings = _container.Resolve<CorePersistableSettings>().GetMapRouteSettings(MapSettingSetType.Planning.ToString());
+            _mapRouteSettings = _container.Resolve<CorePersistableSettings>().GetMapRouteSettings(MapSettingSetType.StrategicPlanningMapSettingSet.ToString());
 
             _logger = ServiceLocator.Current.GetInstance<ICustomLogger>();
 
@@ -763,7 +763,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views.Planning
                     button.Style = TryFindResource("ButtonStyle") as Style;
                     button.BorderThickness = new Thickness(2);
 
-                    if (this._mapRouteSettings.ColorRoutesBy == ColorRoutesBy.Week || this._mapRouteSettings.ColorStopsBy == ColorStopsBy.WorkAssignmentWeek)
+                    if (this._mapRouteSettings.ColorRoutesBy == ColorRoutesBy.Week || this._mapRouteSettings.ColorStopsBy == ColorStopsBy.Week)
                     {
                         Color weekColor = this._mapRouteSettings.GetWeekColor(weekIndex);
 
@@ -934,7 +934,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views.Planning
                             button.Style = TryFindResource("ButtonStyle") as Style;
                             button.BorderThickness = new Thickness(2);
 
-                            if (this._mapRouteSettings.ColorRoutesBy == ColorRoutesBy.Week || this._mapRouteSettings.ColorStopsBy == ColorStopsBy.WorkAssignmentWeek)
+                            if (this._mapRouteSettings.ColorRoutesBy == ColorRoutesBy.Week || this._mapRouteSettings.ColorStopsBy == ColorStopsBy.Week)
                             {
                                 Color weekColor = this._mapRouteSettings.GetWeekColor(weekIndex);
 
@@ -989,7 +989,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views.Planning
                         weekButton.Style = TryFindResource("ButtonStyle") as Style;
                         weekButton.BorderThickness = new Thickness(2);
 
-                        if(this._mapRouteSettings.ColorRoutesBy == ColorRoutesBy.Week || this._mapRouteSettings.ColorStopsBy == ColorStopsBy.WorkAssignmentWeek)
+                        if(this._mapRouteSettings.ColorRoutesBy == ColorRoutesBy.Week || this._mapRouteSettings.ColorStopsBy == ColorStopsBy.Week)
                         {
                             Color weekColor = this._mapRouteSettings.GetWeekColor(weekIndex);
 
@@ -1098,7 +1098,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views.Planning
 
                     UnroutedRecurringOrderLayer.Visible = true;
                 }
-                else if (ViewModel.MapViewType == TerritoryMapViewType.Overview)
+                else if (ViewModel.MapViewType == TerritoryMapViewType.TerritoryOverview)
                 {
                     ManifestMapView.BaseMapView.ViewModel.RestrictedStreetsEnabled = false;
                     ManifestMapView.BaseMapView.ViewModel.SatelliteImageryEnabled = false;
@@ -1248,7 +1248,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views.Planning
                                 wb.Style = TryFindResource("ButtonStyle") as Style;
                                 wb.BorderThickness = new Thickness(2);
 
-                                if (this._mapRouteSettings.ColorRoutesBy == ColorRoutesBy.Week || this._mapRouteSettings.ColorStopsBy == ColorStopsBy.WorkAssignmentWeek)
+                                if (this._mapRouteSettings.ColorRoutesBy == ColorRoutesBy.Week || this._mapRouteSettings.ColorStopsBy == ColorStopsBy.Week)
                                 {
                                     Color weekColor = this._mapRouteSettings.GetWeekColor(weekIndex);
 

@@ -58,5 +58,14 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Controls.Resources {
                 return ResourceManager.GetString("ConfigurationSelectorToolTip", resourceCulture);
             }
         }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Run the query of the selected view configuration.
+        /// </summary>
+        internal static string ExecuteQueryTooltip {
+            get {
+                return ResourceManager.GetString("ExecuteQueryTooltip", resourceCulture);
+            }
+        }
     }
 }

@@ -256,7 +256,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
             // Get the target route from the drop parameter.
             Route targetRoute = parameter.TargetEntities[0];
             // Move the orders to the route using passes.
-            _routeManipulationService.MoveOrdersToRoute(draggedOrders, targetRoute, AutomaticPlacementGoal.Passes, forceInsertion);
+            _routeManipulationService.MoveOrdersToRoute(draggedOrders, targetRoute, AutomaticPlacementGoal.Pass, forceInsertion);
         }
 
         /// <summary>

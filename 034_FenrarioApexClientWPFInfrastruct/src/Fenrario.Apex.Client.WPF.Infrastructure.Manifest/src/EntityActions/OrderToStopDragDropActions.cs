@@ -43,7 +43,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
         {
             if (targetStops != null && targetStops.Count > 0 &&
                 targetStops.All(s => (s.State == StopState.Pending ||
-                (s.State != StopState.Succeed && (dropPosition == DropPosition.Next || dropPosition == DropPosition.After)))
+                (s.State != StopState.Departed && (dropPosition == DropPosition.Next || dropPosition == DropPosition.After)))
                 && !s.IsCancelled && ((s.Route.Phase == RoutePhase.Planning && s.Route.Status == RouteStatus.InPlan) ||
                 s.Route.Phase == RoutePhase.Dispatching) && s.Route.State != RouteState.InProgress &&
                 s.Route.State != RouteState.Aborted && !s.Route.WasGeneratedByDeviceData))

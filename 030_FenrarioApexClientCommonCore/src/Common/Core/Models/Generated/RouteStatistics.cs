@@ -6,6 +6,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         Averages,
         Minimums,
         Maximums,
-        Variance
+        Variance,
+        Employee
     }
 }

@@ -350,6 +350,10 @@ namespace DevExpress.Xpf.Docking
 		public Point FloatLocation { get { return (Point)GetValue(FloatLocationProperty); } set { SetValue(FloatLocationProperty, value); } }
 
 		public bool IsMaximized { get; set; }
+
+		public bool IsOpen { get; set; } = true;
+
+		public bool ShouldRestoreOnActivate { get; set; }
 	}
 
 	public class AutoHideGroup : LayoutGroup

@@ -71,7 +71,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest
             return null;
         }
 
-        protected IDataTreeNode BuildNode(DomainEntity item, IDataTreeNode parent)
+        protected IDataTreeNode BuildNode(DomainEntity item, IDataTreeNode parent = null)
         {
             return new DataTreeNode { Item = item, Parent = parent, Children = new List<IDataTreeNode>() };
         }

@@ -191,7 +191,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest
                     }
 
                     var retrievedTerritories = _territoryDataService.RetrieveEntitiesByKeys(payload.UpdatedTerritoryEntityKeys,
-                        retrievalOverrides: sessionContextCache);
+                        info: sessionContextCache);
                     var recurringOrders = RetrieveRecurringOrderByEntityKeys(recurringOrderEntityKeys);
                     TerritoryAssigner.AssignRecurringOrders(retrievedTerritories, recurringOrders, false);
 
@@ -332,7 +332,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest
                         RecurringOrders = payload.RecurringOrders
                     });
                 });
-            }, executeFinishedCallbackAsynchronously: false);
+            }, false);
         }
 
         /// <summary>

@@ -1063,7 +1063,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
         /// Refreshes the model by retrieving its data on a background worker.
         /// </summary>
         /// <remarks>This method will cancel any background operations currently running.</remarks>
-        public virtual void Refresh(bool updateCache, bool useWaitCursor)
+        public virtual void Refresh(bool updateCache = false, bool useWaitCursor = true)
         {
             //Ditch early if this thing is not initialized yet, guard against the ugly multple loading
             //issue while showing dashboard.

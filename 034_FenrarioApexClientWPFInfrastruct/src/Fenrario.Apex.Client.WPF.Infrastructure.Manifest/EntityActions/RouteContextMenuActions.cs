@@ -14,6 +14,15 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
     /// </summary>
     public partial class RouteContextMenuActions : ManifestContextMenuActions<Route>
     {
+        #region Fields
+        private ContextMenuItem SequenceByCostContextMenuItem;
+        private ContextMenuItem SequenceByTimeWindowContextMenuItem;
+        private ContextMenuItem SequenceTripsByCostContextMenuItem;
+        private ContextMenuItem SequenceTripsByTimeWindowContextMenuItem;
+        private ContextMenuItem ForceSequenceByCostContextMenuItem;
+        private ContextMenuItem ForceSequenceByTimeWindowContextMenuItem;
+        #endregion
+
         #region Private Methods
         /// <summary>
         /// Initialize the MenuItems

@@ -48,22 +48,22 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
             List<IContextMenuItem> menuItems = new List<IContextMenuItem>();
 
             menuItems.Add(new ContextMenuItem(
-                Identifier: "Insert",
-                Caption: ProjectResources.InsertCaption,
-                Tooltip: ProjectResources.InsertTooltip,
-                ExecuteHandler: new Action<object>(InsertExecute),
-                CanExecuteHandler: new Func<object, bool>(UnassignedOrderGroupCommandCanExecute),
-                CommandParameter: commandParameter,
-                Logger: this._customLogger));
+                "Insert",
+                ProjectResources.InsertCaption,
+                ProjectResources.InsertTooltip,
+                new Action<object>(InsertExecute),
+                new Func<object, bool>(UnassignedOrderGroupCommandCanExecute),
+                commandParameter,
+                this._customLogger));
 
             menuItems.Add(new ContextMenuItem(
-                Identifier: "MoveUnassignsToStopAndTemporaryGeocode",
-                Caption: ProjectResources.InsertAndTemporaryGeocodeCaption,
-                Tooltip: ProjectResources.InsertAndTemporaryGeocodeTooltip,
-                ExecuteHandler: new Action<object>(InsertTempGeocodeExecute),
-                CanExecuteHandler: new Func<object, bool>(UnassignedOrderGroupCommandCanExecute),
-                CommandParameter: commandParameter,
-                Logger: this._customLogger));
+                "MoveUnassignsToStopAndTemporaryGeocode",
+                ProjectResources.InsertAndTemporaryGeocodeCaption,
+                ProjectResources.InsertAndTemporaryGeocodeTooltip,
+                new Action<object>(InsertTempGeocodeExecute),
+                new Func<object, bool>(UnassignedOrderGroupCommandCanExecute),
+                commandParameter,
+                this._customLogger));
             menuItems[0].StartsNewGroup = true;
 
             return menuItems;

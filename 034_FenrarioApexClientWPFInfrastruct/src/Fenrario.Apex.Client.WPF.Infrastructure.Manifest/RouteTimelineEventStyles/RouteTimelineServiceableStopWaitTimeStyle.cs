@@ -5,6 +5,7 @@ using Fenrario.Base.Temporal;
 using Fenrario.Base.TimeZone;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core;
 using WorldTimeZone = Fenrario.Base.TimeZone.WorldTimeZone;
+using Color = System.Windows.Media.Color;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.RouteTimelineEventStyles {
 	public class RouteTimelineServiceableStopWaitTimeStyle : TimelineFilledRectangleStyle {

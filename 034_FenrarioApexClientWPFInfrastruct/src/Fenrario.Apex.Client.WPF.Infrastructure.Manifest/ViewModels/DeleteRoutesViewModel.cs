@@ -645,7 +645,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
 
             this._logger.LogError(
               this.StatusMessage,
-              performUITasks: false);
+              assert: false);
             this._statusService.EndProgressForView(this);
             this._statusService.ChangeStatusForView(this, this.StatusMessage);
             break;

@@ -698,7 +698,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
 
                 if (routesRes != null)
                 {
-                    foreach (var route in routesRes.Items)
+                    foreach (Route route in routesRes.Items)
                     {
                         this._serverVersionRoutes.Add(route);
                     }

@@ -38,7 +38,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views {
             _customLogger.SetLoggerName(GetType());
             _eventAggregator = eventAggregator;
 
-            ViewModel.TitleInfo.Title = Resources.CompartmentDetailsView.CompartmentDetailsTitle;
+            ViewModel.TitleInfo.Title = Views.Resources.CompartmentDetailsView.CompartmentDetailsTitle;
             ViewModel.CannedViewConfigurationArgs = new CannedViewConfigurationArgs { Key = EntityViewConfiguration.DefaultCannedViewConfigurationGuid };
             ViewModel.DataStore.LocalEventAggregator.GetEvent<DataTreeUpdatedEvent>().Subscribe(DataTreeUpdatedEventHandler);
             _eventAggregator.GetEvent<RoutingSessionContextChangedEvent>().Subscribe(RoutingSessionContextChangedEventHandler);
@@ -49,7 +49,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views {
             _routesView = Container.Resolve<CompartmentRouteExplorerView>("CompartmentRouteView");
             _routesView.ViewModel.DataStore = ViewModel.DataStore;
             _routesView.ViewModel.CannedViewConfigurationArgs = ViewModel.CannedViewConfigurationArgs;
-            _routesView.ViewModel.TitleOverride = Resources.CompartmentDetailsView.CompartmentDetailsRoutesCaption;
+            _routesView.ViewModel.TitleOverride = Views.Resources.CompartmentDetailsView.CompartmentDetailsRoutesCaption;
             _routesView.ViewModel.DisplayedNode = null; // let the DataStore decide
             _routesView.OpenInPlace = false;
             _routesView.NodeOpened += RouteOpenedHandler;
@@ -61,7 +61,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views {
             _compartmentsView.DetailViewResolutionString = "CompartmentDetails";
             _compartmentsView.ViewModel.DataStore = ViewModel.DataStore;
             _compartmentsView.ViewModel.CannedViewConfigurationArgs = ViewModel.CannedViewConfigurationArgs;
-            _compartmentsView.ViewModel.TitleOverride = Resources.CompartmentDetailsView.CompartmentContentsCaption;
+            _compartmentsView.ViewModel.TitleOverride = Views.Resources.CompartmentDetailsView.CompartmentContentsCaption;
             _compartmentsView.ViewModel.DisplayedNode = null; // let the DataStore decide
             _compartmentsView.OpenInPlace = false;
             _compartmentsView.ShowToolbars = true;
@@ -123,11 +123,11 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views {
             payload.MenuItems.Clear();
             
             var routesDetailView = _routesView.DetailViewContainer.Content as GridExplorerDetailView<RouteSet, Route>;
-            routesDetailView.ViewModel.AllowExport = false;
-            routesDetailView.ViewModel.AllowPrint = false;
+            ((GridExplorerDetailViewModel<Route>)routesDetailView.ViewModel).AllowExport = false;
+            ((GridExplorerDetailViewModel<Route>)routesDetailView.ViewModel).AllowPrint = false;
 
             var compsDetailView = _compartmentsView.DetailViewContainer.Content as GridExplorerDetailView<Route, CompartmentContents>;
-            compsDetailView.ViewModel.AllowRemove = true;
+            ((GridExplorerDetailViewModel<CompartmentContents>)compsDetailView.ViewModel).AllowRemove = true;
 
             if (payload.Items.Count > 0) {
                 var item = payload.Items[0];
@@ -135,12 +135,12 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views {
                 if (route != null) {
                     if (payload.Items.Count == 1) {
                         var viewCmds = new DelegateCommandEx<Route>(ViewCompartmentContentsExecute, Logger);
-                        var buttonViewOut = new ContextMenuItem("ViewCompartmentContents", Resources.CompartmentDetailsView.ViewCompartmentContentsCaption, Resources.CompartmentDetailsView.ViewCompartmentContentsTooltip, viewCmds, false,
+                        var buttonViewOut = new ContextMenuItem("ViewCompartmentContents", Views.Resources.CompartmentDetailsView.ViewCompartmentContentsCaption, Views.Resources.CompartmentDetailsView.ViewCompartmentContentsTooltip, viewCmds, false,
                             item);
                         payload.MenuItems.Add(buttonViewOut);
                     } else {
                         var viewCmds = new DelegateCommandEx<IEnumerable<Route>>(ViewCompartmentContentsExecute, Logger);
-                        var buttonViewOut = new ContextMenuItem("ViewCompartmentContents", Resources.CompartmentDetailsView.ViewCompartmentContentsCaption, Resources.CompartmentDetailsView.ViewCompartmentContentsTooltip, viewCmds, false,
+                        var buttonViewOut = new ContextMenuItem("ViewCompartmentContents", Views.Resources.CompartmentDetailsView.ViewCompartmentContentsCaption, Views.Resources.CompartmentDetailsView.ViewCompartmentContentsTooltip, viewCmds, false,
                             payload.Items);
                         payload.MenuItems.Add(buttonViewOut);
                     }
@@ -151,7 +151,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views {
         void RouteOpenedHandler(IDataTreeNode node) {
             _compartmentsView.ViewModel.DisplayedNode = null;
             if (node == null) {
-                _compartmentsView.ViewModel.TitleOverride = Resources.CompartmentDetailsView.CompartmentContentsCaption;
+                _compartmentsView.ViewModel.TitleOverride = Views.Resources.CompartmentDetailsView.CompartmentContentsCaption;
             } else {
                 if (node.HasUnretrievedChildren) {
                     ViewModel.DataStore.RetrieveChildren(node, true);
@@ -159,12 +159,12 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views {
                 }
                 var route = node.Item as Route;
                 if (route != null) {
-                    _compartmentsView.ViewModel.TitleOverride = string.Format(Resources.CompartmentDetailsView.CompartmentContentsForRouteFormat, route.ToShortString());
+                    _compartmentsView.ViewModel.TitleOverride = string.Format(Views.Resources.CompartmentDetailsView.CompartmentContentsForRouteFormat, route.ToShortString());
                     _compartmentsView.ViewModel.DisplayedNode = node;
                     BringViewToFront(_compartmentsView);
                 }
             }
-            _compartmentsView.ViewModel.AdditionalDisplayedNodes = null;
+            ((CompartmentContentsExplorerViewModel)_compartmentsView.ViewModel).AdditionalDisplayedNodes = null;
         }
 
         void DataTreeUpdatedEventHandler(object o) {
@@ -195,9 +195,9 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views {
             foreach (var node in nodes.Skip(1)) {
                 children.AddRange(node.Children.Select(child => child.Item as CompartmentContents));
             }
-            (_compartmentsView.DetailViewContainer.Content as CompartmentContentsExplorerDetailView).ViewModel.ChildItems.AddRange(children);
-            _compartmentsView.ViewModel.TitleOverride = String.Format(Resources.CompartmentDetailsView.CompartmentContentsForRouteFormat, String.Join(", ", shortStrings));
-            _compartmentsView.ViewModel.AdditionalDisplayedNodes = nodes.Skip(1).ToList();
+            ((GridExplorerDetailViewModel<CompartmentContents>)(_compartmentsView.DetailViewContainer.Content as CompartmentContentsExplorerDetailView).ViewModel).ChildItems.AddRange(children);
+            _compartmentsView.ViewModel.TitleOverride = String.Format(Views.Resources.CompartmentDetailsView.CompartmentContentsForRouteFormat, String.Join(", ", shortStrings));
+            ((CompartmentContentsExplorerViewModel)_compartmentsView.ViewModel).AdditionalDisplayedNodes = nodes.Skip(1).ToList();
         }
 
         protected List<SimpleExpressionBase> GetRoutesWithCompartmentRetrievalExpressions() {

@@ -139,11 +139,11 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
 
             // Now that the layout has been restored, update the panel captions to their localized values (we want to do this 
             // after we have restored the layout, in case the user has changed the captions to a custom value).
-            RoutesPanel.Caption = Resources.RoutesCaption;
-            WorkersPanel.Caption = Resources.WorkersCaption;
-            EquipmentPanel.Caption = Resources.EquipmentCaption;
-            OptionsPanel.Caption = Resources.AutoAssignOptionsCaption;
-            RouteIdentifierPanel.Caption = Resources.RouteIdentifierCaption;
+            RoutesPanel.Caption = Views.Resources.SpeedAssignView.RoutesCaption;
+            WorkersPanel.Caption = Views.Resources.SpeedAssignView.WorkersCaption;
+            EquipmentPanel.Caption = Views.Resources.SpeedAssignView.EquipmentCaption;
+            OptionsPanel.Caption = Views.Resources.SpeedAssignView.AutoAssignOptionsCaption;
+            RouteIdentifierPanel.Caption = Views.Resources.SpeedAssignView.RouteIdentifierCaption;
         }
 
         private void SaveLayout()
@@ -295,7 +295,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
             }
 
             var userMessageService = _container.Resolve<IUserMessageService>();
-            if (userMessageService.AskQuestion(Resources.RestoreDefaultLayoutConfirmation, Resources.RestoreDefaultLayoutCaption, MessageBoxButton.YesNo, null, null, MessageBoxImage.Question) == MessageBoxResult.Yes)
+            if (userMessageService.AskQuestion(Views.Resources.SpeedAssignView.RestoreDefaultLayoutConfirmation, Views.Resources.SpeedAssignView.RestoreDefaultLayoutCaption, MessageBoxButton.YesNo, null, null, MessageBoxImage.Question) == MessageBoxResult.Yes)
             {
                 using (new ApplicationWaitService())
                 {

@@ -3,6 +3,7 @@ using DevExpress.Xpf.Bars;
 using Fenrario.Apex.Client.WPF.Foundation.Commands;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Models;
+using Fenrario.Apex.Client.WPF.Foundation.DataConverters;
 using Fenrario.Base.TimeZone;
 using System.Windows;
 using System.Windows.Data;

@@ -8,6 +8,7 @@ using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Resources;
 using Fenrario.Apex.Client.WPF.Infrastructure.Controls.Models;
 using System;
+using Color = System.Windows.Media.Color;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Controls
 {

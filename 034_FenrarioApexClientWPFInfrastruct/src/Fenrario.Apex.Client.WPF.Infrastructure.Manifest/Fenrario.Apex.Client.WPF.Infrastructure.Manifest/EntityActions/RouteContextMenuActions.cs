@@ -18,6 +18,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows;
+using DayOfWeek = Fenrario.Apex.Client.Common.Core.Models.DayOfWeek;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
 {

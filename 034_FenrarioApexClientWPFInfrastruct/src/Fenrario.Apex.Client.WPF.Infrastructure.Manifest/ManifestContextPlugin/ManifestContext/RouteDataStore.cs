@@ -26,6 +26,7 @@ using System.Text;
 using System.Collections.Specialized;
 using System.Threading;
 using System.Reflection;
+using DisplaySource = Fenrario.Apex.Client.WPF.Infrastructure.Core.Events.RequestPropertyOptionsPayLoad<Fenrario.Apex.Client.Common.Core.Models.Route>.DisplaySource;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest
 {
@@ -650,7 +651,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest
                     if (!automaticallyAddDisplayedNodes && !payload.EntityKeys.Contains(route.EntityKey))
                         continue;
 
-                    payload.AddPropertyOptions(route.EntityKey, ManifestPropertyOptionsTool.RoutesWithStops, 2);
+                    payload.AddPropertyOptions(route.EntityKey, ManifestPropertyOptionsTool.RoutesWithStops, DisplaySource.ExplorerView);
                 }
                 else if (node.Item is Stop)
                 {
@@ -659,7 +660,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest
                     if (!automaticallyAddDisplayedNodes && !payload.EntityKeys.Contains(stop.Route.EntityKey))
                         continue;
 
-                    payload.AddPropertyOptions(stop.Route.EntityKey, ManifestPropertyOptionsTool.RoutesWithOrders, 2);
+                    payload.AddPropertyOptions(stop.Route.EntityKey, ManifestPropertyOptionsTool.RoutesWithOrders, DisplaySource.ExplorerView);
                 }
                 else if (node.Item is StopOrder)
                 {
@@ -668,7 +669,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest
                     if (!automaticallyAddDisplayedNodes && !payload.EntityKeys.Contains(part.Route.EntityKey))
                         continue;
 
-                    payload.AddPropertyOptions(part.Route.EntityKey, ManifestPropertyOptionsTool.RoutesWithLineItems, 2);
+                    payload.AddPropertyOptions(part.Route.EntityKey, ManifestPropertyOptionsTool.RoutesWithLineItems, DisplaySource.ExplorerView);
                 }
                 else if (node.Item is StopActionLineItemQuantities)
                 {
@@ -677,7 +678,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest
                     if (!automaticallyAddDisplayedNodes && !payload.EntityKeys.Contains(quantities.LineItem.Route.EntityKey))
                         continue;
 
-                    payload.AddPropertyOptions(quantities.LineItem.Route.EntityKey, ManifestPropertyOptionsTool.RoutesWithLineItems, 2);
+                    payload.AddPropertyOptions(quantities.LineItem.Route.EntityKey, ManifestPropertyOptionsTool.RoutesWithLineItems, DisplaySource.ExplorerView);
                 }
             }
 
@@ -692,7 +693,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest
                 if (!automaticallyAddDisplayedNodes && !payload.EntityKeys.Contains(route.EntityKey))
                     continue;
 
-                payload.AddPropertyOptions(route.EntityKey, ManifestPropertyOptionsTool.RoutesWithStops, 1);
+                payload.AddPropertyOptions(route.EntityKey, ManifestPropertyOptionsTool.RoutesWithStops, DisplaySource.Map);
             }
         }
 

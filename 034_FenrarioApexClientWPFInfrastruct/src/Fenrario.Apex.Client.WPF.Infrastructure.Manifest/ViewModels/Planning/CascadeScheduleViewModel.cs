@@ -22,6 +22,7 @@ using Resources = Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views.Plannin
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services.Interfaces;
+using Task = System.Threading.Tasks.Task;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.Planning
 {
@@ -92,7 +93,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.Planning
 			ProgressBarViewModel.ProgressValue = 0;
 
 			// Set title
-			this.TitleInfo.Title = Resources.CascadeScheduleView.CascadeSchedule_Title;
+			this.TitleInfo.Title = Views.Planning.Resources.CascadeScheduleView.CascadeSchedule_Title;
 		}
 
 		#endregion // Constructors
@@ -199,18 +200,18 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.Planning
 
 		private StartCascadeResult StartCascade()
 		{
-			string caption = Resources.CascadeScheduleView.CascadeSchedule_Title;
+			string caption = Views.Planning.Resources.CascadeScheduleView.CascadeSchedule_Title;
 			if (_currentSession == null || SelectedSession == null)
 			{
 				string errorMessage = _currentSession == null
-					? Resources.CascadeScheduleView.NoSession_Error
-					: Resources.CascadeScheduleView.SelectDestinationSession_Error;
+					? Views.Planning.Resources.CascadeScheduleView.NoSession_Error
+					: Views.Planning.Resources.CascadeScheduleView.SelectDestinationSession_Error;
 				return new StartCascadeResult { Started = false, JobKey = null, ErrorMessage = errorMessage, Caption = caption };
 			}
 
 			if (SelectedSession.EntityKey == _currentSession.EntityKey)
 			{
-				return new StartCascadeResult { Started = false, JobKey = null, ErrorMessage = Resources.CascadeScheduleView.SelectDestinationSession_Error, Caption = caption };
+				return new StartCascadeResult { Started = false, JobKey = null, ErrorMessage = Views.Planning.Resources.CascadeScheduleView.SelectDestinationSession_Error, Caption = caption };
 			}
 
 			var jobParameters = new UpdateDailyRoutesJobParameters
@@ -231,17 +232,17 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.Planning
 					return new StartCascadeResult { Started = true, JobKey = jobKey, ErrorMessage = null, Caption = caption };
 				}
 
-				return new StartCascadeResult { Started = false, JobKey = null, ErrorMessage = Resources.CascadeScheduleView.CascadeJob_Error, Caption = caption };
+				return new StartCascadeResult { Started = false, JobKey = null, ErrorMessage = Views.Planning.Resources.CascadeScheduleView.CascadeJob_Error, Caption = caption };
 			}
 			catch (FaultException<TransferErrorCode> ex)
 			{
-				_logger?.LogError(Resources.CascadeScheduleView.CascadeJob_Error, ex);
-				return new StartCascadeResult { Started = false, JobKey = null, ErrorMessage = Resources.CascadeScheduleView.CascadeJob_Error, Caption = caption };
+				_logger?.LogError(Views.Planning.Resources.CascadeScheduleView.CascadeJob_Error, ex);
+				return new StartCascadeResult { Started = false, JobKey = null, ErrorMessage = Views.Planning.Resources.CascadeScheduleView.CascadeJob_Error, Caption = caption };
 			}
 			catch (Exception ex)
 			{
-				_logger?.LogError(Resources.CascadeScheduleView.CascadeJob_Error, ex);
-				return new StartCascadeResult { Started = false, JobKey = null, ErrorMessage = Resources.CascadeScheduleView.CascadeJob_Error, Caption = caption };
+				_logger?.LogError(Views.Planning.Resources.CascadeScheduleView.CascadeJob_Error, ex);
+				return new StartCascadeResult { Started = false, JobKey = null, ErrorMessage = Views.Planning.Resources.CascadeScheduleView.CascadeJob_Error, Caption = caption };
 			}
 		}
 
@@ -306,7 +307,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.Planning
 			{
 				MessageBoxResult result = _container.Resolve<IUserMessageService>().AskQuestion(
 					ProjectResources.CascadeSessionLinkedToDifferentStrategicConfirmationMessage,
-					Resources.CascadeScheduleView.CascadeSchedule_Title,
+					Views.Planning.Resources.CascadeScheduleView.CascadeSchedule_Title,
 					MessageBoxButton.YesNo,
 					null,
 					null,
@@ -373,7 +374,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.Planning
 			}
 			catch (Exception ex)
 			{
-				_logger?.LogError(Resources.CascadeScheduleView.CascadeJob_Error, ex);
+				_logger?.LogError(Views.Planning.Resources.CascadeScheduleView.CascadeJob_Error, ex);
 				ProgressBarViewModel.ProgressValue = 0;
 				_isRunning = false;
 				OnPropertyChanged("IsStartEnabled", false, false);

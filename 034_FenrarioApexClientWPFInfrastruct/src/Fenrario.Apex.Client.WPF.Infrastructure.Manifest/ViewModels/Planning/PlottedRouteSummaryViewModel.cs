@@ -8,6 +8,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.Planning
 	using Foundation;
 	using Foundation.ViewModels;
 	using Fenrario.Base.SystemExtensions;
+	using DayOfWeek = System.DayOfWeek;
 
 	/// <summary>
 	/// Contains the logic for Plotted Route Summary View Model.

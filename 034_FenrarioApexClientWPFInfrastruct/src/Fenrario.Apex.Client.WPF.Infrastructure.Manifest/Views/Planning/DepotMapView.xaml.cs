@@ -42,6 +42,8 @@ using DataFormat = System.Windows.DataFormat;
 using DataFormats = System.Windows.DataFormats;
 using MessageBox = System.Windows.MessageBox;
 using Viewport = Fenrario.Base.Spatial.Viewport;
+using Coordinate = Fenrario.Base.Spatial.Coordinate;
+using ProjectResources = Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Resources.ProjectResources;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views.Planning
 {
@@ -193,7 +195,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views.Planning
                     var coordinate = (Coordinate)payload.Items[0];
 
                     var action = new ContextMenuItem("AddDepot",
-                        Resources.DepotMapView.AddDepotCaption, Resources.DepotMapView.AddDepotTooltip
+                        Planning.Resources.DepotMapView.AddDepotCaption, Planning.Resources.DepotMapView.AddDepotTooltip
                         , ViewModel.AddDepotCommand, false, coordinate);
 
                     payload.MenuItems.Add(action);

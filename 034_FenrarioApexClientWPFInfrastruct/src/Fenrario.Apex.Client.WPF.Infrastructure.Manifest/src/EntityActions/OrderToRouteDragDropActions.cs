@@ -293,6 +293,6 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
         /// <summary>
         /// The preferred position for context menu items in relation to other entity action types.
         /// </summary>
-        public ContextMenuOrderIndex ContextMenuOrderIndex { get { return ContextMenuOrderIndex.SecondGroup; } }
+        public ContextMenuOrderIndex ContextMenuOrderIndex { get { return ContextMenuOrderIndex.Second; } }
     }
 }

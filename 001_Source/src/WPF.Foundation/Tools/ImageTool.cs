@@ -13,7 +13,7 @@ namespace Fenrario.Apex.Client.WPF.Foundation.Tools
 {
     public static class ImageTool
     {
-        public static BitmapImage BitmapToBitmapImage(Bitmap bitmap, ImageFormat format)
+        public static BitmapImage BitmapToBitmapImage(this Bitmap bitmap, ImageFormat format)
         {
             if (bitmap == null)
             {

@@ -17,5 +17,8 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         /// The map for the instructed Territory needs to be displayed.
         /// </summary>
         TerritoryOverview,
+        Standard,
+        StandardNavigation,
+        Assignment,
     }
 }

@@ -28,6 +28,9 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         
         [global::System.Runtime.Serialization.EnumMemberAttribute()]
         RuntimeBalance = 5,
+        
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        Pass = 6,
     }
 }
 

@@ -54,6 +54,27 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
 
         [global::System.Runtime.Serialization.EnumMemberAttribute()]
         Unserviceable = 14,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        Planned = 15,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        Unplanned = 16,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        Recurring = 17,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        Skipped = 18,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        Skipped_Manual = 19,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        UnresolvedFailure = 20,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        UnresolvedException = 21,
     }
 }
 

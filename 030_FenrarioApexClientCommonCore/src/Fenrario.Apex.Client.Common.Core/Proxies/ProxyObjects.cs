@@ -115,6 +115,8 @@ namespace Fenrario.Apex.Client.Common.Core.Models
             Save = 0,
             Revert = 1,
             ChangeSession = 2,
+            VALIDATE_INSERT = 3,
+            LoadingDataTree = 4,
         }
     }
 

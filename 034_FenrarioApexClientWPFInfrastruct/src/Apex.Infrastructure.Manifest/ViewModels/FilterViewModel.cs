@@ -17,7 +17,6 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
     using Fenrario.Apex.Client.WPF.Infrastructure.Services;
     using System.Windows.Input;
     using Fenrario.Apex.Client.Common.Foundation.Interfaces;
-    using Foundation.Extensions;
 
     public abstract class FilterViewModel<T> : ConfigurableListViewModel<T>
     {

@@ -12,6 +12,7 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels;
 using Microsoft.Practices.Unity;
 using Fenrario.Base.TimeZone;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
+using WorldTimeZone = Fenrario.Base.TimeZone.WorldTimeZone;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
 {

@@ -104,7 +104,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
     	
             LoadAction = item.LoadAction;
             ReloadTimeOverride = item.ReloadTimeOverride;
-            if (editState == EntityEditState.Add)
+            if (editState == EntityEditState.New)
             {
                 IsNew = true;
                 OverrideReloadServiceTime = false;

@@ -335,7 +335,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
         	State = item.State;
         	TravelTimeTo = item.TravelTimeTo;
             _route = item.Route;
-            if (editState == EntityEditState.Add)
+            if (editState == EntityEditState.New)
             {
                 IsNew = true;
                 Paid = false;

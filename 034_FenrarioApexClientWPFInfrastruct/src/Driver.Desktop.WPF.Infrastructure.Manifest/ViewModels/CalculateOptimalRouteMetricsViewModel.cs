@@ -278,7 +278,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
 
                             HashSet<long> routeEntityKeysFailedAuthorization =
                                 new HashSet<long>(_jobInfo.Result.RouteResults
-                                    .Where(r => r.Error == CalculateOptimalRouteMetricsResult.CalculateOptimalError.AuthorizationFailure)
+                                    .Where(r => r.Error == CalculateOptimalRouteMetricsResult.CalculateOptimalError.NoPermission)
                                     .Select(r => r.RouteEntityKey));
 
                             if (routeEntityKeysFailedAuthorization.Count > 0)
@@ -295,7 +295,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
                         }, false);
                         return;
                     }
-                    else if (_jobInfo.State == JobState.Failed)
+                    else if (_jobInfo.State == JobState.Error)
                     {
                         if (IsCancelling)
                         {
@@ -312,7 +312,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
                         IsCancelling = false;
                         return;
                     }
-                    else if (_jobInfo.State == JobState.Queued || _jobInfo.State == JobState.Running)
+                    else if (_jobInfo.State == JobState.Created || _jobInfo.State == JobState.Running)
                     {
                         State = CalculateOptimalState.Calculating;
                     }

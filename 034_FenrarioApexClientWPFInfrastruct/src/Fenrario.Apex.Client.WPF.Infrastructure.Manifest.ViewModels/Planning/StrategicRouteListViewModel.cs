@@ -128,12 +128,12 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.Planning
 
         protected override void SetPagingMode()
         {
-            PageMode = PagingMode.Server;
+            PageMode = PagingMode.Paged;
         }
 
         protected override Guid DefaultViewConfigurationKey
         {
-            get { return RouteType.CurrentStrategicRoutes.ToGuidKey(); }
+            get { return RouteType.Strategic.ToGuidKey(); }
         }
 
         protected override EntityViewConfiguration<Route> BuildCannedViewConfiguration(Guid key, string name = null)

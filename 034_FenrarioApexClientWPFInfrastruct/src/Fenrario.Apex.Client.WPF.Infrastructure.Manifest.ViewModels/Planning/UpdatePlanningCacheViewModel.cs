@@ -68,12 +68,12 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.Planning
 
             var descriptionIdentifier = Session.Description;
 
-            if (Context == UpdateStrategicPlanningSessionCacheJobInfo.JobContext.SAVE_CACHE_CONTEXT)
+            if (Context == UpdateStrategicPlanningSessionCacheJobInfo.JobContext.Save)
             {
                 UpdateTitle(string.Format(PlanningManifestView.SaveCacheJobSavingCacheStageCaption,
                     descriptionIdentifier));
             }
-            else if (Context == UpdateStrategicPlanningSessionCacheJobInfo.JobContext.REVERT_CACHE_CONTEXT)
+            else if (Context == UpdateStrategicPlanningSessionCacheJobInfo.JobContext.Revert)
             {
                 UpdateTitle(string.Format(PlanningManifestView.SaveCacheJobRevertingCacheStateCaption,
                     descriptionIdentifier));
@@ -112,16 +112,16 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.Planning
 
             switch (_jobInfo.State)
             {
-                case JobState.PENDING:
+                case JobState.Created:
                     UpdateUsingJobInfo();
                     break;
-                case JobState.IN_PROGRESS:
+                case JobState.Running:
                     UpdateUsingJobInfo();
                     break;
-                case JobState.COMPLETED:
+                case JobState.Completed:
                     UpdateUsingJobInfo();
                     break;
-                case JobState.ERROR:
+                case JobState.Error:
                     break;
             }
         }

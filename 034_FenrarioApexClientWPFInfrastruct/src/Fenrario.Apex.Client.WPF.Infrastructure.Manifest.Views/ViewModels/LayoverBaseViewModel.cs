@@ -216,7 +216,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
                 {
                     return new FixedDurationLayover { Duration = Duration.Value };
                 }
-                if (DepartureType == LayoverDepartureType.FixedArrivalAtNextStop && DepartureOrArrivalTime != null)
+                if (DepartureType == LayoverDepartureType.FixedArrival && DepartureOrArrivalTime != null)
                 {
                     return new FixedArrivalAtNextStopLayover
                     {

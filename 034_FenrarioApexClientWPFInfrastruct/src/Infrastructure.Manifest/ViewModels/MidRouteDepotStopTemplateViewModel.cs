@@ -296,7 +296,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
             this.ReloadTimeOverride = item.ReloadTimeOverride;
             this._routeTemplate = item.RouteTemplate;
 
-            if (editState == Presentation.Interfaces.EntityEditState.NewEntity)
+            if (editState == Presentation.Interfaces.EntityEditState.New)
             {
                 this.IsNew = true;
 

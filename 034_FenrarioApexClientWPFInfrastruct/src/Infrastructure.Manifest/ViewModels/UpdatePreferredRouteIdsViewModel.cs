@@ -171,7 +171,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels {
             base.OnDispose();
             _updatePreferredRouteIdsPreviews.ForEach(x =>
             {
-                if (x.Result == UpdatePreferredRouteIdsResult.Updated)
+                if (x.Result == UpdatePreferredRouteIdsResult.Succeeded)
                 {
                     x.ServiceLocation.PreferredRouteIdentifier = x.NewPreferredRouteId;
                 }
@@ -182,8 +182,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels {
         private void OnUpdatePreferredRouteIdsProgressUpdated(UpdatePreferredRouteIdsProgressUpdatedEventArgs eventArgs)
         {
             ProgressBarViewModel.ProgressValue = eventArgs.Progress;
-            ServiceLocationsUpdated = _updatePreferredRouteIdsPreviews.Count(x => x.Result == UpdatePreferredRouteIdsResult.Updated);
-            ServiceLocationFailed = _updatePreferredRouteIdsPreviews.Count(x => x.Result == UpdatePreferredRouteIdsResult.Invalid || x.Result == UpdatePreferredRouteIdsResult.CouldNotUpdate);
+            ServiceLocationsUpdated = _updatePreferredRouteIdsPreviews.Count(x => x.Result == UpdatePreferredRouteIdsResult.Succeeded);
+            ServiceLocationFailed = _updatePreferredRouteIdsPreviews.Count(x => x.Result == UpdatePreferredRouteIdsResult.Invalid || x.Result == UpdatePreferredRouteIdsResult.Failed);
             if (eventArgs.Progress == 1)
             {
                 State = UpdatePreferredRouteIdsState.Completed;

@@ -15,5 +15,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         RestrictedStop = 8,
         DiversionStop = 9,
         MaintenanceStop = 10,
+        LinehaulDepotTransfer = 11,
     }
 }

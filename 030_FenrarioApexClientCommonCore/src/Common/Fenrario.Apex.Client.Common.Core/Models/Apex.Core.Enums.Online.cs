@@ -13,7 +13,13 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         [EnumMember]
         XYMode = 1,
         [EnumMember]
-        ShortestPath = 2
+        ShortestPath = 2,
+        [EnumMember]
+        ServiceLocationGroup = 3,
+        [EnumMember]
+        All = 4,
+        [EnumMember]
+        MinimizeRouteMileage = 5,
     }
 
     [GeneratedCode("System.Runtime.Serialization", "4.0.0.0")]

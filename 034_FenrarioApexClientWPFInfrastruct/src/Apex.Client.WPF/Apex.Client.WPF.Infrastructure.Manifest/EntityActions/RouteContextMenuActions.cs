@@ -202,7 +202,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
             {
                 if (TargetEntities.All(route => route.Stops.Any()))
                 {
-                    return TargetEntities.All(route => route.Stops.Last().Type == ClientStopType.Depot ||
+                    return TargetEntities.All(route => route.Stops.Last().Type == ClientStopType.ArrivalDepotStop ||
                                                        route.Stops.Last().Type == ClientStopType.LinehaulDepotTransfer);
                 }
             }
@@ -411,7 +411,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
 
         private void OptimizeByPercentCapacityExecute()
         {
-            _routeManipulationService.OptimizeRoutes(TargetEntities, OptimizingGoal.PercentCapacity);
+            _routeManipulationService.OptimizeRoutes(TargetEntities, OptimizingGoal.LoadPercentCapacityBalance);
         }
 
         private void OptimizeByRuntimeBalanceExecute()

@@ -34,6 +34,7 @@ using Fenrario.Apex.Client.WPF.Mapping.Events;
 using Fenrario.Apex.Client.WPF.Mapping.Layers;
 using Fenrario.Apex.Client.WPF.Mapping.MapTools;
 using Fenrario.Base.Spatial;
+using Viewport = Fenrario.Base.Spatial.Viewport;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
 {
@@ -255,7 +256,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
         private void ShowHideUnassignsExecute()
         {
             // plan mode and review mode have different show / hide settings for unassigneds
-            if (ViewModel.RouteDataStore.AllRouteSets.All(rs => rs.Type == RouteType.Review))
+            if (ViewModel.RouteDataStore.AllRouteSets.All(rs => rs.Type == RouteType.Dispatch))
             {
                 _mapRouteSettings.ShowUnassignedsinRouting = !_mapRouteSettings.ShowUnassignedsinRouting;
                 

@@ -26,6 +26,7 @@ using Fenrario.Base.SystemExtensions;
 using Fenrario.Base.Temporal;
 using DayOfWeekFlags = Fenrario.Apex.Client.Common.Core.Models.DayOfWeekFlags;
 using ViewResources = Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views.Resources.RoutePlanManifestView;
+using DayOfWeek = System.DayOfWeek;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
 {
@@ -92,8 +93,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
             _routeContextMenuActions = Container.Resolve<RouteContextMenuActions>();
             ViewModel.CannedViewConfigurationArgs = new CannedViewConfigurationArgs()
             {
-                Key = RouteType.Planning.ToGuidKey(),
-                Name = RouteType.Planning.ToLocalizedString()
+                Key = RouteType.PlanAll.ToGuidKey(),
+                Name = RouteType.PlanAll.ToLocalizedString()
             };
             Loaded += RoutePlanManifestView_Loaded;
 
@@ -103,15 +104,15 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
             _activeRoutesView = Container.Resolve<ExplorerView<RouteSet>>();
             _activeRoutesView.ViewModel.CannedViewConfigurationArgs = new CannedViewConfigurationArgs
                                                                         {
-                                                                            Key = RouteType.Active.ToGuidKey(),
-                                                                            Name = RouteType.Active.ToLocalizedString()
+                                                                            Key = RouteType.PlanActive.ToGuidKey(),
+                                                                            Name = RouteType.PlanActive.ToLocalizedString()
                                                                         };
             _activeRoutesView.ViewModel.DataStore = ViewModel.DataStore;
             _activeRoutesView.ViewModel.TitleOverride = ViewResources.ActiveRoutesCaption;
             _activeRoutesView.OpenInPlace = false;
             _activeRoutesView.NodeOpened += NodeOpenedHandler;
             _activeRoutesView.DropCommand = moveToPlanActiveCommand;
-            _activeRoutesView.ToolbarLayoutKey = RouteType.Active.ToGuidKey();
+            _activeRoutesView.ToolbarLayoutKey = RouteType.PlanActive.ToGuidKey();
 
             _dayOfWeekRouteViews = new Dictionary<DayOfWeek, ExplorerView<RouteSet>>();
             if (RoutingSessionContext.Current.Session.IsRollingSession)
@@ -128,15 +129,15 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
             _builtRoutesView = Container.Resolve<ExplorerView<RouteSet>>();
             _builtRoutesView.ViewModel.CannedViewConfigurationArgs = new CannedViewConfigurationArgs
                                                                         {
-                                                                            Key = RouteType.Built.ToGuidKey(),
-                                                                            Name = RouteType.Built.ToLocalizedString()
+                                                                            Key = RouteType.PlanBuilt.ToGuidKey(),
+                                                                            Name = RouteType.PlanBuilt.ToLocalizedString()
                                                                         };
             _builtRoutesView.ViewModel.DataStore = ViewModel.DataStore;
             _builtRoutesView.ViewModel.TitleOverride = ViewResources.BuiltRoutesCaption;
             _builtRoutesView.OpenInPlace = false;
             _builtRoutesView.NodeOpened += NodeOpenedHandler;
             _builtRoutesView.DropCommand = moveToPlanBuiltCommand;
-            _builtRoutesView.ToolbarLayoutKey = RouteType.Built.ToGuidKey();
+            _builtRoutesView.ToolbarLayoutKey = RouteType.PlanBuilt.ToGuidKey();
 
             _unassignedsView = Container.Resolve<UnassignedsView>();
             _unassignedsView.UnassignedsListView.AutoSelectFirstItem = false;
@@ -393,7 +394,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
             base.DataTreeUpdatedEventHandler(o);
             var routeSetNodes = ViewModel.DataStore.DataTreeRoot.Children;
             _activeRoutesView.ViewModel.DisplayedNode =
-                routeSetNodes.FirstOrDefault(c => c.Item.EntityKey == RouteType.Active.ToEntityKey());
+                routeSetNodes.FirstOrDefault(c => c.Item.EntityKey == RouteType.PlanActive.ToEntityKey());
             _dayOfWeekRouteViews.Keys.ForEach((dw) =>
                 {
                     var routeType = dw.ToApplicableRouteType();
@@ -422,7 +423,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
                     }
                 });
             _builtRoutesView.ViewModel.DisplayedNode =
-                routeSetNodes.FirstOrDefault(c => c.Item.EntityKey == RouteType.Built.ToEntityKey());
+                routeSetNodes.FirstOrDefault(c => c.Item.EntityKey == RouteType.PlanBuilt.ToEntityKey());
         }
 
         protected override bool ResetViewLayoutExecute()
@@ -441,7 +442,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
         protected override void SetRestoredPanelToolbarKeys()
         {
             GetExplorerViews().ForEach(ev => ev.ToolbarLayoutKey = RouteExplorerToolbarGuid);
-            OpenMapViews.Cast<RouteMapView>().ForEach(omv => omv.ToolbarLayoutKey = RouteType.Planning.ToGuidKey());
+            OpenMapViews.Cast<RouteMapView>().ForEach(omv => omv.ToolbarLayoutKey = RouteType.PlanAll.ToGuidKey());
         }
 
         public override void Close()
@@ -494,7 +495,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
         {
             if (this.ScoreboardConfiguration != null)
             {
-                this.ScoreboardConfiguration.Identifier = RouteType.Planning.ToString();
+                this.ScoreboardConfiguration.Identifier = RouteType.PlanAll.ToString();
                 this.ScoreboardConfiguration.Title = ViewResources.PlanTitle;
             }
 
@@ -689,7 +690,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
                         view.OpenInPlace = false;
                         view.NodeOpened += NodeOpenedHandler;
                         view.DropCommand = moveToDayOfWeekCommand;
-                        view.ToolbarLayoutKey = RouteType.Active.ToGuidKey();
+                        view.ToolbarLayoutKey = RouteType.PlanActive.ToGuidKey();
                         _dayOfWeekRouteViews.Add(dw, view);
                     });
                 }

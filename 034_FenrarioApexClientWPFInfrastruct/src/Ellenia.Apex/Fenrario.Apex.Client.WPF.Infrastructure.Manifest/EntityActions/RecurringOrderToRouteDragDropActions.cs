@@ -2,8 +2,8 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using Fenrario.Apex.Client.Common.Core.Models;
-using Fenrario.Apex.Client.Common.Core.Models.AutomaticPlacement;
-using Fenrario.Apex.Client.Common.Core.Models.OnRoutePlacement;
+using static Fenrario.Apex.Client.Common.Core.Models.AutomaticPlacement;
+using static Fenrario.Apex.Client.Common.Core.Models.OnRoutePlacement;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Foundation.Tools;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core;
@@ -192,32 +192,32 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
 
         private void InsertByCostExecute(object commandParameter)
         {
-            MoveRecurringOrdersToEntity(commandParameter as DropCommandParameter<Route>, AutomaticPlacementGoal.ByCost, false);
+            MoveRecurringOrdersToEntity(commandParameter as DropCommandParameter<Route>, AutomaticPlacementGoal.Cost, false);
         }
 
         private void ForceInsertByCostExecute(object commandParameter)
         {
-            MoveRecurringOrdersToEntity(commandParameter as DropCommandParameter<Route>, AutomaticPlacementGoal.ByCost, true);
+            MoveRecurringOrdersToEntity(commandParameter as DropCommandParameter<Route>, AutomaticPlacementGoal.Cost, true);
         }
 
         private void InsertByTimeWindowExecute(object commandParameter)
         {
-            MoveRecurringOrdersToEntity(commandParameter as DropCommandParameter<Route>, AutomaticPlacementGoal.ByTimeWindow);
+            MoveRecurringOrdersToEntity(commandParameter as DropCommandParameter<Route>, AutomaticPlacementGoal.TimeWindow);
         }
 
         private void ForceInsertByTimeWindowExecute(object commandParameter)
         {
-            MoveRecurringOrdersToEntity(commandParameter as DropCommandParameter<Route>, AutomaticPlacementGoal.ByTimeWindow, true);
+            MoveRecurringOrdersToEntity(commandParameter as DropCommandParameter<Route>, AutomaticPlacementGoal.TimeWindow, true);
         }
 
         private void InsertUsingPassExecute(object commandParameter)
         {
-            MoveRecurringOrdersToEntity(commandParameter as DropCommandParameter<Route>, AutomaticPlacementGoal.UsingPass);
+            MoveRecurringOrdersToEntity(commandParameter as DropCommandParameter<Route>, AutomaticPlacementGoal.Pass);
         }
 
         private void ForceInsertUsingPassExecute(object commandParameter)
         {
-            MoveRecurringOrdersToEntity(commandParameter as DropCommandParameter<Route>, AutomaticPlacementGoal.UsingPass, true);
+            MoveRecurringOrdersToEntity(commandParameter as DropCommandParameter<Route>, AutomaticPlacementGoal.Pass, true);
         }
 
         /// <summary>

@@ -25,6 +25,7 @@ using Fenrario.Apex.Client.WPF.Foundation.Views;
 using Fenrario.Apex.Client.WPF.Foundation;
 using Fenrario.Base.Temporal;
 using ScoreboardViewResources = Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views.Resources.RouteScoreboardView;
+using DayOfWeek = System.DayOfWeek;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
 {

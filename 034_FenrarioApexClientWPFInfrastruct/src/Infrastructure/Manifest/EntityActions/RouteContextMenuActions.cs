@@ -101,7 +101,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
 
         #region Cease Dispatch on Mobile Device
 
-        private bool CeaseDispatchOnMobileDeviceCanExecute() => RouteCommandCanExecute() && (TargetEntities.Count == 1 && TargetEntities.Single().State != RouteState.Complete && TargetEntities.Single().Phase == RoutePhase.Dispatch);
+        private bool CeaseDispatchOnMobileDeviceCanExecute() => RouteCommandCanExecute() && (TargetEntities.Count == 1 && TargetEntities.Single().State != RouteState.Completed && TargetEntities.Single().Phase == RoutePhase.Dispatch);
 
         private void CeaseDispatchOnMobileDeviceExecute()
         {
@@ -124,7 +124,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
 
         #region Reset Route
 
-        private bool ResetRouteCanExecute() => RouteCommandCanExecute() && (TargetEntities.Count == 1 && (TargetEntities.Single().State != RouteState.Initial ||
+        private bool ResetRouteCanExecute() => RouteCommandCanExecute() && (TargetEntities.Count == 1 && (TargetEntities.Single().State != RouteState.Pending ||
                                                                                                           TargetEntities.Single().MobileDeviceIdentifier != null) && !TargetEntities.Single().WasGeneratedByDeviceData);
 
         private void ResetRouteExecute()
@@ -280,7 +280,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
                                 ProjectResources.InvalidPhaseChange);
                             return false;
                         }
-                        if (sourcePhase == RoutePhase.Dispatch && route.State != RouteState.Complete && route.IsLoadedToDevice)
+                        if (sourcePhase == RoutePhase.Dispatch && route.State != RouteState.Completed && route.IsLoadedToDevice)
                         {
                             _userMessageService.ShowMessage(ProjectResources.SelectedRoutesNotCompleted,ProjectResources.InvalidPhaseChange);
                             return false;
@@ -318,7 +318,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
                             _userMessageService.ShowMessage(ProjectResources.SelectedRoutesAlreadyLoadedToDevice,ProjectResources.InvalidPhaseChange);
                             return false;
                         }
-                        if (route.State == RouteState.Complete)
+                        if (route.State == RouteState.Completed)
                         {
                             _userMessageService.ShowMessage(ProjectResources.SelectedRoutesAlreadyCompleted,ProjectResources.InvalidPhaseChange);
                             return false;
@@ -380,7 +380,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
 
         private bool AdjustActualsCanExecute()
             => RouteCommandCanExecute()
-                && TargetEntities.All(t => t.State == RouteState.Complete)
+                && TargetEntities.All(t => t.State == RouteState.Completed)
                 && TargetEntities.All(t => !t.IsLoadedToDevice);
 
         private void AdjustActualsExecute()

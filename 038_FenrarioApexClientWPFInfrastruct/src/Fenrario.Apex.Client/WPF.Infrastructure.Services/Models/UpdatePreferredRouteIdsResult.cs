@@ -6,6 +6,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services.Models
         Succeeded,
         Failed,
         NoOverwrites,
-        Conflict
+        Conflict,
+        Invalid,
     }
 }

@@ -58,5 +58,65 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 
 		[System.Runtime.Serialization.EnumMemberAttribute()]
 		Deployed = 17,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		ReturnCompleted = 18,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		StartOfRouteVisited = 19,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		StartOfRouteListPosted = 20,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		CouldNotUpdate = 21,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		LoadedInDiff = 22,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		Projected = 23,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		CompletedCompliant = 24,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		InProgress = 25,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		NotLoaded = 26,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		Departed = 27,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		Open = 28,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		Loading = 29,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		Dispatched = 30,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		Staging = 31,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		Returning = 32,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		Enroute = 33,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		Impending = 34,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		WillCall = 35,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		Unloading = 36,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		OnHold = 37,
 	}
 }

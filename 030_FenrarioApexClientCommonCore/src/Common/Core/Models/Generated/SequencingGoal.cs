@@ -14,5 +14,14 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 		
 		[System.Runtime.Serialization.EnumMemberAttribute()]
 		TimeWindow = 2,
+		
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		DriveTime = 3,
+		
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		Pass = 4,
+		
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		None = 5,
 	}
 }

@@ -716,6 +716,9 @@ namespace Fenrario.Apex.Client.Common.Core.Models
             
             [System.Runtime.Serialization.EnumMemberAttribute()]
             CombineIfAble = 3,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            Inline = 4,
         }
     }
     

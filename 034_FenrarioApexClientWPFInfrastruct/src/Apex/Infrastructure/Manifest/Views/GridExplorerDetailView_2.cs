@@ -323,7 +323,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
             {
                 string defaultFileName = GetDefaultExportFileName(viewModel);
 
-                GridExportTool.ExportGrid(EntityGridControl, defaultFileName, includeBlueBackground: false);
+                GridExportTool.ExportGrid(EntityGridControl, defaultFileName, showWaitCursor: false);
             }
         }
 
@@ -351,7 +351,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
             {
                 string defaultFileName = GetDefaultExportFileName(viewModel);
 
-                GridExportTool.ExportSelectItems(EntityGridControl, defaultFileName, viewModel.SelectedItems.ToArray(), includeBlueBackground: false);
+                GridExportTool.ExportSelectItems(EntityGridControl, defaultFileName, viewModel.SelectedItems.ToArray(), showWaitCursor: false);
             }
         }
 
@@ -453,7 +453,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
 
             if (viewModel != null)
             {
-                viewModel.ChildItems.RemoveRange(viewModel.SelectedItems, includeProxies: true);
+                viewModel.ChildItems.RemoveRange(viewModel.SelectedItems, sendReset: true);
             }
         }
 

@@ -5,6 +5,7 @@ using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.WPF.Foundation.ViewModels;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services;
 using Fenrario.Base.Temporal;
+using DayOfWeek = System.DayOfWeek;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels {
     public class RouteScoreboardItemViewModel : BaseViewModel {

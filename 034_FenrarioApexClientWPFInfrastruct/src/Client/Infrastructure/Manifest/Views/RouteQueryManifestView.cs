@@ -79,7 +79,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
             _routeSetsView.ViewModel.DataStore = ViewModel.DataStore;
             _routeSetsView.ViewModel.TitleOverride = ProjectResources.RoutesTitle;
             _routeSetsView.ChildExplorerView.NodeOpened += NodeOpenedHandler;
-            _routeSetsView.ChildExplorerView.ToolbarLayoutKey = RouteType.QueryPlanning.ToGuidKey();
+            _routeSetsView.ChildExplorerView.ToolbarLayoutKey = RouteType.Queried.ToGuidKey();
 
             if (UserPermissions.HasDispatch && UserPermissions.HasAllowDispatchInBelbemexClient)
             {
@@ -332,7 +332,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
         protected override void SetRestoredPanelToolbarKeys()
         {
             GetExplorerViews().ForEach(ev => ev.ToolbarLayoutKey = RouteExplorerToolbarGuid);
-            OpenMapViews.Cast<RouteMapView>().ForEach(omv => omv.ToolbarLayoutKey = RouteType.QueryPlanning.ToGuidKey());
+            OpenMapViews.Cast<RouteMapView>().ForEach(omv => omv.ToolbarLayoutKey = RouteType.Queried.ToGuidKey());
         }
 
         protected override void ExplorerEntityContextMenuOpeningEventHandler(ContextMenuOpeningPayload payload)
@@ -398,7 +398,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
         {
             if (ScoreboardConfiguration != null)
             {
-                ScoreboardConfiguration.Identifier = RouteType.QueryPlanning.ToString();
+                ScoreboardConfiguration.Identifier = RouteType.Queried.ToString();
                 ScoreboardConfiguration.Title = RouteQueryManifestViewResources.RouteQueryTitle;
             }
         }

@@ -157,7 +157,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
 
         private void NewRouteTemplateSetsExecute()
         {
-            InvokeEntityEditor(EntityEditorMode.New);
+            InvokeEntityEditor(EntityEditorMode.CreateSingle);
         }
 
         private void EditRouteTemplateSetsExecute()
@@ -176,7 +176,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
             IEntityEditorView<RouteTemplateSet> view = _container.Resolve<IEntityEditorView<RouteTemplateSet>>();
             view.ViewModel.EditorMode = editorMode;
 
-            if (editorMode == EntityEditorMode.New || editorMode == EntityEditorMode.Reload)
+            if (editorMode == EntityEditorMode.CreateSingle || editorMode == EntityEditorMode.Reload)
             {
                 ObservableCollection<RouteTemplateSet> sets = new ObservableCollection<RouteTemplateSet>();
                 sets.Add(new RouteTemplateSet());

@@ -305,7 +305,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.Planning
 
             _jobInfo = job;
 
-            if (_jobInfo.State == JobState.Cancelled || _jobInfo.State == JobState.Failed ||
+            if (_jobInfo.State == JobState.Cancelled || _jobInfo.State == JobState.Error ||
                 _jobInfo.State == JobState.Completed)
             {
                 _eventAggregator.GetEvent<StrategicPlannerJobCompleteEvent>().Publish(job.EntityKey);
@@ -351,7 +351,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.Planning
                     });
                 });
             }
-            else if (_jobInfo.State == JobState.Failed)
+            else if (_jobInfo.State == JobState.Error)
             {
                 if (IsCancelling)
                 {
@@ -368,7 +368,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.Planning
 
                 IsCancelling = false;
             }
-            else if (_jobInfo.State == JobState.Submitted || _jobInfo.State == JobState.Running)
+            else if (_jobInfo.State == JobState.Created || _jobInfo.State == JobState.Running)
             {
                 State = OptimizeTerritoriesState.Optimizing;
             }

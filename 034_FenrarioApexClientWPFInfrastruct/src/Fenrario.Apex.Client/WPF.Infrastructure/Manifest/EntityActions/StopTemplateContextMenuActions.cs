@@ -147,7 +147,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
       var reloadDepotTemplate = new MidRouteDepotStopTemplate();
       reloadDepotTemplate.RouteTemplate = TargetEntities[0].RouteTemplate;
       reloadDepotTemplate.EntityKey = TargetEntities[0].EntityKey;
-      view.ViewModel.Populate(reloadDepotTemplate, EntityEditState.CreateNew);
+      view.ViewModel.Populate(reloadDepotTemplate, EntityEditState.New);
 
       RegionTool.AddView(view);
     }
@@ -215,14 +215,14 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
         }
 
         var view = _container.Resolve<LayoverStopTemplateEditView>();
-        view.ViewModel.Populate(originalLayoverStopTemplate, EntityEditState.Edit);
+        view.ViewModel.Populate(originalLayoverStopTemplate, EntityEditState.Existing);
 
         RegionTool.AddView(view);
       }
       else if (TargetEntities[0] is MidRouteDepotStopTemplate)
       {
         var view = _container.Resolve<MidRouteDepotStopTemplateEditView>();
-        view.ViewModel.Populate(TargetEntities[0] as MidRouteDepotStopTemplate, EntityEditState.Edit);
+        view.ViewModel.Populate(TargetEntities[0] as MidRouteDepotStopTemplate, EntityEditState.Existing);
 
         RegionTool.AddView(view);
       }

@@ -20,7 +20,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
             _mapRouteSettings = ServiceLocator.Current
                 .GetInstance<IUnityContainer>()
                 .Resolve<CorePersistableSettings>()
-                .GetMapRouteSettings(MapSettingSetType.RoutePlanner.ToString());
+                .GetMapRouteSettings(MapSettingSetType.RouteMapSettingSet.ToString());
         }
 
         /// <summary>

@@ -168,7 +168,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views.Planning
             switch (ViewModel.SummarizeByMethod)
             {
                 // 星期几
-                case PlottedRouteSummaryTimeUnitType.DayOfWeek:
+                case PlottedRouteSummaryTimeUnitType.Day:
                     ConfigureGridForSummaryByDay();
                     break;
 
@@ -191,18 +191,18 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views.Planning
         private void ConfigureGridForSummaryByDay()
         {
             // 确定聚合类型
-            var aggregationType = TerritoryWeekPropertyDescriptorList.TerritoryWeekAggregationType.Routed;
-            if (ViewModel.AggregationType == RouteSummaryAggregationType.PlannedMean)
+            var aggregationType = TerritoryWeekPropertyDescriptorList.TerritoryWeekAggregationType.Totals;
+            if (ViewModel.AggregationType == RouteSummaryAggregationType.Averages)
             {
-                aggregationType = TerritoryWeekPropertyDescriptorList.TerritoryWeekAggregationType.PlannedMean;
+                aggregationType = TerritoryWeekPropertyDescriptorList.TerritoryWeekAggregationType.Averages;
             }
-            else if (ViewModel.AggregationType == RouteSummaryAggregationType.PlannedMinimum)
+            else if (ViewModel.AggregationType == RouteSummaryAggregationType.Minimums)
             {
-                aggregationType = TerritoryWeekPropertyDescriptorList.TerritoryWeekAggregationType.PlannedMinimum;
+                aggregationType = TerritoryWeekPropertyDescriptorList.TerritoryWeekAggregationType.Minimums;
             }
-            else if (ViewModel.AggregationType == RouteSummaryAggregationType.PlannedMaximum)
+            else if (ViewModel.AggregationType == RouteSummaryAggregationType.Maximums)
             {
-                aggregationType = TerritoryWeekPropertyDescriptorList.TerritoryWeekAggregationType.PlannedMaximum;
+                aggregationType = TerritoryWeekPropertyDescriptorList.TerritoryWeekAggregationType.Maximums;
             }
 
             // 在聚合类型解决属性清单 
@@ -263,18 +263,18 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views.Planning
         private void ConfigureGridForSummaryByWeek()
         {
             // 确定聚合类型
-            var aggregationType = TerritoryWeekPropertyDescriptorList.TerritoryWeekAggregationType.Routed;
-            if (ViewModel.AggregationType == RouteSummaryAggregationType.PlannedMean)
+            var aggregationType = TerritoryWeekPropertyDescriptorList.TerritoryWeekAggregationType.Totals;
+            if (ViewModel.AggregationType == RouteSummaryAggregationType.Averages)
             {
-                aggregationType = TerritoryWeekPropertyDescriptorList.TerritoryWeekAggregationType.PlannedMean;
+                aggregationType = TerritoryWeekPropertyDescriptorList.TerritoryWeekAggregationType.Averages;
             }
-            else if (ViewModel.AggregationType == RouteSummaryAggregationType.PlannedMinimum)
+            else if (ViewModel.AggregationType == RouteSummaryAggregationType.Minimums)
             {
-                aggregationType = TerritoryWeekPropertyDescriptorList.TerritoryWeekAggregationType.PlannedMinimum;
+                aggregationType = TerritoryWeekPropertyDescriptorList.TerritoryWeekAggregationType.Minimums;
             }
-            else if (ViewModel.AggregationType == RouteSummaryAggregationType.PlannedMaximum)
+            else if (ViewModel.AggregationType == RouteSummaryAggregationType.Maximums)
             {
-                aggregationType = TerritoryWeekPropertyDescriptorList.TerritoryWeekAggregationType.PlannedMaximum;
+                aggregationType = TerritoryWeekPropertyDescriptorList.TerritoryWeekAggregationType.Maximums;
             }
 
             // 从聚合类型检索属性清单
@@ -456,7 +456,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views.Planning
             switch (ViewModel.SummarizeByMethod)
             {
                 // 按天总结
-                case PlottedRouteSummaryTimeUnitType.DayOfWeek:
+                case PlottedRouteSummaryTimeUnitType.Day:
                     ConfigureGridForSummaryByDay();
                     break;
 
@@ -481,7 +481,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views.Planning
             switch (ViewModel.SummarizeByMethod)
             {
                 // 按天总结
-                case PlottedRouteSummaryTimeUnitType.DayOfWeek:
+                case PlottedRouteSummaryTimeUnitType.Day:
                     ConfigureGridForSummaryByDay();
                     break;
 

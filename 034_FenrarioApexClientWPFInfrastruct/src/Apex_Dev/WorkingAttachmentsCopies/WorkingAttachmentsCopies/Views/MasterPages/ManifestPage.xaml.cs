@@ -3,7 +3,7 @@ using System.Linq;
 using Microsoft.Practices.Unity;
 using Fenrario.Apex.Client.Common.Core.Interfaces;
 using Fenrario.Apex.Client.Common.Core.Models;
-using Fenrario.Apex.Client.Common.Core.Models.AutomaticPlacement;
+using static Fenrario.Apex.Client.Common.Core.Models.AutomaticPlacement;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityActions;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
@@ -209,7 +209,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
             List<IOrderContainer> sourceOrderContainers = GetSourceDailyOrderContainers(dropCommandParameter);
             Route targetRoute = dropCommandParameter.TargetEntities[0];
             _routeManipulationService.MoveOrderContainersToRoute(sourceOrderContainers, targetRoute,
-                AutomaticPlacementGoal.MinimumCost, false);
+                AutomaticPlacementGoal.Cost, false);
         }
 
         private void ForceInsertByCostExecute(object commandParameter)
@@ -219,7 +219,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
             List<IOrderContainer> sourceOrderContainers = GetSourceDailyOrderContainers(dropCommandParameter);
             Route targetRoute = dropCommandParameter.TargetEntities[0];
             _routeManipulationService.MoveOrderContainersToRoute(sourceOrderContainers, targetRoute,
-                AutomaticPlacementGoal.MinimumCost, true);
+                AutomaticPlacementGoal.Cost, true);
         }
 
         private void InsertByTimeWindowExecute(object commandParameter)
@@ -230,7 +230,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
             Route targetRoute = dropCommandParameter.TargetEntities[0];
 
             _routeManipulationService.MoveOrderContainersToRoute(sourceOrderContainers, targetRoute,
-                AutomaticPlacementGoal.Promptness, false);
+                AutomaticPlacementGoal.TimeWindow, false);
         }
 
         private void ForceInsertByTimeWindowExecute(object commandParameter)
@@ -241,7 +241,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
             Route targetRoute = dropCommandParameter.TargetEntities[0];
 
             _routeManipulationService.MoveOrderContainersToRoute(sourceOrderContainers, targetRoute,
-                AutomaticPlacementGoal.Promptness, true);
+                AutomaticPlacementGoal.TimeWindow, true);
         }
 
         private void InsertUsingPassExecute(object commandParameter)
@@ -252,7 +252,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
             Route targetRoute = dropCommandParameter.TargetEntities[0];
 
             _routeManipulationService.MoveOrderContainersToRoute(sourceOrderContainers, targetRoute,
-                AutomaticPlacementGoal.AsAssigned, false);
+                AutomaticPlacementGoal.Pass, false);
         }
 
         private void ForceInsertUsingPassExecute(object commandParameter)
@@ -263,7 +263,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
             Route targetRoute = dropCommandParameter.TargetEntities[0];
 
             _routeManipulationService.MoveOrderContainersToRoute(sourceOrderContainers, targetRoute,
-                AutomaticPlacementGoal.AsAssigned, true);
+                AutomaticPlacementGoal.Pass, true);
         }
 
         public DragDropActions GetDragDropActions(List<Route> targetEntities, System.Collections.IList sourceEntities,

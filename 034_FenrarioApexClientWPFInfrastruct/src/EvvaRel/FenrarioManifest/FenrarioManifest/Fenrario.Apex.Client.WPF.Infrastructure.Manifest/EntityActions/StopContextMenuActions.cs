@@ -192,7 +192,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
                     layoverStop.AssociatedStop = new DepartureDepotStop(layoverStop.Route);
                 }
                 var view = _container.Resolve<LayoverStopEditView>();
-                view.ViewModel.Populate((LayoverStop)layoverStop, EntityEditState.Update);
+                view.ViewModel.Populate((LayoverStop)layoverStop, EntityEditState.Existing);
 
                 RegionTool.AddView(view, null);
             }
@@ -200,7 +200,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
             {
                 var view = _container.Resolve<NonServiceableStopEditView>();
 
-                view.ViewModel.Populate(TargetEntities[0] as NonServiceableStop, EntityEditState.Update);
+                view.ViewModel.Populate(TargetEntities[0] as NonServiceableStop, EntityEditState.Existing);
 
                 RegionTool.AddView(view, null);
             }
@@ -209,7 +209,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
             {
                 var view = _container.Resolve<MidRouteDepotStopEditView>();
 
-                view.ViewModel.Populate(TargetEntities[0] as MidRouteDepotStop, EntityEditState.Update);
+                view.ViewModel.Populate(TargetEntities[0] as MidRouteDepotStop, EntityEditState.Existing);
 
                 RegionTool.AddView(view, null);
             }
@@ -217,7 +217,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
             {
                 var view = _container.Resolve<MaintenanceStopEditView>();
 
-                view.ViewModel.Populate(TargetEntities[0] as MaintenanceStop, EntityEditState.Update);
+                view.ViewModel.Populate(TargetEntities[0] as MaintenanceStop, EntityEditState.Existing);
 
                 RegionTool.AddView(view, null);
             }
@@ -269,7 +269,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
             Stop startStop, endStop;
             if (GetSequenceRangeStops(out startStop, out endStop))
             {
-                _routeManipulationService.SequenceStops(startStop, endStop, SequencingGoal.TimeWindows);
+                _routeManipulationService.SequenceStops(startStop, endStop, SequencingGoal.TimeWindow);
             }
         }
         private void SequenceStopsUsingPassExecute()
@@ -293,7 +293,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
             Stop startStop, endStop;
             if (GetSequenceRangeStops(out startStop, out endStop))
             {
-                _routeManipulationService.SequenceStops(startStop, endStop, SequencingGoal.TimeWindows, true);
+                _routeManipulationService.SequenceStops(startStop, endStop, SequencingGoal.TimeWindow, true);
             }
         }
         private void ForceSequenceStopsUsingPassExecute()
@@ -330,7 +330,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
         {
             var serviceableStops = TargetEntities.OfType<ServiceableStop>();
 
-            if (!UserPermissions.Current.HasPermission(Permission.AdjustStopServiceWindow))
+            if (!UserPermissions.Current.HasPermission(Permission.CanModifyServiceWindow))
                 return false;
             if (serviceableStops.Any() && serviceableStops.All(s => 
                 (IsPlanActive(s.Route) || IsStrategic(s.Route) || IsDispatchNotCompleted(s.Route)) && !s.Route.IsLoadedToDevice && IsPendingNotCancelled(s)))
@@ -412,7 +412,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
                 && (!stop.IsCancelled)
                 && (IsPlanActive(stop.Route) || IsDispatchNotCompleted(stop.Route)))
             {
-                if (stop.State == StopState.PendingScheduled && (!IsDepartureDepot(stop)))
+                if (stop.State == StopState.Pending && (!IsDepartureDepot(stop)))
                 {
                     return true;
                 }
@@ -484,7 +484,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
                 return false;
             }
 
-            if (stop.State == StopState.PendingScheduled && (!IsDepartureDepot(stop)))
+            if (stop.State == StopState.Pending && (!IsDepartureDepot(stop)))
             {
                 return true;
             }
@@ -540,7 +540,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
                 return false;
             }
 
-            if (!(IsArrivalDepot(stop)) && (!(IsDiversion(stop))) && (!IsDepartureDepot(stop) || stop.Route.State == RouteState.New) &&
+            if (!(IsArrivalDepot(stop)) && (!(IsDiversion(stop))) && (!IsDepartureDepot(stop) || stop.Route.State == RouteState.Pending) &&
                 (stop.Route.Stops != null) && IsPendingNotCancelled(stop) && (!stop.Route.PassRecalculateBreaksAfterRouteCreation))
             {
                 return (IsPlanActive(stop.Route) || IsDispatchNotCompleted(stop.Route) || IsStrategic(stop.Route));
@@ -553,7 +553,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
         {
             var view = _container.Resolve<NonServiceableStopEditView>();
 
-            view.ViewModel.Populate(new NonServiceableStop(), EntityEditState.Add);
+            view.ViewModel.Populate(new NonServiceableStop(), EntityEditState.New);
 
             view.ViewModel.AssociatedStop = TargetEntities[0];
 
@@ -573,7 +573,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
                 return false;
             }
 
-            if (!(IsArrivalDepot(stop)) && (!(IsDiversion(stop))) && (!IsDepartureDepot(stop) || stop.Route.State == RouteState.New) &&
+            if (!(IsArrivalDepot(stop)) && (!(IsDiversion(stop))) && (!IsDepartureDepot(stop) || stop.Route.State == RouteState.Pending) &&
                 (stop.Route.Stops != null) && IsPendingNotCancelled(stop) && (!stop.Route.PassMultiDayRoutingIsEnabled || !stop.Route.PassRecalculateLayoversAfterRouteCreation))
             {
                 return (IsPlanActive(stop.Route) || IsDispatchNotCompleted(stop.Route) || IsStrategic(stop.Route));
@@ -587,7 +587,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
             var selectedStop = TargetEntities[0];
             var view = _container.Resolve<LayoverStopEditView>();
 
-            view.ViewModel.Populate(new LayoverStop { AssociatedStop = selectedStop }, EntityEditState.Add);
+            view.ViewModel.Populate(new LayoverStop { AssociatedStop = selectedStop }, EntityEditState.New);
 
             RegionTool.AddView(view, null);
         }
@@ -611,7 +611,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
             {
                 if ((IsPlanActive(stop.Route) || IsDispatchNotCompleted(stop.Route) || IsStrategic(stop.Route)))
                 {
-                    if (stop.State == StopState.PendingScheduled)
+                    if (stop.State == StopState.Pending)
                     {
                         return true;
                     }
@@ -637,7 +637,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
         {
             var view = _container.Resolve<MidRouteDepotStopEditView>();
 
-            view.ViewModel.Populate(new MidRouteDepotStop(), EntityEditState.Add);
+            view.ViewModel.Populate(new MidRouteDepotStop(), EntityEditState.New);
 
             view.ViewModel.AssociatedStop = TargetEntities[0];
 
@@ -651,7 +651,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
                 return false;
             }
 
-            if ((!IsArrivalDepot(stop)) && (!IsDiversion(stop)) && (!IsDepartureDepot(stop) || stop.Route.State == RouteState.New) && IsPendingNotCancelled(stop))
+            if ((!IsArrivalDepot(stop)) && (!IsDiversion(stop)) && (!IsDepartureDepot(stop) || stop.Route.State == RouteState.Pending) && IsPendingNotCancelled(stop))
             {
                 return (IsPlanActive(stop.Route) || IsDispatchNotCompleted(stop.Route) || !IsStrategic(stop.Route));
             }
@@ -662,7 +662,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
         {
             var view = _container.Resolve<MaintenanceStopEditView>();
             var stop = TargetEntities[0];
-            view.ViewModel.Populate(new MaintenanceStop(), EntityEditState.Add);
+            view.ViewModel.Populate(new MaintenanceStop(), EntityEditState.New);
             view.ViewModel.AssociatedStop = stop;
             RegionTool.AddView(view, null);
         }
@@ -729,7 +729,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
         }
         private bool UnrouteCanExecute()
         {
-            return TargetEntities.Any(s => IsStrategic(s.Route)) && TargetEntities.All(s => s.Type == ClientStopType.Order) &&
+            return TargetEntities.Any(s => IsStrategic(s.Route)) && TargetEntities.All(s => s.Type == ClientStopType.ServiceableStop) &&
                    TargetEntities.All(s => s.Route.CanModifyRoute());
         }
 
@@ -841,7 +841,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
         }
         private bool IsMidRouteDepot(Stop stop)
         {
-            return stop.Type == ClientStopType.MidDayDepot;
+            return stop.Type == ClientStopType.MidRouteDepotStop;
         }
         private bool IsEditableLayover(Stop stop)
         {
@@ -879,7 +879,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
         }
         private bool IsPendingNotCancelled(Stop stop)
         {
-            return (stop.State == StopState.PendingScheduled) && (!stop.IsCancelled);
+            return (stop.State == StopState.Pending) && (!stop.IsCancelled);
         }
         private bool IsLastStop(Stop stop)
         {
@@ -897,7 +897,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
         private bool IsDispatchNotCompleted(Route route)
         {
             return route.Phase == RoutePhase.Dispatch &&
-                   route.State != RouteState.DispatchCompleted &&
+                   route.State != RouteState.Completed &&
                    route.State != RouteState.ReturnCompleted;
         }
         private List<Stop> FilteredTargetEntities
@@ -908,12 +908,12 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
         {
             var origin = stop.Route.Stops.FirstOrDefault();
 
-            if (IsDepartureDepot(stop) && origin != null && origin.State != StopState.PendingScheduled)
+            if (IsDepartureDepot(stop) && origin != null && origin.State != StopState.Pending)
             {
                 return origin;
             }
 
-            return stop.Route.Stops.FirstOrDefault(s => s.Index > stop.Index && s.State != StopState.PendingScheduled);
+            return stop.Route.Stops.FirstOrDefault(s => s.Index > stop.Index && s.State != StopState.Pending);
         }
 
         public override void InitializeCommands(List<Stop> targetEntities, Stop focusedEntity = null)

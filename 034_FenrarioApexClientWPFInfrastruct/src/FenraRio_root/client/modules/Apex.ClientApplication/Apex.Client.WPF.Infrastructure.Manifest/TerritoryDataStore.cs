@@ -79,7 +79,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest
             _depotCache = depotCache;
             _eventAggregator = eventAggregator;
             _refreshTreeLock = new object();
-            _mapRouteSettings = corePersistableSettings.GetMapRouteSettings(MapSettingSetType.ActiveRoutes.ToString());
+            _mapRouteSettings = corePersistableSettings.GetMapRouteSettings(MapSettingSetType.StrategicPlanningMapSettingSet.ToString());
 
             _updatePlanningCacheJobPollingService = updatePlanningCacheJobPollingService;
             _updatePlanningCacheJobPollingService.PollingInterval = 500;

@@ -422,7 +422,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
             var view = _container.Resolve<IEntityEditorView<Territory>>();
             view.ViewModel.EditorMode = editorMode;
 
-            if (editorMode == EntityEditorMode.Create || editorMode == EntityEditorMode.CreateTerritories)
+            if (editorMode == EntityEditorMode.CreateSingle || editorMode == EntityEditorMode.CreateTerritories)
             {
                 if (session == null)
                 {
@@ -440,7 +440,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
 
                 view.ViewModel.Populate(singleTerritory);
             }
-            else if (editorMode == EntityEditorMode.Copy)
+            else if (editorMode == EntityEditorMode.Clone)
             {
                 view.ViewModel.Populate(new ObservableCollection<Territory>(TargetEntities), FocusedEntity);
             }
@@ -461,7 +461,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
 
         private void NewTerritoriesExecute()
         {
-            InvokeEntityEditor(EntityEditorMode.Create);
+            InvokeEntityEditor(EntityEditorMode.CreateSingle);
         }
 
         #endregion
@@ -487,7 +487,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
 
         private void CloneTerritoriesExecute()
         {
-            InvokeEntityEditor(EntityEditorMode.Copy);
+            InvokeEntityEditor(EntityEditorMode.Clone);
         }
 
         #endregion
@@ -535,7 +535,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
 
         private void SequenceByTimeWindowExecute()
         {
-            SequenceInBackground(ProjectResources.SequenceByTimeWindowTooltip, SequencingGoal.ServiceWindow);
+            SequenceInBackground(ProjectResources.SequenceByTimeWindowTooltip, SequencingGoal.TimeWindow);
         }
 
         private void SequenceUsingPassExecute()
@@ -559,7 +559,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
 
         private void ForceSequenceByTimeWindowExecute()
         {
-            SequenceInBackground(ProjectResources.SequenceByTimeWindowTooltip, SequencingGoal.ServiceWindow, forceSequence: true);
+            SequenceInBackground(ProjectResources.SequenceByTimeWindowTooltip, SequencingGoal.TimeWindow, forceSequence: true);
         }
 
         private void ForceSequenceUsingPassExecute()

@@ -39,6 +39,7 @@ using RouteManifestViewResources = Fenrario.Apex.Client.WPF.Infrastructure.Manif
 using PlanningManifestViewResources = Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views.Planning.Resources.PlanningManifestView;
 using ManifestProjectResources = Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Resources.ProjectResources;
 using PresentationProjectResources = Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Resources.ProjectResources;
+using Viewport = Fenrario.Base.Spatial.Viewport;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views.Planning
 {

@@ -96,8 +96,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
         {
             var editorView = _container.Resolve<IEntityEditorView<Order>>();
             editorView.ViewModel.EditorMode = editorMode;
-            if (editorMode == EntityEditorMode.New ||
-                editorMode == EntityEditorMode.Duplicate)
+            if (editorMode == EntityEditorMode.CreateSingle ||
+                editorMode == EntityEditorMode.Clone)
             {
                 var newOrder = new ObservableCollection<Order>() {new Order()};
                 editorView.ViewModel.Populate(newOrder, null);
@@ -122,7 +122,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
 		        return TargetEntities.All(o => ((o.Route.Phase == RoutePhase.Staged && 
 		            o.Route.Status == RouteStatus.Scheduled) ||
 		            o.Route.Phase == RoutePhase.Routed)
-		            && o.ServiceableStop.State == StopState.Planned
+		            && o.ServiceableStop.State == StopState.Pending
 		            && o.IsCurrent);
 		    }
 		    return false;
@@ -156,7 +156,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
         private bool CancelCanExecute()
         {
             return TargetEntities != null && TargetEntities.Count > 0 && TargetEntities.All(o => o.Route.Phase == RoutePhase.Routed &&
-                                                                                           o.ServiceableStop.State == StopState.Planned &&
+                                                                                           o.ServiceableStop.State == StopState.Pending &&
                                                                                            !o.IsCancelled);
         }
 
@@ -171,7 +171,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
         bool UnCancelCanExecute()
         {
             return TargetEntities != null && TargetEntities.Count > 0 && TargetEntities.All(o => o.Route.Phase == RoutePhase.Routed &&
-                                                                                           o.ServiceableStop.State == StopState.Planned &&
+                                                                                           o.ServiceableStop.State == StopState.Pending &&
                                                                                            !o.ServiceableStop.IsCancelled &&
                                                                                            o.IsCancelled);
         }

@@ -174,7 +174,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
                 if (payloadItem is ServiceableStop cs && cs.IsCancelled && payload.Items.Count == 1 && !cs.ServiceLocation.IsDeleted)
                 {
                     DelegateCommandEx<ServiceableStop> command;
-                    if (cs.ServiceLocation.GeofenceType == GeofenceType.RadiusCircle)
+                    if (cs.ServiceLocation.GeofenceType == GeofenceType.Simple)
                         command = new DelegateCommandEx<ServiceableStop>(EditRadiusExecute, Logger);
                     else
                         command = new DelegateCommandEx<ServiceableStop>(EditPolygonExecute, Logger, false);
@@ -189,7 +189,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
 
                     payload.MenuItems.Add(editRadiusMenuItem);
 
-                    if (cs.ServiceLocation.GeofenceType == GeofenceType.RadiusCircle)
+                    if (cs.ServiceLocation.GeofenceType == GeofenceType.Simple)
                     {
                         var geocodeMenuItem = new ContextMenuItem(
                             "GeocodeLocation",
@@ -254,7 +254,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
                         if (!stop.ServiceLocation.IsDeleted)
                         {
                             DelegateCommandEx<ServiceableStop> command;
-                            if (stop.ServiceLocation.GeofenceType == GeofenceType.RadiusCircle)
+                            if (stop.ServiceLocation.GeofenceType == GeofenceType.Simple)
                                 command = new DelegateCommandEx<ServiceableStop>(EditRadiusExecute, Logger);
                             else
                                 command = new DelegateCommandEx<ServiceableStop>(EditPolygonExecute, Logger, false);
@@ -269,7 +269,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
 
                             payload.MenuItems.Add(editRadiusMenuItem);
 
-                            if (stop.ServiceLocation.GeofenceType == GeofenceType.RadiusCircle)
+                            if (stop.ServiceLocation.GeofenceType == GeofenceType.Simple)
                             {
                                 var geocodeMenuItem = new ContextMenuItem(
                                     "GeocodeLocation",

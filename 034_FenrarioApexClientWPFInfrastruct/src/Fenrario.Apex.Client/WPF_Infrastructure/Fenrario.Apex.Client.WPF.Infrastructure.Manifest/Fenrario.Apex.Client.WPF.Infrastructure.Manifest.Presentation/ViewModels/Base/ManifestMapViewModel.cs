@@ -282,7 +282,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
       // rules for servicable stop geocoding
       if (serviceableStop == null || (serviceableStop.Route.Status ==
             RouteStatus.Complete || serviceableStop.Route.Phase ==
-            RoutePhase.Historical || serviceableStop.State != StopState.Planned))
+            RoutePhase.Historical || serviceableStop.State != StopState.Pending))
       {
         // rules for order group geocoding
         if (unassignedOrderGroup == null)
@@ -1128,7 +1128,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
             || castedViewModel.MapViewType == TerritoryMapViewType.StandardNavigation)
         {
           view.ViewModel.DynamicUserControlView = _container.Resolve<ITerritoryViewMapOptionsView>();
-          view.ViewModel.Populate(MapOptionsViewType.Territory);
+          view.ViewModel.Populate(MapOptionsViewType.TerritoryView);
         }
         else if (castedViewModel.MapViewType == TerritoryMapViewType.Assignment)
         {
@@ -1165,19 +1165,19 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
         MapOptionsViewType mapViewType;
         if (routeMap.IsRouteDispatch)
         {
-          mapViewType = MapOptionsViewType.RouteDispatch;
+          mapViewType = MapOptionsViewType.RouteDispatchView;
         }
         else if (routeMap.IsRouteQuery)
         {
-          mapViewType = MapOptionsViewType.RouteQuery;
+          mapViewType = MapOptionsViewType.RouteQueryView;
         }
         else if (routeMap.IsInsertOnBuiltRoutes)
         {
-          mapViewType = MapOptionsViewType.Insertion;
+          mapViewType = MapOptionsViewType.InsertOnBuiltRoutesView;
         }
         else
         {
-          mapViewType = MapOptionsViewType.Route;
+          mapViewType = MapOptionsViewType.DailyRouteView;
         }
 
         view.ViewModel.Populate(mapViewType);

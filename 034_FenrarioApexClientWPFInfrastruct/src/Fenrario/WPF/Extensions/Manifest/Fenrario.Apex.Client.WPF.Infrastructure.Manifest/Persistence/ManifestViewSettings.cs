@@ -15,6 +15,7 @@ using System.Text;
 using System.Windows;
 using System.Xml.Linq;
 using System.Xml.XPath;
+using DayOfWeek = System.DayOfWeek;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Persistence
 {

@@ -5,6 +5,7 @@ using Fenrario.Apex.Client.Common.Core.Tools;
 using Fenrario.Base.Persistence;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Models;
 using Fenrario.Base.Spatial;
+using Viewport = Fenrario.Base.Spatial.Viewport;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Persistence
 {

@@ -15,6 +15,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.Enums
 
         StrategicRouteView      = 0x20,
 
-        TerritoryView           = 0x40
+        TerritoryView           = 0x40,
+
+        Sketching               = 0x80,
     }
 }

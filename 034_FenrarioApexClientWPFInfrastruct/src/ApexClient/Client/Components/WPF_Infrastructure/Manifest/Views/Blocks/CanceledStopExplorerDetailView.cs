@@ -31,7 +31,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
 
                 if (stop != null)
                 {
-                    if (!stop.CancelNeedsAttention)
+                    if (stop.CancelNeedsAttention)
                     {
                         var alertTemplate = _templates.TryFindResource("UnacknowledgedCanceledStopRowDataTemplate") as DataTemplate;
 

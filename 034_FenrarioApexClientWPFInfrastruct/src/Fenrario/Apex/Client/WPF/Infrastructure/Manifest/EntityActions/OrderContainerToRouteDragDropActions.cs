@@ -4,7 +4,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using Fenrario.Apex.Client.Common.Core.Models;
-using Fenrario.Apex.Client.Common.Core.Models.AutomaticPlacement;
+using static Fenrario.Apex.Client.Common.Core.Models.AutomaticPlacement;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityActions;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
@@ -243,7 +243,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
 
             var sourceContainers = GetSourceOrderContainers(dropCommandParameter);
             Route targetRoute = dropCommandParameter.TargetEntities[0];
-            _routeManipulationService.MoveOrderContainersToRoute(sourceContainers, targetRoute, AutomaticPlacementGoal.MinCost);
+            _routeManipulationService.MoveOrderContainersToRoute(sourceContainers, targetRoute, AutomaticPlacementGoal.Cost);
         }
 
         private void ForceInsertByCostExecute(object commandParameter)
@@ -254,7 +254,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
 
             var sourceContainers = GetSourceOrderContainers(dropCommandParameter);
             Route targetRoute = dropCommandParameter.TargetEntities[0];
-            _routeManipulationService.MoveOrderContainersToRoute(sourceContainers, targetRoute, AutomaticPlacementGoal.MinCost, true);
+            _routeManipulationService.MoveOrderContainersToRoute(sourceContainers, targetRoute, AutomaticPlacementGoal.Cost, true);
         }
 
         private void InsertByTimeWindowExecute(object commandParameter)
@@ -265,7 +265,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
 
             var sourceContainers = GetSourceOrderContainers(dropCommandParameter);
             Route targetRoute = dropCommandParameter.TargetEntities[0];
-            _routeManipulationService.MoveOrderContainersToRoute(sourceContainers, targetRoute, AutomaticPlacementGoal.MinTot);
+            _routeManipulationService.MoveOrderContainersToRoute(sourceContainers, targetRoute, AutomaticPlacementGoal.TimeWindow);
         }
         private void ForceInsertByTimeWindowExecute(object commandParameter)
         {
@@ -275,7 +275,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
 
             var sourceContainers = GetSourceOrderContainers(dropCommandParameter);
             Route targetRoute = dropCommandParameter.TargetEntities[0];
-            _routeManipulationService.MoveOrderContainersToRoute(sourceContainers, targetRoute, AutomaticPlacementGoal.MinTot, true);
+            _routeManipulationService.MoveOrderContainersToRoute(sourceContainers, targetRoute, AutomaticPlacementGoal.TimeWindow, true);
         }
         private void InsertUsingPassExecute(object commandParameter)
         {
@@ -285,7 +285,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
 
             var sourceContainers = GetSourceOrderContainers(dropCommandParameter);
             Route targetRoute = dropCommandParameter.TargetEntities[0];
-            _routeManipulationService.MoveOrderContainersToRoute(sourceContainers, targetRoute, AutomaticPlacementGoal.UsingExisting);
+            _routeManipulationService.MoveOrderContainersToRoute(sourceContainers, targetRoute, AutomaticPlacementGoal.Pass);
         }
         private void ForceInsertUsingPassExecute(object commandParameter)
         {
@@ -295,7 +295,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
 
             var sourceContainers = GetSourceOrderContainers(dropCommandParameter);
             Route targetRoute = dropCommandParameter.TargetEntities[0];
-            _routeManipulationService.MoveOrderContainersToRoute(sourceContainers, targetRoute, AutomaticPlacementGoal.UsingExisting, true);
+            _routeManipulationService.MoveOrderContainersToRoute(sourceContainers, targetRoute, AutomaticPlacementGoal.Pass, true);
         }
         public DragDropActions GetDragDropActions(List<Route> targetEntities, IList sourceEntities, DropPosition position = default(DropPosition))
         {

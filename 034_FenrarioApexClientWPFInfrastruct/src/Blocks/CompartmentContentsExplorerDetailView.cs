@@ -21,5 +21,10 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
         {
         }
         #endregion
+
+        /// <summary>
+        /// The detail view's view model with the compartment contents it lists.
+        /// </summary>
+        public new GridExplorerDetailViewModel<CompartmentContents> ViewModel => base.ViewModel as GridExplorerDetailViewModel<CompartmentContents>;
     }
 }

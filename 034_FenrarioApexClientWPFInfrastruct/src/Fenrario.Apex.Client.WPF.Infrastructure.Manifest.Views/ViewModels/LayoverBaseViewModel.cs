@@ -109,7 +109,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
                     _duration = value;
                     _suggestLayoversHasExecuted = false;
                     CheckValidity();
-                    OnPropertyChanged("Duration", true, validate: true);
+                    OnPropertyChanged("Duration", true, needsValidation: true);
                 }
             }
         }
@@ -127,7 +127,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
                     _departureOrArrivalTime = value;
                     _suggestLayoversHasExecuted = false;
                     CheckValidity();
-                    OnPropertyChanged("DepartureOrArrivalTime", true, validate: true);
+                    OnPropertyChanged("DepartureOrArrivalTime", true, needsValidation: true);
                 }
             }
         }

@@ -106,7 +106,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views.Planning
         {
             if (IsVisible && !_isMasterDetailViewInitialized)
             {
-                _ordersMasterDetailView.Initialize();
+                _ordersMasterDetailView.Initialize(null);
                 _isMasterDetailViewInitialized = true;
             }
         }

@@ -1,6 +1,5 @@
 using Microsoft.Practices.Prism.Events;
 using Fenrario.Apex.Client.Common.Core.Models;
-using Fenrario.Apex.Client.Common.Foundation.Logging;
 using Fenrario.Apex.Client.WPF.Foundation.Commands;
 using Fenrario.Apex.Client.WPF.Foundation.Services;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core;
@@ -10,20 +9,17 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Models;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Tools;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Events;
-using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Extensions;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Resources;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Resources;
-using Fenrario.Apex.Client.WPF.Infrastructure.Routing.Services;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services.Interfaces;
-using Fenrario.Apex.Client.WPF.Infrastructure.Views;
-using Fenrario.Apex.Client.WPF.Infrastructure.Views.ViewModels;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using Microsoft.Practices.Unity;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
 using System.Windows;
+using ProjectResources = Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Resources.ProjectResources;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
 {
@@ -95,8 +91,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
 
             var speedAssignExecuter = new DelegateCommandEx<List<Route>>(
                 SpeedAssignExecute,
-                SpeedAssignExecuteCanExecute,
-                continueOnCapturedContext: false);
+                SpeedAssignExecuteCanExecute);
 
             //If we found more than 1 Routing Session, we must add them as submenus
             foreach (var session in sessionToRouteMapping.Keys)
@@ -109,8 +104,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
                     caption,
                     tooltip,
                     speedAssignExecuter,
-                    continueOnCapturedContext: false,
-                    parameter: sessionToRouteMapping[session]);
+                    commandParameter: sessionToRouteMapping[session]);
 
                 speedAssignMenuItems.Add(sessionMenuItem);
             }
@@ -135,8 +129,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
                     ProjectResources.SpeedAssignCaption,
                     ProjectResources.SpeedAssignTooltip,
                     speedAssignExecuter,
-                    continueOnCapturedContext: false,
-                    parameter : TargetEntities);
+                    commandParameter : TargetEntities);
 
                 localItems.Add(speedAssignMenu);
                 _nonStrategicPlanningMenuItems.Add(speedAssignMenu);

@@ -318,7 +318,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Controls
                 ProjectResources.PurchaseRequiredTitle,
                 MessageBoxButton.OKCancel,
                 MessageBoxImage.Asterisk,
-                iconOverride: panel)
+                element: panel)
                 == MessageBoxResult.OK)
             {
                 RegionTool.AddView(ServiceLocator.Current.GetInstance<IPurchasedFeaturesView>());

@@ -584,7 +584,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
             _unassignedsView.ViewModel.ListViewModel.Refresh(false, true);
             if (this._stopQueryPanel != null)
             {
-                ((StopQueryListView)_stopQueryPanel.Content).ViewModel.Refresh(false,true);
+                ((StopQueryListViewModel)((StopQueryListView)_stopQueryPanel.Content).ViewModel).Refresh(false,true);
             }
             UpdateTitle();
             UpdateRollingSessionHeader();
@@ -626,7 +626,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
                 AllowDockToDocumentGroup = false
             };
             var stopQueryView = Container.Resolve<StopQueryListView>();
-            stopQueryView.ViewModel.DataStore = this.ViewModel.DataStore;
+            ((StopQueryListViewModel)stopQueryView.ViewModel).DataStore = this.ViewModel.DataStore;
             this.AddContentToPanel(stopQueryPanel, stopQueryView);
             var floatGroup = new FloatGroup()
             {

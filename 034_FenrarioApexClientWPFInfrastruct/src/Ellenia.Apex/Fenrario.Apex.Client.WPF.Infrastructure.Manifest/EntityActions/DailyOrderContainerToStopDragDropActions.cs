@@ -46,7 +46,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
                 return null;
             }
 
-            return dailyOrderContainers.Select(oc => oc.Item).ToList();
+            return dailyOrderContainers.Select(oc => (IOrderContainer)oc.Item).ToList();
         }
 
         private List<IContextMenuItem> CreateContextMenuItems(object commandParameter)

@@ -96,13 +96,13 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
 
             list.Add(
                 new ContextMenuItem(
-                    id: CommandId.Insert.ToString(),
-                    caption: ProjectResources.InsertCaption,
+                    identifier: CommandId.Insert.ToString(),
+                    title: ProjectResources.InsertCaption,
                     toolTip: ProjectResources.InsertTooltip,
-                    executeCommand: InsertExecute,
-                    canExecuteCommand: OrderCommandCanExecute,
+                    executeMethod: InsertExecute,
+                    canExecuteMethod: OrderCommandCanExecute,
                     commandParameter: commandParameter,
-                    logger: _customLogger));
+                    customLogger: _customLogger));
             list[0].StartsNewGroup = true;
             return list;
         }

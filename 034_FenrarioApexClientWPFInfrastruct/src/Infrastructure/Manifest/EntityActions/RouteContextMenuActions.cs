@@ -7,10 +7,7 @@ using System.Windows.Input;
 using DevExpress.Xpf.DocumentViewer;
 using Microsoft.Practices.ServiceLocation;
 using Microsoft.Practices.Unity;
-using Fenrario.Apex.Client.Common.Core.Constants;
-using Fenrario.Apex.Client.Common.Core.Interfaces.WebServices;
 using Fenrario.Apex.Client.Common.Core.Models;
-using Fenrario.Apex.Client.Common.Core.Services;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Foundation.Services;
@@ -18,13 +15,7 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Tools;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Models;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Resources;
-using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Services;
-using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.RouteEdit.Tabs;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views;
-using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views.RouteEdit.Panels;
-using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views.RouteEdit.Tabs;
-using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views.RouteMonitor.Panels;
-using Fenrario.Apex.Client.WPF.Infrastructure.Reports;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions

@@ -166,7 +166,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
       StopTemplate selectedStopTemplate = TargetEntities[0];
 
       var view = _container.Resolve<LayoverStopTemplateEditView>();
-      view.ViewModel.Populate(new LayoverStopTemplate { AssociatedStop = selectedStopTemplate});
+      view.ViewModel.Populate(new LayoverStopTemplate { AssociatedStop = selectedStopTemplate}, EntityEditState.New);
 
       RegionTool.AddView(view);
     }

@@ -59,7 +59,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
                     if (route != null)
                     {
                         ViewModel.TitleOverride =
-                            String.Format(CompartmentDetailsView.CompartmentContentsForRouteFormat,
+                            String.Format(Views.Resources.CompartmentDetailsView.CompartmentContentsForRouteFormat,
                                           route.ToShortString());
                         CompartmentContentsExplorerViewModel.AdditionalDisplayedNodes = null;
                     }
@@ -93,7 +93,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
                     CompartmentContentsExplorerDetailView.ViewModel.ChildItems.AddRange(children,true);
 
                     ViewModel.TitleOverride = 
-                        String.Format(CompartmentDetailsView.CompartmentContentsForRouteFormat, String.Join(", ", displayNames));
+                        String.Format(Views.Resources.CompartmentDetailsView.CompartmentContentsForRouteFormat, String.Join(", ", displayNames));
                     CompartmentContentsExplorerViewModel.AdditionalDisplayedNodes = nodes.Skip(1).ToList();
                 }
             }
@@ -131,11 +131,11 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
             {
                 var displayNames = childItems.Select(r => r.Route).Distinct().Select(r => r.ToShortString());
                 ViewModel.TitleOverride =
-                    String.Format(CompartmentDetailsView.CompartmentContentsForRouteFormat, String.Join(", ", displayNames));
+                    String.Format(Views.Resources.CompartmentDetailsView.CompartmentContentsForRouteFormat, String.Join(", ", displayNames));
             }
             else
             {
-                ViewModel.TitleOverride = CompartmentDetailsView.CompartmentContentsCaption;
+                ViewModel.TitleOverride = Views.Resources.CompartmentDetailsView.CompartmentContentsCaption;
                 CompartmentContentsExplorerViewModel.AdditionalDisplayedNodes = new List<IDataTreeNode>();
                 ViewModel.DisplayedNode = null;
             }

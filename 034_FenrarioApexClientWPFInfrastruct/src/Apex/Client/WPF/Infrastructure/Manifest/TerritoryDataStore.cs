@@ -3,10 +3,8 @@ using Microsoft.Practices.Prism.Commands;
 using Microsoft.Practices.Prism.Events;
 using Microsoft.Practices.ServiceLocation;
 using Microsoft.Practices.Unity;
-using Fenrario.Apex.Client.Common.Core.Collections;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Core.Tools;
-using Fenrario.Apex.Client.Common.Core.Tools.SessionHistory;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using Fenrario.Apex.Client.Common.Foundation.Tools;
 using Fenrario.Apex.Client.WPF.Foundation;
@@ -16,10 +14,8 @@ using Fenrario.Apex.Client.WPF.Foundation.Tools;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Events;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Models;
-using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Constants;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.DataTree;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Events;
-using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Concurrency;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services;
 using Fenrario.Base.SystemExtensions;
 using System;
@@ -69,7 +65,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest
 
                 if (!PlanningSessionContext.CacheInitialized)
                 {
-                    _planningSessionDataService.UpdatePlanningSessionCache(synchronous: false, session: PlanningSessionContext.Current.Session, jobContext: UpdateStrategicPlanningSessionCacheJobInfo.JobContext.LoadingDataTree);
+                    _planningSessionDataService.UpdatePlanningSessionCache(saveChanges: false, lockedSession: PlanningSessionContext.Current.Session, context: UpdateStrategicPlanningSessionCacheJobInfo.JobContext.LoadingDataTree);
                     return;
                 }
             }
@@ -172,8 +168,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest
                             }
 
                             // assign new recurring orders and routes
-                            TerritoryDataStore.TerritoryAssigner.AssignRecurringOrders(territories, RecurringOrders, skipBasedOnRetreival: false);
-                            TerritoryDataStore.TerritoryAssigner.AssignRoutes(territories, routes, skipBasedOnRetreival: false);
+                            TerritoryDataStore.TerritoryAssigner.AssignRecurringOrders(territories, RecurringOrders, updateTerritories: false);
+                            TerritoryDataStore.TerritoryAssigner.AssignRoutes(territories, routes, updateRoutes: false);
 
                             if (CurrentSessionHasChanged(currentEntityKey))
                             {
@@ -188,7 +184,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest
                             }
 
                             // update territory tree note --occurs regardless of retrieval level --occurs after retrieving new recurring orders and routes
-                            TerritoryDataStore.TerritoryAssigner.AssignTerritoryTimeUnits(territories, skipBasedOnRetreival: false);
+                            TerritoryDataStore.TerritoryAssigner.AssignTerritoryTimeUnits(territories, updateRoutes: false);
 
                             // Recalculate the serviceable stop order properties
                             SetServiceableStopOrderProperties(routes, RecurringOrders);

@@ -49,7 +49,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
                 return null;
             }
 
-            return sourceOrders.Select(oc => oc.Item).ToList();
+            return sourceOrders.Select(oc => (IOrderContainer)oc.Item).ToList();
         }
 
         private bool ValidTargetRoutes(List<Route> targetRoutes)
@@ -76,7 +76,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
                     DailyOrderContainerCommandCanExecute,
                     commandParameter,
                     _customLogger,
-                    purchasableFeaturesEx:
+                    purchaseFeature:
                     PurchasableFeaturesEx.PlacementRules | PurchasableFeaturesEx.WorkRules),
                 new ContextMenuItem("InsertByTimeWindow",
                     ProjectResources.ByTimeWindowCaption,
@@ -85,7 +85,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
                     DailyOrderContainerCommandCanExecute,
                     commandParameter,
                     _customLogger,
-                    purchasableFeaturesEx:
+                    purchaseFeature:
                     PurchasableFeaturesEx.PlacementRules | PurchasableFeaturesEx.WorkRules),
                 new ContextMenuItem("InsertUsingPass",
                     ProjectResources.UsingPassCaption,
@@ -121,7 +121,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
                     DailyOrderContainerCommandCanExecute,
                     commandParameter,
                     _customLogger,
-                    purchasableFeaturesEx:
+                    purchaseFeature:
                     PurchasableFeaturesEx.PlacementRules | PurchasableFeaturesEx.WorkRules),
                 new ContextMenuItem("ForceInsertByTimeWindow",
                     ProjectResources.ByTimeWindowCaption,
@@ -130,7 +130,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
                     DailyOrderContainerCommandCanExecute,
                     commandParameter,
                     _customLogger,
-                    purchasableFeaturesEx:
+                    purchaseFeature:
                     PurchasableFeaturesEx.PlacementRules | PurchasableFeaturesEx.WorkRules),
                 new ContextMenuItem("ForceInsertUsingPass",
                     ProjectResources.UsingPassCaption,

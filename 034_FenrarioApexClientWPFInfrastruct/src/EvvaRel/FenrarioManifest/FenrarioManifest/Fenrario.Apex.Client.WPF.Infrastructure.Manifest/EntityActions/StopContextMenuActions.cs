@@ -434,7 +434,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
         {
             var view = _container.Resolve<ICreateRoutedSimpleOrderView>();
             var stop = TargetEntities[0];
-            view.ViewModel.Populate(stop.Route);
+            view.ViewModel.Populate(stop.Route, null);
             view.ViewModel.AssociatedStop = stop;
             RegionTool.AddView(view, null);
         }
@@ -522,7 +522,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
                 }
             }
             view.ViewModel.Order = stopOrder;
-            view.ViewModel.Populate(route);
+            view.ViewModel.Populate(route, null);
 
             RegionTool.AddView(view, null);
         }
@@ -750,7 +750,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
                     {
                         var affectedTerritoryStops = TargetEntities.Where(s => s.Route != null && s.Route.Territory.EntityKey == t.EntityKey).ToList();
 
-                        _territoryManipulationService.MoveStopsToBestPositionTerritory(affectedTerritoryStops, t); 
+                        _territoryManipulationService.MoveStopsToBestPositionTerritory(affectedTerritoryStops, t, MoveRecurringOrderOptions.PlacementMethodType.RemoveFromRoute); 
                     });
                 });
         }

@@ -17,7 +17,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
       IManifestViewCache manifestViewCache,
       IUnityContainer container)
       : base(
-        messageService: messageService, 
+        userMessageService: messageService, 
         manifestViewCache: manifestViewCache, 
         logger: logger, 
         container: container, 

@@ -156,7 +156,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
                 ProjectResources.SequenceByCostTooltip,
                 SequenceByCostExecute,
                 SequenceCanExecute,
-                _customLogger, isItemUnderGroup: true);
+                _customLogger, startsWaitService: true);
             sequenceItems.Add(SequenceByCostCommandItem);
             SequenceByCost = SequenceByCostCommandItem.Command;
 
@@ -166,7 +166,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
                 ProjectResources.SequenceByTimeWindowTooltip,
                 SequenceByTimeWindowExecute,
                 SequenceCanExecute,
-                _customLogger, isItemUnderGroup: true);
+                _customLogger, startsWaitService: true);
             sequenceItems.Add(SequenceByTimeWindowCommandItem);
             SequenceByServiceWindow = SequenceByTimeWindowCommandItem.Command;
 
@@ -176,7 +176,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
                 ProjectResources.SequenceUsingPassTooltip,
                 SequenceUsingPassExecute,
                 SequenceCanExecute,
-                _customLogger, isItemUnderGroup: true);
+                _customLogger, startsWaitService: true);
             sequenceItems.Add(SequenceUsingPassCommandItem);
             SequenceByPass = SequenceUsingPassCommandItem.Command;
 
@@ -201,7 +201,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
                 ProjectResources.SequenceByCostTooltip,
                 ForceSequenceByCostExecute,
                 ForceSequenceCanExecute,
-                _customLogger, isItemUnderGroup: true);
+                _customLogger, startsWaitService: true);
             forceSequenceItems.Add(ForceSequenceByCostCommandItem);
             ForceSequenceByCost = ForceSequenceByCostCommandItem.Command;
 
@@ -211,7 +211,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
                 ProjectResources.SequenceByTimeWindowTooltip,
                 ForceSequenceByTimeWindowExecute,
                 ForceSequenceCanExecute,
-                _customLogger, isItemUnderGroup: true);
+                _customLogger, startsWaitService: true);
             forceSequenceItems.Add(ForceSequenceTimeWindowCommandItem);
             ForceSequenceByServiceWindow = ForceSequenceTimeWindowCommandItem.Command;
 
@@ -221,7 +221,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
                 ProjectResources.SequenceUsingPassTooltip,
                 ForceSequenceUsingPassExecute,
                 ForceSequenceCanExecute,
-                _customLogger, isItemUnderGroup: true);
+                _customLogger, startsWaitService: true);
             forceSequenceItems.Add(ForceSequenceByPassCommandItem);
             ForceSequenceByPass = ForceSequenceByPassCommandItem.Command;
 
@@ -240,7 +240,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
                 ProjectResources.FlipRoutesTooltip,
                 FlipExecute,
                 FlipCanExecute,
-                _customLogger, isItemUnderGroup: true);
+                _customLogger, startsWaitService: true);
             MenuItemsForSingleEntity.Add(flipCommandItem);
             MenuItemsForMultipleEntities.Add(flipCommandItem);
 
@@ -250,13 +250,13 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
                 ProjectResources.DeleteTerritoriesTooltip,
                 DeleteTerritoriesExecute,
                 DeleteTerritoriesCanExecute,
-                _customLogger, isItemUnderGroup: true) { StartsNewGroup = true };
+                _customLogger, startsWaitService: true) { StartsNewGroup = true };
             MenuItemsForSingleEntity.Add(DeleteTerritoriesCommandItem);
             MenuItemsForMultipleEntities.Add(DeleteTerritoriesCommandItem);
 
             if (Convert.ToBoolean(ConfigurationManager.AppSettings["DeleteTerritoryRoutes"]))
             {
-                var DeleteTerritoryRoutesCommandItem = new ContextMenuItem("DeleteTerritoryRoutes", "Delete Routes [Internal]", "Delete Routes [Internal]", DeleteTerritoryRoutesExecute, DeleteTerritoryRoutesCanExecute, _customLogger, isItemUnderGroup: true);
+                var DeleteTerritoryRoutesCommandItem = new ContextMenuItem("DeleteTerritoryRoutes", "Delete Routes [Internal]", "Delete Routes [Internal]", DeleteTerritoryRoutesExecute, DeleteTerritoryRoutesCanExecute, _customLogger, startsWaitService: true);
                 MenuItemsForSingleEntity.Add(DeleteTerritoryRoutesCommandItem);
                 MenuItemsForMultipleEntities.Add(DeleteTerritoryRoutesCommandItem);
             }
@@ -405,7 +405,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
                 ProjectResources.PrintTerritoriesTooltip,
                 PrintTerritoryMapsExecute,
                 PrintTerritoryMapsCanExecute,
-                _customLogger, isItemUnderGroup: true) { StartsNewGroup = true };
+                _customLogger, startsWaitService: true) { StartsNewGroup = true };
 
             MenuItemsForSingleEntity.Add(PrintTerritoryMapsCommandItem);
             MenuItemsForMultipleEntities.Add(PrintTerritoryMapsCommandItem);
@@ -589,7 +589,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
                 {
                     _statusService.SelectView(activePlanningManiFestView);
                     _statusService.ChangeStatusForView(activePlanningManiFestView.ViewModel, status);
-                    _statusService.StartProgressForView(activePlanningManiFestView.ViewModel, false, max: 1.0);
+                    _statusService.StartProgressForView(activePlanningManiFestView.ViewModel, false, maximum: 1.0);
 
                     isProgressStarted = true;
                 }

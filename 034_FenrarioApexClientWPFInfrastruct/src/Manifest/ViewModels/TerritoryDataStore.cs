@@ -146,7 +146,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest
                     // Remove all new Recurring Orders from cache for SOD. These should always be new Recurring Orders, or existing recurring orders that we do not have in our cache, thus
                     // no need to update the territorySets.
                     if (UserPermissions.HasSaveOnDemand
-                        && updatedRecurringOrder.OrderState == OrderState.New)
+                        && updatedRecurringOrder.State == OrderState.New)
                     {
                         updatedRecurringordersToAdd.Add(updatedRecurringOrder);
                     }
@@ -169,7 +169,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest
                             var recurringOrder = territoryFlatList[recurringOrderLocator.RecurringOrderIndex].RecurringOrders.Where(ro => ro.EntityKey == updatedRecurringOrder.EntityKey).ToList()[0];
                             Territory currentTerritory;
 
-                            switch (updatedRecurringOrder.OrderState)
+                            switch (updatedRecurringOrder.State)
                             {
                                 case OrderState.New:
                                 case OrderState.Planned:

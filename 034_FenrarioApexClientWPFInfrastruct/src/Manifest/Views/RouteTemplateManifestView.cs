@@ -411,7 +411,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
 					IDataTreeNode routeTemplateNode = ViewModel.DataStore.FindNodeForItem(filteredStopTemplate.RouteTemplate);
 					if(routeTemplateNode != null && routeTemplateNode.HasUnretrievedChildren)
 					{
-						ViewModel.DataStore.RetrieveChildren(routeTemplateNode);
+						ViewModel.DataStore.RetrieveChildren(routeTemplateNode, false);
 					}
 				}
 

@@ -237,12 +237,12 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
             get { return (State == DeleteStrategicRoutingSessionJobState.Ready || 
                          State == DeleteStrategicRoutingSessionJobState.Complete ||
                          State == DeleteStrategicRoutingSessionJobState.Error ||
-                         State == DeleteStrategicRoutingSessionJobState.Cancelled ); }
+                         State == DeleteStrategicRoutingSessionJobState.Canceled ); }
         }
 
         public bool ShowCancel
         {
-            get { return (State == DeleteStrategicRoutingSessionJobState.Running && !IsCanceling); }
+            get { return (State == DeleteStrategicRoutingSessionJobState.Processing && !IsCanceling); }
         }
 
         public void Populate(List<StrategicRoutingSession> sessions)
@@ -277,7 +277,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
                     _statusService.ChangeStatusForView(this, string.Empty);
                 }
 
-                else if (_state == DeleteStrategicRoutingSessionJobState.Running)
+                else if (_state == DeleteStrategicRoutingSessionJobState.Processing)
                 {
                     IsProcessing = true;
                     IsComplete = false;
@@ -316,7 +316,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
                     _statusService.EndProgressForView(this);
                     _statusService.ChangeStatusForView(this, StatusMessage);
                 }
-                else if (_state == DeleteStrategicRoutingSessionJobState.Cancelled)
+                else if (_state == DeleteStrategicRoutingSessionJobState.Canceled)
                 {
                     IsCanceling = false;
                     IsProcessing = false;
@@ -376,14 +376,14 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
                 }
                 else if (_jobInfo.State == JobState.Cancelled)
                 {
-                    State = DeleteStrategicRoutingSessionJobState.Cancelled;
+                    State = DeleteStrategicRoutingSessionJobState.Canceled;
                     IsCanceling = false;
                     _eventAggregator.GetEvent<EntitiesDeletedEvent<StrategicRoutingSession>>().Publish(deletedSessions);
                     return;
                 }
                 else if (_jobInfo.State == JobState.Created || _jobInfo.State == JobState.Running)
                 {
-                    State = DeleteStrategicRoutingSessionJobState.Running;
+                    State = DeleteStrategicRoutingSessionJobState.Processing;
 
                     var eta = _jobInfo.Result.EstimatedTimeRemaining;
 
@@ -471,7 +471,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
                 _jobEntityKey = null;
             }
 
-            State = _jobEntityKey == null ? DeleteStrategicRoutingSessionJobState.Error : DeleteStrategicRoutingSessionJobState.Running;
+            State = _jobEntityKey == null ? DeleteStrategicRoutingSessionJobState.Error : DeleteStrategicRoutingSessionJobState.Processing;
         }
 
         private bool CancelJobCanExecute(object view)

@@ -615,6 +615,11 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 		/// </summary>
 		[EnumMember()] 
 		StrategicRoutingInvalidSessions = 239,
+		/// <summary>
+		/// Applied when a transfer of the entities of a request could not be completed.
+		/// </summary>
+		[EnumMember()] 
+		TransferFailed = 240,
 	}
 	#endregion
 	#region ErrorReason

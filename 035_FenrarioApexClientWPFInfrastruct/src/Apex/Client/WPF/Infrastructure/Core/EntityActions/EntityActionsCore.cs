@@ -11,6 +11,12 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityActions
         AfterTransfer,
         Low,
         Second,
-        EntityStops
+        EntityStops,
+        RouteTemplate,
+        AfterOrder,
+        TemplateCombination,
+        Order,
+        StopsToRoute,
+        RecurringOrderToStop
     }
 }

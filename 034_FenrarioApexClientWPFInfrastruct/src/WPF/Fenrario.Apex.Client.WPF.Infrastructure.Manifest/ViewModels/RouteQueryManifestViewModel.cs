@@ -106,7 +106,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
                 // no results?
                 if (this.DataStore.AllRouteSets == null || this.DataStore.AllRouteSets.Count() == 0)
                 {
-                    _messageService.ShowMessage(RouteQueryManifestView.RoutesNotFoundTitle, RouteQueryManifestView.NoItemsFoundCaption, presentationSource: null);
+                    _messageService.ShowMessage(RouteQueryManifestView.RoutesNotFoundTitle, RouteQueryManifestView.NoItemsFoundCaption);
                 }
             }
             

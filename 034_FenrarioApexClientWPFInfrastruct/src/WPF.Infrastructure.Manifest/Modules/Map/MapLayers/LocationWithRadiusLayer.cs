@@ -5,6 +5,7 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Styles;
 using Fenrario.Apex.Client.WPF.Mapping.Layers;
 using Fenrario.Apex.Client.WPF.Mapping.MapItems;
 using Fenrario.Base.Spatial;
+using ServiceRadius = Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Models.ServiceRadius;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.MapLayers
 {

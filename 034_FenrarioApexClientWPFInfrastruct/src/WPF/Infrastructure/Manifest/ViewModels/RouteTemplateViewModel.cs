@@ -17,6 +17,7 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Resources;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views.Resources;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels;
+using Distance = Fenrario.Base.Measurement.Distance;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
 {
@@ -1001,7 +1002,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
 			AllowAdditionalOrdersWithNoRouteId = item.AllowAdditionalOrdersWithNoRouteId;
 			AlwaysCreate = item.AlwaysCreate;
 			StartsOnPreviousDay = item.StartsOnPreviousDay;
-			Color = item.Color ?? Color.ChooseRandomColor(null);
+			Color = (Color)item.Color ?? Color.ChooseRandomColor(null);
 			DeliveryDaysViewModel.DaysOfWeek = item.DeliveryDays;
 			Description = item.Description;
 			Destination = item.DestinationDepot;
@@ -1064,7 +1065,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
 			item.AllowAdditionalOrdersWithNoRouteId = AllowAdditionalOrdersWithNoRouteId;
 			item.AlwaysCreate = AlwaysCreate;
 			item.StartsOnPreviousDay = StartsOnPreviousDay;
-			item.Color = Color;
+			item.Color = Color.ToMediaColor();
 			item.DeliveryDays = DeliveryDaysViewModel.DaysOfWeek;
 			item.Description = Description;
 			if (Destination != null)

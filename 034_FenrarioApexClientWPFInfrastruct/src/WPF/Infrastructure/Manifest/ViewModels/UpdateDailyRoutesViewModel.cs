@@ -31,6 +31,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
     using Fenrario.Apex.Client.WPF.Infrastructure.Services.Interfaces;
 
     using Resources = Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views.Resources.UpdateDailyRoutesView;
+    using DayOfWeek = System.DayOfWeek;
 
     #endregion
     public class UpdateDailyRoutesViewModel : BaseDialogViewModel

@@ -41,7 +41,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views.Planning
             //allow drops only on all territory
             if (ViewModel is IRecurringOrderListViewModel)
             {
-                if (((IRecurringOrderListViewModel)ViewModel).ViewType != TerritoryListViewType.All)
+                if (((IRecurringOrderListViewModel)ViewModel).ViewType != ViewModels.Planning.RecurringOrdersViewModel.RecurringOrdersViewType.All)
                 {
                     return false;
                 }

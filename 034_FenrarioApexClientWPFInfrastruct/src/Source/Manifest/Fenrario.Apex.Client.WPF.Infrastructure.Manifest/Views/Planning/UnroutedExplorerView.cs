@@ -36,12 +36,12 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views.Planning
                 Territory territoryItem = ViewModel.DisplayedNode.Item as Territory;
                 if (territoryItem != null)
                 {
-                    ViewModel.TitleOverride = string.Format(Resources.PlanningManifestView.UnroutedTitleFormat, territoryItem);
+                    ViewModel.TitleOverride = string.Format(Planning.Resources.PlanningManifestView.UnroutedTitleFormat, territoryItem);
                 }
             }
             else
             {
-                ViewModel.TitleOverride = Resources.PlanningManifestView.UnroutedTitle;
+                ViewModel.TitleOverride = Planning.Resources.PlanningManifestView.UnroutedTitle;
             }
         }
 

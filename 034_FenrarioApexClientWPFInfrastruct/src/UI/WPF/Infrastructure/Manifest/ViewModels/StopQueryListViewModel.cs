@@ -38,6 +38,8 @@ using Fenrario.Base.SystemExtensions;
 using DevExpress.Xpf.CodeView;
 using DevExpress.Xpf.Grid;
 using Microsoft.Practices.Unity;
+using Microsoft.Practices.Prism.Commands;
+using Microsoft.Practices.Prism.Events;
 using System.Windows;
 using GridControl = DevExpress.Xpf.Grid.GridControl;
 
@@ -65,6 +67,50 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
         private RouteDataStore _dataStore;
         private SimpleExpressionBase[] _expressions;
         private SimpleExpressionBase[] _viewConfigExpressions;
+        #endregion
+
+        #region Constructor
+
+        public StopQueryListViewModel(
+            IEntityDataService<Stop> entityDataService,
+            ServerPersistableDataService serverPersistableDataService,
+            IEventAggregator eventAggregator,
+            IUnityContainer container,
+            Fenrario.Apex.Client.WPF.Infrastructure.Core.Persistence.CorePersistableSettings coreSettings,
+            ManifestPersistableSettings manifestSettings,
+            IUserMessageService userMessageService,
+            Fenrario.Apex.Client.Common.Foundation.Interfaces.ICustomLogger customLogger)
+            : base(serverPersistableDataService, eventAggregator, container,
+                   new TitleViewModel { Title = EntityTypeAttributes.GetEntityTypeAttributes(typeof(Stop)).TitlePlural },
+                   coreSettings, userMessageService, customLogger)
+        {
+            _cultureInfo = Thread.CurrentThread.CurrentCulture;
+            _uiCultureInfo = Thread.CurrentThread.CurrentUICulture;
+            _defaultPageSize = 2000;
+            _longRunningRequestPageSize = 500;
+            _timeExpensiveRouteStopThreshold = 100;
+            _settings = manifestSettings.StopQueryListViewSettings;
+            IncludeNonServiceableStops = _settings.IncludeNonServiceableStops;
+
+            Entities = new ObservableCollectionEx<Stop>();
+            EntityDataService = entityDataService;
+            EntityDataService.EntityDataServiceContextChanged += HandleEntityDataServiceContextChanged;
+
+            _bgRetriever = new ApplicationBackgroundWorker { WorkerSupportsCancellation = true };
+            _bgRetriever.DoWork += bgRetriever_DoWork;
+            _bgRetriever.RunWorkerCompleted += bgRetriever_RunWorkerCompleted;
+
+            RefreshItemsCommand = new DelegateCommand(RefreshItemsExecute, RefreshItemsCanExecute);
+
+            EventAggregator.GetEvent<EntitiesUpdatedEvent<Route>>().Subscribe(HandleRoutesUpdated);
+            EventAggregator.GetEvent<EntitiesDeletedEvent<Route>>().Subscribe(HandleRoutesDeleted);
+            EventAggregator.GetEvent<EntitiesCreatedEvent<Route>>().Subscribe(HandleRoutesCreated);
+            EventAggregator.GetEvent<RoutesCreatedEvent>().Subscribe(HandleCreateRoutesCompleted);
+            EventAggregator.GetEvent<RequestPropertyOptionsEvent<Route>>().Subscribe(HandleRequestPropertyOptions);
+
+            ActiveViewConfigurationChanged += OnActiveViewConfigurationChanged;
+        }
+
         #endregion
 
         #region Properties
@@ -551,9 +597,9 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
         {
             var stopPropertyOptions = new StopPropertyOptions();
             stopPropertyOptions.EnableAllProperties(
-                nameof(Stop.Actions),
-                nameof(Stop.InternalScoring),
-                nameof(Stop.Signature));
+                "Actions",
+                "InternalScoring",
+                "Signature");
 
             var expressionList = new List<SimpleExpressionBase>();
             expressionList.AddRange(DataStore.RetrievalExpressions);
@@ -778,7 +824,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
                     var left = (expression as ComparisonExpressionBase).Left as PropertyExpression;
                     if (left != null)
                     {
-                        if (left.Name.Equals(nameof(Route.BeginDate)) || left.Name.Equals(nameof(Route.EndDate)))
+                        if (left.Name.Equals("BeginDate") || left.Name.Equals("EndDate"))
                         {
                             left.Name = left.Name + "Value";
                         }

@@ -4,6 +4,7 @@ using System.Globalization;
 using System.Linq;
 using Microsoft.Practices.Unity;
 using Fenrario.Apex.Client.Common.Core.Models;
+using DistanceUnit = Fenrario.Base.Measurement.DistanceUnit;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.Planning
 {
@@ -869,7 +870,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.Planning
         private MeasurementOptions GetMeasurementOptions()
         {
             MeasurementOptions measurementOptions = SingleRegionContext.CurrentMeasurementOptions;
-            UserSettings userSettings = Microsoft.Practices.ServiceLocation.ServiceLocator.Current.GetInstance<UserSession>().User.Settings;
+            UserSettings userSettings = CommonServiceLocator.ServiceLocator.Current.GetInstance<UserSession>().User.Settings;
             if (userSettings.MeasurementOptions != null)
             {
                 measurementOptions = userSettings.MeasurementOptions;

@@ -2748,7 +2748,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
             
             if (item.DefaultDayOfWeek != null)
             {
-                DefaultDayOfWeek = item.DefaultDayOfWeek;
+                DefaultDayOfWeek = (DayOfWeek?)item.DefaultDayOfWeek;
             }
 
             var session = _container.Resolve<UserSession>();

@@ -81,7 +81,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
             _customLogger.SetLoggerName(GetType());
             _eventAggregator = eventAggregator;
             _routeContextMenuActions = Container.Resolve<RouteContextMenuActions>();
-            ViewModel.TitleInfo.Title = Resources.RouteDispatchManifestView.DispatchTitle;
+            ViewModel.TitleInfo.Title = Views.Resources.RouteDispatchManifestView.DispatchTitle;
 
             ViewModel.CannedViewConfigurationArgs = new CannedViewConfigurationArgs
             {
@@ -96,7 +96,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
             _dispatchRoutesView = Container.Resolve<ExplorerView<RouteSet>>();
             _dispatchRoutesView.ViewModel.CannedViewConfigurationArgs = ViewModel.CannedViewConfigurationArgs;
             _dispatchRoutesView.ViewModel.DataStore = ViewModel.DataStore;
-            _dispatchRoutesView.ViewModel.TitleOverride = Resources.RouteDispatchManifestView.DispatchRoutesCaption;
+            _dispatchRoutesView.ViewModel.TitleOverride = Views.Resources.RouteDispatchManifestView.DispatchRoutesCaption;
             _dispatchRoutesView.OpenInPlace = false;
             _dispatchRoutesView.NodeOpened += NodeOpenedHandler;
             _dispatchRoutesView.DropCommand = dropCommand;
@@ -338,7 +338,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
                 var showExceptionOnMap = new ContextMenuItem
                 {
                     Identifier = "ShowExceptionsOnMap",
-                    Title = Resources.RouteDispatchManifestView.ShowExceptionsOnMapCaption,
+                    Title = Views.Resources.RouteDispatchManifestView.ShowExceptionsOnMapCaption,
                     Command = _showRouteExceptions,
                     CommandParameter = payload.Items
                 };
@@ -350,7 +350,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
                 var route = payload.Items[0] as Route;
                 var showInListException = new ContextMenuItem(
                     "ShowExceptionsInList",
-                    Resources.RouteDispatchManifestView.ShowExceptionsInListCaption,
+                    Views.Resources.RouteDispatchManifestView.ShowExceptionsInListCaption,
                     null,
                     WatchRouteExceptions,
                     null,
@@ -358,7 +358,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
                     _customLogger);
                 var showInListNote = new ContextMenuItem(
                     "ShowNotesInList",
-                    Resources.RouteDispatchManifestView.ShowNotesInListCaption,
+                    Views.Resources.RouteDispatchManifestView.ShowNotesInListCaption,
                     null,
                     WatchRouteNotes,
                     null,
@@ -398,7 +398,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
             if (ScoreboardConfiguration != null)
             {
                 ScoreboardConfiguration.Identifier = RouteType.Dispatch.ToString();
-                ScoreboardConfiguration.Title = Resources.RouteDispatchManifestView.DispatchTitle;
+                ScoreboardConfiguration.Title = Views.Resources.RouteDispatchManifestView.DispatchTitle;
             }
         }
 

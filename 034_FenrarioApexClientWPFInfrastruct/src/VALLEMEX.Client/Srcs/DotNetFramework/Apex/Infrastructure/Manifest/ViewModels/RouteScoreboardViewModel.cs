@@ -25,6 +25,7 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views.Resources;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Models;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services.Models;
+using Fenrario.Base.SystemExtensions;
 using Fenrario.Base.Temporal;
 using System;
 using System.Collections;

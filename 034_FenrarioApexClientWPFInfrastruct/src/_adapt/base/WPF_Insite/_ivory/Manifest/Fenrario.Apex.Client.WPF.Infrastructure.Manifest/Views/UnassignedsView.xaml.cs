@@ -27,7 +27,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
         {
             ViewModel = viewModel;
             ViewModel.ListViewModel = masterDetailView.MasterListView.ViewModel;
-            ViewModel.TitleInfo.Title = Resources.UnassignedOrdersTitle;
+            ViewModel.TitleInfo.Title = Manifest.Resources.ProjectResources.UnassignedOrdersTitle;
 
             InitializeComponent();
 

@@ -29,5 +29,8 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         /// The map shows the unrouted recurring orders.
         /// </summary>
         UnroutedView,
+        Standard,
+        StandardNavigation,
+        Assignment,
     }
 }

@@ -3096,5 +3096,8 @@ namespace Fenrario.Apex.Client.Common.Core.Models
       }
     }
     #endregion
+
+    /// <summary>Gets or sets the pool stop that currently holds the stop's order.</summary>
+    public Stop CurrentPoolStop { get; set; }
   }
 }

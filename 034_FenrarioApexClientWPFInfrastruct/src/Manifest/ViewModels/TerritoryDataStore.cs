@@ -177,7 +177,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest
                                     currentTerritory = territoryFlatList[recurringOrderLocator.RecurringOrderIndex];
 
                                     // If we are doing flex, we always need to update the nodes as the display on the grid is highly influenced by data states of routes and orders.
-                                    if (updatedRecurringOrder.IsFlexOrder())
+                                    if (updatedRecurringOrder.IsConsideredForAssignDays)
                                     {
                                         nodesToUpdate.Add(FindNodeForItem(currentTerritory));
                                     }
@@ -208,14 +208,14 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest
                                     var toolBarController = ServiceLocator.Current.GetInstance<IUnityContainer>().Resolve<IRoutingLeftToolBarController>();
 
                                     if (toolBarController.SelectedToolType == PlannerToolType.UnassignStop
-                                        && currentTerritory.FirstRoute.RouteState == RouteState.CheckedOut)
+                                        && currentTerritory.FirstRoute.State == RouteState.CheckedOut)
                                     {
-                                        MessageBoxService.Show(ProjectResources.CannotRemoveStopfromCheckedOutroute,
-                                            ProjectResources.Error, MessageButton.OK, MessageIcon.Error);
+                                        ServiceLocator.Current.GetInstance<IUnityContainer>().Resolve<IUserMessageService>().ShowErrorMessage(
+                                            ProjectResources.CannotRemoveStopfromCheckedOutroute);
                                         break;
                                     }
 
-                                    if (updatedRecurringOrder.IsFlexOrder())
+                                    if (updatedRecurringOrder.IsConsideredForAssignDays)
                                     {
                                         currentTerritory.RecurringOrders[currentTerritory.RecurringOrders.IndexOf(recurringOrder)] = updatedRecurringOrder;
                                         nodesToUpdate.Add(FindNodeForItem(currentTerritory));

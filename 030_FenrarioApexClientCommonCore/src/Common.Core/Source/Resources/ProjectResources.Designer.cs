@@ -1143,5 +1143,14 @@ namespace Fenrario.Apex.Client.Common.Core.Resources {
                 return ResourceManager.GetString("BeginDateTitle", resourceCulture);
             }
         }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to A stop cannot be removed from a checked out route..
+        /// </summary>
+        public static string CannotRemoveStopfromCheckedOutroute {
+            get {
+                return ResourceManager.GetString("CannotRemoveStopfromCheckedOutroute", resourceCulture);
+            }
+        }
     }
 }

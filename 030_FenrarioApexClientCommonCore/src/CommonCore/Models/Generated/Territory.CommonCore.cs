@@ -920,6 +920,12 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
 		}
 
 		#endregion
+
+		/// <summary>Gets the first of the routes tied to the Territory.</summary>
+		public Route FirstRoute
+		{
+			get { return Routes?.FirstOrDefault(); }
+		}
 	}
 	
 

@@ -307,6 +307,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning
             _container.RegisterType<IEntityDataService<SuggestTerritoryJobInfo>, EntityDataService<SuggestTerritoryJobInfo>>();
 
             _container.RegisterTypeAsSingleton<ITerritoryDataStore, TerritoryDataStore>(new RegionContextLifetimeManager());
+            _container.RegisterTypeAsSingleton<Fenrario.Apex.Client.WPF.Infrastructure.Controls.Interfaces.IRoutingLeftToolBarController, Fenrario.Apex.Client.WPF.Infrastructure.Controls.Interfaces.RoutingLeftToolBarController>(new RegionContextLifetimeManager());
 
             RegisterEntitySpecificInterfaces();
            

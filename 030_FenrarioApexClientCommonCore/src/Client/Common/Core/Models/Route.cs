@@ -788,5 +788,11 @@ namespace Fenrario.Apex.Client.Common.Core.Models
                     _compartments = value;
             }
         }
+
+        /// <summary>The stops of the route in their order on it.</summary>
+        public IEnumerable<Stop> StopsOrderedByStopNumber()
+        {
+            return (Stops ?? new Stop[0]).OrderBy(s => s.StopSequenceNumber);
+        }
     }
 }

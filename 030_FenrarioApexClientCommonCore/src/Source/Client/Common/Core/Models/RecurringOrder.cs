@@ -1825,5 +1825,8 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 
         #endregion
 
+        /// <summary>Gets or sets the pool stop that currently holds the order.</summary>
+        public Stop CurrentPoolStop { get; set; }
+
     }
 }

@@ -1,0 +1,88 @@
+using Fenrario.Apex.Client.Common.Core.Models;
+using Fenrario.Apex.Client.Common.Foundation.Interfaces;
+using Fenrario.Apex.Client.Tests.InfrastructureServices;
+using Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityActions;
+using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
+using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions;
+using Xunit;
+
+namespace Fenrario.Apex.Client.Tests.InfrastructureManifest
+{
+	/// <summary>A stop dropped on a stop of a route goes to its place in that route's sequence.</summary>
+	public class StopDropSequenceTests
+	{
+		private readonly ServiceDouble<IRouteManipulationService> _routing;
+		private readonly StopToStopDragDropActions _actions;
+		private readonly Route _route = new Route { EntityKey = 1, Phase = RoutePhase.Dispatch, State = RouteState.Started };
+		private readonly DepartureDepotStop _departure = new DepartureDepotStop();
+		private readonly ServiceableStop _first = new ServiceableStop { EntityKey = 11 };
+		private readonly ServiceableStop _second = new ServiceableStop { EntityKey = 12 };
+		private readonly ArrivalDepotStop _arrival = new ArrivalDepotStop();
+
+		public StopDropSequenceTests()
+		{
+			_routing = ServiceDouble<IRouteManipulationService>.Create(out var routing);
+			ServiceDouble<ICustomLogger>.Create(out var logger);
+			_actions = new StopToStopDragDropActions(routing, logger);
+			_route.Stops = new Stop[] { _departure, _first, _second, _arrival };
+			foreach (var stop in _route.Stops)
+			{
+				stop.Route = _route;
+			}
+		}
+
+		private IContextMenuItem Drop(Stop target, DropPosition position, params Stop[] dragged)
+		{
+			return _actions.GetDragDropActions(new List<Stop> { target }, new List<Stop>(dragged), position).DefaultMenuItem;
+		}
+
+		private object[] WaitForCall(string name)
+		{
+			for (int i = 0; i < 500 && _routing.CallsOf(name).Count == 0; i++)
+			{
+				Thread.Sleep(10);
+			}
+
+			return Assert.Single(_routing.CallsOf(name));
+		}
+
+		[Fact]
+		public void StopDroppedBeforeAStopIsMovedBeforeIt()
+		{
+			var insert = Drop(_first, DropPosition.Before, _second);
+
+			Assert.True(insert.CanExecute());
+			insert.Execute();
+
+			var call = WaitForCall("MoveStopsBeforeStop");
+			Assert.Equal(new List<Stop> { _second }, call[0]);
+			Assert.Same(_first, call[1]);
+			Assert.Equal(false, call[2]);
+		}
+
+		[Fact]
+		public void StopDroppedOnTheDepotsGoesToTheStartOrEndOfTheRoute()
+		{
+			Drop(_departure, DropPosition.After, _second).Execute();
+			Assert.Same(_route, WaitForCall("MoveStopsToStartOfRoute")[1]);
+
+			Drop(_arrival, DropPosition.Before, _first).Execute();
+			Assert.Same(_route, WaitForCall("MoveStopsToEndOfRoute")[1]);
+		}
+
+		[Fact]
+		public void NoPlaceBeforeTheDepartureOrAServedStopNorAfterTheArrival()
+		{
+			Assert.False(Drop(_departure, DropPosition.Before, _second).CanExecute());
+			Assert.False(Drop(_arrival, DropPosition.After, _first).CanExecute());
+
+			_first.State = StopState.Departed;
+			Assert.False(Drop(_first, DropPosition.Before, _second).CanExecute());
+			Assert.False(Drop(_first, DropPosition.After, _second).CanExecute());
+
+			_first.State = StopState.Pending;
+			_second.State = StopState.Servicing;
+			Assert.False(Drop(_first, DropPosition.After, _second).CanExecute());
+		}
+	}
+}

@@ -94,6 +94,8 @@ namespace Fenrario.Apex.Client.Common.Core.Models
                 case RouteType.PlanActiveSaturday: 
                 case RouteType.PlanActiveSunday:
                     return ProjectResources.PlanActiveRoutes;
+                case RouteType.Smartphone:
+                    return ProjectResources.MobileDeviceIconImageSmall;
                 default:
                     return null;
             }

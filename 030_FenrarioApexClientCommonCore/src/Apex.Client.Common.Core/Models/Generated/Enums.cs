@@ -610,6 +610,16 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 		/// </summary>
 		[EnumMember()] 
 		SendOrdersTemplateError = 238,
+		/// <summary>
+		/// Applied when the strategic routing sessions of a request are not valid.
+		/// </summary>
+		[EnumMember()] 
+		StrategicRoutingInvalidSessions = 239,
+		/// <summary>
+		/// Applied when a transfer of the entities of a request could not be completed.
+		/// </summary>
+		[EnumMember()] 
+		TransferFailed = 240,
 	}
 	#endregion
 	#region ErrorReason

@@ -367,21 +367,21 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
                     _eventAggregator.GetEvent<EntitiesDeletedEvent<StrategicRoutingSession>>().Publish(deletedSessions);
                     return;
                 }
-                else if (_jobInfo.State == JobState.Failed)
+                else if (_jobInfo.State == JobState.Error)
                 {
                     if (IsCanceling) { IsCanceling = false; }
                     _errorMessage = _jobInfo.FailureReason.ToLocalizedString();
                     State = DeleteStrategicRoutingSessionJobState.Error;
                     return;
                 }
-                else if (_jobInfo.State == JobState.Canceled)
+                else if (_jobInfo.State == JobState.Cancelled)
                 {
                     State = DeleteStrategicRoutingSessionJobState.Canceled;
                     IsCanceling = false;
                     _eventAggregator.GetEvent<EntitiesDeletedEvent<StrategicRoutingSession>>().Publish(deletedSessions);
                     return;
                 }
-                else if (_jobInfo.State == JobState.Pending || _jobInfo.State == JobState.Processing)
+                else if (_jobInfo.State == JobState.Created || _jobInfo.State == JobState.Running)
                 {
                     State = DeleteStrategicRoutingSessionJobState.Processing;
 

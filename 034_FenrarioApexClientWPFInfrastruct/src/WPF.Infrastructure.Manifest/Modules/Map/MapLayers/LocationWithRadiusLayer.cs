@@ -5,6 +5,7 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Styles;
 using Fenrario.Apex.Client.WPF.Mapping.Layers;
 using Fenrario.Apex.Client.WPF.Mapping.MapItems;
 using Fenrario.Base.Spatial;
+using ServiceRadius = Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Models.ServiceRadius;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.MapLayers
 {
@@ -30,7 +31,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.MapLayers
 
         private List<MapItem> ConvertLocation(ServiceLocation location)
         {
-            if (location.GeofenceType == GeofenceType.Radius)
+            if (location.GeofenceType == GeofenceType.Simple)
             {
                 var serviceRadius = new ServiceRadius(location);
                 return new List<MapItem> { new MapEllipse(new Ellipse(serviceRadius.CenterCoordinate, serviceRadius.RadiusInMiles)) };
@@ -44,7 +45,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.MapLayers
 
         private List<MapItem> ConvertStop(ServiceableStop stop)
         {
-            if (stop.ServiceLocation.GeofenceType == GeofenceType.Radius)
+            if (stop.ServiceLocation.GeofenceType == GeofenceType.Simple)
             {
                 var serviceRadius = new ServiceRadius(stop.ServiceLocation);
                 return new List<MapItem> { new MapEllipse(new Ellipse(serviceRadius.CenterCoordinate, serviceRadius.RadiusInMiles)) };

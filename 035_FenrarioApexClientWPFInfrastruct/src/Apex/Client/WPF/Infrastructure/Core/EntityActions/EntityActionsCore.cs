@@ -7,6 +7,16 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityActions
         Manifest,
         RoutingModule,
         DispatchingModule,
-        EntityTransfer
+        EntityTransfer,
+        AfterTransfer,
+        Low,
+        Second,
+        EntityStops,
+        RouteTemplate,
+        AfterOrder,
+        TemplateCombination,
+        Order,
+        StopsToRoute,
+        RecurringOrderToStop
     }
 }

@@ -28,6 +28,13 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces
         BelowTarget,
         BelowTargetGroup,
         OnIndicatorTop,
-        OutsideTop
+        OutsideTop,
+        TreeStart,
+        TreeEnd,
+        Inside,
+        InsertIndicator,
+        AfterInsertIndicator,
+        Previous,
+        Next
     }
 }

@@ -27,6 +27,7 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Models;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Persistence;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels;
 using Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Layers;
+using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.DataConverters;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Views;
 using Fenrario.Apex.Client.WPF.Mapping.Enums;

@@ -309,7 +309,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
 
             if (node.HasUnretrievedChildren)
             {
-                ViewModel.DataStore.RetrieveChildren(node);
+                ViewModel.DataStore.RetrieveChildren(node, false);
                 node = ViewModel.DataStore.FindNodeForItem(node.Item);
             }
 

@@ -1,0 +1,60 @@
+using Fenrario.Apex.Client.Common.Core.Models;
+using Fenrario.Apex.Client.Common.Foundation.Interfaces;
+using Fenrario.Apex.Client.Tests.InfrastructureServices;
+using Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityActions;
+using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
+using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions;
+using Xunit;
+
+namespace Fenrario.Apex.Client.Tests.InfrastructureManifest
+{
+	/// <summary>Service locations dropped on a stop template of a route template become stop templates at that place in its sequence.</summary>
+	public class LocationDropOnStopTemplateTests
+	{
+		private readonly ServiceDouble<IRouteTemplateManipulationService> _templates;
+		private readonly ServiceLocationToStopTemplateDragDropActions _actions;
+		private readonly RouteTemplate _routeTemplate = new RouteTemplate { EntityKey = 1 };
+		private readonly DepartureDepotStopTemplate _departure = new DepartureDepotStopTemplate();
+		private readonly ServiceableStopTemplate _stop = new ServiceableStopTemplate { EntityKey = 11 };
+		private readonly ArrivalDepotStopTemplate _arrival = new ArrivalDepotStopTemplate();
+		private readonly List<ServiceLocation> _locations = new List<ServiceLocation> { new ServiceLocation { EntityKey = 5 } };
+
+		public LocationDropOnStopTemplateTests()
+		{
+			_templates = ServiceDouble<IRouteTemplateManipulationService>.Create(out var templates);
+			ServiceDouble<ICustomLogger>.Create(out var logger);
+			_actions = new ServiceLocationToStopTemplateDragDropActions(templates, null, logger);
+			foreach (var stop in new StopTemplate[] { _departure, _stop, _arrival })
+			{
+				stop.RouteTemplate = _routeTemplate;
+			}
+		}
+
+		private IContextMenuItem Drop(StopTemplate target, DropPosition position)
+		{
+			return _actions.GetDragDropActions(new List<StopTemplate> { target }, _locations, position).DefaultMenuItem;
+		}
+
+		[Fact]
+		public void LocationsDroppedAboveOrBelowAStopTemplateGoBeforeOrAfterIt()
+		{
+			Drop(_stop, DropPosition.Before).Execute();
+			Drop(_stop, DropPosition.After).Execute();
+
+			Assert.Same(_stop, Assert.Single(_templates.CallsOf("InsertStopTemplatesBeforeStopTemplate"))[1]);
+			Assert.Same(_stop, Assert.Single(_templates.CallsOf("InsertStopTemplatesAfterStopTemplate"))[1]);
+		}
+
+		[Fact]
+		public void LocationsDroppedOnTheDepotsGoToTheStartOrEndOfTheRouteTemplate()
+		{
+			Drop(_departure, DropPosition.After).Execute();
+			Drop(_arrival, DropPosition.Before).Execute();
+
+			Assert.Same(_routeTemplate, Assert.Single(_templates.CallsOf("InsertStopTemplatesAtStartOfRouteTemplate"))[1]);
+			Assert.Same(_routeTemplate, Assert.Single(_templates.CallsOf("InsertStopTemplatesAtEndOfRouteTemplate"))[1]);
+			Assert.False(Drop(_departure, DropPosition.Before).CanExecute());
+			Assert.False(Drop(_arrival, DropPosition.After).CanExecute());
+		}
+	}
+}

@@ -620,6 +620,16 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 		/// </summary>
 		[EnumMember()] 
 		TransferFailed = 240,
+		/// <summary>
+		/// Applied when a request finds no daily routes to work on.
+		/// </summary>
+		[EnumMember()] 
+		NoDailyRoutes = 241,
+		/// <summary>
+		/// Applied when the remoting server holds no job service to run a job.
+		/// </summary>
+		[EnumMember()] 
+		RemotingServerNoJobService = 242,
 	}
 	#endregion
 	#region ErrorReason

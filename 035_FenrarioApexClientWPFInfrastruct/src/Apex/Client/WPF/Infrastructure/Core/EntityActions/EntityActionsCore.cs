@@ -17,6 +17,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityActions
         TemplateCombination,
         Order,
         StopsToRoute,
-        RecurringOrderToStop
+        RecurringOrderToStop,
+        MiddleMenuItem
     }
 }

@@ -29,6 +29,9 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         /// The map shows the unrouted recurring orders.
         /// </summary>
         UnroutedView,
+        Standard,
+        StandardNavigation,
+        Assignment,
         /// <summary>
         /// The map shows the strategic planning of the territories.
         /// </summary>

@@ -615,6 +615,21 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 		/// </summary>
 		[EnumMember()] 
 		StrategicRoutingInvalidSessions = 239,
+		/// <summary>
+		/// Applied when a transfer of the entities of a request could not be completed.
+		/// </summary>
+		[EnumMember()] 
+		TransferFailed = 240,
+		/// <summary>
+		/// Applied when a request finds no daily routes to work on.
+		/// </summary>
+		[EnumMember()] 
+		NoDailyRoutes = 241,
+		/// <summary>
+		/// Applied when the remoting server holds no job service to run a job.
+		/// </summary>
+		[EnumMember()] 
+		RemotingServerNoJobService = 242,
 	}
 	#endregion
 	#region ErrorReason

@@ -227,6 +227,13 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
         #endregion
 
         #region Public Methods
+        /// <summary>
+        /// Sets the routes whose times are assigned.
+        /// </summary>
+        public void Populate(List<Common.Core.Models.Route> routes)
+        {
+            Routes = routes;
+        }
         #endregion
 
         #region Private/Protected Methods

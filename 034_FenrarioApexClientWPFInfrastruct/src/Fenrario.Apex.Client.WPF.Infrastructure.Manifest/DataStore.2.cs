@@ -302,17 +302,17 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest
                 territory.Routes.ForEach(route =>
                 {
                     if (route.Actuals != null) {route.Actuals.Clear();}
-                    var routeIndex = (int)(route.StartDate.Value - startDate).TotalDays;
-                    var timeUnitToPopulate = territory.TimeUnits.ElementAtOrDefault(routeIndex) ??
-                                             territory.TimeUnits.FirstOrDefault();
+                    var routeIndex = (int)(route.StartTime.Value - startDate).TotalDays / 7;
+                    var timeUnitToPopulate = territory.TimeUnitItems.ElementAtOrDefault(routeIndex) ??
+                                             territory.TimeUnitItems.FirstOrDefault();
                     if (!updateRoutes)
                     {
-                        var timUnitIndex = timeUnitToPopulate != null ? territory.TimeUnits.IndexOf(timeUnitToPopulate) : -1;
+                        var timUnitIndex = timeUnitToPopulate != null ? territory.TimeUnitItems.IndexOf(timeUnitToPopulate) : -1;
                         route.TerritoryTimeUnitIndex = timUnitIndex >= 0 ? timUnitIndex : null as int?;
                         if (timeUnitToPopulate != null) timeUnitToPopulate.Routes.Add(route);
                     }
-                    var affectedRecurringOrders = route.Stops.Where(s => s.RecurringOrder != null)
-                                                      .Select(s => s.RecurringOrder)
+                    var affectedRecurringOrders = territory.RecurringOrders.Where(s => s.RouteEntityKeys != null && s.RouteEntityKeys.Contains(route.EntityKey))
+                                                      .Select(s => s)
                                                       .Distinct();
 
                     affectedRecurringOrders.ForEach(o =>
@@ -321,9 +321,9 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest
                                 o.Routes.Add(route);
                             if (timeUnitToPopulate == null) return;
 
-                            o.DeliveryDays |= route.DayOfWeek;
-                            if (!o.DeliveryWeeks.Contains(timeUnitToPopulate.TruncatedDate))
-                                o.DeliveryWeeks.Add(timeUnitToPopulate.TruncatedDate);
+                            o.DeliveryDays |= (DayOfWeekFlags)(1 << (int)route.StartTime.Value.DayOfWeek);
+                            if (!o.DeliveryWeeks.Contains(timeUnitToPopulate.TimeUnitNumber))
+                                o.DeliveryWeeks.Add(timeUnitToPopulate.TimeUnitNumber);
                         }
                     );
                 });

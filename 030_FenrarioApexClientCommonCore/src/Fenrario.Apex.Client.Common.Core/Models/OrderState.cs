@@ -75,6 +75,9 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
 
         [global::System.Runtime.Serialization.EnumMemberAttribute()]
         UnresolvedException = 21,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        Orphaned = 22,
     }
 }
 

@@ -51,6 +51,15 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views.Resources {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Assign Workers and Equipment.
+        /// </summary>
+        internal static string AssignWorkersAndEquipmentTitle {
+            get {
+                return ResourceManager.GetString("AssignWorkersAndEquipmentTitle", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Auto Assign Options.
         /// </summary>
         internal static string AutoAssignOptionsCaption {

@@ -118,5 +118,23 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 
 		[System.Runtime.Serialization.EnumMemberAttribute()]
 		OnHold = 37,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		Aborted = 38,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		Canceled = 39,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		Locked = 40,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		Merged = 41,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		Published = 42,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		AtLocation = 43,
 	}
 }

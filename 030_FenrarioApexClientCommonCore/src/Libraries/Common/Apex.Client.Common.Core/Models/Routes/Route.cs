@@ -414,6 +414,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         public int? TerritoryTimeUnitIndex { get; set; }
         public int? TerritoryTimeUnitNumber => TerritoryTimeUnitIndex + 1;
         public Territory Territory { get; set; }
+        public List<RouteActuals> Actuals { get; set; }
         //Planned Optimal Additional Properties
         public TimeSpan? ValidTotalPlannedBusinessOptimalTime => IsPlannedOptimalValid ? TotalPlannedBusinessOptimalTime : (TimeSpan?)null;
         public TimeSpan? ValidTotalPlannedTrueOptimalTime => IsPlannedOptimalValid ? TotalPlannedTrueOptimalTime : (TimeSpan?)null;

@@ -35,6 +35,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces
         InsertIndicator,
         AfterInsertIndicator,
         Previous,
-        Next
+        Next,
+        Target
     }
 }

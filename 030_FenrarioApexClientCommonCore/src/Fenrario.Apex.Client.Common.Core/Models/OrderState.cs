@@ -75,6 +75,21 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
 
         [global::System.Runtime.Serialization.EnumMemberAttribute()]
         UnresolvedException = 21,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        New = 22,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        Replanned = 23,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        Deleted = 24,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        Excluded = 25,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        Orphaned = 26,
     }
 }
 

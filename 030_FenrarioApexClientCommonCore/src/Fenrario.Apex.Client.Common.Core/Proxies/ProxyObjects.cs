@@ -117,6 +117,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
             ChangeSession = 2,
             VALIDATE_INSERT = 3,
             LoadingDataTree = 4,
+            ImportProcessCompletion = 5,
         }
     }
 

@@ -12,5 +12,6 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces
     CreateTerritories = 4,
     Reload = 5,
     View = 6,
+    Parented = 7,
   }
 }

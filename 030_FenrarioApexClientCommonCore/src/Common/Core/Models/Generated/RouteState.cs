@@ -118,5 +118,26 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 
 		[System.Runtime.Serialization.EnumMemberAttribute()]
 		OnHold = 37,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		CheckedOut = 38,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		Aborted = 39,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		Canceled = 40,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		Locked = 41,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		Merged = 42,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		Published = 43,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		AtLocation = 44,
 	}
 }

@@ -19,5 +19,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 		Pulled = 4,
 		[System.Runtime.Serialization.EnumMemberAttribute()]
 		PendingAfter = 5,
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		TemporaryPlan = 6,
 	}
 }

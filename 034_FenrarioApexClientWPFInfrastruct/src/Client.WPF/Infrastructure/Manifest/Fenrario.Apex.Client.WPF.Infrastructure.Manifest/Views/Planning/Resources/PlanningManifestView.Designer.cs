@@ -285,6 +285,15 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views.Planning.Resour
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Unrouted.
+        /// </summary>
+        internal static string UnroutedTitle {
+            get {
+                return ResourceManager.GetString("UnroutedTitle", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Unrouted - {0}.
         /// </summary>
         internal static string UnroutedTitleFormat {

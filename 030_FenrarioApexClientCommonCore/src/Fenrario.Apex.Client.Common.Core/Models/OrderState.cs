@@ -77,7 +77,19 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         UnresolvedException = 21,
 
         [global::System.Runtime.Serialization.EnumMemberAttribute()]
-        Orphaned = 22,
+        New = 22,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        Replanned = 23,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        Deleted = 24,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        Excluded = 25,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        Orphaned = 26,
     }
 }
 

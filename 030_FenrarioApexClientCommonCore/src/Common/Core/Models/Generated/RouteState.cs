@@ -120,21 +120,24 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 		OnHold = 37,
 
 		[System.Runtime.Serialization.EnumMemberAttribute()]
-		Aborted = 38,
+		CheckedOut = 38,
 
 		[System.Runtime.Serialization.EnumMemberAttribute()]
-		Canceled = 39,
+		Aborted = 39,
 
 		[System.Runtime.Serialization.EnumMemberAttribute()]
-		Locked = 40,
+		Canceled = 40,
 
 		[System.Runtime.Serialization.EnumMemberAttribute()]
-		Merged = 41,
+		Locked = 41,
 
 		[System.Runtime.Serialization.EnumMemberAttribute()]
-		Published = 42,
+		Merged = 42,
 
 		[System.Runtime.Serialization.EnumMemberAttribute()]
-		AtLocation = 43,
+		Published = 43,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		AtLocation = 44,
 	}
 }

@@ -159,7 +159,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views.Planning
                     payload.MenuItems.Remove(menuHasPermisnentGeocode.First());
                 }
 
-                var permanentGeocodeCaption = RouteManifestView.GeocodeCaption;
+                var permanentGeocodeCaption = Views.Resources.RouteManifestView.GeocodeCaption;
                 var permanentGeocodeItem = new ContextMenuItem("PermanentGeocode", permanentGeocodeCaption, permanentGeocodeCaption,
                     ViewModel.StartPermanentGeocodingCommand, false, depot);
                 payload.MenuItems.Add(permanentGeocodeItem);

@@ -25,6 +25,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         Smartphone,
         UnplannedRoutes,
         OptimizedRoutes,
-        GenericOptimizationRoutes
+        GenericOptimizationRoutes,
+        ServicableRoute
     }
 }

@@ -18,6 +18,9 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityActions
         Order,
         StopsToRoute,
         RecurringOrderToStop,
-        MiddleMenuItem
+        MiddleMenuItem,
+        OrderContainer,
+        Driver,
+        UnassignedOrderGroupToStop
     }
 }

@@ -1,25 +1,31 @@
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
+using Fenrario.Apex.Client.Tests.InfrastructureCore;
 using Fenrario.Apex.Client.Tests.InfrastructureServices;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityActions;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Models;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Persistence;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions;
+using Unity;
 using Xunit;
 
 namespace Fenrario.Apex.Client.Tests.InfrastructureManifest
 {
 	/// <summary>Unassigned order groups dropped on a route: the route places them by the action the user chose or set as default.</summary>
+	[Collection("ServiceLocator")]
 	public class OrderGroupDropOnRouteTests
 	{
 		private readonly ServiceDouble<IRouteManipulationService> _routing;
 		private readonly UnassignedOrderGroupToRouteDragDropActions _actions;
 		private readonly List<UnassignedOrderGroup> _groups = new List<UnassignedOrderGroup> { new UnassignedOrderGroup { EntityKey = 7 } };
-		private readonly Route _route = new Route { EntityKey = 1, Phase = RoutePhase.Unconfirmed, Status = RouteStatus.OK };
+		private readonly Route _route;
 
 		public OrderGroupDropOnRouteTests()
 		{
+			// A route reads the distance unit of the user's measurement options when it is made.
+			UnityLocator.NewContainer().RegisterInstance(new UserSession { User = new User { Settings = new UserSettings { MeasurementOptions = new MeasurementOptions() } } });
+			_route = new Route { EntityKey = 1, Phase = RoutePhase.Unconfirmed, Status = RouteStatus.OK };
 			_routing = ServiceDouble<IRouteManipulationService>.Create(out var routing);
 			ServiceDouble<ICustomLogger>.Create(out var logger);
 			var settings = new CorePersistableSettings { DragDropSettings = new DragDropSettings { StopOrderToRouteDefaultActionId = "InsertUsingPass" } };

@@ -1,29 +1,39 @@
+using System.Runtime.CompilerServices;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
+using Fenrario.Apex.Client.Tests.InfrastructureCore;
 using Fenrario.Apex.Client.Tests.InfrastructureServices;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityActions;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions;
+using Unity;
 using Xunit;
 
 namespace Fenrario.Apex.Client.Tests.InfrastructureManifest
 {
 	/// <summary>A stop dropped on a stop of a route goes to its place in that route's sequence.</summary>
+	[Collection("ServiceLocator")]
 	public class StopDropSequenceTests
 	{
 		private readonly ServiceDouble<IRouteManipulationService> _routing;
 		private readonly StopToStopDragDropActions _actions;
-		private readonly Route _route = new Route { EntityKey = 1, Phase = RoutePhase.Dispatch, State = RouteState.Started };
-		private readonly DepartureDepotStop _departure = new DepartureDepotStop();
+		private readonly Route _route;
+		private readonly DepartureDepotStop _departure;
 		private readonly ServiceableStop _first = new ServiceableStop { EntityKey = 11 };
 		private readonly ServiceableStop _second = new ServiceableStop { EntityKey = 12 };
-		private readonly ArrivalDepotStop _arrival = new ArrivalDepotStop();
+		private readonly ArrivalDepotStop _arrival;
 
 		public StopDropSequenceTests()
 		{
+			// A route reads the distance unit of the user's measurement options when it is made.
+			UnityLocator.NewContainer().RegisterInstance(new UserSession { User = new User { Settings = new UserSettings { MeasurementOptions = new MeasurementOptions() } } });
+			_route = new Route { EntityKey = 1, Phase = RoutePhase.Dispatch, State = RouteState.Started };
 			_routing = ServiceDouble<IRouteManipulationService>.Create(out var routing);
 			ServiceDouble<ICustomLogger>.Create(out var logger);
 			_actions = new StopToStopDragDropActions(routing, logger);
+			// The depot stops copy their depot from the route's region data when made: the drop reads only their kind.
+			_departure = (DepartureDepotStop)RuntimeHelpers.GetUninitializedObject(typeof(DepartureDepotStop));
+			_arrival = (ArrivalDepotStop)RuntimeHelpers.GetUninitializedObject(typeof(ArrivalDepotStop));
 			_route.Stops = new Stop[] { _departure, _first, _second, _arrival };
 			foreach (var stop in _route.Stops)
 			{

@@ -1,3 +1,4 @@
+using System.Runtime.CompilerServices;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using Fenrario.Apex.Client.Tests.InfrastructureServices;
@@ -13,11 +14,11 @@ namespace Fenrario.Apex.Client.Tests.InfrastructureManifest
 	{
 		private readonly ServiceDouble<IRouteTemplateManipulationService> _templates;
 		private readonly ServiceLocationToStopTemplateDragDropActions _actions;
-		private readonly RouteTemplate _routeTemplate = new RouteTemplate { EntityKey = 1 };
-		private readonly DepartureDepotStopTemplate _departure = new DepartureDepotStopTemplate();
-		private readonly ServiceableStopTemplate _stop = new ServiceableStopTemplate { EntityKey = 11 };
-		private readonly ArrivalDepotStopTemplate _arrival = new ArrivalDepotStopTemplate();
-		private readonly List<ServiceLocation> _locations = new List<ServiceLocation> { new ServiceLocation { EntityKey = 5 } };
+		private readonly RouteTemplate _routeTemplate = Received<RouteTemplate>();
+		private readonly DepartureDepotStopTemplate _departure = Received<DepartureDepotStopTemplate>();
+		private readonly ServiceableStopTemplate _stop = Received<ServiceableStopTemplate>();
+		private readonly ArrivalDepotStopTemplate _arrival = Received<ArrivalDepotStopTemplate>();
+		private readonly List<ServiceLocation> _locations = new List<ServiceLocation> { Received<ServiceLocation>() };
 
 		public LocationDropOnStopTemplateTests()
 		{
@@ -29,6 +30,9 @@ namespace Fenrario.Apex.Client.Tests.InfrastructureManifest
 				stop.RouteTemplate = _routeTemplate;
 			}
 		}
+
+		// As the service client makes them from the server's reply: their constructors read the signed-in region.
+		private static T Received<T>() => (T)RuntimeHelpers.GetUninitializedObject(typeof(T));
 
 		private IContextMenuItem Drop(StopTemplate target, DropPosition position)
 		{

@@ -1,3 +1,4 @@
+using System.Runtime.CompilerServices;
 using Fenrario.Apex.Client.Common.Core.Interfaces;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
@@ -14,11 +15,11 @@ namespace Fenrario.Apex.Client.Tests.InfrastructureManifest
 	{
 		private readonly ServiceDouble<IRouteManipulationService> _routing;
 		private readonly DailyOrderContainerToStopDragDropActions _actions;
-		private readonly Route _route = new Route { EntityKey = 1, Phase = RoutePhase.Dispatch };
-		private readonly DepartureDepotStop _departure = new DepartureDepotStop();
-		private readonly ServiceableStop _stop = new ServiceableStop { EntityKey = 11 };
-		private readonly ArrivalDepotStop _arrival = new ArrivalDepotStop();
-		private readonly UnassignedOrderGroup _group = new UnassignedOrderGroup { EntityKey = 7 };
+		private readonly Route _route = Received<Route>();
+		private readonly DepartureDepotStop _departure = Received<DepartureDepotStop>();
+		private readonly ServiceableStop _stop = Received<ServiceableStop>();
+		private readonly ArrivalDepotStop _arrival = Received<ArrivalDepotStop>();
+		private readonly UnassignedOrderGroup _group = Received<UnassignedOrderGroup>();
 
 		public OrderContainerDropOnStopTests()
 		{
@@ -31,6 +32,9 @@ namespace Fenrario.Apex.Client.Tests.InfrastructureManifest
 				stop.Route = _route;
 			}
 		}
+
+		// As the service client makes them from the server's reply: their constructors read the signed-in region.
+		private static T Received<T>() => (T)RuntimeHelpers.GetUninitializedObject(typeof(T));
 
 		private IContextMenuItem Drop(Stop target, DropPosition position)
 		{

@@ -1,5 +1,6 @@
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
+using Fenrario.Apex.Client.Tests.InfrastructureCore;
 using Fenrario.Apex.Client.Tests.InfrastructureServices;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityActions;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
@@ -13,26 +14,43 @@ using Goal = Fenrario.Apex.Client.Common.Core.Models.AutomaticPlacement.Automati
 namespace Fenrario.Apex.Client.Tests.InfrastructureManifest
 {
 	/// <summary>Orders dropped on a stop of a route and stops dropped on a route go to their place in the route's sequence.</summary>
+	[Collection("ServiceLocator")]
 	public class RouteInsertDropTests
 	{
 		private readonly ServiceDouble<IRouteManipulationService> _routing;
 		private readonly IRouteManipulationService _routingService;
 		private readonly ICustomLogger _logger;
-		private readonly Route _route = new Route { EntityKey = 1, Phase = RoutePhase.Dispatching, State = RouteState.Started };
-		private readonly DepartureDepotStop _departure = new DepartureDepotStop();
-		private readonly ServiceableStop _stop = new ServiceableStop { EntityKey = 11 };
-		private readonly ArrivalDepotStop _arrival = new ArrivalDepotStop();
-		private readonly List<Order> _orders = new List<Order> { new Order { EntityKey = 5 } };
+		private readonly Route _route;
+		private readonly DepartureDepotStop _departure;
+		private readonly ServiceableStop _stop;
+		private readonly ArrivalDepotStop _arrival;
+		private readonly List<Order> _orders;
 
 		public RouteInsertDropTests()
 		{
+			IUnityContainer container = UnityLocator.NewContainer();
+			container.RegisterInstance(new SingleRegionContext());
+			container.RegisterInstance(new UserSession { User = new User { Settings = new UserSettings { MeasurementOptions = new MeasurementOptions() } } });
+			_route = new Route { EntityKey = 1, Phase = RoutePhase.Dispatching, State = RouteState.Started };
+			_stop = new ServiceableStop { EntityKey = 11 };
+			var order = ServerSent<Order>();
+			order.EntityKey = 5;
+			_orders = new List<Order> { order };
 			_routing = ServiceDouble<IRouteManipulationService>.Create(out _routingService);
 			ServiceDouble<ICustomLogger>.Create(out _logger);
+			_departure = ServerSent<DepartureDepotStop>();
+			_arrival = ServerSent<ArrivalDepotStop>();
 			_route.Stops = new Stop[] { _departure, _stop, _arrival };
 			foreach (var stop in _route.Stops)
 			{
 				stop.Route = _route;
 			}
+		}
+
+		// An entity as it comes from the server: its own constructor reads the region's defaults and depot, which this test has not.
+		private static T ServerSent<T>()
+		{
+			return (T)System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(typeof(T));
 		}
 
 		private IContextMenuItem DropOrders(Stop target, DropPosition position)

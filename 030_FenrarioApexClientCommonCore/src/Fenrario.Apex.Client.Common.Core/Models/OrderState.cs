@@ -72,6 +72,36 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
 
         [global::System.Runtime.Serialization.EnumMemberAttribute()]
         IncompleteData = 20,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        Unplanned = 21,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        Recurring = 22,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        Skipped = 23,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        Skipped_Manual = 24,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        UnresolvedFailure = 25,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        UnresolvedException = 26,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        Replanned = 27,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        Deleted = 28,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        Excluded = 29,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        Orphaned = 30,
     }
 }
 

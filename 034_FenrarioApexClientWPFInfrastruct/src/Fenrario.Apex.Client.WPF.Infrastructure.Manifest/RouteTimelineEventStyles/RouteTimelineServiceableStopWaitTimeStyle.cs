@@ -4,6 +4,8 @@ using Fenrario.Apex.Client.WPF.Foundation.Controls.TimelineControl;
 using Fenrario.Base.Temporal;
 using Fenrario.Base.TimeZone;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core;
+using WorldTimeZone = Fenrario.Base.TimeZone.WorldTimeZone;
+using Color = System.Windows.Media.Color;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.RouteTimelineEventStyles {
 	public class RouteTimelineServiceableStopWaitTimeStyle : TimelineFilledRectangleStyle {
@@ -16,7 +18,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.RouteTimelineEventSty
 			var startString = displayTimeZone.Value.FormatDateTime(serviceableStop.ArrivalTime.Value.RoundToNearestMinute(), false);
 			var endString = displayTimeZone.Value.FormatTime(serviceableStop.ServiceStartTime.Value.RoundToNearestMinute(), false);
 
-			var format = serviceableStop.Route.State == Common.Core.Models.RouteState.Plan
+			var format = serviceableStop.Route.State == Common.Core.Models.RouteState.Pending
 				             ? Manifest.RouteTimelineEventStyles.Resources.RouteTimelineEventStyleResources.PlannedWaitToolTipFormat
 				             : (serviceableStop.HasBeenArrivedAt
 					                ? Manifest.RouteTimelineEventStyles.Resources.RouteTimelineEventStyleResources.ActualWaitToolTipFormat

@@ -8,7 +8,6 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Models;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.DataTree;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services;
-using Fenrario.Apex.Client.WPF.Infrastructure.Toolbar;
 using System;
 using System.Collections.Generic;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
@@ -147,7 +146,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest
                     // Remove all new Recurring Orders from cache for SOD. These should always be new Recurring Orders, or existing recurring orders that we do not have in our cache, thus
                     // no need to update the territorySets.
                     if (UserPermissions.HasSaveOnDemand
-                        && updatedRecurringOrder.OrderState == OrderState.New)
+                        && updatedRecurringOrder.State == OrderState.New)
                     {
                         updatedRecurringordersToAdd.Add(updatedRecurringOrder);
                     }
@@ -170,7 +169,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest
                             var recurringOrder = territoryFlatList[recurringOrderLocator.RecurringOrderIndex].RecurringOrders.Where(ro => ro.EntityKey == updatedRecurringOrder.EntityKey).ToList()[0];
                             Territory currentTerritory;
 
-                            switch (updatedRecurringOrder.OrderState)
+                            switch (updatedRecurringOrder.State)
                             {
                                 case OrderState.New:
                                 case OrderState.Planned:
@@ -178,7 +177,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest
                                     currentTerritory = territoryFlatList[recurringOrderLocator.RecurringOrderIndex];
 
                                     // If we are doing flex, we always need to update the nodes as the display on the grid is highly influenced by data states of routes and orders.
-                                    if (updatedRecurringOrder.IsFlexOrder())
+                                    if (updatedRecurringOrder.IsConsideredForAssignDays)
                                     {
                                         nodesToUpdate.Add(FindNodeForItem(currentTerritory));
                                     }
@@ -209,14 +208,14 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest
                                     var toolBarController = ServiceLocator.Current.GetInstance<IUnityContainer>().Resolve<IRoutingLeftToolBarController>();
 
                                     if (toolBarController.SelectedToolType == PlannerToolType.UnassignStop
-                                        && currentTerritory.FirstRoute.RouteState == RouteState.CheckedOut)
+                                        && currentTerritory.FirstRoute.State == RouteState.CheckedOut)
                                     {
-                                        MessageBoxService.Show(ProjectResources.CannotRemoveStopfromCheckedOutroute,
-                                            ProjectResources.Error, MessageButton.OK, MessageIcon.Error);
+                                        ServiceLocator.Current.GetInstance<IUnityContainer>().Resolve<IUserMessageService>().ShowErrorMessage(
+                                            ProjectResources.CannotRemoveStopfromCheckedOutroute);
                                         break;
                                     }
 
-                                    if (updatedRecurringOrder.IsFlexOrder())
+                                    if (updatedRecurringOrder.IsConsideredForAssignDays)
                                     {
                                         currentTerritory.RecurringOrders[currentTerritory.RecurringOrders.IndexOf(recurringOrder)] = updatedRecurringOrder;
                                         nodesToUpdate.Add(FindNodeForItem(currentTerritory));

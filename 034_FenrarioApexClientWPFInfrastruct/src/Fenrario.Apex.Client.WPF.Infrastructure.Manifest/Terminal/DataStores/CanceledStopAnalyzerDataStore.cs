@@ -7,6 +7,7 @@ using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Core.Tools;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Foundation;
+using Fenrario.Apex.Client.WPF.Foundation.Extensions;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Foundation.Tools;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Events;
@@ -238,8 +239,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest
 								   let serviceableStop = s as ServiceableStop
 								   where serviceableStop != null
 										 && serviceableStop.IsCancelled &&
-										 (serviceableStop.CancelSource == ManipulationSource.Inbound ||
-										  serviceableStop.CancelSource == ManipulationSource.External)
+										 (serviceableStop.CancelSource == ManipulationSource.MobileDevice ||
+										  serviceableStop.CancelSource == ManipulationSource.System)
 								   select serviceableStop;
 
 			var locationKeys = serviceableStops.Select(s => s.ServiceLocationEntityKey).Distinct().ToList();
@@ -420,8 +421,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest
 		{
 			var cancelledStops = from s in stops
 								 where s.IsCancelled
-									   && (s.CancelSource == ManipulationSource.Inbound ||
-										   s.CancelSource == ManipulationSource.External)
+									   && (s.CancelSource == ManipulationSource.MobileDevice ||
+										   s.CancelSource == ManipulationSource.System)
 								 orderby !s.CancelNeedsAttention
 								 select s;
 

@@ -7,10 +7,7 @@ using System.Windows.Input;
 using DevExpress.Xpf.DocumentViewer;
 using Microsoft.Practices.ServiceLocation;
 using Microsoft.Practices.Unity;
-using Fenrario.Apex.Client.Common.Core.Constants;
-using Fenrario.Apex.Client.Common.Core.Interfaces.WebServices;
 using Fenrario.Apex.Client.Common.Core.Models;
-using Fenrario.Apex.Client.Common.Core.Services;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Foundation.Services;
@@ -18,13 +15,7 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Tools;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Models;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Resources;
-using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Services;
-using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.RouteEdit.Tabs;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views;
-using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views.RouteEdit.Panels;
-using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views.RouteEdit.Tabs;
-using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views.RouteMonitor.Panels;
-using Fenrario.Apex.Client.WPF.Infrastructure.Reports;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
@@ -101,7 +92,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
 
         #region Cease Dispatch on Mobile Device
 
-        private bool CeaseDispatchOnMobileDeviceCanExecute() => RouteCommandCanExecute() && (TargetEntities.Count == 1 && TargetEntities.Single().State != RouteState.Complete && TargetEntities.Single().Phase == RoutePhase.Dispatch);
+        private bool CeaseDispatchOnMobileDeviceCanExecute() => RouteCommandCanExecute() && (TargetEntities.Count == 1 && TargetEntities.Single().State != RouteState.Completed && TargetEntities.Single().Phase == RoutePhase.Dispatch);
 
         private void CeaseDispatchOnMobileDeviceExecute()
         {
@@ -124,7 +115,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
 
         #region Reset Route
 
-        private bool ResetRouteCanExecute() => RouteCommandCanExecute() && (TargetEntities.Count == 1 && (TargetEntities.Single().State != RouteState.Initial ||
+        private bool ResetRouteCanExecute() => RouteCommandCanExecute() && (TargetEntities.Count == 1 && (TargetEntities.Single().State != RouteState.Pending ||
                                                                                                           TargetEntities.Single().MobileDeviceIdentifier != null) && !TargetEntities.Single().WasGeneratedByDeviceData);
 
         private void ResetRouteExecute()
@@ -280,7 +271,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
                                 ProjectResources.InvalidPhaseChange);
                             return false;
                         }
-                        if (sourcePhase == RoutePhase.Dispatch && route.State != RouteState.Complete && route.IsLoadedToDevice)
+                        if (sourcePhase == RoutePhase.Dispatch && route.State != RouteState.Completed && route.IsLoadedToDevice)
                         {
                             _userMessageService.ShowMessage(ProjectResources.SelectedRoutesNotCompleted,ProjectResources.InvalidPhaseChange);
                             return false;
@@ -318,7 +309,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
                             _userMessageService.ShowMessage(ProjectResources.SelectedRoutesAlreadyLoadedToDevice,ProjectResources.InvalidPhaseChange);
                             return false;
                         }
-                        if (route.State == RouteState.Complete)
+                        if (route.State == RouteState.Completed)
                         {
                             _userMessageService.ShowMessage(ProjectResources.SelectedRoutesAlreadyCompleted,ProjectResources.InvalidPhaseChange);
                             return false;
@@ -380,7 +371,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
 
         private bool AdjustActualsCanExecute()
             => RouteCommandCanExecute()
-                && TargetEntities.All(t => t.State == RouteState.Complete)
+                && TargetEntities.All(t => t.State == RouteState.Completed)
                 && TargetEntities.All(t => !t.IsLoadedToDevice);
 
         private void AdjustActualsExecute()

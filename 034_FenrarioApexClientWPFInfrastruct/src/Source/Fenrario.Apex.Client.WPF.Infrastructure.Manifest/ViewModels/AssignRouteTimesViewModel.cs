@@ -20,6 +20,7 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Resources;
 using Fenrario.Base.SystemExtensions;
 using Fenrario.Base.TimeZone;
 using Fenrario.Apex.Client.Common.Core.Models;
+using WorldTimeZone = Fenrario.Apex.Client.Common.Core.Models.WorldTimeZone;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
 {
@@ -226,6 +227,13 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
         #endregion
 
         #region Public Methods
+        /// <summary>
+        /// Sets the routes whose times are assigned.
+        /// </summary>
+        public void Populate(List<Common.Core.Models.Route> routes)
+        {
+            Routes = routes;
+        }
         #endregion
 
         #region Private/Protected Methods
@@ -339,7 +347,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
 
             if (SingleRegionContext.Current?.Region != null)
             {
-                zone = SingleRegionContext.Current.Region.Defaults.TimeZone.ToBaseWorldTimeZone();
+                zone = SingleRegionContext.Current.Region.Defaults.TimeZone;
                 return true;
             }
 

@@ -4,6 +4,7 @@ using System.Globalization;
 using System.Linq;
 using Microsoft.Practices.Unity;
 using Fenrario.Apex.Client.Common.Core.Models;
+using DistanceUnit = Fenrario.Base.Measurement.DistanceUnit;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.Planning
 {
@@ -26,7 +27,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.Planning
         private const string AreaIdentifier = "scoreboard_area";
         private const string OverlapAreaIdentifier = "scoreboard_overlap_area";
 
-        private readonly Microsoft.Practices.Unity.IUnityContainer _container;
+        private readonly IUnityContainer _container;
         private readonly Microsoft.Practices.Prism.Events.IEventAggregator _eventAggregator;
         private bool _calculateTerritoriesNeeded;
         private List<Territory> _selectedTerritories;
@@ -176,7 +177,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.Planning
             }
         }
 
-        public TerritoryScoreboardViewModel(Microsoft.Practices.Unity.IUnityContainer container)
+        public TerritoryScoreboardViewModel(IUnityContainer container)
         {
             _container = container;
             _eventAggregator = _container.Resolve<Microsoft.Practices.Prism.Events.IEventAggregator>();
@@ -869,7 +870,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.Planning
         private MeasurementOptions GetMeasurementOptions()
         {
             MeasurementOptions measurementOptions = SingleRegionContext.CurrentMeasurementOptions;
-            UserSettings userSettings = Microsoft.Practices.ServiceLocation.ServiceLocator.Current.GetInstance<UserSession>().User.Settings;
+            UserSettings userSettings = CommonServiceLocator.ServiceLocator.Current.GetInstance<UserSession>().User.Settings;
             if (userSettings.MeasurementOptions != null)
             {
                 measurementOptions = userSettings.MeasurementOptions;

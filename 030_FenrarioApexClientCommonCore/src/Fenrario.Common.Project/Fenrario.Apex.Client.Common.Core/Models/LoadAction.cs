@@ -25,10 +25,10 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 		[EnumMemberAttribute()]
 		None = 3,
 
-		/// <summary>Not one of the values the server takes.</summary>
+		[EnumMemberAttribute()]
 		Deliver = 4,
 
-		/// <summary>Not one of the values the server takes.</summary>
+		[EnumMemberAttribute()]
 		Both = 5,
 	}
 }

@@ -202,7 +202,13 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         AdvancedRouteTemplateRoutingGoals = AdvancedRoutingRoutingGoals | AdvancedRoutingTemplateRoutingWithDynamicOrders,
 
         [global::System.Runtime.Serialization.EnumMemberAttribute()]
-        All = 1152921504606846975L,
+        All = 4611686018427387903L,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        StopAnalyzer = 1152921504606846976L,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        ProactivePlanningTool = 2305843009213693952L
     }
 }
 

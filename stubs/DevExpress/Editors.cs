@@ -674,6 +674,8 @@ namespace DevExpress.Xpf.Editors
 
 		internal override string FormatValue(object value)
 		{
+			if (IsChecked && value is IEnumerable checkedItems)
+				return string.Join(", ", checkedItems.Cast<object>().Select(i => Convert.ToString(GetMember(i, DisplayMember), Culture)));
 			object item = SelectedItem ?? value;
 			return GetMember(item, DisplayMember) is object display ? Convert.ToString(display, Culture) : base.FormatValue(value);
 		}
@@ -688,7 +690,10 @@ namespace DevExpress.Xpf.Editors
 			if (!_selecting)
 			{
 				_selecting = true;
-				SelectedItem = _list.Items.Cast<object>().FirstOrDefault(i => Equals(GetMember(i, ValueMember), newValue));
+				if (IsChecked)
+					CheckItems(newValue as IEnumerable);
+				else
+					SelectedItem = _list.Items.Cast<object>().FirstOrDefault(i => Equals(GetMember(i, ValueMember), newValue));
 				_selecting = false;
 			}
 			base.OnEditValueChanged(oldValue, newValue);
@@ -705,12 +710,49 @@ namespace DevExpress.Xpf.Editors
 		private static void OnSelectedItemChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
 		{
 			ComboBoxEdit edit = (ComboBoxEdit)d;
-			if (edit._selecting)
+			if (edit._selecting || edit.IsChecked)
 				return;
 			edit._selecting = true;
 			edit.EditValue = GetMember(e.NewValue, edit.ValueMember);
 			edit._selecting = false;
 		}
+
+		public static readonly DependencyProperty StyleSettingsProperty = Dp.Register<ComboBoxEdit, DependencyObject>("StyleSettings", null, OnStyleSettingsChanged);
+
+		/// <summary>How the editor presents its items: CheckedComboBoxStyleSettings makes it a list of check boxes whose value is the list of ticked items.</summary>
+		public DependencyObject StyleSettings { get { return (DependencyObject)GetValue(StyleSettingsProperty); } set { SetValue(StyleSettingsProperty, value); } }
+
+		private bool IsChecked { get { return StyleSettings is CheckedComboBoxStyleSettings; } }
+
+		private static void OnStyleSettingsChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+		{
+			ComboBoxEdit edit = (ComboBoxEdit)d;
+			edit._list.SelectionMode = edit.IsChecked ? SelectionMode.Multiple : SelectionMode.Single;
+			if (edit.IsChecked)
+				edit._list.SelectionChanged += edit.OnCheckedItemsChanged;
+		}
+
+		private void OnCheckedItemsChanged(object sender, SelectionChangedEventArgs e)
+		{
+			if (_selecting)
+				return;
+			_selecting = true;
+			EditValue = _list.Items.Cast<object>().Where(i => _list.SelectedItems.Contains(i)).ToList();
+			_selecting = false;
+		}
+
+		private void CheckItems(IEnumerable items)
+		{
+			List<object> values = items == null ? new List<object>() : items.Cast<object>().ToList();
+			_list.SelectedItems.Clear();
+			foreach (object item in _list.Items.Cast<object>().Where(i => values.Contains(i)))
+				_list.SelectedItems.Add(item);
+		}
+	}
+
+	/// <summary>The style of a combo box editor whose items are check boxes: its value is the list of the ticked items.</summary>
+	public class CheckedComboBoxStyleSettings : DependencyObject
+	{
 	}
 
 	/// <summary>A popup editor of a date, picked from a WPF Calendar.</summary>

@@ -66,7 +66,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
 			{
 				if (_subscriptions != null)
 				{
-					return _subscriptions.Any(s => s == NotificationSubscriptionType.RouteStatusChanged ||
+					return _subscriptions.Any(s => s == NotificationSubscriptionType.RouteStatusChange ||
 						s == NotificationSubscriptionType.RouteCompletedByAdminApp || s == NotificationSubscriptionType.RouteArrivedByAdminApp);
 				}
 
@@ -175,7 +175,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
 		{
 			get
 			{
-				return _subscriptions != null && _subscriptions.Contains(NotificationSubscriptionType.DiagnosticCodeReceived);
+				return _subscriptions != null && _subscriptions.Contains(NotificationSubscriptionType.DiagnosticTroubleCode);
 			}
 			set
 			{
@@ -186,15 +186,15 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
 
 				if (value)
 				{
-					if (!_subscriptions.Contains(NotificationSubscriptionType.DiagnosticCodeReceived))
+					if (!_subscriptions.Contains(NotificationSubscriptionType.DiagnosticTroubleCode))
 					{
-						_subscriptions.Add(NotificationSubscriptionType.DiagnosticCodeReceived);
+						_subscriptions.Add(NotificationSubscriptionType.DiagnosticTroubleCode);
 						OnPropertyChanged(@"IsDiagnosticCodeSubscribed");
 					}
 				}
 				else
 				{
-					_subscriptions.Remove(NotificationSubscriptionType.DiagnosticCodeReceived);
+					_subscriptions.Remove(NotificationSubscriptionType.DiagnosticTroubleCode);
 					OnPropertyChanged(@"IsDiagnosticCodeSubscribed");
 				}
 			}
@@ -440,7 +440,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
 		{
 			get
 			{
-				return _subscriptions != null && _subscriptions.Contains(NotificationSubscriptionType.ReceivedCriticalEvent);
+				return _subscriptions != null && _subscriptions.Contains(NotificationSubscriptionType.CriticalEvent);
 			}
 			set
 			{
@@ -451,11 +451,11 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
 
 				if (value)
 				{
-					_subscriptions.Add(NotificationSubscriptionType.ReceivedCriticalEvent);
+					_subscriptions.Add(NotificationSubscriptionType.CriticalEvent);
 				}
 				else
 				{
-					_subscriptions.Remove(NotificationSubscriptionType.ReceivedCriticalEvent);
+					_subscriptions.Remove(NotificationSubscriptionType.CriticalEvent);
 				}
 
 				OnPropertyChanged(@"IsCriticalEventSubscribed");
@@ -492,7 +492,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
 		{
 			get
 			{
-				return _subscriptions != null && _subscriptions.Contains(NotificationSubscriptionType.IgnitionStateChanged);
+				return _subscriptions != null && _subscriptions.Contains(NotificationSubscriptionType.IgnitionStateChange);
 			}
 			set
 			{
@@ -503,11 +503,11 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
 
 				if (value)
 				{
-					_subscriptions.Add(NotificationSubscriptionType.IgnitionStateChanged);
+					_subscriptions.Add(NotificationSubscriptionType.IgnitionStateChange);
 				}
 				else
 				{
-					_subscriptions.Remove(NotificationSubscriptionType.IgnitionStateChanged);
+					_subscriptions.Remove(NotificationSubscriptionType.IgnitionStateChange);
 				}
 
 				OnPropertyChanged(@"IsIgnitionStateChangedSubscribed");
@@ -526,7 +526,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
 		{
 			base.Populate(item, editState, null);
 
-			if (editState == EntityEditState.Edit)
+			if (editState == EntityEditState.Existing)
 			{
 				Identifier = item.Identifier ?? string.Empty;
 				BusinessUnitEntityKey = item.BusinessUnitEntityKey;
@@ -599,9 +599,9 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
 		{
 			if (set)
 			{
-				if (!_subscriptions.Contains(NotificationSubscriptionType.RouteStatusChanged))
+				if (!_subscriptions.Contains(NotificationSubscriptionType.RouteStatusChange))
 				{
-					_subscriptions.Add(NotificationSubscriptionType.RouteStatusChanged);
+					_subscriptions.Add(NotificationSubscriptionType.RouteStatusChange);
 				}
 
 				if (!_subscriptions.Contains(NotificationSubscriptionType.RouteCompletedByAdminApp))
@@ -616,7 +616,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
 			}
 			else
 			{
-				_subscriptions.Remove(NotificationSubscriptionType.RouteStatusChanged);
+				_subscriptions.Remove(NotificationSubscriptionType.RouteStatusChange);
 				_subscriptions.Remove(NotificationSubscriptionType.RouteCompletedByAdminApp);
 				_subscriptions.Remove(NotificationSubscriptionType.RouteArrivedByAdminApp);
 			}

@@ -618,7 +618,23 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         [EnumMember]
         SendOrders,
         [EnumMember]
-        ActiveAlertToDriver
+        ActiveAlertToDriver,
+        [EnumMember]
+        RouteCompletedByAdminApp,
+        [EnumMember]
+        RouteArrivedByAdminApp,
+        [EnumMember]
+        StopCancelledByAdminApp,
+        [EnumMember]
+        StopStatusChanged,
+        [EnumMember]
+        StopDetailStatusChanged,
+        [EnumMember]
+        WorkerOnline,
+        [EnumMember]
+        WorkerOffline,
+        [EnumMember]
+        WorkflowTaskChanged
     }
 
     [GeneratedCode("System.Runtime.Serialization", "4.0.0.0")]

@@ -374,7 +374,19 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
             FullDvir = 6,
 
             [System.Runtime.Serialization.EnumMemberAttribute()]
-            FullIfta = 7
+            FullIfta = 7,
+
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            HosUser = 8,
+
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            EldUser = 9,
+
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            EldDriverUser = 10,
+
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            EldApprover = 11
         }
 
         /// <summary>
@@ -394,7 +406,19 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
             UserDefined = 2,
 
             [System.Runtime.Serialization.EnumMemberAttribute()]
-            SystemDefinedReadOnly = 3
+            SystemDefinedReadOnly = 3,
+
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            BuiltInActionBased = 4,
+
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            Common = 5,
+
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            Role = 6,
+
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            Common_Compliance = 7
         }
 
         public static Fenrario.Apex.Client.Common.Core.Validation.IdentifierValidationRule IdentifierValidator = new Fenrario.Apex.Client.Common.Core.Validation.IdentifierValidationRule();

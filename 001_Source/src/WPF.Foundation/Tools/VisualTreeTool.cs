@@ -12,7 +12,7 @@ namespace Fenrario.Apex.Client.WPF.Foundation.Tools
         /// <summary>
         /// Finds the first element of the type given below an element, breadth first.
         /// </summary>
-        public static T FindVisualChild<T>(DependencyObject parent) where T : class
+        public static T FindVisualChild<T>(this DependencyObject parent) where T : class
         {
             if (parent == null)
             {
@@ -44,7 +44,7 @@ namespace Fenrario.Apex.Client.WPF.Foundation.Tools
         /// <summary>
         /// Finds the element of the type given that is the element itself or its nearest visual parent.
         /// </summary>
-        public static T FindVisualParent<T>(DependencyObject element) where T : class
+        public static T FindVisualParent<T>(this DependencyObject element) where T : class
         {
             DependencyObject current = element;
             while (current != null)

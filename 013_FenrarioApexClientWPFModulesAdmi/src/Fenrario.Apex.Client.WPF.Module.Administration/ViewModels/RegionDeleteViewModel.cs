@@ -16,7 +16,6 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Core.Events;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services.Interfaces;
-using Fenrario.Apex.Client.WPF.Modules.Administration.Constants;
 using Fenrario.Apex.Client.WPF.Modules.Administration.Interfaces;
 using Fenrario.Apex.Client.WPF.Modules.Administration.Resources;
 
@@ -116,11 +115,11 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
         /// </summary>
         public void RetrieveLastJobStatus()
         {
-            _jobInfo = _deleteRegionPollingService.RetrieveLastJobInfo(processedJobs: true);
+            _jobInfo = _deleteRegionPollingService.RetrieveLastJobInfo(true);
             if (_jobInfo != null)
             {
                 // If the field job has not completed, start polling it.
-                if (_jobInfo.State == JobState.Initial || _jobInfo.State == JobState.Running)
+                if (_jobInfo.State == JobState.Created || _jobInfo.State == JobState.Running)
                 {
                     _jobEntityKey = _jobInfo.EntityKey;
                     _deleteRegionPollingService.StartPollingJob(_jobEntityKey.Value);
@@ -143,13 +142,13 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
                         UpdateUsingJobInfo();
                         _isProcessing = true;
                         break;
-                    case JobState.Complete:
+                    case JobState.Completed:
                         UpdateUsingJobInfo();
                         _isProcessing = false;
                         FireRequestClose(_dialog);
                         _eventAggregator.GetEvent<EntitiesDeletedEvent<Region>>().Publish(new List<Region>() { Region });
                         break;
-                    case JobState.Failed:
+                    case JobState.Error:
                         UpdateUsingJobInfo();
                         _isProcessing = false;
                         break;
@@ -166,7 +165,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
             ProgressBarViewModel.ProgressValue = progressValue;
 
             JobStage = _jobInfo.Stage;
-            _isProcessing = _jobInfo.State == JobState.Running || _jobInfo.State == JobState.Initial;
+            _isProcessing = _jobInfo.State == JobState.Running || _jobInfo.State == JobState.Created;
         }
 
         #region IRegionDeleteViewModel Implementation

@@ -261,7 +261,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
                         RegionEntityKey = newCurrentRegion.EntityKey,
                     };
 
-                    _container.Resolve<IRegionContextService>().ChangeRegionContext(newRegionContext, new DepotContext());
+                    _container.Resolve<IRegionContextService>().ChangeRegionContext(newRegionContext, new DepotContext(null), false);
 
                     _userMessageService.ShowMessage(string.Format(ProjectResources.RegionContextChangedMessage, newCurrentRegion),
                                                         ProjectResources.RegionContextChangedCaption, null);

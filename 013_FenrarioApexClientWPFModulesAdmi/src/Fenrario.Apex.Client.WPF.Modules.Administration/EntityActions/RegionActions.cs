@@ -163,7 +163,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.EntityActions
             view.ViewModel.EntityDataService = Container.Resolve<IEntityDataService<Region>>();
             view.ViewModel.EntityDataService.RegionContextOverride = RegionContextOverride;
             view.ViewModel.ExistingEntities = GetExistingEntities();
-            view.ViewModel.EditorMode = EntityEditorMode.New;
+            view.ViewModel.EditorMode = EntityEditorMode.CreateMultiple;
 
             Region newRegion = null;
 

@@ -6,7 +6,7 @@ using System.Globalization;
 using System.Linq;
 using System.Windows.Controls;
 using Fenrario.Apex.Client.Common.Core.Models;
-using Fenrario.Apex.Client.Common.Core.Models.Region;
+using static Fenrario.Apex.Client.Common.Core.Models.Region;
 using Fenrario.Apex.Client.WPF.Foundation.ViewModels;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Controls.ViewModels;
@@ -317,7 +317,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
 
         public override ValidationResult Validate()
         {
-            var validationResult = new IftaAccountNumberValidator().Validate(AccountNumber, CultureInfo.CurrentUICulture);
+            var validationResult = IftaAccountNumberValidator.Validate(AccountNumber, CultureInfo.CurrentUICulture);
             if (!validationResult.IsValid)
             {
                 return validationResult;
@@ -326,7 +326,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
             // Only need to validate this view model if the settings are shown 
             if (IsAddressSettingsEnabled)
             {
-                validationResult = new IftaFederalIdNumberValidator().Validate(FederalId, CultureInfo.CurrentCulture);
+                validationResult = IftaFederalIdNumberValidator.Validate(FederalId, CultureInfo.CurrentCulture);
                 if (!validationResult.IsValid)
                 {
                     return validationResult;

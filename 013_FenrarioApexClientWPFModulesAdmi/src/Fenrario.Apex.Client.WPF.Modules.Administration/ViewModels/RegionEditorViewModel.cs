@@ -122,7 +122,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
             //// If we've saved all the items
             if (_numItemsSaved == Items.Count)
             {
-                if (EditorMode == EntityEditorMode.Add)
+                if (EditorMode == EntityEditorMode.CreateMultiple)
                 {
                     Region newItem = new Region();
                     
@@ -177,7 +177,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
                 System.Threading.Thread.Sleep(TimeSpan.FromSeconds(2));
 
                 _container.Resolve<IRegionContextService>()
-                     .ChangeRegionContext(newRegionContext, new DepotContext(), true, false);
+                     .ChangeRegionContext(newRegionContext, new DepotContext(null), true, false);
 
                 //// Send warning message letting them know they were moved into the parent region context
                 _messageService.ShowMessage(string.Format(ProjectResources.RegionContextChangedMessage, savedRegion), ProjectResources.RegionContextChangedCaption);

@@ -3,6 +3,8 @@ using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Foundation.ViewModels;
 using Fenrario.Apex.Client.WPF.Infrastructure.Controls.ViewModels;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
+using Fenrario.Base.Measurement;
+using WeightUnit = Fenrario.Apex.Client.Common.Core.Models.WeightUnit;
 
 namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
 {

@@ -1,5 +1,4 @@
 using Fenrario.Apex.Client.Common.Core;
-using Fenrario.Apex.Client.Common.Core.Caches;
 using Fenrario.Apex.Client.Common.Core.Interfaces;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.LatitudeComponents;
@@ -850,19 +849,19 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
             var purchasedModules = userPermissions.PurchasedModules;
             var purchasedFeatures = userPermissions.PurchasedFeatures;
 
-            var canUseRntFeatures = permissions.Contains(Common.Core.Models.Permission.CanUseRemoteInsightConsole) || userPermissions.IsAdmin;
+            var canUseRntFeatures = permissions.Contains(Common.Core.Models.Permission.CanUseRIC) || userPermissions.IsAdmin;
             var canUseInsightFeatures = permissions.Contains(Common.Core.Models.Permission.CanUseInsight) || userPermissions.IsAdmin;
             var canUseBasicRoutingFeatures = permissions.Contains(Common.Core.Models.Permission.CanManageModelingData) || userPermissions.IsAdmin;
             var canUseEnvisionFeatures = permissions.Contains(Common.Core.Models.Permission.CanUseEnvision) || userPermissions.IsAdmin;
-            var canUseComplianceFeatures = userPermissions.CompliancePermission != Role.CompliancePermissionLevel.None;
-            var canUseHosSecurity = (userPermissions.CompliancePermission == Role.CompliancePermissionLevel.HosAdmin) ||
+            var canUseComplianceFeatures = userPermissions.CompliancePermission != Role.CompliancePermissionLevel.NoCompliance;
+            var canUseHosSecurity = (userPermissions.CompliancePermission == Role.CompliancePermissionLevel.Administrator) ||
                                     (userPermissions.CompliancePermission == Role.CompliancePermissionLevel.HosUser) ||
                                     userPermissions.IsAdmin;
-            var canUseEldSecurity = (userPermissions.CompliancePermission == Role.CompliancePermissionLevel.HosAdmin) ||
+            var canUseEldSecurity = (userPermissions.CompliancePermission == Role.CompliancePermissionLevel.Administrator) ||
                                     (userPermissions.CompliancePermission == Role.CompliancePermissionLevel.EldUser) ||
                                     (userPermissions.CompliancePermission == Role.CompliancePermissionLevel.EldDriverUser) ||
                                     userPermissions.IsAdmin;
-            var canUseApprovals = (userPermissions.CompliancePermission == Role.CompliancePermissionLevel.HosAdmin) ||
+            var canUseApprovals = (userPermissions.CompliancePermission == Role.CompliancePermissionLevel.Administrator) ||
                                    (userPermissions.CompliancePermission == Role.CompliancePermissionLevel.EldApprover) ||
                                    userPermissions.IsAdmin;
 
@@ -1015,9 +1014,9 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
                 {
                     if (entityType == typeof(Route))
                     {
-                        AddAggregateRootPermission(viewModel, aggregateRootPermissions, entityType, Common.Core.Resources.ProjectResources.RoleRoutePhasePlanCaption, AggregateRootPermission.Phases.Plan);
-                        AddAggregateRootPermission(viewModel, aggregateRootPermissions, entityType, Common.Core.Resources.ProjectResources.RoleRoutePhaseDispatchCaption, AggregateRootPermission.Phases.Dispatch);
-                        AddAggregateRootPermission(viewModel, aggregateRootPermissions, entityType, Common.Core.Resources.ProjectResources.RoleRoutePhaseArchiveCaption, AggregateRootPermission.Phases.Archive);
+                        AddAggregateRootPermission(viewModel, aggregateRootPermissions, entityType, Common.Core.Resources.ProjectResources.RoleRoutePhasePlanCaption, AggregateRootPermission.Phases.Route_Plan);
+                        AddAggregateRootPermission(viewModel, aggregateRootPermissions, entityType, Common.Core.Resources.ProjectResources.RoleRoutePhaseDispatchCaption, AggregateRootPermission.Phases.Route_Dispatch);
+                        AddAggregateRootPermission(viewModel, aggregateRootPermissions, entityType, Common.Core.Resources.ProjectResources.RoleRoutePhaseArchiveCaption, AggregateRootPermission.Phases.Route_Archive);
                     }
                     else
                     {
@@ -1086,7 +1085,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
             _hasCanUseBelbemexMobileManagerPermission = permissions.Contains(Common.Core.Models.Permission.CanUseFenrarioMobileManager);
             base.AddChild(_canUseBelbemexMobileManager);
 
-            _canUseRICPermissionViewModel = new PermissionViewModel(Common.Core.Models.Permission.CanUseRemoteInsightConsole, ProjectResources.CanUseRICCaption, permissions.Contains(Common.Core.Models.Permission.CanUseRemoteInsightConsole));
+            _canUseRICPermissionViewModel = new PermissionViewModel(Common.Core.Models.Permission.CanUseRIC, ProjectResources.CanUseRICCaption, permissions.Contains(Common.Core.Models.Permission.CanUseRIC));
             allmajorVm.AddChild(_canUseRICPermissionViewModel);
             base.AddChild(_canUseRICPermissionViewModel);
 
@@ -1152,7 +1151,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
             adminVm.AddChild(canAccessConfidentialRegionFields);
             base.AddChild(canAccessConfidentialRegionFields);
 
-            var canManageEnterpriseView = new PermissionViewModel(Common.Core.Models.Permission.CanManageEnterpiseView, ProjectResources.CanManageEnterpriseViewCaption, permissions.Contains(Common.Core.Models.Permission.CanManageEnterpiseView));
+            var canManageEnterpriseView = new PermissionViewModel(Common.Core.Models.Permission.CanManageEnterpriseView, ProjectResources.CanManageEnterpriseViewCaption, permissions.Contains(Common.Core.Models.Permission.CanManageEnterpriseView));
             adminVm.AddChild(canManageEnterpriseView);
             base.AddChild(canManageEnterpriseView);
 
@@ -1166,7 +1165,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
 
             if (UserPermissions.HasIgnitionKillSwitch)
             {
-                var canShutDownRemotelyVm = new PermissionViewModel(Common.Core.Models.Permission.CanShutDownRemotely, ProjectResources.CanShutDownVehiclesRemotelyCaption, permissions.Contains(Common.Core.Models.Permission.CanShutDownRemotely));
+                var canShutDownRemotelyVm = new PermissionViewModel(Common.Core.Models.Permission.CanShutDownVehiclesRemotely, ProjectResources.CanShutDownVehiclesRemotelyCaption, permissions.Contains(Common.Core.Models.Permission.CanShutDownVehiclesRemotely));
                 adminVm.AddChild(canShutDownRemotelyVm);
                 base.AddChild(canShutDownRemotelyVm);
             }
@@ -1422,7 +1421,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
             if (item.AggregateRootPermissions == null)
                 item.AggregateRootPermissions = new AggregateRootPermission[] { };
 
-            if (editState == EntityEditState.Edit && item.Type == Role.RoleType.Admin)
+            if (editState == EntityEditState.Existing && item.Type == Role.RoleType.SystemDefinedAdmin)
             {
                 _isAdmin = false;
                 _originalAggregateRootPermissions = new AggregateRootPermission[] { };
@@ -1781,7 +1780,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
 
             List<ClientApplicationPermission> clientApplicationPermisions = null;
 
-            if (this.IsAdmin == false && item.Permissions.Contains(Common.Core.Models.Permission.CanUseRemoteInsightConsole) && _RicComponentPermissionIdentifiers != null)
+            if (this.IsAdmin == false && item.Permissions.Contains(Common.Core.Models.Permission.CanUseRIC) && _RicComponentPermissionIdentifiers != null)
             {
                 clientApplicationPermisions = new List<ClientApplicationPermission>();
                 clientApplicationPermisions.AddRange(_RicComponentPermissionIdentifiers.Select(identifier =>
@@ -1849,7 +1848,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
 
             if (routePermissions.Count == 1)
             {
-                routePermissions[0].Phase = AggregateRootPermission.Phases.none;
+                routePermissions[0].Phase = AggregateRootPermission.Phases.All_Phases;
             }
             else if (routePermissions.GroupBy(p => new { p.CanDelete, p.CanImport, p.CanSave }).Count() == 1) // If declared permissions are all the same for all the route entries
             {
@@ -1861,7 +1860,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
                 {
                     if (first)
                     {
-                        permission.Phase = AggregateRootPermission.Phases.none;
+                        permission.Phase = AggregateRootPermission.Phases.All_Phases;
                         entityKey = permission.EntityKey;
                         first = false;
                     }
@@ -1903,7 +1902,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
 
         public override ValidationResult Validate()
         {
-            OnPropertyChanged(() => HasNoARPermissions, refreshView: false);
+            OnPropertyChanged(() => HasNoARPermissions, saveChanges: false);
 
             var result = Role.IdentifierValidator.Validate(Identifier, System.Globalization.CultureInfo.CurrentUICulture);
             if (!result.IsValid)

@@ -20,7 +20,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.Views
         public UserGeneralOptionsEditView()
         {
             InitializeComponent();
-            var bitmap = Resources.UserEditView.warning_sign;
+            var bitmap = Views.Resources.UserEditView.warning_sign;
             BitmapImage bitmapSource = Convert(bitmap);
             WarningSignImage.Source = bitmapSource;
         }

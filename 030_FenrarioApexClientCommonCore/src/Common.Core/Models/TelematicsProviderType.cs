@@ -91,5 +91,9 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         BasicGPS = 17,
 
         // NOTE:  Do not change ordinal values!
+        [EnumMember]
+        Invalid = 18,
+        [EnumMember]
+        MobileApp = 19
     }
 }

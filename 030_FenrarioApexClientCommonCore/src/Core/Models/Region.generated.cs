@@ -823,6 +823,9 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
             
             [System.Runtime.Serialization.EnumMember()]
             Optional = 1,
+
+            [System.Runtime.Serialization.EnumMember()]
+            OnlyWhenDefectsExist = 2
         }
         #endregion
         
@@ -846,6 +849,15 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
             
             [System.Runtime.Serialization.EnumMember()]
             On = 3,
+
+            [System.Runtime.Serialization.EnumMember()]
+            PreTrip = 4,
+
+            [System.Runtime.Serialization.EnumMember()]
+            PostTrip = 5,
+
+            [System.Runtime.Serialization.EnumMember()]
+            Midday = 6
         }
         #endregion
         
@@ -883,6 +895,9 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
             
             [System.Runtime.Serialization.EnumMember()]
             WhenDefectExists = 1,
+
+            [System.Runtime.Serialization.EnumMember()]
+            DoNotNeedToBeSubmitted = 2
         }
         #endregion
         

@@ -96,6 +96,18 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
 
         [global::System.Runtime.Serialization.EnumMemberAttribute()]
         CanModifyServiceWindow = 28,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        All = 44,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        HosAuditDriverLogFileProcessor = 45,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        ManageUsers = 46,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        MoveRegionManagement = 47
     }
 }
 

@@ -23,7 +23,11 @@ namespace Fenrario.Apex.Client.Common.Core.Models
             [EnumMember]
             DurationMinutes30 = 30,
             [EnumMember]
-            DurationMinutes60 = 60
+            DurationMinutes60 = 60,
+            [EnumMember]
+            Never = 61,
+            [EnumMember]
+            EightHoursBeforeCacheExpires = 62
         }
 
         [GeneratedCode("System.Runtime.Serialization", "4.0.0.0"), DataContract(Name="Region.MobileComplianceReenableBTWaitTime", Namespace="http://fenrario.com/apex/DataContracts/")]

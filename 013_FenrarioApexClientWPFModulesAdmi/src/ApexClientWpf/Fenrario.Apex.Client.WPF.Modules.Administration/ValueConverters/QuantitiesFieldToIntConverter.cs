@@ -1,4 +1,4 @@
-using Fenrario.Apex.Client.Common.Core.Models.Quantities;
+using static Fenrario.Apex.Client.Common.Core.Models.Quantities;
 using System;
 using System.Globalization;
 using System.Windows.Data;

@@ -139,7 +139,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
         /// <param name="permission">The Permission value for this viewModel.</param>
         /// <param name="title">The Title to display for this viewModel.</param>
         /// <param name="hasPermission">Indicate wether this permission is currently allowed by the user or not.</param>
-        public PermissionViewModel(Permission permission, string title, bool hasPermission)
+        public PermissionViewModel(Permission permission, string title, bool hasPermission = false)
         {
             _items = new List<IPermissionViewModel>();
             _parent = null;

@@ -4,7 +4,7 @@ using System.Collections.ObjectModel;
 using Fenrario.Apex.Client.WPF.Foundation.ViewModels;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Controls.ViewModels;
-using Fenrario.Apex.Client.Common.Core.Models.Region;
+using static Fenrario.Apex.Client.Common.Core.Models.Region;
 using Fenrario.Apex.Client.Common.Core.Models;
 
 namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
@@ -123,9 +123,9 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
         }
         public void SetMiddayOptions()
         {
-            if (VehiclePreTripInspection == DVIRInspectionOptions.Never && VehiclePostTripInspection == DVIRInspectionOptions.Never && TrailerPreTripInspection == DVIRInspectionOptions.Never && TrailerPostTripInspection == DVIRInspectionOptions.Never)
+            if (VehiclePreTripInspection == DVIRInspectionOptions.Off && VehiclePostTripInspection == DVIRInspectionOptions.Off && TrailerPreTripInspection == DVIRInspectionOptions.Off && TrailerPostTripInspection == DVIRInspectionOptions.Off)
             {
-                MiddayInspection = DVIRInspectionOptions.Never;
+                MiddayInspection = DVIRInspectionOptions.Off;
                 MiddayInspectionSubmit = DVIRSubmitOptions.DoNotNeedToBeSubmitted;
                 CanEditMiddayOptions = false;
             }
@@ -139,7 +139,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
         {
             if (PromptForComment == DVIRPromptForCommentOptions.Never)
             {
-                CommentFrequency = DVIRCommentFrequencyOptions.EveryInspection;
+                CommentFrequency = DVIRCommentFrequencyOptions.OnePerInspection;
                 CommentWhenDefectsExists = DVIRCommentOptions.OnlyWhenDefectsExist;
                 CanSpecifyCommentOptions = false;
             }
@@ -151,7 +151,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
 
         public void SetPromptOptions()
         {
-            if (VehiclePostTripInspection == DVIRInspectionOptions.Never)
+            if (VehiclePostTripInspection == DVIRInspectionOptions.Off)
             {
                 PromptToLogoutAfterPostTrip = false;
                 PromptToRemainAssociatedUponPostTrip = false;

@@ -410,7 +410,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
         {
             get
             {
-                return EditState != Infrastructure.Presentation.Interfaces.EntityEditState.Update;
+                return EditState != Infrastructure.Presentation.Interfaces.EntityEditState.Existing;
             }
         }
 
@@ -418,7 +418,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
         {
             get
             {
-                return !_isGp2User || EditState != Infrastructure.Presentation.Interfaces.EntityEditState.Update;
+                return !_isGp2User || EditState != Infrastructure.Presentation.Interfaces.EntityEditState.Existing;
             }
         }
 
@@ -434,7 +434,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
             {
                 if (_webServiceIntegrationUser != value)
                 {
-                    if (value && EditState != Infrastructure.Presentation.Interfaces.EntityEditState.Update)
+                    if (value && EditState != Infrastructure.Presentation.Interfaces.EntityEditState.Existing)
                     {
                         if (_messageService.AskQuestion(
                                 ProjectResources.CreateServiceUserMessageTitle,
@@ -586,10 +586,10 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
         public override void Populate(User item, Infrastructure.Presentation.Interfaces.EntityEditState editState, Collection<User> existingEntities = null)
         {
             base.Populate(item, editState);
-            IsAddMode = editState == Infrastructure.Presentation.Interfaces.EntityEditState.Add;
+            IsAddMode = editState == Infrastructure.Presentation.Interfaces.EntityEditState.New;
             _isGp2User = item.SingleSignOnMode != null && item.SingleSignOnMode == SingleSignOnMode.GP2.ToString();
 
-            if (editState == Infrastructure.Presentation.Interfaces.EntityEditState.Update)
+            if (editState == Infrastructure.Presentation.Interfaces.EntityEditState.Existing)
             {
                 EmailAddress = item.EmailAddress ?? string.Empty;
                 IsSingleSignOn = item.IsSingleSignOn;
@@ -654,7 +654,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
                         ParentRoleAssignmentPkey = userRoleAssignment.ParentRoleAssignmentPkey
                     };
 
-                    if (editState == Infrastructure.Presentation.Interfaces.EntityEditState.CopyAdd)
+                    if (editState == Infrastructure.Presentation.Interfaces.EntityEditState.Cloned)
                     {
                         roleAssignment.EntityKey = 0;
                         roleAssignment.Action = ActionType.Insert;

@@ -31,12 +31,12 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
         protected override bool GetSavePermission()
         {
             if (CurrentItem != null &&
-                CurrentItemViewModel.EditState == EntityEditState.Modified)
+                CurrentItemViewModel.EditState == EntityEditState.Existing)
             {
                 switch (CurrentItem.Type)
                 {
-                    case Role.RoleType.Builtin:
-                    case Role.RoleType.BuiltinReadonly:
+                    case Role.RoleType.SystemDefinedNonAdmin:
+                    case Role.RoleType.SystemDefinedReadOnly:
                     case Role.RoleType.BuiltInActionBased:
                         {
                             return false;
@@ -55,12 +55,12 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
         {
             // Do not allow built-in and builtin-readonly types to be deleted.
             if (CurrentItem != null &&
-                CurrentItemViewModel.EditState == EntityEditState.Modified)
+                CurrentItemViewModel.EditState == EntityEditState.Existing)
             {
                 switch (CurrentItem.Type)
                 {
-                    case Role.RoleType.Builtin:
-                    case Role.RoleType.BuiltinReadonly:
+                    case Role.RoleType.SystemDefinedNonAdmin:
+                    case Role.RoleType.SystemDefinedReadOnly:
                         {
                             return false;
                         }

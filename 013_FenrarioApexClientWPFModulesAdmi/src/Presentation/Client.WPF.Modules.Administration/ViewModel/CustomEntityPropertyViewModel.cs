@@ -402,7 +402,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
                                                 ? 0 
                                                 : item.CalculatedCustomEntityPropertySourceInfo.CustomEntityPropertyMetaDataEntityKey;
 				
-            if (editState == EntityEditState.Update)
+            if (editState == EntityEditState.Existing)
             {
                 AllowDataTypeSelection = false;
                 AllowNameEdit = false;

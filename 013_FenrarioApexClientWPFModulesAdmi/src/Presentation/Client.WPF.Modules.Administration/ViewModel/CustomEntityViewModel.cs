@@ -66,7 +66,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
                 AvailableEntitiesToExtend.Add(aPair.Key, aPair.Value.Title);    
             }
             
-            if (editState == EntityEditState.Update)
+            if (editState == EntityEditState.Existing)
             {
                 SelectedEntity = item.DomainEntityName;
             }

@@ -22,7 +22,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.DataTemplateSelectors
 					return element.FindResource("priorityTemplate") as DataTemplate;
 				}
 
-				if (itemAsStopOption.Flag == StopAlertFlags.TimeWndImportance)
+				if (itemAsStopOption.Flag == StopAlertFlags.TimeWindowImportance)
 				{
 					return element.FindResource("timeWindowImportanceTemplate") as DataTemplate;
 				}

@@ -12,7 +12,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.Interfaces
 		bool IsNullable { get; set; }
 		Country Country { get; }
 		Region.OrganizationAddress OrganizationAddress { get; set; }
-		void Populate(Region.OrganizationAddress item, OverrideViewModel regionOverrideViewModel);
+		void Populate(Region.OrganizationAddress item, OverrideViewModel regionOverrideViewModel = null);
 		Region.OrganizationAddress Prepare();
 		ValidationResult Validate();
 	}

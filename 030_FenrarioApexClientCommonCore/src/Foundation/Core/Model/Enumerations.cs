@@ -16,7 +16,9 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         [System.Runtime.Serialization.EnumMember]
         Duration = 5,
         [System.Runtime.Serialization.EnumMember]
-        Decimal = 6
+        Decimal = 6,
+        [System.Runtime.Serialization.EnumMember]
+        BigInteger = 12
     }
 
     [Serializable, System.Runtime.Serialization.DataContract(Namespace = "http://fenrario.com/apex/DataContracts/", Name = "CustomEntityPropertyCalculationMethod")]
@@ -33,7 +35,15 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         [System.Runtime.Serialization.EnumMember]
         Concatenate = 4,
         [System.Runtime.Serialization.EnumMember]
-        DistinctConcatenate = 5
+        DistinctConcatenate = 5,
+        [System.Runtime.Serialization.EnumMember]
+        Copy = 6,
+        [System.Runtime.Serialization.EnumMember]
+        Average = 7,
+        [System.Runtime.Serialization.EnumMember]
+        Min = 8,
+        [System.Runtime.Serialization.EnumMember]
+        Max = 9
     }
 
     /// <summary>

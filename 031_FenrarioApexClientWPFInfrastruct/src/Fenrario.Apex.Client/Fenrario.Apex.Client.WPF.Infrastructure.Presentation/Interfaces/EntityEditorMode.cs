@@ -8,6 +8,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces
     CreateMultiple = 0,
     CreateSingle = 1,
     Clone = 2,
-    Edit = 3
+    Edit = 3,
+    EditChildrenGrandchildrenAndSiblings = 5
   }
 }

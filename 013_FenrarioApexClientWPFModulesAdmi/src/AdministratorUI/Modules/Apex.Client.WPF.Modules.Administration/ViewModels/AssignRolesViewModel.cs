@@ -138,7 +138,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
 
             IEntityEditorView<Role> createView = _container.Resolve<IEntityEditorView<Role>>();
 
-            createView.ViewModel.EditorMode = EntityEditorMode.Create;
+            createView.ViewModel.EditorMode = EntityEditorMode.CreateMultiple;
 
             var newRecords = new ObservableCollection<Role>
             {

@@ -4,7 +4,7 @@ using System.Globalization;
 using System.Windows.Controls;
 using System.Windows.Input;
 using Fenrario.Apex.Client.Common.Core.Models;
-using Fenrario.Apex.Client.Common.Core.Models.Region;
+using static Fenrario.Apex.Client.Common.Core.Models.Region;
 using Fenrario.Apex.Client.Common.Foundation.Extensions;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels;
@@ -171,7 +171,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
             _isPopulating = true;
             base.Populate(item, editState);
 
-            if (editState == EntityEditState.Edit)
+            if (editState == EntityEditState.Existing)
             {
                 CarrierName = item.CarrierName ?? string.Empty;
                 DotNumber = item.DotNumber ?? string.Empty;

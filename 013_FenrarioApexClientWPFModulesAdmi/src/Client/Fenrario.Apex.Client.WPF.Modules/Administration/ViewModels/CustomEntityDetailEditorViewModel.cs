@@ -27,7 +27,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
 
             if (_numItemsSaved == Items.Count)
             {
-                if (EditorMode == EntityEditorMode.Add)
+                if (EditorMode == EntityEditorMode.CreateMultiple)
                 {
                     // To keep it simple: For an Add once all attributes have been collected we just return an empty item to be populated again
                     var returnItem = new CustomEntityPropertyMetaData();

@@ -56,7 +56,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
         {
             get
             {
-                if (EditState == EntityEditState.Edit)
+                if (EditState == EntityEditState.Existing)
                 {
                     return false;
                 }
@@ -74,7 +74,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
         {
             base.Populate(item, editState);
 
-            if (editState == EntityEditState.Edit)
+            if (editState == EntityEditState.Existing)
             {
                 EmailAddress = item.EmailAddress ?? string.Empty;
             }

@@ -20,6 +20,7 @@ using Fenrario.Apex.Client.WPF.Modules.Administration.Interfaces;
 using Fenrario.Apex.Client.WPF.Modules.Administration.Resources;
 using Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels;
 using Fenrario.Apex.Client.WPF.Modules.Administration.Views;
+using Fenrario.Apex.Client.WPF.Infrastructure.Presentation;
 
 namespace Fenrario.Apex.Client.WPF.Modules.Administration
 {
@@ -370,12 +371,12 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration
             if (currentUserPermissions.IsAdmin)
             {
                 _applicationCommandManager.AddEntityListViewMenuItem<User>(parent, true, typeof(IEntityListView<User>), null, true, ProjectResources.Administration_Menu_User_Hint, false);
-                _applicationCommandManager.AddEntityListViewMenuItem<UserGroup>(parent, true, typeof(IEntityListView<UserGroup>), null, false, ProjectResources.Administration_Menu_UserGroup_Hint, pfx: PurchasableFeaturesEx.OperationsFoundation);
-                _applicationCommandManager.AddEntityListViewMenuItem<Role>(parent, true, typeof(IEntityListView<Role>), null, false, ProjectResources.Administration_Menu_Role_Hint, pfx: PurchasableFeaturesEx.OperationsFoundation);
+                _applicationCommandManager.AddEntityListViewMenuItem<UserGroup>(parent, true, typeof(IEntityListView<UserGroup>), null, false, ProjectResources.Administration_Menu_UserGroup_Hint, purchaseFeature: PurchasableFeaturesEx.OperationsFoundation);
+                _applicationCommandManager.AddEntityListViewMenuItem<Role>(parent, true, typeof(IEntityListView<Role>), null, false, ProjectResources.Administration_Menu_Role_Hint, purchaseFeature: PurchasableFeaturesEx.OperationsFoundation);
 
             }
 
-            if (currentUserPermissions.IsAdmin && currentUserPermissions.Purchased(pm: PurchasableModules.Core))
+            if (currentUserPermissions.IsAdmin && currentUserPermissions.Purchased(null, PurchasableModules.Core))
             {
                 _applicationCommandManager.AddEntityListViewMenuItem<EmailSender>(parent, true, typeof(IEntityListView<EmailSender>), null, false, ProjectResources.Administration_Menu_EmailSender_Hint, false);
             }
@@ -385,24 +386,24 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration
                 _applicationCommandManager.AddEntityListViewMenuItem<NotificationRecipient>(
                     parent, true, typeof(IEntityListView<NotificationRecipient>), null, false,
                     ProjectResources.Administration_Menu_EventSubscription_Hint,
-                    pfx: PurchasableFeaturesEx.Emailer | PurchasableFeaturesEx.MobileAlert | PurchasableFeaturesEx.DataExportToCentral);
+                    purchaseFeature: PurchasableFeaturesEx.Emailer | PurchasableFeaturesEx.MobileAlert | PurchasableFeaturesEx.DataExportToCentral);
             }
 
             _applicationCommandManager.AddEntityListViewMenuItem<Region>(parent, true, typeof(IEntityListView<Region>), null, true,
-                ProjectResources.Administration_Menu_Region_Hint, pfx: PurchasableFeaturesEx.OperationsFoundation | PurchasableFeaturesEx.Planning | PurchasableFeaturesEx.Execution);
+                ProjectResources.Administration_Menu_Region_Hint, purchaseFeature: PurchasableFeaturesEx.OperationsFoundation | PurchasableFeaturesEx.Planning | PurchasableFeaturesEx.Execution);
 
-            if (currentUserPermissions.Purchased(pm: PurchasableModules.Planning))
+            if (currentUserPermissions.Purchased(null, PurchasableModules.Planning))
             {
                 _applicationCommandManager.AddEntityListViewMenuItem<Carrier>(parent, true, typeof(IEntityListView<Carrier>), null, false,
                     ProjectResources.Administration_Menu_Carrier_Hint, false);
             }
 
             _applicationCommandManager.AddEntityListViewMenuItem<BusinessUnit>(parent, true, typeof(IEntityListView<BusinessUnit>), null, false,
-                ProjectResources.Administration_Menu_BusinessUnit_Hint, pfx: PurchasableFeaturesEx.OperationsFoundation | PurchasableFeaturesEx.Planning | PurchasableFeaturesEx.Execution);
+                ProjectResources.Administration_Menu_BusinessUnit_Hint, purchaseFeature: PurchasableFeaturesEx.OperationsFoundation | PurchasableFeaturesEx.Planning | PurchasableFeaturesEx.Execution);
 
             if (currentUserPermissions.IsAdmin)
             {
-                _applicationCommandManager.AddEntityListViewMenuItem<CustomEntityMetaData>(parent, false, typeof(IEntityListView<CustomEntityMetaData>), null, false, pfx: PurchasableFeaturesEx.OperationsFoundation | PurchasableFeaturesEx.Planning);
+                _applicationCommandManager.AddEntityListViewMenuItem<CustomEntityMetaData>(parent, false, typeof(IEntityListView<CustomEntityMetaData>), null, false, purchaseFeature: PurchasableFeaturesEx.OperationsFoundation | PurchasableFeaturesEx.Planning);
             }
 
             if (currentUserPermissions.IsAdmin)

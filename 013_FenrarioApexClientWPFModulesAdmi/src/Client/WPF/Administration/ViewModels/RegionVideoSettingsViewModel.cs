@@ -139,7 +139,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
 				}
 				if (VideoEventTriggerTypeForwardCollisionCmsWarning)
 				{
-					triggerTypes.Add(VideoEventTriggerType.ForwardCollisionCMSWarning);
+					triggerTypes.Add(VideoEventTriggerType.ForwardCollisionCmsWarning);
 				}
 				if (VideoEventTriggerTypeForwardCollisionHapticWarning)
 				{
@@ -181,7 +181,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
 				VideoEventTriggerTypeAbsHardBrake = value.Contains(VideoEventTriggerType.AbsHardBrake);
 				VideoEventTriggerTypeExcessiveOverspeed = value.Contains(VideoEventTriggerType.ExcessiveOverspeed);
 				VideoEventTriggerTypeFollowingTimeViolation = value.Contains(VideoEventTriggerType.FollowingTimeViolation);
-				VideoEventTriggerTypeForwardCollisionCmsWarning = value.Contains(VideoEventTriggerType.ForwardCollisionCMSWarning);
+				VideoEventTriggerTypeForwardCollisionCmsWarning = value.Contains(VideoEventTriggerType.ForwardCollisionCmsWarning);
 				VideoEventTriggerTypeForwardCollisionHapticWarning = value.Contains(VideoEventTriggerType.ForwardCollisionHapticWarning);
 				VideoEventTriggerTypeForwardCollisionWarning = value.Contains(VideoEventTriggerType.ForwardCollisionWarning);
 				VideoEventTriggerTypeHardBrake = value.Contains(VideoEventTriggerType.HardBrake);
@@ -296,7 +296,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
 			}
 			if (VideoEventTriggerTypeForwardCollisionCmsWarning)
 			{
-				eventTriggerTypes.Add(VideoEventTriggerType.ForwardCollisionCMSWarning);
+				eventTriggerTypes.Add(VideoEventTriggerType.ForwardCollisionCmsWarning);
 			}
 			if (VideoEventTriggerTypeForwardCollisionHapticWarning)
 			{

@@ -79,7 +79,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
             // Setting Action identifier
             if (EditorMode == EntityEditorMode.Clone)
             {
-                domainEntity.Action = ActionType.Non;
+                domainEntity.Action = ActionType.None;
             }
             else
             {

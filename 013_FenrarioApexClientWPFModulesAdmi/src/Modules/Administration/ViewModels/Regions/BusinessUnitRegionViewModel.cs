@@ -12,6 +12,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
     using Fenrario.Apex.Client.WPF.Foundation.ViewModels;
     using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
     using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels;
+    using Fenrario.Base.Measurement;
     using Resources;
 
     #endregion
@@ -175,7 +176,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
         /// <returns></returns>
         public string GetSpeedUnitToDisplay(SpeedUnit SpeedUnit)
         {
-            var Unit = SpeedUnit == SpeedUnit.Kilo ? Infrastructure.Core.Resources.ProjectResources.KilometersCaption : Infrastructure.Core.Resources.ProjectResources.MilesCaption;
+            var Unit = SpeedUnit == SpeedUnit.KilometersPerHour ? Infrastructure.Core.Resources.ProjectResources.KilometersCaption : Infrastructure.Core.Resources.ProjectResources.MilesCaption;
             return string.Format(Infrastructure.Core.Resources.ProjectResources.SpeedMeasurementCaption, Unit);
         }
         #endregion

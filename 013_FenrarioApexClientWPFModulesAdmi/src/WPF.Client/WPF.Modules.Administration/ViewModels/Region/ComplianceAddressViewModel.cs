@@ -334,7 +334,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
                     return result;
                 }
 
-                if (_dotNumber != _dotNumberInitialValue || _editState != EntityEditState.Modify)
+                if (_dotNumber != _dotNumberInitialValue || _editState != EntityEditState.Existing)
                 {
                     result = Region.DotNumberValidator.Validate(DotNumber, System.Globalization.CultureInfo.CurrentUICulture);
                     if (!result.IsValid)

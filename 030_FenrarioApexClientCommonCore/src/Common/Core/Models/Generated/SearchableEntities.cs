@@ -56,6 +56,15 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 		MaintenanceLocation = 16384,
 
 		[System.Runtime.Serialization.EnumMemberAttribute()]
-		All = 32767,
+		All = 262143,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		Dropped = 32768,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		ArchivedDropped = 65536,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		SensitiveAddress = 131072
 	}
 }

@@ -1023,6 +1023,26 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
                     this.ListOfHosPrefillCommentPermissionType_MobileRemarksPrefillField = value;
                 }
             }
+            
+            [System.Runtime.Serialization.DataMemberAttribute()]
+            public global::Fenrario.Apex.Client.Common.Core.Models.Region.OrganizationAddress OrganizationAddress {
+                get {
+                    return this.OrganizationAddressField;
+                }
+                set {
+                    this.OrganizationAddressField = value;
+                }
+            }
+            
+            [System.Runtime.Serialization.DataMemberAttribute()]
+            public HosPrefillComment[] PrefillComments {
+                get {
+                    return this.PrefillCommentsField;
+                }
+                set {
+                    this.PrefillCommentsField = value;
+                }
+            }
         }
     }
 }

@@ -4,7 +4,7 @@ using System.Globalization;
 using System.Threading;
 using System.Windows.Controls;
 using Fenrario.Apex.Client.Common.Core.Models;
-using Fenrario.Apex.Client.Common.Core.Models.Quantities;
+using static Fenrario.Apex.Client.Common.Core.Models.Quantities;
 using Fenrario.Apex.Client.WPF.Foundation;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core;
@@ -977,7 +977,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
         {
             base.Populate(item, editState, null);
 
-            if (editState == EntityEditState.Edit)
+            if (editState == EntityEditState.Existing)
             {
                 Identifier = item.Identifier ?? String.Empty;
             }
@@ -1006,7 +1006,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
             UseLineItems = item.UseLineItems;
             AllowRelatedEntityIdentifierSyncing = item.AllowRelatedEntityIdentifierSyncing;
 
-            if(editState == EntityEditState.Insert)
+            if(editState == EntityEditState.New)
             {
                 // Make sure this gets set to a valid value for when creating new business units.
                 DefaultLineItemType = LineItemType.None;
@@ -1054,7 +1054,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
             _measurementOptionsEditViewModel.Populate(item.MeasurementOptions);
             _measurementOptionsEditViewModel.PropertyChanged += MeasurementOptionsEditViewModelOnPropertyChanged;
 
-            if (EditState == EntityEditState.Insert || item.Defaults.CultureName == null)
+            if (EditState == EntityEditState.New || item.Defaults.CultureName == null)
             {
                 DefaultCultureInfo = CultureInfo.GetCultureInfo(Thread.CurrentThread.CurrentCulture.Name);
             }

@@ -5,16 +5,16 @@ using System.Linq;
 using Microsoft.Practices.ServiceLocation;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Core;
-using Fenrario.Apex.Client.Common.Core.Models.Region;
-using Fenrario.Apex.Client.Common.Core.Models.Region.TelematicsSettings;
+using static Fenrario.Apex.Client.Common.Core.Models.Region;
+using static Fenrario.Apex.Client.Common.Core.Models.Region.TelematicsSettings;
 using Fenrario.Apex.Client.Common.Core.Tools;
-using Fenrario.Apex.Client.Common.Core.Tools.Extensions;
 using Fenrario.Apex.Client.WPF.Foundation.ViewModels;
 using Fenrario.Apex.Client.WPF.Infrastructure.Controls.ViewModels;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
 using Fenrario.Apex.Client.WPF.Modules.Administration.Resources;
-using Fenrario.Apex.Client.WPF.Modules.Administration.Settings;
+using Fenrario.Base.Measurement;
+using Distance = Fenrario.Apex.Client.Common.Core.Models.Distance;
 
 namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
 {
@@ -1652,13 +1652,13 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
             get
             {
                 if (!SpeedBuzzerThresholdEnabled)
-                    return null;
+                    return default(Speed);
                 return new Speed { Value = _speedBuzzerThresholdValue };
             }
 
             set
             {
-                if (value == null)
+                if (value == default(Speed))
                 {
                     SpeedBuzzerThresholdEnabled = false;
                     SpeedBuzzerThresholdValue = 0;
@@ -2692,7 +2692,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
             get
             {
                 return
-                    MobilePositionDataSource == MobileDataSource.Mobile &&
+                    MobilePositionDataSource == MobileDataSource.MobileDevice &&
                        (UserPermissions.Current.PurchasedModules.HasFlag(PurchasableModules.TelematicsB) ||
                        (TelematicsSettingsIsEnabled && TelematicsProvider.ProviderType == TelematicsProviderType.MobileApp));
             }
@@ -3197,7 +3197,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
         public OverrideViewModel RegionOverrideViewModel
         {
             get { return _regionOverrideViewModel; }
-            set { _regionOverrideViewModel = value; OnPropertyChanged(nameof(RegionOverrideViewModel), triggerEntityChange: false, triggerHasUnsavedChanges: false);  }
+            set { _regionOverrideViewModel = value; OnPropertyChanged(nameof(RegionOverrideViewModel), needsValidation: false, saveChanges: false);  }
         }
 
         public bool EmptyOrdersRequireAction
@@ -3275,7 +3275,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
                     speedUnit = SingleRegionContext.Current.BusinessUnit.MeasurementOptions.SpeedUnit;
                 }
 
-                return speedUnit != SpeedUnit.KPH
+                return speedUnit != SpeedUnit.KilometersPerHour
                     ? ProjectResources.InMotionSpeedThresholdMphCaption
                     : ProjectResources.InMotionSpeedThresholdKphCaption;
             }

@@ -18,7 +18,11 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels;
 using Fenrario.Apex.Client.Common.Core.Validation;
 using Fenrario.Base.TimeZone;
+using WorldTimeZone = Fenrario.Apex.Client.Common.Core.Models.WorldTimeZone;
+using Distance = Fenrario.Apex.Client.Common.Core.Models.Distance;
+using DistanceCost = Fenrario.Apex.Client.Common.Core.Models.DistanceCost;
 using AdministrationResources = Fenrario.Apex.Client.WPF.Modules.Administration.Resources.ProjectResources;
+using Fenrario.Base.Measurement;
 
 namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
 {
@@ -195,7 +199,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
 		                       RegionVideoSettingsViewModel regionVideoSettingsViewModel,
 		                       RegionMeasurementUnitsViewModel regionMeasurementUnitsViewModel)
 		{
-			UserHasConfidentialPermission = UserPermissions.Current.HasPermission(Permission.ShowConfidential);
+			UserHasConfidentialPermission = UserPermissions.Current.HasPermission(Permission.CanAccessConfidentialRegionFields);
 
 			BusinessWeekViewModel = daysOfTheWeekViewModel;
             AddChild(BusinessWeekViewModel);
@@ -390,7 +394,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
 					_businessUnit = value;
 					
 					if (!ReferenceEquals(_businessUnit, SingleRegionContext.Current.BusinessUnit) ||
-					    (EditState != EntityEditState.Modified && ParentRegion == null))
+					    (EditState != EntityEditState.Existing && ParentRegion == null))
 					{
 						ClearAndDisableDefaultEntities();
 					}
@@ -1360,7 +1364,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
 						measurementUnit = SingleRegionContext.Current.BusinessUnit.MeasurementOptions.SpeedUnit;
 					}
 
-					string measurementLabel = measurementUnit == SpeedUnit.Kilometers
+					string measurementLabel = measurementUnit == SpeedUnit.KilometersPerHour
 						? ProjectResources.KilometersCaption
 						: ProjectResources.MilesCaption;
 
@@ -1891,7 +1895,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
 
 		public bool IsBusinessUnitEnabled
 		{
-			get { return (EditState == EntityEditState.Added || EditState == EntityEditState.Copied) && ParentRegion == null; }
+			get { return (EditState == EntityEditState.New || EditState == EntityEditState.Cloned) && ParentRegion == null; }
 		}
 
 		public GeocodeAccuracyFlags GeocodeAccuraciesRequiringAttention
@@ -1938,7 +1942,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
 				}
 				if (GeocodeAccuracyPostal)
 				{
-					geocodeAccuraciesRequiringAttention |= GeocodeAccuracyFlags.PostalCode;
+					geocodeAccuraciesRequiringAttention |= GeocodeAccuracyFlags.Postal;
 				}
 				if (GeocodeAccuracyCity)
 				{
@@ -1958,7 +1962,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
 				GeocodeAccuracyStreetLow = value.HasFlag(GeocodeAccuracyFlags.StreetLow);
 				GeocodeAccuracyRooftopLow = value.HasFlag(GeocodeAccuracyFlags.RooftopLow);
 				GeocodeAccuracyPostalDetail = value.HasFlag(GeocodeAccuracyFlags.PostalDetail);
-				GeocodeAccuracyPostal = value.HasFlag(GeocodeAccuracyFlags.PostalCode);
+				GeocodeAccuracyPostal = value.HasFlag(GeocodeAccuracyFlags.Postal);
 				GeocodeAccuracyCity = value.HasFlag(GeocodeAccuracyFlags.City);
 			}
 		}
@@ -2766,7 +2770,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
 			{
 				return null;
 			}
-			else if (speedUnit != SpeedUnit.Kilometers)
+			else if (speedUnit != SpeedUnit.KilometersPerHour)
 			{
 				if (restrictedTravelSpeed > 99 && restrictedTravelSpeed < 101 || restrictedTravelSpeed > DefaultMaxUrgency)
 				{
@@ -2797,34 +2801,34 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
 
 			if (OriginalSpeedUnit != usersOriginalSpeedUnit && CompareRestrictedTravelSpeeds(RestrictedTravelSpeed))
 			{
-				if (OriginalSpeedUnit == SpeedUnit.Kilometers)
+				if (OriginalSpeedUnit == SpeedUnit.KilometersPerHour)
 				{
-					RestrictedTravelSpeed.Interstate.Unit = SpeedUnit.Miles;
-					RestrictedTravelSpeed.Interstate.Value = ValidateMinAndMaxSpeed(RestrictedTravelSpeed.Interstate.Value, usersOriginalSpeedUnit).Value;
+					RestrictedTravelSpeed.Interstate = new Speed(RestrictedTravelSpeed.Interstate.Value, SpeedUnit.MilesPerHour);
+					RestrictedTravelSpeed.Interstate = new Speed(ValidateMinAndMaxSpeed(RestrictedTravelSpeed.Interstate.Value, usersOriginalSpeedUnit).Value, RestrictedTravelSpeed.Interstate.Unit);
 
-					RestrictedTravelSpeed.Primary.Unit = SpeedUnit.Miles;
-					RestrictedTravelSpeed.Primary.Value = ValidateMinAndMaxSpeed(RestrictedTravelSpeed.Primary.Value, usersOriginalSpeedUnit).Value;
+					RestrictedTravelSpeed.Primary = new Speed(RestrictedTravelSpeed.Primary.Value, SpeedUnit.MilesPerHour);
+					RestrictedTravelSpeed.Primary = new Speed(ValidateMinAndMaxSpeed(RestrictedTravelSpeed.Primary.Value, usersOriginalSpeedUnit).Value, RestrictedTravelSpeed.Primary.Unit);
 
-					RestrictedTravelSpeed.Secondary.Unit = SpeedUnit.Miles;
-					RestrictedTravelSpeed.Secondary.Value = ValidateMinAndMaxSpeed(RestrictedTravelSpeed.Secondary.Value, usersOriginalSpeedUnit).Value;
+					RestrictedTravelSpeed.Secondary = new Speed(RestrictedTravelSpeed.Secondary.Value, SpeedUnit.MilesPerHour);
+					RestrictedTravelSpeed.Secondary = new Speed(ValidateMinAndMaxSpeed(RestrictedTravelSpeed.Secondary.Value, usersOriginalSpeedUnit).Value, RestrictedTravelSpeed.Secondary.Unit);
 
-					RestrictedTravelSpeed.Local.Unit = SpeedUnit.Miles;
-					RestrictedTravelSpeed.Local.Value = ValidateMinAndMaxSpeed(RestrictedTravelSpeed.Local.Value, usersOriginalSpeedUnit).Value;
+					RestrictedTravelSpeed.Local = new Speed(RestrictedTravelSpeed.Local.Value, SpeedUnit.MilesPerHour);
+					RestrictedTravelSpeed.Local = new Speed(ValidateMinAndMaxSpeed(RestrictedTravelSpeed.Local.Value, usersOriginalSpeedUnit).Value, RestrictedTravelSpeed.Local.Unit);
 
-					RestrictedTravelSpeed.Ramp.Unit = SpeedUnit.Miles;
-					RestrictedTravelSpeed.Ramp.Value = ValidateMinAndMaxSpeed(RestrictedTravelSpeed.Ramp.Value, usersOriginalSpeedUnit).Value;
+					RestrictedTravelSpeed.Ramp = new Speed(RestrictedTravelSpeed.Ramp.Value, SpeedUnit.MilesPerHour);
+					RestrictedTravelSpeed.Ramp = new Speed(ValidateMinAndMaxSpeed(RestrictedTravelSpeed.Ramp.Value, usersOriginalSpeedUnit).Value, RestrictedTravelSpeed.Ramp.Unit);
 
-					RestrictedTravelSpeed.Unpaved.Unit = SpeedUnit.Miles;
-					RestrictedTravelSpeed.Unpaved.Value = ValidateMinAndMaxSpeed(RestrictedTravelSpeed.Unpaved.Value, usersOriginalSpeedUnit).Value;
+					RestrictedTravelSpeed.Unpaved = new Speed(RestrictedTravelSpeed.Unpaved.Value, SpeedUnit.MilesPerHour);
+					RestrictedTravelSpeed.Unpaved = new Speed(ValidateMinAndMaxSpeed(RestrictedTravelSpeed.Unpaved.Value, usersOriginalSpeedUnit).Value, RestrictedTravelSpeed.Unpaved.Unit);
 				}
 				else
 				{
-					RestrictedTravelSpeed.Interstate.Unit = SpeedUnit.Kilometers;
-					RestrictedTravelSpeed.Primary.Unit = SpeedUnit.Kilometers;
-					RestrictedTravelSpeed.Secondary.Unit = SpeedUnit.Kilometers;
-					RestrictedTravelSpeed.Local.Unit = SpeedUnit.Kilometers;
-					RestrictedTravelSpeed.Ramp.Unit = SpeedUnit.Kilometers;
-					RestrictedTravelSpeed.Unpaved.Unit = SpeedUnit.Kilometers;
+					RestrictedTravelSpeed.Interstate = new Speed(RestrictedTravelSpeed.Interstate.Value, SpeedUnit.KilometersPerHour);
+					RestrictedTravelSpeed.Primary = new Speed(RestrictedTravelSpeed.Primary.Value, SpeedUnit.KilometersPerHour);
+					RestrictedTravelSpeed.Secondary = new Speed(RestrictedTravelSpeed.Secondary.Value, SpeedUnit.KilometersPerHour);
+					RestrictedTravelSpeed.Local = new Speed(RestrictedTravelSpeed.Local.Value, SpeedUnit.KilometersPerHour);
+					RestrictedTravelSpeed.Ramp = new Speed(RestrictedTravelSpeed.Ramp.Value, SpeedUnit.KilometersPerHour);
+					RestrictedTravelSpeed.Unpaved = new Speed(RestrictedTravelSpeed.Unpaved.Value, SpeedUnit.KilometersPerHour);
 				}
 			}
 			return RestrictedTravelSpeed;
@@ -3224,7 +3228,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
 
 			RegionOverrideViewModel = new OverrideViewModel(this, item.ParentRegion, overridableProperties);
 
-			if (editState == EntityEditState.Modified)
+			if (editState == EntityEditState.Existing)
 			{
 				Identifier = item.Identifier ?? string.Empty;
 				Region.IdentifierValidator = new IdentifierValidationRule();
@@ -3237,13 +3241,13 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
 
 		    AllowIdentifierEdit = !item.IsTopLevelComplianceRegion;
 
-			if ((editState != EntityEditState.Added) || item.ParentRegion != null)
+			if ((editState != EntityEditState.New) || item.ParentRegion != null)
 			{
-				Country = (editState != EntityEditState.Added)
+				Country = (editState != EntityEditState.New)
 					? item.DefaultCountry
 					: item.ParentRegion?.DefaultCountry ?? item.DefaultCountry;
 
-			    DisplayInternationalTimeZones = (editState != EntityEditState.Added)
+			    DisplayInternationalTimeZones = (editState != EntityEditState.New)
 			        ? item.DisplayInternationalTimeZones
 			        : item.ParentRegion?.DisplayInternationalTimeZones ?? item.DisplayInternationalTimeZones;
 			    
@@ -3357,7 +3361,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
 
 			CostOfFuel = item.CostOfFuel;
 
-			if (EditState != EntityEditState.Modified && ParentRegion == null)
+			if (EditState != EntityEditState.Existing && ParentRegion == null)
 			{
 				ClearAndDisableDefaultEntities();
 			}
@@ -3411,7 +3415,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
 			CreateStopTemplateAlertViewModels(item.StopTemplateAlertOptions);
 			CreateUnassignedOrderGroupAlertViewModels(item.UnassignedOrderGroupAlertOptions);
 
-			if ((EditState != EntityEditState.Added) || (item.ParentRegion != null))
+			if ((EditState != EntityEditState.New) || (item.ParentRegion != null))
 			{
 				PopulateRouteAlertViewModels(item.RouteAlertOptions);
 				PopulateStopAlertViewModels(item.StopAlertOptions);
@@ -3444,14 +3448,14 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
 				AdditionalColors.Add(vm.Color);
 			}
 
-			if (EditState == EntityEditState.Added && item.ParentRegion == null)
+			if (EditState == EntityEditState.New && item.ParentRegion == null)
 			{
 				_serviceRadiusUnit = SingleRegionContext.CurrentDistanceUnit;
-				if (_serviceRadiusUnit == DistanceUnit.US)
+				if (_serviceRadiusUnit == DistanceUnit.Miles)
 				{
 					ServiceRadiusValue = .10;
 				}
-				else if (_serviceRadiusUnit == DistanceUnit.SI)
+				else if (_serviceRadiusUnit == DistanceUnit.Kilometers)
 				{
 					ServiceRadiusValue = .20;
 				}
@@ -3569,11 +3573,11 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
 				}
 				IftaSettingsViewModel.Populate(RegionOverrideViewModel, item.Ifta, ComplianceAddressViewModel, IsTopLevelComplianceRegion);
 			}
-			if (EditState == EntityEditState.Copied || EditState == EntityEditState.Modified)
+			if (EditState == EntityEditState.Cloned || EditState == EntityEditState.Existing)
             {
 				RegionMeasurementUnitsViewModel.Populate(RegionOverrideViewModel, item.MeasurementOptions, null);
 			}
-			else if (EditState == EntityEditState.Added && (ParentRegion == null))
+			else if (EditState == EntityEditState.New && (ParentRegion == null))
 			{
 				RegionMeasurementUnitsViewModel.Populate(RegionOverrideViewModel, null, BusinessUnit ?? SingleRegionContext.Current.BusinessUnit);
 			}
@@ -3600,7 +3604,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
 		    }
 
 			OriginalRestrictedTravelSpeeds = RestrictedTravelSpeeds;
-			OriginalSpeedUnit = RestrictedTravelSpeeds?.Interstate.Unit ?? SpeedUnit.Kilometers;
+			OriginalSpeedUnit = RestrictedTravelSpeeds?.Interstate.Unit ?? SpeedUnit.KilometersPerHour;
 
 			NewSpeedUnit = SingleRegionContext.CurrentSpeedUnit;
 			if (SingleRegionContext.Current?.BusinessUnit?.MeasurementOptions != null)
@@ -3726,7 +3730,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
 			item.RouteAlertOptions = RouteAlertOptions;
 
 			var stopAlertOptionsWithoutUrgency = StopAlertOptions.ToList();
-			stopAlertOptionsWithoutUrgency.RemoveAll(s => s.StopAlertFlags_Flag == "Urgency");
+			stopAlertOptionsWithoutUrgency.RemoveAll(s => s.Flag == StopAlertFlags.Urgency);
 			item.StopAlertOptions = stopAlertOptionsWithoutUrgency.ToArray();
 			
 			item.StopTemplateAlertOptions = StopTemplateAlertOptions;
@@ -4160,7 +4164,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
 				transpedMeasureUnit = SingleRegionContext.Current.BusinessUnit.MeasurementOptions.SpeedUnit;
 			}
 
-			if(transpedMeasureUnit == SpeedUnit.Kilometers)
+			if(transpedMeasureUnit == SpeedUnit.KilometersPerHour)
 			{
 				Region.InterstateValidator.MaxValue = 160;
 				result = Region.InterstateValidator.Validate(InterstateValue, CultureInfo.CurrentUICulture);
@@ -4178,7 +4182,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
 				return result;
 			}
 
-			if (transpedMeasureUnit == SpeedUnit.Kilometers)
+			if (transpedMeasureUnit == SpeedUnit.KilometersPerHour)
 			{
 				Region.PrimaryValidator.MaxValue = 160;
 				result = Region.PrimaryValidator.Validate(PrimaryValue, CultureInfo.CurrentUICulture);
@@ -4194,7 +4198,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
 				return result;
 			}
 
-			if (transpedMeasureUnit == SpeedUnit.Kilometers)
+			if (transpedMeasureUnit == SpeedUnit.KilometersPerHour)
 			{
 				Region.SecondaryValidator.MaxValue = 160;
 				result = Region.SecondaryValidator.Validate(SecondaryValue, CultureInfo.CurrentUICulture);
@@ -4210,7 +4214,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
 				return result;
 			}
 
-			if (transpedMeasureUnit == SpeedUnit.Kilometers)
+			if (transpedMeasureUnit == SpeedUnit.KilometersPerHour)
 			{
 				Region.LocalValidator.MaxValue = 160;
 				result = Region.LocalValidator.Validate(LocalValue, CultureInfo.CurrentUICulture);
@@ -4226,7 +4230,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
 				return result;
 			}
 
-			if (transpedMeasureUnit == SpeedUnit.Kilometers)
+			if (transpedMeasureUnit == SpeedUnit.KilometersPerHour)
 			{
 				Region.RampValidator.MaxValue = 160;
 				result = Region.RampValidator.Validate(RampValue, CultureInfo.CurrentUICulture);
@@ -4242,7 +4246,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
 				return result;
 			}
 
-			if (transpedMeasureUnit == SpeedUnit.Kilometers)
+			if (transpedMeasureUnit == SpeedUnit.KilometersPerHour)
 			{
 				Region.UnpavedValidator.MaxValue = 160;
 				result = Region.UnpavedValidator.Validate(UnpavedValue, CultureInfo.CurrentUICulture);
@@ -4273,7 +4277,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
 		        }
 		    }
 
-            if (SearchOptions.HasFlag(SearchableEntities.SensitiveAddress) && (!SearchOptions.HasFlag(SearchableEntities.UnassignedGroup) || !SearchOptions.HasFlag(SearchableEntities.Order)))
+            if (SearchOptions.HasFlag(SearchableEntities.SensitiveAddress) && (!SearchOptions.HasFlag(SearchableEntities.UnassignedOrderGroup) || !SearchOptions.HasFlag(SearchableEntities.Order)))
             {
                 return new ValidationResult(false, AdministrationResources.UnassignedOrderGroupValidationError);
             }

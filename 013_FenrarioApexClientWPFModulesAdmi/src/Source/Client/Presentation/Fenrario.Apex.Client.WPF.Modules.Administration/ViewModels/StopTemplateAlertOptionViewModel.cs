@@ -1,4 +1,3 @@
-using Fenrario.Apex.Client.Common.Core.Metadata;
 using Fenrario.Apex.Client.Common.Core.Models;
 
 namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels

@@ -31,7 +31,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
         {
             User item = new User();
 
-            if (EditorMode == EntityEditorMode.Update)
+            if (EditorMode == EntityEditorMode.Edit)
             {
                 item.Action = ActionType.Update;
             }
@@ -51,7 +51,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
                 EntityDataService = _container.Resolve<IEntityDataService<User>>();
             }
 
-            if (EditorMode == EntityEditorMode.Update)
+            if (EditorMode == EntityEditorMode.Edit)
             {
                 saveResult = EntityDataService.Update(itemList, null);
             }

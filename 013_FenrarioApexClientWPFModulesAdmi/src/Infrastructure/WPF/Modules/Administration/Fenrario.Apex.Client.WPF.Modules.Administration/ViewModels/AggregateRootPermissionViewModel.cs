@@ -89,7 +89,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
         /// <param name="hasImportPermission">
         /// Any children domain entities has import permission.
         /// </param>
-        public AggregateRootPermissionViewModel(System.Collections.Generic.List<AggregateRootPermission> aggregateRootPermissions, string entityName, string entityTitle, EntityEditState editState, bool hasDeletePermission, bool hasImportPermission, AggregateRootPermission.Phases? phase = null)
+        public AggregateRootPermissionViewModel(System.Collections.Generic.List<AggregateRootPermission> aggregateRootPermissions, string entityName, string entityTitle, EntityEditState editState, bool hasDeletePermission = false, bool hasImportPermission = false, AggregateRootPermission.Phases? phase = null)
             : base(entityTitle)
         {
             this.Items = new ObservableCollection<IAggregateRootPermissionViewModel>();
@@ -476,7 +476,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
                 if (entity == null)
                 {
                     // if specified phase is not found try to find any with no phase
-                    entity = permissions.FirstOrDefault(p => (p.EntityName.CompareTo(entityName) == 0) && p.Phase == AggregateRootPermission.Phases.None);
+                    entity = permissions.FirstOrDefault(p => (p.EntityName.CompareTo(entityName) == 0) && p.Phase == AggregateRootPermission.Phases.All_Phases);
                 }
             }
             else
@@ -498,7 +498,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
                 this.CanDelete = entity.CanDelete;
                 this.CanImport = entity.CanImport;
                 
-                if (editState == EntityEditState.Edit)
+                if (editState == EntityEditState.Existing)
                 {
                     this.EntityKey = entity.EntityKey;
                 }

@@ -246,7 +246,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
 
             if (this._jobInfo != null)
             {
-                if (this._jobInfo.State == JobState.NotStarted || this._jobInfo.State == JobState.Processing)
+                if (this._jobInfo.State == JobState.Created || this._jobInfo.State == JobState.Running)
                 {
                     this._jobEntityKey = this._jobInfo.EntityKey;
                     this._deleteBusinessUnitPollingService.StartPollingJob(this._jobEntityKey.Value);
@@ -353,10 +353,10 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
         /// </summary>
         private void UpdateUsingJobInfo()
         {
-            double overalProgressValue = this._jobInfo.OverallPercentComplete;
+            double overalProgressValue = (double)this._jobInfo.OverallPercentComplete;
             this.ProgressBarViewModel.ProgressValue = overalProgressValue;
             this.JobStage = this._jobInfo.Stage;
-            this._isProcessing = this._jobInfo.State == JobState.Processing || this._jobInfo.State == JobState.NotStarted;
+            this._isProcessing = this._jobInfo.State == JobState.Running || this._jobInfo.State == JobState.Created;
         }
 
         /// <summary>
@@ -385,11 +385,11 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
                     // refresh license information
                     this._licenseInfoService.RetrievePlanningLicenseInfo();
                     break;
-                case JobState.Failed:
+                case JobState.Error:
                     this.UpdateUsingJobInfo();
                     this._isProcessing = false;
                     break;
-                case JobState.Processing:
+                case JobState.Running:
                     this.UpdateUsingJobInfo();
                     this._isProcessing = true;
                     break;

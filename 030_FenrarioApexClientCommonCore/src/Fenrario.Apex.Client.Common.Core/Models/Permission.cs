@@ -98,16 +98,16 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         CanModifyServiceWindow = 28,
 
         [global::System.Runtime.Serialization.EnumMemberAttribute()]
-        All = 44,
+        All = -1,
 
         [global::System.Runtime.Serialization.EnumMemberAttribute()]
-        HosAuditDriverLogFileProcessor = 45,
+        HosAuditDriverLogFileProcessor = 44,
 
         [global::System.Runtime.Serialization.EnumMemberAttribute()]
-        ManageUsers = 46,
+        ManageUsers = 45,
 
         [global::System.Runtime.Serialization.EnumMemberAttribute()]
-        MoveRegionManagement = 47
+        MoveRegionManagement = 46
     }
 }
 

@@ -107,7 +107,13 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         ManageUsers = 45,
 
         [global::System.Runtime.Serialization.EnumMemberAttribute()]
-        MoveRegionManagement = 46
+        MoveRegionManagement = 46,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        AdministratorRead = 47,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        EnterpriseWideDataAdministration = 48
     }
 }
 

@@ -17,7 +17,6 @@ using Fenrario.Apex.Client.Common.Core.Persistence;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.EnterpriseViews;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Perspectives;
-using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces.Events;
 using System.Windows.Controls;
 using System.Globalization;
 using Fenrario.Apex.Client.WPF.Modules.Administration.Resources;
@@ -692,7 +691,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
         public override void Populate(UserGroup item, EntityEditState editState, Collection<UserGroup> existingEntities)
         {
             base.Populate(item, editState, null);
-            if (editState == EntityEditState.UpdateExistingItem)
+            if (editState == EntityEditState.Existing)
             {
                 Identifier = item.Identifier ?? string.Empty;
             }
@@ -723,7 +722,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
                         Action = assignment.Action,
                         ParentRoleAssignmentPkey = assignment.ParentRoleAssignmentPkey
                     };
-                    if (editState == EntityEditState.UpdateExistingItem)
+                    if (editState == EntityEditState.Existing)
                     {
                         newAssignment.EntityKey = assignment.EntityKey;
                     }

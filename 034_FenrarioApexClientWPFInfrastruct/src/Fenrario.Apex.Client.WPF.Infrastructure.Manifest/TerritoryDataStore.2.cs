@@ -8,8 +8,6 @@ using Microsoft.Practices.ObjectBuilder2;
 using Microsoft.Practices.Prism.Events;
 using Microsoft.Practices.ServiceLocation;
 using Microsoft.Practices.Unity;
-using Fenrario.Apex.Client.Common.Core.Configuration;
-using Fenrario.Apex.Client.Common.Core.Interoperability.Tasks;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Core.Resources;
 using Fenrario.Apex.Client.Common.Core.Tools;
@@ -21,7 +19,6 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Core.Enums;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Events;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Models;
-using Fenrario.Apex.Client.WPF.Infrastructure.Managers;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Events;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services;
 using Fenrario.Base.DynamicLinq;
@@ -194,7 +191,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest
                     }
 
                     var retrievedTerritories = _territoryDataService.RetrieveEntitiesByKeys(payload.UpdatedTerritoryEntityKeys,
-                        retrievalOverrides: sessionContextCache);
+                        info: sessionContextCache);
                     var recurringOrders = RetrieveRecurringOrderByEntityKeys(recurringOrderEntityKeys);
                     TerritoryAssigner.AssignRecurringOrders(retrievedTerritories, recurringOrders, false);
 
@@ -335,7 +332,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest
                         RecurringOrders = payload.RecurringOrders
                     });
                 });
-            }, executeFinishedCallbackAsynchronously: false);
+            }, false);
         }
 
         /// <summary>

@@ -54,6 +54,54 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
 
         [global::System.Runtime.Serialization.EnumMemberAttribute()]
         Unserviceable = 14,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        Planned = 15,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        Active = 16,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        ManualRouteChanged = 17,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        New = 18,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        Completed = 19,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        IncompleteData = 20,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        Unplanned = 21,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        Recurring = 22,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        Skipped = 23,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        Skipped_Manual = 24,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        UnresolvedFailure = 25,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        UnresolvedException = 26,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        Replanned = 27,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        Deleted = 28,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        Excluded = 29,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        Orphaned = 30,
     }
 }
 

@@ -115,6 +115,10 @@ namespace Fenrario.Apex.Client.Common.Core.Models
             Save = 0,
             Revert = 1,
             ChangeSession = 2,
+            SingleItemRefresh = 3,
+            VALIDATE_INSERT = 4,
+            LoadingDataTree = 5,
+            ImportProcessCompletion = 6,
         }
     }
 

@@ -48,22 +48,22 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
             List<IContextMenuItem> menuItems = new List<IContextMenuItem>();
 
             menuItems.Add(new ContextMenuItem(
-                Identifier: "Insert",
-                Caption: ProjectResources.InsertCaption,
-                Tooltip: ProjectResources.InsertTooltip,
-                ExecuteHandler: new Action<object>(InsertExecute),
-                CanExecuteHandler: new Func<object, bool>(UnassignedOrderGroupCommandCanExecute),
-                CommandParameter: commandParameter,
-                Logger: this._customLogger));
+                "Insert",
+                ProjectResources.InsertCaption,
+                ProjectResources.InsertTooltip,
+                new Action<object>(InsertExecute),
+                new Func<object, bool>(UnassignedOrderGroupCommandCanExecute),
+                commandParameter,
+                this._customLogger));
 
             menuItems.Add(new ContextMenuItem(
-                Identifier: "MoveUnassignsToStopAndTemporaryGeocode",
-                Caption: ProjectResources.InsertAndTemporaryGeocodeCaption,
-                Tooltip: ProjectResources.InsertAndTemporaryGeocodeTooltip,
-                ExecuteHandler: new Action<object>(InsertTempGeocodeExecute),
-                CanExecuteHandler: new Func<object, bool>(UnassignedOrderGroupCommandCanExecute),
-                CommandParameter: commandParameter,
-                Logger: this._customLogger));
+                "MoveUnassignsToStopAndTemporaryGeocode",
+                ProjectResources.InsertAndTemporaryGeocodeCaption,
+                ProjectResources.InsertAndTemporaryGeocodeTooltip,
+                new Action<object>(InsertTempGeocodeExecute),
+                new Func<object, bool>(UnassignedOrderGroupCommandCanExecute),
+                commandParameter,
+                this._customLogger));
             menuItems[0].StartsNewGroup = true;
 
             return menuItems;
@@ -74,10 +74,10 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
             return targetStops != null &&
                    targetStops.Count > 0 &&
                    targetStops.All(s =>
-                       (s.State == StopState.Planned || (s.State != StopState.TemporaryPlan && (dropPosition == DropPosition.AfterTarget || dropPosition == DropPosition.BelowTarget))) &&
+                       (s.State == StopState.Pending || (s.State != StopState.TemporaryPlan && (dropPosition == DropPosition.After || dropPosition == DropPosition.BelowTarget))) &&
                        !s.IsCancelled &&
                        ((s.Route.Phase == RoutePhase.Planning && s.Route.Status == RouteStatus.Generated) ||
-                        s.Route.Phase == RoutePhase.Dispatch) && s.Route.State != RouteState.Cancelled && s.Route.State != RouteState.Merged && !s.Route.WasGeneratedByDeviceData);
+                        s.Route.Phase == RoutePhase.Dispatch) && s.Route.State != RouteState.Canceled && s.Route.State != RouteState.Merged && !s.Route.WasGeneratedByDeviceData);
         }
 
         private bool UnassignedOrderGroupCommandCanExecute(object commandParameter)
@@ -106,25 +106,25 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
                 return false;
             }
 
-            if (targetEntities[0] is DepartureDepotStop && (dropCommandParameter.Position == DropPosition.BeforeTarget || dropCommandParameter.Position == DropPosition.AboveTarget))
+            if (targetEntities[0] is DepartureDepotStop && (dropCommandParameter.Position == DropPosition.Before || dropCommandParameter.Position == DropPosition.AboveTarget))
             {
                 //Dropping an order on the Depot Stop should only be allowed when the stop is placed AFTER the departure.
                 return false;
             }
 
-            if (targetEntities[0] is ArrivalDepotStop && (dropCommandParameter.Position == DropPosition.AfterTarget || dropCommandParameter.Position == DropPosition.BelowTarget))
+            if (targetEntities[0] is ArrivalDepotStop && (dropCommandParameter.Position == DropPosition.After || dropCommandParameter.Position == DropPosition.BelowTarget))
             {
                 //Dropping an order on the Depot Stop should only be allowed when the stop is placed BEFORE the arrival.
                 return false;
             }
 
-            if (targetEntities[0].State != StopState.Planned && (dropCommandParameter.Position == DropPosition.BeforeTarget || dropCommandParameter.Position == DropPosition.AboveTarget))
+            if (targetEntities[0].State != StopState.Pending && (dropCommandParameter.Position == DropPosition.Before || dropCommandParameter.Position == DropPosition.AboveTarget))
             {
                 //Do not allow the order to be inserted above the first stop if it is not a planned stop.
                 return false;
             }
 
-            if (targetEntities[0].State == StopState.TemporaryPlan && (dropCommandParameter.Position == DropPosition.AfterTarget || dropCommandParameter.Position == DropPosition.BelowTarget))
+            if (targetEntities[0].State == StopState.TemporaryPlan && (dropCommandParameter.Position == DropPosition.After || dropCommandParameter.Position == DropPosition.BelowTarget))
             {
                 //Do not allow the order to be appended below the last stop if it is a temporary stop.
                 return false;
@@ -176,7 +176,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
                 this._routeManipulationService.MoveUnassignedOrderGroupsToStartOfRoute(sourceList, targetStop.Route, tempGeocode);
 
             }
-            else if (dropCommandParameter.Position == DropPosition.BeforeTarget || dropCommandParameter.Position == DropPosition.AboveTarget)
+            else if (dropCommandParameter.Position == DropPosition.Before || dropCommandParameter.Position == DropPosition.AboveTarget)
             {
                 //Move the UnassignedOrders Before
                 this._routeManipulationService.MoveUnassignedOrderGroupsBeforeStop(sourceList, targetStop, tempGeocode);

@@ -12,6 +12,7 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services.Interfaces;
 using Fenrario.Base.Spatial;
+using Viewport = Fenrario.Base.Spatial.Viewport;
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
 {
 	public class UnassignedsViewModel : BaseViewModel, ISynchronizedSelectionAware
@@ -168,21 +169,21 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
 			{
 				return;
 			}
-			if (e.ChangeType == CollectionChangedType.Load)
+			if (e.ChangeType == CollectionChangedType.Reset)
 			{
 				DataStore.Unassigneds.Clear();
 				DataStore.Unassigneds.AddRange(e.Items, false);
 			}
-			else if (e.ChangeType == CollectionChangedType.Add)
+			else if (e.ChangeType == CollectionChangedType.Added)
 			{
 				DataStore.Unassigneds.AddRange(e.Items, false);
 				DataStore.LocalEventAggregator.GetEvent<EntitiesUpdatedEvent<UnassignedOrderGroup>>().Publish(e.Items);
 			}
-			else if (e.ChangeType == CollectionChangedType.Remove)
+			else if (e.ChangeType == CollectionChangedType.Deleted)
 			{
 				DataStore.Unassigneds.RemoveRange(e.Items, false);
 			}
-			else if (e.ChangeType == CollectionChangedType.Replace)
+			else if (e.ChangeType == CollectionChangedType.Changed)
 			{
 				DataStore.Unassigneds.ReplaceRange(e.Items, false);
 				DataStore.LocalEventAggregator.GetEvent<EntitiesUpdatedEvent<UnassignedOrderGroup>>().Publish(e.Items);

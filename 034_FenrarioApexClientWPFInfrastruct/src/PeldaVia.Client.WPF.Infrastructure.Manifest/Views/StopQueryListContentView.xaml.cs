@@ -4,9 +4,6 @@ using DevExpress.Xpf.Bars;
 using DevExpress.Xpf.Grid;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.WPF.Foundation.Commands;
-using Fenrario.Apex.Client.WPF.Infrastructure.Controls.Keyboard;
-using Fenrario.Apex.Client.WPF.Infrastructure.Controls.Tools;
-using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Annotations;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Controls;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Resources;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Tools;
@@ -24,11 +21,11 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
         public void SetGridContent<T>(EntityGridControl<T> gridControl) where T : DomainEntity
         {
             GridPlaceHolder.Content = gridControl;
-            gridControl.SetBinding(Controls.BaseGridControl.ScrollLockProperty, "ScrollLock");
+            gridControl.SetBinding(Infrastructure.Controls.BaseGridControl.ScrollLockProperty, "ScrollLock");
             GridControl = gridControl;
         }
 
-        public Controls.BaseGridControl GridControl { get; set; }
+        public Infrastructure.Controls.BaseGridControl GridControl { get; set; }
 
         public System.Windows.Controls.UserControl ParentView { get; set; }
     }

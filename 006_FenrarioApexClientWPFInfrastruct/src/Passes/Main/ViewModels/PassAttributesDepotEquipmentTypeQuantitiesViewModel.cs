@@ -2,15 +2,13 @@ using Microsoft.Practices.Unity;
 using Fenrario.Apex.Client.Common.Core.Interfaces;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
-using Fenrario.Apex.Client.Common.Foundation.Models;
 using Fenrario.Apex.Client.WPF.Foundation.Commands;
 using Fenrario.Apex.Client.WPF.Foundation.Controls;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Tools;
 using Fenrario.Apex.Client.WPF.Infrastructure.Passes.Interfaces;
-using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Base;
-using Fenrario.Base.Persistence.Criteria;
+using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -270,7 +268,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Passes.ViewModels
             {
                 if (item.DepotEntityKey == SelectedDepot.EntityKey)
                 {
-                    removeType = new EquipmentType { EntityKey = item.EquipmentTypeEntityKey };
+                    removeType = AvailableEquipmentTypes.FirstOrDefault(t => t.EntityKey == item.EquipmentTypeEntityKey);
                     AvailableEquipmentTypes.Remove(removeType);
                 }
             }

@@ -24,5 +24,17 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 
 		[EnumMemberAttribute()]
 		None = 3,
+
+		[EnumMemberAttribute()]
+		OptimizeWithRoute = 4,
+
+		[EnumMemberAttribute()]
+		RetainInventoryAdjusted = 5,
+
+		[EnumMemberAttribute()]
+		Deliver = 6,
+
+		[EnumMemberAttribute()]
+		Both = 7,
 	}
 }

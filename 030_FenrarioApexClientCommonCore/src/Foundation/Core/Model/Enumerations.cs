@@ -18,6 +18,16 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         [System.Runtime.Serialization.EnumMember]
         Decimal = 6,
         [System.Runtime.Serialization.EnumMember]
+        Blob = 7,
+        [System.Runtime.Serialization.EnumMember]
+        Bool = 8,
+        [System.Runtime.Serialization.EnumMember]
+        Number = 9,
+        [System.Runtime.Serialization.EnumMember]
+        List = 10,
+        [System.Runtime.Serialization.EnumMember]
+        EmbeddedDocument = 11,
+        [System.Runtime.Serialization.EnumMember]
         BigInteger = 12
     }
 
@@ -502,7 +512,9 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         [System.Runtime.Serialization.EnumMember]
         Southeast,
         [System.Runtime.Serialization.EnumMember]
-        Southwest
+        Southwest,
+        [System.Runtime.Serialization.EnumMember]
+        Unknown,
     }
 
     /// <summary>
@@ -802,7 +814,9 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         /// Resulting decimal degree data, 46.980771666666668 -75.083386666666673
         /// </summary>
         [System.Runtime.Serialization.EnumMember]
-        DegMinTenThousandsOfMin
+        DegMinTenThousandsOfMin,
+        [System.Runtime.Serialization.EnumMember]
+        Default,
     }
 
 

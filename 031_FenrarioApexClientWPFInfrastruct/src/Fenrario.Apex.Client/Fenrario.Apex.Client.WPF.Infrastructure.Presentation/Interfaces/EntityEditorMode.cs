@@ -9,6 +9,11 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces
     CreateSingle = 1,
     Clone = 2,
     Edit = 3,
-    EditChildrenGrandchildrenAndSiblings = 5
+    Default = 4,
+    CreateTerritories = 5,
+    Reload = 6,
+    View = 7,
+    Parented = 8,
+    EditChildrenGrandchildrenAndSiblings = 9
   }
 }

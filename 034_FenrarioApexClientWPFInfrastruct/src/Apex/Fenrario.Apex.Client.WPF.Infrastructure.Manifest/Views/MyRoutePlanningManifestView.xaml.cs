@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Input;
 using Microsoft.Practices.Prism.Events;
 using Microsoft.Practices.Unity;
-using Fenrario.Apex.Client.Common.Core.Extensions;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
@@ -56,7 +55,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
                 return;
             }
 
-            ViewModel.UpdateTitle(Resources.MyRoutePlanManifestView.RoutePlanningMyRoutesTitle);
+            ViewModel.UpdateTitle(Views.Resources.MyRoutePlanManifestView.RoutePlanningMyRoutesTitle);
         }
         #endregion Protected Instance Methods
     }

@@ -96,13 +96,13 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
 
             list.Add(
                 new ContextMenuItem(
-                    id: CommandId.Insert.ToString(),
-                    caption: ProjectResources.InsertCaption,
+                    identifier: CommandId.Insert.ToString(),
+                    title: ProjectResources.InsertCaption,
                     toolTip: ProjectResources.InsertTooltip,
-                    executeCommand: InsertExecute,
-                    canExecuteCommand: OrderCommandCanExecute,
+                    executeMethod: InsertExecute,
+                    canExecuteMethod: OrderCommandCanExecute,
                     commandParameter: commandParameter,
-                    logger: _customLogger));
+                    customLogger: _customLogger));
             list[0].StartsNewGroup = true;
             return list;
         }
@@ -123,7 +123,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
                 {
                     if (stop is ArrivalDepotStop)
                     {
-                        _territoryManipulationService.MoveRecurringOrdersToRoute(recurringOrders, stop.Route, OnRoutePlacement.Position.Order);
+                        _territoryManipulationService.MoveRecurringOrdersToRoute(recurringOrders, stop.Route, OnRoutePlacement.Position.Last);
                         return;
                     }
 
@@ -134,7 +134,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
                     }
 
                     OnStopPlacement onStopPlacement;
-                    if (dropParameter.Position == DropPosition.OnIndicatorTop ||
+                    if (dropParameter.Position == DropPosition.Before ||
                         dropParameter.Position == DropPosition.OutsideTop)
                     {
                         onStopPlacement = new OnStopPlacement

@@ -6,6 +6,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services.Models
         Succeeded,
         Failed,
         NoOverwrites,
-        Conflict
+        Conflict,
+        Undefined,
+        Invalid,
     }
 }

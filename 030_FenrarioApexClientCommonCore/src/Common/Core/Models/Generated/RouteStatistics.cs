@@ -6,6 +6,9 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         Averages,
         Minimums,
         Maximums,
-        Variance
+        Variance,
+        Standard,
+        MinMax,
+        Employee
     }
 }

@@ -21,6 +21,14 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         NonArchived,
         Queried,
         Strategic,
-        DepotPlanning
+        DepotPlanning,
+        InProgress,
+        Finished,
+        Completed,
+        Smartphone,
+        UnplannedRoutes,
+        OptimizedRoutes,
+        GenericOptimizationRoutes,
+        ServicableRoute
     }
 }

@@ -16,8 +16,6 @@ using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Tools;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Resources;
-using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Controls.ListViews;
-using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Controls.Menus;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Models;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Resources;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Tools;
@@ -27,7 +25,6 @@ using Fenrario.Apex.Client.WPF.Foundation.ViewModels;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Views;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services;
-using PrintingResources = Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Resources.PrintingResources;
 using ProjectResources = Fenrario.Apex.Client.WPF.Infrastructure.Core.Resources.ProjectResources;
 using Route = Fenrario.Apex.Client.Common.Core.Models.Route;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
@@ -349,7 +346,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
             if (_plotInfoConfigurationCollection.RoutePlanConfiguration == null)
             {
                 _plotInfoConfigurationCollection.RoutePlanConfiguration =
-                    ViewConfigurationTool.BuildCannedViewConfiguration<Route>(RouteType.RoutePlan.ToGuidKey(),
+                    ViewConfigurationTool.BuildCannedViewConfiguration<Route>(RouteType.PlanAll.ToGuidKey(),
                         PlannedRouteConfigurationName);
             }
             else
@@ -362,7 +359,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
             if (_plotInfoConfigurationCollection.RouteArchiveConfiguration == null)
             {
                 _plotInfoConfigurationCollection.RouteArchiveConfiguration =
-                    ViewConfigurationTool.BuildCannedViewConfiguration<Route>(RouteType.RouteArchived.ToGuidKey(),
+                    ViewConfigurationTool.BuildCannedViewConfiguration<Route>(RouteType.Archived.ToGuidKey(),
                         ArchivedRouteConfigurationName);
             }
             else
@@ -378,7 +375,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
                 {
                     _plotInfoConfigurationCollection.RouteDispatchConfiguration =
                         ViewConfigurationTool.BuildCannedViewConfiguration<Route>(
-                            RouteType.RouteCurrentDispatch.ToGuidKey(), DispatchRouteConfigurationName);
+                            RouteType.Dispatch.ToGuidKey(), DispatchRouteConfigurationName);
                 }
                 else
                 {
@@ -394,7 +391,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
                 {
                     _plotInfoConfigurationCollection.RouteStrategicConfiguration =
                         ViewConfigurationTool.BuildCannedViewConfiguration<Route>(
-                            RouteType.RouteStrategicAll.ToGuidKey(), StrategicRouteConfigurationName);
+                            RouteType.Strategic.ToGuidKey(), StrategicRouteConfigurationName);
                 }
                 else
                 {
@@ -460,7 +457,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
                 if (_plotInfoConfigurationCollection.StrategicStopConfiguration == null)
                 {
                     _plotInfoConfigurationCollection.StrategicStopConfiguration =
-                        ViewConfigurationTool.BuildCannedViewConfiguration<Stop>(RouteType.RouteStrategicAll.ToGuidKey(),
+                        ViewConfigurationTool.BuildCannedViewConfiguration<Stop>(RouteType.Strategic.ToGuidKey(),
                             StrategicStopConfigurationName);
                 }
                 else

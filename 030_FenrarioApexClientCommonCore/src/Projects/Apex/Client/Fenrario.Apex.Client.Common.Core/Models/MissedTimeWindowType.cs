@@ -24,5 +24,23 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 
 		[EnumMemberAttribute()]
 		OpenCloseLate = 4,
+
+		[EnumMemberAttribute()]
+		EarlyBoth = 5,
+
+		[EnumMemberAttribute()]
+		EarlyOnly = 6,
+
+		[EnumMemberAttribute()]
+		LateForNumberOfHours = 7,
+
+		[EnumMemberAttribute()]
+		LateForTimeOfDay = 8,
+
+		[EnumMemberAttribute()]
+		EarlyForNumberOfHours = 9,
+
+		[EnumMemberAttribute()]
+		EarlyForTimeOfDay = 10,
 	}
 }

@@ -1097,7 +1097,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         {
             get
             {
-                if (State == OrderState.Unassigned || State == OrderState.Unrouted)
+                if (State == OrderState.Planned || State == OrderState.Unrouted)
                 {
                     return 0;
                 }
@@ -1824,6 +1824,9 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         }
 
         #endregion
+
+        /// <summary>Gets or sets the pool stop that currently holds the order.</summary>
+        public Stop CurrentPoolStop { get; set; }
 
     }
 }

@@ -92,7 +92,10 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
             Archived = 8,
             
             [System.Runtime.Serialization.EnumMemberAttribute()]
-            All = 15,
+            All = 31,
+
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            Results = 16,
         }
         
         [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
@@ -173,6 +176,9 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
             
             [System.Runtime.Serialization.EnumMemberAttribute()]
             StrategicRoutingSessions = 7,
+
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            CustomReport = 8,
         }
         
         [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
@@ -658,6 +664,33 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
             
             [System.Runtime.Serialization.EnumMemberAttribute()]
             VolumeAnalysis = 144,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            LabelReport = 145,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            LabelReportNoAssets = 146,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            LabelReportNoZero = 147,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            MobileReportVendor = 148,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            MobileReportLine = 149,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            MobileReportSummary = 150,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            PreassignedOrderStatus = 151,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            ProductOrderStatus = 152,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            RouteSanitation = 153,
         }
         
         public Report() {

@@ -7,6 +7,22 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityActions
         Manifest,
         RoutingModule,
         DispatchingModule,
-        EntityTransfer
+        EntityTransfer,
+        Fifth,
+        Important,
+        AfterTransfer,
+        Low,
+        Second,
+        EntityStops,
+        RouteTemplate,
+        AfterOrder,
+        TemplateCombination,
+        Order,
+        StopsToRoute,
+        RecurringOrderToStop,
+        MiddleMenuItem,
+        OrderContainer,
+        Driver,
+        UnassignedOrderGroupToStop
     }
 }

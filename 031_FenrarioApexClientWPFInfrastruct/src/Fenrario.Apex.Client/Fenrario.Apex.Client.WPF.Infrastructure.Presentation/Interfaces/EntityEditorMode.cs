@@ -14,5 +14,6 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces
     Reload = 6,
     View = 7,
     Parented = 8,
+    EditChildrenGrandchildrenAndSiblings = 9
   }
 }

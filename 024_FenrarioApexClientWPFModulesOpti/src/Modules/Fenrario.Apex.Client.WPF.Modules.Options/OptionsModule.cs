@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Linq;
 using System.Windows.Input;
 using Fenrario.Apex.Client.Common.Core.Interfaces;
 using Fenrario.Apex.Client.Common.Core.Models;
@@ -9,7 +10,6 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Core;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Tools;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
-using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces.MapOptions;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Views.MapOptions;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services;

@@ -399,7 +399,13 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
             ReloadDepotSkuRestrictions = 4194304,
             
             [System.Runtime.Serialization.EnumMemberAttribute()]
-            All = 8388607,
+            All = 33554431,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            ServicePatternOrderBedDateMatch = 8388608,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            ServicePatternOrderDateMatch = 16777216,
         }
 
         public static readonly IgnoreFlags IgnoreFlagsNone = IgnoreFlags.None;

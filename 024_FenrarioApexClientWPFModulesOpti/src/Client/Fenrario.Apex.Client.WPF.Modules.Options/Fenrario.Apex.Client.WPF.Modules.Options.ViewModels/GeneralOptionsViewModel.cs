@@ -122,11 +122,11 @@ namespace Fenrario.Apex.Client.WPF.Modules.Options.ViewModels
                         foreach (RelatedEntityDisplaySetting setting in _relatedEntityDisplaySettings)
                         {
                             if (AllEntitiesShowDescription.Value == false)
-                                setting.DisplayType = RelatedEntityDisplayType.ID;
-                            else if (setting.DisplayType == RelatedEntityDisplayType.Description)
-                                setting.DisplayType = RelatedEntityDisplayType.Description;
+                                setting.DisplayType = RelatedEntityDisplayType.IdentifierOnly;
+                            else if (setting.DisplayType == RelatedEntityDisplayType.DescriptionOnly)
+                                setting.DisplayType = RelatedEntityDisplayType.DescriptionOnly;
                             else
-                                setting.DisplayType = RelatedEntityDisplayType.Both;
+                                setting.DisplayType = RelatedEntityDisplayType.IdentifierAndDescription;
                         }
 
                         if (_allEntitiesShowDescription.Value == false)
@@ -151,11 +151,11 @@ namespace Fenrario.Apex.Client.WPF.Modules.Options.ViewModels
                         foreach (RelatedEntityDisplaySetting setting in _relatedEntityDisplaySettings)
                         {
                             if (_allEntitiesShowID.Value == false)
-                                setting.DisplayType = RelatedEntityDisplayType.Description;
-                            else if (setting.DisplayType == RelatedEntityDisplayType.ID)
-                                setting.DisplayType = RelatedEntityDisplayType.ID;
+                                setting.DisplayType = RelatedEntityDisplayType.DescriptionOnly;
+                            else if (setting.DisplayType == RelatedEntityDisplayType.IdentifierOnly)
+                                setting.DisplayType = RelatedEntityDisplayType.IdentifierOnly;
                             else
-                                setting.DisplayType = RelatedEntityDisplayType.Both;
+                                setting.DisplayType = RelatedEntityDisplayType.IdentifierAndDescription;
                         }
 
                         if (_allEntitiesShowID == false)
@@ -194,19 +194,19 @@ namespace Fenrario.Apex.Client.WPF.Modules.Options.ViewModels
             if (_relatedEntityDisplaySettings.Count > 0)
             {
                 var firstID = _relatedEntityDisplaySettings[0].DisplayType !=
-                    RelatedEntityDisplayType.Description;
+                    RelatedEntityDisplayType.DescriptionOnly;
                 
                 if (_relatedEntityDisplaySettings.All(
-                    (v) => (v.DisplayType != RelatedEntityDisplayType.Description) == firstID))
+                    (v) => (v.DisplayType != RelatedEntityDisplayType.DescriptionOnly) == firstID))
                     AllEntitiesShowID = firstID;
                 else
                     AllEntitiesShowID = null;
 
                 var firstDescription = _relatedEntityDisplaySettings[0].DisplayType !=
-                    RelatedEntityDisplayType.ID;
+                    RelatedEntityDisplayType.IdentifierOnly;
                 
                 if (_relatedEntityDisplaySettings.All(
-                    (v) => (v.DisplayType != RelatedEntityDisplayType.ID) == firstDescription))
+                    (v) => (v.DisplayType != RelatedEntityDisplayType.IdentifierOnly) == firstDescription))
                     AllEntitiesShowDescription = firstDescription;
                 else
                     AllEntitiesShowDescription = null;

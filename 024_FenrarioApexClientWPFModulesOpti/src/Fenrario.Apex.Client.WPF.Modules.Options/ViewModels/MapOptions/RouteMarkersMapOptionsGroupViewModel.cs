@@ -6,10 +6,10 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Core.Enums;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Persistence;
 using Fenrario.Apex.Client.WPF.Modules.Options.Attributes;
 using Fenrario.Apex.Client.WPF.Modules.Options.Interfaces;
-using Resources = Fenrario.Apex.Client.WPF.Modules.Options.Views.Resources.MapOptionsEditView;
 
 namespace Fenrario.Apex.Client.WPF.Modules.Options.ViewModels.MapOptions
 {
+    using Resources = Fenrario.Apex.Client.WPF.Modules.Options.Views.Resources.MapOptionsEditView;
     public class RouteMarkersMapOptionsGroupViewModel : EditableViewModel, IMapOptionsChildViewModel
     {
         public string RouteMarkersHeader
@@ -267,7 +267,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Options.ViewModels.MapOptions
                Resources.MapOptionRouteId
            };
 
-            if (ViewType != MapOptionsViewType.Templates)
+            if (ViewType != MapOptionsViewType.RouteTemplate)
             {
                 StopLabelMethods.Add(Resources.MapOptionStopNumberWithSelector);
             }
@@ -297,7 +297,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Options.ViewModels.MapOptions
                 Resources.MapOptionServiceLocationCategory
             };
 
-            if (ViewType != MapOptionsViewType.Templates)
+            if (ViewType != MapOptionsViewType.RouteTemplate)
             {
                 StopColorMethods.Add(Resources.MapOptionOrderUrgency);
             }
@@ -338,7 +338,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Options.ViewModels.MapOptions
             UnassignedsInStrategicPlanningCheckBoxVisibility = ViewType == MapOptionsViewType.StrategicPlanning ? Visibility.Visible : Visibility.Collapsed;
             ShowEquipmentCheckBoxVisibility = MapOptionsViewType.RoutingWithFullStops.HasFlag(ViewType) ? Visibility.Collapsed : Visibility.Visible;
             ShowRouteExceptionsCheckBoxVisibility = ViewType == MapOptionsViewType.PlanningBoardTemplates ? Visibility.Visible : Visibility.Collapsed;
-            ShowServiceLocationsInTemplatesCheckBoxVisibility = ViewType == MapOptionsViewType.Templates ? Visibility.Visible : Visibility.Collapsed;
+            ShowServiceLocationsInTemplatesCheckBoxVisibility = ViewType == MapOptionsViewType.RouteTemplate ? Visibility.Visible : Visibility.Collapsed;
         }
         public void Save()
         {

@@ -5,10 +5,10 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Core.Enums;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Persistence;
 using Fenrario.Apex.Client.WPF.Modules.Options.Attributes;
 using Fenrario.Apex.Client.WPF.Modules.Options.Interfaces;
-using Resources = Fenrario.Apex.Client.WPF.Modules.Options.Views.Resources.MapOptionsEditView;
 
 namespace Fenrario.Apex.Client.WPF.Modules.Options.ViewModels.MapOptions
 {
+    using Resources = Fenrario.Apex.Client.WPF.Modules.Options.Views.Resources.MapOptionsEditView;
     public class RoutePathsMapOptionsGroupViewModel : EditableViewModel, IMapOptionsChildViewModel
     {
         private bool _showRoutePaths;
@@ -118,7 +118,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Options.ViewModels.MapOptions
         public void Populate()
         {
             RouteColorMethods = new List<string> {Resources.MapOptionRouteColor};
-            if (ViewType != MapOptionsViewType.Templates)
+            if (ViewType != MapOptionsViewType.RouteTemplate)
             {
                 RouteColorMethods.Add(Resources.MapOptionDayOfWeek);
             }

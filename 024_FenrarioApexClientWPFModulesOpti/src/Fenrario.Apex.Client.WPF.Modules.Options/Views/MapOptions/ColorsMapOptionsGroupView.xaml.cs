@@ -1,6 +1,5 @@
 using System.Windows;
 
-using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces.MapOptions;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Views.MapOptions;
 using Fenrario.Apex.Client.WPF.Foundation.Views;
 using Fenrario.Apex.Client.WPF.Modules.Options.ViewModels.MapOptions;

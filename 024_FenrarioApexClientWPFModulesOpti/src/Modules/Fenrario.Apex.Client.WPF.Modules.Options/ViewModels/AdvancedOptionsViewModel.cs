@@ -10,7 +10,6 @@ namespace Fenrario.Apex.Client.WPF.Modules.Options.ViewModels
     using Fenrario.Apex.Client.WPF.Infrastructure.Core;
     using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
     using Fenrario.Apex.Client.WPF.Infrastructure.Core.Tools;
-    using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Services.MapRendering;
     using Fenrario.Apex.Client.WPF.Infrastructure.Services;
     using Fenrario.Apex.Client.WPF.Mapping.Models;
     using Fenrario.Apex.Client.WPF.Modules.Options.Interfaces;

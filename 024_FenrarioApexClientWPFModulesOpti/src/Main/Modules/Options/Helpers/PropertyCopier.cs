@@ -3,7 +3,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Options.Helpers
 	using System.Collections.Generic;
 	using System.Linq;
 	using System.Reflection;
-	using DevExpress.XtraPrinting.Native;
+	using Fenrario.Base.SystemExtensions;
 	using Fenrario.Apex.Client.WPF.Modules.Options.Attributes;
 
 	/// <summary>

@@ -109,7 +109,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Options.ValueConverters
 			{
 				return MapOptionsEditView.MapOptionDayOfWeek;
 			}
-			if (colorStopsBy == ColorStopsBy.RouteColor)
+			if (colorStopsBy == ColorStopsBy.Route)
 			{
 				return MapOptionsEditView.MapOptionRouteColor;
 			}
@@ -129,7 +129,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Options.ValueConverters
 			{
 				return MapOptionsEditView.MapOptionOrderUrgency;
 			}
-			if (colorStopsBy == ColorStopsBy.ServicePatternSetColor)
+			if (colorStopsBy == ColorStopsBy.ServicePatternSet)
 			{
 				return MapOptionsEditView.MapOptionServicePatternSetColor;
 			}
@@ -154,7 +154,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Options.ValueConverters
 			}
 			if (colorStopsBy == MapOptionsEditView.MapOptionRouteColor)
 			{
-				return ColorStopsBy.RouteColor;
+				return ColorStopsBy.Route;
 			}
 			if (colorStopsBy == MapOptionsEditView.MapOptionServiceLocationCategory)
 			{
@@ -174,14 +174,14 @@ namespace Fenrario.Apex.Client.WPF.Modules.Options.ValueConverters
 			}
 			if (colorStopsBy == MapOptionsEditView.MapOptionServicePatternSetColor)
 			{
-				return ColorStopsBy.ServicePatternSetColor;
+				return ColorStopsBy.ServicePatternSet;
 			}
 			if (colorStopsBy == MapOptionsEditView.MapOptionOriginColor)
 			{
 				return ColorStopsBy.Origin;
 			}
 
-			return ColorStopsBy.RouteColor;
+			return ColorStopsBy.Route;
 		}
 
 		/// <summary>
@@ -203,15 +203,15 @@ namespace Fenrario.Apex.Client.WPF.Modules.Options.ValueConverters
 			{
 				return MapOptionsEditView.MapOptionStopNumber;
 			}
-			if (labelStopsBy == LabelStopsBy.Territory)
+			if (labelStopsBy == LabelStopsBy.TerritoryId)
 			{
 				return MapOptionsEditView.MapOptionTerritoryId;
 			}
-			if (labelStopsBy == LabelStopsBy.AllOptions)
+			if (labelStopsBy == LabelStopsBy.StopNumberWithSelector)
 			{
 				return MapOptionsEditView.MapOptionStopNumberWithSelector;
 			}
-			if (labelStopsBy == LabelStopsBy.DayOfWeek)
+			if (labelStopsBy == LabelStopsBy.Day)
 			{
 				return MapOptionsEditView.MapOptionDay;
 			}
@@ -219,7 +219,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Options.ValueConverters
 			{
 				return MapOptionsEditView.MapOptionDayWeek;
 			}
-			if (labelStopsBy == LabelStopsBy.ServiceLocationCategory)
+			if (labelStopsBy == LabelStopsBy.LocationCategoryId)
 			{
 				return MapOptionsEditView.MapOptionLocationCategoryId;
 			}
@@ -243,7 +243,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Options.ValueConverters
 			{
 				return MapOptionsEditView.MapOptionServicePatternSet;
 			}
-			if (labelStopsBy == LabelStopsBy.ServiceWeek)
+			if (labelStopsBy == LabelStopsBy.Week)
 			{
 				return MapOptionsEditView.MapOptionWeek;
 			}
@@ -265,7 +265,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Options.ValueConverters
 
 			if (labelStopsBy == MapOptionsEditView.MapOptionLocationCategoryId)
 			{
-				return LabelStopsBy.ServiceLocationCategory;
+				return LabelStopsBy.LocationCategoryId;
 			}
 
 			if (labelStopsBy == MapOptionsEditView.MapOptionRouteId)
@@ -280,17 +280,17 @@ namespace Fenrario.Apex.Client.WPF.Modules.Options.ValueConverters
 
 			if (labelStopsBy == MapOptionsEditView.MapOptionTerritoryId)
 			{
-				return LabelStopsBy.Territory;
+				return LabelStopsBy.TerritoryId;
 			}
 
 			if (labelStopsBy == MapOptionsEditView.MapOptionStopNumberWithSelector)
 			{
-				return LabelStopsBy.AllOptions;
+				return LabelStopsBy.StopNumberWithSelector;
 			}
 
 			if (labelStopsBy == MapOptionsEditView.MapOptionDay)
 			{
-				return LabelStopsBy.DayOfWeek;
+				return LabelStopsBy.Day;
 			}
 
 			if (labelStopsBy == MapOptionsEditView.MapOptionDayWeek)
@@ -325,7 +325,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Options.ValueConverters
 
 			if (labelStopsBy == MapOptionsEditView.MapOptionWeek)
 			{
-				return LabelStopsBy.ServiceWeek;
+				return LabelStopsBy.Week;
 			}
 
 			return LabelStopsBy.StopNumber;
@@ -393,27 +393,27 @@ namespace Fenrario.Apex.Client.WPF.Modules.Options.ValueConverters
 		/// <returns>localized string</returns>
 		private string GetColorRecurringOrdersByLocalizedString(ColorRecurringOrdersBy colorRecurringOrdersBy)
 		{
-			if (colorRecurringOrdersBy == ColorRecurringOrdersBy.TerritoryColor)
+			if (colorRecurringOrdersBy == ColorRecurringOrdersBy.Territory)
 			{
 				return MapOptionsEditView.MapOptionTerritoryColor;
 			}
 
-			if (colorRecurringOrdersBy == ColorRecurringOrdersBy.DepotColor)
+			if (colorRecurringOrdersBy == ColorRecurringOrdersBy.OriginDepot)
 			{
 				return MapOptionsEditView.MapOptionDepotColor;
 			}
 
-			if (colorRecurringOrdersBy == ColorRecurringOrdersBy.ServiceTimeTypeColor)
+			if (colorRecurringOrdersBy == ColorRecurringOrdersBy.ServiceTimeType)
 			{
 				return MapOptionsEditView.MapOptionServiceTimeTypeColor;
 			}
 
-			if (colorRecurringOrdersBy == ColorRecurringOrdersBy.ServiceWindowTypeColor)
+			if (colorRecurringOrdersBy == ColorRecurringOrdersBy.ServiceWindowType)
 			{
 				return MapOptionsEditView.MapOptionServiceWindowTypeColor;
 			}
 
-			if (colorRecurringOrdersBy == ColorRecurringOrdersBy.ServicePatternSetColor)
+			if (colorRecurringOrdersBy == ColorRecurringOrdersBy.ServicePatternSet)
 			{
 				return MapOptionsEditView.MapOptionServicePatternSetColor;
 			}
@@ -430,30 +430,30 @@ namespace Fenrario.Apex.Client.WPF.Modules.Options.ValueConverters
 		{
 			if (colorRecurringOrdersBy == MapOptionsEditView.MapOptionTerritoryColor)
 			{
-				return ColorRecurringOrdersBy.TerritoryColor;
+				return ColorRecurringOrdersBy.Territory;
 			}
 
 			if (colorRecurringOrdersBy == MapOptionsEditView.MapOptionDepotColor)
 			{
-				return ColorRecurringOrdersBy.DepotColor;
+				return ColorRecurringOrdersBy.OriginDepot;
 			}
 
 			if (colorRecurringOrdersBy == MapOptionsEditView.MapOptionServiceTimeTypeColor)
 			{
-				return ColorRecurringOrdersBy.ServiceTimeTypeColor;
+				return ColorRecurringOrdersBy.ServiceTimeType;
 			}
 
 			if (colorRecurringOrdersBy == MapOptionsEditView.MapOptionServiceWindowTypeColor)
 			{
-				return ColorRecurringOrdersBy.ServiceWindowTypeColor;
+				return ColorRecurringOrdersBy.ServiceWindowType;
 			}
 
 			if (colorRecurringOrdersBy == MapOptionsEditView.MapOptionServicePatternSetColor)
 			{
-				return ColorRecurringOrdersBy.ServicePatternSetColor;
+				return ColorRecurringOrdersBy.ServicePatternSet;
 			}
 
-			return ColorRecurringOrdersBy.TerritoryColor;
+			return ColorRecurringOrdersBy.Territory;
 		}
 
 		/// <summary>

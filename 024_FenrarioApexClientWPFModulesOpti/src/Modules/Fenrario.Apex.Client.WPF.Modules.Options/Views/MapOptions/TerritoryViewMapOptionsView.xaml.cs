@@ -2,7 +2,6 @@ namespace Fenrario.Apex.Client.WPF.Modules.Options.Views.MapOptions
 {
     using Fenrario.Apex.Client.WPF.Foundation.Views;
     using Fenrario.Apex.Client.WPF.Modules.Options.ViewModels.MapOptions;
-    using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces.MapOptions;
     using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Views.MapOptions;
     using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
 

@@ -39,17 +39,17 @@ namespace Fenrario.Apex.Client.WPF.Modules.Options.ViewModels
             this.RelatedEntityType = setting.EntityType;
             switch (setting.DisplayType)            
             {
-                case RelatedEntityDisplayType.Description:                    
+                case RelatedEntityDisplayType.DescriptionOnly:                    
                     this.DisplayID = false;
                     this.DisplayDescription = true;
                     break;
 
-                case RelatedEntityDisplayType.Identifier:                    
+                case RelatedEntityDisplayType.IdentifierOnly:                    
                     this.DisplayID = true;
                     this.DisplayDescription = false;
                     break;
 
-                case RelatedEntityDisplayType.Both:                    
+                case RelatedEntityDisplayType.IdentifierAndDescription:                    
                     this.DisplayID = true;
                     this.DisplayDescription = true;
                     break;
@@ -60,15 +60,15 @@ namespace Fenrario.Apex.Client.WPF.Modules.Options.ViewModels
         {
             if (this.DisplayDescription && this.DisplayID)
             {
-                setting.DisplayType = RelatedEntityDisplayType.Both;
+                setting.DisplayType = RelatedEntityDisplayType.IdentifierAndDescription;
             }
             else if (this.DisplayID)
             {
-                setting.DisplayType = RelatedEntityDisplayType.Identifier;
+                setting.DisplayType = RelatedEntityDisplayType.IdentifierOnly;
             }
             else if (this.DisplayDescription)
             {
-                setting.DisplayType = RelatedEntityDisplayType.Description;
+                setting.DisplayType = RelatedEntityDisplayType.DescriptionOnly;
             }
             setting.EntityType = this.RelatedEntityType;
             setting.RelatedEntityName = this.RelatedEntityName;

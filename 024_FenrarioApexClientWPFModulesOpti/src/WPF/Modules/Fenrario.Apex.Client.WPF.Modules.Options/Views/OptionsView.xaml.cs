@@ -1,6 +1,5 @@
 using System.Windows;
 using DevExpress.Xpf.Core;
-using Fenrario.Apex.Client.Common.Foundation.Views.RegionViewers;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Extensions;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Views;
 using Fenrario.Apex.Client.WPF.Modules.Options.Interfaces;

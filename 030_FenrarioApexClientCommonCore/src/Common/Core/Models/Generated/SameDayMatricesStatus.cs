@@ -19,5 +19,8 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 
 		[System.Runtime.Serialization.EnumMemberAttribute()]
 		BuildFailed = 4,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		InputAvailable = 5,
 	}
 }

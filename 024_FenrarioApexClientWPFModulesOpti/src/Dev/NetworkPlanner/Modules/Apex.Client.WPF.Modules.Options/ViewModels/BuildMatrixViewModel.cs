@@ -91,7 +91,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Options.ViewModels
             else
             {
                 // Is there already a job running?
-                if (_jobInfo.State == JobState.Active || _jobInfo.State == JobState.Created)
+                if (_jobInfo.State == JobState.Running || _jobInfo.State == JobState.Created)
                 {
                     _jobEntityKey = _jobInfo.EntityKey;
                     _matrixBuildService.StartPollingJob(_jobEntityKey.Value);
@@ -145,14 +145,14 @@ namespace Fenrario.Apex.Client.WPF.Modules.Options.ViewModels
 
             switch (_jobInfo.Status)
             {
-                case SameDayMatricesStatus.Created:
+                case SameDayMatricesStatus.BuildRequestQueued:
                     JobStatus = ProjectResources.BuildMatricesRequestMessage;
                     break;
-                case SameDayMatricesStatus.Processing:
+                case SameDayMatricesStatus.BuildStarted:
                 case SameDayMatricesStatus.InputAvailable:
                     JobStatus = ProjectResources.BuildMatricesStartedMessage;
                     break;
-                case SameDayMatricesStatus.Succeeded:
+                case SameDayMatricesStatus.BuildCompleted:
                     JobStatus = string.Format(ProjectResources.BuildMatricesCompletedMessageFormat, lastJobDate);
                     StopProgressIndicator();
                     break;
@@ -184,7 +184,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Options.ViewModels
             _jobInfo = jobs.FirstOrDefault(j => j.EntityKey == _jobEntityKey.Value);
             if (_jobInfo != null)
             {
-                if (_jobInfo.State == JobState.Succeeded || _jobInfo.State == JobState.Failed)
+                if (_jobInfo.State == JobState.Completed || _jobInfo.State == JobState.Error)
                 {
                     UpdateUsingJobInfo();
                     IsBuildingMatrix = false;
@@ -195,7 +195,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Options.ViewModels
                     StopProgressIndicator();
                     IsBuildingMatrix = false;
                 }
-                else if (_jobInfo.State == JobState.Active)
+                else if (_jobInfo.State == JobState.Running)
                 {
                     UpdateUsingJobInfo();
                 }

@@ -239,7 +239,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
             ReloadDepotSkuRestrictions = 262144,
             
             [System.Runtime.Serialization.EnumMember()]
-            All = 4294967295,
+            All = 17179869183,
             
             [System.Runtime.Serialization.EnumMember()]
             MaxStopSequence = 524288,
@@ -279,6 +279,12 @@ namespace Fenrario.Apex.Client.Common.Core.Models
             
             [System.Runtime.Serialization.EnumMember()]
             StopTypeRestriction = 2147483648,
+            
+            [System.Runtime.Serialization.EnumMember()]
+            IncompatibleServicePattern = 4294967296,
+            
+            [System.Runtime.Serialization.EnumMember()]
+            ServicePatternsOutsideEffectiveDateRange = 8589934592,
         }
     }
 

@@ -15,6 +15,24 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.Enums
 
         StrategicRouteView      = 0x20,
 
-        TerritoryView           = 0x40
+        TerritoryView           = 0x40,
+
+        Sketching               = 0x80,
+
+        PlanningBoardTemplates  = 0x100,
+
+        StrategicPlanning       = 0x200,
+
+        Execution               = 0x400,
+
+        Details                 = 0x800,
+
+        PlanningBoardUnassigneds = 0x1000,
+
+        RoutingWithFullStops    = 0x2000,
+
+        RouteView               = DailyRouteView | RouteDispatchView | RouteQueryView | InsertOnBuiltRoutesView,
+
+        TempStopsAndTemplateStops = RouteTemplate | PlanningBoardTemplates
     }
 }

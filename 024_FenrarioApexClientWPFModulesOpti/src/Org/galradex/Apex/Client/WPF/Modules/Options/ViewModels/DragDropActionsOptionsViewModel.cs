@@ -214,7 +214,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Options.ViewModels
                         Route = route
                     }
                 },
-                DropPosition.InEntity);
+                DropPosition.OnTarget);
 
             StopOrderToRouteMenuItems = dragDropActions.ContextMenuItems.ToMenuItemsList();
             StopOrderToRouteMenuItem = StopOrderToRouteMenuItems.FindMenuItem(_dragDropSettings.StopOrderToRouteDefaultActionId);
@@ -223,7 +223,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Options.ViewModels
             dragDropActions = _routeTemplateActionsService.GetDragDropActions(
                 new List<RouteTemplate>(), 
                 new List<ServiceableStopTemplate> { new ServiceableStopTemplate() }, 
-                DropPosition.InEntity);
+                DropPosition.OnTarget);
 
             StopTemplateToRouteTemplateMenuItems = dragDropActions.ContextMenuItems.ToMenuItemsList();
             StopTemplateToRouteTemplateMenuItem = StopTemplateToRouteTemplateMenuItems.FindMenuItem(_dragDropSettings.StopTemplateToRouteTemplateDefaultActionId);
@@ -233,7 +233,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Options.ViewModels
             dragDropActions = _routeTemplateActionsService.GetDragDropActions(
                 new List<RouteTemplate>(), 
                 new List<ServiceLocation> { new ServiceLocation() }, 
-                DropPosition.InEntity);
+                DropPosition.OnTarget);
 
             LocationToRouteTemplateMenuItems = dragDropActions.ContextMenuItems.ToMenuItemsList();
             LocationToRouteTemplateMenuItem = LocationToRouteTemplateMenuItems.FindMenuItem(_dragDropSettings.LocationToRouteTemplateDefaultActionId);
@@ -245,7 +245,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Options.ViewModels
                 dragDropActions = _territoryActionsService.GetDragDropActions(
                     new List<Territory>(),
                     new List<RecurringOrder> { new RecurringOrder() },
-                    DropPosition.InEntity);
+                    DropPosition.OnTarget);
 
                 var recurringOrderMenuItems = dragDropActions.ContextMenuItems.Where(i => i.IsCheckable).ToList();
                 recurringOrderMenuItems.Add(

@@ -18,6 +18,14 @@ namespace System.Windows
 	public class UIElement
 	{
 	}
+
+	/// <summary>The visibility that the map options' view models give their check boxes.</summary>
+	public enum Visibility
+	{
+		Visible,
+		Hidden,
+		Collapsed
+	}
 }
 
 namespace System.Windows.Input

@@ -17,5 +17,32 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         /// The map for the instructed Territory needs to be displayed.
         /// </summary>
         TerritoryOverview,
+        /// <summary>
+        /// The map shows the routes of the territories.
+        /// </summary>
+        RouteView,
+        /// <summary>
+        /// The map shows the territories.
+        /// </summary>
+        TerritoryView,
+        /// <summary>
+        /// The map shows the unrouted recurring orders.
+        /// </summary>
+        UnroutedView,
+        Standard,
+        StandardNavigation,
+        Assignment,
+        /// <summary>
+        /// The map shows the strategic planning of the territories.
+        /// </summary>
+        StrategicPlanning,
+        /// <summary>
+        /// The map shows the summary of the plotted routes.
+        /// </summary>
+        PlannedRouteSummaryMap,
+        /// <summary>
+        /// The map shows the recurring orders of the territories.
+        /// </summary>
+        RecurringOrders,
     }
 }

@@ -3,7 +3,6 @@ using Fenrario.Apex.Client.WPF.Foundation.Commands;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityActions;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
-using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Commands.RouteCommands;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Resources;
 using System.Collections.Generic;
 using System.Windows;
@@ -15,6 +14,15 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
     /// </summary>
     public partial class RouteContextMenuActions : ManifestContextMenuActions<Route>
     {
+        #region Fields
+        private ContextMenuItem SequenceByCostContextMenuItem;
+        private ContextMenuItem SequenceByTimeWindowContextMenuItem;
+        private ContextMenuItem SequenceTripsByCostContextMenuItem;
+        private ContextMenuItem SequenceTripsByTimeWindowContextMenuItem;
+        private ContextMenuItem ForceSequenceByCostContextMenuItem;
+        private ContextMenuItem ForceSequenceByTimeWindowContextMenuItem;
+        #endregion
+
         #region Private Methods
         /// <summary>
         /// Initialize the MenuItems

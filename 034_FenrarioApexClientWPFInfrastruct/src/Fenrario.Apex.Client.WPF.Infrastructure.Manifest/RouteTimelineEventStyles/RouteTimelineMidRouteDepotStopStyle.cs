@@ -3,6 +3,7 @@ using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.WPF.Foundation.Controls.TimelineControl;
 using Fenrario.Base.Temporal;
 using Fenrario.Base.TimeZone;
+using WorldTimeZone = Fenrario.Base.TimeZone.WorldTimeZone;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.RouteTimelineEventStyles
 {
@@ -11,7 +12,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.RouteTimelineEventSty
 		{
 			 var depotStop = timelineEvent.EventSource as MidRouteDepotStop;
 			 var format =
-				 depotStop.Route.State == RouteState.Plan
+				 depotStop.Route.State == RouteState.Pending
 				 ? Manifest.RouteTimelineEventStyles.Resources.RouteTimelineEventStyleResources.PlannedStopToolTipFormat
 				 : (depotStop.HasBeenArrivedAt
 					? Manifest.RouteTimelineEventStyles.Resources.RouteTimelineEventStyleResources.ActualStopToolTipFormat

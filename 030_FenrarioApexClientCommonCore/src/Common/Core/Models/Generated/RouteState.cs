@@ -70,5 +70,83 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 
 		[System.Runtime.Serialization.EnumMemberAttribute()]
 		CancelPending = 21,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		ReturnCompleted = 22,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		StartOfRouteVisited = 23,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		StartOfRouteListPosted = 24,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		CouldNotUpdate = 25,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		LoadedInDiff = 26,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		Projected = 27,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		CompletedCompliant = 28,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		NotLoaded = 29,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		Departed = 30,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		Open = 31,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		Loading = 32,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		Dispatched = 33,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		Staging = 34,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		Returning = 35,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		Enroute = 36,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		Impending = 37,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		WillCall = 38,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		Unloading = 39,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		OnHold = 40,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		CheckedOut = 41,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		Aborted = 42,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		Canceled = 43,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		Locked = 44,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		Merged = 45,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		Published = 46,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		AtLocation = 47,
 	}
 }

@@ -24,6 +24,11 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         DepotPlanning,
         InProgress,
         Finished,
-        Completed
+        Completed,
+        Smartphone,
+        UnplannedRoutes,
+        OptimizedRoutes,
+        GenericOptimizationRoutes,
+        ServicableRoute
     }
 }

@@ -10,5 +10,19 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityActions
         EntityTransfer,
         Fifth,
         Important,
+        AfterTransfer,
+        Low,
+        Second,
+        EntityStops,
+        RouteTemplate,
+        AfterOrder,
+        TemplateCombination,
+        Order,
+        StopsToRoute,
+        RecurringOrderToStop,
+        MiddleMenuItem,
+        OrderContainer,
+        Driver,
+        UnassignedOrderGroupToStop
     }
 }

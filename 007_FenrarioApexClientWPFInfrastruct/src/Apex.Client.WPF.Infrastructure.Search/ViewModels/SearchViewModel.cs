@@ -184,6 +184,23 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Search.ViewModels
         }
 
         /// <summary>
+        /// Gives search results the updated copies of their entities.
+        /// </summary>
+        /// <param name="entities"></param>
+        public void UpdateSearchResultEntities<T>(List<T> entities)
+            where T : DomainEntity
+        {
+            foreach (SearchResult sr in SearchItems)
+            {
+                T updated = sr.Entity is T ? entities.Find(e => e.EntityKey == sr.Entity.EntityKey) : null;
+                if (updated != null)
+                {
+                    sr.Entity = updated;
+                }
+            }
+        }
+
+        /// <summary>
         /// Gets a search result for go to operation.
         /// </summary>
         /// <param name="result"></param>
@@ -486,7 +503,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Search.ViewModels
             where T : DomainEntity
         {
             IEntityEditorView<T> view = _container.Resolve<IEntityEditorView<T>>();
-            view.ViewModel.EditorMode = EntityEditorMode.EditOrView;
+            view.ViewModel.EditorMode = EntityEditorMode.Edit;
             view.ViewModel.Populate(new System.Collections.ObjectModel.ObservableCollection<T> { entity }, entity);
             RegionTool.AddView(view);
         }

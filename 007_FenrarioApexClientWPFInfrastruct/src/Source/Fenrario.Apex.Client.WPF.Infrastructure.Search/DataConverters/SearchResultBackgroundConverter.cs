@@ -3,6 +3,7 @@ using System.Globalization;
 using System.Windows.Data;
 using System.Windows.Media;
 using Fenrario.Apex.Client.Common.Core.Models;
+using Color = System.Windows.Media.Color;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Search.DataConverters
 {

@@ -19,6 +19,9 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         private DomainEntity[] ItemsField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private int PageIndexField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
         private System.Nullable<long> TotalItemsField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
@@ -31,6 +34,16 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
             }
             set {
                 this.ItemsField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int PageIndex {
+            get {
+                return this.PageIndexField;
+            }
+            set {
+                this.PageIndexField = value;
             }
         }
         

@@ -656,6 +656,14 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 		FailedToUnlockPlanningSessionFromPriorExecutionOfFenrarioApex = 260,
 		[EnumMember()] 
 		CUSTOMER_DISABLED_BY_USER = 261,
+		[EnumMember()] 
+		UserNotAuthorizedOnTMS = 262,
+		[EnumMember()] 
+		UserFailedLoginAttemptExceeded = 263,
+		[EnumMember()] 
+		SSOFederatedUserNotAllowed = 264,
+		[EnumMember()] 
+		PasswordValidationInvalidValue = 265,
 	}
 	#endregion
 	#region ErrorReason

@@ -18,7 +18,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 		private DefaultHostMode ComplianceModuleDefaultHostModeField;
 
 		[OptionalFieldAttribute()]
-		private System.Nullable<int> DaysLeftUntilPasswordExpirationField;
+		private System.Nullable<short> DaysLeftUntilPasswordExpirationField;
 
 		[OptionalFieldAttribute()]
 		private string EnvironmentField;
@@ -33,7 +33,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 		private LoginStatus StatusField;
 
 		[OptionalFieldAttribute()]
-		private SystemMessage[] SystemMessagesField;
+		private SystemMessageInfo[] SystemMessagesField;
 
 		[OptionalFieldAttribute()]
 		private User UserField;
@@ -80,7 +80,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 		}
 
 		[DataMemberAttribute()]
-		public System.Nullable<int> DaysLeftUntilPasswordExpiration
+		public System.Nullable<short> DaysLeftUntilPasswordExpiration
 		{
 			get
 			{
@@ -145,7 +145,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 		}
 
 		[DataMemberAttribute()]
-		public SystemMessage[] SystemMessages
+		public SystemMessageInfo[] SystemMessages
 		{
 			get
 			{

@@ -1,7 +1,6 @@
 using DevExpress.Xpf.Core;
 using Microsoft.Practices.Prism.Events;
 using Microsoft.Practices.Unity;
-using Fenrario.Apex.Client.Common.Core.Caches;
 using Fenrario.Apex.Client.Common.Core.Interfaces;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Core.Resources;
@@ -28,7 +27,6 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Search.Views;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services.Models;
-using Fenrario.Apex.Client.WPF.Modules.Login.Caches;
 using Fenrario.Apex.Client.WPF.Modules.Login.Events;
 using Fenrario.Apex.Client.WPF.Modules.Login.Interfaces;
 using Fenrario.Apex.Client.WPF.Modules.Login.Resources;
@@ -41,6 +39,7 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Windows;
 using System.Windows.Input;
+using ProjectResources = Fenrario.Apex.Client.WPF.Modules.Login.Resources.ProjectResources;
 
 namespace Fenrario.Apex.Client.WPF.Modules.Login
 {
@@ -85,7 +84,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Login
                 _loginWindow.ViewModel.LogoutSingleSignOn(isAppClosing);
             }
 
-            if (newState == LoginState.LoginFailed || newState == LoginState.PromptSingleSignOnLogin)
+            if (newState == LoginState.Failed || newState == LoginState.PromptSingleSignOnLogin)
             {
                 _eventAggregator.GetEvent<DockManagerResetEvent>().Subscribe(HandleDockManagerResetEvent);
             }
@@ -106,7 +105,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Login
                 _loginWindow = _container.Resolve<LoginWindow>();
             }
 
-            if (_loginWindow.ViewModel.LoginState == LoginState.LoginFailed || _loginWindow.ViewModel.LoginState == LoginState.PromptSingleSignOnLogin)
+            if (_loginWindow.ViewModel.LoginState == LoginState.Failed || _loginWindow.ViewModel.LoginState == LoginState.PromptSingleSignOnLogin)
             {
                 _eventAggregator.GetEvent<DockManagerResetEvent>().Subscribe(HandleDockManagerResetEvent);
             }

@@ -173,7 +173,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Login
             {
                 // skip it for now
                 Console.WriteLine(ex);
-                _logger.LogError(ex.Message, showUserWarning: false);
+                _logger.LogError(ex.Message, false);
             }
         }
 

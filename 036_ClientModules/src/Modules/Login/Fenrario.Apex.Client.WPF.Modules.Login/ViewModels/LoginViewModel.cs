@@ -48,6 +48,7 @@ using System.Security.Principal;
 using System.ServiceModel;
 using System.Threading;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 using System.Windows;
 using System.Windows.Input;
 using System.Windows.Threading;
@@ -161,6 +162,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Login.ViewModels
             IsNotSSO = false;
             EnableEmail = true;
             IsSSO = true;
+            UseAdvancedLogin = Convert.ToBoolean(ConfigurationManager.AppSettings["UseAdvancedLogin"]);
 
             _eventAggregator.GetEvent<CustomerPlanningTermAnniversaryCheckEvent>().Subscribe(HandlePlanningTermAnniversaryCheckEvent);
         }
@@ -1358,7 +1360,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Login.ViewModels
             if (exception is FaultException<TransferErrorCode>)
             {
                 ErrorCode status = (exception as FaultException<TransferErrorCode>).Detail.Status;
-                if (status == ErrorCode.UserMustChangeNonExpiredPassword)
+                if (status == ErrorCode.PasswordChangeRequired)
                 {
                     if (isInSupportContext)
                     {
@@ -1374,7 +1376,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Login.ViewModels
                 {
                     LoginErrorMessage = ProjectResources.ConsecutiveLoginErrors;
                 }
-                else if (status == ErrorCode.UserSupportLoginNotSupported)
+                else if (status == ErrorCode.IsNotSupportAdminForCustomer)
                 {
                     LoginErrorMessage = string.Format(ProjectResources.IsNotSupportAdminForCustomerMessage, CurrentCustomer.Identifier);
                 }

@@ -40,6 +40,10 @@ namespace Fenrario.Apex.Client.WPF.Modules.Login.ViewModels
 		/// <summary>
 		/// Trying to perform Single sign on
 		/// </summary>
-		PromptSingleSignOnLogin
+		PromptSingleSignOnLogin,
+		/// <summary>
+		/// the user has logged out - prompt for login
+		/// </summary>
+		NotLoggedIn
 	}
 }

@@ -103,6 +103,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Login
             if (_loginWindow == null)
             {
                 _loginWindow = _container.Resolve<LoginWindow>();
+                _container.RegisterInstance(_loginWindow);
             }
 
             if (_loginWindow.ViewModel.LoginState == LoginState.Failed || _loginWindow.ViewModel.LoginState == LoginState.PromptSingleSignOnLogin)

@@ -53,10 +53,18 @@ namespace System.Windows
 		Information = 64
 	}
 
-	/// <summary>No application runs in the tests: work for the UI thread runs at once.</summary>
+	/// <summary>No application runs in the tests: work for the UI thread runs at once. A test of the login gives it a
+	/// main window, whose title the login sets.</summary>
 	public class Application : System.Windows.Threading.DispatcherObject
 	{
-		public static Application Current => null;
+		public static Application Current { get; set; }
+
+		public Window MainWindow { get; set; }
+	}
+
+	public class Window : System.Windows.Controls.ContentControl
+	{
+		public string Title { get; set; }
 	}
 
 	/// <summary>The views that the status service keeps a status for, and the web browser map control of the geocoder.</summary>

@@ -116,6 +116,9 @@ namespace Fenrario.Apex.Client.Common.Core.Models
             Revert = 1,
             ChangeSession = 2,
             SingleItemRefresh = 3,
+            VALIDATE_INSERT = 4,
+            LoadingDataTree = 5,
+            ImportProcessCompletion = 6,
         }
     }
 

@@ -1,7 +1,6 @@
 using Microsoft.Practices.Unity;
 using Fenrario.Apex.Client.Common.Core.Models;
-using Fenrario.Apex.Client.Common.Core.Models.AutomaticPlacement;
-using Fenrario.Apex.Client.Common.Foundation.Helpers;
+using static Fenrario.Apex.Client.Common.Core.Models.AutomaticPlacement;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Foundation.Tools;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityActions;
@@ -197,7 +196,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
 			List<Stop> stops = GetSourceStops(parameter);
             List<Route> targetRoutes = parameter.TargetEntities;
             Route route = targetRoutes[0];
-			ThreadHelper.RunInBackground(() => _routeManipulationService.MoveStopsToRoute(stops, route, AutomaticPlacementGoal.RoutingPath, false), true);
+			ThreadHelper.RunInBackground(() => _routeManipulationService.MoveStopsToRoute(stops, route, AutomaticPlacementGoal.Pass, false), true);
 		}
 
         /// <summary>
@@ -211,7 +210,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
             List<Stop> stops = GetSourceStops(parameter);
             List<Route> targetRoutes = parameter.TargetEntities;
             Route route = targetRoutes[0];
-            ThreadHelper.RunInBackground(() => _routeManipulationService.MoveStopsToRoute(stops, route, AutomaticPlacementGoal.RoutingPath, true), true);
+            ThreadHelper.RunInBackground(() => _routeManipulationService.MoveStopsToRoute(stops, route, AutomaticPlacementGoal.Pass, true), true);
 		}
 
         protected override List<Stop> GetSourceStops(object commandParameter)

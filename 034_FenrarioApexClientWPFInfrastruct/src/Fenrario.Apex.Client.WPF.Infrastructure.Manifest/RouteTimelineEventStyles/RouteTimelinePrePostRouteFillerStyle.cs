@@ -4,6 +4,7 @@ using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.WPF.Foundation.Controls.TimelineControl;
 using Fenrario.Base.Temporal;
 using Fenrario.Base.TimeZone;
+using WorldTimeZone = Fenrario.Base.TimeZone.WorldTimeZone;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.RouteTimelineEventStyles {
 	public class RouteTimelinePrePostRouteFillerStyle : Foundation.Controls.TimelineControl.TimelineFilledRectangleStyle {
@@ -13,9 +14,9 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.RouteTimelineEventSty
 			var route = timelineEvent.EventSource as Route;
 
 			if (timelineEvent.BeginTime == DateTime.MinValue) {
-				var format = route.State == RouteState.Plan
+				var format = route.State == RouteState.Pending
 					? Manifest.RouteTimelineEventStyles.Resources.RouteTimelineEventStyleResources.PlannedRouteDepartureToolTipFormat
-					: (route.State == RouteState.Project
+					: (route.State == RouteState.Projected
 						? Manifest.RouteTimelineEventStyles.Resources.RouteTimelineEventStyleResources.ProjectedRouteDepartureToolTipFormat
 						: Manifest.RouteTimelineEventStyles.Resources.RouteTimelineEventStyleResources.ActualRouteDepartureToolTipFormat);
 
@@ -23,9 +24,9 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.RouteTimelineEventSty
 			}
 
 			if (timelineEvent.EndTime == DateTime.MaxValue) {
-				var format = route.State == RouteState.Plan
+				var format = route.State == RouteState.Pending
 					? Manifest.RouteTimelineEventStyles.Resources.RouteTimelineEventStyleResources.PlannedRouteArrivalToolTipFormat
-					: (route.State == RouteState.Project
+					: (route.State == RouteState.Projected
 						? Manifest.RouteTimelineEventStyles.Resources.RouteTimelineEventStyleResources.ProjectedRouteArrivalToolTipFormat
 						: Manifest.RouteTimelineEventStyles.Resources.RouteTimelineEventStyleResources.ActualRouteArrivalToolTipFormat);
 

@@ -656,14 +656,34 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 		FailedToUnlockPlanningSessionFromPriorExecutionOfFenrarioApex = 260,
 		[EnumMember()] 
 		CUSTOMER_DISABLED_BY_USER = 261,
+		/// <summary>
+		/// Applied when the strategic routing sessions of a request are not valid.
+		/// </summary>
 		[EnumMember()] 
-		UserNotAuthorizedOnTMS = 262,
+		StrategicRoutingInvalidSessions = 262,
+		/// <summary>
+		/// Applied when a transfer of the entities of a request could not be completed.
+		/// </summary>
 		[EnumMember()] 
-		UserFailedLoginAttemptExceeded = 263,
+		TransferFailed = 263,
+		/// <summary>
+		/// Applied when a request finds no daily routes to work on.
+		/// </summary>
 		[EnumMember()] 
-		SSOFederatedUserNotAllowed = 264,
+		NoDailyRoutes = 264,
+		/// <summary>
+		/// Applied when the remoting server holds no job service to run a job.
+		/// </summary>
 		[EnumMember()] 
-		PasswordValidationInvalidValue = 265,
+		RemotingServerNoJobService = 265,
+		[EnumMember()] 
+		UserNotAuthorizedOnTMS = 266,
+		[EnumMember()] 
+		UserFailedLoginAttemptExceeded = 267,
+		[EnumMember()] 
+		SSOFederatedUserNotAllowed = 268,
+		[EnumMember()] 
+		PasswordValidationInvalidValue = 269,
 	}
 	#endregion
 	#region ErrorReason

@@ -30,5 +30,11 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 
 		[EnumMemberAttribute()]
 		RetainInventoryAdjusted = 5,
+
+		[EnumMemberAttribute()]
+		Deliver = 6,
+
+		[EnumMemberAttribute()]
+		Both = 7,
 	}
 }

@@ -27,6 +27,8 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         List = 10,
         [System.Runtime.Serialization.EnumMember]
         EmbeddedDocument = 11,
+        [System.Runtime.Serialization.EnumMember]
+        BigInteger = 12
     }
 
     [Serializable, System.Runtime.Serialization.DataContract(Namespace = "http://fenrario.com/apex/DataContracts/", Name = "CustomEntityPropertyCalculationMethod")]
@@ -43,7 +45,15 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         [System.Runtime.Serialization.EnumMember]
         Concatenate = 4,
         [System.Runtime.Serialization.EnumMember]
-        DistinctConcatenate = 5
+        DistinctConcatenate = 5,
+        [System.Runtime.Serialization.EnumMember]
+        Copy = 6,
+        [System.Runtime.Serialization.EnumMember]
+        Average = 7,
+        [System.Runtime.Serialization.EnumMember]
+        Min = 8,
+        [System.Runtime.Serialization.EnumMember]
+        Max = 9
     }
 
     /// <summary>

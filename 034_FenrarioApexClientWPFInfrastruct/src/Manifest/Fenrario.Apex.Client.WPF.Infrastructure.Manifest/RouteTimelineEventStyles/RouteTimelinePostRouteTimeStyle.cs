@@ -6,6 +6,7 @@ using System.Windows.Media;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.RouteTimelineEventStyles.Resources;
 using Fenrario.Apex.Client.WPF.Foundation.Tools;
 using Fenrario.Base.TimeZone;
+using WorldTimeZone = Fenrario.Base.TimeZone.WorldTimeZone;
 using Fenrario.Base.Temporal;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.RouteTimelineEventStyles
@@ -38,7 +39,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.RouteTimelineEventSty
 
                 switch (route.State)
                 {
-                    case RouteState.Planned:
+                    case RouteState.Pending:
                         formatString = RouteTimelineEventStyleResources.PlannedRouteArrivalToolTipFormat;
                         break;
                     case RouteState.Projected:
@@ -55,7 +56,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.RouteTimelineEventSty
             {
                 switch (route.State)
                 {
-                    case RouteState.Planned:
+                    case RouteState.Pending:
                         formatString = RouteTimelineEventStyleResources.PlannedStopToolTipFormat;
                         break;
                     case RouteState.Projected:
@@ -80,7 +81,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.RouteTimelineEventSty
 					timelineEvent.EndTime =timelineEvent.EndTime + TimeSpan.FromMinutes(1);
 				}
 
-				if(route.State == RouteState.InProgress || route.State == RouteState.Completed)
+				if(route.State != RouteState.Pending)
 				{
 					 FillBrush = _actualBrush;
 				}

@@ -7,7 +7,6 @@ using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.WPF.Foundation;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Enums;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Persistence;
-using Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Enums;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
 {
@@ -21,7 +20,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
             _mapRouteSettings = ServiceLocator.Current
                 .GetInstance<IUnityContainer>()
                 .Resolve<CorePersistableSettings>()
-                .GetMapRouteSettings(MapSettingSetType.RoutePlanner.ToString());
+                .GetMapRouteSettings(MapSettingSetType.RouteMapSettingSet.ToString());
         }
 
         /// <summary>

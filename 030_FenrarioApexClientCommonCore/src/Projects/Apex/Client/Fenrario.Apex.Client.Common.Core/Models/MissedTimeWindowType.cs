@@ -30,5 +30,17 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 
 		[EnumMemberAttribute()]
 		EarlyOnly = 6,
+
+		[EnumMemberAttribute()]
+		LateForNumberOfHours = 7,
+
+		[EnumMemberAttribute()]
+		LateForTimeOfDay = 8,
+
+		[EnumMemberAttribute()]
+		EarlyForNumberOfHours = 9,
+
+		[EnumMemberAttribute()]
+		EarlyForTimeOfDay = 10,
 	}
 }

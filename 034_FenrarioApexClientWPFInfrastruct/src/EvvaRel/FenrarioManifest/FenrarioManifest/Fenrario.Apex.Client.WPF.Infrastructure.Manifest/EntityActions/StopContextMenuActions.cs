@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
-using Fenrario.Apex.Client.Common.Core.Enums;
 using Fenrario.Apex.Client.Common.Core.Models;
 using CoreResources = Fenrario.Apex.Client.Common.Core.Resources.ProjectResources;
 using Fenrario.Apex.Client.Common.Core.Tools;
@@ -193,7 +192,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
                     layoverStop.AssociatedStop = new DepartureDepotStop(layoverStop.Route);
                 }
                 var view = _container.Resolve<LayoverStopEditView>();
-                view.ViewModel.Populate((LayoverStop)layoverStop, EntityEditState.Update);
+                view.ViewModel.Populate((LayoverStop)layoverStop, EntityEditState.Existing);
 
                 RegionTool.AddView(view, null);
             }
@@ -201,7 +200,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
             {
                 var view = _container.Resolve<NonServiceableStopEditView>();
 
-                view.ViewModel.Populate(TargetEntities[0] as NonServiceableStop, EntityEditState.Update);
+                view.ViewModel.Populate(TargetEntities[0] as NonServiceableStop, EntityEditState.Existing);
 
                 RegionTool.AddView(view, null);
             }
@@ -210,7 +209,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
             {
                 var view = _container.Resolve<MidRouteDepotStopEditView>();
 
-                view.ViewModel.Populate(TargetEntities[0] as MidRouteDepotStop, EntityEditState.Update);
+                view.ViewModel.Populate(TargetEntities[0] as MidRouteDepotStop, EntityEditState.Existing);
 
                 RegionTool.AddView(view, null);
             }
@@ -218,7 +217,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
             {
                 var view = _container.Resolve<MaintenanceStopEditView>();
 
-                view.ViewModel.Populate(TargetEntities[0] as MaintenanceStop, EntityEditState.Update);
+                view.ViewModel.Populate(TargetEntities[0] as MaintenanceStop, EntityEditState.Existing);
 
                 RegionTool.AddView(view, null);
             }
@@ -270,7 +269,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
             Stop startStop, endStop;
             if (GetSequenceRangeStops(out startStop, out endStop))
             {
-                _routeManipulationService.SequenceStops(startStop, endStop, SequencingGoal.TimeWindows);
+                _routeManipulationService.SequenceStops(startStop, endStop, SequencingGoal.TimeWindow);
             }
         }
         private void SequenceStopsUsingPassExecute()
@@ -294,7 +293,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
             Stop startStop, endStop;
             if (GetSequenceRangeStops(out startStop, out endStop))
             {
-                _routeManipulationService.SequenceStops(startStop, endStop, SequencingGoal.TimeWindows, true);
+                _routeManipulationService.SequenceStops(startStop, endStop, SequencingGoal.TimeWindow, true);
             }
         }
         private void ForceSequenceStopsUsingPassExecute()
@@ -331,7 +330,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
         {
             var serviceableStops = TargetEntities.OfType<ServiceableStop>();
 
-            if (!UserPermissions.Current.HasPermission(Permission.AdjustStopServiceWindow))
+            if (!UserPermissions.Current.HasPermission(Permission.CanModifyServiceWindow))
                 return false;
             if (serviceableStops.Any() && serviceableStops.All(s => 
                 (IsPlanActive(s.Route) || IsStrategic(s.Route) || IsDispatchNotCompleted(s.Route)) && !s.Route.IsLoadedToDevice && IsPendingNotCancelled(s)))
@@ -413,7 +412,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
                 && (!stop.IsCancelled)
                 && (IsPlanActive(stop.Route) || IsDispatchNotCompleted(stop.Route)))
             {
-                if (stop.State == StopState.PendingScheduled && (!IsDepartureDepot(stop)))
+                if (stop.State == StopState.Pending && (!IsDepartureDepot(stop)))
                 {
                     return true;
                 }
@@ -435,7 +434,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
         {
             var view = _container.Resolve<ICreateRoutedSimpleOrderView>();
             var stop = TargetEntities[0];
-            view.ViewModel.Populate(stop.Route);
+            view.ViewModel.Populate(stop.Route, null);
             view.ViewModel.AssociatedStop = stop;
             RegionTool.AddView(view, null);
         }
@@ -485,7 +484,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
                 return false;
             }
 
-            if (stop.State == StopState.PendingScheduled && (!IsDepartureDepot(stop)))
+            if (stop.State == StopState.Pending && (!IsDepartureDepot(stop)))
             {
                 return true;
             }
@@ -523,7 +522,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
                 }
             }
             view.ViewModel.Order = stopOrder;
-            view.ViewModel.Populate(route);
+            view.ViewModel.Populate(route, null);
 
             RegionTool.AddView(view, null);
         }
@@ -541,7 +540,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
                 return false;
             }
 
-            if (!(IsArrivalDepot(stop)) && (!(IsDiversion(stop))) && (!IsDepartureDepot(stop) || stop.Route.State == RouteState.New) &&
+            if (!(IsArrivalDepot(stop)) && (!(IsDiversion(stop))) && (!IsDepartureDepot(stop) || stop.Route.State == RouteState.Pending) &&
                 (stop.Route.Stops != null) && IsPendingNotCancelled(stop) && (!stop.Route.PassRecalculateBreaksAfterRouteCreation))
             {
                 return (IsPlanActive(stop.Route) || IsDispatchNotCompleted(stop.Route) || IsStrategic(stop.Route));
@@ -554,7 +553,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
         {
             var view = _container.Resolve<NonServiceableStopEditView>();
 
-            view.ViewModel.Populate(new NonServiceableStop(), EntityEditState.Add);
+            view.ViewModel.Populate(new NonServiceableStop(), EntityEditState.New);
 
             view.ViewModel.AssociatedStop = TargetEntities[0];
 
@@ -574,7 +573,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
                 return false;
             }
 
-            if (!(IsArrivalDepot(stop)) && (!(IsDiversion(stop))) && (!IsDepartureDepot(stop) || stop.Route.State == RouteState.New) &&
+            if (!(IsArrivalDepot(stop)) && (!(IsDiversion(stop))) && (!IsDepartureDepot(stop) || stop.Route.State == RouteState.Pending) &&
                 (stop.Route.Stops != null) && IsPendingNotCancelled(stop) && (!stop.Route.PassMultiDayRoutingIsEnabled || !stop.Route.PassRecalculateLayoversAfterRouteCreation))
             {
                 return (IsPlanActive(stop.Route) || IsDispatchNotCompleted(stop.Route) || IsStrategic(stop.Route));
@@ -588,7 +587,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
             var selectedStop = TargetEntities[0];
             var view = _container.Resolve<LayoverStopEditView>();
 
-            view.ViewModel.Populate(new LayoverStop { AssociatedStop = selectedStop }, EntityEditState.Add);
+            view.ViewModel.Populate(new LayoverStop { AssociatedStop = selectedStop }, EntityEditState.New);
 
             RegionTool.AddView(view, null);
         }
@@ -612,7 +611,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
             {
                 if ((IsPlanActive(stop.Route) || IsDispatchNotCompleted(stop.Route) || IsStrategic(stop.Route)))
                 {
-                    if (stop.State == StopState.PendingScheduled)
+                    if (stop.State == StopState.Pending)
                     {
                         return true;
                     }
@@ -638,7 +637,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
         {
             var view = _container.Resolve<MidRouteDepotStopEditView>();
 
-            view.ViewModel.Populate(new MidRouteDepotStop(), EntityEditState.Add);
+            view.ViewModel.Populate(new MidRouteDepotStop(), EntityEditState.New);
 
             view.ViewModel.AssociatedStop = TargetEntities[0];
 
@@ -652,7 +651,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
                 return false;
             }
 
-            if ((!IsArrivalDepot(stop)) && (!IsDiversion(stop)) && (!IsDepartureDepot(stop) || stop.Route.State == RouteState.New) && IsPendingNotCancelled(stop))
+            if ((!IsArrivalDepot(stop)) && (!IsDiversion(stop)) && (!IsDepartureDepot(stop) || stop.Route.State == RouteState.Pending) && IsPendingNotCancelled(stop))
             {
                 return (IsPlanActive(stop.Route) || IsDispatchNotCompleted(stop.Route) || !IsStrategic(stop.Route));
             }
@@ -663,7 +662,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
         {
             var view = _container.Resolve<MaintenanceStopEditView>();
             var stop = TargetEntities[0];
-            view.ViewModel.Populate(new MaintenanceStop(), EntityEditState.Add);
+            view.ViewModel.Populate(new MaintenanceStop(), EntityEditState.New);
             view.ViewModel.AssociatedStop = stop;
             RegionTool.AddView(view, null);
         }
@@ -730,7 +729,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
         }
         private bool UnrouteCanExecute()
         {
-            return TargetEntities.Any(s => IsStrategic(s.Route)) && TargetEntities.All(s => s.Type == ClientStopType.Order) &&
+            return TargetEntities.Any(s => IsStrategic(s.Route)) && TargetEntities.All(s => s.Type == ClientStopType.ServiceableStop) &&
                    TargetEntities.All(s => s.Route.CanModifyRoute());
         }
 
@@ -751,7 +750,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
                     {
                         var affectedTerritoryStops = TargetEntities.Where(s => s.Route != null && s.Route.Territory.EntityKey == t.EntityKey).ToList();
 
-                        _territoryManipulationService.MoveStopsToBestPositionTerritory(affectedTerritoryStops, t); 
+                        _territoryManipulationService.MoveStopsToBestPositionTerritory(affectedTerritoryStops, t, MoveRecurringOrderOptions.PlacementMethodType.RemoveFromRoute); 
                     });
                 });
         }
@@ -842,7 +841,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
         }
         private bool IsMidRouteDepot(Stop stop)
         {
-            return stop.Type == ClientStopType.MidDayDepot;
+            return stop.Type == ClientStopType.MidRouteDepotStop;
         }
         private bool IsEditableLayover(Stop stop)
         {
@@ -880,7 +879,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
         }
         private bool IsPendingNotCancelled(Stop stop)
         {
-            return (stop.State == StopState.PendingScheduled) && (!stop.IsCancelled);
+            return (stop.State == StopState.Pending) && (!stop.IsCancelled);
         }
         private bool IsLastStop(Stop stop)
         {
@@ -898,7 +897,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
         private bool IsDispatchNotCompleted(Route route)
         {
             return route.Phase == RoutePhase.Dispatch &&
-                   route.State != RouteState.DispatchCompleted &&
+                   route.State != RouteState.Completed &&
                    route.State != RouteState.ReturnCompleted;
         }
         private List<Stop> FilteredTargetEntities
@@ -909,12 +908,12 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
         {
             var origin = stop.Route.Stops.FirstOrDefault();
 
-            if (IsDepartureDepot(stop) && origin != null && origin.State != StopState.PendingScheduled)
+            if (IsDepartureDepot(stop) && origin != null && origin.State != StopState.Pending)
             {
                 return origin;
             }
 
-            return stop.Route.Stops.FirstOrDefault(s => s.Index > stop.Index && s.State != StopState.PendingScheduled);
+            return stop.Route.Stops.FirstOrDefault(s => s.Index > stop.Index && s.State != StopState.Pending);
         }
 
         public override void InitializeCommands(List<Stop> targetEntities, Stop focusedEntity = null)

@@ -17,7 +17,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Search.Views
             HistoryIdentifier = "GeneralSearchHistory";
         }
 
-        public string HistoryIdentifier { get; set; }
+        public string HistoryIdentifier { get { return searchBox.HistoryIdentifier; } set { searchBox.HistoryIdentifier = value; } }
 
         private void SearchBox_Search(object sender, SearchEventArgs e)
         {

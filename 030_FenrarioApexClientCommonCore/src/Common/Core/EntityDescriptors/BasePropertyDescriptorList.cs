@@ -127,26 +127,24 @@ namespace Fenrario.Apex.Client.Common.Core.EntityDescriptors
         ShownByDefault,
         HiddenByDefault,
         HiddenAlways,
+        // What lines of other versions name beside these three modes: each its own member.
+        PlotOnly, List, Editor, ViewOnly, ReadOnly, Read, Write, NotEditable, FullEdit, Properties,
+        AdditionalInformation, AddOn, Calculation, DataTemplate, Serialized, Priority, IsSpecified, NotSpecified,
 
         // The other names the descriptor lists and their readers give these three modes.
         Default = ShownByDefault, Visible = ShownByDefault, Show = ShownByDefault, Always = ShownByDefault,
         Required = ShownByDefault, Normal = ShownByDefault, ShowAlways = ShownByDefault, AlwaysShow = ShownByDefault,
-        AlwaysVisible = ShownByDefault, Both = ShownByDefault, List = ShownByDefault, Grid = ShownByDefault,
-        GridOnly = ShownByDefault, FormOnly = ShownByDefault, PlotOnly = ShownByDefault, ViewOnly = ShownByDefault,
-        FormOrListView = ShownByDefault, ReadOnly = ShownByDefault, Read = ShownByDefault, Write = ShownByDefault,
-        NotEditable = ShownByDefault, Editor = ShownByDefault, FullEdit = ShownByDefault, Properties = ShownByDefault,
-        AddOn = ShownByDefault, Calculation = ShownByDefault, Serialized = ShownByDefault, Priority = ShownByDefault,
+        AlwaysVisible = ShownByDefault, Both = ShownByDefault, ShowWhenNeeded = ShownByDefault,
         Standard = ShownByDefault, Mandatory = ShownByDefault, MandatoryVisible = ShownByDefault,
-        Enabled = ShownByDefault, DataTemplate = ShownByDefault, Tooltip = ShownByDefault,
-        RelevantData = ShownByDefault, AdditionalInformation = ShownByDefault, ShowDerived = ShownByDefault,
-        IsSpecified = ShownByDefault,
+        Enabled = ShownByDefault, Tooltip = ShownByDefault, RelevantData = ShownByDefault, ShowDerived = ShownByDefault,
         Optional = HiddenByDefault, Hidden = HiddenByDefault, Hide = HiddenByDefault, ShowHidden = HiddenByDefault,
-        CollapsedByDefault = HiddenByDefault, ShowWhenNeeded = HiddenByDefault, ShowOptional = HiddenByDefault,
-        Opportunistic = HiddenByDefault, Defer = HiddenByDefault, Virtual = HiddenByDefault,
+        CollapsedByDefault = HiddenByDefault, Grid = HiddenByDefault, ShowOptional = HiddenByDefault,
+        Opportunistic = HiddenByDefault, Defer = HiddenByDefault,
         ExplicitHide = HiddenByDefault, NotVisible = HiddenByDefault, Invisible = HiddenByDefault,
-        UnreleventData = HiddenByDefault, NotSpecified = HiddenByDefault,
+        UnreleventData = HiddenByDefault,
         Nowhere = HiddenAlways, Never = HiddenAlways, None = HiddenAlways, NotDisplayed = HiddenAlways,
         Omit = HiddenAlways, HideAlways = HiddenAlways, Unavailable = HiddenAlways, Disabled = HiddenAlways,
-        SearchOnly = HiddenAlways, SortOnly = HiddenAlways, FilteringOnly = HiddenAlways, QueryEngine = HiddenAlways
+        SearchOnly = HiddenAlways, SortOnly = HiddenAlways, FilteringOnly = HiddenAlways, QueryEngine = HiddenAlways,
+        Virtual = HiddenAlways, GridOnly = HiddenAlways, FormOnly = HiddenAlways, FormOrListView = HiddenAlways
     }
 }

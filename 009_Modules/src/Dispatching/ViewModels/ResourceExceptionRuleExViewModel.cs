@@ -1148,7 +1148,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Dispatching.ViewModels
                 if (!ReferenceEquals(_selectedFunctionViewModel, value))
                 {
                     _selectedFunctionViewModel = value;
-                    if (_selectedFunctionViewModel != null && RuleType == ResourceExceptionRuleEx.RuleType.CustomRule)
+                    if (_selectedFunctionViewModel != null && RuleType == ResourceExceptionRuleEx.RuleType.Custom)
                     {
                         _functionDescriptorViewModel.Descriptor = _selectedFunctionViewModel.Descriptor;
                         if (!DescriptorViewModels.Contains(_functionDescriptorViewModel))
@@ -1251,11 +1251,11 @@ namespace Fenrario.Apex.Client.WPF.Modules.Dispatching.ViewModels
                     _ruleType = value;
                     var selectedRuleType = _defaultResourceExceptionRules.First(x => x.Type == _ruleType);
 
-                    if (value == ResourceExceptionRuleEx.RuleType.CustomRule)
+                    if (value == ResourceExceptionRuleEx.RuleType.Custom)
                     {
                         IsCustomRule = true;
 
-                        if (EditState == Infrastructure.Presentation.Interfaces.EntityEditState.Create)
+                        if (EditState == Infrastructure.Presentation.Interfaces.EntityEditState.New)
                         {
                             Description = string.Empty;
                             RequiresAcknowledgement = false;
@@ -1268,7 +1268,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Dispatching.ViewModels
                     {
                         IsCustomRule = false;
 
-                        if (EditState == Infrastructure.Presentation.Interfaces.EntityEditState.Create)
+                        if (EditState == Infrastructure.Presentation.Interfaces.EntityEditState.New)
                         {
                             Description = selectedRuleType.Description;
                             Color = selectedRuleType.Color;
@@ -1652,14 +1652,14 @@ namespace Fenrario.Apex.Client.WPF.Modules.Dispatching.ViewModels
                     function.TelematicsInputOutputAccessoryEntityKey > 0
                         ? telematicsAccessoryExceptionViewModel.TelematicsInputOutputAccessories.SingleOrDefault(r => r.EntityKey == function.TelematicsInputOutputAccessoryEntityKey)
                         : telematicsAccessoryExceptionViewModel.TelematicsInputOutputAccessories.FirstOrDefault();
-                if(function.SensorValue == Common.Core.Models.AccessoryState.High 
-                   || function.SensorValue == Common.Core.Models.AccessoryState.Undefined)
+                if(function.SensorValue == Common.Core.Models.AccessoryState.VoltageHigh 
+                   || function.SensorValue == Common.Core.Models.AccessoryState.Any)
                 {
                     telematicsAccessoryExceptionViewModel.VoltageHighValue = true;
                 }
 
-                if (function.SensorValue == Common.Core.Models.AccessoryState.Low
-                    || function.SensorValue == Common.Core.Models.AccessoryState.Undefined)
+                if (function.SensorValue == Common.Core.Models.AccessoryState.VoltageLow
+                    || function.SensorValue == Common.Core.Models.AccessoryState.Any)
                 {
                     telematicsAccessoryExceptionViewModel.VoltageLowValue = true;
                 }
@@ -1668,21 +1668,21 @@ namespace Fenrario.Apex.Client.WPF.Modules.Dispatching.ViewModels
                 telematicsAccessoryExceptionViewModel.GenerateWhileStopped = function.GenerateAtStops.Any();
                 telematicsAccessoryExceptionViewModel.GenerateAtDepot = function.GenerateAtDepot;
                 telematicsAccessoryExceptionViewModel.DiversionStop =
-                    function.GenerateAtStops.Contains(Common.Core.Models.StopType.Diversion);
+                    function.GenerateAtStops.Contains(Common.Core.Models.StopType.DiversionStop);
                 telematicsAccessoryExceptionViewModel.MaintenanceStop =
-                    function.GenerateAtStops.Contains(Common.Core.Models.StopType.Maintenance);
+                    function.GenerateAtStops.Contains(Common.Core.Models.StopType.MaintenanceStop);
                 telematicsAccessoryExceptionViewModel.MidRouteDepotStop =
-                    function.GenerateAtStops.Contains(Common.Core.Models.StopType.MidRouteDepot);
+                    function.GenerateAtStops.Contains(Common.Core.Models.StopType.MidRouteDepotStop);
                 telematicsAccessoryExceptionViewModel.BreakStop =
                     function.GenerateAtStops.Contains(Common.Core.Models.StopType.Break);
                 telematicsAccessoryExceptionViewModel.LayoverStop =
-                    function.GenerateAtStops.Contains(Common.Core.Models.StopType.Layover);
+                    function.GenerateAtStops.Contains(Common.Core.Models.StopType.LayoverStop);
                 telematicsAccessoryExceptionViewModel.RestrictedStop =
-                    function.GenerateAtStops.Contains(Common.Core.Models.StopType.Restricted);
+                    function.GenerateAtStops.Contains(Common.Core.Models.StopType.RestrictedStop);
                 telematicsAccessoryExceptionViewModel.RouteDelayStop =
-                    function.GenerateAtStops.Contains(Common.Core.Models.StopType.RouteDelay);
+                    function.GenerateAtStops.Contains(Common.Core.Models.StopType.RouteDelayStop);
                 telematicsAccessoryExceptionViewModel.UnknownStop =
-                    function.GenerateAtStops.Contains(Common.Core.Models.StopType.Unknown);
+                    function.GenerateAtStops.Contains(Common.Core.Models.StopType.UnknownStop);
 
                 SelectedFunctionViewModel = telematicsAccessoryExceptionViewModel;
                 ChildViewModels.Add(telematicsAccessoryExceptionViewModel);
@@ -1957,7 +1957,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Dispatching.ViewModels
         {
             ValidationResult result;
 
-            if (!IsAdvancedResourceExceptionRuleExsPurchased && RuleType == ResourceExceptionRuleEx.RuleType.CustomRule)
+            if (!IsAdvancedResourceExceptionRuleExsPurchased && RuleType == ResourceExceptionRuleEx.RuleType.Custom)
             {
                 string message = string.Format(ProjectResources.AdvancedResourceExceptionRuleExsRequiredFormatMessage,
                     PurchasableFeaturesExExtensions.ToLocalizedString(PurchasableFeaturesEx.AdvancedExceptionRules));
@@ -2038,10 +2038,10 @@ namespace Fenrario.Apex.Client.WPF.Modules.Dispatching.ViewModels
             _defaultResourceExceptionRules = _defaultResourceExceptionRules.OrderBy(x => x.LocalizedType).ToList();
             if (IsAdvancedResourceExceptionRuleExsPurchased)
             {
-                _defaultResourceExceptionRules.Add(new Common.Core.Models.ResourceExceptionRuleEx() { Type = ResourceExceptionRuleEx.RuleType.CustomRule });
+                _defaultResourceExceptionRules.Add(new Common.Core.Models.ResourceExceptionRuleEx() { Type = ResourceExceptionRuleEx.RuleType.Custom });
             }
 
-            if (editState == EntityEditState.Create)
+            if (editState == EntityEditState.New)
             {
                 item = _defaultResourceExceptionRules.First();
                 Identifier = string.Empty;
@@ -2050,12 +2050,12 @@ namespace Fenrario.Apex.Client.WPF.Modules.Dispatching.ViewModels
             }
             else
             {
-                Identifier = editState == EntityEditState.Copy ? string.Empty : item.Identifier;
+                Identifier = editState == EntityEditState.Cloned ? string.Empty : item.Identifier;
                 _mapDisplayCharacter = item.MapDisplayCharacter;
 
-                if (!IsAdvancedResourceExceptionRuleExsPurchased && item.Type == ResourceExceptionRuleEx.RuleType.CustomRule)
+                if (!IsAdvancedResourceExceptionRuleExsPurchased && item.Type == ResourceExceptionRuleEx.RuleType.Custom)
                 {
-                    _defaultResourceExceptionRules.Add(new Common.Core.Models.ResourceExceptionRuleEx() { Type = ResourceExceptionRuleEx.RuleType.CustomRule });
+                    _defaultResourceExceptionRules.Add(new Common.Core.Models.ResourceExceptionRuleEx() { Type = ResourceExceptionRuleEx.RuleType.Custom });
                 }
             }
 
@@ -2066,7 +2066,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Dispatching.ViewModels
             Color = item.Color ?? Common.Core.Models.Color.ChooseRandomColor(null);
             RuleType = item.Type;
 
-            if (RuleType == ResourceExceptionRuleEx.RuleType.CustomRule)
+            if (RuleType == ResourceExceptionRuleEx.RuleType.Custom)
             {
                 CurrentPage = ResourceExceptionRuleExWizardPage.GeneralItemsPage;
 
@@ -2089,7 +2089,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Dispatching.ViewModels
 
                 if (!PurchasableFeaturesExExtensions.HasFlag(UserPermissions.Current.PurchasedFeaturesEx, PurchasableFeaturesEx.MidRouteDepots))
                 {
-                    if (editState == EntityEditState.Create || item.Conditions == null
+                    if (editState == EntityEditState.New || item.Conditions == null
                         || item.Conditions.All(cond => cond.Type != Common.Core.Models.ResourceExceptionRuleExCondition.ConditionType.MidRouteDepotStop))
                     {
                         ParameterGroupViewModel midRouteDepotGroup = ParameterGroups.SingleOrDefault(pg => pg.ConditionType == Common.Core.Models.ResourceExceptionRuleExCondition.ConditionType.MidRouteDepotStop);
@@ -2102,7 +2102,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Dispatching.ViewModels
 
                 if (!PurchasableFeaturesExExtensions.HasFlag(UserPermissions.Current.PurchasedFeaturesEx, PurchasableFeaturesEx.LineItems))
                 {
-                    if (editState == EntityEditState.Create || item.Conditions == null
+                    if (editState == EntityEditState.New || item.Conditions == null
                         || item.Conditions.All(cond => cond.Type != Common.Core.Models.ResourceExceptionRuleExCondition.ConditionType.LineItem))
                     {
                         ParameterGroupViewModel lineItemGroup = ParameterGroups.SingleOrDefault(pg => pg.ConditionType == Common.Core.Models.ResourceExceptionRuleExCondition.ConditionType.LineItem);
@@ -2113,7 +2113,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Dispatching.ViewModels
                     }
                 }
 
-                if (editState == EntityEditState.Create || item.ProcessPeriodically)
+                if (editState == EntityEditState.New || item.ProcessPeriodically)
                 {
                     ProcessType = ResourceExceptionRuleExProcessType.Continually;
                 }
@@ -2158,7 +2158,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Dispatching.ViewModels
                             ExpressionTool.ConvertToClientExpressionList(new List<Common.Core.Models.SimpleExpressionBase>() { condition.Expression });
                         parameterGroup.ExpressionsViewModel.Expressions = new Common.Core.Models.SimpleExpressionBase[] { clientExpressions[0] };
                         parameterGroup.UpdateStringViewModelExpressions();
-                        if (EditState != EntityEditState.Copy)
+                        if (EditState != EntityEditState.Cloned)
                         {
                             parameterGroup.Condition = condition;
                         }
@@ -2175,7 +2175,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Dispatching.ViewModels
                 AddSpecialFunctionViewModel(item);
             }
 
-            if (EditState != EntityEditState.Create)
+            if (EditState != EntityEditState.New)
             {
                 PopulateDescriptorList(false);
             }
@@ -2207,7 +2207,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Dispatching.ViewModels
             if (ProcessType == ResourceExceptionRuleExProcessType.TimeOfDay)
             {
                 item.ProcessDateTime = new DateTime(ProcessTime.TimeOfDay.Ticks);
-                item.TimeZone = _timeZone;
+                item.TimeZone = (Common.Core.Models.WorldTimeZone)_timeZone;
             }
             else
             {
@@ -2430,15 +2430,15 @@ namespace Fenrario.Apex.Client.WPF.Modules.Dispatching.ViewModels
 
                             if (accessoryViewModel.VoltageHighValue && accessoryViewModel.VoltageLowValue)
                             {
-                                accessoryFunction.SensorValue = Common.Core.Models.AccessoryState.Undefined;
+                                accessoryFunction.SensorValue = Common.Core.Models.AccessoryState.Any;
                             }
                             else if (accessoryViewModel.VoltageHighValue)
                             {
-                                accessoryFunction.SensorValue = Common.Core.Models.AccessoryState.High;
+                                accessoryFunction.SensorValue = Common.Core.Models.AccessoryState.VoltageHigh;
                             }
                             else if (accessoryViewModel.VoltageLowValue)
                             {
-                                accessoryFunction.SensorValue = Common.Core.Models.AccessoryState.Low;
+                                accessoryFunction.SensorValue = Common.Core.Models.AccessoryState.VoltageLow;
                             }
 
                             accessoryFunction.GenerateWhileTraveling = accessoryViewModel.GenerateWhileTraveling;
@@ -2449,17 +2449,17 @@ namespace Fenrario.Apex.Client.WPF.Modules.Dispatching.ViewModels
                                 accessoryFunction.GenerateAtDepot = accessoryViewModel.GenerateAtDepot;
                                 if (accessoryViewModel.DiversionStop)
                                 {
-                                    stopTypes.AddIfUnique(Common.Core.Models.StopType.Diversion);
+                                    stopTypes.AddIfUnique(Common.Core.Models.StopType.DiversionStop);
                                 }
 
                                 if (accessoryViewModel.MaintenanceStop)
                                 {
-                                    stopTypes.AddIfUnique(Common.Core.Models.StopType.Maintenance);
+                                    stopTypes.AddIfUnique(Common.Core.Models.StopType.MaintenanceStop);
                                 }
 
                                 if (accessoryViewModel.MidRouteDepotStop)
                                 {
-                                    stopTypes.AddIfUnique(Common.Core.Models.StopType.MidRouteDepot);
+                                    stopTypes.AddIfUnique(Common.Core.Models.StopType.MidRouteDepotStop);
                                 }
 
                                 if (accessoryViewModel.BreakStop)
@@ -2469,22 +2469,22 @@ namespace Fenrario.Apex.Client.WPF.Modules.Dispatching.ViewModels
 
                                 if (accessoryViewModel.LayoverStop)
                                 {
-                                    stopTypes.AddIfUnique(Common.Core.Models.StopType.Layover);
+                                    stopTypes.AddIfUnique(Common.Core.Models.StopType.LayoverStop);
                                 }
 
                                 if (accessoryViewModel.RestrictedStop)
                                 {
-                                    stopTypes.AddIfUnique(Common.Core.Models.StopType.Restricted);
+                                    stopTypes.AddIfUnique(Common.Core.Models.StopType.RestrictedStop);
                                 }
 
                                 if (accessoryViewModel.RouteDelayStop)
                                 {
-                                    stopTypes.AddIfUnique(Common.Core.Models.StopType.RouteDelay);
+                                    stopTypes.AddIfUnique(Common.Core.Models.StopType.RouteDelayStop);
                                 }
 
                                 if (accessoryViewModel.UnknownStop)
                                 {
-                                    stopTypes.AddIfUnique(Common.Core.Models.StopType.Unknown);
+                                    stopTypes.AddIfUnique(Common.Core.Models.StopType.UnknownStop);
                                 }
                             }
 
@@ -2581,7 +2581,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Dispatching.ViewModels
                 _isInUse = false;
                 _isAllowed = true;
 
-                var container = Microsoft.Practices.ServiceLocation.ServiceLocator.Current.GetInstance<IUnityContainer>();
+                var container = CommonServiceLocator.ServiceLocator.Current.GetInstance<IUnityContainer>();
 
                 _routeList = container.Resolve<ResourceExceptionRuleExRoutePropertyDescriptorList>();
                 _equipmentList = container.Resolve<EquipmentPropertyDescriptorList>();

@@ -1,3 +1,5 @@
+using Fenrario.Base.Measurement;
+using Distance = Fenrario.Apex.Client.Common.Core.Models.Distance;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.WPF.Modules.Dispatching.Resources;
 

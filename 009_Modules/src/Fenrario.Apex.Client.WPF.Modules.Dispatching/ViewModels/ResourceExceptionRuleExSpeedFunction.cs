@@ -1,3 +1,4 @@
+using Fenrario.Base.Measurement;
 using Fenrario.Apex.Client.Common.Core.Models;
 
 namespace Fenrario.Apex.Client.WPF.Modules.Dispatching.ViewModels

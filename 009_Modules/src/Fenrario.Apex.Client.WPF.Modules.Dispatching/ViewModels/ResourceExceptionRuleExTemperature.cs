@@ -1,3 +1,5 @@
+using Fenrario.Base.Measurement;
+using Temperature = Fenrario.Apex.Client.Common.Core.Models.Temperature;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.WPF.Modules.Dispatching.Resources;
 using System.Windows.Controls;

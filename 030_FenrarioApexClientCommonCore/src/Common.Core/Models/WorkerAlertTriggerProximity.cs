@@ -31,5 +31,11 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         /// </summary>
         [EnumMember]
         Approaching,
+
+        /// <summary>
+        /// Tell the specified person when the vehicle is near.
+        /// </summary>
+        [EnumMember]
+        Near,
     }
 }

@@ -454,7 +454,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Dispatching.ViewModels
 
 			// Create criteria about state.
 			criteriaExpressions.Add(
-				new EqualToExpression { PropertyName = "State", Value = RouteState.Closed });
+				new EqualToExpression { PropertyName = "State", Value = RouteState.Completed });
 
 			// Create criteria about already having been calculated.
 			criteriaExpressions.Add(

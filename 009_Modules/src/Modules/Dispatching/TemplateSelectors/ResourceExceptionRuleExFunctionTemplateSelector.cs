@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using Fenrario.Apex.Client.WPF.Modules.Dispatching.Logic.ExpressionBuilder;
 
 namespace Fenrario.Apex.Client.WPF.Modules.Dispatching.TemplateSelectors
 {

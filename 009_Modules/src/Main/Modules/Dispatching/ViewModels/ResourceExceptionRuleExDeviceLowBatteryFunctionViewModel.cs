@@ -1,5 +1,4 @@
 using Microsoft.Practices.ServiceLocation;
-using Fenrario.Apex.Client.Common.Core.Utilities;
 using Fenrario.Apex.Client.WPF.Foundation.ViewModels;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation;

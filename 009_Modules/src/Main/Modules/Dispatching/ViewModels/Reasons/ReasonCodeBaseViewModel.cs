@@ -63,7 +63,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Dispatching.ViewModels
         public override void Populate(T item, EntityEditState editState, Collection<T> existingEntities = null)
         {
             base.Populate(item, editState, existingEntities);
-            if (editState == EntityEditState.Update)
+            if (editState == EntityEditState.Existing)
             {
                 Identifier = item.Identifier ?? string.Empty;
                 NewItem = false;

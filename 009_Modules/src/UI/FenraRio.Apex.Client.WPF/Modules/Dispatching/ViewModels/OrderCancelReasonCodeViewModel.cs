@@ -3,7 +3,6 @@ using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels;
-using Fenrario.Apex.Client.WPF.Modules.Dispatching.Interfaces;
 
 namespace Fenrario.Apex.Client.WPF.Modules.Dispatching.ViewModels
 {

@@ -1,10 +1,8 @@
 using System.Windows.Controls;
 using Fenrario.Apex.Client.Common.Core.Models;
-using Fenrario.Apex.Client.Common.Core.Tools.Extensions;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels;
-using Fenrario.Apex.Client.WPF.Modules.Dispatching.Interfaces;
 using Fenrario.Apex.Client.WPF.Modules.Dispatching.Views.Resources;
 
 namespace Fenrario.Apex.Client.WPF.Modules.Dispatching.ViewModels

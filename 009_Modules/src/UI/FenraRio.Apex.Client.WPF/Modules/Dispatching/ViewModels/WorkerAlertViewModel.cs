@@ -91,7 +91,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Dispatching.ViewModels
         {
             base.Populate(item, editState, existingEntities);
 
-            if (editState == EntityEditState.UpdateExisting)
+            if (editState == EntityEditState.Existing)
             {
                 Identifier = item.Identifier ?? string.Empty;
                 NewItem = false;

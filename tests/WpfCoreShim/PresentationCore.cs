@@ -18,6 +18,29 @@ namespace System.Windows
 	public class UIElement
 	{
 	}
+
+	/// <summary>The weight of a font by its OpenType weight (400 normal, 700 bold), as the check box trees set it.</summary>
+	public struct FontWeight
+	{
+		private readonly int _weight;
+
+		internal FontWeight(int weight) => _weight = weight;
+
+		public static bool operator ==(FontWeight left, FontWeight right) => left._weight == right._weight;
+
+		public static bool operator !=(FontWeight left, FontWeight right) => left._weight != right._weight;
+
+		public override bool Equals(object obj) => obj is FontWeight other && other._weight == _weight;
+
+		public override int GetHashCode() => _weight;
+	}
+
+	public static class FontWeights
+	{
+		public static FontWeight Normal => new FontWeight(400);
+
+		public static FontWeight Bold => new FontWeight(700);
+	}
 }
 
 namespace System.Windows.Input

@@ -100,6 +100,16 @@ namespace System.Windows.Controls
 	public abstract class ValidationRule
 	{
 		public abstract ValidationResult Validate(object value, CultureInfo cultureInfo);
+
+		public ValidationStep ValidationStep { get; set; }
+	}
+
+	public enum ValidationStep
+	{
+		RawProposedValue,
+		ConvertedProposedValue,
+		UpdatedValue,
+		CommittedValue
 	}
 
 	public class ValidationResult

@@ -205,7 +205,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation
             bool registerAggregateRootEntityActions = true,
             bool registerEntityContextMenuActions = true,
             bool includeMassEdit = true, 
-            bool registerEntityDataService = true)
+            bool registerEntityDataService = true,
+            bool listView = true)
             where T : AggregateRootEntity, new()
         {
             // Entity Custom Data Service
@@ -227,7 +228,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation
             if (includeMassEdit)
                 this._container.RegisterType<IEntityMassEditViewModel<T>, EntityMassEditViewModel<T>>();
 
-            this.RegisterCommonInterfacesForEntity<T>(registerAggregateRootEntityActions, includeMassEdit);
+            this.RegisterCommonInterfacesForEntity<T>(registerAggregateRootEntityActions, includeMassEdit, listView);
         }
         
         private void AddCannedPerspectives()
@@ -252,7 +253,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation
         }
 
         private void RegisterCommonInterfacesForEntity<T>(
-            bool registerAggregateRootEntityActions = true, bool includeMassEdit = true)
+            bool registerAggregateRootEntityActions = true, bool includeMassEdit = true, bool listView = true)
             where T : DomainEntity, new()
         {
             // Interaction service
@@ -264,7 +265,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation
             this._container.RegisterType<IEntityChildrenViewModel<T>, EntityChildrenViewModel<T>>();
 
             // Views
-            this._container.RegisterType<IEntityListView<T>, EntityListView<T>>();
+            if (listView)
+                this._container.RegisterType<IEntityListView<T>, EntityListView<T>>();
             this._container.RegisterType<IEntityEditorView<T>, EntityEditorView<T>>();
             this._container.RegisterType<IEntityViewConfigurationView<T>, EntityViewConfigurationView<T>>();
 

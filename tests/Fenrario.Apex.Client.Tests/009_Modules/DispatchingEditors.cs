@@ -1,0 +1,88 @@
+using System.Globalization;
+using System.Reflection;
+using System.Resources;
+using System.Windows;
+using Fenrario.Apex.Client.Common.Core.Interfaces;
+using Fenrario.Apex.Client.Common.Core.Models;
+using Fenrario.Apex.Client.Common.Core.Persistence;
+using Fenrario.Base.Measurement;
+using Fenrario.Apex.Client.Common.Foundation;
+using Fenrario.Apex.Client.Common.Foundation.Interfaces;
+using Fenrario.Apex.Client.Tests.InfrastructureCore;
+using Fenrario.Apex.Client.Tests.InfrastructureServices;
+using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
+using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
+using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
+using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels;
+using Microsoft.Practices.Prism.Events;
+using Unity;
+
+namespace Fenrario.Apex.Client.Tests.Dispatching
+{
+	/// <summary>The container of a signed-in dispatcher, as the program holds it when the dispatching editors open.</summary>
+	internal sealed class DispatchingEditors
+	{
+		public readonly IUnityContainer Container = UnityLocator.NewContainer();
+		public readonly UserPermissions Permissions = new UserPermissions { PurchasedFeaturesEx = new PurchasableFeaturesEx[0] };
+		public readonly ServiceDouble<IUserMessageService> MessageDouble = ServiceDouble<IUserMessageService>.Create(out _);
+
+		public DispatchingEditors(params string[] savableEntities)
+		{
+			NoImages.Install();
+			Permissions.SavableEntities = savableEntities;
+			MessageDouble.Answer = (method, args) => MessageBoxResult.Yes;
+			Container.RegisterInstance(Permissions);
+			Container.RegisterInstance(new SingleRegionContext { BusinessUnitEntityKey = 1, RegionEntityKey = 1 });
+			var businessUnit = new BusinessUnit { EntityKey = 1, Defaults = new BusinessUnit.DefaultSettings { CountryISO3Abbr = "USA" } };
+			Container.RegisterInstance(Cache(businessUnit));
+			ServiceDouble<ICountryDataService>.Create(out var countries).Answer = (method, args) => new Country { ISO3Abbr = "USA", AdminDivisionLabels = new[] { "State", "County", "City" } };
+			Container.RegisterInstance(countries);
+			var region = new Region { EntityKey = 1, BusinessUnitEntityKey = 1, Defaults = new Region.DefaultSettings { TimeZone = WorldTimeZone.UTC } };
+			Container.RegisterInstance(Cache(region));
+			Container.RegisterType<IEntityChildrenViewModel<Region>, EntityChildrenViewModel<Region>>();
+			ServiceDouble<IEntityDataService<Region>>.Create(out var regionData);
+			Container.RegisterInstance(regionData);
+			var units = new Common.Core.Models.MeasurementOptions { DistanceUnit = DistanceUnit.Miles, SpeedUnit = SpeedUnit.MilesPerHour, TemperatureUnit = TemperatureUnit.Fahrenheit };
+			Container.RegisterInstance(new UserSession { User = new User { Settings = new UserSettings { MeasurementOptions = units } } });
+			Container.RegisterInstance(Cache<CustomEntityMetaData>());
+			var displaySettings = new RelatedEntityDisplaySettings();
+			displaySettings.SetDefaults();
+			Container.RegisterInstance(displaySettings);
+			Container.RegisterInstance(Messages);
+			Container.RegisterInstance<IEventAggregator>(new EventAggregator());
+			Container.RegisterType<ICustomLogger, CustomLogger>();
+		}
+
+		public IUserMessageService Messages => (IUserMessageService)(object)MessageDouble;
+
+		/// <summary>The cache of the entities of a type, holding the given ones.</summary>
+		public static IEntityCache<T> Cache<T>(params T[] entities) where T : DomainEntity
+		{
+			ServiceDouble<IEntityCache<T>>.Create(out var cache).Answer = (method, args) => method.Name == "get_Cache" ? entities.ToList()
+				: method.Name == "GetEntityByKey" ? entities.FirstOrDefault(e => e.EntityKey == (long)args[0]) : null;
+			return cache;
+		}
+	}
+
+	/// <summary>
+	/// The entities' icons of Common.Core's resources read as none: a bitmap needs GDI+, which this platform lacks, and the
+	/// entity types read their icons when they are first used. Strings are read from the resources as they stand.
+	/// </summary>
+	internal sealed class NoImages : ResourceManager
+	{
+		private readonly ResourceManager _resources;
+
+		private NoImages(ResourceManager resources) => _resources = resources;
+
+		public static void Install()
+		{
+			FieldInfo field = typeof(Common.Core.Resources.ProjectResources).GetField("resourceMan", BindingFlags.NonPublic | BindingFlags.Static);
+			if (!(field.GetValue(null) is NoImages))
+				field.SetValue(null, new NoImages(Common.Core.Resources.ProjectResources.ResourceManager));
+		}
+
+		public override string GetString(string name, CultureInfo culture) => _resources.GetString(name, culture);
+
+		public override object GetObject(string name, CultureInfo culture) => null;
+	}
+}

@@ -19,6 +19,14 @@ namespace System.Windows
 	{
 	}
 
+	/// <summary>The visibility that the map options' view models give their check boxes.</summary>
+	public enum Visibility
+	{
+		Visible,
+		Hidden,
+		Collapsed
+	}
+
 	/// <summary>The weight of a font by its OpenType weight (400 normal, 700 bold), as the check box trees set it.</summary>
 	public struct FontWeight
 	{

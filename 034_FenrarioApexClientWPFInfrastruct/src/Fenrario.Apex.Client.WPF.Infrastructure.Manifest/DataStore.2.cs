@@ -12,16 +12,11 @@ using Microsoft.Practices.ServiceLocation;
 using Microsoft.Practices.Unity;
 using Fenrario.Apex.Client.Common.Core.Interfaces;
 using Fenrario.Apex.Client.Common.Core.Models;
-using Fenrario.Apex.Client.Common.Core.Models.Persistence;
-using Fenrario.Apex.Client.Common.Foundation.Imaging;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
-using Fenrario.Apex.Client.Common.Foundation.Models;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Foundation.Tools;
 using Fenrario.Apex.Client.WPF.Infrastructure.Controls;
-using Fenrario.Apex.Client.WPF.Infrastructure.Controls.Export;
 using Fenrario.Apex.Client.WPF.Infrastructure.Controls.Interfaces;
-using Fenrario.Apex.Client.WPF.Infrastructure.Controls.Validation;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Enums;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Events;
@@ -31,17 +26,12 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Core.Models;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Persistence;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Tools;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.DataTree;
-using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EventHandler;
-using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModel;
 using Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Interfaces;
-using Fenrario.Apex.Client.WPF.Infrastructure.Routing.Tools;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services;
-using Fenrario.Apex.Client.WPF.Mapping.Interactive.Graphics;
-using Fenrario.Apex.Client.WPF.Mapping.Interactive.Layers;
-using Fenrario.Apex.Client.WPF.Mapping.Interactive.Verbs;
 using Fenrario.Base.Spatial;
 using Fenrario.Base.SystemExtensions;
 using Fenrario.Base.TimeZone;
+using WorldTimeZone = Fenrario.Base.TimeZone.WorldTimeZone;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest
 {
@@ -246,7 +236,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest
                 if (updateTerritories)
                 {
                     territoriesMatchingOrder.ForEach(t => t.RecurringOrders.AddIfUnique(order));
-                    if (order.State == OrderState.ToBeRouted)
+                    if (order.State == OrderState.Unrouted)
                     {
                         territoriesMatchingOrder.ForEach(t => t.UnroutedRecurringOrders.AddIfUnique(order));
                     }
@@ -254,7 +244,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest
                 else
                 {
                     territoriesMatchingOrder.ForEach(t => t.RecurringOrders.Add(order));
-                    if (order.State == OrderState.ToBeRouted)
+                    if (order.State == OrderState.Unrouted)
                     {
                         territoriesMatchingOrder.ForEach(t => t.UnroutedRecurringOrders.Add(order));
                     }
@@ -304,7 +294,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest
                     territory.RecurringOrders.ForEach(r =>
                     {
                         r.DeliveryWeeks.Clear();
-                        r.DeliveryDays = DayOfWeekFlags.AllDaysEqualToFalse;
+                        r.DeliveryDays = DayOfWeekFlags.None;
                         r.Routes.Clear();
                     });
                 }
@@ -312,17 +302,17 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest
                 territory.Routes.ForEach(route =>
                 {
                     if (route.Actuals != null) {route.Actuals.Clear();}
-                    var routeIndex = (int)(route.StartDate.Value - startDate).TotalDays;
-                    var timeUnitToPopulate = territory.TimeUnits.ElementAtOrDefault(routeIndex) ??
-                                             territory.TimeUnits.FirstOrDefault();
+                    var routeIndex = (int)(route.StartTime.Value - startDate).TotalDays / 7;
+                    var timeUnitToPopulate = territory.TimeUnitItems.ElementAtOrDefault(routeIndex) ??
+                                             territory.TimeUnitItems.FirstOrDefault();
                     if (!updateRoutes)
                     {
-                        var timUnitIndex = timeUnitToPopulate != null ? territory.TimeUnits.IndexOf(timeUnitToPopulate) : -1;
+                        var timUnitIndex = timeUnitToPopulate != null ? territory.TimeUnitItems.IndexOf(timeUnitToPopulate) : -1;
                         route.TerritoryTimeUnitIndex = timUnitIndex >= 0 ? timUnitIndex : null as int?;
                         if (timeUnitToPopulate != null) timeUnitToPopulate.Routes.Add(route);
                     }
-                    var affectedRecurringOrders = route.Stops.Where(s => s.RecurringOrder != null)
-                                                      .Select(s => s.RecurringOrder)
+                    var affectedRecurringOrders = territory.RecurringOrders.Where(s => s.RouteEntityKeys != null && s.RouteEntityKeys.Contains(route.EntityKey))
+                                                      .Select(s => s)
                                                       .Distinct();
 
                     affectedRecurringOrders.ForEach(o =>
@@ -331,9 +321,9 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest
                                 o.Routes.Add(route);
                             if (timeUnitToPopulate == null) return;
 
-                            o.DeliveryDays |= route.DayOfWeek;
-                            if (!o.DeliveryWeeks.Contains(timeUnitToPopulate.TruncatedDate))
-                                o.DeliveryWeeks.Add(timeUnitToPopulate.TruncatedDate);
+                            o.DeliveryDays |= (DayOfWeekFlags)(1 << (int)route.StartTime.Value.DayOfWeek);
+                            if (!o.DeliveryWeeks.Contains(timeUnitToPopulate.TimeUnitNumber))
+                                o.DeliveryWeeks.Add(timeUnitToPopulate.TimeUnitNumber);
                         }
                     );
                 });
@@ -403,7 +393,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest
             public static void AssignPlottedConvextHull(IEnumerable<Territory> territories)
             {
                 var mapSettings = ServiceLocator.Current.GetInstance<IUnityContainer>().Resolve<CorePersistableSettings>()
-                                    .GetMapRouteSettings(MapSettingSetType.PlanningIndividual.ToString());
+                                    .GetMapRouteSettings(MapSettingSetType.StrategicPlanningMapSettingSet.ToString());
                 territories.ForEach(t => AssignPlottedConvextHull(t, mapSettings.IncludeDepotInTerritoryBorder));
             }
 

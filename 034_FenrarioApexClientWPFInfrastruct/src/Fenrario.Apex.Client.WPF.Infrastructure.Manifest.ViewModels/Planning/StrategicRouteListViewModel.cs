@@ -5,8 +5,6 @@ using System.Windows.Input;
 using Microsoft.Practices.Prism.Commands;
 using Microsoft.Practices.Prism.Events;
 using Microsoft.Practices.Unity;
-using Fenrario.Apex.Client.Common.Core.CustomExceptions;
-using Fenrario.Apex.Client.Common.Core.Extensions;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
@@ -19,9 +17,6 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Resources;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Models;
-using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Models.Filtering;
-using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Models.Grouping;
-using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Models.Sorting;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services;
 using Fenrario.Base.DynamicLinq;
@@ -133,12 +128,12 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.Planning
 
         protected override void SetPagingMode()
         {
-            PageMode = PagingMode.Server;
+            PageMode = PagingMode.Paged;
         }
 
         protected override Guid DefaultViewConfigurationKey
         {
-            get { return RouteType.CurrentStrategicRoutes.ToGuidKey(); }
+            get { return RouteType.Strategic.ToGuidKey(); }
         }
 
         protected override EntityViewConfiguration<Route> BuildCannedViewConfiguration(Guid key, string name = null)

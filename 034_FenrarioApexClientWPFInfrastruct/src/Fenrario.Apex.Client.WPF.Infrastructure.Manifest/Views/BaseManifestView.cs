@@ -34,9 +34,7 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Perspectives;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Caches;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Controls;
-using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Enums;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Events;
-using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Extensions;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Persistence;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Resources;
@@ -216,7 +214,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
         
         public bool AllowSaveEnterpriseLayout
         {
-            get { return (UserPermissions.Current.PurchasedFeaturesEx.HasFlag(PurchasableFeaturesEx.EnterpriseLayouts) || PurchasableFeatureSettings.ShowPurchasableFeatures) && UserPermissions.Current.HasPermission(Permission.EnterpriseLayoutsCreate); }
+            get { return (UserPermissions.Current.PurchasedFeaturesEx.HasFlag(PurchasableFeaturesEx.EnterpriseLayouts) || PurchasableFeatureSettings.ShowPurchasableFeatures) && UserPermissions.Current.HasPermission(Permission.CanManageEnterpriseView); }
         }
         
         public bool AllowRestoreEnterpriseLayout
@@ -226,7 +224,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
         
         public bool AllowDeleteEnterpriseLayout
         {
-            get { return (UserPermissions.Current.PurchasedFeaturesEx.HasFlag(PurchasableFeaturesEx.EnterpriseLayouts) || PurchasableFeatureSettings.ShowPurchasableFeatures) && UserPermissions.Current.HasPermission(Permission.EnterpriseLayoutsCreate); }
+            get { return (UserPermissions.Current.PurchasedFeaturesEx.HasFlag(PurchasableFeaturesEx.EnterpriseLayouts) || PurchasableFeatureSettings.ShowPurchasableFeatures) && UserPermissions.Current.HasPermission(Permission.CanManageEnterpriseView); }
         }
         
         public bool HasEnterpriseLayout

@@ -10,5 +10,10 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces
     Clone = 2,
     Edit = 3,
     Default = 4,
+    CreateTerritories = 5,
+    Reload = 6,
+    View = 7,
+    Parented = 8,
+    EditChildrenGrandchildrenAndSiblings = 9
   }
 }

@@ -8,19 +8,13 @@ using Microsoft.Practices.Unity;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.WPF.Foundation.Views;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Events;
-using Fenrario.Apex.Client.WPF.Infrastructure.Data.Managers;
-using Fenrario.Apex.Client.WPF.Infrastructure.Data.ServiceAgents;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Controls;
-using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Converters;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Events;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Interfaces;
-using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Services;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.Planning;
-using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.Scheduling;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Controls;
-using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Converters;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Models;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Tools;
@@ -112,7 +106,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views.Planning
         {
             if (IsVisible && !_isMasterDetailViewInitialized)
             {
-                _ordersMasterDetailView.Initialize();
+                _ordersMasterDetailView.Initialize(null);
                 _isMasterDetailViewInitialized = true;
             }
         }

@@ -8,7 +8,7 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Persistence;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Resources;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityActions;
-using Fenrario.Apex.Client.Common.Core.Models.AutomaticPlacement;
+using static Fenrario.Apex.Client.Common.Core.Models.AutomaticPlacement;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Models;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
@@ -256,7 +256,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
             // Get the target route from the drop parameter.
             Route targetRoute = parameter.TargetEntities[0];
             // Move the orders to the route using passes.
-            _routeManipulationService.MoveOrdersToRoute(draggedOrders, targetRoute, AutomaticPlacementGoal.Passes, forceInsertion);
+            _routeManipulationService.MoveOrdersToRoute(draggedOrders, targetRoute, AutomaticPlacementGoal.Pass, forceInsertion);
         }
 
         /// <summary>
@@ -293,6 +293,6 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
         /// <summary>
         /// The preferred position for context menu items in relation to other entity action types.
         /// </summary>
-        public ContextMenuOrderIndex ContextMenuOrderIndex { get { return ContextMenuOrderIndex.SecondGroup; } }
+        public ContextMenuOrderIndex ContextMenuOrderIndex { get { return ContextMenuOrderIndex.Second; } }
     }
 }

@@ -8,5 +8,6 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services.Models
         NoOverwrites,
         Conflict,
         Undefined,
+        Invalid,
     }
 }

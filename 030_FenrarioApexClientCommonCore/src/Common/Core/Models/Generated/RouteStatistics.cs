@@ -9,5 +9,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         Variance,
         Standard,
         MinMax,
+        Employee
     }
 }

@@ -10,7 +10,6 @@ using Fenrario.Apex.Client.Common.Core.Interfaces;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Core.Persistence;
 using Fenrario.Apex.Client.Common.Core.Tools;
-using Fenrario.Apex.Client.Common.Foundation.Enums;
 using Fenrario.Apex.Client.WPF.Foundation;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Foundation.Services;
@@ -39,6 +38,8 @@ using Fenrario.Base.SystemExtensions;
 using DevExpress.Xpf.CodeView;
 using DevExpress.Xpf.Grid;
 using Microsoft.Practices.Unity;
+using Microsoft.Practices.Prism.Commands;
+using Microsoft.Practices.Prism.Events;
 using System.Windows;
 using GridControl = DevExpress.Xpf.Grid.GridControl;
 
@@ -53,7 +54,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
 
         private bool _allowSearch;
 
-        private PagingMode _pageMode = PagingMode.Server;
+        private PagingMode _pageMode = PagingMode.Paged;
         private bool _isInitialized;
         private ApplicationBackgroundWorker _bgRetriever;
         private int _timeExpensiveRouteStopThreshold;
@@ -66,6 +67,50 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
         private RouteDataStore _dataStore;
         private SimpleExpressionBase[] _expressions;
         private SimpleExpressionBase[] _viewConfigExpressions;
+        #endregion
+
+        #region Constructor
+
+        public StopQueryListViewModel(
+            IEntityDataService<Stop> entityDataService,
+            ServerPersistableDataService serverPersistableDataService,
+            IEventAggregator eventAggregator,
+            IUnityContainer container,
+            Fenrario.Apex.Client.WPF.Infrastructure.Core.Persistence.CorePersistableSettings coreSettings,
+            ManifestPersistableSettings manifestSettings,
+            IUserMessageService userMessageService,
+            Fenrario.Apex.Client.Common.Foundation.Interfaces.ICustomLogger customLogger)
+            : base(serverPersistableDataService, eventAggregator, container,
+                   new TitleViewModel { Title = EntityTypeAttributes.GetEntityTypeAttributes(typeof(Stop)).TitlePlural },
+                   coreSettings, userMessageService, customLogger)
+        {
+            _cultureInfo = Thread.CurrentThread.CurrentCulture;
+            _uiCultureInfo = Thread.CurrentThread.CurrentUICulture;
+            _defaultPageSize = 2000;
+            _longRunningRequestPageSize = 500;
+            _timeExpensiveRouteStopThreshold = 100;
+            _settings = manifestSettings.StopQueryListViewSettings;
+            IncludeNonServiceableStops = _settings.IncludeNonServiceableStops;
+
+            Entities = new ObservableCollectionEx<Stop>();
+            EntityDataService = entityDataService;
+            EntityDataService.EntityDataServiceContextChanged += HandleEntityDataServiceContextChanged;
+
+            _bgRetriever = new ApplicationBackgroundWorker { WorkerSupportsCancellation = true };
+            _bgRetriever.DoWork += bgRetriever_DoWork;
+            _bgRetriever.RunWorkerCompleted += bgRetriever_RunWorkerCompleted;
+
+            RefreshItemsCommand = new DelegateCommand(RefreshItemsExecute, RefreshItemsCanExecute);
+
+            EventAggregator.GetEvent<EntitiesUpdatedEvent<Route>>().Subscribe(HandleRoutesUpdated);
+            EventAggregator.GetEvent<EntitiesDeletedEvent<Route>>().Subscribe(HandleRoutesDeleted);
+            EventAggregator.GetEvent<EntitiesCreatedEvent<Route>>().Subscribe(HandleRoutesCreated);
+            EventAggregator.GetEvent<RoutesCreatedEvent>().Subscribe(HandleCreateRoutesCompleted);
+            EventAggregator.GetEvent<RequestPropertyOptionsEvent<Route>>().Subscribe(HandleRequestPropertyOptions);
+
+            ActiveViewConfigurationChanged += OnActiveViewConfigurationChanged;
+        }
+
         #endregion
 
         #region Properties
@@ -227,7 +272,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
             }
         }
 
-        public bool InPagedMode => PageMode == PagingMode.Server;
+        public bool InPagedMode => PageMode == PagingMode.Paged;
 
         /// <summary>
         /// Set the region context for this query viewmodel
@@ -388,7 +433,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
             updatedEntities.AddRange(entities.Where(Update));
             if (updatedEntities.Count > 0)
             {
-                FireEntitiesChanged(new CollectionChangedEventArgs<Stop>(CollectionChangedType.Updated, updatedEntities));
+                FireEntitiesChanged(new CollectionChangedEventArgs<Stop>(CollectionChangedType.Changed, updatedEntities));
             }
         }
 
@@ -412,7 +457,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
 
                 if (deletedEntities.Count > 0)
                 {
-                    FireEntitiesChanged(new CollectionChangedEventArgs<Stop>(CollectionChangedType.Removed, deletedEntities));
+                    FireEntitiesChanged(new CollectionChangedEventArgs<Stop>(CollectionChangedType.Deleted, deletedEntities));
                 }
             }
         }
@@ -517,7 +562,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
         {
             Entities.Clear();
             ItemCount = 0;
-            PageMode = PagingMode.Unknown;
+            PageMode = PagingMode.None;
             CurrentPage = 0;
         }
 
@@ -552,9 +597,9 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
         {
             var stopPropertyOptions = new StopPropertyOptions();
             stopPropertyOptions.EnableAllProperties(
-                nameof(Stop.Actions),
-                nameof(Stop.InternalScoring),
-                nameof(Stop.Signature));
+                "Actions",
+                "InternalScoring",
+                "Signature");
 
             var expressionList = new List<SimpleExpressionBase>();
             expressionList.AddRange(DataStore.RetrievalExpressions);
@@ -666,7 +711,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
                 {
                     FocusedItem = Entities[focusIndex];
                 }
-                FireEntitiesChanged(new CollectionChangedEventArgs<Stop>(CollectionChangedType.Retrieved, Entities.ToList()));
+                FireEntitiesChanged(new CollectionChangedEventArgs<Stop>(CollectionChangedType.Reset, Entities.ToList()));
                 ScrollLock = false;
             }
         }
@@ -779,7 +824,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
                     var left = (expression as ComparisonExpressionBase).Left as PropertyExpression;
                     if (left != null)
                     {
-                        if (left.Name.Equals(nameof(Route.BeginDate)) || left.Name.Equals(nameof(Route.EndDate)))
+                        if (left.Name.Equals("BeginDate") || left.Name.Equals("EndDate"))
                         {
                             left.Name = left.Name + "Value";
                         }

@@ -29,6 +29,8 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         UnplannedRoutes,
         OptimizedRoutes,
         GenericOptimizationRoutes,
-        ServicableRoute
+        ServicableRoute,
+        Open,
+        RouterClosed
     }
 }

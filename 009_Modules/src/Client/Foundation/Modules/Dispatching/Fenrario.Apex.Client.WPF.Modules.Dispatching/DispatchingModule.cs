@@ -350,7 +350,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Dispatching
             //============================= Manifest Menu Item Setup =====================================//
             CreateManifestExplorerMenuItem(dispatchMenuItem, "Route_Dispatching", RouteType.Dispatch.ToLocalizedImage(),
                 typeof(RouteDispatchManifestView));
-            CreateManifestExplorerMenuItem(dispatchMenuItem, "Dispatcher", RouteType.MyRoute.ToLocalizedImage(), typeof(MyRouteDispatchManifestView));
+            CreateManifestExplorerMenuItem(dispatchMenuItem, "Dispatcher", RouteType.Dispatcher.ToLocalizedImage(), typeof(MyRouteDispatchManifestView));
             CreateManifestExplorerMenuItem(dispatchMenuItem, "CanceledStopAnalyzer",
                 ProjectResources.CanceledStopAnalyzerImage, typeof(CanceledStopAnalyzerView), true);
             //============================= Mobile Menu =========================================//
@@ -369,9 +369,9 @@ namespace Fenrario.Apex.Client.WPF.Modules.Dispatching
             CreateMenuItem<PrintTemplate>(true);
 
             //============================= Resource Exception Menu Item Setup ===========================//
-            _applicationCommandManager.AddEntityListViewMenuItem<ResourceExceptionRuleEx>(dispatchMenuItem, toolbarDependent: true,
+            _applicationCommandManager.AddEntityListViewMenuItem<ResourceExceptionRuleEx>(dispatchMenuItem, createToolbarItem: true,
                 viewType: typeof(IEntityListView<ResourceExceptionRuleEx>),
-                hint: ProjectResources.Dispatching_Menu_ResourceExceptionRuleEx_Hint);
+                toolbarItemHint: ProjectResources.Dispatching_Menu_ResourceExceptionRuleEx_Hint);
 
             //=========================== Distance By Jurisdiction Menu Item Setup ===================//
             ICommand distanceByJurisdictionCommand = new DelegateCommandEx(DistanceByJurisdictionCommandExecute, false);
@@ -430,7 +430,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Dispatching
             var hint = ProjectResources.ResourceManager.GetString($"Dispatching_Menu_{name}_Hint");
 
             var openCommand = Container.Resolve<IOpenViewCommand>();
-            openCommand.TargetRegionName = RegionNames.WorkspaceRegion;
+            openCommand.TargetRegionName = RegionTool.WorkspaceRegion;
             openCommand.ViewType = viewType;
             openCommand.OpenViewParameter = parameter;
             _applicationCommandManager.AddMenuItem(parentMenu, id, title, icon, openCommand, true, null, startsNewGroup, hint);
@@ -445,7 +445,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Dispatching
             var hint = ProjectResources.ResourceManager.GetString($"Dispatching_Menu_{typeof(T).Name}_Hint");
             var icon = EntityTypeAttributes.GetEntityTypeAttributes(typeof (T)).IconImageSmall;
             var openCommand = _container.Resolve<IOpenViewCommand>();
-            openCommand.TargetRegionName = RegionNames.WorkspaceRegion;
+            openCommand.TargetRegionName = RegionTool.WorkspaceRegion;
             if (viewType != null)
             {
                 openCommand.ViewType = viewType;
@@ -462,30 +462,30 @@ namespace Fenrario.Apex.Client.WPF.Modules.Dispatching
         private void RegisterEntityPropertyDescriptorLists()
         {
             _container.RegisterType<EntityPropertyDescriptorList<Route>, DispatchedRoutePropertyDescriptorList>(RouteType.Dispatch.ToGuidKey());
-            _container.RegisterType<EntityPropertyDescriptorList<Route>, DispatcherRoutePropertyDescriptorList>(RouteType.MyRoute.ToGuidKey());
+            _container.RegisterType<EntityPropertyDescriptorList<Route>, DispatcherRoutePropertyDescriptorList>(RouteType.Dispatcher.ToGuidKey());
             _container.RegisterType<EntityPropertyDescriptorList<Route>, DispatchedRoutePropertyDescriptorList>(RouteType.Open.ToGuidKey());
             _container.RegisterType<EntityPropertyDescriptorList<Route>, RoutePropertyDescriptorList>(RouteType.All.ToGuidKey());
-            _container.RegisterType<EntityPropertyDescriptorList<Route>, DispatchedRoutePropertyDescriptorList>(RouteType.Unplanned.ToGuidKey());
+            _container.RegisterType<EntityPropertyDescriptorList<Route>, DispatchedRoutePropertyDescriptorList>(RouteType.UnplannedRoutes.ToGuidKey());
 
             _container.RegisterType<EntityPropertyDescriptorList<QueryRoute>, QueryRoutePropertyDescriptorList>();
             _container.RegisterType<EntityPropertyDescriptorList<CanceledStopRoute>, CanceledStopRoutePropertyDescriptorList>();
 
             // Stop
             _container.RegisterType<EntityPropertyDescriptorList<Stop>, DispatchStopPropertyDescriptorList>(RouteType.Dispatch.ToGuidKey());
-            _container.RegisterType<EntityPropertyDescriptorList<Stop>, DispatcherStopPropertyDescriptorList>(RouteType.MyRoute.ToGuidKey());
+            _container.RegisterType<EntityPropertyDescriptorList<Stop>, DispatcherStopPropertyDescriptorList>(RouteType.Dispatcher.ToGuidKey());
 
             // Stop Order
             _container.RegisterType<EntityPropertyDescriptorList<StopOrder>, DispatchedStopOrderPropertyDescriptorList>(RouteType.Dispatch.ToGuidKey());
-            _container.RegisterType<EntityPropertyDescriptorList<StopOrder>, DispatcherStopOrderPropertyDescriptorList>(RouteType.MyRoute.ToGuidKey()); // This is the same as DispatchStopOrderPropertyDescriptorList but different 'sortoder'.
+            _container.RegisterType<EntityPropertyDescriptorList<StopOrder>, DispatcherStopOrderPropertyDescriptorList>(RouteType.Dispatcher.ToGuidKey()); // This is the same as DispatchStopOrderPropertyDescriptorList but different 'sortoder'.
 
             // Stop Order Line Items
             _container.RegisterType<EntityPropertyDescriptorList<StopActionLineItemQuantities>, PlanActiveLineItemPropertyDescriptorList>(RouteType.PlanActive.ToGuidKey());
             _container.RegisterType<EntityPropertyDescriptorList<StopActionLineItemQuantities>, PlanBuiltLineItemPropertyDescriptorList>(RouteType.PlanBuilt.ToGuidKey());
             _container.RegisterType<EntityPropertyDescriptorList<StopActionLineItemQuantities>, RouterLineItemPropertyDescriptorList>(RouteType.Router.ToGuidKey());
             _container.RegisterType<EntityPropertyDescriptorList<StopActionLineItemQuantities>, RouterLineItemPropertyDescriptorList>(RouteType.RouterClosed.ToGuidKey());
-            _container.RegisterType<EntityPropertyDescriptorList<StopActionLineItemQuantities>, RouterLineItemPropertyDescriptorList>(RouteType.Unplanned.ToGuidKey());
+            _container.RegisterType<EntityPropertyDescriptorList<StopActionLineItemQuantities>, RouterLineItemPropertyDescriptorList>(RouteType.UnplannedRoutes.ToGuidKey());
             _container.RegisterType<EntityPropertyDescriptorList<StopActionLineItemQuantities>, DispatchedLineItemPropertyDescriptorList>(RouteType.Dispatch.ToGuidKey());
-            _container.RegisterType<EntityPropertyDescriptorList<StopActionLineItemQuantities>, DispatcherLineItemPropertyDescriptorList>(RouteType.MyRoute.ToGuidKey());
+            _container.RegisterType<EntityPropertyDescriptorList<StopActionLineItemQuantities>, DispatcherLineItemPropertyDescriptorList>(RouteType.Dispatcher.ToGuidKey());
         }
 
         private void RegisterQueryRouteViewConfigurations()
@@ -500,7 +500,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Dispatching
             RegisterQueryRouteViewConfiguration(RouteType.All);
             RegisterQueryRouteViewConfiguration(RouteType.Dispatch);
             RegisterQueryRouteViewConfiguration(RouteType.Open);
-            RegisterQueryRouteViewConfiguration(RouteType.MyRoute);
+            RegisterQueryRouteViewConfiguration(RouteType.Dispatcher);
         }
 
         private void RegisterCanceledStopRouteViewConfigurations()
@@ -531,7 +531,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Dispatching
             _container.RegisterType<EntityViewConfiguration<QueryRoute>, EntityViewConfiguration<QueryRoute>>(routeTypeIdString, injectionMethod);
         }
 
-        private void RegisterExpressionInterfaces<T, TList>() where TList : EntityPropertyDescriptorList<T>
+        private void RegisterExpressionInterfaces<T, TList>() where T : class where TList : EntityPropertyDescriptorList<T>
         {
             _container.RegisterType<IExpressionsViewModel<T>, ExpressionsViewModel<T>>();
             _container.RegisterType<IQueryExpressionViewModel<T>, QueryExpressionViewModel<T>>();

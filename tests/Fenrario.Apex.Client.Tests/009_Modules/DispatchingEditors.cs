@@ -9,8 +9,10 @@ using Fenrario.Base.Measurement;
 using Fenrario.Apex.Client.Common.Foundation;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using Fenrario.Apex.Client.Tests.InfrastructureCore;
+using Fenrario.Apex.Client.Tests.InfrastructurePasses;
 using Fenrario.Apex.Client.Tests.InfrastructureServices;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
+using Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels;
@@ -34,17 +36,17 @@ namespace Fenrario.Apex.Client.Tests.Dispatching
 			Container.RegisterInstance(Permissions);
 			Container.RegisterInstance(new SingleRegionContext { BusinessUnitEntityKey = 1, RegionEntityKey = 1 });
 			var businessUnit = new BusinessUnit { EntityKey = 1, Defaults = new BusinessUnit.DefaultSettings { CountryISO3Abbr = "USA" } };
-			Container.RegisterInstance(Cache(businessUnit));
+			Container.RegisterInstance(PassEditors.Cache(businessUnit));
 			ServiceDouble<ICountryDataService>.Create(out var countries).Answer = (method, args) => new Country { ISO3Abbr = "USA", AdminDivisionLabels = new[] { "State", "County", "City" } };
 			Container.RegisterInstance(countries);
 			var region = new Region { EntityKey = 1, BusinessUnitEntityKey = 1, Defaults = new Region.DefaultSettings { TimeZone = WorldTimeZone.UTC } };
-			Container.RegisterInstance(Cache(region));
+			Container.RegisterInstance(PassEditors.Cache(region));
 			Container.RegisterType<IEntityChildrenViewModel<Region>, EntityChildrenViewModel<Region>>();
 			ServiceDouble<IEntityDataService<Region>>.Create(out var regionData);
 			Container.RegisterInstance(regionData);
 			var units = new Common.Core.Models.MeasurementOptions { DistanceUnit = DistanceUnit.Miles, SpeedUnit = SpeedUnit.MilesPerHour, TemperatureUnit = TemperatureUnit.Fahrenheit };
 			Container.RegisterInstance(new UserSession { User = new User { Settings = new UserSettings { MeasurementOptions = units } } });
-			Container.RegisterInstance(Cache<CustomEntityMetaData>());
+			Container.RegisterInstance(PassEditors.Cache<CustomEntityMetaData>());
 			var displaySettings = new RelatedEntityDisplaySettings();
 			displaySettings.SetDefaults();
 			Container.RegisterInstance(displaySettings);
@@ -55,12 +57,13 @@ namespace Fenrario.Apex.Client.Tests.Dispatching
 
 		public IUserMessageService Messages => (IUserMessageService)(object)MessageDouble;
 
-		/// <summary>The cache of the entities of a type, holding the given ones.</summary>
-		public static IEntityCache<T> Cache<T>(params T[] entities) where T : DomainEntity
+		/// <summary>The filter expressions of an entity, as the dispatching module registers them (RegisterExpressionInterfaces).</summary>
+		public void RegisterExpressions<T, TList>() where T : class where TList : EntityPropertyDescriptorList<T>
 		{
-			ServiceDouble<IEntityCache<T>>.Create(out var cache).Answer = (method, args) => method.Name == "get_Cache" ? entities.ToList()
-				: method.Name == "GetEntityByKey" ? entities.FirstOrDefault(e => e.EntityKey == (long)args[0]) : null;
-			return cache;
+			Container.RegisterType<IExpressionsViewModel<T>, ExpressionsViewModel<T>>();
+			Container.RegisterType<IQueryExpressionViewModel<T>, QueryExpressionViewModel<T>>();
+			Container.RegisterType<ICompositeExpressionViewModel<T>, CompositeExpressionViewModel<T>>();
+			Container.RegisterType<EntityPropertyDescriptorList<T>, TList>();
 		}
 	}
 

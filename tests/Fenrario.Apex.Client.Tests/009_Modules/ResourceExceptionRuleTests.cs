@@ -4,7 +4,6 @@ using Fenrario.Apex.Client.Tests.InfrastructureServices;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
-using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels;
 using Fenrario.Apex.Client.WPF.Modules.Dispatching.ViewModels;
 using Unity;
 using Xunit;
@@ -23,32 +22,23 @@ namespace Fenrario.Apex.Client.Tests.Dispatching
 		private static ResourceExceptionRuleExViewModel NewRuleEditor(DispatchingEditors editors, RuleEx[] defaultRules, params TelematicsInputOutputAccessory[] accessories)
 		{
 			IUnityContainer container = editors.Container;
-			container.RegisterInstance(DispatchingEditors.Cache<RuleEx>());
+			container.RegisterInstance(InfrastructurePasses.PassEditors.Cache<RuleEx>());
 			ServiceDouble<IResourceExceptionRuleExDataService>.Create(out var rules).Answer = (method, args) =>
 				method.Name == "RetrieveTelematicsInputOutputAccessories" ? accessories.ToList() : defaultRules.ToList();
 			container.RegisterInstance(rules);
 			ServiceDouble<IEntityDataService<ServiceLocation>>.Create(out var locations);
 			container.RegisterInstance(locations);
-			Register<ExceptionRuleFilterRoute, ResourceExceptionRuleExRoutePropertyDescriptorList>(container);
-			Register<Worker, WorkerPropertyDescriptorList>(container);
-			Register<Equipment, EquipmentPropertyDescriptorList>(container);
-			Register<EquipmentType, EquipmentTypePropertyDescriptorList>(container);
-			Register<ExceptionRuleFilterStop, ResourceExceptionRuleExStopPropertyDescriptorList>(container);
-			Register<ExceptionRuleFilterServiceableStop, ResourceExceptionRuleExServiceableStopPropertyDescriptorList>(container);
-			Register<ExceptionRuleFilterNonServiceableStop, ResourceExceptionRuleExNonServiceableStopPropertyDescriptorList>(container);
-			Register<ExceptionRuleFilterMidRouteDepotStop, ResourceExceptionRuleExMidRouteDepotStopPropertyDescriptorList>(container);
-			Register<Order, OrderPropertyDescriptorList>(container);
-			Register<LineItem, LineItemPropertyDescriptorList>(container);
+			editors.RegisterExpressions<ExceptionRuleFilterRoute, ResourceExceptionRuleExRoutePropertyDescriptorList>();
+			editors.RegisterExpressions<Worker, WorkerPropertyDescriptorList>();
+			editors.RegisterExpressions<Equipment, EquipmentPropertyDescriptorList>();
+			editors.RegisterExpressions<EquipmentType, EquipmentTypePropertyDescriptorList>();
+			editors.RegisterExpressions<ExceptionRuleFilterStop, ResourceExceptionRuleExStopPropertyDescriptorList>();
+			editors.RegisterExpressions<ExceptionRuleFilterServiceableStop, ResourceExceptionRuleExServiceableStopPropertyDescriptorList>();
+			editors.RegisterExpressions<ExceptionRuleFilterNonServiceableStop, ResourceExceptionRuleExNonServiceableStopPropertyDescriptorList>();
+			editors.RegisterExpressions<ExceptionRuleFilterMidRouteDepotStop, ResourceExceptionRuleExMidRouteDepotStopPropertyDescriptorList>();
+			editors.RegisterExpressions<Order, OrderPropertyDescriptorList>();
+			editors.RegisterExpressions<LineItem, LineItemPropertyDescriptorList>();
 			return container.Resolve<ResourceExceptionRuleExViewModel>();
-		}
-
-		/// <summary>The filter expressions of a parameter group, as the modules register them for its entity.</summary>
-		private static void Register<T, TList>(IUnityContainer container) where T : class where TList : EntityPropertyDescriptorList<T>
-		{
-			container.RegisterType<IExpressionsViewModel<T>, ExpressionsViewModel<T>>();
-			container.RegisterType<IQueryExpressionViewModel<T>, QueryExpressionViewModel<T>>();
-			container.RegisterType<ICompositeExpressionViewModel<T>, CompositeExpressionViewModel<T>>();
-			container.RegisterType<EntityPropertyDescriptorList<T>, TList>();
 		}
 
 		[Fact]

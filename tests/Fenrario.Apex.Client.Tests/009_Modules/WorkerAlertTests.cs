@@ -22,16 +22,9 @@ namespace Fenrario.Apex.Client.Tests.Dispatching
 			// As the dispatching module registers the alert's rules and their expressions.
 			IUnityContainer container = _editors.Container;
 			container.RegisterType<IEntityDetailListViewModel<WorkerAlertAssignmentRule>, EntityDetailListViewModel<WorkerAlertAssignmentRule>>();
-			Register<WorkerAlertAssignmentRuleRoute, WorkerAlertAssignmentRuleRoutePropertyDescriptorList>(container);
-			Register<WorkerAlertAssignmentRuleServiceLocation, WorkerAlertAssignmentRuleServiceLocationPropertyDescriptorList>(container);
-			Register<WorkerAlertAssignmentRuleOrder, WorkerAlertAssignmentRuleOrderPropertyDescriptorList>(container);
-		}
-
-		private static void Register<T, TList>(IUnityContainer container) where T : class where TList : EntityPropertyDescriptorList<T>
-		{
-			container.RegisterType<IQueryExpressionViewModel<T>, QueryExpressionViewModel<T>>();
-			container.RegisterType<ICompositeExpressionViewModel<T>, CompositeExpressionViewModel<T>>();
-			container.RegisterType<EntityPropertyDescriptorList<T>, TList>();
+			_editors.RegisterExpressions<WorkerAlertAssignmentRuleRoute, WorkerAlertAssignmentRuleRoutePropertyDescriptorList>();
+			_editors.RegisterExpressions<WorkerAlertAssignmentRuleServiceLocation, WorkerAlertAssignmentRuleServiceLocationPropertyDescriptorList>();
+			_editors.RegisterExpressions<WorkerAlertAssignmentRuleOrder, WorkerAlertAssignmentRuleOrderPropertyDescriptorList>();
 		}
 
 		private static SimpleExpressionBase RouteNamed(string identifier)

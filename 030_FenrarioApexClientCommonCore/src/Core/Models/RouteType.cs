@@ -189,6 +189,26 @@ namespace Fenrario.Apex.Client.Common.Core.Models
                     return new Guid("C19A587B-63A7-4393-843E-2CE949E800F1");
                 case RouteType.DepotPlanning:
                     return new Guid("f222714b-70b1-4841-ad0d-bd19f7cbdc67");
+                case RouteType.InProgress:
+                    return new Guid("db688d70-6a73-4916-a654-a37c9dee4abe");
+                case RouteType.Finished:
+                    return new Guid("2d2cdcd2-f22c-4c6d-ab70-f15da671ea75");
+                case RouteType.Completed:
+                    return new Guid("461c16bb-020e-4178-9d79-601c4a3b5534");
+                case RouteType.Smartphone:
+                    return new Guid("933cff64-32b7-4f1c-8f05-4df27a87716c");
+                case RouteType.UnplannedRoutes:
+                    return new Guid("37681adb-db4b-423c-9307-05cc34c6c108");
+                case RouteType.OptimizedRoutes:
+                    return new Guid("fd4ae03d-6021-48d5-8781-0771f0850a24");
+                case RouteType.GenericOptimizationRoutes:
+                    return new Guid("e8c9bcd0-4ffd-4f21-9f81-048de420718c");
+                case RouteType.ServicableRoute:
+                    return new Guid("fc329c8b-1330-4b31-a86a-fd3256233c5f");
+                case RouteType.Open:
+                    return new Guid("a1610c65-df8f-42be-8a4c-aec84efe9c38");
+                case RouteType.RouterClosed:
+                    return new Guid("883f4e13-5694-47ab-aa03-13afcffa9bc8");
                 default:
                     return Guid.Empty;
             }

@@ -31,6 +31,11 @@ namespace Fenrario.Base.Persistence
         /// </summary>
         protected abstract int CurrentSchemaVersion { get; }
 
+        /// <summary>
+        /// The first schema version of a model, which derived classes return as their CurrentSchemaVersion
+        /// </summary>
+        protected const int SchemaVersion_1 = 1;
+
 
         /// <summary>
         /// Called after deserialization to reconcile already-persisted model based on the CurrentSchemaVersion

@@ -8,9 +8,9 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing.Views
     {
         public CancelJobButton()
         {
-            ImageSource = ImageTool.BitmapToBitmapSource(SaveSessionAsView.CancelButtonImage);
-            Caption = SaveSessionAsView.CancelJobCaption;
-            ToolTip = SaveSessionAsView.CancelJobTooltip;
+            ImageSource = ImageTool.BitmapToBitmapSource(Views.Resources.SaveSessionAsView.CancelButtonImage);
+            Caption = Views.Resources.SaveSessionAsView.CancelJobCaption;
+            ToolTip = Views.Resources.SaveSessionAsView.CancelJobTooltip;
         }
     }
 }

@@ -10,8 +10,8 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing.Views
         public PrepareForNextDayButton()
         {
             ImageSource = ImageTool.BitmapToBitmapSource(ProjectResources.PrepareForNextDay);
-            Caption = PrepareForNextDayView.PrepareForNextDayCaption;
-            ToolTip = PrepareForNextDayView.PrepareForNextDayTooltip;
+            Caption = Views.Resources.PrepareForNextDayView.PrepareForNextDayCaption;
+            ToolTip = Views.Resources.PrepareForNextDayView.PrepareForNextDayTooltip;
         }
     }
 }

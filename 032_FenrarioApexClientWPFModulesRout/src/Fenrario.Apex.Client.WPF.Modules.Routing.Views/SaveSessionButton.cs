@@ -8,9 +8,9 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing.Views
     {
         public SessionButton()
         {
-            ImageSource = ImageTool.BitmapToBitmapSource(SaveSessionAsView.SessionsIconImage);
-            Caption = SaveSessionAsView.SaveSessionCaption;
-            ToolTip = SaveSessionAsView.SaveSessionTooltip;
+            ImageSource = ImageTool.BitmapToBitmapSource(Views.Resources.SaveSessionAsView.SessionsIconImage);
+            Caption = Views.Resources.SaveSessionAsView.SaveSessionCaption;
+            ToolTip = Views.Resources.SaveSessionAsView.SaveSessionTooltip;
         }
     }
 }

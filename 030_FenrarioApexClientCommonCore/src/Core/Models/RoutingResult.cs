@@ -528,6 +528,8 @@ namespace Fenrario.Apex.Client.Common.Core.Models
                 DepotSkuMinimums = 42,
                 [EnumMember]
                 TargetRouteIsDispatched = 43,
+                [EnumMember]
+                NearbyRoute = 44,
             }
         }
 

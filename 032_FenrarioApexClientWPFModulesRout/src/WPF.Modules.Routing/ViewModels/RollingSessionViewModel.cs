@@ -172,8 +172,8 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing.ViewModels {
         }
 
         private DateTime GetNextMonday(DateTime startDate) {
-            if (startDate.DayOfWeek == DayOfWeek.Monday) return startDate;
-            int onejanDayOfWeek = ((int)DayOfWeek.Monday - (int)startDate.DayOfWeek + 7) % 7;
+            if (startDate.DayOfWeek == System.DayOfWeek.Monday) return startDate;
+            int onejanDayOfWeek = ((int)System.DayOfWeek.Monday - (int)startDate.DayOfWeek + 7) % 7;
             if (onejanDayOfWeek == 0) onejanDayOfWeek = 7;
             return startDate.AddDays(onejanDayOfWeek);
         }
@@ -191,7 +191,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing.ViewModels {
             this.SessionMode = item.Mode;
             this.Depot = item.Depot;
             this.LinkedStrategicSession = item.LinkedStrategicSession;
-            if (editState == EntityEditState.RollForward || editState == EntityEditState.Edit) {
+            if (editState == EntityEditState.RollForward || editState == EntityEditState.Existing) {
                 this.NumberOfWeeks = item.NumberOfTimeUnits / 7;
                 this.SessionDate = item.SessionDateValue;
                 this.BusinessWeekViewModel.DaysOfWeek = item.BusinessWeekValue;
@@ -221,7 +221,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing.ViewModels {
             item.RegionEntityKey = _regionEntityKey;
             item.SessionDateValue = this.SessionDate;
             item.NumberOfTimeUnits = this.NumberOfWeeks * 7;
-            item.TimeUnitType = TimeUnit.Days;
+            item.TimeUnitType = TimeUnit.Day;
             item.Description = this.Description;
             item.Mode = this.SessionMode;
             item.Depot = this.Depot;

@@ -13,6 +13,11 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Persistence
         /// <summary>
         /// Sequential method used
         /// </summary>
-        Sequential = 1
+        Sequential = 1,
+
+        /// <summary>
+        /// Purely numeric method used
+        /// </summary>
+        Numeric = 2
     }
 }

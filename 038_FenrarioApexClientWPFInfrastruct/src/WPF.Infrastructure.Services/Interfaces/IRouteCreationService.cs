@@ -62,6 +62,6 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services.Interfaces
         /// </param>
         long? RouteAllUnassignedOrders(
             RoutingParameters parameters,
-            DateTime? ordersMatchingDate);
+            DateTime? ordersMatchingDate = null);
     }
 }

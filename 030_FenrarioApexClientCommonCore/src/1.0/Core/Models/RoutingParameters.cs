@@ -215,7 +215,11 @@ namespace Fenrario.Apex.Client.Common.Core.Models
             [EnumMember]
             LocationWorkerRestrictions = 128L,
             [EnumMember]
-            All = 255L,
+            All = 1023L,
+            [EnumMember]
+            Date = 256L,
+            [EnumMember]
+            IntertDate = 512L,
         }
 
         [GeneratedCode("System.Runtime.Serialization", "4.0.0.0")]

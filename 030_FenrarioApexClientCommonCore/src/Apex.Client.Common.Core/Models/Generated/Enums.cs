@@ -676,6 +676,12 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 		/// </summary>
 		[EnumMember()] 
 		RemotingServerNoJobService = 265,
+		[EnumMember()] 
+		DepotMismatch = 266,
+		[EnumMember()] 
+		InvalidTimeWindow = 267,
+		[EnumMember()] 
+		OperationFailed = 268,
 	}
 	#endregion
 	#region ErrorReason

@@ -1,11 +1,10 @@
 using DevExpress.Xpf.Grid;
 using Microsoft.Practices.Unity;
 using Microsoft.Practices.ServiceLocation;
-using Fenrario.Apex.Client.Common.Core.Models.RoutingResult;
+using static Fenrario.Apex.Client.Common.Core.Models.RoutingResult;
 using Fenrario.Apex.Client.WPF.Foundation.Views;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels;
-using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.VRoute;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
 using Fenrario.Apex.Client.WPF.Modules.Routing.Persistence;

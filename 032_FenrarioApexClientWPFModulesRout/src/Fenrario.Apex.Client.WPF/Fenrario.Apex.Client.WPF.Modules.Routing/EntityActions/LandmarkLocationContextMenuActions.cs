@@ -60,7 +60,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing.EntityActions
         private void GeocodeLocationsExecute()
         {
             var openViewCommand = _container.Resolve<IOpenViewCommand>();
-            openViewCommand.TargetRegionName = RegionGroups.WorkspaceRegion;
+            openViewCommand.TargetRegionName = Infrastructure.Core.Tools.RegionTool.WorkspaceRegion;
             openViewCommand.ViewType = typeof(GeocodeLocationsView);
             openViewCommand.OpenViewParameter = _targetLandmarkLocations;
             openViewCommand.Execute(null);

@@ -31,6 +31,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing.ViewModels
     using Fenrario.Apex.Client.WPF.Infrastructure.Services.Resources;
     using Fenrario.Apex.Client.WPF.Modules.Routing.Persistence;
     using Fenrario.Apex.Client.WPF.Modules.Routing.Views.Resources;
+    using SessionMode = Fenrario.Apex.Client.Common.Core.Models.SessionMode;
 
     public class SaveSessionAsViewModel : BaseDialogViewModel
     {
@@ -764,7 +765,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing.ViewModels
                 if (jobInfo.EntityKey == this._jobEntityKey)
                 {
                     this._jobInfo = jobInfo;
-                    if (this._jobInfo.State == JobState.Complete)
+                    if (this._jobInfo.State == JobState.Completed)
                     {
                         // The job has completed, reset the service canceling state
                         if (this.IsCanceling)
@@ -791,7 +792,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing.ViewModels
                         return;
                     }
 
-                    if (this._jobInfo.State == JobState.Failed)
+                    if (this._jobInfo.State == JobState.Error)
                     {
                         // The job has failed, reset the service canceling state
                         if (this.IsCanceling)
@@ -803,7 +804,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing.ViewModels
                         this.State = SaveSessionAsState.Error;
                         return;
                     }
-                    else if (this._jobInfo.State == JobState.Canceled)
+                    else if (this._jobInfo.State == JobState.Cancelled)
                     {
                         this.State = SaveSessionAsState.Canceled;
 
@@ -811,8 +812,8 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing.ViewModels
                         this.IsCanceling = false;
                         return;
                     }
-                    else if (this._jobInfo.State == JobState.Queued
-                             || this._jobInfo.State == JobState.Processing)
+                    else if (this._jobInfo.State == JobState.Created
+                             || this._jobInfo.State == JobState.Running)
                     {
                         this.State = SaveSessionAsState.Processing;
                         this.ProgressBarViewModel.ProgressValue = this._jobInfo.PercentComplete;

@@ -1,7 +1,6 @@
 using DevExpress.Xpf.Docking;
 using Microsoft.Practices.Unity;
 using Fenrario.Apex.Client.Common.Core.Models;
-using Fenrario.Apex.Client.Common.Core.Session;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Foundation.Commands;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
@@ -60,11 +59,10 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing.EntityActions
         {
             base.InitializeContextMenuItems();
 
-            SaveSessionAsContextMenuItem = new ContextMenuItem(key: "SaveSessionAs",
-                                                               caption: PresentationResources.SaveSessionAsCaption,
-                                                               tooltip: PresentationResources.SaveSessionAsTooltip,
-                                                               command: SaveSessionAsCommand,
-                                                               isDefault: true);
+            SaveSessionAsContextMenuItem = new ContextMenuItem(identifier: "SaveSessionAs",
+                                                               title: PresentationResources.SaveSessionAsCaption,
+                                                               toolTip: PresentationResources.SaveSessionAsTooltip,
+                                                               command: SaveSessionAsCommand);
         }
 
         #region Executed

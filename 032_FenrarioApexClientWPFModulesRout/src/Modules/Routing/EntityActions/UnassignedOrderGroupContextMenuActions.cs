@@ -10,7 +10,6 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityActions;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Tools;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views;
-using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Command;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.EntityActions;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Routing.ViewModels;
@@ -93,25 +92,24 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing.EntityActions
         {
             base.InitializeContextMenuItems();
 
-            SuggestRouteContextMenuItem = new ContextMenuItem(key: "SuggestRoute",
-                                                              caption: ProjectResources.SuggestRouteCaption,
-                                                              tooltip: ProjectResources.UnassignedOrderSuggestRouteTooltip,
-                                                              command: SuggestRouteCommand,
-                                                              isDefault: true);
+            SuggestRouteContextMenuItem = new ContextMenuItem(identifier: "SuggestRoute",
+                                                              title: ProjectResources.SuggestRouteCaption,
+                                                              toolTip: ProjectResources.UnassignedOrderSuggestRouteTooltip,
+                                                              command: SuggestRouteCommand);
 
-            CreateRoutesMenuItem = new ContextMenuItem(key: "CreateRoutes",
-                                                       caption: ProjectResources.CreateRoutesCaption,
-                                                       tooltip: ProjectResources.CreateRoutesTooltip,
+            CreateRoutesMenuItem = new ContextMenuItem(identifier: "CreateRoutes",
+                                                       title: ProjectResources.CreateRoutesCaption,
+                                                       toolTip: ProjectResources.CreateRoutesTooltip,
                                                        command: CreateRoutesCommand);
 
-            AssignZoneContextMenuItem = new ContextMenuItem(key: "AssignZone",
-                                                            caption: ProjectResources.AssignZoneCaption,
-                                                            tooltip: ProjectResources.AssignZoneTooltip,
+            AssignZoneContextMenuItem = new ContextMenuItem(identifier: "AssignZone",
+                                                            title: ProjectResources.AssignZoneCaption,
+                                                            toolTip: ProjectResources.AssignZoneTooltip,
                                                             command: AssignZoneCommand);
 
-            SplitOrderContextMenuItem = new ContextMenuItem(key: "SplitOrder",
-                                                            caption: ProjectResources.SplitOrderCaption,
-                                                            tooltip: ProjectResources.SplitOrderTooltip,
+            SplitOrderContextMenuItem = new ContextMenuItem(identifier: "SplitOrder",
+                                                            title: ProjectResources.SplitOrderCaption,
+                                                            toolTip: ProjectResources.SplitOrderTooltip,
                                                             command: SplitOrderCommand);
         }
 

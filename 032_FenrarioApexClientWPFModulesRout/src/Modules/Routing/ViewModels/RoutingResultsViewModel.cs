@@ -6,7 +6,7 @@ using System.Windows.Input;
 using Microsoft.Practices.ServiceLocation;
 using Microsoft.Practices.Unity;
 using Fenrario.Apex.Client.Common.Core.Models;
-using Fenrario.Apex.Client.Common.Core.Models.RoutingResult;
+using static Fenrario.Apex.Client.Common.Core.Models.RoutingResult;
 using Fenrario.Apex.Client.Common.Core.Tools;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Foundation;
@@ -29,8 +29,8 @@ using Fenrario.Apex.Client.WPF.Modules.Routing.Persistence;
 using Fenrario.Apex.Client.WPF.Modules.Routing.Resources;
 using Fenrario.Apex.Client.WPF.Modules.Routing.Views;
 using Fenrario.Base.SystemExtensions;
-using Fenrario.Base.SystemExtensions.IEnumerableExtensions;
-using Fenrario.Base.SystemExtensions.IListExtensions;
+using static Fenrario.Base.SystemExtensions.IEnumerableExtensions;
+using static Fenrario.Base.SystemExtensions.IListExtensions;
 using Route = Fenrario.Apex.Client.Common.Core.Models.Route;
 
 namespace Fenrario.Apex.Client.WPF.Modules.Routing.ViewModels
@@ -326,7 +326,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing.ViewModels
                         };
 
                         AddToNewRouteIdentifiersView identifiersView       = null;
-                        NewRouteIdentifierMethod identifierMethod          = NewRouteIdentifierMethod.PrefixedSuffix;
+                        NewRouteIdentifierMethod identifierMethod          = NewRouteIdentifierMethod.TemplateSuffix;
                         NewRouteIdentifierStartFrom identifierStartFrom         = default(NewRouteIdentifierStartFrom);
                         var minDigits              = 0;
                         NewRouteIdentifierPrefixMode identifierPrefixMode      = NewRouteIdentifierPrefixMode.None;
@@ -370,11 +370,11 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing.ViewModels
                             var groupOrders                         = GetNotRoutedOrderGroupPreview(group);
 
                             string baseIdentifier;
-                            if (identifierPrefixMode == NewRouteIdentifierPrefixMode.ConstantText)
+                            if (identifierPrefixMode == NewRouteIdentifierPrefixMode.Constant)
                             {
                                 baseIdentifier = identifierConstantPrefix;
                             }
-                            else if (identifierPrefixMode == NewRouteIdentifierPrefixMode.DepotIdentifier)
+                            else if (identifierPrefixMode == NewRouteIdentifierPrefixMode.Depot)
                             {
                                 // Resolve the depot from the route template's origin depot key
                                 Depot matchedDepot = null;
@@ -467,11 +467,11 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing.ViewModels
                             var mixedPreview        = GetNotRoutedOrderGroupPreview(noTemplateNros.GroupBy(a => nullKeyPassEntityKey).First());
 
                             string baseIdentifier;
-                            if (identifierPrefixMode == NewRouteIdentifierPrefixMode.ConstantText)
+                            if (identifierPrefixMode == NewRouteIdentifierPrefixMode.Constant)
                             {
                                 baseIdentifier = identifierConstantPrefix;
                             }
-                            else if (identifierPrefixMode == NewRouteIdentifierPrefixMode.DepotIdentifier)
+                            else if (identifierPrefixMode == NewRouteIdentifierPrefixMode.Depot)
                             {
                                 var prefix = allPassesByKey.Values.Where(p => p.CommonAttributes?.DepotEquipmentTypeQuantities != null)
                                 .SelectMany(p => p.CommonAttributes.DepotEquipmentTypeQuantities)
@@ -676,7 +676,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing.ViewModels
         {
             // Numeric: purely numeric
             // Prefixed Suffix: Number appended with optional separator
-            var effectiveMethod = (method == NewRouteIdentifierMethod.PrefixedSuffix && string.IsNullOrEmpty(baseIdentifier)) ? NewRouteIdentifierMethod.Numeric : method;
+            var effectiveMethod = (method == NewRouteIdentifierMethod.TemplateSuffix && string.IsNullOrEmpty(baseIdentifier)) ? NewRouteIdentifierMethod.Numeric : method;
 
             // Used for suffix detection, withexplicit separator so "TEMPLATE1" doesn't match "TEMPLATE10"
             var effectiveBaseId = effectiveMethod == NewRouteIdentifierMethod.Numeric ? string.Empty : baseIdentifier;
@@ -686,11 +686,11 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing.ViewModels
             int sequenceNumber;
             if (effectiveMethod == NewRouteIdentifierMethod.Numeric)
             {
-                sequenceNumber = startFrom == NewRouteIdentifierStartFrom.FirstFree ? ComputeNextSequentialStart(existingIdentifiers) : 1;
+                sequenceNumber = startFrom == NewRouteIdentifierStartFrom.NextSequential ? ComputeNextSequentialStart(existingIdentifiers) : 1;
             }
             else
             {
-                sequenceNumber = startFrom == NewRouteIdentifierStartFrom.FirstFree ? ComputeNextPrefixSuffixStart(existingIdentifiers, baseIdentifier, useSeparator) : 1;
+                sequenceNumber = startFrom == NewRouteIdentifierStartFrom.NextSequential ? ComputeNextPrefixSuffixStart(existingIdentifiers, baseIdentifier, useSeparator) : 1;
             }
 
             string identifier;

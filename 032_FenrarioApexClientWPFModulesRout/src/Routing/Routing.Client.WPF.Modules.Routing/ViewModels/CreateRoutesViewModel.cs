@@ -10,7 +10,7 @@ using DevExpress.Xpf.Editors;
 using Microsoft.Practices.Prism.Events;
 using Microsoft.Practices.Unity;
 using Fenrario.Apex.Client.Common.Core.Models;
-using Fenrario.Apex.Client.Common.Core.Models.RoutingParameters;
+using static Fenrario.Apex.Client.Common.Core.Models.RoutingParameters;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Foundation.Commands;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
@@ -55,7 +55,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing.ViewModels
         private CreateRoutesState _state;
         private string _routingStatusDetail;
         private IUnityContainer _container;
-        private List<Core.Models.Order> _unassignedOrdersList;
+        private List<Common.Core.Models.Order> _unassignedOrdersList;
         private List<UnassignedOrderGroup> _unassignedOrderGroupsList;
         private IUserMessageService _userMessageService;
         private IEventAggregator _eventAggregator;
@@ -220,7 +220,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing.ViewModels
         /// <summary>
         /// Gets or sets the list of individually created orders to be routed.
         /// </summary>
-        public List<Core.Models.Order> UnassignedOrders
+        public List<Common.Core.Models.Order> UnassignedOrders
         {
             get { return _unassignedOrdersList; }
             set
@@ -641,7 +641,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing.ViewModels
                     }
                     _eventAggregator.GetEvent<DailyRoutingJobCompletedEvent>().Publish(_jobEntityKey.Value);
                 }
-                else if (_jobInfo.State == JobState.Failed)
+                else if (_jobInfo.State == JobState.Error)
                 {
                     if (IsCancelling)
                     {

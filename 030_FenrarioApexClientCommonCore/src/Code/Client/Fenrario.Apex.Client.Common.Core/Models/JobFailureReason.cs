@@ -114,5 +114,11 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         MaintenanceLocationEquipmentTypeRestrictionInvalidRestrictionRule,
         [EnumMember]
         CannotAddOrderMissingSKU,
+        [EnumMember]
+        StreetNetworkInternalError,
+        [EnumMember]
+        CannotLockHorizon,
+        [EnumMember]
+        CannotLockSelectedHorizon,
     }
 }

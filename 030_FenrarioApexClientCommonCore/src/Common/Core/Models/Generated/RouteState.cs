@@ -148,5 +148,8 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 
 		[System.Runtime.Serialization.EnumMemberAttribute()]
 		AtLocation = 47,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		None = 48,
 	}
 }

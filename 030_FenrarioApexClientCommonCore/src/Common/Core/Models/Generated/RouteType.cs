@@ -29,6 +29,10 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         UnplannedRoutes,
         OptimizedRoutes,
         GenericOptimizationRoutes,
-        ServicableRoute
+        ServicableRoute,
+        DailyRoutePlan,
+        Regular,
+        DispatchBuilt,
+        Speedy
     }
 }

@@ -49,7 +49,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing.ViewModels
             if (IsRollingSession)
             {
                 var editorView = _container.Resolve<IEntityEditorView<RollingRoutingSession>>();
-                editorView.ViewModel.EditorMode = remainOpen == null || remainOpen.Value ? EntityEditorMode.Single : EntityEditorMode.Multiple;
+                editorView.ViewModel.EditorMode = remainOpen == null || remainOpen.Value ? EntityEditorMode.CreateSingle : EntityEditorMode.CreateMultiple;
                 editorView.ViewModel.Populate(new ObservableCollection<RollingRoutingSession> { new RollingRoutingSession() }, default(RollingRoutingSession));
                 RegionTool.AddView(editorView);
             }
@@ -64,11 +64,11 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing.ViewModels
             IEnumerable<EntityPropertyDescriptor> propertyList;
             if (!IsRollingSession)
             {
-                propertyList = new DailyRoutingSessionPropertyDescriptorList(_container);
+                propertyList = new DailyRoutingSessionPropertyDescriptorList(_container, SingleRegionContext.Current);
             }
             else
             {
-                propertyList = new RollingRoutingSessionPropertyDescriptorList(_container);
+                propertyList = new RollingRoutingSessionPropertyDescriptorList(_container, SingleRegionContext.Current);
             }
 
             var viewConfiguration = new EntityViewConfiguration<DailyRoutingSession>

@@ -286,7 +286,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing.ViewModels
             Depot = item.Depot;
             LinkedRollingHorizonSession = item.LinkedRollingHorizonSession;
 
-            if (editState == EntityEditState.Read || editState == EntityEditState.Edit)
+            if (editState == EntityEditState.Read || editState == EntityEditState.Existing)
             {
                 NumberOfDays = item.NumberOfTimeUnits;
                 SessionDate = item.SessionDateValue;
@@ -299,7 +299,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing.ViewModels
                 BusinessWeekViewModel.DaysOfWeek = SingleRegionContext.Current.Region.BusinessWeek;
                 if (SingleRegionContext.Current.Region.AutoGenerateRoutingSession)
                 {
-                    if (SingleRegionContext.Current.Region.RoutingSessions.Day == Region.RoutingSessionDay.Tomorrow)
+                    if (SingleRegionContext.Current.Region.RoutingSessions.Day == Region.RoutingSessionDay.Next)
                     {
                         SessionDate = (DateTime)SingleRegionContext.Current.Region.BusinessWeek.ToBaseDayOfWeekFlags().FindNextDate(new Fenrario.Base.Temporal.Date(DateTime.Today));
                     }

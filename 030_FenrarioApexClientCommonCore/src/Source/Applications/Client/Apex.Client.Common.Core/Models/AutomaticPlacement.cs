@@ -173,6 +173,12 @@ namespace Fenrario.Apex.Client.Common.Core.Models
             
             [System.Runtime.Serialization.EnumMember()]
             Pass = 4,
+
+            [System.Runtime.Serialization.EnumMember()]
+            MinimizeDeliveryTime = 5,
+
+            [System.Runtime.Serialization.EnumMember()]
+            CostDeviation = 6,
         }
 
         [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]

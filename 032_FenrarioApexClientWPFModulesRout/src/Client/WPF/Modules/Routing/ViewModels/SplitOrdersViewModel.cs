@@ -323,7 +323,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing.ViewModels
 
       switch (CurrentClientOrderType)
       {
-        case ClientOrderType.Order:
+        case ClientOrderType.Simple:
           DeliveryQuantities.Populate(_order.DeliveryQuantities);
           PickupQuantities.Populate(_order.PickupQuantities);
           break;
@@ -381,7 +381,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing.ViewModels
       }
       else
       {
-        if (CurrentClientOrderType == ClientOrderType.Order)
+        if (CurrentClientOrderType == ClientOrderType.Simple)
         {
           // DO NOT SORT ORDER: Take QuantityUnit into account.
           if (RemainingDeliveryQuantities.Size1 > DeliveryQuantities.Size1)
@@ -466,7 +466,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing.ViewModels
     {
       int quantityPrecision = SingleRegionContext.Current.BusinessUnit.QuantityPrecision;
 
-      if (CurrentClientOrderType == ClientOrderType.Order)
+      if (CurrentClientOrderType == ClientOrderType.Simple)
       {
         Quantities remainingDeliveryQuantities = new Quantities
           {
@@ -557,7 +557,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing.ViewModels
         SplitCategoryQuantities(_order, newOrder);
 
         List<Order> splitOrders = new List<Order>();
-        if (CurrentClientOrderType == ClientOrderType.Order)
+        if (CurrentClientOrderType == ClientOrderType.Simple)
         {
           SimpleOrder firstOrder = newOrder as SimpleOrder;
           SimpleOrder secondOrder = _order as SimpleOrder;
@@ -689,7 +689,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing.ViewModels
 
       if (!SplitByPercentage)
       {
-        if (CurrentClientOrderType == ClientOrderType.Order)
+        if (CurrentClientOrderType == ClientOrderType.Simple)
         {
           deliverySplitPercentage1 = DeliveryQuantities.Size1 > 0 ? (RemainingDeliveryQuantities.Size1 / DeliveryQuantities.Size1) * 100 : 100;
           deliverySplitPercentage2 = DeliveryQuantities.Size2 > 0 ? (RemainingDeliveryQuantities.Size2 / DeliveryQuantities.Size2) * 100 : 100;

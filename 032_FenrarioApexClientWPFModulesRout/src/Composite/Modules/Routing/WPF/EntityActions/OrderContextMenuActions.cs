@@ -44,12 +44,12 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing.EntityActions
             _menuItemsForMultipleOrders = new List<IContextMenuItem>();
 
             var createRoutesItem = new ContextMenuItem(
-                id: "CreateRoutes",
-                caption: ProjectResources.CreateRoutesCaption,
+                identifier: "CreateRoutes",
+                title: ProjectResources.CreateRoutesCaption,
                 toolTip: ProjectResources.CreateRoutesTooltip,
-                command: CreateRoutesExecute,
-                canExecute: CreateRoutesCanExecute,
-                logger: _customLogger);
+                executeMethod: CreateRoutesExecute,
+                canExecuteMethod: CreateRoutesCanExecute,
+                customLogger: _customLogger);
 
             // add item to relevant context
             _menuItemsForSingleOrder.Add(createRoutesItem);
@@ -59,12 +59,12 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing.EntityActions
             if (!SingleRegionContext.Current.BusinessUnit.UseLineItems)
             {
                 var splitOrderItem = new ContextMenuItem(
-                    id: "SplitOrder",
-                    caption: ProjectResources.SplitOrderCaption,
+                    identifier: "SplitOrder",
+                    title: ProjectResources.SplitOrderCaption,
                     toolTip: ProjectResources.SplitOrderTooltip,
-                    command: SplitOrderExecute,
-                    canExecute: SplitOrderCanExecute,
-                    logger: _customLogger);
+                    executeMethod: SplitOrderExecute,
+                    canExecuteMethod: SplitOrderCanExecute,
+                    customLogger: _customLogger);
 
                 // add item to relevant context
                 _menuItemsForSingleOrder.Add(splitOrderItem);

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Input;
 using Microsoft.Practices.Unity;
-using Fenrario.Apex.Client.Common.Core.DomainServices.ViewServices;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Foundation.Commands;
@@ -73,8 +72,8 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing.EntityActions
 
             // Save session as
             SaveSessionAsContextMenuItem = new ContextMenuItem(
-                    id: "SaveSessionAs",
-                    caption: PresentationResources.SaveSessionAsCaption,
+                    identifier: "SaveSessionAs",
+                    title: PresentationResources.SaveSessionAsCaption,
                     toolTip: PresentationResources.SaveSessionAsTooltip,
                     command: SaveSessionAsCommand);
 

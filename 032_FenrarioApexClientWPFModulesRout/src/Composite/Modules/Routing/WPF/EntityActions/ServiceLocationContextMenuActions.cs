@@ -55,22 +55,22 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing.EntityActions
 
             // Suggest Route Template 
             var suggestRouteTemplateItem = new ContextMenuItem(
-                    id: "SuggestRouteTemplate",
-                    caption: ProjectResources.SuggestRouteTemplateCaption,
+                    identifier: "SuggestRouteTemplate",
+                    title: ProjectResources.SuggestRouteTemplateCaption,
                     toolTip: ProjectResources.SuggestRouteTemplateTooltip,
                     command: SuggestRouteTemplateCommand);
 
             // Save Service Location Substitutions
             var saveSubstitutionsItem = new ContextMenuItem(
-                    id: "SaveSubstitutions",
-                    caption: ProjectResources.SaveServiceLocationSubstitutionsCaption,
+                    identifier: "SaveSubstitutions",
+                    title: ProjectResources.SaveServiceLocationSubstitutionsCaption,
                     toolTip: ProjectResources.SaveServiceLocationSubstitutionsTooltip,
                     command: SaveServiceLocationSubstitutionsCommand);
 
             // Geocode Locations
             var geocodeItem = new ContextMenuItem(
-                    id: "GeocodeLocations",
-                    caption: ProjectResources.GeocodeLocationsCaption,
+                    identifier: "GeocodeLocations",
+                    title: ProjectResources.GeocodeLocationsCaption,
                     toolTip: ProjectResources.GeocodeLocationsTooltip,
                     command: GeocodeLocationsCommand);
 

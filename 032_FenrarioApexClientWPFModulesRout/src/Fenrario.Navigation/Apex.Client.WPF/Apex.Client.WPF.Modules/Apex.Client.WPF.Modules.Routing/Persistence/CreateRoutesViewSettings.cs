@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 
 using Fenrario.Apex.Client.Common.Core.Models;
-using Fenrario.Apex.Client.Common.Core.Models.RoutingParameters;
+using static Fenrario.Apex.Client.Common.Core.Models.RoutingParameters;
 using Fenrario.Base.Persistence;
 
 #endregion

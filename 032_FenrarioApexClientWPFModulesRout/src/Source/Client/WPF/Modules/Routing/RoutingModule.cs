@@ -34,7 +34,6 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing
     using Fenrario.Apex.Client.WPF.Infrastructure.Passes.ViewModels;
     using Fenrario.Apex.Client.WPF.Infrastructure.Passes.Views;
     using Fenrario.Apex.Client.WPF.Infrastructure.Presentation;
-    using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.EntityDescriptors;
     using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
     using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Tools;
     using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels;
@@ -388,30 +387,30 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing
             {
                 _applicationCommandManager.AddMenuItem(
                     parentMenu: menu, 
-                    menuItemName: "Daily_Route_Planning",
-                    header: ProjectResources.Routing_Menu_Daily_Route_Planning_Title,
+                    identifier: "Daily_Route_Planning",
+                    title: ProjectResources.Routing_Menu_Daily_Route_Planning_Title,
                     icon: RouteType.DailyRoutePlan.ToLocalizedImage(), 
                     command: new DelegateCommandEx(OpenDailyRoutePlanManifestViewExecute, OpenDailyRoutePlanManifestViewCanExecute, true), 
-                    visible: true,
-                    hint: ProjectResources.Routing_Menu_Daily_Route_Planning_Hint);
+                    createToolbarItem: true,
+                    toolbarItemHint: ProjectResources.Routing_Menu_Daily_Route_Planning_Hint);
 
                 _applicationCommandManager.AddMenuItem(
                     parentMenu: menu,
-                    menuItemName: "Daily_Router",
-                    header: ProjectResources.Routing_Menu_Daily_Router_Title,
+                    identifier: "Daily_Router",
+                    title: ProjectResources.Routing_Menu_Daily_Router_Title,
                     icon: RouteType.Router.ToLocalizedImage(),
                     command: new DelegateCommandEx(OpenDailyMyRoutePlanManifestViewExecute, OpenDailyMyRoutePlanManifestViewCanExecute, true),
-                    visible: true,
-                    hint: ProjectResources.Routing_Menu_Daily_Router_Hint);
+                    createToolbarItem: true,
+                    toolbarItemHint: ProjectResources.Routing_Menu_Daily_Router_Hint);
 
                 _applicationCommandManager.AddMenuItem(
                     parentMenu: menu,
-                    menuItemName: "Rolling_Horizon_Planning",
-                    header: ProjectResources.Routing_Menu_Rolling_Horizon_Planning_Title,
+                    identifier: "Rolling_Horizon_Planning",
+                    title: ProjectResources.Routing_Menu_Rolling_Horizon_Planning_Title,
                     icon: ProjectResources.RollingHorizonPlanIcon,
                     command: new DelegateCommandEx(OpenRollingRoutePlanManifestViewExecute, OpenRollingRoutePlanManifestViewCanExecute, true),
-                    visible: true,
-                    hint: ProjectResources.Routing_Menu_Rolling_Horizon_Planning_Hint);
+                    createToolbarItem: true,
+                    toolbarItemHint: ProjectResources.Routing_Menu_Rolling_Horizon_Planning_Hint);
             }
             else
             {
@@ -444,31 +443,31 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing
                 true,
                 new KeyGesture(Key.R, ModifierKeys.Control),
                 startsNewGroup: true,
-                hint: ProjectResources.Routing_Menu_CreateRoutes_Hint);
+                toolbarItemHint: ProjectResources.Routing_Menu_CreateRoutes_Hint);
 
             if (UserPermissions.HasRollingHorizonRouting)
             {
                 _applicationCommandManager.AddEntityListViewMenuItem<DailyRoutingSession>(
                     parentMenu: menu,
-                    createNewEntity: true,
+                    createToolbarItem: true,
                     viewType: typeof(IEntityListView<DailyRoutingSession>),
                     startsNewGroup: true,
-                    hint: ProjectResources.Routing_Menu_DailyRoutingSessions_Hint);
+                    toolbarItemHint: ProjectResources.Routing_Menu_DailyRoutingSessions_Hint);
 
                 _applicationCommandManager.AddEntityListViewMenuItem<RollingRoutingSession>(
                     parentMenu: menu,
-                    createNewEntity: true,
+                    createToolbarItem: true,
                     viewType: typeof(IEntityListView<RollingRoutingSession>),
-                    hint: ProjectResources.Routing_Menu_RollingRoutingSessions_Hint);
+                    toolbarItemHint: ProjectResources.Routing_Menu_RollingRoutingSessions_Hint);
             }
             else
             {
                 _applicationCommandManager.AddEntityListViewMenuItem<DailyRoutingSession>(
                     parentMenu: menu,
-                    createNewEntity: true,
+                    createToolbarItem: true,
                     viewType: typeof(IEntityListView<DailyRoutingSession>),
                     startsNewGroup: true,
-                    hint: ProjectResources.Routing_Menu_RoutingSessions_Hint);
+                    toolbarItemHint: ProjectResources.Routing_Menu_RoutingSessions_Hint);
 
                 _applicationCommandManager.AddMenuItem(
                     menu,
@@ -478,17 +477,17 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing
                     new DelegateCommandEx(PrepareForNextDayExecute, PrepareForNextDayCanExecute, false),
                     true,
                     new KeyGesture(Key.P, ModifierKeys.Alt | ModifierKeys.Control),
-                    hint: ProjectResources.Routing_Menu_CreateRoutes_Hint);
+                    toolbarItemHint: ProjectResources.Routing_Menu_CreateRoutes_Hint);
             }
 
            CreateAndAddSessionFleetMenuItem(menu);
 
             _applicationCommandManager.AddEntityListViewMenuItem<DailyPassTemplate>(
                 parentMenu: menu,
-                createNewEntity: true,
+                createToolbarItem: true,
                 viewType: typeof(IEntityListView<DailyPassTemplate>),
                 startsNewGroup: true,
-                hint: ProjectResources.Routing_Menu_PassTemplates_Hint);
+                toolbarItemHint: ProjectResources.Routing_Menu_PassTemplates_Hint);
 
             if (PurchasableFeaturesExExtensions.HasFlag(UserPermissions.Current.PurchasedFeaturesEx, PurchasableFeaturesEx.PostDispatchApex))
             {
@@ -507,13 +506,13 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing
         {
             _applicationCommandManager.AddMenuItem(
                 parentMenu: routingMenu,
-                menuItemName: "SessionFleet",
-                header: ProjectResources.Routing_Menu_SessionFleet_Title,
+                identifier: "SessionFleet",
+                title: ProjectResources.Routing_Menu_SessionFleet_Title,
                 icon: ProjectResources.SessionFleetIcon,
                 command: new DelegateCommandEx(OpenSessionFleetViewExecute, OpenSessionFleetViewCanExecute, false),
-                visible: true,
+                createToolbarItem: true,
                 startsNewGroup: true,
-                hint: ProjectResources.Routing_Menu_SessionFleet_Hint);
+                toolbarItemHint: ProjectResources.Routing_Menu_SessionFleet_Hint);
         }
 
         private void CreateManifestExplorerMenuItem(IApplicationMenuItem parentMenu, string name, Bitmap icon, Type viewType, object parameter = null, bool startsNewGroup = false)
@@ -739,7 +738,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing
             _container.RegisterType<EntityPropertyDescriptorList<Route>, RouterRoutePropertyDescriptorList>(RouteType.Router.ToGuidKey());
             _container.RegisterType<EntityPropertyDescriptorList<Route>, RoutePropertyDescriptorList>(RouteType.DailyRoutePlan.ToGuidKey());
             _container.RegisterType<EntityPropertyDescriptorList<Route>, RoutePropertyDescriptorList>(RouteType.Regular.ToGuidKey());
-            _container.RegisterType<EntityPropertyDescriptorList<Route>, DispatchedRoutePropertyDescriptorList>(RouteType.Dispatched.ToGuidKey());
+            _container.RegisterType<EntityPropertyDescriptorList<Route>, DispatchedRoutePropertyDescriptorList>(RouteType.Dispatch.ToGuidKey());
             _container.RegisterType<EntityPropertyDescriptorList<Route>, SpeedAssignRoutePropertyDescriptorList>(SpeedAssignRoutePropertyDescriptorList.SpeedAssignKey);
             _container.RegisterType<EntityPropertyDescriptorList<QueryRoute>, QueryRoutePropertyDescriptorList>();
 
@@ -748,21 +747,21 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing
             _container.RegisterType<EntityPropertyDescriptorList<Stop>, PlanBuiltStopPropertyDescriptorList>(RouteType.PlanBuilt.ToGuidKey());
             _container.RegisterType<EntityPropertyDescriptorList<Stop>, RouterStopPropertyDescriptorList>(RouteType.Router.ToGuidKey());
             _container.RegisterType<EntityPropertyDescriptorList<Stop>, RouterStopPropertyDescriptorList>(RouteType.DailyRoutePlan.ToGuidKey());
-            _container.RegisterType<EntityPropertyDescriptorList<Stop>, RouterStopPropertyDescriptorList>(RouteType.Dispatched.ToGuidKey());
+            _container.RegisterType<EntityPropertyDescriptorList<Stop>, RouterStopPropertyDescriptorList>(RouteType.Dispatch.ToGuidKey());
 
             // StopOrder
             _container.RegisterType<EntityPropertyDescriptorList<StopOrder>, PlanActiveStopOrderPropertyDescriptorList>(RouteType.PlanActive.ToGuidKey());
             _container.RegisterType<EntityPropertyDescriptorList<StopOrder>, PlanBuiltStopOrderPropertyDescriptorList>(RouteType.PlanBuilt.ToGuidKey());
             _container.RegisterType<EntityPropertyDescriptorList<StopOrder>, RouterStopOrderPropertyDescriptorList>(RouteType.Router.ToGuidKey());
             _container.RegisterType<EntityPropertyDescriptorList<StopOrder>, RouterStopOrderPropertyDescriptorList>(RouteType.DailyRoutePlan.ToGuidKey());
-            _container.RegisterType<EntityPropertyDescriptorList<StopOrder>, RouterStopOrderPropertyDescriptorList>(RouteType.Dispatched.ToGuidKey());
+            _container.RegisterType<EntityPropertyDescriptorList<StopOrder>, RouterStopOrderPropertyDescriptorList>(RouteType.Dispatch.ToGuidKey());
 
             // StopActionLineItemQuantities
             _container.RegisterType<EntityPropertyDescriptorList<StopActionLineItemQuantities>, PlanActiveLineItemPropertyDescriptorList>(RouteType.PlanActive.ToGuidKey());
             _container.RegisterType<EntityPropertyDescriptorList<StopActionLineItemQuantities>, PlanBuiltLineItemPropertyDescriptorList>(RouteType.PlanBuilt.ToGuidKey());
             _container.RegisterType<EntityPropertyDescriptorList<StopActionLineItemQuantities>, RouterLineItemPropertyDescriptorList>(RouteType.Router.ToGuidKey());
             _container.RegisterType<EntityPropertyDescriptorList<StopActionLineItemQuantities>, RouterLineItemPropertyDescriptorList>(RouteType.DailyRoutePlan.ToGuidKey());
-            _container.RegisterType<EntityPropertyDescriptorList<StopActionLineItemQuantities>, RouterLineItemPropertyDescriptorList>(RouteType.Dispatched.ToGuidKey());
+            _container.RegisterType<EntityPropertyDescriptorList<StopActionLineItemQuantities>, RouterLineItemPropertyDescriptorList>(RouteType.Dispatch.ToGuidKey());
         }
 
         private void RegisterQueryRouteViewConfigurations()

@@ -57,7 +57,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing.ViewModels {
 			PrefixModeOptions = new List<PrefixModeOption> {
 				new PrefixModeOption(NewRouteIdentifierPrefixMode.Template, ProjectResources.TemplatePrefixModeCaption),
 				new PrefixModeOption(NewRouteIdentifierPrefixMode.Depot, ProjectResources.DepotPrefixModeCaption),
-				new PrefixModeOption(NewRouteIdentifierPrefixMode.ConstantPrefix, ProjectResources.ConstantPrefixModeCaption),
+				new PrefixModeOption(NewRouteIdentifierPrefixMode.Constant, ProjectResources.ConstantPrefixModeCaption),
 				new PrefixModeOption(NewRouteIdentifierPrefixMode.None, ProjectResources.NoneTemplateCaption)
 			};
 			NewRouteIdentifierPrefixMode persistedPrefixMode = _manifestViewSettings.NewRouteIdentifierPrefixMode;
@@ -65,7 +65,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing.ViewModels {
 				PrefixModeOptions.FirstOrDefault(o => o.Mode == persistedPrefixMode) ??
 				PrefixModeOptions[0];
 			_constantPrefix = _manifestViewSettings.NewRouteIdentifierConstantPrefix ?? string.Empty;
-			_prefixText = persistedPrefixMode == NewRouteIdentifierPrefixMode.ConstantPrefix
+			_prefixText = persistedPrefixMode == NewRouteIdentifierPrefixMode.Constant
 				? _constantPrefix
 				: string.Empty;
 			_useSeparator = _manifestViewSettings.NewRouteIdentifierUseSeparator;
@@ -131,7 +131,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing.ViewModels {
 		}
 
 		public NewRouteIdentifierMethod IdentifierMethod {
-			get { return PrefixMode == NewRouteIdentifierPrefixMode.None ? NewRouteIdentifierMethod.Numeric : NewRouteIdentifierMethod.Template; }
+			get { return PrefixMode == NewRouteIdentifierPrefixMode.None ? NewRouteIdentifierMethod.Numeric : NewRouteIdentifierMethod.TemplateSuffix; }
 		}
 
 		public string PrefixText {
@@ -140,7 +140,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing.ViewModels {
 				if (_prefixText != value) {
 					_prefixText = value;
 					OnPropertyChanged("PrefixText");
-					if (PrefixMode == NewRouteIdentifierPrefixMode.ConstantPrefix) {
+					if (PrefixMode == NewRouteIdentifierPrefixMode.Constant) {
 						_constantPrefix = value;
 						RegenerateIdentifiers();
 					}
@@ -149,7 +149,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing.ViewModels {
 		}
 
 		public bool IsPrefixTextEnabled {
-			get { return PrefixMode == NewRouteIdentifierPrefixMode.ConstantPrefix; }
+			get { return PrefixMode == NewRouteIdentifierPrefixMode.Constant; }
 		}
 
 		public bool UseSeparator {
@@ -336,7 +336,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing.ViewModels {
 					string proposed = GenerateUniqueRouteIdentifier(
 						baseIdentifier,
 						reserved,
-						NewRouteIdentifierMethod.Template,
+						NewRouteIdentifierMethod.TemplateSuffix,
 						ref startSuffix,
 						useSeparator);
 					grouped[baseIdentifier] = startSuffix;
@@ -359,7 +359,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing.ViewModels {
 					string proposed = GenerateUniqueRouteIdentifier(
 						baseIdentifier,
 						reserved,
-						NewRouteIdentifierMethod.Template,
+						NewRouteIdentifierMethod.TemplateSuffix,
 						ref startSuffix,
 						useSeparator);
 					grouped[baseIdentifier] = startSuffix;
@@ -377,7 +377,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing.ViewModels {
 					string proposed = GenerateUniqueRouteIdentifier(
 						baseIdentifier,
 						reserved,
-						NewRouteIdentifierMethod.Template,
+						NewRouteIdentifierMethod.TemplateSuffix,
 						ref startSuffix,
 						useSeparator);
 
@@ -393,7 +393,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing.ViewModels {
 			switch (PrefixMode) {
 				case NewRouteIdentifierPrefixMode.None:
 					return string.Empty;
-				case NewRouteIdentifierPrefixMode.ConstantPrefix:
+				case NewRouteIdentifierPrefixMode.Constant:
 					return _constantPrefix ?? string.Empty;
 				case NewRouteIdentifierPrefixMode.Depot:
 					return first?.SelectedDepot?.Identifier ?? string.Empty;
@@ -492,7 +492,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing.ViewModels {
 			ref int suffix,
 			bool useSeparator) {
 
-			var resolvedMethod = method == NewRouteIdentifierMethod.Template && string.IsNullOrEmpty(baseIdentifier)
+			var resolvedMethod = method == NewRouteIdentifierMethod.TemplateSuffix && string.IsNullOrEmpty(baseIdentifier)
 				? NewRouteIdentifierMethod.Numeric
 				: method;
 			var resolvedBase = resolvedMethod == NewRouteIdentifierMethod.Numeric ? string.Empty : baseIdentifier;
@@ -520,7 +520,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing.ViewModels {
 				case NewRouteIdentifierPrefixMode.None:
 					text = string.Empty;
 					break;
-				case NewRouteIdentifierPrefixMode.ConstantPrefix:
+				case NewRouteIdentifierPrefixMode.Constant:
 					text = _constantPrefix;
 					break;
 				case NewRouteIdentifierPrefixMode.Depot:

@@ -17,7 +17,6 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Services.Interfaces;
 using Microsoft.Practices.Prism.Events;
 using Fenrario.Apex.Client.WPF.Modules.Routing.Views.Resources;
 using System.Windows;
-using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ValidationRules;
 using Fenrario.Apex.Client.WPF.Infrastructure.Passes;
 using ServicesResources = Fenrario.Apex.Client.WPF.Infrastructure.Services.Resources;
 
@@ -506,7 +505,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing.ViewModels
                 
                 DeletedSessions = _jobInfo.Result.SessionsProcessed - _jobInfo.Result.SessionsFailed;
 
-                if(_jobInfo.State == JobState.Complete )
+                if(_jobInfo.State == JobState.Completed )
                 {
                     if(IsCanceling)
                     {
@@ -516,7 +515,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing.ViewModels
                     _eventAggregator.GetEvent<EntitiesDeletedEvent<DailyRoutingSession>>().Publish(deletedSession);
                     return;
                 }
-                else if(_jobInfo.State == JobState.Failed)
+                else if(_jobInfo.State == JobState.Error)
                 {
                     if(IsCanceling)
                     {
@@ -526,14 +525,14 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing.ViewModels
                     State = DeleteDailyRoutingSessionJobState.Error;
                     return;
                 }
-                else if(_jobInfo.State == JobState.Canceled)
+                else if(_jobInfo.State == JobState.Cancelled)
                 {
                     State = DeleteDailyRoutingSessionJobState.Canceled;
                     IsCanceling = false;
                     _eventAggregator.GetEvent<EntitiesDeletedEvent<DailyRoutingSession>>().Publish(deletedSession);
                     return;
                 }
-                else if(_jobInfo.State == JobState.Pending || _jobInfo.State == JobState.Active)
+                else if(_jobInfo.State == JobState.Created || _jobInfo.State == JobState.Running)
                 {
                     State = DeleteDailyRoutingSessionJobState.Processing;
 

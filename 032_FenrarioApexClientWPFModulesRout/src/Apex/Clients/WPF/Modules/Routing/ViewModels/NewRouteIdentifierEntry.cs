@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using Fenrario.Apex.Client.WPF.Modules.Routing.Resources;
 using Fenrario.Apex.Client.Common.Core.Models;
-using ValidationResult = Fenrario.Apex.Client.Common.Core.Validation.ValidationResult;
 
 #endregion
 

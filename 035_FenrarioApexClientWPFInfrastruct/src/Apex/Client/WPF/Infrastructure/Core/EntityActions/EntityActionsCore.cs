@@ -23,6 +23,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityActions
         MiddleMenuItem,
         OrderContainer,
         Driver,
-        UnassignedOrderGroupToStop
+        UnassignedOrderGroupToStop,
+        Medium,
+        Planning
     }
 }

@@ -11,6 +11,7 @@ using Microsoft.Practices.Prism.Events;
 using Microsoft.Practices.Unity;
 
 using Fenrario.Apex.Client.Common.Core.Models;
+using Fenrario.Base.Temporal;
 using Fenrario.Apex.Client.Common.Core.Validation;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Foundation;
@@ -286,7 +287,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing.ViewModels
             }
             catch (FaultException<TransferErrorCode> ex)
             {
-                if (ex.Detail.Status == ErrorCode.ConcurrencyError)
+                if (ex.Detail.Status == ErrorCode.ConcurrencyViolation)
                 {
                     _errorMessage = ex.Message;
                 }
@@ -430,7 +431,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing.ViewModels
                 {
                     _jobInfo = job;
 
-                    if (_jobInfo.State == JobState.Succeeded)
+                    if (_jobInfo.State == JobState.Completed)
                     {
                         if (IsCanceling)
                         {
@@ -455,7 +456,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing.ViewModels
                         _eventAggregator.GetEvent<EntitiesCreatedEvent<DailyRoutingSession>>().Publish(new List<DailyRoutingSession>() { _createdSession });
                         return;
                     }
-                    else if (_jobInfo.State == JobState.Failed)
+                    else if (_jobInfo.State == JobState.Error)
                     {
                         if (IsCanceling)
                         {
@@ -473,7 +474,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing.ViewModels
                         IsCanceling = false;
                         return;
                     }
-                    else if (_jobInfo.State == JobState.Pending || _jobInfo.State == JobState.Processing)
+                    else if (_jobInfo.State == JobState.Created || _jobInfo.State == JobState.Running)
                     {
                         State = PrepareForNextDayState.Processing;
 

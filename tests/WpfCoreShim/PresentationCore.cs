@@ -36,6 +36,14 @@ namespace System.Windows.Input
 	{
 		public static Cursor OverrideCursor { get; set; }
 	}
+
+	/// <summary>The commands are asked again by those that listen for a requery.</summary>
+	public static class CommandManager
+	{
+		public static event EventHandler RequerySuggested;
+
+		public static void InvalidateRequerySuggested() => RequerySuggested?.Invoke(null, EventArgs.Empty);
+	}
 }
 
 namespace System.Windows.Media.Imaging

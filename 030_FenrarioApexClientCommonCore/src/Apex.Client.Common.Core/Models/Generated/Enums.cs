@@ -684,6 +684,12 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 		SSOFederatedUserNotAllowed = 268,
 		[EnumMember()] 
 		PasswordValidationInvalidValue = 269,
+		[EnumMember()] 
+		DepotMismatch = 270,
+		[EnumMember()] 
+		InvalidTimeWindow = 271,
+		[EnumMember()] 
+		OperationFailed = 272,
 	}
 	#endregion
 	#region ErrorReason

@@ -31,6 +31,10 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         GenericOptimizationRoutes,
         ServicableRoute,
         Open,
-        RouterClosed
+        RouterClosed,
+        DailyRoutePlan,
+        Regular,
+        DispatchBuilt,
+        Speedy
     }
 }

@@ -36,6 +36,7 @@ namespace Fenrario.Apex.Client.Tests.InfrastructureRouting
 			// The canned route views that the routing and dispatching modules register by route type.
 			_dialogs.Container.RegisterInstance(RouteType.PlanAll.ToGuidKey().ToString(), _planningRoutes);
 			_dialogs.Container.RegisterInstance(RouteType.Dispatch.ToGuidKey().ToString(), _dispatchRoutes);
+			_dialogs.Container.RegisterInstance(RouteType.InProgress.ToGuidKey().ToString(), new EntityViewConfiguration<QueryRoute> { Key = Guid.NewGuid() });
 			_dialogs.Container.RegisterInstance(RouteType.Completed.ToGuidKey().ToString(), new EntityViewConfiguration<QueryRoute> { Key = Guid.NewGuid() });
 		}
 

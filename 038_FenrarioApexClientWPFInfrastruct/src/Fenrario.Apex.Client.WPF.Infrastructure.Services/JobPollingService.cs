@@ -97,7 +97,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
         /// If filterByUser is provided then the latest job that matches the user is returned.
         /// </summary>
         /// <returns>The job submitted.</returns>
-        public TJobInfo RetrieveLastJobInfo(bool filterByUser = false)
+        public TJobInfo RetrieveLastJobInfo(bool filterByUser = false, bool processedJobs = true)
         {
             var retrievalOptions = new RetrievalOptions();
             var sortOptions = new SortingDetail();
@@ -112,6 +112,11 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                 var user = ServiceLocator.Current.GetInstance<UserSession>().Username;
                 var filterOptions = new EqualToExpression() { PropertyName = "CreatedBy", Value = user };
                 retrievalOptions.Expression = filterOptions;
+            }
+            if (!processedJobs)
+            {
+                var stateFilterExpression = new OrExpression { Expressions = new SimpleExpressionBase[] { new EqualToExpression() { PropertyName = "State", Value = JobState.Created }, new EqualToExpression() { PropertyName = "State", Value = JobState.Running } } };
+                retrievalOptions.Expression = retrievalOptions.Expression == null ? (SimpleExpressionBase)stateFilterExpression : new AndExpression { Expressions = new SimpleExpressionBase[] { retrievalOptions.Expression, stateFilterExpression } };
             }
 
             var results = _jobDataService.RetrieveResults(retrievalOptions);

@@ -84,6 +84,28 @@ namespace Fenrario.Apex.Client.Tests.InfrastructureServices
 			pollingService.Dispose();
 		}
 
+		[Fact]
+		public void TheLastJobIsTheNewestOfAnyUserAndStateUnlessAskedOtherwise()
+		{
+			IUnityContainer container = UnityLocator.NewContainer();
+			container.RegisterInstance(new UserSession { Username = "amy" });
+			var last = new RecalculateRoutesJobInfo { EntityKey = 7, State = JobState.Completed };
+			ServiceDouble<IEntityDataService<RecalculateRoutesJobInfo>> dataService = ServiceDouble<IEntityDataService<RecalculateRoutesJobInfo>>.Create(out var jobDataService);
+			dataService.Answer = (method, args) => new RetrievalResults { Items = new DomainEntity[] { last } };
+			var pollingService = new JobPollingService<RecalculateRoutesJobInfo>(jobDataService, new EventAggregator(), new CustomLogger());
+
+			Assert.Same(last, pollingService.RetrieveLastJobInfo(processedJobs: true));
+			var options = (RetrievalOptions)dataService.CallsOf("RetrieveResults")[0][0];
+			Assert.Null(options.Expression);
+			Assert.Equal((1, "CreatedTime", SortingDetail.OrderType.Descending), (options.PageSize, options.Order[0].Property, options.Order[0].Direction));
+
+			pollingService.RetrieveLastJobInfo(true, processedJobs: false);
+			var filter = Assert.IsType<AndExpression>(((RetrievalOptions)dataService.CallsOf("RetrieveResults")[1][0]).Expression).Expressions;
+			Assert.Equal(("CreatedBy", "amy"), (((EqualToExpression)filter[0]).PropertyName, ((EqualToExpression)filter[0]).Value));
+			Assert.Equal(new object[] { JobState.Created, JobState.Running }, Assert.IsType<OrExpression>(filter[1]).Expressions.Cast<EqualToExpression>().Select(state => state.Value));
+			pollingService.Dispose();
+		}
+
 		private static List<long> NextPoll(BlockingCollection<List<long>> polled)
 		{
 			Assert.True(polled.TryTake(out List<long> keys, TimeSpan.FromSeconds(10)));

@@ -115,7 +115,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
         /// </summary>
         public void RetrieveLastJobStatus()
         {
-            _jobInfo = _deleteRegionPollingService.RetrieveLastJobInfo(true);
+            _jobInfo = _deleteRegionPollingService.RetrieveLastJobInfo(processedJobs: true);
             if (_jobInfo != null)
             {
                 // If the field job has not completed, start polling it.

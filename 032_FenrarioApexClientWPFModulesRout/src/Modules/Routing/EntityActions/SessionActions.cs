@@ -62,7 +62,8 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing.EntityActions
             SaveSessionAsContextMenuItem = new ContextMenuItem(identifier: "SaveSessionAs",
                                                                title: PresentationResources.SaveSessionAsCaption,
                                                                toolTip: PresentationResources.SaveSessionAsTooltip,
-                                                               command: SaveSessionAsCommand);
+                                                               command: SaveSessionAsCommand,
+                                                               isDefault: true);
         }
 
         #region Executed

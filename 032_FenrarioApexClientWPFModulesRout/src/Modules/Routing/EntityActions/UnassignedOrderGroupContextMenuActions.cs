@@ -95,7 +95,8 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing.EntityActions
             SuggestRouteContextMenuItem = new ContextMenuItem(identifier: "SuggestRoute",
                                                               title: ProjectResources.SuggestRouteCaption,
                                                               toolTip: ProjectResources.UnassignedOrderSuggestRouteTooltip,
-                                                              command: SuggestRouteCommand);
+                                                              command: SuggestRouteCommand,
+                                                              isDefault: true);
 
             CreateRoutesMenuItem = new ContextMenuItem(identifier: "CreateRoutes",
                                                        title: ProjectResources.CreateRoutesCaption,

@@ -14,7 +14,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityActions
 		{
 		}
 
-		public ContextMenuItem(string identifier, string title, string toolTip, ICommand command, bool startsNewGroup = false, object commandParameter = null, PurchasableFeaturesEx? purchaseFeature = null, PurchasableModules? purchaseModule = null)
+		public ContextMenuItem(string identifier, string title, string toolTip, ICommand command, bool startsNewGroup = false, object commandParameter = null, PurchasableFeaturesEx? purchaseFeature = null, PurchasableModules? purchaseModule = null, bool isDefault = false)
 		{
 			Identifier = identifier;
 			Title = title;
@@ -24,6 +24,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityActions
 			CommandParameter = commandParameter;
 			RequiredPurchaseFeature = purchaseFeature;
 			RequiredPurchaseModule = purchaseModule;
+			IsDefault = isDefault;
 		}
 
 		public ContextMenuItem(string identifier, string title, List<IContextMenuItem> subItems, PurchasableFeaturesEx? purchaseFeature = null, PurchasableModules? purchaseModule = null)
@@ -116,6 +117,10 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityActions
 		public bool StartsNewGroup { get; set; }
 		public bool IsHidden { get; set; }
 		public bool IsCheckable { get; set; }
+		/// <summary>
+		///     Gets or sets whether the item is the default action of its menu
+		/// </summary>
+		public bool IsDefault { get; set; }
 		public List<IContextMenuItem> SubItems { get; set; }
 
 		public bool CanExecute()

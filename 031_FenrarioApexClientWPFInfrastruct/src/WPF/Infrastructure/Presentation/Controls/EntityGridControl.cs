@@ -594,6 +594,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Controls
             if (menuItemsGathered.Count > 0)
             {
                 contextMenuView.ViewModel.ContextMenuItems = menuItemsGathered;
+                contextMenuView.ViewModel.DefaultMenuItem = menuItemsGathered.OfType<Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityActions.ContextMenuItem>().FirstOrDefault(i => i.IsDefault);
                 contextMenuView.Show();
             }
         }

@@ -31,8 +31,10 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.Enums
 
         RoutingWithFullStops    = 0x2000,
 
+        TempStops               = 0x4000,
+
         RouteView               = DailyRouteView | RouteDispatchView | RouteQueryView | InsertOnBuiltRoutesView,
 
-        TempStopsAndTemplateStops = RouteTemplate | PlanningBoardTemplates
+        TempStopsAndTemplateStops = TempStops | RouteTemplate
     }
 }

@@ -42,7 +42,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces
         /// Retrieves the last job.
         /// </summary>
         /// <param name="filterByUser">If set to <c>true</c> filter jobs by the current user.</param>
+        /// <param name="processedJobs">If set to <c>false</c> only jobs not yet processed (created or running) are considered.</param>
         /// <returns>The last job or null.</returns>
-        TJobInfo RetrieveLastJobInfo(bool filterByUser = false);
+        TJobInfo RetrieveLastJobInfo(bool filterByUser = false, bool processedJobs = true);
     }
 }

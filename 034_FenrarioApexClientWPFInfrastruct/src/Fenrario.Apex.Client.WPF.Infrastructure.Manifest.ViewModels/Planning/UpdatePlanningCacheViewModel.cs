@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Microsoft.Practices.Prism.Events;
-using Fenrario.Apex.Client.Common.Core.Extensions;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Events;
@@ -69,12 +68,12 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.Planning
 
             var descriptionIdentifier = Session.Description;
 
-            if (Context == UpdateStrategicPlanningSessionCacheJobInfo.JobContext.SAVE_CACHE_CONTEXT)
+            if (Context == UpdateStrategicPlanningSessionCacheJobInfo.JobContext.Save)
             {
                 UpdateTitle(string.Format(PlanningManifestView.SaveCacheJobSavingCacheStageCaption,
                     descriptionIdentifier));
             }
-            else if (Context == UpdateStrategicPlanningSessionCacheJobInfo.JobContext.REVERT_CACHE_CONTEXT)
+            else if (Context == UpdateStrategicPlanningSessionCacheJobInfo.JobContext.Revert)
             {
                 UpdateTitle(string.Format(PlanningManifestView.SaveCacheJobRevertingCacheStateCaption,
                     descriptionIdentifier));
@@ -113,16 +112,16 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.Planning
 
             switch (_jobInfo.State)
             {
-                case JobState.PENDING:
+                case JobState.Created:
                     UpdateUsingJobInfo();
                     break;
-                case JobState.IN_PROGRESS:
+                case JobState.Running:
                     UpdateUsingJobInfo();
                     break;
-                case JobState.COMPLETED:
+                case JobState.Completed:
                     UpdateUsingJobInfo();
                     break;
-                case JobState.ERROR:
+                case JobState.Error:
                     break;
             }
         }

@@ -4,15 +4,16 @@ using Fenrario.Apex.Client.WPF.Foundation.Controls.TimelineControl;
 using Fenrario.Apex.Client.WPF.Foundation.Tools;
 using Fenrario.Base.Temporal;
 using Fenrario.Base.TimeZone;
+using WorldTimeZone = Fenrario.Base.TimeZone.WorldTimeZone;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.RouteTimelineEventStyles {
 	public class RouteTimelineRouteDepartureEventStyle : TimelineImageStyle {
 		public override string GetToolTipText(TimelineEvent timelineEvent, WorldTimeZone? displayTimeZone) {
 			var route = timelineEvent.EventSource as Route;
 
-			var format = route.State == RouteState.Plan
+			var format = route.State == RouteState.Pending
 				? Manifest.RouteTimelineEventStyles.Resources.RouteTimelineEventStyleResources.PlannedRouteDepartureToolTipFormat
-				: (route.State == RouteState.Project
+				: (route.State == RouteState.Projected
 					? Manifest.RouteTimelineEventStyles.Resources.RouteTimelineEventStyleResources.ProjectedRouteDepartureToolTipFormat
 					: Manifest.RouteTimelineEventStyles.Resources.RouteTimelineEventStyleResources.ActualRouteDepartureToolTipFormat);
 

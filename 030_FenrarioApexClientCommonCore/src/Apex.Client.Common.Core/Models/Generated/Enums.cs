@@ -656,6 +656,26 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 		FailedToUnlockPlanningSessionFromPriorExecutionOfFenrarioApex = 260,
 		[EnumMember()] 
 		CUSTOMER_DISABLED_BY_USER = 261,
+		/// <summary>
+		/// Applied when the strategic routing sessions of a request are not valid.
+		/// </summary>
+		[EnumMember()] 
+		StrategicRoutingInvalidSessions = 262,
+		/// <summary>
+		/// Applied when a transfer of the entities of a request could not be completed.
+		/// </summary>
+		[EnumMember()] 
+		TransferFailed = 263,
+		/// <summary>
+		/// Applied when a request finds no daily routes to work on.
+		/// </summary>
+		[EnumMember()] 
+		NoDailyRoutes = 264,
+		/// <summary>
+		/// Applied when the remoting server holds no job service to run a job.
+		/// </summary>
+		[EnumMember()] 
+		RemotingServerNoJobService = 265,
 	}
 	#endregion
 	#region ErrorReason

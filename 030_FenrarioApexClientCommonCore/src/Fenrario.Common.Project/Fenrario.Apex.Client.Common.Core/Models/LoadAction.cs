@@ -30,5 +30,10 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 
 		[EnumMemberAttribute()]
 		RetainInventoryAdjusted = 5,
+		/// <summary>Not one of the values the server takes.</summary>
+		Deliver = 6,
+
+		/// <summary>Not one of the values the server takes.</summary>
+		Both = 7,
 	}
 }

@@ -6,7 +6,6 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Models;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Tools;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Models;
-using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Tools;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Controls;
@@ -19,6 +18,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows;
+using DayOfWeek = Fenrario.Apex.Client.Common.Core.Models.DayOfWeek;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
 {
@@ -26,7 +26,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
 	{
 		private bool AdjustServiceTimeCanExecute()
 		{
-			if (UserPermissions.Current.HasPermission(Permission.ServiceTimeAdjust) && TargetEntities != null && TargetEntities.Count > 0)
+			if (UserPermissions.Current.HasPermission(Permission.CanModifyServiceTime) && TargetEntities != null && TargetEntities.Count > 0)
 			{
 				if (TargetEntities.All(c => !((c.Status == RouteStatus.Dispatched && c.Phase == RoutePhase.Plan) ||
 														 c.Phase == RoutePhase.Reconcilation || c.Phase == RoutePhase.Archive || c.IsLoadedToDevice || c.State == RouteState.Published)) && TargetEntities.Any(c => c.NumberOfServiceableStops > 0))
@@ -74,7 +74,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
 
 		private void NewRoutesExecute()
 		{
-			InvokeEntityEditor(EntityEditorMode.New);
+			InvokeEntityEditor(EntityEditorMode.CreateSingle);
 		}
 
 		private bool SpeedAssignExecuteCanExecute(List<Route> routes) 
@@ -130,7 +130,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
 			IEntityEditorView<Route> stopsView = _container.Resolve<IEntityEditorView<Route>>();
 			stopsView.ViewModel.EditorMode = editorMode;
 
-			if (editorMode == EntityEditorMode.New || editorMode == EntityEditorMode.Parented)
+			if (editorMode == EntityEditorMode.CreateSingle || editorMode == EntityEditorMode.Parented)
 			{
 				ActiveCreateParentEntity = ParentEntity;
 				var viewModel = stopsView.DialogViewModel;
@@ -157,25 +157,25 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
 				RoutePhase aPhase = RoutePhase.Plan;
 				DayOfWeek? defaultDayOfWeek = null;
 				RouteSet set = ParentEntity as RouteSet;
-				if (set != null && set.Type == RouteType.Onroute)
+				if (set != null && set.Type == RouteType.Dispatch)
 				{
 					aPhase = RoutePhase.Dispatch;
 				}
 				else if (set != null && RouteTypeExtensions.DayOfWeekRouteTypes.Contains(set.Type))
 				{
-					if (set.Type == RouteType.Monday)
+					if (set.Type == RouteType.PlanActiveMonday)
 						defaultDayOfWeek = DayOfWeek.Monday;
-					if (set.Type == RouteType.Tuesday)
+					if (set.Type == RouteType.PlanActiveTuesday)
 						defaultDayOfWeek = DayOfWeek.Tuesday;
-					if (set.Type == RouteType.Wednesday)
+					if (set.Type == RouteType.PlanActiveWednesday)
 						defaultDayOfWeek = DayOfWeek.Wednesday;
-					if (set.Type == RouteType.Thursday)
+					if (set.Type == RouteType.PlanActiveThursday)
 						defaultDayOfWeek = DayOfWeek.Thursday;
-					if (set.Type == RouteType.Friday)
+					if (set.Type == RouteType.PlanActiveFriday)
 						defaultDayOfWeek = DayOfWeek.Friday;
-					if (set.Type == RouteType.Saturday)
+					if (set.Type == RouteType.PlanActiveSaturday)
 						defaultDayOfWeek = DayOfWeek.Saturday;
-					if (set.Type == RouteType.Sunday)
+					if (set.Type == RouteType.PlanActiveSunday)
 						defaultDayOfWeek = DayOfWeek.Sunday;
 				}
 				if (ParentEntity is TerritoryTimeUnit)
@@ -199,7 +199,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
 						DestinationDepot = aTerritory.OriginDepot,
 						TerritoryEntityKey = aTerritory.EntityKey,
 						Territory = aTerritory,
-						OriginLoadAction = LoadAction.NotLoaded,
+						OriginLoadAction = LoadAction.None,
                         TerritoryTimeUnitIndex = aPlanningRouteNumber
 					};
 					Pass assignDaysPass = aTerritory.AssignDaysPass;
@@ -230,7 +230,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
 						DestinationDepot = aTerritory.OriginDepot,
 						TerritoryEntityKey = aTerritory.EntityKey,
 						Territory = aTerritory,
-						OriginLoadAction = LoadAction.NotLoaded,
+						OriginLoadAction = LoadAction.None,
                         TerritoryTimeUnitIndex = 0
                 };
 

@@ -11,7 +11,6 @@ using Fenrario.Apex.Client.WPF.Foundation;
 using Fenrario.Apex.Client.WPF.Foundation.Commands;
 using Fenrario.Apex.Client.WPF.Foundation.ViewModels;
 using Fenrario.Apex.Client.WPF.Infrastructure.Controls.DataConverters;
-using Fenrario.Apex.Client.WPF.Infrastructure.Controls.Message;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Events;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Models;
@@ -24,10 +23,7 @@ using System.Windows.Controls;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views.Planning.Resources;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Resources;
 using Fenrario.Apex.Client.Common.Core.Validation;
-using Fenrario.Apex.Client.WPF.Infrastructure.Controls.Extensions;
-using Fenrario.Apex.Client.Common.Core.Constants;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
-using SystemExtensions;
 using System.ServiceModel;
 using System.ComponentModel;
 
@@ -755,7 +751,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.Planning {
 
                 // PopulateOverridesFromPass fetched the assigned create territory passes when in an edit state so the 
                 // update was not needed - so only update on new since in new state they have not been updated.
-                if (base.EditState != EntityEditState.Edit)
+                if (base.EditState != EntityEditState.Existing)
                 {
                     PopulateOverridesFromPass();
                 }
@@ -824,7 +820,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.Planning {
 
                         _routingSession = value;
 
-                        if (!sessionIsNew && _currentEditState == EntityEditState.Add)
+                        if (!sessionIsNew && _currentEditState == EntityEditState.New)
                         {
                             UpdateCreateTerritoriesPassesForCurrentSession();
                             UpdateAssignDaysPassesForCurrentSession();
@@ -946,7 +942,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.Planning {
 
         public bool IsNewTerritory
         {
-            get { return EditState != EntityEditState.Edit; }
+            get { return EditState != EntityEditState.Existing; }
         }
 
         public bool PhaseOptionEnabled
@@ -1201,7 +1197,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.Planning {
             Description = item.Description;
             Color = item.Color ?? Color.ChooseRandomColor();
 
-            if (editState == EntityEditState.Edit)
+            if (editState == EntityEditState.Existing)
             {
                 Identifier = item.Identifier ?? string.Empty;
             }
@@ -1313,7 +1309,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.Planning {
                 return result;
             }
 
-            result = ((StringValidationRule)Route.IdentifierValidator).ValidateDuplicates(Identifier, _territoryIdentifierList, (_currentEditState != EntityEditState.Edit));
+            result = ((StringValidationRule)Route.IdentifierValidator).ValidateDuplicates(Identifier, _territoryIdentifierList, (_currentEditState != EntityEditState.Existing));
 
             if (!result.IsValid)
             {

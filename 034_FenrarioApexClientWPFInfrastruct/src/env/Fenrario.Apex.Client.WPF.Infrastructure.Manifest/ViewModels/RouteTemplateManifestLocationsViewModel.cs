@@ -19,6 +19,7 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Models;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services.Interfaces;
 using Fenrario.Base.Spatial;
+using Viewport = Fenrario.Base.Spatial.Viewport;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
 {
@@ -60,7 +61,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
 
                 foreach (var stopTemplate in stops)
                 {
-                    if (stopTemplate.Type == StopTemplateType.Serviceable)
+                    if (stopTemplate.Type == StopTemplateType.ServiceableStopTemplate)
                     {
                         references.Add(stopTemplate.ServiceableStopTemplateValue.ServiceLocationEntityKey);
                     }
@@ -234,13 +235,13 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
             if (this.DataStore == null)
               return;
 
-            if (e.ChangeType == CollectionChangedType.Set)
+            if (e.ChangeType == CollectionChangedType.Reset)
             {
                this.DataStore.ServiceLocations.Clear();
                this.DataStore.ServiceLocations.AddRange(e.Items, false);
             
             }
-            else if (e.ChangeType == CollectionChangedType.Created)
+            else if (e.ChangeType == CollectionChangedType.Added)
             {
                 this.DataStore.ServiceLocations.AddRange(e.Items, false);
             }
@@ -248,7 +249,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
             {
                 this.DataStore.ServiceLocations.RemoveRange(e.Items, false);
             }
-            else if (e.ChangeType == CollectionChangedType.Updated)
+            else if (e.ChangeType == CollectionChangedType.Changed)
             {
                 this.DataStore.ServiceLocations.ReplaceRange(e.Items, false);
             }

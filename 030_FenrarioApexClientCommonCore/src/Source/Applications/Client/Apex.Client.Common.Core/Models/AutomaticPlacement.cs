@@ -170,6 +170,9 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 
             [System.Runtime.Serialization.EnumMember()]
             BestPosition = 3,
+            
+            [System.Runtime.Serialization.EnumMember()]
+            Pass = 4,
         }
 
         [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]

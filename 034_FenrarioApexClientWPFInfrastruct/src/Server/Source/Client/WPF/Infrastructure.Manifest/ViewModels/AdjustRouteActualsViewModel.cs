@@ -35,6 +35,7 @@ using Fenrario.Base.TimeZone;
 
 using AdjustRouteActualsView = Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views.Resources.AdjustRouteActualsView;
 using PresentationProjectResources = Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Resources.ProjectResources;
+using WorldTimeZone = Fenrario.Apex.Client.Common.Core.Models.WorldTimeZone;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
 {
@@ -127,7 +128,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
 
 			item.DistanceToDestination.Value = DistanceToDestinationValue;
 
-			item.TimeZone = WorldTimeZone.Unknown;
+			item.TimeZone = WorldTimeZone.None;
 
 			if(UseLineItems && SingleRegionContext.Current.Region.UseLineItemsToCalculateOrderSizes)
 			{

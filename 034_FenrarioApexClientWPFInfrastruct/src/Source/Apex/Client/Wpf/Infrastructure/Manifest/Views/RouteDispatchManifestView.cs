@@ -8,28 +8,22 @@ using Microsoft.Practices.Unity;
 using Fenrario.Apex.Client.WPF.Foundation.Commands;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
-using Fenrario.Apex.Client.Common.Foundation.Interfaces.Mapping;
-using Fenrario.Apex.Client.Common.Foundation.Models;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Foundation.Views;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityActions;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Events;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Models;
-using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Behaviors;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Controls;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Events;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Persistence;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Resources;
-using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Services;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Models;
-using Fenrario.Apex.Client.WPF.Infrastructure.Routing.Models;
 using Fenrario.Apex.Client.WPF.Mapping.Interfaces;
 using Fenrario.Apex.Client.WPF.Mapping.Models;
-using Fenrario.Apex.Client.WPF.Mapping.ViewModels;
 using Fenrario.Base.Spatial;
 using Fenrario.Base.SystemExtensions;
 using System.Collections;
@@ -87,7 +81,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
             _customLogger.SetLoggerName(GetType());
             _eventAggregator = eventAggregator;
             _routeContextMenuActions = Container.Resolve<RouteContextMenuActions>();
-            ViewModel.TitleInfo.Title = Resources.RouteDispatchManifestView.DispatchTitle;
+            ViewModel.TitleInfo.Title = Views.Resources.RouteDispatchManifestView.DispatchTitle;
 
             ViewModel.CannedViewConfigurationArgs = new CannedViewConfigurationArgs
             {
@@ -102,7 +96,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
             _dispatchRoutesView = Container.Resolve<ExplorerView<RouteSet>>();
             _dispatchRoutesView.ViewModel.CannedViewConfigurationArgs = ViewModel.CannedViewConfigurationArgs;
             _dispatchRoutesView.ViewModel.DataStore = ViewModel.DataStore;
-            _dispatchRoutesView.ViewModel.TitleOverride = Resources.RouteDispatchManifestView.DispatchRoutesCaption;
+            _dispatchRoutesView.ViewModel.TitleOverride = Views.Resources.RouteDispatchManifestView.DispatchRoutesCaption;
             _dispatchRoutesView.OpenInPlace = false;
             _dispatchRoutesView.NodeOpened += NodeOpenedHandler;
             _dispatchRoutesView.DropCommand = dropCommand;
@@ -344,7 +338,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
                 var showExceptionOnMap = new ContextMenuItem
                 {
                     Identifier = "ShowExceptionsOnMap",
-                    Title = Resources.RouteDispatchManifestView.ShowExceptionsOnMapCaption,
+                    Title = Views.Resources.RouteDispatchManifestView.ShowExceptionsOnMapCaption,
                     Command = _showRouteExceptions,
                     CommandParameter = payload.Items
                 };
@@ -356,7 +350,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
                 var route = payload.Items[0] as Route;
                 var showInListException = new ContextMenuItem(
                     "ShowExceptionsInList",
-                    Resources.RouteDispatchManifestView.ShowExceptionsInListCaption,
+                    Views.Resources.RouteDispatchManifestView.ShowExceptionsInListCaption,
                     null,
                     WatchRouteExceptions,
                     null,
@@ -364,7 +358,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
                     _customLogger);
                 var showInListNote = new ContextMenuItem(
                     "ShowNotesInList",
-                    Resources.RouteDispatchManifestView.ShowNotesInListCaption,
+                    Views.Resources.RouteDispatchManifestView.ShowNotesInListCaption,
                     null,
                     WatchRouteNotes,
                     null,
@@ -404,7 +398,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
             if (ScoreboardConfiguration != null)
             {
                 ScoreboardConfiguration.Identifier = RouteType.Dispatch.ToString();
-                ScoreboardConfiguration.Title = Resources.RouteDispatchManifestView.DispatchTitle;
+                ScoreboardConfiguration.Title = Views.Resources.RouteDispatchManifestView.DispatchTitle;
             }
         }
 

@@ -16,7 +16,6 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
     using Infrastructure.Passes.Resources;
 
     using Fenrario.Apex.Client.Common.Core.Models;
-    using Fenrario.Apex.Client.Common.Core.Models.ExceptionHandling;
     using Fenrario.Apex.Client.Common.Foundation.Interfaces;
     using Fenrario.Apex.Client.WPF.Foundation.Commands;
     using Fenrario.Apex.Client.WPF.Foundation.Interfaces;

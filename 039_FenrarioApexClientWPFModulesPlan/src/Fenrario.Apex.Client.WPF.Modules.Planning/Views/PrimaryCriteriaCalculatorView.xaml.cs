@@ -4,8 +4,6 @@ using System.Windows.Controls;
 using DevExpress.Xpf.Bars;
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Docking;
-using Fenrario.Apex.Client.Common.Core.ExtensionMethods;
-using Fenrario.Apex.Client.Common.Core.ExtensionMethods;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Foundation.Tools;
 using Fenrario.Apex.Client.WPF.Foundation.Tools;

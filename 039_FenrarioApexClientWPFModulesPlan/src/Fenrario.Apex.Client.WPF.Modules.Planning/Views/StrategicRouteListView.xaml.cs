@@ -12,7 +12,6 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Controls;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Tools;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Views;
-using Fenrario.Apex.Client.WPF.Modules.EntityTransfer.Commands;
 using Fenrario.Apex.Client.WPF.Modules.EntityTransfer.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.Planning;
@@ -64,7 +63,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.Views
 		protected override void EntityGridControl_ContextMenuOpening(ContextMenuOpeningPayload args) 
 		{
 			base.EntityGridControl_ContextMenuOpening(args);
-			args.Key = RouteType.StrategicBaseline.ToGuidKey();
+			args.Key = RouteType.Strategic.ToGuidKey();
 
 			DataStore.LocalEventAggregator.GetEvent<ExplorerEntityContextMenuOpeningEvent>().Publish(args);
 		}

@@ -8,6 +8,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces
     New = 0,
     Existing = 1,
     Cloned = 2,
-    EditingWithMappings = 3
+    EditingWithMappings = 3,
+    Rebuilt = 4
   }
 }

@@ -11,6 +11,15 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views.Planning
     public partial class CascadeScheduleView : BaseDialogView
     {
         /// <summary>
+        /// Initializes a new instance of the <see cref="CascadeScheduleView"/> class.
+        /// </summary>
+        public CascadeScheduleView(CascadeScheduleViewModel viewModel)
+        {
+            InitializeComponent();
+            ViewModel = viewModel;
+        }
+
+        /// <summary>
         /// Gets or sets the view model.
         /// </summary>
         /// <value>

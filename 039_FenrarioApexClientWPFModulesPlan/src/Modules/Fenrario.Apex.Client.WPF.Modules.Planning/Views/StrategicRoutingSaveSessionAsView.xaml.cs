@@ -1,8 +1,6 @@
 using System.Windows;
 using DevExpress.Xpf.Core;
-using Fenrario.Apex.Client.Common.Core.Client;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
-using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Factories;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Views;
 using Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels;
 using Microsoft.Practices.Prism.Events;

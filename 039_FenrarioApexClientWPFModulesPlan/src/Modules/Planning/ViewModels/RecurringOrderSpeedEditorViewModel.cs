@@ -14,7 +14,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
   using Microsoft.Practices.Unity;
 
   using Fenrario.Apex.Client.Common.Core.Models;
-  using Fenrario.Apex.Client.Common.Core.Models.Quantities;
+  using static Fenrario.Apex.Client.Common.Core.Models.Quantities;
   using Fenrario.Apex.Client.Common.Core.Tools;
   using Fenrario.Apex.Client.Common.Core.Validation;
   using Fenrario.Apex.Client.Common.Foundation.Interfaces;

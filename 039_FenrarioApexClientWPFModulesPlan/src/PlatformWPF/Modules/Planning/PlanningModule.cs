@@ -24,12 +24,9 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Views;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest;
-using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Views.EntityEditors;
-using Fenrario.Apex.Client.WPF.Infrastructure.Controls.ControlTools.FenrarioDockLayoutManager;
 using Fenrario.Apex.Client.WPF.Infrastructure.Passes.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Passes.Persistence;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services;
-using Fenrario.Apex.Client.WPF.Infrastructure.Services.EntityActions;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services.Interfaces;
 using Fenrario.Base.SystemExtensions;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions;
@@ -52,8 +49,6 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Controls;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Persistence;
 using Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Views;
 using DevExpress.Xpf.Grid;
-using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Converters;
-using Fenrario.Apex.Client.WPF.Infrastructure.Services.EntityActions.Routes;
 
 namespace Fenrario.Apex.Client.WPF.Modules.Planning
 {
@@ -152,14 +147,14 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning
 
         private void RegisterEntityPropertyDescriptorLists()
         {
-            _container.RegisterType<EntityPropertyDescriptorList<Route>, StrategicRoutePropertyDescriptorList>(RouteType.StrategicRoute.ToGuidKey());   
-            _container.RegisterType<EntityPropertyDescriptorList<Stop>, StrategicStopPropertyDescriptorList>(RouteType.StrategicRoute.ToGuidKey());
+            _container.RegisterType<EntityPropertyDescriptorList<Route>, StrategicRoutePropertyDescriptorList>(RouteType.Strategic.ToGuidKey());   
+            _container.RegisterType<EntityPropertyDescriptorList<Stop>, StrategicStopPropertyDescriptorList>(RouteType.Strategic.ToGuidKey());
         }
 
         private void RegisterEntityGridControls()
         {
-            _container.RegisterType<EntityGridControl<Route>, StrategicRouteGridControl>(RouteType.StrategicRoute.ToGuidKey());
-            _container.RegisterType<EntityGridControl<Stop>, StrategicStopGridControl>(RouteType.StrategicRoute.ToGuidKey());       
+            _container.RegisterType<EntityGridControl<Route>, StrategicRouteGridControl>(RouteType.Strategic.ToGuidKey());
+            _container.RegisterType<EntityGridControl<Stop>, StrategicStopGridControl>(RouteType.Strategic.ToGuidKey());       
             _container.RegisterType<EntityGridControl<RecurringOrder>, RecurringOrderGridControl>();
         }
 
@@ -223,7 +218,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning
             if (UserPermissions.HasDispatch || UserPermissions.HasRouting)
             {
                 var openViewCommand = _container.Resolve<IOpenViewCommand>();
-                openViewCommand.TargetRegionName = DefaultRegionNames.WorkspaceRegion;
+                openViewCommand.TargetRegionName = RegionTool.WorkspaceRegion;
                 openViewCommand.ViewType = typeof(ServicePatternAnalyzerView);
                 _applicationCommandManager.AddMenuItem(_applicationCommandManager.PlanningMenu, "ServicePatternAnalyzer", ProjectResources.ServicePatternAnalyzerTitle,
                         ProjectResources.ServicePatternAnalyzer16x16, openViewCommand, true, null, true, ProjectResources.ServicePatternAnalyzerTooltip);
@@ -554,14 +549,14 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning
             _container.RegisterType<IEntityDataService<Route>, RouteDataService>();
             _container.RegisterType<IEntityToolbar<Route>, RouteToolbar>();
             _container.RegisterType<IEntityToolbarViewModel<Route>, EntityToolbarViewModel<Route>>();
-            _container.RegisterType<GridExplorerDetailViewModel<Route>, StrategicRouteGridExplorerDetailViewModel>(RouteType.StrategicRoute.ToGuidKey());
-            _container.RegisterType<IEntityListViewExporter<Route>, StrategicRouteListViewExporter>(RouteType.StrategicRoute.ToGuidKey());
-            _container.RegisterType<IEntityListView<Route>, IStrategicRouteListView>(RouteType.StrategicRoute.ToGuidKey());
+            _container.RegisterType<GridExplorerDetailViewModel<Route>, StrategicRouteGridExplorerDetailViewModel>(RouteType.Strategic.ToGuidKey());
+            _container.RegisterType<IEntityListViewExporter<Route>, StrategicRouteListViewExporter>(RouteType.Strategic.ToGuidKey());
+            _container.RegisterType<IEntityListView<Route>, IStrategicRouteListView>(RouteType.Strategic.ToGuidKey());
             _container.RegisterType<IStrategicRouteListView, StrategicRouteListView>();
 
             _container.RegisterType<IEntityToolbar<Stop>, StopToolbar>();
             _container.RegisterType<IEntityToolbarViewModel<Stop>, EntityToolbarViewModel<Stop>>();
-            _container.RegisterType<GridExplorerDetailViewModel<Stop>, StrategicStopGridExplorerDetailViewModel>(RouteType.StrategicRoute.ToGuidKey());
+            _container.RegisterType<GridExplorerDetailViewModel<Stop>, StrategicStopGridExplorerDetailViewModel>(RouteType.Strategic.ToGuidKey());
 
             _container.RegisterType<EntityPlotInfoConfigurationViewModel<Route>, EntityPlotInfoConfigurationViewModel<Route>>();
             _container.RegisterType<PlotInfoConfigurationView<Route>, PlotInfoConfigurationView<Route>>();
@@ -603,7 +598,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning
             string menuHint = ProjectResources.ResourceManager.GetString(String.Format("Planning_Menu_{0}_Hint", name));
 
             IOpenViewCommand newOpenViewCommand = _container.Resolve<IOpenViewCommand>();
-            newOpenViewCommand.TargetRegionName = DefaultRegionNames.WorkspaceRegion;
+            newOpenViewCommand.TargetRegionName = RegionTool.WorkspaceRegion;
             newOpenViewCommand.ViewType = viewType;
             newOpenViewCommand.OpenViewParameter = parameter;
 
@@ -622,7 +617,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning
         private void RecurringOrdersViewExecute()
         {
             IOpenViewCommand newOpenViewCommand = _container.Resolve<IOpenViewCommand>();
-            newOpenViewCommand.TargetRegionName = DefaultRegionNames.WorkspaceRegion;
+            newOpenViewCommand.TargetRegionName = RegionTool.WorkspaceRegion;
             newOpenViewCommand.ViewType = typeof(IEntityListView<RecurringOrder>);
             newOpenViewCommand.Execute(null);
         }
@@ -640,7 +635,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning
         private void RoutedRecurringOrdersViewExecute()
         {
             IOpenViewCommand newOpenViewCommand = _container.Resolve<IOpenViewCommand>();
-            newOpenViewCommand.TargetRegionName = DefaultRegionNames.WorkspaceRegion;
+            newOpenViewCommand.TargetRegionName = RegionTool.WorkspaceRegion;
             newOpenViewCommand.ViewType = typeof(RoutedRecurringOrderListView);
             newOpenViewCommand.Execute(null);
         }
@@ -658,7 +653,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning
         private void RecurringOrdersOriginSummaryViewExecute()
         {
             IOpenViewCommand newOpenViewCommand = _container.Resolve<IOpenViewCommand>();
-            newOpenViewCommand.TargetRegionName = DefaultRegionNames.WorkspaceRegion;
+            newOpenViewCommand.TargetRegionName = RegionTool.WorkspaceRegion;
             newOpenViewCommand.ViewType = typeof (RecurringOrdersOriginSummaryListView);
             newOpenViewCommand.Execute(null);
         }
@@ -684,7 +679,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning
             }
 
             IOpenViewCommand newOpenViewCommand = _container.Resolve<IOpenViewCommand>();
-            newOpenViewCommand.TargetRegionName = DefaultRegionNames.WorkspaceRegion;
+            newOpenViewCommand.TargetRegionName = RegionTool.WorkspaceRegion;
             newOpenViewCommand.ViewType = typeof(CreateStrategicPlanView);
             newOpenViewCommand.Execute(null);
         }
@@ -719,7 +714,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning
         {
             IOpenViewCommand newOpenViewCommand = _container.Resolve<IOpenViewCommand>();
             newOpenViewCommand.ViewType = typeof(PrintMultipleMapsView);
-            newOpenViewCommand.TargetRegionName = DefaultRegionNames.WorkspaceRegion;
+            newOpenViewCommand.TargetRegionName = RegionTool.WorkspaceRegion;
             newOpenViewCommand.Execute(null);
         }
 
@@ -731,7 +726,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning
         {
             IOpenViewCommand newOpenViewCommand = _container.Resolve<IOpenViewCommand>();
             newOpenViewCommand.ViewType = typeof(DepotPlanningManifestView);
-            newOpenViewCommand.TargetRegionName = DefaultRegionNames.WorkspaceRegion;
+            newOpenViewCommand.TargetRegionName = RegionTool.WorkspaceRegion;
             newOpenViewCommand.Execute(null);
         }
 
@@ -831,7 +826,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning
 
             var newOpenViewCommand = _container.Resolve<IOpenViewCommand>();
             newOpenViewCommand.OpenViewParameter = PlanningSessionContext.Current.Session;
-            newOpenViewCommand.TargetRegionName = DefaultRegionNames.WorkspaceRegion;
+            newOpenViewCommand.TargetRegionName = RegionTool.WorkspaceRegion;
             newOpenViewCommand.ViewType = typeof(IExportPlanningSolutionView);
             newOpenViewCommand.Execute(null);
         }

@@ -28,6 +28,7 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Services;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services.Interfaces;
 using Fenrario.Apex.Client.WPF.Modules.Planning.Resources;
 using Fenrario.Base.Spatial;
+using Viewport = Fenrario.Base.Spatial.Viewport;
 using Fenrario.Base.DynamicLinq;
 using Fenrario.Base.QueryExpressions;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;

@@ -34,6 +34,7 @@ using Fenrario.Apex.Client.WPF.Modules.Planning.Views;
 using Fenrario.Apex.Client.WPF.Modules.Planning.Views.Resources;
 using Fenrario.Base.SystemExtensions;
 using Fenrario.Base.TimeZone;
+using WorldTimeZone = Fenrario.Base.TimeZone.WorldTimeZone;
 
 namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
 {

@@ -7,7 +7,7 @@ using System.Windows.Input;
 using Microsoft.Practices.Prism.Events;
 using Microsoft.Practices.Unity;
 using Fenrario.Apex.Client.Common.Core.Models;
-using Fenrario.Apex.Client.Common.Core.Models.ManipulationResult;
+using static Fenrario.Apex.Client.Common.Core.Models.ManipulationResult;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Foundation.Commands;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;

@@ -2,7 +2,7 @@ using System.Windows;
 using System.Windows.Controls;
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Grid;
-using Fenrario.Apex.Client.Common.Core.Models.ServicePatternAnalyzerResult;
+using static Fenrario.Apex.Client.Common.Core.Models.ServicePatternAnalyzerResult;
 
 namespace Fenrario.Apex.Client.WPF.Modules.Planning.Views
 {

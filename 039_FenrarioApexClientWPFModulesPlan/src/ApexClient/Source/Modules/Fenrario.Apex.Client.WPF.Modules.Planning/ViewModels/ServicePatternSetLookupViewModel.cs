@@ -14,8 +14,6 @@ using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using System.Collections.Generic;
 using System.Windows.Input;
 using System.Windows.Threading;
-using Fenrario.Apex.Client.WPF.Modules.Planning.Interfaces;
-using Fenrario.Apex.Client.WPF.Modules.Planning.PropertyEditors;
 using Fenrario.Apex.Client.WPF.Modules.Planning.Views.Resources;
 
 namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels

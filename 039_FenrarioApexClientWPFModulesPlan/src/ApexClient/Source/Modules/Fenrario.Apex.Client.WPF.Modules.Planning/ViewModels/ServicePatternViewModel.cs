@@ -1,5 +1,4 @@
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Models;
-using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.PropertyEditors;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
 using Fenrario.Apex.Client.WPF.Modules.Planning.Resources;
@@ -14,9 +13,9 @@ using System.Windows.Input;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Globalization;
-using Fenrario.Apex.Client.Common.Core.Utilities;
 using Fenrario.Apex.Client.WPF.Modules.Planning.Views.Resources;
 using Fenrario.Base.Temporal;
+using DayOfWeekFlags = Fenrario.Apex.Client.Common.Core.Models.DayOfWeekFlags;
 
 namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
 {

@@ -14,7 +14,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
     using Microsoft.Practices.Unity;
 
     using Fenrario.Apex.Client.Common.Core.Models;
-    using Fenrario.Apex.Client.Common.Core.Models.AutomaticPlacement;
+    using static Fenrario.Apex.Client.Common.Core.Models.AutomaticPlacement;
     using Fenrario.Apex.Client.Common.Foundation.Interfaces;
     using Fenrario.Apex.Client.WPF.Foundation.Commands;
     using Fenrario.Apex.Client.WPF.Foundation.Interfaces;

@@ -1,6 +1,5 @@
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Core.Validation;
-using Fenrario.Apex.Client.Common.Foundation.Validation;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Foundation.Services;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
@@ -20,7 +19,6 @@ using System.Globalization;
 using System.Linq;
 using Microsoft.Practices.Unity;
 using Fenrario.Apex.Client.WPF.Infrastructure.Controls.Interfaces;
-using Fenrario.Apex.Client.WPF.Infrastructure.Controls.Controls;
 
 namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
 {

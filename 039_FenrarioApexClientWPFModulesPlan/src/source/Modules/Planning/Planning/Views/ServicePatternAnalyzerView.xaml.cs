@@ -4,7 +4,7 @@ using System.Windows.Data;
 using System.Windows.Input;
 using DevExpress.Xpf.Grid;
 using Fenrario.Apex.Client.Common.Core.Models;
-using Fenrario.Apex.Client.Common.Core.Models.ServicePatternAnalyzerResult;
+using static Fenrario.Apex.Client.Common.Core.Models.ServicePatternAnalyzerResult;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Foundation.Commands;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;

@@ -3,7 +3,6 @@ using M = Fenrario.Apex.Client.Common.Core.Models;
 using System.Collections.Generic;
 using System.Linq;
 using Microsoft.Practices.Unity;
-using Fenrario.Apex.Client.WPF.Infrastructure.Passes.Unity;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using MManifestEntityActions=Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions;

@@ -13,7 +13,7 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services.Events;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services.Interfaces;
-using Fenrario.Apex.Client.WPF.Infrastructure.Services.UpdateDeliveryDaysService;
+using static Fenrario.Apex.Client.WPF.Infrastructure.Services.UpdateDeliveryDaysService;
 using Fenrario.Apex.Client.WPF.Modules.Planning.Views.Resources;
 
 namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels

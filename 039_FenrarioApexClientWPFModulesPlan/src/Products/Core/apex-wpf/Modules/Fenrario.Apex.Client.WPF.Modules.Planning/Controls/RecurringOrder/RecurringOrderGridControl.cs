@@ -11,7 +11,6 @@ using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Utils.Themes;
 using Microsoft.Practices.ServiceLocation;
 using Microsoft.Practices.Unity;
-using Fenrario.Apex.Client.Common.Core.DependencyInjection;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.WPF.Foundation.Services;
@@ -21,7 +20,6 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces.Controls;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Models;
-using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Converters;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Models;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Controls;
@@ -30,6 +28,7 @@ using Microsoft.Practices.Prism.Events;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services;
 using Fenrario.Base.Temporal;
 using DevExpress.Utils;
+using DayOfWeekFlags = Fenrario.Apex.Client.Common.Core.Models.DayOfWeekFlags;
 
 namespace Fenrario.Apex.Client.WPF.Modules.Planning.Controls
 {

@@ -33,6 +33,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
     using Fenrario.Apex.Client.WPF.Modules.Planning.Views;
 
     using ICommand = System.Windows.Input.ICommand;
+    using SessionMode = Fenrario.Apex.Client.Common.Core.Models.SessionMode;
 
     public class CreateStrategicPlanViewModel : EditableViewModel, ICreateStrategicPlanViewModel
     {
@@ -352,7 +353,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
             if (_createTerritoriesJobInfo != null)
             {
                 CheckStateAndFireJobCompleteEvent(_createTerritoriesJobInfo);
-                if (_createTerritoriesJobInfo.State == JobState.Complete)
+                if (_createTerritoriesJobInfo.State == JobState.Completed)
                 {
                     if (_createTerritoriesJobInfo.Result != null)
                     {
@@ -370,7 +371,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
                     IsRouting = false;
                     State = CreateStrategicPlanState.RoutingComplete;
                 }
-                else if (_createTerritoriesJobInfo.State == JobState.Failed)
+                else if (_createTerritoriesJobInfo.State == JobState.Error)
                 {
                     if (IsCancelling)
                     {
@@ -401,7 +402,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
             if (_strategicRoutingJobInfo != null)
             {
                 CheckStateAndFireJobCompleteEvent(_strategicRoutingJobInfo);
-                if (_strategicRoutingJobInfo.State == JobState.Complete)
+                if (_strategicRoutingJobInfo.State == JobState.Completed)
                 {
                     if (_strategicRoutingJobInfo.Result != null)
                     {
@@ -431,7 +432,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
                     }
                     IsRouting = false;
                 }
-                else if (_strategicRoutingJobInfo.State == JobState.Failed)
+                else if (_strategicRoutingJobInfo.State == JobState.Error)
                 {
                     if (IsCancelling)
                     {
@@ -508,7 +509,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
 
         private void CheckStateAndFireJobCompleteEvent(JobInfo jobInfo)
         {
-            if (jobInfo.State == JobState.Cancelled || jobInfo.State == JobState.Failed || jobInfo.State == JobState.Complete)
+            if (jobInfo.State == JobState.Cancelled || jobInfo.State == JobState.Error || jobInfo.State == JobState.Completed)
             {
                 _eventAggregator.GetEvent<StrategicPlannerJobCompleteEvent>().Publish(jobInfo.EntityKey);
             }
@@ -607,7 +608,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
             }
             catch (FaultException<TransferErrorCode> fe)
             {
-                if (fe.Detail.Status == ErrorCode.Apex_AppM_502_InvalidParameter)
+                if (fe.Detail.Status == ErrorCode.InvalidParameter)
                 {
                     if (fe.Message.Contains("cannot be null or empty"))
                     {

@@ -101,6 +101,12 @@ namespace Fenrario.Apex.Client.Common.Core.Models
             
             [System.Runtime.Serialization.EnumMemberAttribute()]
             NumberOfOrders = 6,
+
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            None = 7,
+
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            StopDuration = 8,
         }
     }
 }

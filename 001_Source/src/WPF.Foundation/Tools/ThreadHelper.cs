@@ -56,6 +56,17 @@ namespace Fenrario.Apex.Client.WPF.Foundation.Tools
             dispatcher.Invoke(action);
         }
 
+        /// <summary>
+        /// Runs an action on the UI thread and returns when it has run; shows the application busy meanwhile if asked.
+        /// </summary>
+        public static void RunOnUIAndWait(Action action, bool useWaitService)
+        {
+            using (useWaitService ? new ApplicationWaitService() : null)
+            {
+                RunOnUIAndWait(action);
+            }
+        }
+
         #endregion
 
         #region Background

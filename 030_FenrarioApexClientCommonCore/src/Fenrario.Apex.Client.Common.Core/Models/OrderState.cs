@@ -102,6 +102,18 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
 
         [global::System.Runtime.Serialization.EnumMemberAttribute()]
         Orphaned = 30,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        Pending = 31,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        Open = 32,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        CancelSent = 33,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        CancelledDeleted = 34,
     }
 }
 

@@ -119,6 +119,10 @@ namespace Fenrario.Apex.Client.Common.Core.Models
             VALIDATE_INSERT = 4,
             LoadingDataTree = 5,
             ImportProcessCompletion = 6,
+            EndModification = 7,
+            EndSession = 8,
+            SaveFromPlanning = 9,
+            Transferred = 10,
         }
     }
 

@@ -24,6 +24,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.Models
             BinaryMask,
             XAndSpaceMask,
             None,
+            Routed,
         }
 
         public enum DaysColumnFormat
@@ -31,6 +32,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.Models
             LetterMask,
             BinaryMask,
             None,
+            RouteId,
         }
 
         [DataMember]

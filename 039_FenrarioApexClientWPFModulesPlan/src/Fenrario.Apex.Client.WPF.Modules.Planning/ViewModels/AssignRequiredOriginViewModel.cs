@@ -226,18 +226,18 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
                 return;
             }
 
-            if (jobInfo.State == JobState.Canceled || jobInfo.State == JobState.Failed || jobInfo.State == JobState.Completed)
+            if (jobInfo.State == JobState.Cancelled || jobInfo.State == JobState.Error || jobInfo.State == JobState.Completed)
             {
                 _eventAggregator.GetEvent<StrategicPlannerJobCompleteEvent>().Publish(jobInfo.EntityKey);
             }
 
             switch (jobInfo.State)
             {
-                case JobState.New:
+                case JobState.Created:
                 case JobState.Running:
                     ProgressBarViewModel.ProgressValue = jobInfo.PercentComplete;
                     break;
-                case JobState.Canceled:
+                case JobState.Cancelled:
                     ShowAssignButton = true;
                     CommandManager.InvalidateRequerySuggested();
                     break;
@@ -247,7 +247,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
                     ShowAssignButton = true;
                     CommandManager.InvalidateRequerySuggested();
                     break;
-                case JobState.Failed:
+                case JobState.Error:
                     ShowAssignButton = true;
                     CommandManager.InvalidateRequerySuggested();
                     break;

@@ -161,7 +161,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
             Color = item.Color;
             PatternType = item.PatternType;
 
-            if (editState == EntityEditState.Added && item.Levels == null)
+            if (editState == EntityEditState.New && item.Levels == null)
             {
                 item.Levels = new ServicePatternLevel[0];
             }

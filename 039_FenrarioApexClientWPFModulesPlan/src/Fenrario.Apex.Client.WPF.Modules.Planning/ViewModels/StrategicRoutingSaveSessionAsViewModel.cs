@@ -209,7 +209,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
                     continue;
                 }
 
-                if (jobInfo.State == JobState.Complete)
+                if (jobInfo.State == JobState.Completed)
                 {
                     if (jobInfo.Result.Error != SaveSessionAsError.None)
                     {
@@ -225,11 +225,11 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
                         }
                     }
                 }
-                else if (jobInfo.State == JobState.Failed)
+                else if (jobInfo.State == JobState.Error)
                 {
                     SetState(SaveSessionAsState.Error, jobInfo.FailureReason.ToLocalizedString());
                 }
-                else if (jobInfo.State == JobState.Canceled)
+                else if (jobInfo.State == JobState.Cancelled)
                 {
                     SetState(SaveSessionAsState.Canceled, null);
                 }

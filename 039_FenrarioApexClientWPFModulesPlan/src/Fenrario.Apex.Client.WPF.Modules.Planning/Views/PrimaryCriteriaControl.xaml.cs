@@ -45,7 +45,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.Views
 			TargetTypes = new Dictionary<CalculateCreateTerritoriesTargetsParameters.TargetType, object>();
 			foreach (CalculateCreateTerritoriesTargetsParameters.TargetType targetType in Enum.GetValues(typeof(CalculateCreateTerritoriesTargetsParameters.TargetType)))
 			{
-				if (targetType == CalculateCreateTerritoriesTargetsParameters.TargetType.Time)
+				if (targetType == CalculateCreateTerritoriesTargetsParameters.TargetType.ServiceTime)
 				{
 					TargetTypes.Add(targetType, TimeSpan.Zero);
 				}
@@ -117,12 +117,12 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.Views
 
 			primaryCriteriaControl.TargetTypes[oldValue] = primaryCriteriaControl.TargetValueTextBox.EditValue;
 
-			if (newValue == CalculateCreateTerritoriesTargetsParameters.TargetType.Time)
+			if (newValue == CalculateCreateTerritoriesTargetsParameters.TargetType.ServiceTime)
 			{
 				primaryCriteriaControl.SetupTimeSpanMask();
 				primaryCriteriaControl.TargetValue = primaryCriteriaControl.TargetTypes[newValue];
 			}
-			else if(newValue == CalculateCreateTerritoriesTargetsParameters.TargetType.Stops ||
+			else if(newValue == CalculateCreateTerritoriesTargetsParameters.TargetType.NumberOfStops ||
 				newValue == CalculateCreateTerritoriesTargetsParameters.TargetType.StopDuration ||
 				newValue == CalculateCreateTerritoriesTargetsParameters.TargetType.None)
 			{

@@ -7,6 +7,7 @@ using DevExpress.Xpf.Grid;
 using Microsoft.Practices.ServiceLocation;
 using Microsoft.Practices.Unity;
 using Fenrario.Apex.Client.Common.Core.Models;
+using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Controls;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Views;
 using Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels;
@@ -17,7 +18,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.Views
     /// <summary>
     /// Interaction logic for RecurringOrderServicePatternSetEditorView.xaml
     /// </summary>
-    public partial class RecurringOrderServicePatternSetEditorView
+    public partial class RecurringOrderServicePatternSetEditorView : IRecurringOrderServicePatternSetEditorView
     {
         #region Fields
 

@@ -30,7 +30,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
 			CalculateCommand = new DelegateCommandEx(CalculatedTerritoryValuesExecute, CanCalcualtedTerritoryExecute, true);
 			Close = new DelegateCommandEx(FireRequestClose, CanCloseExecute, _logger, true);
 			this._targetValue = 0;
-			this._targetType = CalculateCreateTerritoriesTargetsParameters.TargetType.Orders;
+			this._targetType = CalculateCreateTerritoriesTargetsParameters.TargetType.NumberOfOrders;
 			HeaderViewModels = new List<SummaryItemViewModel>();
 		}
 
@@ -94,7 +94,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
 			var parameters = new CalculateCreateTerritoriesTargetsParameters();
 			parameters.SessionEntityKey = PlanningSessionContext.GetCurrentSessionKey().Value;
 			parameters.Target = this.TargetType;
-			if (this._targetType == CalculateCreateTerritoriesTargetsParameters.TargetType.CumServiceTime)
+			if (this._targetType == CalculateCreateTerritoriesTargetsParameters.TargetType.ServiceTime)
 			{
 				TimeSpan times = (TimeSpan)this.TargetValue;
 				parameters.TargetValue = times.Ticks;
@@ -119,7 +119,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
 				return new CreateTerritoriesTargetValues();
 			Double targetValue = 0;
 
-			if (this._targetType == CalculateCreateTerritoriesTargetsParameters.TargetType.CumServiceTime)
+			if (this._targetType == CalculateCreateTerritoriesTargetsParameters.TargetType.ServiceTime)
 			{
 				targetValue = ((TimeSpan)TargetValue).Ticks;
 			}
@@ -145,7 +145,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
 			var totalTargetParameters = TerritoryCalculator.SumTargetParameters(availableRecurringOrders);
 
 			int divisionNumber = 0;
-			if (TargetType == CalculateCreateTerritoriesTargetsParameters.TargetType.Orders)
+			if (TargetType == CalculateCreateTerritoriesTargetsParameters.TargetType.NumberOfOrders)
 			{
 				divisionNumber = (int)targetValue;
 			}

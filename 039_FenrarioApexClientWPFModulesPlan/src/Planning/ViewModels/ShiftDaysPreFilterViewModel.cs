@@ -10,6 +10,8 @@ using Fenrario.Apex.Client.WPF.Modules.Planning.Views;
 using System.Collections.Generic;
 using System.Linq;
 using Fenrario.Apex.Client.WPF.Modules.Planning.Views.Resources;
+using PlanningPreFilterView = Fenrario.Apex.Client.WPF.Modules.Planning.Views.Resources.PlanningPreFilterView;
+using ShiftDaysView = Fenrario.Apex.Client.WPF.Modules.Planning.Views.ShiftDaysView;
 
 namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
 {

@@ -676,6 +676,8 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 		/// </summary>
 		[EnumMember()] 
 		RemotingServerNoJobService = 265,
+		[EnumMember()]
+		InvalidTransfer = 266,
 	}
 	#endregion
 	#region ErrorReason

@@ -807,6 +807,8 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         DegMinTenThousandsOfMin,
         [System.Runtime.Serialization.EnumMember]
         Default,
+        [System.Runtime.Serialization.EnumMember]
+        Csv,
     }
 
 

@@ -4,6 +4,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces
 	{
 		Paged,
 		NonPaged,
-		None
+		None,
+		Recurring,
 	}
 }

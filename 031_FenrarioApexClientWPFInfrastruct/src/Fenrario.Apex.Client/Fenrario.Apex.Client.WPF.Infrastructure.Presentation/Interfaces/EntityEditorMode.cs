@@ -14,5 +14,11 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces
     Reload = 6,
     View = 7,
     Parented = 8,
+    Continuous = 9,
+    Standard = 10,
+    DeleteMultiple = 11,
+    Add = 12,
+    New = 13,
+    AssignNew = 14,
   }
 }

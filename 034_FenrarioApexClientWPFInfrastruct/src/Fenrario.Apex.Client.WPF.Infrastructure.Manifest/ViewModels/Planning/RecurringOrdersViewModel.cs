@@ -60,6 +60,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.Planning
             Routed = 3,
             LocationsOriginSummary = 4,
             DepotPlanning = 5,
+            Transfer = 6,
         }
 
         #endregion

@@ -14,9 +14,9 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.Views
         /// </summary>
         public CancelJobButton()
         {
-            ImageSource = ImageTool.BitmapToBitmapSource(StrategicRoutingSaveSessionAsView.CancelButtonImage);
-            Caption = StrategicRoutingSaveSessionAsView.CancelJobCaption;
-            ToolTip = StrategicRoutingSaveSessionAsView.CancelJobTooltip;
+            ImageSource = ImageTool.BitmapToBitmapSource(Views.Resources.StrategicRoutingSaveSessionAsView.CancelButtonImage);
+            Caption = Views.Resources.StrategicRoutingSaveSessionAsView.CancelJobCaption;
+            ToolTip = Views.Resources.StrategicRoutingSaveSessionAsView.CancelJobTooltip;
         }
     }
 }

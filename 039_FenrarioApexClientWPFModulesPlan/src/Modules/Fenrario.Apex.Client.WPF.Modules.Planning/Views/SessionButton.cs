@@ -14,9 +14,9 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.Views
         /// </summary>
         public SessionButton()
         {
-            ImageSource = ImageTool.BitmapToBitmapSource(StrategicRoutingSaveSessionAsView.SessionsIconImage);
-            Caption = StrategicRoutingSaveSessionAsView.SaveSessionCaption;
-            ToolTip = StrategicRoutingSaveSessionAsView.SaveSessionTooltip;
+            ImageSource = ImageTool.BitmapToBitmapSource(Views.Resources.StrategicRoutingSaveSessionAsView.SessionsIconImage);
+            Caption = Views.Resources.StrategicRoutingSaveSessionAsView.SaveSessionCaption;
+            ToolTip = Views.Resources.StrategicRoutingSaveSessionAsView.SaveSessionTooltip;
         }
     }
 }

@@ -21,7 +21,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.Views
         {
             this.InitializeComponent();
             this.IsStandardDescribable = false;
-            this.IdentifierCaption = Resources.RecurringOrderEditView.IdentifierCaption;
+            this.IdentifierCaption = Views.Resources.RecurringOrderEditView.IdentifierCaption;
         }
 
         /// <summary>

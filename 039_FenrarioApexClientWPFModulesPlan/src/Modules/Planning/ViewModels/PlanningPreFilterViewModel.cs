@@ -17,6 +17,7 @@ using Fenrario.Apex.Client.Common.Core.Tools;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Models;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Events;
 using DevExpress.Xpf.Editors;
+using DayOfWeek = System.DayOfWeek;
 
 namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
 {

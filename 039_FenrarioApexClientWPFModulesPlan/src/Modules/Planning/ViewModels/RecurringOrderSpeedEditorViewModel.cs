@@ -34,6 +34,9 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
   using Fenrario.Apex.Client.WPF.Modules.Planning.Views.Resources;
   using Fenrario.Base.SystemExtensions;
   using Fenrario.Base.Temporal;
+  using DayOfWeek = System.DayOfWeek;
+  using DayOfWeekFlags = Fenrario.Base.Temporal.DayOfWeekFlags;
+  using CoreDayOfWeekFlags = Fenrario.Apex.Client.Common.Core.Models.DayOfWeekFlags;
 
   public class RecurringOrderSpeedEditorViewModel : RecurringOrderServicePatternSetEditorBaseViewModel, IExplorerDetailViewModel, IRecurringOrderSpeedEditorViewModel
   {
@@ -139,9 +142,9 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
         }
 
         ServicePatternSet = _recurringOrder.ServicePatternSet;
-        foreach (Field field in Enum.GetValues(typeof(Field)))
+        foreach (Field @field in Enum.GetValues(typeof(Field)))
         {
-          CycleQuantities[field] = RecurringOrder.DeliveryQuantities[field].RoundToPrec(Quantities.Size1Validator.Precision);
+          CycleQuantities[@field] = RecurringOrder.DeliveryQuantities[@field].RoundToPrec(Quantities.Size1Validator.Precision);
         }
 
         // We don't call CycleQuantitiesPropertyChanged here because there's a chance that the SelectedServicePattern will be null is the RecurringOrder has no
@@ -174,7 +177,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
             }
 
             DaysOfTheWeekViewModel.PropertyChanged -= DaysOfTheWeekViewModelPropertyChanged;
-            DaysOfTheWeekViewModel.DaysOfWeek = dayOfWeekFlags;
+            DaysOfTheWeekViewModel.DaysOfWeek = (CoreDayOfWeekFlags)dayOfWeekFlags;
             DaysOfTheWeekViewModel.PropertyChanged += DaysOfTheWeekViewModelPropertyChanged;
 
             foreach (int weekNumber in _recurringOrder.DeliveryWeeks)
@@ -304,7 +307,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
 
         // Store the last set value for comparison after being reset
         // by some of the other commands below.
-        DayOfWeekFlags? previousDaysValue = SelectedServicePattern?.DaysOfWeekProperty;
+        var previousDaysValue = SelectedServicePattern?.DaysOfWeekProperty;
 
         _servicePatternSet = value;
         this.OnPropertyChanged("ServicePatternSet");
@@ -546,9 +549,9 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
         if (requestedBaseWeeksValid)
         {
           bool isLoadValid =
-            RemainingQuantities.Size1.EQ(0) &&
-            RemainingQuantities.Size2.EQ(0) &&
-            RemainingQuantities.Size3.EQ(0);
+            RemainingQuantities.Size1 == 0 &&
+            RemainingQuantities.Size2 == 0 &&
+            RemainingQuantities.Size3 == 0;
           if (!isLoadValid)
           {
             return new ValidationResult(false, RecurringOrderSpeedEditorView.LoadValidationCaption);
@@ -733,7 +736,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
         Enum.GetValues(typeof(RecurringOrderPlacement.PlacementMethod))
           .OfType<RecurringOrderPlacement.PlacementMethod>()
           .FirstOrDefault(p => StopRecurringOrderRouteInsertMenuItem.Identifier.Contains(p.ToString()));
-      placement.RoutePlacementMethod = nullablePlacementMethod;
+      placement.RoutePlacementMethod = nullablePlacementMethod.GetValueOrDefault();
       placement.ShouldForcePlacement = StopRecurringOrderRouteInsertMenuItem.Identifier.Contains("Force");
 
       List<RecurringOrder> failedOrders = new List<RecurringOrder>();
@@ -883,7 +886,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
       }
       else if (SelectedServicePattern is DayOfWeekServicePattern)
       {
-        DayOfWeekFlags selectedDays = SelectedServicePattern.DaysOfWeekProperty;
+        DayOfWeekFlags selectedDays = SelectedServicePattern.DaysOfWeekProperty.ToBaseDayOfWeekFlags();
         int day = 0;
         foreach (DayOfWeek dayOfWeek in Enum.GetValues(typeof(DayOfWeek)))
         {
@@ -970,9 +973,9 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
       DayOfWeekFlags dayOfWeekFlags = DaysOfTheWeekViewModel.DaysOfWeek.ToBaseDayOfWeekFlags();
       double[] quantity = new Quantities
         {
-          Size1 = CycleQuantities.Size1,
-          Size2 = CycleQuantities.Size2,
-          Size3 = CycleQuantities.Size3
+          Size1 = (double)CycleQuantities.Size1,
+          Size2 = (double)CycleQuantities.Size2,
+          Size3 = (double)CycleQuantities.Size3
         }.ToArray();
       double[][] results = quantity.DistributeEvenly(WeekViewModels.Count(w => w.Checked), Quantities.Size1Validator.Precision);
       int numberOfSetDayOfWeekFlags = new BitArray(new[] { (int)dayOfWeekFlags }).OfType<bool>().Count(x => x);
@@ -1041,7 +1044,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
       TimePeriodServicePattern timeUnitServicePattern = SelectedServicePattern as TimePeriodServicePattern;
       if (timeUnitServicePattern != null)
       {
-        DayOfWeekFlags dayOfWeekFlags = timeUnitServicePattern.GetDayOfWeekFlags((SelectedCurrentWeek - 1), (SelectedStartingDay - 1));
+        DayOfWeekFlags dayOfWeekFlags = timeUnitServicePattern.GetDayOfWeekFlags((SelectedCurrentWeek - 1), (SelectedStartingDay - 1)).ToBaseDayOfWeekFlags();
 
         DaysOfTheWeekViewModel.PropertyChanged -= DaysOfTheWeekViewModelPropertyChanged;
         DaysOfTheWeekViewModel.DaysOfWeek = timeUnitServicePattern.GetDayOfWeekFlags((SelectedCurrentWeek - 1), (SelectedStartingDay - 1));

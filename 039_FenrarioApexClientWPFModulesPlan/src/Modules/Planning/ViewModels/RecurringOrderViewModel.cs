@@ -63,7 +63,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
             get { return _currentClientOrderType; }
             set
             {
-                _childViewModelPopulateRequired = _currentClientOrderType != ClientOrderType.Undefined;
+                _childViewModelPopulateRequired = _currentClientOrderType != ClientOrderType.None;
                 if (_currentClientOrderType != value)
                 {
                     _currentClientOrderType = value;
@@ -125,7 +125,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
             order = order ?? new RecurringOrder();
             switch (CurrentClientOrderType)
             {
-                case Common.Core.Models.ClientOrderType.SimpleOrder:
+                case Common.Core.Models.ClientOrderType.Simple:
                     order = order.ClientType != CurrentClientOrderType
                                 ? new SimpleRecurringOrder()
                                 : order;
@@ -201,7 +201,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
                 {
                     itemToPopulate = new SimpleRecurringOrder();
                 }
-                IsNewOrder = state != EntityEditState.Editing;
+                IsNewOrder = state != EntityEditState.Existing;
 
                 base.Populate(itemToPopulate, state, existingEntities);
 
@@ -217,7 +217,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
         {
             switch (CurrentClientOrderType)
             {
-                case Common.Core.Models.ClientOrderType.SimpleOrder:
+                case Common.Core.Models.ClientOrderType.Simple:
                     {
                         item = new SimpleRecurringOrder(item);
                         var order = item as SimpleRecurringOrder;

@@ -11,6 +11,7 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services;
 using Fenrario.Apex.Client.WPF.Modules.Planning.Views.Resources;
+using DayOfWeek = System.DayOfWeek;
 
 namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
 {
@@ -105,7 +106,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
             SessionMode = item.Mode;
             DoNotPurge = item.DoNotPurge;
 
-            if (editState == EntityEditState.AddNew || editState == EntityEditState.Copy)
+            if (editState == EntityEditState.New || editState == EntityEditState.Cloned)
             {
                 CycleWeeks = item.NumberOfTimeUnits;
                 SessionDate = item.StartDateValue;

@@ -23,6 +23,9 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 
             [System.Runtime.Serialization.EnumMember]
             OrderRegionTimeZone = 2,
+
+            [System.Runtime.Serialization.EnumMember]
+            UseRegionSettings = 3,
         }
 
         [GeneratedCode("System.Runtime.Serialization", "4.0.0.0")]
@@ -40,6 +43,9 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 
             [System.Runtime.Serialization.EnumMember]
             PointOfOrderCollection = 3,
+
+            [System.Runtime.Serialization.EnumMember]
+            PlanAssigned = 4,
         }
 
         [GeneratedCode("System.Runtime.Serialization", "4.0.0.0")]

@@ -20,5 +20,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         CompletedWithErrors,
         [EnumMember]
         Removed,
+        [EnumMember]
+        Aborting,
     }
 }

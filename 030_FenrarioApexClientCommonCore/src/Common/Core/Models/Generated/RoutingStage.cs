@@ -16,5 +16,8 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 		
 		[System.Runtime.Serialization.EnumMemberAttribute()]
 		SavingRoutes = 3,
+
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		Polishing = 4,
 	}
 }

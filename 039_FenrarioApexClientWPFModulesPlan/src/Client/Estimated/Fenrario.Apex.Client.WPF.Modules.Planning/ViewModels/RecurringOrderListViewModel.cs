@@ -117,7 +117,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
 			_recurringOrderBatchUpdateService = recurringOrderBatchUpdateService;	// Service for threaded querying requests for locations data for recurring orders.
 
 			ForceFilter = true;
-			ViewType = RecurringOrdersViewModel.RecurringOrdersViewType.AllReocurringOrders;
+			ViewType = RecurringOrdersViewModel.RecurringOrdersViewType.All;
 			ActiveViewConfiguration = GetDefaultCannedViewConfiguration();
 			ViewportsToFilter = new List<Viewport>();
 			ShowProgress = false;
@@ -168,21 +168,21 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
 					OnPropertyChanged("ViewType");
 					ClearActiveCannedViewConfigurations();
 
-					if (_viewType == RecurringOrdersViewModel.RecurringOrdersViewType.UnroutedReocurringOrders)
+					if (_viewType == RecurringOrdersViewModel.RecurringOrdersViewType.Unrouted)
 					{
 						AddCannedViewConfiguration(UnroutedRecurringOrdersViewKey, ProjectResources.UnroutedRecurringOrderConfigTitle, GetUnroutedRecurringOrderViewConfiguration());
 						var viewConfiguration = ActiveViewConfigurations.FirstOrDefault(c => c.Identifier == ProjectResources.UnroutedRecurringOrderConfigTitle) ??
 												ActiveViewConfigurations.FirstOrDefault(c => c.CannedOverrideKey == UnroutedRecurringOrdersViewKey);
 						ActiveViewConfiguration = viewConfiguration;
 					}
-					else if (_viewType == RecurringOrdersViewModel.RecurringOrdersViewType.RoutedReocurringOrders)
+					else if (_viewType == RecurringOrdersViewModel.RecurringOrdersViewType.Routed)
 					{
 						AddCannedViewConfiguration(RoutedRecurringOrdersViewKey, ProjectResources.RoutedRecurringOrderConfigTitle, GetRoutedRecurringOrderViewConfiguration());
 						var viewConfiguration = ActiveViewConfigurations.FirstOrDefault(c => c.Identifier == ProjectResources.RoutedRecurringOrderConfigTitle) ??
 												ActiveViewConfigurations.FirstOrDefault(c => c.CannedOverrideKey == RoutedRecurringOrdersViewKey);
 						ActiveViewConfiguration = viewConfiguration;
 					}
-					else if (_viewType == RecurringOrdersViewModel.RecurringOrdersViewType.UnassignedReocurringOrders)
+					else if (_viewType == RecurringOrdersViewModel.RecurringOrdersViewType.Unassigneds)
 					{
 						AddCannedViewConfiguration(UnassignedRecurringOrdersViewKey, ProjectResources.UnassignedRecurringOrderConfigTitle, GetUnassignedRecurringOrderViewConfiguration());
                         var viewConfiguration = ActiveViewConfigurations.FirstOrDefault(c => c.Identifier == ProjectResources.UnassignedRecurringOrderConfigTitle) ??
@@ -271,7 +271,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
 				// fix view configuration if off(RouteId is no longer part of the view configuration)
 				if (gridSettingsByViewConfiguration != null)
 				{
-					if (ViewType == RecurringOrdersViewModel.RecurringOrdersViewType.RoutedReocurringOrders)
+					if (ViewType == RecurringOrdersViewModel.RecurringOrdersViewType.Routed)
 					{
 						foreach (EntityViewConfiguration<RecurringOrder> avc in activeVCs)
 						{
@@ -288,7 +288,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
 						}
 					}
 
-					if (ViewType == RecurringOrdersViewModel.RecurringOrdersViewType.RoutedReocurringOrders)
+					if (ViewType == RecurringOrdersViewModel.RecurringOrdersViewType.Routed)
 					{
 						return activeVCs.Where(avc => IsRoutedRecurringOrderViewConfiguration(gridSettingsByViewConfiguration, avc));
 					}
@@ -303,7 +303,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
 			}
 		}
 
-		public bool RoutedViewConfigurationIsActive => ViewType == RecurringOrdersViewModel.RecurringOrdersViewType.AllReocurringOrders && ActiveViewConfiguration != null && ActiveViewConfiguration.Key == RoutedRecurringOrdersViewKey;
+		public bool RoutedViewConfigurationIsActive => ViewType == RecurringOrdersViewModel.RecurringOrdersViewType.All && ActiveViewConfiguration != null && ActiveViewConfiguration.Key == RoutedRecurringOrdersViewKey;
 
 		public ICommand FitOnMapCommand { get; set; }
 
@@ -370,15 +370,15 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
 				if (UserMessageService.AskQuestion(Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Resources.ProjectResources.RestoreDefaultEntityViewConfigurationMessage + "\r\n\r\n" + viewConfiguration, Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Resources.ProjectResources.RestoreEntityViewConfigurationCaption, MessageBoxButton.YesNo) == MessageBoxResult.Yes)
 				{
 					EntityViewConfiguration<RecurringOrder> vc = new EntityViewConfiguration<RecurringOrder>();
-					if (ViewType == RecurringOrdersViewModel.RecurringOrdersViewType.UnroutedReocurringOrders)
+					if (ViewType == RecurringOrdersViewModel.RecurringOrdersViewType.Unrouted)
 					{
 						vc = GetUnroutedRecurringOrderViewConfiguration(true);
 					}
-					else if (ViewType == RecurringOrdersViewModel.RecurringOrdersViewType.UnassignedReocurringOrders)
+					else if (ViewType == RecurringOrdersViewModel.RecurringOrdersViewType.Unassigneds)
 					{
 						vc = GetUnassignedRecurringOrderViewConfiguration(true);
 					}
-					else if (ViewType == RecurringOrdersViewModel.RecurringOrdersViewType.RoutedReocurringOrders)
+					else if (ViewType == RecurringOrdersViewModel.RecurringOrdersViewType.Routed)
 					{
 						vc = GetRoutedRecurringOrderViewConfiguration(true);
 					}
@@ -403,7 +403,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
 		protected override void PrepareViewConfigurationViewModelForEditing(IEntityViewConfigurationViewModel<RecurringOrder> entityViewConfigurationViewModel)
 		{
 			var recurringOrderVCViewModel = entityViewConfigurationViewModel as RecurringOrderViewConfigurationViewModel;
-			if (ViewType == RecurringOrdersViewModel.RecurringOrdersViewType.RoutedReocurringOrders)
+			if (ViewType == RecurringOrdersViewModel.RecurringOrdersViewType.Routed)
 			{
 				if (recurringOrderVCViewModel != null)
 				{
@@ -416,7 +416,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
 		{
 			var viewConfiguration = base.BuildCannedViewConfiguration(key, name);
 
-			if (ViewType == RecurringOrdersViewModel.RecurringOrdersViewType.UnassignedReocurringOrders)
+			if (ViewType == RecurringOrdersViewModel.RecurringOrdersViewType.Unassigneds)
 			{
 				// override viewConfigurations list columns, we're assuming all cannedview configurations start as empty
 				var descriptorList = viewConfiguration.EntityPropertyDescriptorList as RecurringOrderPropertyDescriptorList;
@@ -444,7 +444,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
 			var operationResult = new List<RecurringOrder>();
 
 			// show all recurring orders if view model is used in ALL view type 
-			if(_viewType == RecurringOrdersViewModel.RecurringOrdersViewType.UnassignedReocurringOrders)
+			if(_viewType == RecurringOrdersViewModel.RecurringOrdersViewType.Unassigneds)
 			{
 				if (ViewportsToFilter != null && ViewportsToFilter.Any())
 				{
@@ -460,7 +460,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
 					operationResult = DataStore.GetUnassignedRecurringOrders().ToList();
 				}
 			}
-			else if (_viewType == RecurringOrdersViewModel.RecurringOrdersViewType.UnroutedReocurringOrders)
+			else if (_viewType == RecurringOrdersViewModel.RecurringOrdersViewType.Unrouted)
 			{
 				if(Territory == null)
 				{
@@ -471,7 +471,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
 					operationResult = Territory.UnroutedRecurringOrders;
 				}
 			}
-			else if (_viewType == RecurringOrdersViewModel.RecurringOrdersViewType.RoutedReocurringOrders)
+			else if (_viewType == RecurringOrdersViewModel.RecurringOrdersViewType.Routed)
 			{
 				if(Territory == null)
 				{

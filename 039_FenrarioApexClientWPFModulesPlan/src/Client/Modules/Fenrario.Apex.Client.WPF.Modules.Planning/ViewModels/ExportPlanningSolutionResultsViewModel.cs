@@ -59,13 +59,13 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
 
                     switch (errorType)
                     {
-                        case ExportPlanningSolutionPropertyResult.ErrorType.Null:
+                        case ExportPlanningSolutionPropertyResult.ErrorType.InvalidLayout:
                             resultItem.Message = ExportPlanningSolutionView.InvalidLayoutMessage;
                             break;
-                        case ExportPlanningSolutionPropertyResult.ErrorType.Mask:
+                        case ExportPlanningSolutionPropertyResult.ErrorType.InvalidMaskDefaultWasUsed:
                             resultItem.Message = ExportPlanningSolutionView.InvalidMaskMessage;
                             break;
-                        case ExportPlanningSolutionPropertyResult.ErrorType.Length:
+                        case ExportPlanningSolutionPropertyResult.ErrorType.ValueWasTruncated:
                             resultItem.Message = ExportPlanningSolutionView.ValueWasTruncatedMessage;
                             break;
                         default:

@@ -35,6 +35,7 @@ using Fenrario.Apex.Client.WPF.Modules.Planning.Views.Resources;
 using Fenrario.Base.SystemExtensions;
 using Fenrario.Base.TimeZone;
 using WorldTimeZone = Fenrario.Base.TimeZone.WorldTimeZone;
+using ExportPlanningSolutionView = Fenrario.Apex.Client.WPF.Modules.Planning.Views.Resources.ExportPlanningSolutionView;
 
 namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
 {
@@ -781,7 +782,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
             LatitudeLongitudeFormat = _settings.LatLongFormat;
             LatitudeLongitudePrecision = _settings.LatLongPrecision;
             UseLatitudeLongitudeSuffix = _settings.UseLatLonSuffix;
-            if (LatitudeLongitudeFormat == CoordinateFormat.Decimal)
+            if (LatitudeLongitudeFormat == CoordinateFormat.DecimalDegree)
             {
                 UsingDecimalFormat = true;
             }
@@ -933,7 +934,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
                 ExportPlanningSolutionResult result = job.Result;
 
                 // The job is running, set the progress bar 
-                if (job.State == JobState.Sent || job.State == JobState.Processing)
+                if (job.State == JobState.Created || job.State == JobState.Running)
                 {
                     Status = ExportPlanningSolutionView.RunningStatus;
                     ProgressBarViewModel.ProgressValue = result.PercentComplete;
@@ -941,7 +942,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
                 else
                 {
                     _isRunning = false;
-                    if (job.State == JobState.Complete)
+                    if (job.State == JobState.Completed)
                     {
                         ProgressBarViewModel.ProgressValue = 1;
                         SaveExportPlanningSolution(result.File);
@@ -1159,15 +1160,15 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
                                     IncludeHeaders = IncludeHeaders,
                                     IncludeNonServiceableStops = IncludeNonServiceableStops,
                                     WeeksOutputFormat = IsWeeksOutputNumeric
-                                        ? ExportPlanningSolutionJobParameters.ExportPlanningSolutionWeeksOutputFormat.Numeric
-                                              : ExportPlanningSolutionJobParameters.ExportPlanningSolutionWeeksOutputFormat.Alphabetic,
+                                        ? ExportPlanningSolutionJobParameters.ExportPlanningSolutionWeeksOutputFormat.BinaryWeeksOutputFormat
+                                              : ExportPlanningSolutionJobParameters.ExportPlanningSolutionWeeksOutputFormat.XAndSpaceWeeksOutputFormat,
                                     DaysOutputFormat = IsDaysOutputNumeric
-                                                           ? ExportPlanningSolutionJobParameters.ExportPlanningSolutionDaysOutputFormat.Numeric
-                                                           : ExportPlanningSolutionJobParameters.ExportPlanningSolutionDaysOutputFormat.Alphabetic,
+                                                           ? ExportPlanningSolutionJobParameters.ExportPlanningSolutionDaysOutputFormat.BinaryDaysOutputFormat
+                                                           : ExportPlanningSolutionJobParameters.ExportPlanningSolutionDaysOutputFormat.LetterDaysOutputFormat,
                                     DayOfWeekOffset = IsMondayBased ? 0 : 6,
                                     TimeZoneOption = IsOutputDriverTime
-                                       ? ExportPlanningSolutionJobParameters.ExportPlanningSolutionTimeZoneOption.Driver
-                                                         : ExportPlanningSolutionJobParameters.ExportPlanningSolutionTimeZoneOption.TimeZoneOverride,
+                                       ? ExportPlanningSolutionJobParameters.ExportPlanningSolutionTimeZoneOption.UseDriverTimeZone
+                                                         : ExportPlanningSolutionJobParameters.ExportPlanningSolutionTimeZoneOption.UseSpecifiedTimeZone,
                                     TimeZone = TimeZone,
                                     LatLongFormat = LatitudeLongitudeFormat,
                                     LatLongPercision = LatitudeLongitudePrecision,

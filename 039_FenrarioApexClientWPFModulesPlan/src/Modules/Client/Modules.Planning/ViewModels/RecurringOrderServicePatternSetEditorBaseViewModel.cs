@@ -85,7 +85,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
             // context menu setup
             var contextMenu = territoryActionsService.GetDragDropActions(new List<Territory>(),
                 new List<RecurringOrder>() { new RecurringOrder() },
-                DropPosition.On);
+                DropPosition.OnTarget);
             
             // remove enablers and the unroutable menu item
             contextMenu.ContextMenuItems.RemoveAll(i => i.IsCheckable);

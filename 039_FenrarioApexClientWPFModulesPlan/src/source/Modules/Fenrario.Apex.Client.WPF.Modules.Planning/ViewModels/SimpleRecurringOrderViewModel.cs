@@ -654,12 +654,12 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
 
         public bool AllowModifyServiceTime
         {
-            get { return UserPermissions.Current.HasPermission(Permission.OrderServiceTime); }
+            get { return UserPermissions.Current.HasPermission(Permission.CanModifyServiceTime); }
         }
 
         public bool AllowModifyServiceWindow
         {
-            get { return UserPermissions.Current.HasPermission(Permission.OrderWindows); }
+            get { return UserPermissions.Current.HasPermission(Permission.CanModifyServiceWindow); }
         }
 
         private void LineItems_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
@@ -823,12 +823,12 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
 
                 base.Populate(order, state, existingEntities);
 
-                if (state == EntityEditState.Modify)
+                if (state == EntityEditState.Existing)
                     Identifier = order.Identifier == null ? string.Empty : order.Identifier.ToString();
                 else
                     Identifier = string.Empty;
 
-                IsNewOrder = state != EntityEditState.Modify;
+                IsNewOrder = state != EntityEditState.Existing;
                 AdditionalServiceTime = order.AdditionalServiceTime;
                 _orderState = order.State;
 
@@ -863,14 +863,14 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
                 PickupQuantities.Populate(order.PickupQuantities);
                 
                 // check if loaded using lazy loading
-                if (EditState == EntityEditState.Modify && order.ServiceLocation == null)
+                if (EditState == EntityEditState.Existing && order.ServiceLocation == null)
                 {
                     (_orderDataService as RecurringOrderDataService).AddServiceLocationsToRecurringOrders(new List<RecurringOrder>() { order });
                 }
                 ServiceLocation = order.ServiceLocation;
                 ServiceWindowOverrideDetailsListViewModel.Populate(order.TimeWindowClientDetailOverrides, EditState);
 
-                if (EditState == EntityEditState.Modify)
+                if (EditState == EntityEditState.Existing)
                 {
                     _originalOpenCloseTimesOverrides = order.OpenCloseOverrides;
                     _originalServiceWindowsOverrides = order.ServiceWindowOverrides;
@@ -929,7 +929,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
             item.UploadSelector = UploadSelector;
             item.LineItems = new LineItem[0];
             item.NumberOfLineItems = 0;
-            if (ServiceWindowOverrideDetailsListViewModel.HasUnsavedChanges || EditState == EntityEditState.Clone)
+            if (ServiceWindowOverrideDetailsListViewModel.HasUnsavedChanges || EditState == EntityEditState.Cloned)
             {
                 item.SetTimeWindowClientDetailOverrides(
                     new List<TimeWindowClientDetail>(ServiceWindowOverrideDetailsListViewModel.Items).ToArray(),
@@ -963,7 +963,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
             item.PreviousOriginId = PreviousOriginId;
             item.ShouldConsiderPreviousVisit = false;
             item.CycleNumberOfTimeUnits = _cycleNumberOfTimeUnits > 0 ? _cycleNumberOfTimeUnits : 1; 
-            if (EditState == EntityEditState.Clone)
+            if (EditState == EntityEditState.Cloned)
             {
                 item.State = OrderState.Open;
                 item.TerritoryEntityKeys = null;

@@ -307,7 +307,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
 
                             break;
                         }
-                    case JobState.Faulted:
+                    case JobState.Error:
                         {
                             _jobEntityKey = null;
 
@@ -318,7 +318,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
                             CommandManager.InvalidateRequerySuggested();
                             break;
                         }
-                    case JobState.Canceled:
+                    case JobState.Cancelled:
                         {
                             _jobEntityKey = null;
 
@@ -344,9 +344,9 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
                     LocationDescription = exception.LocationDescription,
                     LocationIdentifier = exception.LocationIdentifier,
                     Key = exception.LocationIdentifier,
-                    ExceptionType = exception.ExceptionType == ServicePatternAnalyzerResult.ServicePatternAnalyzerExceptionType.InsufficientDataException
+                    ExceptionType = exception.ExceptionType == ServicePatternAnalyzerResult.ServicePatternAnalyzerExceptionType.InsufficientHistory
                         ? ServicePatternAnalyzerView.InsufficientHistoryExceptionCaption : 
-                        exception.ExceptionType == ServicePatternAnalyzerResult.ServicePatternAnalyzerExceptionType.CannotCreateSuggestionException
+                        exception.ExceptionType == ServicePatternAnalyzerResult.ServicePatternAnalyzerExceptionType.CannotCreateSuggestion
                             ? ServicePatternAnalyzerView.CannotCreateSuggestionExceptionCaption : ServicePatternAnalyzerView.UnknownExceptionCaption
                 }));
 

@@ -15,6 +15,7 @@ using System.Collections.Generic;
 using System.Windows.Input;
 using System.Windows.Threading;
 using Fenrario.Apex.Client.WPF.Modules.Planning.Views.Resources;
+using RecurringOrderSpeedEditorView = Fenrario.Apex.Client.WPF.Modules.Planning.Views.RecurringOrderSpeedEditorView;
 
 namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
 {

@@ -267,7 +267,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
         {
             base.Populate(item, editState, existingEntities);
 
-            if (editState == EntityEditState.Edit)
+            if (editState == EntityEditState.Existing)
             {
                 Identifier = item.Identifier ?? string.Empty;
                 IsDeleted = item.IsDeleted;
@@ -299,7 +299,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
             Description = item.Description ?? string.Empty;
             ResetDayInfo();
 
-            if (base.EditState == EntityEditState.Edit)
+            if (base.EditState == EntityEditState.Existing)
             {
                 int index = 0;
                 foreach (System.DayOfWeek day in Enum.GetValues(typeof(System.DayOfWeek)))

@@ -17,7 +17,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.Views
 			InitializeComponent();
 
 			IsStandardDescribable = false;
-			IdentifierCaption = RecurringOrderEditView.IdentifierCaption;
+			IdentifierCaption = Views.Resources.RecurringOrderEditView.IdentifierCaption;
 		}
 
 		public IEntityViewModel<TransferRecurringOrder> ViewModel

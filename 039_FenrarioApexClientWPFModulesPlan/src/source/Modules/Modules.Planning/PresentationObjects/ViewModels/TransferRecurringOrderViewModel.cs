@@ -861,7 +861,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
         /// </value>
         public bool AllowModifyServiceTime
         {
-            get { return UserPermissions.Current.HasPermission(Permission.ModifyOrderServiceTime); }
+            get { return UserPermissions.Current.HasPermission(Permission.CanModifyServiceTime); }
         }
 
         /// <summary>
@@ -872,7 +872,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
         /// </value>
         public bool AllowModifyServiceWindow
         {
-            get { return UserPermissions.Current.HasPermission(Permission.ModifyOrderServiceWindow); }
+            get { return UserPermissions.Current.HasPermission(Permission.CanModifyServiceWindow); }
         }
 
         private bool _isNewOrder;
@@ -1021,7 +1021,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
                 var order = itemToPopulate;
                 base.Populate(order, state, existingEntities);
 
-                if (state == EntityEditState.Edit)
+                if (state == EntityEditState.Existing)
                 {
                     Identifier = order.Identifier ?? string.Empty;
                 }
@@ -1031,12 +1031,12 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
                     TabIndex = 0;
                 }
 
-                IsNewOrder = (state != EntityEditState.Edit);
+                IsNewOrder = (state != EntityEditState.Existing);
 
                 AdditionalServiceTime = order.AdditionalServiceTime;
                 _orderState = order.State;
 
-                if (state == EntityEditState.Add)
+                if (state == EntityEditState.New)
                 {
                     var sessionContext = PlanningSessionContext.Current;
 
@@ -1064,7 +1064,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
 
                 DeliveryQuantities.Populate(order.DeliveryQuantities ?? new Quantities());
 
-                if (state == EntityEditState.Clone)
+                if (state == EntityEditState.Cloned)
                 {
                     PickupLocation = null;
                     DeliveryLocation = null;
@@ -1083,7 +1083,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
                 PickupTimeWindowOverrideDetailsListViewModel.Populate(order.PickupTimeWindowClientDetailOverrides, EditState);
                 DeliveryTimeWindowOverrideDetailsListViewModel.Populate(order.DeliveryTimeWindowClientDetailOverrides, EditState);
 
-                if (EditState == EntityEditState.Edit)
+                if (EditState == EntityEditState.Existing)
                 {
                     _originalPickupOpenCloseTimesOverrides = order.PickupOpenCloseOverrides;
                     _originalPickupServiceWindowsOverrides = order.PickupServiceWindowOverrides;
@@ -1174,14 +1174,14 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
             item.NumberOfLineItems = 0;
 
             if (PickupTimeWindowOverrideDetailsListViewModel.HasUnsavedChanges ||
-                EditState == EntityEditState.Clone)
+                EditState == EntityEditState.Cloned)
             {
                 item.SetPickupTimeWindowClientDetailOverrides(PickupTimeWindowOverrideDetailsListViewModel.Items.ToList().ToArray(),
                     _originalPickupOpenCloseTimesOverrides,_originalPickupServiceWindowsOverrides);
             }
 
             if (DeliveryTimeWindowOverrideDetailsListViewModel.HasUnsavedChanges ||
-                EditState == EntityEditState.Clone)
+                EditState == EntityEditState.Cloned)
             {
                 item.SetDeliveryTimeWindowClientDetailOverrides(DeliveryTimeWindowOverrideDetailsListViewModel.Items.ToList().ToArray(),
                     _originalDeliveryOpenCloseTimesOverrides, _originalDeliveryServiceWindowsOverrides);
@@ -1220,7 +1220,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
             item.ShouldConsiderPreviousVisit = false;
             item.CycleNumberOfTimeUnits = (_cycleNumberOfTimeUnits > 0) ? _cycleNumberOfTimeUnits : 1;
 
-            if (EditState == EntityEditState.Clone)
+            if (EditState == EntityEditState.Cloned)
             {
                 item.State = OrderState.Pending;
                 item.TerritoryEntityKeys = null;

@@ -90,7 +90,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning
                     contextMenuItems.Add(UnarchiveSessionContextMenuItem);
 
             var isUserAdminOrHasPermission = UserPermissions.Current.IsAdmin || Container.Resolve<AdminUserSession>().IsValid ||
-                                             UserPermissions.Current.HasPermission(Permission.StrategicPlanningLocks);
+                                             UserPermissions.Current.HasPermission(Permission.CanUnlockStrategicRoutingSessions);
             var canReleaseLock = UserPermissions.HasSaveOnDemand && isUserAdminOrHasPermission;
             if(canReleaseLock && ReleaseLockContextMenuItem != null)
                 contextMenuItems.Add(ReleaseLockContextMenuItem);

@@ -54,7 +54,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.Views
         {
             foreach (UpdateStrategicPlanningSessionCacheJobInfo jobInfo in jobInfos)
             {
-                if (jobInfo.State == JobState.Isdeleted)
+                if (jobInfo.State == JobState.Removed)
                 {
                     Close();
                 }

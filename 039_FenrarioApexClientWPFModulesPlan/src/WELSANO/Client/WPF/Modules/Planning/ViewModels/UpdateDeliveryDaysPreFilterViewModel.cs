@@ -10,6 +10,8 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Services;
 using Fenrario.Apex.Client.WPF.Modules.Planning.Views;
 using Fenrario.Apex.Client.WPF.Modules.Planning.Persistence;
 using Fenrario.Apex.Client.WPF.Modules.Planning.Views.Resources;
+using PlanningPreFilterView = Fenrario.Apex.Client.WPF.Modules.Planning.Views.Resources.PlanningPreFilterView;
+using UpdateDeliveryDaysView = Fenrario.Apex.Client.WPF.Modules.Planning.Views.UpdateDeliveryDaysView;
 
 namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
 {

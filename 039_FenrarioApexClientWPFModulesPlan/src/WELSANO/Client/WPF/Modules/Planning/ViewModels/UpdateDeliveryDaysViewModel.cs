@@ -195,7 +195,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
 
             _updateLocationsDeliveryDaysPreview.ForEach(lu =>
             {
-                if (lu.Result == UpdateLocationDeliveryDaysResult.SUCCESS)
+                if (lu.Result == UpdateLocationDeliveryDaysResult.Succeeded)
                 {
                     lu.Location.DeliveryDays = lu.NewDeliveryDays;
                 }
@@ -207,9 +207,9 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
         {
             ProgressBarViewModel.ProgressValue = eventArgs.Progress;
             LocationsSucceededCount = _updateLocationsDeliveryDaysPreview
-                .Where(lu => lu.Result == UpdateLocationDeliveryDaysResult.SUCCESS).Count();
+                .Where(lu => lu.Result == UpdateLocationDeliveryDaysResult.Succeeded).Count();
             LocationsFailedCount = _updateLocationsDeliveryDaysPreview
-                .Where(lu => lu.Result == UpdateLocationDeliveryDaysResult.FAILED).Count();
+                .Where(lu => lu.Result == UpdateLocationDeliveryDaysResult.Failed).Count();
 
             if (eventArgs.Progress == 1.0)
             {

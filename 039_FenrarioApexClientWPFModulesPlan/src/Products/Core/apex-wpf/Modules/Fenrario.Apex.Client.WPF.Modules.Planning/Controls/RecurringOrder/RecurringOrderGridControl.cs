@@ -361,7 +361,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.Controls
                     _planningPersistableSettings.RecurringOrderGridSettingsByViewConfiguration[_viewConfiguration.Key] :
                     null;
 
-                if (selectedSettings != null && selectedSettings.DaysFormat == RecurringOrderGridSettings.DaysColumnFormat.Binary)
+                if (selectedSettings != null && selectedSettings.DaysFormat == RecurringOrderGridSettings.DaysColumnFormat.BinaryMask)
                 {
                     string fieldName = (selectedSettings.WeekStartDay == RecurringOrderGridSettings.WeeksColumnStartDay.Sunday) ?
                         "DeliveryDaysBinarySundayBased" :
@@ -394,11 +394,11 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.Controls
                 GridColumn deliveryWeeksColumn = Columns.FirstOrDefault(c => c.Name == "delivery_weeks");
                 if(deliveryWeeksColumn != null)
                 {
-                    if(selectedSettings.WeeksFormat == RecurringOrderGridSettings.WeeksColumnFormat.Binary)
+                    if(selectedSettings.WeeksFormat == RecurringOrderGridSettings.WeeksColumnFormat.BinaryMask)
                     {
                         deliveryWeeksColumn.FieldName = "DeliveryWeeksBinary";
                     }
-                    else if(selectedSettings.WeeksFormat == RecurringOrderGridSettings.WeeksColumnFormat.XAndSpace)
+                    else if(selectedSettings.WeeksFormat == RecurringOrderGridSettings.WeeksColumnFormat.XAndSpaceMask)
                     {
                         deliveryWeeksColumn.FieldName = "DeliveryWeeksXAndSpace";
                     }
@@ -408,11 +408,11 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.Controls
                 GridColumn previousDeliveryWeeksColumn = Columns.FirstOrDefault(c => c.Name == "previous_delivery_weeks");
                 if(previousDeliveryWeeksColumn != null)
                 {
-                    if(selectedSettings.WeeksFormat == RecurringOrderGridSettings.WeeksColumnFormat.Binary)
+                    if(selectedSettings.WeeksFormat == RecurringOrderGridSettings.WeeksColumnFormat.BinaryMask)
                     {
                         previousDeliveryWeeksColumn.FieldName = "PreviousDeliveryWeeksBinary";
                     }
-                    else if(selectedSettings.WeeksFormat == RecurringOrderGridSettings.WeeksColumnFormat.XAndSpace)
+                    else if(selectedSettings.WeeksFormat == RecurringOrderGridSettings.WeeksColumnFormat.XAndSpaceMask)
                     {
                         previousDeliveryWeeksColumn.FieldName = "PreviousDeliveryWeeksXAndSpace";
                     }
@@ -420,7 +420,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.Controls
 
                 // DaysFormat
                 GridColumn deliveryDaysColumn = Columns.FirstOrDefault(c => c.Name == "delivery_days");
-                if(deliveryDaysColumn != null && selectedSettings.DaysFormat != RecurringOrderGridSettings.DaysColumnFormat.Binary)
+                if(deliveryDaysColumn != null && selectedSettings.DaysFormat != RecurringOrderGridSettings.DaysColumnFormat.BinaryMask)
                 {
                     if(isSundayBased)
                     {
@@ -436,7 +436,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.Controls
                 }
 
                 GridColumn previousDeliveryDaysColumn = Columns.FirstOrDefault(c => c.Name == "previous_days");
-                if(previousDeliveryDaysColumn != null && selectedSettings.DaysFormat != RecurringOrderGridSettings.DaysColumnFormat.Binary)
+                if(previousDeliveryDaysColumn != null && selectedSettings.DaysFormat != RecurringOrderGridSettings.DaysColumnFormat.BinaryMask)
                 {
                     if(isSundayBased)
                     {

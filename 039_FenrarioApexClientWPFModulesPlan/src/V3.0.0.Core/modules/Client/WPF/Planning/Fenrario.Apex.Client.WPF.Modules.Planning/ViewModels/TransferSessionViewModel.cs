@@ -31,6 +31,7 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Services.Resources;
 using PlanningResources = Fenrario.Apex.Client.WPF.Modules.Planning.Resources.ProjectResources;
 using Fenrario.Apex.Client.WPF.Modules.Planning.Views;
 using Fenrario.Apex.Client.WPF.Modules.Planning.Views.Resources;
+using TransferSessionView = Fenrario.Apex.Client.WPF.Modules.Planning.Views.Resources.TransferSessionView;
 
 namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
 {
@@ -734,7 +735,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
             {
                 _jobInfo = job;
 
-                if (_jobInfo.State == JobState.Succeeded)
+                if (_jobInfo.State == JobState.Completed)
                 {
                     _customerLicenseInfoService.ClearCachedPlanningLicenseInfo();
                     _customerLicenseInfoService.RetrievePlanningLicenseInfo();
@@ -762,7 +763,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
                     CommandManager.InvalidateRequerySuggested();
                     return;
                 }
-                else if (_jobInfo.State == JobState.Failed)
+                else if (_jobInfo.State == JobState.Error)
                 {
                     if (IsCanceling)
                         IsCanceling = false;
@@ -772,14 +773,14 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
                     CommandManager.InvalidateRequerySuggested();
                     return;
                 }
-                else if (_jobInfo.State == JobState.Canceled)
+                else if (_jobInfo.State == JobState.Cancelled)
                 {
                     State = TransferRecurringOrdersJobState.Canceled;
                     IsCanceling = false;
                     CommandManager.InvalidateRequerySuggested();
                     return;
                 }
-                else if (_jobInfo.State == JobState.Ready || _jobInfo.State == JobState.Running)
+                else if (_jobInfo.State == JobState.Created || _jobInfo.State == JobState.Running)
                 {
                     State = TransferRecurringOrdersJobState.Processing;
 

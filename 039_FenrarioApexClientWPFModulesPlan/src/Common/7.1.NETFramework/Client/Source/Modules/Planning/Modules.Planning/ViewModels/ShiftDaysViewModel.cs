@@ -238,7 +238,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
 
 			if (HasOrderWithDailyFrequencyPattern)
 			{
-				DaysOfTheWeekViewModel.DaysOfWeek = DayOfWeekFlags.Weekdays;
+				DaysOfTheWeekViewModel.DaysOfWeek = DayOfWeekFlags.WeekDays;
 			}
 			else
 			{
@@ -281,7 +281,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
 
 		private DayOfWeekFlags GetDayOfWeekFlagsByServicePatternType(ServicePatternType type, DayOfWeekFlags flags)
 		{
-			return type == ServicePatternType.DailyFrequency ? DayOfWeekFlags.Weekdays : flags;
+			return type == ServicePatternType.DailyFrequency ? DayOfWeekFlags.WeekDays : flags;
 		}
 
 		private void OnJobInfoUpdated(List<ShiftDaysJobInfo> jobInfoList)
@@ -325,7 +325,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
 				}
 			}
 
-			if (jobInfo.State == JobState.Queued || jobInfo.State == JobState.Executing)
+			if (jobInfo.State == JobState.Created || jobInfo.State == JobState.Running)
 			{
 				var progress = jobInfo.PercentComplete * _dayOfWeekRecurringOrdersCount / SelectedRecurringOrdersCount;
 				ProgressBarViewModel.ProgressValue = _timePeriodRecurringOrdersProgress + progress;
@@ -344,7 +344,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
 				_isCancelling = false;
 				_isRunning = false;
 			}
-			else if (jobInfo.State == JobState.Failed)
+			else if (jobInfo.State == JobState.Error)
 			{
 				_isCancelling = false;
 				_isRunning = false;

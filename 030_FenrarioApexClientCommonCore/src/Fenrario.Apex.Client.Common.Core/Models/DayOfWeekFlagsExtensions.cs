@@ -149,6 +149,30 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 
             builder.Append(appendString);
         }
+
+        /// <summary>
+        /// Determines if the given day is set in the flags.
+        /// </summary>
+        public static bool IsSet(this DayOfWeekFlags self, System.DayOfWeek dayOfWeek)
+        {
+            return Fenrario.Base.Temporal.DayOfWeekFlagsExtensions.IsSet(self.ToBaseDayOfWeekFlags(), dayOfWeek);
+        }
+
+        /// <summary>
+        /// Returns the days set in the flags.
+        /// </summary>
+        public static IEnumerable<System.DayOfWeek> GetDays(this DayOfWeekFlags self)
+        {
+            return Fenrario.Base.Temporal.DayOfWeekFlagsExtensions.GetDays(self.ToBaseDayOfWeekFlags());
+        }
+
+        /// <summary>
+        /// Returns the flag of the given day.
+        /// </summary>
+        public static DayOfWeekFlags ToDayOfWeekFlags(this DayOfWeek self)
+        {
+            return (DayOfWeekFlags)(1 << (int)self);
+        }
     }
 }
 #pragma warning restore 1591

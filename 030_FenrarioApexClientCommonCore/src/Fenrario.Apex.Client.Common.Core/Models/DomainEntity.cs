@@ -120,6 +120,13 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         }
         
         /// <summary>
+        /// Determines whether the entity holds a key given by this client (<see cref="GetUniqueClientKey"/>): it is not yet on the server.
+        /// </summary>
+        public bool HasClientEntityKey() {
+            return EntityKey < 0;
+        }
+        
+        /// <summary>
         /// Empties the entity cache of the given type, so that it is read again from the server (called by reflection).
         /// </summary>
         protected static void ResetEntityCacheForType<T>() where T : DomainEntity {

@@ -175,7 +175,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.EntityActions
 
         private FrameworkElement GetActiveView()
         {
-            var views = RegionTool.GetActiveViews(StandardRegion.WorkspaceRegion.ToString());
+            var views = RegionTool.GetActiveViews(RegionTool.WorkspaceRegion);
             var planningView = views.FirstOrDefault(av => av is PlanningManifestView) as PlanningManifestView;
             if (planningView != null && planningView.IsVisible) 
                 return planningView;

@@ -2,6 +2,7 @@ using System.Runtime.Serialization;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Models;
 using Fenrario.Base.Persistence;
 using Fenrario.Base.Temporal;
+using DayOfWeekFlags = Fenrario.Apex.Client.Common.Core.Models.DayOfWeekFlags;
 
 namespace Fenrario.Apex.Client.WPF.Modules.Planning.Persistence
 {

@@ -82,6 +82,12 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
 
         #region Constructor
 
+        public RecurringOrderMassEditViewModel(RecurringOrderPropertyDescriptorList descriptorList)
+            : base(descriptorList)
+        {
+            AnchorWeeksRangeValidator = new IntegerValidationRule { ValidatedProperty = ProjectResources.AnchorWeeksRangeTitle, MinValue = 0 };
+        }
+
         static RecurringOrderMassEditViewModel()
         {
             _recurringOrderPropertyDescriptorList

@@ -37,6 +37,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
   using DayOfWeek = System.DayOfWeek;
   using DayOfWeekFlags = Fenrario.Base.Temporal.DayOfWeekFlags;
   using CoreDayOfWeekFlags = Fenrario.Apex.Client.Common.Core.Models.DayOfWeekFlags;
+  using CoreDayOfWeek = Fenrario.Apex.Client.Common.Core.Models.DayOfWeek;
 
   public class RecurringOrderSpeedEditorViewModel : RecurringOrderServicePatternSetEditorBaseViewModel, IExplorerDetailViewModel, IRecurringOrderSpeedEditorViewModel
   {
@@ -697,7 +698,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
 
             foreach (WeekViewModel weekViewModel in WeekViewModels.Where(x => x.Checked))
             {
-              dailyDistributions.Add(new DailyDistribution { Day = day, DeliveryQuantities = dailyQuantity, Week = weekViewModel.WeekNumber });
+              dailyDistributions.Add(new DailyDistribution { Day = (CoreDayOfWeek)day, DeliveryQuantities = dailyQuantity, Week = weekViewModel.WeekNumber });
             }
           }
         }

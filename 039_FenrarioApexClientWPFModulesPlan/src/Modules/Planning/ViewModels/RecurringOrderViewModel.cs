@@ -46,7 +46,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
             AddChild(SimpleRecurringOrderViewModel);
             AddChild(TransferRecurringOrderViewModel);
 
-            ClientOrderTypes = new List<string>(EnumeratorTool.GetLocalizedValueCollection<ClientOrderType>(true));
+            ClientOrderTypes = new List<string>(EnumeratorTool.GetLocalizedValueCollection<ClientOrderType>(true, false));
         }
         #endregion
 

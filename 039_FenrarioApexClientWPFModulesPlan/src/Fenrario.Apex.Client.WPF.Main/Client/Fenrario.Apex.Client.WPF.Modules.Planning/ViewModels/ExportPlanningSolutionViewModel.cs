@@ -1169,7 +1169,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
                                     TimeZoneOption = IsOutputDriverTime
                                        ? ExportPlanningSolutionJobParameters.ExportPlanningSolutionTimeZoneOption.UseDriverTimeZone
                                                          : ExportPlanningSolutionJobParameters.ExportPlanningSolutionTimeZoneOption.UseSpecifiedTimeZone,
-                                    TimeZone = TimeZone,
+                                    TimeZone = (Fenrario.Apex.Client.Common.Core.Models.WorldTimeZone)TimeZone,
                                     LatLongFormat = LatitudeLongitudeFormat,
                                     LatLongPercision = LatitudeLongitudePrecision,
                                     UseLatLongSuffix = UseLatitudeLongitudeSuffix,

@@ -145,9 +145,9 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
                 }
 
                 // update cycle quantities view
-                foreach (Quantities.Field field in Enum.GetValues(typeof(Quantities.Field)))
-                    CycleQuantitiesViewModel[field] =
-                        _recurringOrder.DeliveryQuantities[field].RoundToPrec(
+                foreach (Quantities.Field @field in Enum.GetValues(typeof(Quantities.Field)))
+                    CycleQuantitiesViewModel[@field] =
+                        _recurringOrder.DeliveryQuantities[@field].RoundToPrec(
                             Quantities.Size1Validator.Precision);
                 
                 ServicePatternSet = _recurringOrder.ServicePatternSet;
@@ -545,7 +545,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
             {
                 var currentLevel = _servicePatternSet.Levels.OrderByDescending(l =>
                     l.MinQuantity).First(l =>
-                        l.MinQuantity <= CycleQuantitiesViewModel.Size1);
+                        l.MinQuantity <= (double)CycleQuantitiesViewModel.Size1);
 
                 // level didn't change, no op
                 if (CurrentLevel == currentLevel)

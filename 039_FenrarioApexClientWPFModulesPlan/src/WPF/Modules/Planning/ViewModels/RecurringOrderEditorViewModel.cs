@@ -89,7 +89,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
             if (_unRouteOrderAfterSave && CurrentItem.TerritoryEntityKeys.Any())
             {
                 Territory territory = _territoryDataService.RetrieveEntityByKey(CurrentItem.TerritoryEntityKeys.First(), new TerritoryPropertyOptions { SessionEntityKey = true });
-                _territoryManipulationService.MoveRecurringOrdersToBestPositionTerritory(new List<RecurringOrder>() { CurrentItem }, territory);
+                _territoryManipulationService.MoveRecurringOrdersToBestPositionTerritory(new List<RecurringOrder>() { CurrentItem }, territory, null);
                 _unRouteOrderAfterSave = false;
             }
 

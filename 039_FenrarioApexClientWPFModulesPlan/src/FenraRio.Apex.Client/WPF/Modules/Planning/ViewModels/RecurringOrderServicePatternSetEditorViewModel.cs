@@ -702,7 +702,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
                     {
                         var unrouted = this.TerritoryManipulationService.MoveRecurringOrdersToBestPositionTerritory(
                             new List<RecurringOrder> { this.RecurringOrder },
-                            territory);
+                            territory, null);
                         if (unrouted != null && onSuccess != null)
                         {
                             ThreadHelper.RunOnUIAndWait(onSuccess);

@@ -829,6 +829,9 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
             
             [System.Runtime.Serialization.EnumMember()]
             Optional = 1,
+
+            [System.Runtime.Serialization.EnumMember()]
+            OnlyWhenDefectsExist = 2
         }
         #endregion
         
@@ -852,6 +855,15 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
             
             [System.Runtime.Serialization.EnumMember()]
             On = 3,
+
+            [System.Runtime.Serialization.EnumMember()]
+            PreTrip = 4,
+
+            [System.Runtime.Serialization.EnumMember()]
+            PostTrip = 5,
+
+            [System.Runtime.Serialization.EnumMember()]
+            Midday = 6
         }
         #endregion
         
@@ -889,6 +901,9 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
             
             [System.Runtime.Serialization.EnumMember()]
             WhenDefectExists = 1,
+
+            [System.Runtime.Serialization.EnumMember()]
+            DoNotNeedToBeSubmitted = 2
         }
         #endregion
         

@@ -141,6 +141,24 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
 
         [global::System.Runtime.Serialization.EnumMemberAttribute()]
         AddEditMapPolygons = 43,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        All = -1,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        HosAuditDriverLogFileProcessor = 44,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        ManageUsers = 45,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        MoveRegionManagement = 46,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        AdministratorRead = 47,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        EnterpriseWideDataAdministration = 48
     }
 }
 

@@ -676,8 +676,22 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 		/// </summary>
 		[EnumMember()] 
 		RemotingServerNoJobService = 265,
+		[EnumMember()] 
+		UserNotAuthorizedOnTMS = 266,
+		[EnumMember()] 
+		UserFailedLoginAttemptExceeded = 267,
+		[EnumMember()] 
+		SSOFederatedUserNotAllowed = 268,
+		[EnumMember()] 
+		PasswordValidationInvalidValue = 269,
+		[EnumMember()] 
+		DepotMismatch = 270,
+		[EnumMember()] 
+		InvalidTimeWindow = 271,
+		[EnumMember()] 
+		OperationFailed = 272,
 		[EnumMember()]
-		InvalidTransfer = 266,
+		InvalidTransfer = 273,
 	}
 	#endregion
 	#region ErrorReason

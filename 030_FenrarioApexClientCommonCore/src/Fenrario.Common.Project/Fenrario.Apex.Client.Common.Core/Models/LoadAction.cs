@@ -30,10 +30,11 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 
 		[EnumMemberAttribute()]
 		RetainInventoryAdjusted = 5,
-		/// <summary>Not one of the values the server takes.</summary>
+
+		[EnumMemberAttribute()]
 		Deliver = 6,
 
-		/// <summary>Not one of the values the server takes.</summary>
+		[EnumMemberAttribute()]
 		Both = 7,
 	}
 }

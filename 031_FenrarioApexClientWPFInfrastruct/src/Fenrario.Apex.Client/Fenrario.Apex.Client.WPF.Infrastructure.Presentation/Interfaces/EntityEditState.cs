@@ -9,6 +9,10 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces
     Existing = 1,
     Cloned = 2,
     EditingWithMappings = 3,
-    Rebuilt = 4
+    Delete = 4,
+    Read = 5,
+    RollForward = 6,
+    View = 7,
+    Rebuilt = 8,
   }
 }

@@ -21,6 +21,8 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         [EnumMember]
         Removed,
         [EnumMember]
+        None,
+        [EnumMember]
         Aborting,
     }
 }

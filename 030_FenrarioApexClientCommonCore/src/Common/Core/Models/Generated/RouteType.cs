@@ -30,5 +30,11 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         OptimizedRoutes,
         GenericOptimizationRoutes,
         ServicableRoute,
+        Open,
+        RouterClosed,
+        DailyRoutePlan,
+        Regular,
+        DispatchBuilt,
+        Speedy
     }
 }

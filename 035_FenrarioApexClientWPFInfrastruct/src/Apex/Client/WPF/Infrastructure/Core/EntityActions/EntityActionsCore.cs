@@ -24,5 +24,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityActions
         OrderContainer,
         Driver,
         UnassignedOrderGroupToStop,
+        Medium,
+        Planning
     }
 }

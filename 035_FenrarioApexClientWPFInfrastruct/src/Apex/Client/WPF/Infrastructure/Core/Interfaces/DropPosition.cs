@@ -38,6 +38,6 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces
         AfterInsertIndicator,
         Previous,
         Next,
-        Target,
+        Target
     }
 }

@@ -4,6 +4,7 @@ using Microsoft.Practices.Prism.Events;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Events;
+using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Models;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services.Interfaces;
@@ -21,9 +22,10 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
 
         #region constructors
 
-        public PrimaryCriteriaSummaryViewModel(IEventAggregator eventAggregator, ITerritoryCreationService territoryCreationService, ICustomLogger logger, TerritoryDataStore datastore)
+        public PrimaryCriteriaSummaryViewModel(IEventAggregator eventAggregator, ITerritoryCreationService territoryCreationService, ICustomLogger logger, ITerritoryDataStore datastore)
             : base(eventAggregator, territoryCreationService, logger, datastore)
         {
+            _eventAggregator.GetEvent<EntitiesUpdatedEvent<CreateTerritoriesPass>>().Subscribe(HandleUpdatedDetails);
         }
 
         #endregion

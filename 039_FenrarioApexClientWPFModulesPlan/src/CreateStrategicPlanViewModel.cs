@@ -16,7 +16,6 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
     using Infrastructure.Passes.Resources;
 
     using Fenrario.Apex.Client.Common.Core.Models;
-    using Fenrario.Apex.Client.Common.Core.Models.ExceptionHandling;
     using Fenrario.Apex.Client.Common.Foundation.Interfaces;
     using Fenrario.Apex.Client.WPF.Foundation.Commands;
     using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
@@ -34,6 +33,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
     using Fenrario.Apex.Client.WPF.Modules.Planning.Views;
 
     using ICommand = System.Windows.Input.ICommand;
+    using SessionMode = Fenrario.Apex.Client.Common.Core.Models.SessionMode;
 
     public class CreateStrategicPlanViewModel : EditableViewModel, ICreateStrategicPlanViewModel
     {
@@ -353,7 +353,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
             if (_createTerritoriesJobInfo != null)
             {
                 CheckStateAndFireJobCompleteEvent(_createTerritoriesJobInfo);
-                if (_createTerritoriesJobInfo.State == JobState.Complete)
+                if (_createTerritoriesJobInfo.State == JobState.Completed)
                 {
                     if (_createTerritoriesJobInfo.Result != null)
                     {
@@ -371,7 +371,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
                     IsRouting = false;
                     State = CreateStrategicPlanState.RoutingComplete;
                 }
-                else if (_createTerritoriesJobInfo.State == JobState.Failed)
+                else if (_createTerritoriesJobInfo.State == JobState.Error)
                 {
                     if (IsCancelling)
                     {
@@ -402,7 +402,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
             if (_strategicRoutingJobInfo != null)
             {
                 CheckStateAndFireJobCompleteEvent(_strategicRoutingJobInfo);
-                if (_strategicRoutingJobInfo.State == JobState.Complete)
+                if (_strategicRoutingJobInfo.State == JobState.Completed)
                 {
                     if (_strategicRoutingJobInfo.Result != null)
                     {
@@ -432,7 +432,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
                     }
                     IsRouting = false;
                 }
-                else if (_strategicRoutingJobInfo.State == JobState.Failed)
+                else if (_strategicRoutingJobInfo.State == JobState.Error)
                 {
                     if (IsCancelling)
                     {
@@ -509,7 +509,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
 
         private void CheckStateAndFireJobCompleteEvent(JobInfo jobInfo)
         {
-            if (jobInfo.State == JobState.Cancelled || jobInfo.State == JobState.Failed || jobInfo.State == JobState.Complete)
+            if (jobInfo.State == JobState.Cancelled || jobInfo.State == JobState.Error || jobInfo.State == JobState.Completed)
             {
                 _eventAggregator.GetEvent<StrategicPlannerJobCompleteEvent>().Publish(jobInfo.EntityKey);
             }
@@ -608,7 +608,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
             }
             catch (FaultException<TransferErrorCode> fe)
             {
-                if (fe.Detail.Status == ErrorCode.Apex_AppM_502_InvalidParameter)
+                if (fe.Detail.Status == ErrorCode.InvalidParameter)
                 {
                     if (fe.Message.Contains("cannot be null or empty"))
                     {

@@ -22,5 +22,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         Removed,
         [EnumMember]
         None,
+        [EnumMember]
+        Aborting,
     }
 }

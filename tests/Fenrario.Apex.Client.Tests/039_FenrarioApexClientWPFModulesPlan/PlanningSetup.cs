@@ -36,7 +36,7 @@ namespace Fenrario.Apex.Client.Tests.ModulesPlanning
 			Container.RegisterInstance(new PlanningSessionContext(Session));
 			Container.RegisterInstance(new SingleRegionContext { BusinessUnitEntityKey = 1, RegionEntityKey = 7 });
 			ServiceDouble<IEntityCache<BusinessUnit>>.Create(out var businessUnits).Answer = (method, args) =>
-				method.Name == "GetEntityByKey" ? new BusinessUnit { EntityKey = 1, QuantityPrecision = 0 } : null;
+				method.Name == "GetEntityByKey" ? new BusinessUnit { EntityKey = 1, QuantityPrecision = 0, Defaults = new BusinessUnit.DefaultSettings { CountryISO3Abbr = "USA" } } : null;
 			Container.RegisterInstance(businessUnits);
 			Container.RegisterInstance(PassEditors.Cache(new Region { EntityKey = 7, BusinessUnitEntityKey = 1 }));
 			Container.RegisterInstance(PassEditors.Cache<CustomEntityMetaData>());

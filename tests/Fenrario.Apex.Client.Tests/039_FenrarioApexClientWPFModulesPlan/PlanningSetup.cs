@@ -47,6 +47,7 @@ namespace Fenrario.Apex.Client.Tests.ModulesPlanning
 				"GetLastRefreshedSessionEntityKey" => Session.EntityKey,
 				"get_LocalEventAggregator" => StoreEvents,
 				"GetRecurringOrders" => Orders,
+				"GetAllTerritories" => new List<Territory>(),
 				_ => null
 			};
 		}

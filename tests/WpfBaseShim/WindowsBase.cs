@@ -64,4 +64,9 @@ namespace System.Windows
 	public class DependencyObject
 	{
 	}
+
+	/// <summary>The size that a view holds for its layout (the planning manifest view's type is loaded by the create strategic plan dialog).</summary>
+	public struct Size
+	{
+	}
 }

@@ -60,6 +60,8 @@ namespace System.Windows
 		public static Application Current { get; set; }
 
 		public Window MainWindow { get; set; }
+
+		public System.Collections.IDictionary Properties { get; } = new System.Collections.Hashtable();
 	}
 
 	public class Window : System.Windows.Controls.ContentControl

@@ -1,8 +1,10 @@
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Foundation;
+using Fenrario.Apex.Client.Tests.InfrastructurePasses;
 using Fenrario.Apex.Client.Tests.InfrastructureRouting;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services.Interfaces;
 using Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels;
+using Unity;
 using Xunit;
 
 namespace Fenrario.Apex.Client.Tests.ModulesPlanning
@@ -39,6 +41,21 @@ namespace Fenrario.Apex.Client.Tests.ModulesPlanning
 			RoutingDialogs.RunInBackground(() => summary.Populate(new List<RecurringOrder>(), pass, default));
 
 			Assert.Equal(new object[] { 2, 50d, 0d, 0d, TimeSpan.FromMinutes(60), 4, 1 }, summary.DisplayedItemViewModels.Select(i => i.Value));
+		}
+
+		[Fact]
+		public void AsNeededAsManyTerritoriesAreMadeAsTheOrdersFillOverTheDaysTheirPatternsServe()
+		{
+			// Mondays and Thursdays over the session's 4 weeks: 8 days of a truck of 10 hold 80 a territory.
+			_setup.Container.RegisterInstance(PassEditors.Cache(new ServicePattern { EntityKey = 3, PatternType = ServicePatternType.Regular, DaysOfWeekProperty = DayOfWeekFlags.Monday | DayOfWeekFlags.Thursday }));
+			_setup.Container.RegisterInstance(PassEditors.Cache(new ServicePatternSet { EntityKey = 5, Levels = new[] { new ServicePatternLevel { PatternEntityKeys = new long[] { 3 } } } }));
+			_setup.Container.RegisterInstance(PassEditors.Cache(new EquipmentType { EntityKey = 8, Capacity = new Quantities { Size1 = 10 } }));
+			var orders = new[] { Order(70, 1, 10), Order(90, 1, 10), Order(1, 1, 10) }.ToList();
+			orders.ForEach(o => o.ServicePatternSet = new ServicePatternSet { EntityKey = 5 });
+			var trucks = new[] { new DepotEquipmentTypeQuantity { EquipmentTypeEntityKey = 8, Quantity = 5 } };
+
+			Assert.Equal(2, TerritoryCalculator.CalculateAsNeededNumberOfTerritoriesToCreate(orders.Take(2).ToList(), trucks, Quantities.Field.Size1, 4));
+			Assert.Equal(3, TerritoryCalculator.CalculateAsNeededNumberOfTerritoriesToCreate(orders, trucks, Quantities.Field.Size1, 4));
 		}
 	}
 }

@@ -1,9 +1,6 @@
-using Fenrario.Apex.Client.Common.Core.Interfaces;
 using Fenrario.Apex.Client.Common.Core.Models;
-using Fenrario.Apex.Client.Common.Foundation;
-using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using Fenrario.Apex.Client.Tests.Dispatching;
-using Fenrario.Apex.Client.Tests.InfrastructureCore;
+using Fenrario.Apex.Client.Tests.InfrastructureRouting;
 using Fenrario.Apex.Client.Tests.InfrastructurePasses;
 using Fenrario.Apex.Client.Tests.InfrastructureServices;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
@@ -17,11 +14,8 @@ namespace Fenrario.Apex.Client.Tests.ModulesPlanning
 	/// <summary>What the planning module's view models find in the container when a user has a planning session open.</summary>
 	internal sealed class PlanningSetup
 	{
-		public readonly IUnityContainer Container = UnityLocator.NewContainer();
-		public readonly EventAggregator Events = new EventAggregator();
+		private readonly RoutingDialogs _dialogs = new RoutingDialogs();
 		public readonly EventAggregator StoreEvents = new EventAggregator();
-		public readonly ServiceDouble<IUserMessageService> MessageDouble = ServiceDouble<IUserMessageService>.Create(out _);
-		public readonly ServiceDouble<IApplicationStatusService> StatusDouble = ServiceDouble<IApplicationStatusService>.Create(out _);
 		public readonly ServiceDouble<ITerritoryDataStore> StoreDouble = ServiceDouble<ITerritoryDataStore>.Create(out _);
 		public readonly StrategicRoutingSession Session = new StrategicRoutingSession { EntityKey = 40, Description = "Spring plan", TimeUnitType = TimeUnit.Week, NumberOfTimeUnits = 4 };
 		public readonly List<RecurringOrder> Orders = new List<RecurringOrder>();
@@ -30,14 +24,9 @@ namespace Fenrario.Apex.Client.Tests.ModulesPlanning
 
 		public PlanningSetup()
 		{
-			Container.RegisterInstance<IEventAggregator>(Events);
-			Container.RegisterInstance<ICustomLogger>(new CustomLogger());
-			Container.RegisterInstance(new UserPermissions { PurchasedFeaturesEx = new PurchasableFeaturesEx[0] });
 			Container.RegisterInstance(new PlanningSessionContext(Session));
 			Container.RegisterInstance(new SingleRegionContext { BusinessUnitEntityKey = 1, RegionEntityKey = 7 });
-			ServiceDouble<IEntityCache<BusinessUnit>>.Create(out var businessUnits).Answer = (method, args) =>
-				method.Name == "GetEntityByKey" ? new BusinessUnit { EntityKey = 1, QuantityPrecision = 0, Defaults = new BusinessUnit.DefaultSettings { CountryISO3Abbr = "USA" } } : null;
-			Container.RegisterInstance(businessUnits);
+			Container.RegisterInstance(PassEditors.Cache(new BusinessUnit { EntityKey = 1, Defaults = new BusinessUnit.DefaultSettings { CountryISO3Abbr = "USA" } }));
 			Container.RegisterInstance(PassEditors.Cache(new Region { EntityKey = 7, BusinessUnitEntityKey = 1 }));
 			Container.RegisterInstance(PassEditors.Cache<CustomEntityMetaData>());
 			Container.RegisterInstance(Messages);
@@ -52,9 +41,13 @@ namespace Fenrario.Apex.Client.Tests.ModulesPlanning
 			};
 		}
 
-		public IUserMessageService Messages => (IUserMessageService)(object)MessageDouble;
+		public IUnityContainer Container => _dialogs.Container;
 
-		public IApplicationStatusService Status => (IApplicationStatusService)(object)StatusDouble;
+		public EventAggregator Events => _dialogs.Events;
+
+		public IUserMessageService Messages => _dialogs.Messages;
+
+		public IApplicationStatusService Status => _dialogs.Status;
 
 		public ITerritoryDataStore Store => (ITerritoryDataStore)(object)StoreDouble;
 	}

@@ -3,7 +3,7 @@ using System.Reflection;
 
 namespace Fenrario.Apex.Client.Common.Foundation.Interfaces
 {
-    public interface ICustomLogger
+    public interface ICustomLogger : Microsoft.Practices.Prism.Logging.ILoggerFacade
     {
         void SetLoggerName(string name);
         void SetLoggerName(Type type);

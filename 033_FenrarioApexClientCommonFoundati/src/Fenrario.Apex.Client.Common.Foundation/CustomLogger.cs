@@ -106,6 +106,28 @@ namespace Fenrario.Apex.Client.Common.Foundation
             Logger.Fatal(message, exception);
         }
 
+        /// <summary>
+        /// Logs a message of the Prism bootstrapper at its category's level.
+        /// </summary>
+        public void Log(string message, Microsoft.Practices.Prism.Logging.Category category)
+        {
+            switch (category)
+            {
+                case Microsoft.Practices.Prism.Logging.Category.Exception:
+                    Logger.Error(message);
+                    break;
+                case Microsoft.Practices.Prism.Logging.Category.Warn:
+                    Logger.Warn(message);
+                    break;
+                case Microsoft.Practices.Prism.Logging.Category.Info:
+                    Logger.Info(message);
+                    break;
+                default:
+                    Logger.Debug(message);
+                    break;
+            }
+        }
+
         public void LogPerformanceStatistics(string message = "")
         {
             if (PerformanceLogger.IsPerformanceLoggingEnabled)

@@ -26,7 +26,7 @@ namespace Fenrario.Apex.Client.WPF.Applications.RouteNavigator
         /// <param name="registerAggregateRootEntityActions">Boolean switch specifying whether aggregate actions
         /// should be contributed. The switch is provided for code readability.</param>
         /// <param name="includeMassEdit">Boolean switch specifying whether to register dependencies supporting mass edit operation.</param>
-        private void RegisterCommonInterfacesForEntity<T>(bool registerAggregateRootEntityActions = true, bool includeMassEdit = true) where T : DomainEntity, new()
+        private void RegisterCommonInterfacesForEntity<T>(bool registerAggregateRootEntityActions = true, bool includeMassEdit = true, bool relatedEntitiesSupported = true, bool isParentServiceSupported = true) where T : DomainEntity, new()
         {
             Container.RegisterType<IEntityActionsService<T>, EntityActionsService<T>>();
             Container.RegisterType<IEntityEditorViewModel<T>, EntityEditorViewModel<T>>();
@@ -61,7 +61,7 @@ namespace Fenrario.Apex.Client.WPF.Applications.RouteNavigator
         /// <param name="registerEntityDataService">Boolean switch naming whether domain entity service
         /// used for CRUD operations on entity is wanted. The service is always registered.</param>
         private void RegisterCommonInterfacesForAggregateRootEntity<T>(bool registerAggregateRootEntityActions = true,
-                                bool includeMassEdit = true, bool registerEntityDataService = true) where T : AggregateRootEntity, new()
+                                bool includeMassEdit = true, bool registerEntityDataService = true, bool isSaveable = true, bool isRefreshable = true, bool isTransferToDispatchingSupported = true) where T : AggregateRootEntity, new()
         {
             Container.RegisterType<IEntityDataService<T>, EntityDataService<T>>();
             if (registerAggregateRootEntityActions)

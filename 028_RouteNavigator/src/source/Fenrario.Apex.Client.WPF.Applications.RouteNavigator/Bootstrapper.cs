@@ -79,7 +79,7 @@ namespace Fenrario.Apex.Client.WPF.Applications.RouteNavigator
 			this.Container.RegisterType<IActualVsPlanDateTimeExtensionStateRenderer, ActualVsPlanDateTimeExtensionStateRenderer>();
 			this.Container.RegisterType<IRunningCapacityRenderer, RunningCapacityRenderer>();
 			this.Container.RegisterType<IRouteCompartmentContentsRenderer, RouteCompartmentContentsRenderer>();
-			this.Container.RegisterType<Fenrario.Apex.Client.Common.Core.Interfaces.Controls.IImageIconRenderer, ImageIconRenderer>();
+			this.Container.RegisterType<IImageIconRenderer, ImageIconRenderer>();
 			this.Container.RegisterType<IAlertFlagsRenderer, AlertFlagsRenderer>();
 			this.Container.RegisterType<ICoordinateOverrideRenderer, CoordinateOverrideRenderer>();
 			this.Container.RegisterType<IPreferredRouteIDRenderer, PreferredRouteIDRenderer>();

@@ -26,7 +26,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services.Interfaces
         /// </param>
         void ChangeDepot(
             Depot depot,
-            bool setDefault,
+            bool setDefault = false,
             bool publish = true);
 
         /// <summary>

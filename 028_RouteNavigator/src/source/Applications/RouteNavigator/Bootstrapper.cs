@@ -17,19 +17,14 @@ using Microsoft.Practices.Prism.UnityExtensions;
 using Microsoft.Practices.Unity;
 using Fenrario.Apex.Client.Common.Core;
 using Fenrario.Apex.Client.Common.Foundation;
-using Fenrario.Apex.Client.Common.Foundation.Configuration;
 using Fenrario.Apex.Client.Common.Foundation.Extensions;
-using Fenrario.Apex.Client.Common.Foundation.Models;
 using Fenrario.Apex.Client.Common.Foundation.Tools;
-using Fenrario.Apex.Client.Common.Foundation.WebServices;
 using Fenrario.Apex.Client.Common.Core.Interfaces;
 using Fenrario.Apex.Client.Common.Core.Models;
-using Fenrario.Apex.Client.Common.Core.Providers;
 using Fenrario.Apex.Client.WPF.Foundation;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Foundation.Tools;
 using Fenrario.Apex.Client.WPF.Applications.RouteNavigator.Resources;
-using Fenrario.Apex.Client.WPF.Applications.RouteNavigator.Tools;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Commands;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.DragDrop;
@@ -37,11 +32,8 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Core.Events;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Models;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Tools;
-using Fenrario.Apex.Client.WPF.Infrastructure.Controls.Docking;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
-using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Obsolete;
-using Fenrario.Apex.Client.WPF.Infrastructure.Search.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services.Interfaces;
 using Fenrario.Apex.Client.WPF.Modules.Administration;
 using Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels;
@@ -58,7 +50,6 @@ using Fenrario.Apex.Client.WPF.Modules.EntityTransfer;
 using Fenrario.Apex.Client.WPF.Modules.EntityTransfer.ViewModels;
 using Fenrario.Apex.Client.WPF.Modules.Geocoder;
 using Fenrario.Apex.Client.WPF.Modules.Reporting;
-using Fenrario.Apex.Client.WPF.Modules.Reporting.Printing;
 using Microsoft.Practices.ServiceLocation;
 using Fenrario.Apex.Client.WPF.Infrastructure.Mapping;
 using Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Models;
@@ -68,8 +59,6 @@ using Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels;
 using Fenrario.Base.MindTouch;
 using Fenrario.Apex.Client.WPF.Infrastructure.Routing;
 using Fenrario.Apex.Client.WPF.Modules.Routing;
-using Fenrario.Apex.Client.WPF.Modules.Routing.Interfaces;
-using Fenrario.Apex.Client.WPF.Modules.Routing.Models;
 using Fenrario.Apex.Client.WPF.Modules.Routing.ViewModels;
 using Fenrario.Apex.Client.WPF.Modules.Routing.Views;
 using Fenrario.Apex.Client.WPF.Modules.Dispatching.ViewModels;
@@ -98,8 +87,6 @@ namespace Fenrario.Apex.Client.WPF.Applications.RouteNavigator
 		private List<BaseModule> _loadedModules;
 		private DragDropService _dragDropService;
 		private bool _applicationContextIsLoaded;
-
-        public bool IsAdminSupportUser { get; }
 
 	    private string[] _languagesNotGregorian = new[] {"th"};
 

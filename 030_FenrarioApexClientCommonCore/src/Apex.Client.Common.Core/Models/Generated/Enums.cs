@@ -676,6 +676,11 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 		/// </summary>
 		[EnumMember()] 
 		RemotingServerNoJobService = 265,
+		/// <summary>
+		/// Applied when the user is not authorized for a request.
+		/// </summary>
+		[EnumMember()] 
+		NoAuthorizationMessage = 266,
 	}
 	#endregion
 	#region ErrorReason

@@ -53,7 +53,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
         /// <param name="depot">The Depot to use for changing the depot context.</param>
         /// <param name="setDefault">Flag used to indicate if the configured depot context should be set as the new default depot context.</param>
         /// <param name="publish">Flag used to indicate if the depot context change should be published.</param>
-        public void ChangeDepot(Depot depot, bool setDefault, bool publish = true)
+        public void ChangeDepot(Depot depot, bool setDefault = false, bool publish = true)
         {
             using (_logger.CreateDebugScope(MethodBase.GetCurrentMethod()))
             {

@@ -18,8 +18,6 @@ namespace Fenrario.Apex.Client.WPF.Applications.RouteNavigator
     using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
     using Fenrario.Apex.Client.WPF.Infrastructure.Core.Persistence;
     using Fenrario.Apex.Client.WPF.Infrastructure.Controls;
-    using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Services;
-    using Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Services;
     using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Persistence;
     using Fenrario.Apex.Client.WPF.Infrastructure.Services;
     using Fenrario.Apex.Client.WPF.Infrastructure.Services.Interfaces;

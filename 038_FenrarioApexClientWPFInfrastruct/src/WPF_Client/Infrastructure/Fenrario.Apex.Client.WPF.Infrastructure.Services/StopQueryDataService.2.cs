@@ -3,6 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
+using Fenrario.Apex.Client.Common.Core.Tools;
+using Fenrario.Apex.Client.WPF.Foundation.Services;
+using Fenrario.Apex.Client.WPF.Foundation.Tools;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 {
@@ -42,32 +45,85 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 
         public bool Create(List<Stop> items)
         {
-            throw new NotSupportedException("Stops are saved through their routes.");
+            Logger.LogWarning("Stops are not created alone: they are made on their routes by assigning orders.");
+            return false;
+        }
+
+        /// <summary>
+        /// Saves the stops through the routes that hold them: each kind of stop by its route's update of that kind.
+        /// </summary>
+        public bool Update(List<Stop> items, PropertyOptions updatePropertyOptions = null)
+        {
+            var routeManipulationService = Container.Resolve<IRouteManipulationService>();
+            bool saved = true;
+
+            foreach (Stop stop in items)
+            {
+                if (stop is LayoverStop layoverStop)
+                {
+                    routeManipulationService.UpdateLayoverStop(layoverStop);
+                }
+                else if (stop is MaintenanceStop maintenanceStop)
+                {
+                    routeManipulationService.UpdateMaintenanceStop(maintenanceStop);
+                }
+                else if (stop is MidRouteDepotStop midRouteDepotStop)
+                {
+                    routeManipulationService.UpdateMidRouteDepotStop(midRouteDepotStop, EntityLookupTool.LookupEntityByKey<Depot>(midRouteDepotStop.DepotEntityKey),
+                        midRouteDepotStop.LoadAction, midRouteDepotStop.ReloadTimeOverride);
+                }
+                else if (stop is NonServiceableStop nonServiceableStop && nonServiceableStop.ArrivalTime != null && nonServiceableStop.DepartureTime != null)
+                {
+                    routeManipulationService.UpdateBreak(nonServiceableStop, nonServiceableStop.DepartureTime.Value.Subtract(nonServiceableStop.ArrivalTime.Value), nonServiceableStop.Paid);
+                }
+                else
+                {
+                    Logger.LogWarning(string.Format("Stop {0} is not saved: its route saves no change of a stop of its kind.", stop.EntityKey));
+                    saved = false;
+                }
+            }
+
+            return saved;
+        }
+
+        /// <summary>
+        /// Removes the stops from their routes.
+        /// </summary>
+        public bool Delete(List<Stop> items)
+        {
+            Container.Resolve<IRouteManipulationService>().RemoveStops(items);
+            return true;
         }
 
         public void CreateAsync(List<Stop> items, Action successCallback = null, Action failureCallback = null)
         {
-            throw new NotSupportedException("Stops are saved through their routes.");
-        }
-
-        public bool Update(List<Stop> items, PropertyOptions updatePropertyOptions = null)
-        {
-            throw new NotSupportedException("Stops are saved through their routes.");
+            RunAsync(() => Create(items), successCallback, failureCallback);
         }
 
         public void UpdateAsync(List<Stop> items, Action successCallback = null, Action failureCallback = null, PropertyOptions updatePropertyOptions = null)
         {
-            throw new NotSupportedException("Stops are saved through their routes.");
-        }
-
-        public bool Delete(List<Stop> items)
-        {
-            throw new NotSupportedException("Stops are saved through their routes.");
+            RunAsync(() => Update(items, updatePropertyOptions), successCallback, failureCallback);
         }
 
         public bool Undelete(List<Stop> items)
         {
-            throw new NotSupportedException("Stops are saved through their routes.");
+            Logger.LogWarning("Stops are not undeleted: a removed one is added anew by assigning its orders.");
+            return false;
+        }
+
+        private void RunAsync(Func<bool> work, Action successCallback, Action failureCallback)
+        {
+            ThreadHelper.RunInBackground(() =>
+            {
+                bool success;
+
+                using (new ApplicationWaitService())
+                {
+                    success = work();
+                }
+
+                ThreadHelper.RunOnUIAndWait(() => (success ? successCallback : failureCallback)?.Invoke());
+            });
         }
 
         #endregion

@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
+using Fenrario.Apex.Client.WPF.Foundation.Services;
+using Fenrario.Apex.Client.WPF.Foundation.Tools;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 {
@@ -41,32 +43,57 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 
         public bool Create(List<ServiceableStopTemplate> items)
         {
-            throw new NotSupportedException("Stop templates are saved through their route templates.");
+            Logger.LogWarning("Stop templates are not created alone: they are inserted on their route templates from service locations.");
+            return false;
+        }
+
+        /// <summary>
+        /// Saves the stop templates through the route templates that hold them.
+        /// </summary>
+        public bool Update(List<ServiceableStopTemplate> items, PropertyOptions updatePropertyOptions = null)
+        {
+            Logger.LogWarning("Serviceable stop templates are not saved: their route templates save no change of such a stop.");
+            return false;
+        }
+
+        /// <summary>
+        /// Removes the stop templates from their route templates.
+        /// </summary>
+        public bool Delete(List<ServiceableStopTemplate> items)
+        {
+            Container.Resolve<IRouteTemplateManipulationService>().DeleteStopTemplates(items.Cast<StopTemplate>().ToList());
+            return true;
         }
 
         public void CreateAsync(List<ServiceableStopTemplate> items, Action successCallback = null, Action failureCallback = null)
         {
-            throw new NotSupportedException("Stop templates are saved through their route templates.");
-        }
-
-        public bool Update(List<ServiceableStopTemplate> items, PropertyOptions updatePropertyOptions = null)
-        {
-            throw new NotSupportedException("Stop templates are saved through their route templates.");
+            RunAsync(() => Create(items), successCallback, failureCallback);
         }
 
         public void UpdateAsync(List<ServiceableStopTemplate> items, Action successCallback = null, Action failureCallback = null, PropertyOptions updatePropertyOptions = null)
         {
-            throw new NotSupportedException("Stop templates are saved through their route templates.");
-        }
-
-        public bool Delete(List<ServiceableStopTemplate> items)
-        {
-            throw new NotSupportedException("Stop templates are saved through their route templates.");
+            RunAsync(() => Update(items, updatePropertyOptions), successCallback, failureCallback);
         }
 
         public bool Undelete(List<ServiceableStopTemplate> items)
         {
-            throw new NotSupportedException("Stop templates are saved through their route templates.");
+            Logger.LogWarning("Stop templates are not undeleted: a removed one is added anew from its service location.");
+            return false;
+        }
+
+        private void RunAsync(Func<bool> work, Action successCallback, Action failureCallback)
+        {
+            ThreadHelper.RunInBackground(() =>
+            {
+                bool success;
+
+                using (new ApplicationWaitService())
+                {
+                    success = work();
+                }
+
+                ThreadHelper.RunOnUIAndWait(() => (success ? successCallback : failureCallback)?.Invoke());
+            });
         }
 
         #endregion

@@ -201,6 +201,7 @@ namespace Fenrario.Apex.Client.WPF.Applications.RouteNavigator
     {
       RegionAdapterMappings mappings = base.ConfigureRegionAdapterMappings();
       mappings.RegisterMapping(typeof(DockLayoutManager), Container.Resolve<DXDockLayoutManagerAdapter>());
+      mappings.RegisterMapping(typeof(Shell), Container.Resolve<ModalDialogRegionAdapter>());
       return mappings;
     }
 

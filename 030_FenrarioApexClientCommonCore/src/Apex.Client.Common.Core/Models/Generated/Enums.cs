@@ -676,11 +676,25 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 		/// </summary>
 		[EnumMember()] 
 		RemotingServerNoJobService = 265,
+		[EnumMember()] 
+		UserNotAuthorizedOnTMS = 266,
+		[EnumMember()] 
+		UserFailedLoginAttemptExceeded = 267,
+		[EnumMember()] 
+		SSOFederatedUserNotAllowed = 268,
+		[EnumMember()] 
+		PasswordValidationInvalidValue = 269,
+		[EnumMember()] 
+		DepotMismatch = 270,
+		[EnumMember()] 
+		InvalidTimeWindow = 271,
+		[EnumMember()] 
+		OperationFailed = 272,
 		/// <summary>
 		/// Applied when the user is not authorized for a request.
 		/// </summary>
 		[EnumMember()] 
-		NoAuthorizationMessage = 266,
+		NoAuthorizationMessage = 273,
 	}
 	#endregion
 	#region ErrorReason

@@ -9,6 +9,9 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces
     Existing = 1,
     Cloned = 2,
     EditingWithMappings = 3,
-    Delete = 4
+    Delete = 4,
+    Read = 5,
+    RollForward = 6,
+    View = 7
   }
 }

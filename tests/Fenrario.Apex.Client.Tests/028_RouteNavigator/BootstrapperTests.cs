@@ -7,6 +7,7 @@ using Fenrario.Apex.Client.Tests.InfrastructureCore;
 using Fenrario.Apex.Client.Tests.InfrastructureServices;
 using Fenrario.Apex.Client.WPF.Applications.RouteNavigator;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core;
+using Fenrario.Apex.Client.WPF.Infrastructure.Core.Events;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Models;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation;
@@ -125,6 +126,17 @@ namespace Fenrario.Apex.Client.Tests.RouteNavigator
 
 			Assert.Throws<NoAccessibleRegionsException>(() => Call("ChangeRegionContext", null, null, false));
 			Assert.Empty(services.Contexts.CallsOf("ChangeRegionContext"));
+		}
+
+		[Fact]
+		public void ARegionChangeBeforeTheSessionIsLoadedLeavesItsDepotAndRoutingSessionAlone()
+		{
+			var depots = ServiceDouble<IDepotContextService>.Create(out IDepotContextService depotService);
+			_container.RegisterInstance(depotService);
+
+			Call("HandleRegionContextChangedEvent", new RegionContextChangedEventPayload { RegionContext = new SingleRegionContext { RegionEntityKey = 3 } });
+
+			Assert.Empty(depots.Calls);
 		}
 
 		[Theory]

@@ -1,6 +1,5 @@
 using Microsoft.Practices.Prism.Events;
 using Microsoft.Practices.Unity;
-using Fenrario.Apex.Client.Common.Core.Extensions;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
@@ -176,7 +175,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.EntityActions
 
         private FrameworkElement GetActiveView()
         {
-            var views = RegionTool.GetActiveViews(StandardRegion.WorkspaceRegion.ToString());
+            var views = RegionTool.GetActiveViews(RegionTool.WorkspaceRegion);
             var planningView = views.FirstOrDefault(av => av is PlanningManifestView) as PlanningManifestView;
             if (planningView != null && planningView.IsVisible) 
                 return planningView;

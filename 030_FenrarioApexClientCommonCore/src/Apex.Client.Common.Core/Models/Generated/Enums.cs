@@ -690,11 +690,13 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 		InvalidTimeWindow = 271,
 		[EnumMember()] 
 		OperationFailed = 272,
+		[EnumMember()]
+		InvalidTransfer = 273,
 		/// <summary>
 		/// Applied when the user is not authorized for a request.
 		/// </summary>
 		[EnumMember()] 
-		NoAuthorizationMessage = 273,
+		NoAuthorizationMessage = 274,
 	}
 	#endregion
 	#region ErrorReason

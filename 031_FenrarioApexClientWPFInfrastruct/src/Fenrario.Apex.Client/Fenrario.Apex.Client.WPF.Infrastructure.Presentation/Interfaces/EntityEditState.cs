@@ -12,6 +12,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces
     Delete = 4,
     Read = 5,
     RollForward = 6,
-    View = 7
+    View = 7,
+    Rebuilt = 8,
   }
 }

@@ -7,7 +7,7 @@ using System.Windows.Input;
 using Microsoft.Practices.Prism.Events;
 using Microsoft.Practices.Unity;
 using Fenrario.Apex.Client.Common.Core.Models;
-using Fenrario.Apex.Client.Common.Core.Models.ManipulationResult;
+using static Fenrario.Apex.Client.Common.Core.Models.ManipulationResult;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Foundation.Commands;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
@@ -85,7 +85,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
             // context menu setup
             var contextMenu = territoryActionsService.GetDragDropActions(new List<Territory>(),
                 new List<RecurringOrder>() { new RecurringOrder() },
-                DropPosition.On);
+                DropPosition.OnTarget);
             
             // remove enablers and the unroutable menu item
             contextMenu.ContextMenuItems.RemoveAll(i => i.IsCheckable);
@@ -145,9 +145,9 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
                 }
 
                 // update cycle quantities view
-                foreach (Quantities.Field field in Enum.GetValues(typeof(Quantities.Field)))
-                    CycleQuantitiesViewModel[field] =
-                        _recurringOrder.DeliveryQuantities[field].RoundToPrec(
+                foreach (Quantities.Field @field in Enum.GetValues(typeof(Quantities.Field)))
+                    CycleQuantitiesViewModel[@field] =
+                        _recurringOrder.DeliveryQuantities[@field].RoundToPrec(
                             Quantities.Size1Validator.Precision);
                 
                 ServicePatternSet = _recurringOrder.ServicePatternSet;
@@ -545,7 +545,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
             {
                 var currentLevel = _servicePatternSet.Levels.OrderByDescending(l =>
                     l.MinQuantity).First(l =>
-                        l.MinQuantity <= CycleQuantitiesViewModel.Size1);
+                        l.MinQuantity <= (double)CycleQuantitiesViewModel.Size1);
 
                 // level didn't change, no op
                 if (CurrentLevel == currentLevel)

@@ -14,9 +14,8 @@ using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using System.Collections.Generic;
 using System.Windows.Input;
 using System.Windows.Threading;
-using Fenrario.Apex.Client.WPF.Modules.Planning.Interfaces;
-using Fenrario.Apex.Client.WPF.Modules.Planning.PropertyEditors;
 using Fenrario.Apex.Client.WPF.Modules.Planning.Views.Resources;
+using RecurringOrderSpeedEditorView = Fenrario.Apex.Client.WPF.Modules.Planning.Views.RecurringOrderSpeedEditorView;
 
 namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
 {

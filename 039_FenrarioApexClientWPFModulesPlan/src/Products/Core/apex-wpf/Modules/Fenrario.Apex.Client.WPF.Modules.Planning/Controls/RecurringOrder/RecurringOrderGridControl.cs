@@ -11,7 +11,6 @@ using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Utils.Themes;
 using Microsoft.Practices.ServiceLocation;
 using Microsoft.Practices.Unity;
-using Fenrario.Apex.Client.Common.Core.DependencyInjection;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.WPF.Foundation.Services;
@@ -21,7 +20,6 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces.Controls;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Models;
-using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Converters;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Models;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Controls;
@@ -30,6 +28,7 @@ using Microsoft.Practices.Prism.Events;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services;
 using Fenrario.Base.Temporal;
 using DevExpress.Utils;
+using DayOfWeekFlags = Fenrario.Apex.Client.Common.Core.Models.DayOfWeekFlags;
 
 namespace Fenrario.Apex.Client.WPF.Modules.Planning.Controls
 {
@@ -362,7 +361,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.Controls
                     _planningPersistableSettings.RecurringOrderGridSettingsByViewConfiguration[_viewConfiguration.Key] :
                     null;
 
-                if (selectedSettings != null && selectedSettings.DaysFormat == RecurringOrderGridSettings.DaysColumnFormat.Binary)
+                if (selectedSettings != null && selectedSettings.DaysFormat == RecurringOrderGridSettings.DaysColumnFormat.BinaryMask)
                 {
                     string fieldName = (selectedSettings.WeekStartDay == RecurringOrderGridSettings.WeeksColumnStartDay.Sunday) ?
                         "DeliveryDaysBinarySundayBased" :
@@ -395,11 +394,11 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.Controls
                 GridColumn deliveryWeeksColumn = Columns.FirstOrDefault(c => c.Name == "delivery_weeks");
                 if(deliveryWeeksColumn != null)
                 {
-                    if(selectedSettings.WeeksFormat == RecurringOrderGridSettings.WeeksColumnFormat.Binary)
+                    if(selectedSettings.WeeksFormat == RecurringOrderGridSettings.WeeksColumnFormat.BinaryMask)
                     {
                         deliveryWeeksColumn.FieldName = "DeliveryWeeksBinary";
                     }
-                    else if(selectedSettings.WeeksFormat == RecurringOrderGridSettings.WeeksColumnFormat.XAndSpace)
+                    else if(selectedSettings.WeeksFormat == RecurringOrderGridSettings.WeeksColumnFormat.XAndSpaceMask)
                     {
                         deliveryWeeksColumn.FieldName = "DeliveryWeeksXAndSpace";
                     }
@@ -409,11 +408,11 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.Controls
                 GridColumn previousDeliveryWeeksColumn = Columns.FirstOrDefault(c => c.Name == "previous_delivery_weeks");
                 if(previousDeliveryWeeksColumn != null)
                 {
-                    if(selectedSettings.WeeksFormat == RecurringOrderGridSettings.WeeksColumnFormat.Binary)
+                    if(selectedSettings.WeeksFormat == RecurringOrderGridSettings.WeeksColumnFormat.BinaryMask)
                     {
                         previousDeliveryWeeksColumn.FieldName = "PreviousDeliveryWeeksBinary";
                     }
-                    else if(selectedSettings.WeeksFormat == RecurringOrderGridSettings.WeeksColumnFormat.XAndSpace)
+                    else if(selectedSettings.WeeksFormat == RecurringOrderGridSettings.WeeksColumnFormat.XAndSpaceMask)
                     {
                         previousDeliveryWeeksColumn.FieldName = "PreviousDeliveryWeeksXAndSpace";
                     }
@@ -421,7 +420,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.Controls
 
                 // DaysFormat
                 GridColumn deliveryDaysColumn = Columns.FirstOrDefault(c => c.Name == "delivery_days");
-                if(deliveryDaysColumn != null && selectedSettings.DaysFormat != RecurringOrderGridSettings.DaysColumnFormat.Binary)
+                if(deliveryDaysColumn != null && selectedSettings.DaysFormat != RecurringOrderGridSettings.DaysColumnFormat.BinaryMask)
                 {
                     if(isSundayBased)
                     {
@@ -437,7 +436,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.Controls
                 }
 
                 GridColumn previousDeliveryDaysColumn = Columns.FirstOrDefault(c => c.Name == "previous_days");
-                if(previousDeliveryDaysColumn != null && selectedSettings.DaysFormat != RecurringOrderGridSettings.DaysColumnFormat.Binary)
+                if(previousDeliveryDaysColumn != null && selectedSettings.DaysFormat != RecurringOrderGridSettings.DaysColumnFormat.BinaryMask)
                 {
                     if(isSundayBased)
                     {

@@ -1,5 +1,6 @@
 using System.Reflection;
 using System.Runtime.CompilerServices;
+using System.Xml.Linq;
 using Fenrario.Apex.Client.Common.Core.Interfaces;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
@@ -11,6 +12,7 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Core.Events;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Models;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation;
+using Fenrario.Apex.Client.WPF.Infrastructure.Services;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services.Interfaces;
 using Fenrario.Apex.Client.WPF.Modules.Administration;
 using Fenrario.Apex.Client.WPF.Modules.Dispatching;
@@ -22,6 +24,7 @@ using Fenrario.Apex.Client.WPF.Modules.Options;
 using Fenrario.Apex.Client.WPF.Modules.Planning;
 using Fenrario.Apex.Client.WPF.Modules.Reporting;
 using Fenrario.Apex.Client.WPF.Modules.Routing;
+using Microsoft.Practices.Prism.Events;
 using Microsoft.Practices.Prism.UnityExtensions;
 using Unity;
 using Xunit;
@@ -47,8 +50,10 @@ namespace Fenrario.Apex.Client.Tests.RouteNavigator
 		public BootstrapperTests()
 		{
 			typeof(UnityBootstrapper).GetProperty("Container", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(_bootstrapper, _container);
-			typeof(Bootstrapper).GetProperty("CustomLogger", BindingFlags.Instance | BindingFlags.NonPublic)
-				.SetValue(_bootstrapper, (ICustomLogger)(object)ServiceDouble<ICustomLogger>.Create(out _));
+			var logger = ServiceDouble<ICustomLogger>.Create(out ICustomLogger customLogger);
+			logger.Answer = (method, args) => method.ReturnType == typeof(IDisposable) ? ServiceDouble<IDisposable>.Create(out IDisposable scope) : null;
+			typeof(Bootstrapper).GetProperty("CustomLogger", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(_bootstrapper, customLogger);
+			_container.RegisterInstance(customLogger);
 		}
 
 		private object Call(string method, params object[] args)
@@ -137,6 +142,76 @@ namespace Fenrario.Apex.Client.Tests.RouteNavigator
 			Call("HandleRegionContextChangedEvent", new RegionContextChangedEventPayload { RegionContext = new SingleRegionContext { RegionEntityKey = 3 } });
 
 			Assert.Empty(depots.Calls);
+		}
+
+		[Fact]
+		public void ARegionChangeEntersTheNewRegionsRoutingSessionAndThenTellsTheViews()
+		{
+			_container.RegisterInstance(new UserPermissions { PurchasedModules = PurchasableModules.Core });
+			_container.RegisterInstance(new DepotContext(null));
+			_container.RegisterInstance(new PlanningSessionContext(null));
+			_container.RegisterInstance<IEventAggregator>(new EventAggregator());
+			var depots = ServiceDouble<IDepotContextService>.Create(out IDepotContextService depotService);
+			var sessions = ServiceDouble<IRoutingSessionDataService>.Create(out IRoutingSessionDataService sessionService);
+			var contexts = ServiceDouble<IRoutingSessionContextService>.Create(out IRoutingSessionContextService contextService);
+			var session = new DailyRoutingSession();
+			sessions.Answer = (method, args) => method.Name == "GetInitialDailyRoutingSession" ? session : null;
+			_container.RegisterInstance(depotService);
+			_container.RegisterInstance(sessionService);
+			_container.RegisterInstance(contextService);
+			var completed = new List<RegionContextChangedEventPayload>();
+			_container.Resolve<IEventAggregator>().GetEvent<RegionContextChangeCompletedEvent>().Subscribe(completed.Add);
+			typeof(Bootstrapper).GetField("_applicationContextIsLoaded", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(_bootstrapper, true);
+			var payload = new RegionContextChangedEventPayload { RegionContext = new SingleRegionContext { RegionEntityKey = 3 } };
+
+			Call("HandleRegionContextChangedEvent", payload);
+
+			Assert.Null(Assert.Single(depots.CallsOf("ChangeDepot"))[0]);
+			Assert.Same(session, Assert.Single(contexts.CallsOf("ChangeSession"))[0]);
+			Assert.Same(payload, Assert.Single(completed));
+		}
+
+		private T Module<T>()
+		{
+			object module = RuntimeHelpers.GetUninitializedObject(typeof(T));
+			typeof(T).GetField("_container", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(module, _container);
+			return (T)module;
+		}
+
+		[Fact]
+		public void ALogoutOrAChangeOfBusinessUnitStopsTheWorkOfEachLoadedModuleOnce()
+		{
+			var tiles = ServiceDouble<IMapTileRefreshService>.Create(out IMapTileRefreshService tileService);
+			var imports = ServiceDouble<IImportDataService>.Create(out IImportDataService importService);
+			_container.RegisterInstance(tileService);
+			_container.RegisterInstance(importService);
+			var loaded = new List<BaseModule> { Module<MappingModule>(), Module<EntityTransferModule>() };
+			typeof(Bootstrapper).GetField("_loadedModules", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(_bootstrapper, loaded);
+
+			Call("UnloadModules");
+			Call("UnloadModules");
+
+			Assert.Single(tiles.CallsOf("StopAutoRefresh"));
+			Assert.Single(imports.CallsOf("Dispose"));
+			Assert.Empty(loaded);
+		}
+
+		[Fact]
+		public void TheProgramsSettingsPointItsServersAndHelpAtThisMachineAndLeaveTheBrowserToTheUser()
+		{
+			XDocument config = XDocument.Load(Path.Combine(AppContext.BaseDirectory, typeof(Bootstrapper).Assembly.GetName().Name + ".exe.config"));
+			var settings = config.Descendants("appSettings").Elements("add").ToDictionary(e => (string)e.Attribute("key"), e => (string)e.Attribute("value"));
+			var endpoints = config.Descendants("client").Elements("endpoint").ToDictionary(e => (string)e.Attribute("contract"));
+			string help = XDocument.Load(Path.Combine(AppContext.BaseDirectory, settings["MindTouchConfigFileName"])).Root.Element("MindTouchServerUrl").Value;
+
+			Assert.All(settings.Where(s => s.Key.EndsWith("ServerName") || s.Key.EndsWith("WebPage")).Select(s => s.Value).Append(help),
+				server => Assert.Equal("localhost", server.Contains("://") ? new Uri(server).Host : server));
+			Assert.DoesNotContain("EnableEOWP", settings.Keys);
+			foreach (Type contract in new[] { typeof(ILoginService), typeof(IAdministrationService), typeof(IQueryService), typeof(IRoutingService), typeof(IMappingService) })
+			{
+				Assert.Equal("BasicHttpBinding_" + contract.Name, (string)endpoints[contract.FullName].Attribute("name"));
+				Assert.Equal("localhost", new Uri((string)endpoints[contract.FullName].Attribute("address")).Host);
+			}
 		}
 
 		[Theory]

@@ -410,7 +410,7 @@ namespace Fenrario.Apex.Client.WPF.Applications.RouteNavigator
 				dataService.UnlockPlanningSession(PlanningSessionContext.Current.Session, false, eventPayload.RegionContext);
 			}
 
-			CreateInitialRoutingSession();
+			InitializeRoutingSessionContext();
 
 			Container
 				.Resolve<IEventAggregator>()

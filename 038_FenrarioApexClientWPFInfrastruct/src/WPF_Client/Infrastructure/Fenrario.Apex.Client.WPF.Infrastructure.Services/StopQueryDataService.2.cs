@@ -111,7 +111,10 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
             return false;
         }
 
-        private void RunAsync(Func<bool> work, Action successCallback, Action failureCallback)
+        /// <summary>
+        /// Runs a save in the background while the application shows it is busy, then calls back on the UI thread.
+        /// </summary>
+        internal static void RunAsync(Func<bool> work, Action successCallback, Action failureCallback)
         {
             ThreadHelper.RunInBackground(() =>
             {

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
-using Fenrario.Apex.Client.WPF.Foundation.Services;
-using Fenrario.Apex.Client.WPF.Foundation.Tools;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 {
@@ -67,33 +65,18 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 
         public void CreateAsync(List<ServiceableStopTemplate> items, Action successCallback = null, Action failureCallback = null)
         {
-            RunAsync(() => Create(items), successCallback, failureCallback);
+            StopQueryDataService.RunAsync(() => Create(items), successCallback, failureCallback);
         }
 
         public void UpdateAsync(List<ServiceableStopTemplate> items, Action successCallback = null, Action failureCallback = null, PropertyOptions updatePropertyOptions = null)
         {
-            RunAsync(() => Update(items, updatePropertyOptions), successCallback, failureCallback);
+            StopQueryDataService.RunAsync(() => Update(items, updatePropertyOptions), successCallback, failureCallback);
         }
 
         public bool Undelete(List<ServiceableStopTemplate> items)
         {
             Logger.LogWarning("Stop templates are not undeleted: a removed one is added anew from its service location.");
             return false;
-        }
-
-        private void RunAsync(Func<bool> work, Action successCallback, Action failureCallback)
-        {
-            ThreadHelper.RunInBackground(() =>
-            {
-                bool success;
-
-                using (new ApplicationWaitService())
-                {
-                    success = work();
-                }
-
-                ThreadHelper.RunOnUIAndWait(() => (success ? successCallback : failureCallback)?.Invoke());
-            });
         }
 
         #endregion

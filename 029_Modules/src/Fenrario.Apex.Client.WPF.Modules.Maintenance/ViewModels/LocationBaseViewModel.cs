@@ -5,6 +5,8 @@ using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels;
 using Fenrario.Base.TimeZone;
+using WorldTimeZone = Fenrario.Apex.Client.Common.Core.Models.WorldTimeZone;
+using DistanceUnit = Fenrario.Base.Measurement.DistanceUnit;
 using System;
 using System.Collections.ObjectModel;
 using System.Windows;

@@ -8,7 +8,6 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.Views
     using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
     using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
     using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Views;
-    using Fenrario.Apex.Client.WPF.Modules.Maintenance.Services;
 
     /// <summary>
     /// Interaction logic for WorkerEditView.xaml

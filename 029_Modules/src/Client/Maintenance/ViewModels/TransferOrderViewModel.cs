@@ -19,8 +19,6 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Models;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels;
-using Fenrario.Apex.Client.WPF.Infrastructure.Services.Models.VehicleRouting;
-using Fenrario.Apex.Client.WPF.Infrastructure.Services.Models.VehicleRouting.Base;
 using Fenrario.Apex.Client.WPF.Modules.Maintenance.Resources;
 
 #endregion

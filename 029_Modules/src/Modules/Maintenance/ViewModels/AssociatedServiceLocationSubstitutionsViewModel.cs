@@ -213,7 +213,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
             DeleteEntity(entity);
         }
 
-        private void RefreshServiceLocationSubstitutionList()
+        public void RefreshServiceLocationSubstitutionList()
         {
             var options = new RetrievalOptions
             {

@@ -32,7 +32,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.Views {
                 }
             }
 
-            this.IdentifierCaption = Resources.OrderEditView.IdentifierCaption;
+            this.IdentifierCaption = Views.Resources.OrderEditView.IdentifierCaption;
         }
 
         #region IEntityView implementation

@@ -11,6 +11,7 @@ using System.Resources;
 using System.Text;
 using Microsoft.Practices.Unity;
 using Fenrario.Apex.Client.Common.Core.Models;
+using DistanceUnit = Fenrario.Base.Measurement.DistanceUnit;
 using CommonResources = Fenrario.Apex.Client.Common.Core.Resources.ProjectResources;
 using Fenrario.Apex.Client.Common.Core.Interfaces;
 using Fenrario.Apex.Client.Common.Core.Validation;

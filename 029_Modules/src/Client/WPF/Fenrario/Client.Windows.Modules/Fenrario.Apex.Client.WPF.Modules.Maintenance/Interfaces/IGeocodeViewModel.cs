@@ -9,6 +9,8 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Models;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
 using Fenrario.Apex.Client.WPF.Mapping.MapItems;
 using Fenrario.Base.Spatial;
+using Coordinate = Fenrario.Base.Spatial.Coordinate;
+using ServiceRadius = Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Models.ServiceRadius;
 
 namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.Interfaces
 {

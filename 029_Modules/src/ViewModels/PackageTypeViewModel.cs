@@ -55,7 +55,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
         public override void Populate(PackageType item, EntityEditState editState, Collection<PackageType> existingEntities)
         {
             base.Populate(item, editState, null);
-            if (editState == EntityEditState.Update)
+            if (editState == EntityEditState.Existing)
             {
                 Identifier = item.Identifier ?? string.Empty;
             }

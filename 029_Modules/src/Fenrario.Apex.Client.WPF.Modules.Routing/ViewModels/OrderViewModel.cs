@@ -287,7 +287,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
         {
             using (new ApplicationWaitService())
             {
-                this.IsNewOrder = state != EntityEditState.Update;
+                this.IsNewOrder = state != EntityEditState.Existing;
 
                 if (_currentClientOrderType == ClientOrderType.Transfer && IsNewOrder && state != EntityEditState.CopyWithValidation)
                 {

@@ -6,7 +6,6 @@ using Microsoft.Practices.ServiceLocation;
 using Microsoft.Practices.Unity;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Core.Resources;
-using Fenrario.Apex.Client.Common.Core.Services;
 using Fenrario.Apex.Client.Common.Core.Validation;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
@@ -196,7 +195,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
             }
 
             base.Populate(item, editState, null);
-            this.IsNewDevice = editState != EntityEditState.Update;
+            this.IsNewDevice = editState != EntityEditState.Existing;
 
             var userSession = ServiceLocator.Current.GetInstance<IUnityContainer>().Resolve<AdminUserSession>();
             bool isSetupWizard = this.IsNewDevice && userSession != null && !userSession.IsValid;
@@ -213,7 +212,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
                 }
             }
 
-            if (editState == EntityEditState.Update)
+            if (editState == EntityEditState.Existing)
             {
                 Identifier = item.Identifier ?? string.Empty;
             }

@@ -6,7 +6,6 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.Views
     using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Views;
     using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Extensions;
     using Fenrario.Apex.Client.WPF.Modules.Maintenance.Interfaces;
-    using Fenrario.Apex.Client.WPF.Modules.Maintenance.Extensions;
 
     /// <summary>
     /// Interaction logic for CalibrateEngineHoursView.xaml

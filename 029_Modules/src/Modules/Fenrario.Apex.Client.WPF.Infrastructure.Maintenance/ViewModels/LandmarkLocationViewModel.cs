@@ -6,7 +6,6 @@ using System.Globalization;
 using System.Windows;
 using System.Windows.Controls;
 using Microsoft.Practices.Prism.Commands;
-using Fenrario.Apex.Client.Common.Contracts;
 using Fenrario.Apex.Client.Common.Core;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
@@ -14,11 +13,8 @@ using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Controls.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Resources;
-using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Commands;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
-using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Services;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels;
-using Fenrario.Apex.Client.WPF.Mapping.Results;
 using Fenrario.Apex.Client.WPF.Modules.Maintenance.Interfaces;
 using Fenrario.Base.TimeZone;
 
@@ -434,7 +430,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
             base.Populate(item, editState, null);
 
             // Main view base
-            if (editState == EntityEditState.Edit)
+            if (editState == EntityEditState.Existing)
             {
                 Identifier = item.Identifier ?? string.Empty;
             }

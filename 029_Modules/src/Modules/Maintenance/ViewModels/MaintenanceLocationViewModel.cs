@@ -12,7 +12,6 @@ using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Controls.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Views;
-using Fenrario.Apex.Client.WPF.Infrastructure.Controls.Miscellaneous;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Resources;
 using Fenrario.Apex.Client.WPF.Modules.Maintenance.Interfaces;
@@ -435,7 +434,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
         { 
             base.Populate(item, editState, null);
 
-            if (editState == EntityEditState.Edit)
+            if (editState == EntityEditState.Existing)
             {
                 Identifier = item.Identifier ?? String.Empty;
             }

@@ -130,18 +130,18 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
 
             switch (editState)
             {
-                case EntityEditState.Add:
+                case EntityEditState.New:
                     {
                         Contents = null;
                         break;
                     }
-                case EntityEditState.Edit:
+                case EntityEditState.Existing:
                     {
                         // Don't copy, the edit works with a copy created by the data service
                         Contents = item.Contents;
                         break;
                     }
-                case EntityEditState.Copy:
+                case EntityEditState.Cloned:
                     {
                         // Create a copy, we're adding a new item here
                         Contents = new byte[item.Contents.Length];

@@ -8,6 +8,9 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces
     New = 0,
     Existing = 1,
     Cloned = 2,
-    EditingWithMappings = 3
+    EditingWithMappings = 3,
+    Unknown = 4,
+    CopyWithValidation = 5,
+    Read = 6
   }
 }

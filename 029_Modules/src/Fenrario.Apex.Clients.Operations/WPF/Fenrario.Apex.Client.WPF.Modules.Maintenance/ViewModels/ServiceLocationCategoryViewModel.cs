@@ -109,7 +109,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
       // populate super
       base.Populate(item, editState);
 
-      if(editState == EntityEditState.Update)
+      if(editState == EntityEditState.Existing)
       {
         Identifier = item.Identifier ?? string.Empty;
       }

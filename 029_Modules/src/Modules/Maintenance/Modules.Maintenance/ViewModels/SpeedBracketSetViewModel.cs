@@ -467,7 +467,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
 			_maxSpeed = curSpeedUnit == SpeedUnit.MilesPerHour ? MAX_MPH : MAX_KPH;
 			_increment = curSpeedUnit == SpeedUnit.MilesPerHour ? MPH_INCREMENT : KPH_INCREMENT;
 
-			if (editState == EntityEditState.Modifying)
+			if (editState == EntityEditState.Existing)
 			{
 				Identifier = item.Identifier ?? string.Empty;
 				Description = item.Description ?? string.Empty;

@@ -5,7 +5,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
     using System.Windows.Controls;
 
     using Fenrario.Apex.Client.Common.Core.Models;
-    using Fenrario.Apex.Client.Common.Core.Models.Quantities;
+    using static Fenrario.Apex.Client.Common.Core.Models.Quantities;
     using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
     using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels;
     using Fenrario.Apex.Client.WPF.Modules.Maintenance.Resources;
@@ -160,7 +160,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
 
             _existingEntities = existingEntities;
 
-            if (editState == EntityEditState.Edit)
+            if (editState == EntityEditState.Existing)
             {
                 _originalSku = item.SKU;
                 SelectedSKU = item.SKU;

@@ -8,6 +8,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
     using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
     using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels;
     using Fenrario.Apex.Client.WPF.Modules.Maintenance.Resources;
+    using Fenrario.Base.Measurement;
 
     /// <summary>
     /// Represents a view model for an EquipmentProfile.
@@ -361,7 +362,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
         {
             base.Populate(item, editState);
 
-            if (editState == EntityEditState.Edit)
+            if (editState == EntityEditState.Existing)
             {
                 Identifier = item.Identifier ?? string.Empty;
             }

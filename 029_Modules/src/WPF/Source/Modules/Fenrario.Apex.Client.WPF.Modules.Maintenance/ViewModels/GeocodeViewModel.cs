@@ -16,6 +16,7 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Services;
 using Fenrario.Apex.Client.WPF.Mapping.MapItems;
 using Fenrario.Apex.Client.WPF.Modules.Maintenance.Interfaces;
 using Fenrario.Apex.Client.WPF.Modules.Maintenance.Resources;
+using Fenrario.Base.Measurement;
 using Fenrario.Base.Spatial;
 using System;
 using System.Linq;
@@ -23,6 +24,7 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using Coordinate = Fenrario.Base.Spatial.Coordinate;
 using Polygon = Fenrario.Base.Spatial.Polygon;
+using ServiceRadius = Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Models.ServiceRadius;
 
 #endregion
 
@@ -465,7 +467,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
             OnPropertyChanged("Latitude");
             OnPropertyChanged("Longitude");
 
-            if (editState == EntityEditState.AddMode)
+            if (editState == EntityEditState.New)
             {
                 GeocodeAccuracy = GeocodeAccuracy.Unknown;
                 GeocodeAttentionReason = GeocodeAttentionReason.NotGeocoded;

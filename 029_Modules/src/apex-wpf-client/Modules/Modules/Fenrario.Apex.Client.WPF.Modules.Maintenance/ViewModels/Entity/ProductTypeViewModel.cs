@@ -126,7 +126,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
 
             //only blank out the identifier if we are adding something.  no need to auto generate if
             //we are in edit mode
-            if (editState == EntityEditState.Edit)
+            if (editState == EntityEditState.Existing)
             {
                 Identifier = item.Identifier ?? string.Empty;
             }

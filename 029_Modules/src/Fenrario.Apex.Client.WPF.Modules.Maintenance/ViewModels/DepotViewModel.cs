@@ -244,7 +244,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
         {
             base.Populate(item, editState, null);
 
-            Identifier = editState == EditState.AddNew ? (item.Identifier ?? String.Empty) : String.Empty;
+            Identifier = editState == EditState.Existing ? (item.Identifier ?? String.Empty) : String.Empty;
             Description = item.Description ?? String.Empty;
             Color = item.Color ?? Color.ChooseRandomColor(null);
             HosEnableYardMoveIsGeoFence = item.HosEnableYardMoveIsGeoFence;

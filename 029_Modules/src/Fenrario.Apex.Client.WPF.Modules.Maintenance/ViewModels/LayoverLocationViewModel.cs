@@ -316,7 +316,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
             base.Populate(item, editState, null);
 
 
-            if (editState == EntityEditState.Copying)
+            if (editState == EntityEditState.Existing)
             {
                 Identifier = item.Identifier ?? string.Empty;
             }

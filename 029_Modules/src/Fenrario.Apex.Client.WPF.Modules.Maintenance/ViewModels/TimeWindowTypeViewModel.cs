@@ -136,7 +136,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
         {
             base.Populate(item, editState, null);
 
-            if (editState == EntityEditState.Edit)
+            if (editState == EntityEditState.Existing)
             {
                 this.Identifier = item.Identifier ?? string.Empty;
             }
@@ -148,7 +148,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
             this.Description = item.Description ?? string.Empty;
             this.Color = item.Color ?? Color.ChooseRandomColor(null);
 
-            if (base.EditState == EntityEditState.Edit)
+            if (base.EditState == EntityEditState.Existing)
             {
                 this._openCloseTimes = item.OpenCloseTimes;
                 this._serviceWindows = item.ServiceWindows;

@@ -773,7 +773,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
                 SimpleOrder info = itemToPopulate;
                 base.Populate(info, state, existingEntities);
 
-                if(state == EntityEditState.Modify)
+                if(state == EntityEditState.Existing)
                 {
                     // Refresh the data on screen with the server values.
                     Identifier = info.Identifier ?? string.Empty;
@@ -784,12 +784,12 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
                     TabIndex = 0;
                 }
 
-                IsNewOrder = state != EntityEditState.Modify;
+                IsNewOrder = state != EntityEditState.Existing;
 
                 AdditionalServiceTime = info.AdditionalServiceTime;
                 _orderState = info.State;
 
-                if (state == EntityEditState.Add)
+                if (state == EntityEditState.New)
                 {
                     RoutingSessionContext routingSessionContext = RoutingSessionContext.Current;
 
@@ -917,14 +917,14 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
 
                 IncreaseQuantities.Populate(info.PrimaryTask != null ? info.PrimaryTask.IncreaseQuantities : new Quantities());
 
-                ServiceLocation = state == EntityEditState.Add ? null : info.ServiceLocation;
+                ServiceLocation = state == EntityEditState.New ? null : info.ServiceLocation;
                 ServiceWindowOverrideDetailsListViewModel.Populate(info.TimeWindowClientDetailOverrides, this.EditState);
 
                 _coordinate = info.Coordinate;
                 _coordinateOverride = info.CoordinateOverride;
                 
                 // Backup the original Time Window Task overrides so on save we know the original times we started with to remove.
-                if(EditState == EntityEditState.Modify )
+                if(EditState == EntityEditState.Existing )
                 {
                     _originalOpenCloseTimesOverrides = info.OpenCloseOverrides;
                     _originalServiceWindowsOverrides = info.ServiceWindowOverrides;
@@ -963,7 +963,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
             item.UnassignedOrderGroupEntityKey = _unassignedOrderGroupEntityKey;
             item.NetRevenue = NetRevenue;
 
-            if(ServiceWindowOverrideDetailsListViewModel.HasUnsavedChanges || EditState == EntityEditState.Copy)
+            if(ServiceWindowOverrideDetailsListViewModel.HasUnsavedChanges || EditState == EntityEditState.Cloned)
             {
                 item.SetTimeWindowClientDetailOverrides(
                     new List<TimeWindowClientDetail>(ServiceWindowOverrideDetailsListViewModel.Items).ToArray(),

@@ -332,7 +332,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
         {
             base.Populate(item, editState, existingEntities);
 
-            var isNew = editState != EntityEditState.Editing;
+            var isNew = editState != EntityEditState.Existing;
 
             _selectableMobilePlatforms = MobilePlatformExtensions.MobilePlatformCollection;
 
@@ -342,7 +342,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
             //New custom devices are always Android.
             item.MobilePlatform = isNew ? MobilePlatform.Android : item.MobilePlatform;
 
-            if (editState == EntityEditState.Editing)
+            if (editState == EntityEditState.Existing)
             {
                 Identifier = item.Identifier ?? string.Empty;
                 DevicePhoneNumber = item.DevicePhoneNumber ?? string.Empty;

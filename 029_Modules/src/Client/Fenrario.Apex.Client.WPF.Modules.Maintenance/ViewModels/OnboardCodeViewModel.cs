@@ -123,7 +123,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
         {
             base.Populate(item, editState, null);
 
-            if (editState == EntityEditState.Editing)
+            if (editState == EntityEditState.Existing)
             {
                 Identifier = item.Identifier ?? string.Empty;
             }

@@ -806,10 +806,10 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels {
                 TransferOrder transferOrder = itemToPopulate;
                 base.Populate(transferOrder, state, existingEntities);
 
-                IsNewOrder = state != EntityEditState.Edit;
+                IsNewOrder = state != EntityEditState.Existing;
 
                 // Update the identifier
-                if (state == EntityEditState.Edit) {
+                if (state == EntityEditState.Existing) {
                     Identifier = transferOrder.Identifier ?? string.Empty;
                 }
                 else {
@@ -906,7 +906,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels {
                 PickupTimeWindowOverrideDetailsListViewModel.Populate(itemToPopulate.PickupTimeWindowClientDetailOverrides, EditState);
                 DeliveryTimeWindowOverrideDetailsListViewModel.Populate(itemToPopulate.DeliveryTimeWindowClientDetailOverrides, EntityEditState.New /* To allow the grids to auto-populate*/);
 
-                if (EditState == EntityEditState.Edit) {
+                if (EditState == EntityEditState.Existing) {
                     _originalPickupOpenCloseTimesOverrides = transferOrder.PickupOpenCloseOverrides;
                     _originalPickupServiceWindowsOverrides = transferOrder.PickupServiceWindowOverrides;
                     _originalDeliveryOpenCloseTimesOverrides = transferOrder.DeliveryOpenCloseOverrides;
@@ -950,11 +950,11 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels {
             item.UnassignedOrderGroupEntityKey = _unassignedOrderGroupEntityKey;
             item.NetRevenue = NetRevenue;
 
-            if (PickupTimeWindowOverrideDetailsListViewModel.HasUnsavedChanges || EditState == EntityEditState.Copy) {
+            if (PickupTimeWindowOverrideDetailsListViewModel.HasUnsavedChanges || EditState == EntityEditState.Cloned) {
                 item.SetPickupTimeWindowClientDetailOverrides(PickupTimeWindowOverrideDetailsListViewModel.Items.ToList().ToArray(), _originalPickupOpenCloseTimesOverrides, _originalPickupServiceWindowsOverrides);
             }
 
-            if (DeliveryTimeWindowOverrideDetailsListViewModel.HasUnsavedChanges || EditState == EntityEditState.Copy) {
+            if (DeliveryTimeWindowOverrideDetailsListViewModel.HasUnsavedChanges || EditState == EntityEditState.Cloned) {
                 item.SetDeliveryTimeWindowClientDetailOverrides(DeliveryTimeWindowOverrideDetailsListViewModel.Items.ToList().ToArray(), _originalDeliveryOpenCloseTimesOverrides, _originalDeliveryServiceWindowsOverrides);
             }
             if (IsLineItemMode) {

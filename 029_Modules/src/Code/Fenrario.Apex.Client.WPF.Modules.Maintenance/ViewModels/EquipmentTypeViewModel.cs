@@ -10,6 +10,8 @@ using LengthUnit = Fenrario.Base.Measurement.LengthUnit;
 using DistanceUnit = Fenrario.Base.Measurement.DistanceUnit;
 using LiquidVolumeUnit = Fenrario.Base.Measurement.LiquidVolumeUnit;
 using SpeedUnit = Fenrario.Base.Measurement.SpeedUnit;
+using Length = Fenrario.Base.Measurement.Length;
+using Speed = Fenrario.Base.Measurement.Speed;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -883,7 +885,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
             var session = _container.Resolve<UserSession>();
             var userSettings = session.User.Settings;
 
-            if (editState == EntityEditState.Modification)
+            if (editState == EntityEditState.Existing)
             {
                 Identifier = item.Identifier ?? string.Empty;
             }
@@ -1011,7 +1013,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
             {
                 _liquidVolumeUnit = SingleRegionContext.CurrentMeasurementOptions.LiquidVolumeUnit;
             }
-            if (editState == EntityEditState.Creation)
+            if (editState == EntityEditState.New)
             {
                 Classification = EquipmentClassification.Vehicle;
                 Trailer = false;
@@ -1078,7 +1080,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
                 BrimetoDisplayRestrOnMapItemSelected = brimetoEquipmentTypeRoutingOptions.DisplayRestrOnMapOptions;
                 BrimetoFenraRioworkItemSelected = brimetoEquipmentTypeRoutingOptions.FenraRioworkOptions;
 
-                if (editState == EntityEditState.Modification)
+                if (editState == EntityEditState.Existing)
                 {
                     BrimetoElevationValueFt = brimetoEquipmentTypeRoutingOptions.ElevationFtValue;
                     BrimetoGovernorSpeedLimitValueMph = brimetoEquipmentTypeRoutingOptions.GovSpeedLimitMPHValue;
@@ -1119,14 +1121,14 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
             {
                 item.Height = new Length();
             }
-            item.Height.Value = _heightValue;
-            item.Height.Unit = _heightUnit;
+            item.Height = new Length(_heightValue, item.Height.Unit);
+            item.Height = new Length(item.Height.Value, _heightUnit);
             if (item.Length == null)
             {
                 item.Length = new Length();
             }
-            item.Length.Value = _lengthValue;
-            item.Length.Unit = _lengthUnit;
+            item.Length = new Length(_lengthValue, item.Length.Unit);
+            item.Length = new Length(item.Length.Value, _lengthUnit);
             if (item.Weight == null)
             {
                 item.Weight = new Weight();
@@ -1137,8 +1139,8 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
             {
                 item.Width = new Length();
             }
-            item.Width.Value = _widthValue;
-            item.Width.Unit = _widthUnit;
+            item.Width = new Length(_widthValue, item.Width.Unit);
+            item.Width = new Length(item.Width.Value, _widthUnit);
             item.FixedCost = FixedCost;
             if (item.VariableCost == null)
             {
@@ -1184,8 +1186,8 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
             {
                 item.AlternativeDeliveryVehicle.FixedSpeed = new Speed();
             }
-            item.AlternativeDeliveryVehicle.FixedSpeed.Value = AlternativeDeliveryVehicleFixedTravelSpeed;
-            item.AlternativeDeliveryVehicle.FixedSpeed.Unit = _speedUnit;
+            item.AlternativeDeliveryVehicle.FixedSpeed = new Speed(AlternativeDeliveryVehicleFixedTravelSpeed, item.AlternativeDeliveryVehicle.FixedSpeed.Unit);
+            item.AlternativeDeliveryVehicle.FixedSpeed = new Speed(item.AlternativeDeliveryVehicle.FixedSpeed.Value, _speedUnit);
             item.Compartments = CompartmentDetailListViewModel.Items.ToArray();
 
             item.NumberOfAxles = NumberOfAxles;
@@ -1488,28 +1490,28 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
                 switchedBaseUnitsFromDefaultPounds = false;
             }
             
-            if (_weightUnit != WeightUnit.Pound && switchedBaseUnitsFromDefaultPounds)
+            if (_weightUnit != WeightUnit.Pounds && switchedBaseUnitsFromDefaultPounds)
             {
-                Measurement.WeightUnit isoMetricUnit = Measurement.WeightUnit.Pound;
-                if (_weightUnit == WeightUnit.Gram)
+                Measurement.WeightUnit isoMetricUnit = Measurement.WeightUnit.Pounds;
+                if (_weightUnit == WeightUnit.Grams)
                 {
-                    isoMetricUnit = Measurement.WeightUnit.Kilogram;
+                    isoMetricUnit = Measurement.WeightUnit.Kilograms;
                 }
                 else if (_weightUnit == WeightUnit.MetricTonne)
                 {
-                    isoMetricUnit = Measurement.WeightUnit.MetricTonne;
+                    isoMetricUnit = Measurement.WeightUnit.MetricTons;
                 }
-                else if (_weightUnit == WeightUnit.Ounce)
+                else if (_weightUnit == WeightUnit.Ounces)
                 {
                     isoMetricUnit = Measurement.WeightUnit.Ounce;
                 }
-                else if (_weightUnit == WeightUnit.ShortTon)
+                else if (_weightUnit == WeightUnit.Tons)
                 {
-                    isoMetricUnit = Measurement.WeightUnit.ShortTon;
+                    isoMetricUnit = Measurement.WeightUnit.NetTons;
                 }
 
-                refMin = Math.Round(new Measurement.Weight(refMin, Measurement.WeightUnit.Pound).AsUnit(isoMetricUnit), 4);
-                refMax = Math.Round(new Measurement.Weight(refMax, Measurement.WeightUnit.Pound).AsUnit(isoMetricUnit), 4);
+                refMin = Math.Round(new Measurement.Weight(refMin, Measurement.WeightUnit.Pounds).AsUnit(isoMetricUnit), 4);
+                refMax = Math.Round(new Measurement.Weight(refMax, Measurement.WeightUnit.Pounds).AsUnit(isoMetricUnit), 4);
             }
             return (refMin, refMax);
         }

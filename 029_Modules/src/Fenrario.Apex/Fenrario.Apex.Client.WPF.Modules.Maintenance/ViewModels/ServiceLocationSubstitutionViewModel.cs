@@ -217,7 +217,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
             base.Populate(item, editState, null);
 
             // Locations
-            if (editState == EntityEditState.Authored)
+            if (editState == EntityEditState.Existing)
             { 
                 SourceIdentifier = item.SourceServiceLocationIdentifier ?? string.Empty;
                 SourceDescription = item.SourceServiceLocationDescription ?? string.Empty;

@@ -150,7 +150,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
         {
             base.Populate(item, editState, null);
 
-            if (editState == EntityEditState.Authored)
+            if (editState == EntityEditState.Existing)
             {
                 Identifier = item.Identifier ?? string.Empty;
             }

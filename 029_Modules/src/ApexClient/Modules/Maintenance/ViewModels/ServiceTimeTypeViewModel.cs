@@ -141,7 +141,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
 		{
 			base.Populate(item, editState, null);
 
-			Identifier = editState == EntityEditState.Edit ? item.Identifier ?? string.Empty : string.Empty;
+			Identifier = editState == EntityEditState.Existing ? item.Identifier ?? string.Empty : string.Empty;
 			Description = item.Description ?? string.Empty;
 			Color = item.Color ?? Color.ChooseRandomColor(null);
 			EntityDetailListViewModel.Populate(item.Details, EditState);

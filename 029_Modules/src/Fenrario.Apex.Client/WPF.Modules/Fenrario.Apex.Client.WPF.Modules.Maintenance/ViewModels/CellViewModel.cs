@@ -535,7 +535,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
 
             if (item.EquipmentAssignments != null)
             {
-                if (EditState != EntityEditState.Create)
+                if (EditState != EntityEditState.New)
                 {
                     _previouslyAssignedEquipment.AddRange(item.EquipmentAssignments);
                 }
@@ -592,7 +592,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
             base.Populate(item, editState, null);
 
             // Populate all relevant properties     
-            Identifier = editState == EntityEditState.Create ? string.Empty : item.Identifier ?? string.Empty;
+            Identifier = editState == EntityEditState.New ? string.Empty : item.Identifier ?? string.Empty;
             Description = item.Description ?? string.Empty;
             Color = item.Color ?? Color.ChooseRandomColor(null); //Do not add a warning on load if the color is not distinct from others, there may have been more than 10 on creation or converted to 10 on create.
             EquipmentTypeRestriction = item.EquipmentTypeRestriction;
@@ -624,7 +624,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
             {
                 List<Cell> cellsToIncludeOnMap = new List<Cell>(existingEntities);
 
-                if (editState != EntityEditState.Create)
+                if (editState != EntityEditState.New)
                 {
                     Cell itemToRemove = new Cell {EntityKey = item.EntityKey};
                     cellsToIncludeOnMap.Remove(itemToRemove);

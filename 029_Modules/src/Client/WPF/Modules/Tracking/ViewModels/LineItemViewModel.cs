@@ -396,14 +396,14 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
 
         public override void Populate(LineItem item, EntityEditState state, Collection<LineItem> existingEntities)
         {
-            if(state == EntityEditState.Editing)
+            if(state == EntityEditState.Existing)
             {
                 item.PopulateCustomProperties();
             }
 
             base.Populate(item, state, null);
 
-            Identifier = (state == EntityEditState.Editing) ? item.Identifier ?? string.Empty : string.Empty;
+            Identifier = (state == EntityEditState.Existing) ? item.Identifier ?? string.Empty : string.Empty;
 
             if(!_clientOrderType.HasValue)
             {
@@ -412,12 +412,12 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
 
             BelongsToSimpleOrder = ((ClientOrderType)_clientOrderType == ClientOrderType.Trailer);
 
-            if(state == EntityEditState.Adding)
+            if(state == EntityEditState.New)
             {
                 Type = (item.ClientOrderType == ClientOrderType.Upload) ? LineItemType.Transfer : SingleRegionContext.Current.BusinessUnit.Defaults.LineItemType;
                 SKU = null;
             }
-            else if(state == EntityEditState.Cloning && !CanCloneSKU(item))
+            else if(state == EntityEditState.Cloned && !CanCloneSKU(item))
             {
                 SKU = null;
             }

@@ -223,7 +223,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
                     var primaryRegion = container.Resolve<IEntityDataService<Region>>().RetrieveEntityByKey(PrimaryRegion.EntityKey, null, false);
                     PrimaryRegionCarrierEntityKey = primaryRegion?.CarrierEntityKey;
                     _regionDefaultEnableDriverCompliance = primaryRegion?.Hos?.DefaultEnableDriverCompliance ?? false;
-                    if (_editState == EntityEditState.New || _editState == EntityEditState.Clone)
+                    if (_editState == EntityEditState.New || _editState == EntityEditState.Cloned)
                     {
                         if (UserHasCompliance && Identifier != null)
                         {
@@ -2052,7 +2052,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
 
         public bool IsEnableDriverComplianceCheckboxEnabled
         {
-            get { return (_editState != EntityEditState.New && _editState != EntityEditState.Clone) || (!_regionDefaultEnableDriverCompliance); }
+            get { return (_editState != EntityEditState.New && _editState != EntityEditState.Cloned) || (!_regionDefaultEnableDriverCompliance); }
         }
         #endregion
 
@@ -2578,7 +2578,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
                 }
             }
 
-            if (editState == EntityEditState.Edit)
+            if (editState == EntityEditState.Existing)
             {
                 Identifier = item.Identifier ?? string.Empty;
                 if (item.MobileCredentials == null)
@@ -2699,7 +2699,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
 
             RefreshRegionDefaultEnableDriverCompliance();
 
-            if (editState == EntityEditState.New || editState == EntityEditState.Clone)
+            if (editState == EntityEditState.New || editState == EntityEditState.Cloned)
             {
                 if (UserHasCompliance && _regionDefaultEnableDriverCompliance)
                 {

@@ -160,7 +160,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
             base.Populate(compartment, editState, null);
 
             Identifier = compartment.Identifier;
-            CompartmentType = editState == EntityEditState.Add ? compartment.CompartmentType : null;
+            CompartmentType = editState == EntityEditState.Existing ? compartment.CompartmentType : null;
             Color = compartment.Color ?? Fenrario.Apex.Client.Common.Core.Models.Color.ChooseRandomColor(null);
             NumberOfBulkheads = compartment.NumberOfBulkheads;
             MinimumPercentCapacity = compartment.MinimumPercentCapacity;
@@ -182,7 +182,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
             item.MaximumPercentCapacity = MaximumPercentCapacity;
             item.NumberOfBulkheads = NumberOfBulkheads;
 
-            if (EditState != EntityEditState.Add)
+            if (EditState != EntityEditState.New)
             {
                 item.Action = ActionType.Update;
             }

@@ -629,6 +629,22 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         ActiveAlertToDriver,
         [EnumMember]
         SendOrderSkippedRecordCount,
+        [EnumMember]
+        RouteCompletedByAdminApp,
+        [EnumMember]
+        RouteArrivedByAdminApp,
+        [EnumMember]
+        StopCancelledByAdminApp,
+        [EnumMember]
+        StopStatusChanged,
+        [EnumMember]
+        StopDetailStatusChanged,
+        [EnumMember]
+        WorkerOnline,
+        [EnumMember]
+        WorkerOffline,
+        [EnumMember]
+        WorkflowTaskChanged
     }
 
     [GeneratedCode("System.Runtime.Serialization", "4.0.0.0")]

@@ -9,8 +9,9 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces
     Existing = 1,
     Cloned = 2,
     EditingWithMappings = 3,
-    Unknown = 4,
-    CopyWithValidation = 5,
-    Read = 6
+    Delete = 4,
+    Unknown = 5,
+    CopyWithValidation = 6,
+    Read = 7
   }
 }

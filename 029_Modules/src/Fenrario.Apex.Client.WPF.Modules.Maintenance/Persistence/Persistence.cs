@@ -63,7 +63,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.Persistence
         #region implementation of the abstract methods
         public override void SetDefaults()
         {
-            ClientOrderType = ClientOrderType.TrackingDataType; // Default
+            ClientOrderType = ClientOrderType.Simple; // Default
         }
 
         protected override int CurrentSchemaVersion

@@ -386,6 +386,9 @@ namespace Fenrario.Apex.Client.Common.Core.Models
             
             [EnumMemberAttribute()]
             Avoid = 1,
+            
+            [EnumMemberAttribute()]
+            No = 2,
         }
         
         [GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
@@ -445,6 +448,9 @@ namespace Fenrario.Apex.Client.Common.Core.Models
             
             [EnumMemberAttribute()]
             Avoid = 1,
+            
+            [EnumMemberAttribute()]
+            No = 2,
         }
         
         [GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
@@ -521,6 +527,15 @@ namespace Fenrario.Apex.Client.Common.Core.Models
             
             [EnumMemberAttribute()]
             Auto = 3,
+            
+            [EnumMemberAttribute()]
+            Truck = 4,
+            
+            [EnumMemberAttribute()]
+            Bus = 5,
+            
+            [EnumMemberAttribute()]
+            AutoVanOrPickup = 6,
         }
     }
 }

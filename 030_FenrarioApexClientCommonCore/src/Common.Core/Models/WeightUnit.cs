@@ -36,6 +36,11 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         /// The kilograms weight unit.
         /// </summary>
         [EnumMember]
-        Kilograms
+        Kilograms,
+        /// <summary>
+        /// The metric tonnes weight unit.
+        /// </summary>
+        [EnumMember]
+        MetricTonne
     }
 }

@@ -671,7 +671,7 @@ namespace Fenrario.Apex.Client.Common.Core.Validation
     }   //~End Class
 
 
-    public class IdentifierValidationRule : StringValidationRule
+    public class IdentifierValidationRule : StringValidationRule, IEntityIdentifierValidationRule
     {
         public IdentifierValidationRule()
         {

@@ -102,6 +102,15 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
 
         [global::System.Runtime.Serialization.EnumMemberAttribute()]
         Orphaned = 30,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        CancelledInError = 31,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        None = 32,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        DispatchedRouted = 33,
     }
 }
 

@@ -7,6 +7,8 @@ namespace Fenrario.Base.Measurement
     public enum LengthUnit
     {
         Inches = 0,
-        Centimeters = 1
+        Centimeters = 1,
+        Feet = 2,
+        Metre = 3
     }
 }

@@ -9,6 +9,8 @@ namespace Fenrario.Base.Measurement
 
         private const double _defaultScaleFactor = 1;
         private const double _cmToInchesScaleFactor = 2.54;
+        private const double _feetToInchesScaleFactor = 1.0 / 12;
+        private const double _metresToInchesScaleFactor = 0.0254;
         static LengthUnitExtensions()
         {
             var unitCount = Enum.GetValues(typeof(LengthUnit)).Length;
@@ -16,10 +18,14 @@ namespace Fenrario.Base.Measurement
             _scaleFactor = new double[unitCount];
             _scaleFactor[(int)LengthUnit.Inches]      = _defaultScaleFactor;
             _scaleFactor[(int)LengthUnit.Centimeters] = _cmToInchesScaleFactor;
+            _scaleFactor[(int)LengthUnit.Feet]        = _feetToInchesScaleFactor;
+            _scaleFactor[(int)LengthUnit.Metre]       = _metresToInchesScaleFactor;
 
             _abbrStringList = new string[unitCount];
             _abbrStringList[(int)LengthUnit.Inches]      = "in.";
             _abbrStringList[(int)LengthUnit.Centimeters] = "cm.";
+            _abbrStringList[(int)LengthUnit.Feet]        = "ft.";
+            _abbrStringList[(int)LengthUnit.Metre]       = "m.";
         }
 
         /// <summary>

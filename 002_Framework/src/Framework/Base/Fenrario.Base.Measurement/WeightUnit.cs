@@ -11,5 +11,6 @@ namespace Fenrario.Base.Measurement
         Tons = 2,
         NetTons = 3,
         MetricTons = 4,
+        Ounce = 5,
     }
 }

@@ -11,6 +11,7 @@ namespace Fenrario.Base.Measurement
         private const double _tonsToPoundsScaleFactor      = 907.185;
         private const double _netTonsToPoundsScaleFactor   = 2000;
         private const double _metricTonsToPoundsScaleFactor = 1000 * _kilogramsToPoundsScaleFactor;
+        private const double _ounceToPoundsScaleFactor = 1.0 / 16;
 
         static WeightUnitExtensions()
         {
@@ -21,6 +22,7 @@ namespace Fenrario.Base.Measurement
             _scaleFactor[(int)WeightUnit.Tons]      = _tonsToPoundsScaleFactor;
             _scaleFactor[(int)WeightUnit.NetTons]   = _netTonsToPoundsScaleFactor;
             _scaleFactor[(int)WeightUnit.MetricTons] = _metricTonsToPoundsScaleFactor;
+            _scaleFactor[(int)WeightUnit.Ounce] = _ounceToPoundsScaleFactor;
         }
 
         /// <summary>

@@ -606,7 +606,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
         /// </summary>
         public bool AllowModifyServiceTime
         {
-            get { return UserPermissions.Current.HasPermission(Permission.DispatcherModifyServiceTime); }
+            get { return UserPermissions.Current.HasPermission(Permission.CanModifyServiceTime); }
         }
 
         /// <summary>
@@ -616,7 +616,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
         /// </summary>
         public bool AllowModifyServiceWindow
         {
-            get { return UserPermissions.Current.HasPermission(Permission.DispatcherModifyServiceWindow); }
+            get { return UserPermissions.Current.HasPermission(Permission.CanModifyServiceWindow); }
         }
 
         #endregion Implemented abstract/virtual members
@@ -829,7 +829,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
                             else
                             {
                                 // If the session IS NOT active in the APEX client, then retrieve the session and assign it
-                                IRoutingSessionDataService routingSessionService = Microsoft.Practices.ServiceLocation.ServiceLocator.Current.GetInstance<IRoutingSessionDataService>();
+                                IRoutingSessionDataService routingSessionService = CommonServiceLocator.ServiceLocator.Current.GetInstance<IRoutingSessionDataService>();
                                 RoutingSession = routingSessionService.RetrieveEntityByKey(info.Session.EntityKey, null, false, null);
                             }
                         }

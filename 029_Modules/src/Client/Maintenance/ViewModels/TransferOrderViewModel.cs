@@ -20,6 +20,7 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Core.Models;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels;
 using Fenrario.Apex.Client.WPF.Modules.Maintenance.Resources;
+using CoreProjectResources = Fenrario.Apex.Client.WPF.Infrastructure.Core.Resources.ProjectResources;
 
 #endregion
 
@@ -635,7 +636,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels {
         /// </value>
         public bool AllowModifyServiceTime {
             get {
-                return UserPermissions.Current.HasPermission(Permission.ModifyOrderServiceTime);
+                return UserPermissions.Current.HasPermission(Permission.CanModifyServiceTime);
             }
         }
 
@@ -647,7 +648,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels {
         /// </value>
         public bool AllowModifyServiceWindow {
             get {
-                return UserPermissions.Current.HasPermission(Permission.ModifyOrderTimeWindow);
+                return UserPermissions.Current.HasPermission(Permission.CanModifyServiceWindow);
             }
         }
 
@@ -702,21 +703,21 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels {
 
             // First of all, if it's an instance of an overridden order...
             if (_orderState == OrderState.DispatchedRouted) {
-                return new ValidationResult(false, ProjectResources.DispatchedRoutedOrderValidationCaption);
+                return new ValidationResult(false, CoreProjectResources.DispatchedRoutedOrderValidationCaption);
             }
-            if (_orderState == OrderState.FullyCancelled || _orderState == OrderState.PartiallyCancelled) {
-                return new ValidationResult(false, ProjectResources.CancelledOrderValidationCaption);
+            if (_orderState == OrderState.Cancelled || _orderState == OrderState.PartiallyCancelled) {
+                return new ValidationResult(false, CoreProjectResources.CancelledOrderValidationCaption);
             }
             if (_orderState == OrderState.Serviced) {
-                return new ValidationResult(false, ProjectResources.ServicedOrderValidationCaption);
+                return new ValidationResult(false, CoreProjectResources.ServicedOrderValidationCaption);
             }
 
             // At this point, we know that the instance is not overridden, but editable
 
             #region Validate order class property
             if (OrderClass == null && !string.IsNullOrEmpty(OrderClassLookupText)) {
-                string invalidPropertyFormat = string.Format(ProjectResources.InvalidPropertyTitleFormat, ProjectResources.OrderClassTitle);
-                return new ValidationResult(false, string.Format(ProjectResources.OrderGeneralEditViewInvalidPropertyTitleFormat, invalidPropertyFormat));
+                string invalidPropertyFormat = string.Format(CoreProjectResources.InvalidPropertyTitleFormat, CoreProjectResources.OrderClassTitle);
+                return new ValidationResult(false, string.Format(CoreProjectResources.OrderGeneralEditViewInvalidPropertyTitleFormat, invalidPropertyFormat));
             }
             result = OrderBase.OrderClassValidator.Validate(OrderClass, CultureInfo.CurrentUICulture);
             if (!result.IsValid) {
@@ -726,20 +727,20 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels {
 
             #region Validate pickup location property
             if (PickupLocation == null && !string.IsNullOrEmpty(PickupLocationLookupText)) {
-                string invalidPropertyFormat = string.Format(ProjectResources.InvalidPropertyTitleFormat, ProjectResources.PickupLocationTitle);
-                return new ValidationResult(false, string.Format(ProjectResources.OrderGeneralEditViewInvalidPropertyTitleFormat, invalidPropertyFormat));
+                string invalidPropertyFormat = string.Format(CoreProjectResources.InvalidPropertyTitleFormat, CoreProjectResources.PickupLocationTitle);
+                return new ValidationResult(false, string.Format(CoreProjectResources.OrderGeneralEditViewInvalidPropertyTitleFormat, invalidPropertyFormat));
             }
             #endregion
 
             #region Validate delivery location property
             if (DeliveryLocation == null && !string.IsNullOrEmpty(DeliveryLocationLookupText)) {
-                string invalidPropertyFormat = string.Format(ProjectResources.InvalidPropertyTitleFormat, ProjectResources.DeliveryLocationTitle);
-                return new ValidationResult(false, string.Format(ProjectResources.OrderGeneralEditViewInvalidPropertyTitleFormat, invalidPropertyFormat));
+                string invalidPropertyFormat = string.Format(CoreProjectResources.InvalidPropertyTitleFormat, CoreProjectResources.DeliveryLocationTitle);
+                return new ValidationResult(false, string.Format(CoreProjectResources.OrderGeneralEditViewInvalidPropertyTitleFormat, invalidPropertyFormat));
             }
             #endregion
 
             if (DeliveryLocation != null && PickupLocation != null && DeliveryLocation.Equals(PickupLocation)) {
-                return new ValidationResult(false, string.Format(ProjectResources.OrderGeneralEditViewInvalidPropertyTitleFormat, Views.Resources.OrderEditView.InvalidTransferOrderLocationsTitle));
+                return new ValidationResult(false, string.Format(CoreProjectResources.OrderGeneralEditViewInvalidPropertyTitleFormat, Views.Resources.OrderEditView.InvalidTransferOrderLocationsTitle));
             }
 
             // Try to validate the pickup location
@@ -757,8 +758,8 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels {
             #region Validate managed by property
 
             if (ManagedBy == null && !string.IsNullOrEmpty(ManagedByLookupText)) {
-                string invalidPropertyFormat = string.Format(ProjectResources.InvalidPropertyTitleFormat, ProjectResources.ManagedByTitle);
-                return new ValidationResult(false, string.Format(ProjectResources.OrderGeneralEditViewInvalidPropertyTitleFormat, invalidPropertyFormat));
+                string invalidPropertyFormat = string.Format(CoreProjectResources.InvalidPropertyTitleFormat, CoreProjectResources.ManagedByTitle);
+                return new ValidationResult(false, string.Format(CoreProjectResources.OrderGeneralEditViewInvalidPropertyTitleFormat, invalidPropertyFormat));
             }
 
             result = Order.ManagedByUserValidator.Validate(ManagedBy, CultureInfo.CurrentUICulture);
@@ -775,14 +776,14 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels {
             }
 
             if (EndDate != null && (BeginDate > EndDate)) {
-                return new ValidationResult(false, string.Format(ProjectResources.OrderGeneralEditViewInvalidPropertyTitleFormat, ProjectResources.BeginDateCannotBeAfterTheEndDateError));
+                return new ValidationResult(false, string.Format(CoreProjectResources.OrderGeneralEditViewInvalidPropertyTitleFormat, ProjectResources.BeginDateCannotBeAfterTheEndDateError));
             }
 
             #region Validate required origin
 
             if (RequiredOrigin == null && !string.IsNullOrEmpty(RequiredOriginLookupText)) {
-                string invalidPropertyFormat = string.Format(ProjectResources.InvalidPropertyTitleFormat, ProjectResources.RequiredOriginTitle);
-                return new ValidationResult(false, string.Format(ProjectResources.OrderGeneralEditViewInvalidPropertyTitleFormat, invalidPropertyFormat));
+                string invalidPropertyFormat = string.Format(CoreProjectResources.InvalidPropertyTitleFormat, CoreProjectResources.RequiredOriginTitle);
+                return new ValidationResult(false, string.Format(CoreProjectResources.OrderGeneralEditViewInvalidPropertyTitleFormat, invalidPropertyFormat));
             }
 
             #endregion

@@ -70,7 +70,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.EntityActions
 
          foreach(var entity in result)
          {
-            if (entity.Result == SendSmsResult.Status.Success)
+            if (entity.Result == SendSmsResult.Status.OK)
                successSet.Add(entity);
             else
                failSet.Add(entity);

@@ -14,7 +14,15 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         [EnumMember]
         Mixed = 2,
         [EnumMember]
-        Aobrd = 3
+        Aobrd = 3,
+        [EnumMember]
+        ELDAndPortal = 4,
+        [EnumMember]
+        EDOnly = 5,
+        [EnumMember]
+        HosUSA = 6,
+        [EnumMember]
+        HosCanada = 7
     }
 
     [GeneratedCode("System.Runtime.Serialization", "4.0.0.0")]

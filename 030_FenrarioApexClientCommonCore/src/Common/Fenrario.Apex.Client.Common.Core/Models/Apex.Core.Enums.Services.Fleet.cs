@@ -20,7 +20,9 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         [EnumMember]
         StraightTruck = 5,
         [EnumMember]
-        Tractor = 6
+        Tractor = 6,
+        [EnumMember]
+        Vehicle = 7
     }
 
     [GeneratedCode("System.Runtime.Serialization", "4.0.0.0")]

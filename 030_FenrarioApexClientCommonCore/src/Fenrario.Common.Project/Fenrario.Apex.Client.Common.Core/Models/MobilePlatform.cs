@@ -24,5 +24,8 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 
 		[EnumMemberAttribute()]
 		Belbemex = 4,
+
+		[EnumMemberAttribute()]
+		Always = 5,
 	}
 }

@@ -17,6 +17,7 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Views;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services;
 using Fenrario.Apex.Client.WPF.Mapping;
 using Fenrario.Apex.Client.WPF.Modules.Maintenance.Resources;
+using ProjectResources = Fenrario.Apex.Client.WPF.Modules.Maintenance.Resources.ProjectResources;
 
 using System;
 using System.Collections.Generic;

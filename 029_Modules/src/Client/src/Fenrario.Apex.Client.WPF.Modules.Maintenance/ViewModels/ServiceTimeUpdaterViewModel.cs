@@ -485,7 +485,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
                 {
                     _jobInfo = updateJob;
 
-                    if (_jobInfo.State == JobState.Finished)
+                    if (_jobInfo.State == JobState.Completed)
                     {
                         if (IsCancelling)
                             IsCancelling = false;
@@ -495,7 +495,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
                         break;
                     }
 
-                    if (_jobInfo.State == JobState.FinishedWithError)
+                    if (_jobInfo.State == JobState.Error)
                     {
                         if (IsCancelling)
                             IsCancelling = false;
@@ -512,7 +512,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
                         break;
                     }
 
-                    if (_jobInfo.State == JobState.Running || _jobInfo.State == JobState.Pending)
+                    if (_jobInfo.State == JobState.Running || _jobInfo.State == JobState.Created)
                     {
                         State = UpdateServiceTimesState.UpdatingOnServer;
                     }
@@ -674,7 +674,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
 
         private void CancelExecute()
         {
-            if (_userMessageService.AskQuestion(ProjectResources.CancelServiceTimeUpdateQuestion, ProjectResources.CancelServiceTimeUpdateTitleFormat, MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.Yes)
+            if (_userMessageService.AskQuestion(ProjectResources.CancelServiceTimeUpdateQuestion, ProjectResources.CancelServiceTimeUpdateTitleFormat, MessageBoxButton.YesNo, null, null, MessageBoxImage.Question) == MessageBoxResult.Yes)
             {
                 IsCancelling = true;
                 _serviceTimeUpdateService.CancelUpdateServiceTimeJob(_jobEntityKey);

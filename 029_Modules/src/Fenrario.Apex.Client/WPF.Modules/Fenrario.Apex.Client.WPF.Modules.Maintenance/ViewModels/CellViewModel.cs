@@ -645,7 +645,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
             }
             else
             {
-                PolygonViewModel.Populate();
+                PolygonViewModel.Populate(null);
 
                 if(Cells.Any())
                 {

@@ -18,5 +18,11 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         CanadianExemption = 5,
         [EnumMember]
         UsFederalCoDriver = 6,
+        [EnumMember]
+        None = 7,
+        [EnumMember]
+        CanadaAlberta = 8,
+        [EnumMember]
+        CanadaQuebec = 9,
     }
 }

@@ -55,5 +55,14 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 		
 		[System.Runtime.Serialization.EnumMemberAttribute()]
 		SR5 = 16,
+		
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		NilarGeotabAndroid = 17,
+		
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		ZebraTabletAndroid = 18,
+		
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		NilarSamsungAndroid = 19,
 	}
 }

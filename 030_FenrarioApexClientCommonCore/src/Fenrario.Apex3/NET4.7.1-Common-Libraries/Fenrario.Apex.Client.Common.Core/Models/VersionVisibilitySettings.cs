@@ -1043,6 +1043,37 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
                     this.PrefillCommentsField = value;
                 }
             }
+            
+            [System.Runtime.Serialization.DataMemberAttribute()]
+            public double MaxConveyanceDistance {
+                get {
+                    return this.MaxConveyanceDistanceField;
+                }
+                set {
+                    this.MaxConveyanceDistanceField = value;
+                }
+            }
+            
+            [System.Runtime.Serialization.DataMemberAttribute()]
+            public bool WillPair {
+                get {
+                    return this.WillPairField;
+                }
+                set {
+                    this.WillPairField = value;
+                }
+            }
+            
+            public HosYardMoveTerminationOptions YardMoveTermination {
+                get {
+                    HosYardMoveTerminationOptions tempYardMoveTermination;
+                    System.Enum.TryParse(HosYardMoveTerminationOptions_YardMoveTermination, out tempYardMoveTermination);
+                    return tempYardMoveTermination;
+                }
+                set {
+                    HosYardMoveTerminationOptions_YardMoveTermination = value.ToString();
+                }
+            }
         }
     }
 }

@@ -410,11 +410,11 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
                 _clientOrderType = item.ClientOrderType;
             }
 
-            BelongsToSimpleOrder = ((ClientOrderType)_clientOrderType == ClientOrderType.Trailer);
+            BelongsToSimpleOrder = ((ClientOrderType)_clientOrderType == ClientOrderType.Simple);
 
             if(state == EntityEditState.New)
             {
-                Type = (item.ClientOrderType == ClientOrderType.Upload) ? LineItemType.Transfer : SingleRegionContext.Current.BusinessUnit.Defaults.LineItemType;
+                Type = (item.ClientOrderType == ClientOrderType.Transfer) ? LineItemType.Transfer : SingleRegionContext.Current.BusinessUnit.Defaults.LineItemType;
                 SKU = null;
             }
             else if(state == EntityEditState.Cloned && !CanCloneSKU(item))

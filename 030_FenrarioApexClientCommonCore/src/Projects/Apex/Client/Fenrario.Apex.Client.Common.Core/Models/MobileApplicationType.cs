@@ -21,5 +21,11 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 
 		[EnumMemberAttribute()]
 		Compliance = 3,
+
+		[EnumMemberAttribute()]
+		Onboard = 4,
+
+		[EnumMemberAttribute()]
+		Traverse = 5,
 	}
 }

@@ -175,7 +175,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
             CarrierList = new ObservableCollection<Carrier>();
             _container = container;
             _entityDataService = container.Resolve<IEntityDataService<Carrier>>();
-            UserHasConfidentialPermission = UserPermissions.Current.HasPermission(Permission.Confidential);
+            UserHasConfidentialPermission = UserPermissions.Current.HasPermission(Permission.CanAccessConfidentialWorkerFields);
 
             ChangeWorkerMobilePassword = new DelegateCommandEx(ChangeWorkerMobilePasswordExecute, ChangeWorkerMobilePasswordCanExecute, false);
 
@@ -1669,7 +1669,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
                 {
                     if (value != null)
                     {
-                        _defaultHosRulesListUsa = value.FindAll(item => item.JurisdictionType != HosRuleSetJurisdictionType.None && (item.JurisdictionType == HosRuleSetJurisdictionType.USFederal || item.JurisdictionType == HosRuleSetJurisdictionType.USState)).OrderBy(x => x.JurisdictionType).ToList();
+                        _defaultHosRulesListUsa = value.FindAll(item => item.JurisdictionType != HosRuleSetJurisdictionType.None && (item.JurisdictionType == HosRuleSetJurisdictionType.UsFederal || item.JurisdictionType == HosRuleSetJurisdictionType.UsState)).OrderBy(x => x.JurisdictionType).ToList();
                         if (DefaultHosRuleSetUsa == null)
                         {
                             DefaultHosRuleSetUsa = _defaultHosRulesListUsa.FirstOrDefault();
@@ -1721,7 +1721,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
                         }
                         else
                         {
-                            _defaultHosRulesListCanada = value.FindAll(item => item.JurisdictionType == HosRuleSetJurisdictionType.Canada || item.JurisdictionType == HosRuleSetJurisdictionType.CanadaAlberta || item.JurisdictionType == HosRuleSetJurisdictionType.CanadaQuebec);
+                            _defaultHosRulesListCanada = value.FindAll(item => item.JurisdictionType == HosRuleSetJurisdictionType.Canadian || item.JurisdictionType == HosRuleSetJurisdictionType.CanadaAlberta || item.JurisdictionType == HosRuleSetJurisdictionType.CanadaQuebec);
                         }
 
                         var defaultHosRuleSetCanada = _defaultHosRulesListCanada.FirstOrDefault(x => x.HosRuleSetCode == 6);
@@ -2241,7 +2241,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
             get
             {
                 UserSession session = _container.Resolve<UserSession> ();
-                if (session.ComplianceDefaultHostMode == DefaultHostMode.ELDOnly || session.ComplianceDefaultHostMode == DefaultHostMode.ELDAndPortal)
+                if (session.ComplianceDefaultHostMode == DefaultHostMode.Eld || session.ComplianceDefaultHostMode == DefaultHostMode.ELDAndPortal)
                 {
                     return true;
                 }
@@ -2294,7 +2294,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
         {
             get
             {
-                return UserPermissions.Current.HasPermission(Permission.AllowModifyServiceTime);
+                return UserPermissions.Current.HasPermission(Permission.CanModifyServiceTime);
             }
         }
 

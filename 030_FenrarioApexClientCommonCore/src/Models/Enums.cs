@@ -751,7 +751,10 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         VehicleBus,
 
         [EnumMember]
-        Device
+        Device,
+
+        [EnumMember]
+        None
     }
 
     [GeneratedCode("System.Runtime.Serialization", "4.0.0.0")]

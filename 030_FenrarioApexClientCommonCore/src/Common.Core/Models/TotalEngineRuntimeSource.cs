@@ -24,6 +24,12 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         /// Derived from a telematics device.
         /// </summary>
         [EnumMember]
-        Device
+        Device,
+
+        /// <summary>
+        /// Chosen automatically.
+        /// </summary>
+        [EnumMember]
+        Auto
     }
 }

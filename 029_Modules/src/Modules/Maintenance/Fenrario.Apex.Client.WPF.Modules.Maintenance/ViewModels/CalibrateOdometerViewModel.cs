@@ -38,7 +38,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
             string autoSourceCaption;
             if (!sourceIsUserLocked)
             {
-                if (source == OdometerSource.LogonDevice)
+                if (source == OdometerSource.Device)
                 {
                     autoSourceCaption = ProjectResources.AutoSourceCurrentDeviceCaption;
                 }
@@ -57,7 +57,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
             }
             this.SelectedSourceOptions.Add(autoSourceCaption, new Tuple<OdometerSource, bool>(source, false));
             this.SelectedSourceOptions.Add(ProjectResources.VehicleBusSourceCaption, new Tuple<OdometerSource, bool>(OdometerSource.VehicleBus, true));
-            this.SelectedSourceOptions.Add(ProjectResources.DeviceSourceCaption, new Tuple<OdometerSource, bool>(OdometerSource.LogonDevice, true));
+            this.SelectedSourceOptions.Add(ProjectResources.DeviceSourceCaption, new Tuple<OdometerSource, bool>(OdometerSource.Device, true));
 
             if (!sourceIsUserLocked)
             {

@@ -25,7 +25,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.Views
         public MobileDeviceEditView()
         {
             InitializeComponent();
-            IdentifierCaption = Resources.MobileDeviceEditView.IdentifierCaption;
+            IdentifierCaption = Views.Resources.MobileDeviceEditView.IdentifierCaption;
             MobileNetworkOperator_CheckEdit.EditValueChanged += CellularEnabledCheckEditOnEditValueChanged;
             PhoneNumber_HeaderControl.Loaded += PhoneNumberRequiredOnLoaded;
         }

@@ -75,7 +75,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
 		{
 			var item = new Worker();
 
-			if (EditorMode == EntityEditorMode.New)
+			if (EditorMode == EntityEditorMode.CreateMultiple)
 			{
 				item.Action = ActionType.Add;
 			}
@@ -89,7 +89,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
 			var saveList = new List<Worker> { item };
 			bool savedSuccessfully = false;
 
-			if (EditorMode == EntityEditorMode.Existing)
+			if (EditorMode == EntityEditorMode.Edit)
 			{
 				savedSuccessfully = EntityDataService.Update(saveList);
 			}

@@ -5,6 +5,7 @@ using Fenrario.Apex.Client.WPF.Modules.Maintenance.Resources;
 
 using Microsoft.Practices.Unity;
 using Fenrario.Base.SystemExtensions;
+using Fenrario.Base.Measurement;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

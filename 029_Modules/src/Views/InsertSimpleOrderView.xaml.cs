@@ -14,7 +14,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.Views
         {
             InitializeComponent();
             IsStandardDescribable = false;
-            IdentifierCaption = OrderEditView.IdentifierCaption;
+            IdentifierCaption = Views.Resources.OrderEditView.IdentifierCaption;
         }
 
         public bool IsStandardDescribable { get; private set; }

@@ -203,7 +203,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
             HardwarePlatformCollection = new Dictionary<string, TelematicsDeviceHardwarePlatform>();
             foreach (var pair in TelematicsDeviceHardwarePlatformExtensions.HardwarePlatformCollection)
             {
-                if (pair.Value != TelematicsDeviceHardwarePlatform.ExternalClone && pair.Value != TelematicsDeviceHardwarePlatform.None && pair.Value != TelematicsDeviceHardwarePlatform.ThirdParty)
+                if (pair.Value != TelematicsDeviceHardwarePlatform.ExternalClone && pair.Value != TelematicsDeviceHardwarePlatform.Unspecified && pair.Value != TelematicsDeviceHardwarePlatform.ThirdParty)
                 {
                     if (!isSetupWizard || (pair.Value != TelematicsDeviceHardwarePlatform.IvgObc && pair.Value != TelematicsDeviceHardwarePlatform.P7000_P8000_P9000 && pair.Value != TelematicsDeviceHardwarePlatform.OMS))
                     {
@@ -244,7 +244,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
 
             if (this.IsThirdPartyDevice)
             {
-                item.HardwarePlatform = TelematicsDeviceHardwarePlatform.None;
+                item.HardwarePlatform = TelematicsDeviceHardwarePlatform.Unspecified;
             }
             else
             {
@@ -297,11 +297,11 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
                 case TelematicsDeviceHardwarePlatform.AUS:
                 case TelematicsDeviceHardwarePlatform.ThirdParty:
                     return TelematicsProviderType.Ivg;
-                case TelematicsDeviceHardwarePlatform.None:
+                case TelematicsDeviceHardwarePlatform.Unspecified:
                 case TelematicsDeviceHardwarePlatform.ExternalClone:
                     return defaultProvider;
                 default:
-                    return TelematicsProviderType.Mobile;
+                    return TelematicsProviderType.MobileApp;
             }
         }
         #endregion

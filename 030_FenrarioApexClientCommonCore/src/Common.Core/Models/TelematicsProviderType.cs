@@ -94,6 +94,10 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         [EnumMember]
         Invalid = 18,
         [EnumMember]
-        MobileApp = 19
+        MobileApp = 19,
+        [EnumMember]
+        Ivg = 20,
+        [EnumMember]
+        None = 21
     }
 }

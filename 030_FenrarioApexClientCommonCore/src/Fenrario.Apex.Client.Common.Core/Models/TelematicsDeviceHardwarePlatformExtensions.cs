@@ -45,7 +45,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
                 case TelematicsDeviceHardwarePlatform.SR5:
                     return ProjectResources.TelematicsDeviceHardwarePlatformSR5;
                 default:
-                    return null;
+                    return self.ToString();
             }
         }
 

@@ -24,5 +24,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         CountryNotFound,
         [EnumMember]
         NoResponse,
+        [EnumMember]
+        NotGeocoded,
     }
 }

@@ -24,5 +24,11 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         Ignored,
         [EnumMember]
         AutomaticSoftware,
+        [EnumMember]
+        Unknown,
+        [EnumMember]
+        ManuallyCorrected,
+        [EnumMember]
+        FenrarioAnywherePreprocessing,
     }
 }

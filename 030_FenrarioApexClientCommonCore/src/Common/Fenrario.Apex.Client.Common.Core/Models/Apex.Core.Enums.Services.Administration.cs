@@ -14,7 +14,11 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         [EnumMember]
         Mixed = 2,
         [EnumMember]
-        Aobrd = 3
+        Aobrd = 3,
+        [EnumMember]
+        OnPrem = 4,
+        [EnumMember]
+        OnCore = 5
     }
 
     [GeneratedCode("System.Runtime.Serialization", "4.0.0.0")]

@@ -55,5 +55,27 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 		
 		[System.Runtime.Serialization.EnumMemberAttribute()]
 		SR5 = 16,
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		AMTS = 17,
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		IvgObc = 18,
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		AUS = 19,
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		ThirdParty = 20,
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		P7000_P8000_P9000 = 21,
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		ExternalClone = 22,
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		OMS = 23,
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		MCP = 24,
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		Gw3 = 25,
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		GenericNmeaWA0310 = 26,
+		[System.Runtime.Serialization.EnumMemberAttribute()]
+		GenericNmeaEM0302 = 27,
 	}
 }

@@ -57,7 +57,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
                 case TelematicsProviderType.BasicGPS:
                     return ProjectResources.TelematicsProviderBasicGPSCaption;
                 default:
-                    return string.Empty;
+                    return self.ToString();
             }
         }
     }

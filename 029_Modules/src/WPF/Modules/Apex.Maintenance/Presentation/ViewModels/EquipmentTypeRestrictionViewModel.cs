@@ -160,7 +160,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
                 }
             }
 
-            ReadOnlyCollection<EquipmentType> allEquipmentTypes = this._equipmentTypeCache.Cache;
+            ReadOnlyCollection<EquipmentType> allEquipmentTypes = this._equipmentTypeCache.Cache.AsReadOnly();
             foreach (EquipmentType equipmentType in allEquipmentTypes)
             {
                 if (!this.EntityChildrenViewModel.AssignedEntities.Contains(equipmentType) && !equipmentType.IsDeleted)

@@ -328,14 +328,14 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
                 {
                     _selectedGeofenceType = value;
 
-                    InRadiusMode = (value == GeofenceType.Radius);
+                    InRadiusMode = (value == GeofenceType.Simple);
 
                     ShowServiceRadius = false;
                     ShowPolygon = false;
                     Polygon = null;
                     if (InRadiusMode)
                     {
-                        PolygonEditViewModel.Mode = PolygonEditMode.ViewMode;
+                        PolygonEditViewModel.Mode = PolygonEditMode.ReadOnly;
                         PolygonEditingEnabled = false;
                         RadiusEditingEnabled = true;
                     }
@@ -345,7 +345,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
                         PolygonEditingEnabled = true;
                         try
                         {
-                            PolygonEditViewModel.Mode = PolygonEditMode.PolygonMode;
+                            PolygonEditViewModel.Mode = PolygonEditMode.Drawing;
                         }
                         catch (Exception ex)
                         {
@@ -490,7 +490,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
             var servicePolygon = item.ServiceAreaOverride as ServicePolygon;
             if (servicePolygon != null)
             {
-                SelectedGeofenceType = GeofenceType.Polygon;
+                SelectedGeofenceType = GeofenceType.Advanced;
 
                 InRadiusMode = false;
                 ShowServiceRadius = false;
@@ -507,7 +507,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
             }
             else
             {
-                SelectedGeofenceType = GeofenceType.Radius;
+                SelectedGeofenceType = GeofenceType.Simple;
 
                 InRadiusMode = true;
                 ShowServiceRadius = true;
@@ -529,7 +529,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
             RadiusEditingEnabled = false;
             PolygonEditingEnabled = false;
 
-            PolygonEditViewModel.Mode = PolygonEditMode.ViewMode;
+            PolygonEditViewModel.Mode = PolygonEditMode.ReadOnly;
 
             HasUnsavedChanges = false;
         }
@@ -733,7 +733,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
         {
             PolygonEditingEnabled = false;
             ShowPolygon = true;
-            PolygonEditViewModel.Mode = PolygonEditMode.ViewMode;
+            PolygonEditViewModel.Mode = PolygonEditMode.ReadOnly;
             UpdatePolygon();
         }
 
@@ -746,7 +746,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
         {
             PolygonEditingEnabled = true;
             ShowPolygon = false;
-            PolygonEditViewModel.Mode = Polygon != null ? PolygonEditMode.EditMode : PolygonEditMode.PolygonMode;
+            PolygonEditViewModel.Mode = Polygon != null ? PolygonEditMode.Editing : PolygonEditMode.Drawing;
         }
 
         private bool EditPolygonCommandCanExecute(object obj)
@@ -995,7 +995,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
         /// </summary>
         private void PolygonEditViewModelOnPolygonChanged()
         {
-            if (PolygonEditViewModel.Mode == PolygonEditMode.ViewMode)
+            if (PolygonEditViewModel.Mode == PolygonEditMode.ReadOnly)
             {
                 PolygonEditingEnabled = false;
                 ShowPolygon = true;

@@ -136,7 +136,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
             }
 
             Description = item.Description ?? string.Empty;
-            Color = item.Color ?? Color.ChooseRandomColor(null);
+            Color = (System.Windows.Media.Color?)item.Color ?? Color.ChooseRandomColor(null);
             HasUnsavedChanges = false;
         }
 
@@ -151,7 +151,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
             item.BusinessUnitEntityKey = _businessUnitEntityKey;
             item.Identifier = Identifier;
             item.Description = Description;
-            item.Color = Color;
+            item.Color = Color.ToMediaColor();
             HasUnsavedChanges = false;
         }
 

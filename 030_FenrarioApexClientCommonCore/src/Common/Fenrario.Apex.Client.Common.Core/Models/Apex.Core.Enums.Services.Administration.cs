@@ -16,13 +16,17 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         [EnumMember]
         Aobrd = 3,
         [EnumMember]
-        ELDAndPortal = 4,
+        OnPrem = 4,
         [EnumMember]
-        EDOnly = 5,
+        OnCore = 5,
         [EnumMember]
-        HosUSA = 6,
+        ELDAndPortal = 6,
         [EnumMember]
-        HosCanada = 7
+        EDOnly = 7,
+        [EnumMember]
+        HosUSA = 8,
+        [EnumMember]
+        HosCanada = 9
     }
 
     [GeneratedCode("System.Runtime.Serialization", "4.0.0.0")]

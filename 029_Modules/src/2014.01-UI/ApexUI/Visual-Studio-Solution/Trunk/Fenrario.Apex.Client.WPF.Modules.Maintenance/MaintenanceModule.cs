@@ -29,11 +29,9 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance
     using Fenrario.Apex.Client.WPF.Infrastructure.Services;
     using Fenrario.Apex.Client.WPF.Infrastructure.Services.Interfaces;
     using Fenrario.Apex.Client.WPF.Mapping;
-    using Fenrario.Apex.Client.WPF.Mapping.Ribbon;
     using Fenrario.Apex.Client.WPF.Modules.Maintenance.DescriptorLists;
     using Fenrario.Apex.Client.WPF.Modules.Maintenance.EntityActions;
     using Fenrario.Apex.Client.WPF.Modules.Maintenance.Interfaces;
-    using Fenrario.Apex.Client.WPF.Modules.Maintenance.Models;
     using Fenrario.Apex.Client.WPF.Modules.Maintenance.Persistence;
     using Fenrario.Apex.Client.WPF.Modules.Maintenance.Resources;
     using Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels;
@@ -47,6 +45,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance
     using System;
     using System.Configuration.Provider;
     using System.Drawing;
+    using Region = Fenrario.Apex.Client.Common.Core.Models.Region;
     using Microsoft.Practices.ServiceLocation;
     using Microsoft.Practices.Unity;
 

@@ -676,6 +676,20 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 		/// </summary>
 		[EnumMember()] 
 		RemotingServerNoJobService = 265,
+		[EnumMember()] 
+		UserNotAuthorizedOnTMS = 266,
+		[EnumMember()] 
+		UserFailedLoginAttemptExceeded = 267,
+		[EnumMember()] 
+		SSOFederatedUserNotAllowed = 268,
+		[EnumMember()] 
+		PasswordValidationInvalidValue = 269,
+		[EnumMember()] 
+		DepotMismatch = 270,
+		[EnumMember()] 
+		InvalidTimeWindow = 271,
+		[EnumMember()] 
+		OperationFailed = 272,
 	}
 	#endregion
 	#region ErrorReason

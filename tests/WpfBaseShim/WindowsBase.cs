@@ -64,4 +64,18 @@ namespace System.Windows
 	public class DependencyObject
 	{
 	}
+
+	/// <summary>A width and height: the map items keep their label's size in one (the geocode editor's markers are map points).</summary>
+	public struct Size
+	{
+		public Size(double width, double height)
+		{
+			Width = width;
+			Height = height;
+		}
+
+		public double Width { get; set; }
+
+		public double Height { get; set; }
+	}
 }

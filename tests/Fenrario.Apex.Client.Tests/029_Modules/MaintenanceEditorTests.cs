@@ -2,10 +2,14 @@ using System.Collections.ObjectModel;
 using Fenrario.Apex.Client.Common.Core.Interfaces;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Tests.Dispatching;
+using Fenrario.Apex.Client.Tests.InfrastructurePasses;
 using Fenrario.Apex.Client.Tests.InfrastructureServices;
+using Fenrario.Apex.Client.WPF.Infrastructure.Controls.Interfaces;
+using Fenrario.Apex.Client.WPF.Infrastructure.Controls.ViewModels;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels;
+using Fenrario.Apex.Client.WPF.Modules.Maintenance.Interfaces;
 using Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels;
 using Unity;
 using Xunit;
@@ -47,6 +51,50 @@ namespace Fenrario.Apex.Client.Tests.Maintenance
 
 			OnboardCode saved = Assert.Single(updated);
 			Assert.Equal(("REST", "Break", true, ActionType.Update), (saved.Identifier, saved.Description, saved.Paid, saved.Action));
+		}
+
+		[Fact]
+		public void ADepotEditedKeepsItsIdentifierAndSavesItsOpenCloseDetailsWithTheOneAdded()
+		{
+			var editors = new DispatchingEditors(nameof(Depot));
+			editors.Container.RegisterType<IEntityViewModel<Depot>, DepotViewModel>();
+			editors.Container.RegisterType(typeof(IEntityDetailListViewModel<>), typeof(EntityDetailListViewModel<>));
+			editors.Container.RegisterType<IAddressViewModel, AddressViewModel>();
+			editors.Container.RegisterType<ILocalityViewModel, LocalityViewModel>();
+			editors.Container.RegisterType<INullableQuantitiesViewModel, NullableQuantitiesViewModel>();
+			editors.Container.RegisterInstance(PassEditors.Cache<Depot>());
+			// The geocode tab finds the depot's place valid (its result type is WPF's, answered through the method's own type).
+			ServiceDouble<IGeocodeViewModel>.Create(out var geocode).Answer = (method, args) => method.Name == "Validate" ? Activator.CreateInstance(method.ReturnType, true, null) : null;
+			editors.Container.RegisterInstance(geocode);
+			var updated = new List<Depot>();
+			ServiceDouble<IEntityDataService<Depot>>.Create(out var dataService).Answer = (method, args) =>
+			{
+				if (method.Name == "UpdateAsync")
+				{
+					updated.AddRange((List<Depot>)args[0]);
+				}
+				return null;
+			};
+			var weekdays = new DepotOpenCloseDetail { DailyTimePeriod = new DailyTimePeriod { DaysOfWeek = DayOfWeekFlags.Monday | DayOfWeekFlags.Friday } };
+			var depot = new Depot { EntityKey = 4, Identifier = "DC1", Description = "North", RegionEntityKeys = new long[] { 1 }, PrimaryRegionEntityKey = 1, OpenCloseTimes = new[] { weekdays },
+				ServiceAreaOverride = new ServiceRadius { Radius = new Distance(2, Fenrario.Base.Measurement.DistanceUnit.Miles) } };
+			var editor = new EntityEditorViewModel<Depot>(editors.Container, dataService, editors.Messages, new Common.Foundation.CustomLogger());
+			editor.EditorMode = EntityEditorMode.Edit;
+			editor.Populate(new ObservableCollection<Depot> { depot });
+			Assert.True(editor.UpdateCurrentItemViewModel());
+			var viewModel = (DepotViewModel)editor.CurrentItemViewModel;
+			Assert.Equal("DC1", viewModel.Identifier);
+			Assert.Equal(weekdays.DailyTimePeriod.DaysOfWeek, Assert.Single(viewModel.OpenCloseDetailListViewModel.Items).DailyTimePeriod.DaysOfWeek);
+
+			var saturday = new DepotOpenCloseDetail { DailyTimePeriod = new DailyTimePeriod { DaysOfWeek = DayOfWeekFlags.Saturday } };
+			viewModel.OpenCloseDetailListViewModel.Items.Add(saturday); // as the list's grid editor adds it
+			viewModel.Description = "North DC";
+			Assert.True(editor.SaveCurrentItem.CanExecute(null));
+			editor.SaveCurrentItem.Execute(null);
+
+			Depot saved = Assert.Single(updated);
+			Assert.Equal(("DC1", "North DC", 4L), (saved.Identifier, saved.Description, saved.EntityKey));
+			Assert.Equal(new[] { DayOfWeekFlags.Monday | DayOfWeekFlags.Friday, DayOfWeekFlags.Saturday }, saved.OpenCloseTimes.Select(d => d.DailyTimePeriod.DaysOfWeek));
 		}
 	}
 }

@@ -1,4 +1,5 @@
 using System.Collections.ObjectModel;
+using System.Windows.Input;
 using Fenrario.Apex.Client.Common.Core.Interfaces;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Tests.Dispatching;
@@ -11,6 +12,7 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels;
 using Fenrario.Apex.Client.WPF.Modules.Maintenance.Interfaces;
 using Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels;
+using Microsoft.Practices.Prism.Events;
 using Unity;
 using Xunit;
 
@@ -95,6 +97,65 @@ namespace Fenrario.Apex.Client.Tests.Maintenance
 			Depot saved = Assert.Single(updated);
 			Assert.Equal(("DC1", "North DC", 4L), (saved.Identifier, saved.Description, saved.EntityKey));
 			Assert.Equal(new[] { DayOfWeekFlags.Monday | DayOfWeekFlags.Friday, DayOfWeekFlags.Saturday }, saved.OpenCloseTimes.Select(d => d.DailyTimePeriod.DaysOfWeek));
+		}
+
+		[Fact]
+		public void AServiceLocationEditedAtANewAddressIsGeocodedBeforeItIsSavedAndListsItsSubstitutions()
+		{
+			var editors = new DispatchingEditors(nameof(ServiceLocation));
+			editors.Container.RegisterType<IEntityViewModel<ServiceLocation>, ServiceLocationViewModel>();
+			editors.Container.RegisterType(typeof(IEntityDetailListViewModel<>), typeof(EntityDetailListViewModel<>));
+			editors.Container.RegisterType<IDaysOfTheWeekViewModel, DaysOfTheWeekViewModel>();
+			editors.Container.RegisterType<IAddressViewModel, AddressViewModel>();
+			editors.Container.RegisterType<ILocalityViewModel, LocalityViewModel>();
+			editors.Container.RegisterType<INullableQuantitiesViewModel, NullableQuantitiesViewModel>();
+			editors.Container.RegisterInstance<IEntityChildrenViewModel<Worker>>(new EntityChildrenViewModel<Worker>(editors.Container, editors.Messages, new Common.Foundation.CustomLogger(), new EventAggregator(), null));
+			editors.Container.RegisterInstance(PassEditors.Cache<Worker>());
+			var serviceTimeType = new ServiceTimeType { EntityKey = 2 };
+			var timeWindowType = new TimeWindowType { EntityKey = 3 };
+			editors.Container.RegisterInstance(PassEditors.Cache(serviceTimeType));
+			editors.Container.RegisterInstance(PassEditors.Cache(timeWindowType));
+			var substitution = new ServiceLocationSubstitution { EntityKey = 30, SourceServiceLocationIdentifier = "SL9", DestinationServiceLocationIdentifier = "SL1" };
+			var substitutionsDouble = ServiceDouble<IEntityDataService<ServiceLocationSubstitution>>.Create(out var substitutions);
+			substitutionsDouble.Answer = (method, args) => new List<ServiceLocationSubstitution> { substitution };
+			editors.Container.RegisterInstance(substitutions);
+			var geocodeCommandDouble = ServiceDouble<ICommand>.Create(out var geocodeLocation);
+			var geocodeDouble = ServiceDouble<IGeocodeViewModel>.Create(out var geocode);
+			geocodeDouble.Answer = (method, args) => method.Name == "Validate" ? Activator.CreateInstance(method.ReturnType, true, null)
+				: method.Name == "get_GeocodeLocationCommand" ? geocodeLocation : null;
+			editors.Container.RegisterInstance(geocode);
+			var updated = new List<ServiceLocation>();
+			ServiceDouble<IEntityDataService<ServiceLocation>>.Create(out var dataService).Answer = (method, args) =>
+			{
+				if (method.Name == "UpdateAsync")
+				{
+					updated.AddRange((List<ServiceLocation>)args[0]);
+				}
+				return null;
+			};
+			var location = new ServiceLocation { EntityKey = 7, Identifier = "SL1", Description = "Corner shop", RegionEntityKeys = new long[] { 1 }, PrimaryRegionEntityKey = 1,
+				ServiceTimeType = serviceTimeType, TimeWindowType = timeWindowType, Address = new Address { AddressLine1 = "1 Main St" },
+				ServiceAreaOverride = new ServiceRadius { Radius = new Distance(1, Fenrario.Base.Measurement.DistanceUnit.Miles) } };
+			var editor = new EntityEditorViewModel<ServiceLocation>(editors.Container, dataService, editors.Messages, new Common.Foundation.CustomLogger());
+			editor.EditorMode = EntityEditorMode.Edit;
+			editor.Populate(new ObservableCollection<ServiceLocation> { location });
+			Assert.True(editor.UpdateCurrentItemViewModel());
+			var viewModel = (ServiceLocationViewModel)editor.CurrentItemViewModel;
+
+			var retrieval = (RetrievalOptions)Assert.Single(substitutionsDouble.CallsOf("Retrieve"))[0];
+			Assert.Equal(("DestinationServiceLocationIdentifier", "SL1"), (((EqualToExpression)retrieval.Expression).PropertyName, (string)((EqualToExpression)retrieval.Expression).Value));
+			Assert.Equal("SL9", Assert.Single(viewModel.ServiceLocationSubstitutionsViewModel.Items).SourceServiceLocationIdentifier);
+			Assert.Equal("SL1", viewModel.ServiceLocationSubstitutionsViewModel.AssociatedServiceLocationIdentifier);
+			Assert.Empty(geocodeCommandDouble.CallsOf("Execute"));
+
+			viewModel.AddressViewModel.AddressLine1 = "2 Main St";
+			Assert.True(editor.SaveCurrentItem.CanExecute(null));
+			editor.SaveCurrentItem.Execute(null);
+
+			Assert.Same(viewModel, Assert.Single(geocodeCommandDouble.CallsOf("Execute"))[0]);
+			ServiceLocation saved = Assert.Single(updated);
+			Assert.Same(saved, Assert.Single(geocodeDouble.CallsOf("Prepare"))[0]);
+			Assert.Equal(("SL1", "2 Main St"), (saved.Identifier, saved.Address.AddressLine1));
 		}
 	}
 }

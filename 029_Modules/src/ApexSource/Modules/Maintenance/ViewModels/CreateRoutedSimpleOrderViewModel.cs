@@ -145,7 +145,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
             {
                 _simpleOrder = new SimpleOrder();
                 _repopulatingView = true;
-                _insertSimpleOrderViewModel.Populate(_simpleOrder, EntityEditState.Stable, null);
+                _insertSimpleOrderViewModel.Populate(_simpleOrder, EntityEditState.New, null);
                 _repopulatingView = false;
             }
 
@@ -249,7 +249,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
             if (InsertingOrder)
             {
                 _repopulatingView = true;
-                _insertSimpleOrderViewModel.Populate(_simpleOrder, EntityEditState.Divergent, null);
+                _insertSimpleOrderViewModel.Populate(_simpleOrder, EntityEditState.Cloned, null);
                 _repopulatingView = false;
                 InsertingOrder = true;
                 OnPropertyChanged("ButtonText");
@@ -258,7 +258,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
             {
                 _simpleOrder = new SimpleOrder();
                 _repopulatingView = true;
-                _insertSimpleOrderViewModel.Populate(_simpleOrder, EntityEditState.Stable, null);
+                _insertSimpleOrderViewModel.Populate(_simpleOrder, EntityEditState.New, null);
                 _repopulatingView = false;
             }
 
@@ -331,7 +331,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
                 onStopPlacement.RouteInstance = AssociatedStop.Route.DomainInstance;
                 _routeManipulationService.MoveOrders(results, onStopPlacement, AssociatedStop.Route);                
             }
-            else if (AssociatedStop.Type == ClientStopType.Origin)
+            else if (AssociatedStop.Type == ClientStopType.DepartureDepotStop)
             {
                 _routeManipulationService.MoveOrdersToStartOfRoute(results, AssociatedStop.Route);
             }

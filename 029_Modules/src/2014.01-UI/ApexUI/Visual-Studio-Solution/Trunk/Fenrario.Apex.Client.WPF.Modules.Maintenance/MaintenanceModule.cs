@@ -46,6 +46,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance
     using System.Configuration.Provider;
     using System.Drawing;
     using Region = Fenrario.Apex.Client.Common.Core.Models.Region;
+    using OrderContextMenuActions = Fenrario.Apex.Client.WPF.Modules.Maintenance.EntityActions.OrderContextMenuActions;
     using Microsoft.Practices.ServiceLocation;
     using Microsoft.Practices.Unity;
 

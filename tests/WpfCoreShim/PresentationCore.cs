@@ -49,6 +49,15 @@ namespace System.Windows
 
 		public static FontWeight Bold => new FontWeight(700);
 	}
+
+	/// <summary>How a view sizes itself to its content, as the editor views that the tested lists open say (IResizingAwareView).</summary>
+	public enum SizeToContent
+	{
+		Manual,
+		Width,
+		Height,
+		WidthAndHeight
+	}
 }
 
 namespace System.Windows.Input

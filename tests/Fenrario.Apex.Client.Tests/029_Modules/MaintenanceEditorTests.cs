@@ -2,17 +2,22 @@ using System.Collections.ObjectModel;
 using System.Windows.Input;
 using Fenrario.Apex.Client.Common.Core.Interfaces;
 using Fenrario.Apex.Client.Common.Core.Models;
+using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using Fenrario.Apex.Client.Tests.Dispatching;
 using Fenrario.Apex.Client.Tests.InfrastructurePasses;
 using Fenrario.Apex.Client.Tests.InfrastructureServices;
 using Fenrario.Apex.Client.WPF.Infrastructure.Controls.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Controls.ViewModels;
+using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
+using Fenrario.Apex.Client.WPF.Foundation.ViewModels;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
+using Fenrario.Apex.Client.WPF.Infrastructure.Core.Models;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels;
 using Fenrario.Apex.Client.WPF.Modules.Maintenance.Interfaces;
 using Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels;
 using Microsoft.Practices.Prism.Events;
+using Microsoft.Practices.Prism.Regions;
 using Unity;
 using Xunit;
 
@@ -156,6 +161,67 @@ namespace Fenrario.Apex.Client.Tests.Maintenance
 			ServiceLocation saved = Assert.Single(updated);
 			Assert.Same(saved, Assert.Single(geocodeDouble.CallsOf("Prepare"))[0]);
 			Assert.Equal(("SL1", "2 Main St"), (saved.Identifier, saved.Address.AddressLine1));
+		}
+
+		[Fact]
+		public void ANewOrderIsSavedWithTheLineItemsAddedToItAndTheQuantitiesTheyMakeUp()
+		{
+			var editors = new DispatchingEditors(nameof(Order), nameof(SimpleOrder));
+			SingleRegionContext.Current.Region.MaxUrgency = 9;
+			SingleRegionContext.Current.Region.UseLineItemsToCalculateOrderSizes = true;
+			SingleRegionContext.Current.BusinessUnit.UseLineItems = true;
+			editors.Container.RegisterInstance(new SystemInfo { MapInfo = new MapDataInfo { SchemaVersion = 12 } });
+			editors.Container.RegisterInstance(new RoutingSessionContext(null));
+			editors.Container.RegisterType<ITitleViewModel, TitleViewModel>();
+			editors.Container.RegisterType(typeof(IEntityDetailListViewModel<>), typeof(EntityDetailListViewModel<>));
+			editors.Container.RegisterType<IEntityViewModel<SimpleOrder>, SimpleOrderViewModel>();
+			// The line item editor the order's list opens: its dialog shows nowhere here, and what it saves comes back through the list.
+			Action<LineItem> saveLineItem = null;
+			ServiceDouble<IEntityDetailEditorViewModel<LineItem>>.Create(out var lineItemEditor).Answer = (method, args) =>
+			{
+				if (method.Name == "add_RequestSaveEntity")
+				{
+					saveLineItem = (Action<LineItem>)args[0];
+				}
+				return null;
+			};
+			ServiceDouble<IEntityDetailEditorView<LineItem>>.Create(out var lineItemView).Answer = (method, args) => method.Name == "get_ViewModel" ? lineItemEditor : null;
+			editors.Container.RegisterInstance(lineItemView);
+			// No shell holds the dialog region here: the region tool finds none and logs it (to a logger that does not assert).
+			ServiceDouble<IRegionManager>.Create(out var regions);
+			editors.Container.RegisterInstance(regions);
+			ServiceDouble<ICustomLogger>.Create(out var logger);
+			editors.Container.RegisterInstance(logger);
+			ServiceDouble<IEntityDataService<Order>>.Create(out var orders);
+			editors.Container.RegisterInstance(orders);
+			var created = new List<SimpleOrder>();
+			ServiceDouble<IEntityDataService<SimpleOrder>>.Create(out var dataService).Answer = (method, args) =>
+			{
+				if (method.Name == "CreateAsync")
+				{
+					created.AddRange((List<SimpleOrder>)args[0]);
+				}
+				return null;
+			};
+			var editor = new EntityEditorViewModel<SimpleOrder>(editors.Container, dataService, editors.Messages, new Common.Foundation.CustomLogger());
+			editor.Populate(new ObservableCollection<SimpleOrder> { new SimpleOrder() });
+			Assert.True(editor.UpdateCurrentItemViewModel());
+			var order = (SimpleOrderViewModel)editor.CurrentItemViewModel;
+
+			order.Identifier = "ORD1";
+			order.OrderClass = new OrderClass { EntityKey = 2, Identifier = "STD" };
+			order.ServiceLocation = new ServiceLocation { EntityKey = 7, Identifier = "SL1" };
+			Assert.True(editor.SaveCurrentItem.CanExecute(null));
+			order.LineItemListViewModel.NewItemCommand.Execute(true);
+			saveLineItem(new LineItem { Type = LineItemType.Delivery, Quantities = new Quantities { Size1 = 3 } });
+			saveLineItem(new LineItem { Type = LineItemType.Pickup, Quantities = new Quantities { Size1 = 1 } });
+			Assert.Equal((3m, 1m), (order.DeliveryQuantities.Size1, order.PickupQuantities.Size1));
+			editor.SaveCurrentItem.Execute(null);
+
+			SimpleOrder saved = Assert.Single(created);
+			Assert.Equal(("ORD1", ActionType.Add, 7L, 2), (saved.Identifier, saved.Action, saved.ServiceLocation.EntityKey, saved.NumberOfLineItems));
+			Assert.Equal(new[] { LineItemType.Delivery, LineItemType.Pickup }, saved.LineItems.Select(l => l.Type));
+			Assert.Equal((3.0, 1.0), (saved.DeliveryQuantities.Size1, saved.PickupQuantities.Size1));
 		}
 	}
 }

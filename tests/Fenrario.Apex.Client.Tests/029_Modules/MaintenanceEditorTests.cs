@@ -223,5 +223,27 @@ namespace Fenrario.Apex.Client.Tests.Maintenance
 			Assert.Equal(new[] { LineItemType.Delivery, LineItemType.Pickup }, saved.LineItems.Select(l => l.Type));
 			Assert.Equal((3.0, 1.0), (saved.DeliveryQuantities.Size1, saved.PickupQuantities.Size1));
 		}
+
+		[Fact]
+		public void ASubstitutionTakesTheDescriptionOfTheSourceLocationEnteredAndNoneForOneThatStandsNowhere()
+		{
+			new DispatchingEditors(nameof(ServiceLocationSubstitution));
+			var locationsDouble = ServiceDouble<IEntityDataService<ServiceLocation>>.Create(out var locations);
+			locationsDouble.Answer = (method, args) => ((EqualToExpression)((RetrievalOptions)args[0]).Expression).Value as string == "SL9"
+				? new List<ServiceLocation> { new ServiceLocation { Identifier = "SL9", Description = "Back door" } } : new List<ServiceLocation>();
+			var substitution = new ServiceLocationSubstitutionViewModel(SingleRegionContext.Current, locations) { HideDestinationIdentifier = true };
+			substitution.Populate(new ServiceLocationSubstitution { DestinationServiceLocationIdentifier = "SL1" }, EntityEditState.New, null);
+
+			substitution.SourceIdentifier = "SL8";
+			substitution.SetLocationDescription(true); // as the source identifier's box does when it loses the focus
+			Assert.Equal("", substitution.SourceDescription);
+
+			substitution.SourceIdentifier = "SL9";
+			substitution.SetLocationDescription(true);
+			Assert.Equal("Back door", substitution.SourceDescription);
+			var saved = new ServiceLocationSubstitution();
+			substitution.PrepareItem(ref saved);
+			Assert.Equal(("SL9", "Back door", "SL1"), (saved.SourceServiceLocationIdentifier, saved.SourceServiceLocationDescription, saved.DestinationServiceLocationIdentifier));
+		}
 	}
 }

@@ -297,7 +297,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
                 foreach (T item in items)
                 {
                     T clonedItem = item.DeepCopy<T>();
-                    if (editState != EntityEditState.Existing)
+                    if (editState != EntityEditState.Existing && editState != EntityEditState.Read)
                     {
                         clonedItem.Action = ActionType.Add;
                         clonedItem.EntityKey = Common.Core.Models.DomainEntity.GetUniqueClientKey();

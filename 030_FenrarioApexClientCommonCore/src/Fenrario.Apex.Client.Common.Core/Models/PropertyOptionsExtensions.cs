@@ -45,6 +45,43 @@ namespace Fenrario.Apex.Client.Common.Core.Models
             return self;
         }
 
+        /// <summary>
+        /// Turns off every property of the options; the options of the child entities stay as they are.
+        /// </summary>
+        /// <typeparam name="T">The type of property options.</typeparam>
+        /// <param name="self">The options to turn off.</param>
+        /// <returns>The same options.</returns>
+        public static T DisableAllProperties<T>(this T self) where T : PropertyOptions
+        {
+            foreach (PropertyInfo property in self.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance).Where(p => p.CanWrite && p.PropertyType == typeof(bool) && p.GetIndexParameters().Length == 0))
+            {
+                property.SetValue(self, false, null);
+            }
+
+            return self;
+        }
+
+        /// <summary>
+        /// Turns on the properties named (for a path such as a column's "Property.Child", the property it starts with).
+        /// </summary>
+        /// <typeparam name="T">The type of property options.</typeparam>
+        /// <param name="self">The options to turn on.</param>
+        /// <param name="propertyNames">The names of the properties.</param>
+        /// <returns>The same options.</returns>
+        public static T EnableProperties<T>(this T self, IEnumerable<string> propertyNames) where T : PropertyOptions
+        {
+            foreach (string name in propertyNames ?? new string[0])
+            {
+                PropertyInfo property = self.GetType().GetProperty(name.Split('.')[0], BindingFlags.Public | BindingFlags.Instance);
+                if (property != null && property.CanWrite && property.PropertyType == typeof(bool))
+                {
+                    property.SetValue(self, true, null);
+                }
+            }
+
+            return self;
+        }
+
         private static void Enable(PropertyOptions options, string[] excludedProperties, bool withSubOptions, List<Type> enclosingTypes)
         {
             Type type = options.GetType();

@@ -5,7 +5,6 @@ using DevExpress.Xpf.Grid;
 using Microsoft.Practices.Prism.Events;
 using Microsoft.Practices.Unity;
 using Fenrario.Apex.Client.Common.Core.EntityDescriptors;
-using Fenrario.Apex.Client.Common.Core.Extensions;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Core.Persistence;
 using Fenrario.Apex.Client.Common.Core.Tools;
@@ -24,10 +23,7 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Models;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services;
 using Fenrario.Apex.Client.WPF.Mapping;
-using Fenrario.Apex.Client.WPF.Modules.Maintenance.Constants;
 using Fenrario.Apex.Client.WPF.Modules.Maintenance.Persistence;
-using Fenrario.Apex.Client.WPF.Modules.Maintenance.Properties;
-using Fenrario.Apex.Client.WPF.Modules.Maintenance.Tools;
 using Fenrario.Apex.Client.WPF.Modules.Planning.Events;
 using Fenrario.Apex.Client.WPF.Modules.Routing.Interfaces;
 using Fenrario.Base.Persistence;
@@ -42,6 +38,7 @@ using System.ServiceModel;
 using System.ServiceModel.Description;
 using System.Threading.Tasks;
 using System.Windows;
+using Task = System.Threading.Tasks.Task;
 
 #endregion
 
@@ -95,7 +92,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
         private void SetColumnDisplayOptions()
         {
             var locationType = RelatedEntityDisplaySetting.DisplaySettingFor(typeof(Location));
-            if ((locationType.DisplayType == RelatedEntityDisplayType.IdOnly) || (locationType.DisplayType == RelatedEntityDisplayType.DescriptionAndId))
+            if ((locationType.DisplayType == RelatedEntityDisplayType.IdentifierOnly) || (locationType.DisplayType == RelatedEntityDisplayType.IdentifierAndDescription))
             {
                 _showLocationIds = true;
             }
@@ -105,7 +102,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
             }
 
             var orderClassType = RelatedEntityDisplaySetting.DisplaySettingFor(typeof(OrderClass));
-            if ((orderClassType.DisplayType == RelatedEntityDisplayType.IdOnly) || (orderClassType.DisplayType == RelatedEntityDisplayType.DescriptionAndId))
+            if ((orderClassType.DisplayType == RelatedEntityDisplayType.IdentifierOnly) || (orderClassType.DisplayType == RelatedEntityDisplayType.IdentifierAndDescription))
             {
                 _showOrderClassIds = true;
             }
@@ -146,7 +143,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
             }
             else
             {
-                PageMode = PagingMode.Server;
+                PageMode = PagingMode.Paged;
             }
 
             if (oldMode != PageMode)
@@ -533,7 +530,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
 
             if (entitiesUpdated.Any())
             {
-                FireEntitiesChanged(new CollectionChangedEventArgs<Order>(CollectionChangedType.Updated, entitiesUpdated));
+                FireEntitiesChanged(new CollectionChangedEventArgs<Order>(CollectionChangedType.Changed, entitiesUpdated));
             }
 
             // Check whether the session is still valid.

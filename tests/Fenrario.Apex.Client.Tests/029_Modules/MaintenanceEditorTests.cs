@@ -1,15 +1,18 @@
 using System.Collections.ObjectModel;
-using System.Reflection;
-using System.Runtime.CompilerServices;
+using System.Windows.Input;
+using Fenrario.Apex.Client.Common.Core.Interfaces;
 using Fenrario.Apex.Client.Common.Core.Models;
-using Fenrario.Apex.Client.Common.Foundation;
-using Fenrario.Apex.Client.Tests.InfrastructureCore;
-using Fenrario.Apex.Client.WPF.Foundation.ViewModels;
+using Fenrario.Apex.Client.Tests.Dispatching;
+using Fenrario.Apex.Client.Tests.InfrastructurePasses;
+using Fenrario.Apex.Client.Tests.InfrastructureServices;
+using Fenrario.Apex.Client.WPF.Infrastructure.Controls.Interfaces;
+using Fenrario.Apex.Client.WPF.Infrastructure.Controls.ViewModels;
+using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
-using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels;
-using Fenrario.Apex.Client.WPF.Modules.Maintenance.Resources;
+using Fenrario.Apex.Client.WPF.Modules.Maintenance.Interfaces;
 using Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels;
+using Microsoft.Practices.Prism.Events;
 using Unity;
 using Xunit;
 
@@ -18,96 +21,141 @@ namespace Fenrario.Apex.Client.Tests.Maintenance
 	[Collection("ServiceLocator")]
 	public class MaintenanceEditorTests
 	{
-		private static readonly DateTime Today = new DateTime(2024, 3, 4);
-
-		public MaintenanceEditorTests()
-		{
-			var container = UnityLocator.NewContainer();
-			container.RegisterInstance(new UserPermissions { PurchasedFeaturesEx = new PurchasableFeaturesEx[0], Permissions = new Permission[0] });
-			container.RegisterInstance(new SingleRegionContext { BusinessUnitEntityKey = 1 });
-		}
-
-		// An entity's editor reads the icons of the customizable entities with GDI+, which does not run here: its own
-		// methods are run on a view model set up as its editable base sets it up.
-		private static T Editor<T>()
-		{
-			var viewModel = (T)RuntimeHelpers.GetUninitializedObject(typeof(T));
-			GC.SuppressFinalize(viewModel);
-			typeof(EditableViewModel).GetConstructor(BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(ITitleViewModel) }, null)
-				.Invoke(viewModel, new object[] { new TitleViewModel() });
-			return viewModel;
-		}
-
-		// The result of the editor's Validate, whose type the tests name through WPF's stand-in.
-		private static string Refusal(object viewModel)
-		{
-			object result = viewModel.GetType().GetMethod("Validate", Type.EmptyTypes).Invoke(viewModel, null);
-			return (bool)result.GetType().GetProperty("IsValid").GetValue(result) ? null : result.GetType().GetProperty("ErrorContent").GetValue(result).ToString();
-		}
-
 		[Fact]
-		public void TheCalibrationDialogsOfferTheReadingsSourceAndApplyTheReadingAndTheSourceTheUserLocks()
+		public void AnOnboardCodeEditedWithoutItsIdentifierIsRefusedAndSavedOnceItIsFilled()
 		{
-			var odometer = new CalibrateOdometerViewModel(new TitleViewModel(), new CustomLogger());
-			odometer.Populate(1000, OdometerSource.VehicleBus, false);
-			Assert.Equal(ProjectResources.AutoSourceCurrentVehicleBusCaption, odometer.SelectedSourceOptions.Single(o => o.Value == odometer.SelectedSourceOption).Key);
-
-			odometer.Odometer = 1250.5;
-			odometer.SelectedSourceOption = odometer.SelectedSourceOptions[ProjectResources.DeviceSourceCaption];
-			odometer.ApplyCommand.Execute(null);
-			Assert.True(odometer.WasApplied);
-			Assert.Equal((1250.5, OdometerSource.Device, true), (odometer.Odometer.Value, odometer.OdometerSource, odometer.OdometerSourceIsUserLocked));
-
-			// A source the user locked earlier is offered as the one chosen; the engine hours' dialog reads its readings alike.
-			var hours = new CalibrateEngineHoursViewModel(new TitleViewModel(), new CustomLogger());
-			hours.Populate(50, TotalEngineRuntimeSource.VehicleBus, true);
-			Assert.Equal(ProjectResources.VehicleBusSourceCaption, hours.SelectedSourceOptions.Single(o => o.Value == hours.SelectedSourceOption).Key);
-			Assert.False(hours.WasApplied);
-		}
-
-		[Fact]
-		public void TheConsigneeEditorRefusesAnEmptyConsigneeAndSavesOneWithTheTimeItWasLastUsed()
-		{
-			var viewModel = Editor<ConsigneeHistoryViewModel>();
-			viewModel.Populate(new ConsigneeHistory(), EntityEditState.New, null);
-			Assert.NotNull(Refusal(viewModel));
-
-			viewModel.Consignee = "Dock 4";
-			Assert.Null(Refusal(viewModel));
-			var saved = new ConsigneeHistory();
-			viewModel.PrepareItem(ref saved);
-			Assert.Equal("Dock 4", saved.Consignee);
-			Assert.True(DateTime.UtcNow - saved.LastAccessedTime < TimeSpan.FromMinutes(1));
-		}
-
-		[Fact]
-		public void ADepotsOpenCloseDetailMayNotShareADayWithAnotherAndIsSavedWithItsDaysAndHours()
-		{
-			var weekdays = new DepotOpenCloseDetail
+			var editors = new DispatchingEditors(nameof(OnboardCode));
+			editors.Container.RegisterType<IEntityViewModel<OnboardCode>, OnboardCodeViewModel>();
+			var updated = new List<OnboardCode>();
+			ServiceDouble<IEntityDataService<OnboardCode>>.Create(out var dataService).Answer = (method, args) =>
 			{
-				EntityKey = 1,
-				DailyTimePeriod = new DailyTimePeriod { DaysOfWeek = DayOfWeekFlags.Monday | DayOfWeekFlags.Friday, Start = Today.AddHours(8), End = Today.AddHours(17) }
+				if (method.Name == "UpdateAsync")
+				{
+					updated.AddRange((List<OnboardCode>)args[0]);
+				}
+				return null;
 			};
-			var existing = new Collection<DepotOpenCloseDetail> { weekdays };
-			var viewModel = Editor<DepotOpenCloseDetailViewModel>();
-			viewModel.DaysOfTheWeekViewModel = new DaysOfTheWeekViewModel();
-			viewModel.OpenCloseTimeViewModel = new DailyTimePeriodViewModel(new TitleViewModel());
+			var editor = new EntityEditorViewModel<OnboardCode>(editors.Container, dataService, editors.Messages, new Common.Foundation.CustomLogger());
+			editor.EditorMode = EntityEditorMode.Edit;
+			editor.Populate(new ObservableCollection<OnboardCode> { new OnboardCode { EntityKey = 8, Identifier = "BRK", Description = "Break", Type = OnboardCodeType.Rest, RegionEntityKeys = new long[] { 1 }, PrimaryRegionEntityKey = 1 } });
+			Assert.True(editor.UpdateCurrentItemViewModel());
+			var code = (OnboardCodeViewModel)editor.CurrentItemViewModel;
+			Assert.Equal("BRK", code.Identifier);
+			Assert.True(code.IsPaid);
+			Assert.False(code.CanEditPaid);
 
-			viewModel.Populate(weekdays, EntityEditState.Existing, existing);
-			Assert.Null(Refusal(viewModel));
+			code.Identifier = "";
+			Assert.False(code.IsValid);
+			Assert.False(editor.SaveCurrentItem.CanExecute(null));
+			code.Identifier = "REST";
+			Assert.True(editor.SaveCurrentItem.CanExecute(null));
+			editor.SaveCurrentItem.Execute(null);
 
-			viewModel.Populate(new DepotOpenCloseDetail(), EntityEditState.New, existing);
-			viewModel.DaysOfTheWeekViewModel.DaysOfWeek = DayOfWeekFlags.Friday | DayOfWeekFlags.Saturday;
-			Assert.Equal(ProjectResources.OpenCloseDetailUniquenessError, Refusal(viewModel));
+			OnboardCode saved = Assert.Single(updated);
+			Assert.Equal(("REST", "Break", true, ActionType.Update), (saved.Identifier, saved.Description, saved.Paid, saved.Action));
+		}
 
-			viewModel.DaysOfTheWeekViewModel.DaysOfWeek = DayOfWeekFlags.Saturday;
-			viewModel.OpenCloseTimeViewModel.Populate(Today.AddHours(6), Today.AddHours(10));
-			Assert.Null(Refusal(viewModel));
-			var saved = new DepotOpenCloseDetail();
-			viewModel.PrepareItem(ref saved);
-			Assert.Equal(DayOfWeekFlags.Saturday, saved.DailyTimePeriod.DaysOfWeek);
-			Assert.Equal(6, saved.DailyTimePeriod.Start.Value.Hour);
-			Assert.Equal(TimeSpan.FromHours(4), saved.DailyTimePeriod.TimeSpan);
+		[Fact]
+		public void ADepotEditedKeepsItsIdentifierAndSavesItsOpenCloseDetailsWithTheOneAdded()
+		{
+			var editors = new DispatchingEditors(nameof(Depot));
+			editors.Container.RegisterType<IEntityViewModel<Depot>, DepotViewModel>();
+			editors.Container.RegisterType(typeof(IEntityDetailListViewModel<>), typeof(EntityDetailListViewModel<>));
+			editors.Container.RegisterType<IAddressViewModel, AddressViewModel>();
+			editors.Container.RegisterType<ILocalityViewModel, LocalityViewModel>();
+			editors.Container.RegisterType<INullableQuantitiesViewModel, NullableQuantitiesViewModel>();
+			editors.Container.RegisterInstance(PassEditors.Cache<Depot>());
+			// The geocode tab finds the depot's place valid (its result type is WPF's, answered through the method's own type).
+			ServiceDouble<IGeocodeViewModel>.Create(out var geocode).Answer = (method, args) => method.Name == "Validate" ? Activator.CreateInstance(method.ReturnType, true, null) : null;
+			editors.Container.RegisterInstance(geocode);
+			var updated = new List<Depot>();
+			ServiceDouble<IEntityDataService<Depot>>.Create(out var dataService).Answer = (method, args) =>
+			{
+				if (method.Name == "UpdateAsync")
+				{
+					updated.AddRange((List<Depot>)args[0]);
+				}
+				return null;
+			};
+			var weekdays = new DepotOpenCloseDetail { DailyTimePeriod = new DailyTimePeriod { DaysOfWeek = DayOfWeekFlags.Monday | DayOfWeekFlags.Friday } };
+			var depot = new Depot { EntityKey = 4, Identifier = "DC1", Description = "North", RegionEntityKeys = new long[] { 1 }, PrimaryRegionEntityKey = 1, OpenCloseTimes = new[] { weekdays },
+				ServiceAreaOverride = new ServiceRadius { Radius = new Distance(2, Fenrario.Base.Measurement.DistanceUnit.Miles) } };
+			var editor = new EntityEditorViewModel<Depot>(editors.Container, dataService, editors.Messages, new Common.Foundation.CustomLogger());
+			editor.EditorMode = EntityEditorMode.Edit;
+			editor.Populate(new ObservableCollection<Depot> { depot });
+			Assert.True(editor.UpdateCurrentItemViewModel());
+			var viewModel = (DepotViewModel)editor.CurrentItemViewModel;
+			Assert.Equal("DC1", viewModel.Identifier);
+			Assert.Equal(weekdays.DailyTimePeriod.DaysOfWeek, Assert.Single(viewModel.OpenCloseDetailListViewModel.Items).DailyTimePeriod.DaysOfWeek);
+
+			var saturday = new DepotOpenCloseDetail { DailyTimePeriod = new DailyTimePeriod { DaysOfWeek = DayOfWeekFlags.Saturday } };
+			viewModel.OpenCloseDetailListViewModel.Items.Add(saturday); // as the list's grid editor adds it
+			viewModel.Description = "North DC";
+			Assert.True(editor.SaveCurrentItem.CanExecute(null));
+			editor.SaveCurrentItem.Execute(null);
+
+			Depot saved = Assert.Single(updated);
+			Assert.Equal(("DC1", "North DC", 4L), (saved.Identifier, saved.Description, saved.EntityKey));
+			Assert.Equal(new[] { DayOfWeekFlags.Monday | DayOfWeekFlags.Friday, DayOfWeekFlags.Saturday }, saved.OpenCloseTimes.Select(d => d.DailyTimePeriod.DaysOfWeek));
+		}
+
+		[Fact]
+		public void AServiceLocationEditedAtANewAddressIsGeocodedBeforeItIsSavedAndListsItsSubstitutions()
+		{
+			var editors = new DispatchingEditors(nameof(ServiceLocation));
+			editors.Container.RegisterType<IEntityViewModel<ServiceLocation>, ServiceLocationViewModel>();
+			editors.Container.RegisterType(typeof(IEntityDetailListViewModel<>), typeof(EntityDetailListViewModel<>));
+			editors.Container.RegisterType<IDaysOfTheWeekViewModel, DaysOfTheWeekViewModel>();
+			editors.Container.RegisterType<IAddressViewModel, AddressViewModel>();
+			editors.Container.RegisterType<ILocalityViewModel, LocalityViewModel>();
+			editors.Container.RegisterType<INullableQuantitiesViewModel, NullableQuantitiesViewModel>();
+			editors.Container.RegisterInstance<IEntityChildrenViewModel<Worker>>(new EntityChildrenViewModel<Worker>(editors.Container, editors.Messages, new Common.Foundation.CustomLogger(), new EventAggregator(), null));
+			editors.Container.RegisterInstance(PassEditors.Cache<Worker>());
+			var serviceTimeType = new ServiceTimeType { EntityKey = 2 };
+			var timeWindowType = new TimeWindowType { EntityKey = 3 };
+			editors.Container.RegisterInstance(PassEditors.Cache(serviceTimeType));
+			editors.Container.RegisterInstance(PassEditors.Cache(timeWindowType));
+			var substitution = new ServiceLocationSubstitution { EntityKey = 30, SourceServiceLocationIdentifier = "SL9", DestinationServiceLocationIdentifier = "SL1" };
+			var substitutionsDouble = ServiceDouble<IEntityDataService<ServiceLocationSubstitution>>.Create(out var substitutions);
+			substitutionsDouble.Answer = (method, args) => new List<ServiceLocationSubstitution> { substitution };
+			editors.Container.RegisterInstance(substitutions);
+			var geocodeCommandDouble = ServiceDouble<ICommand>.Create(out var geocodeLocation);
+			var geocodeDouble = ServiceDouble<IGeocodeViewModel>.Create(out var geocode);
+			geocodeDouble.Answer = (method, args) => method.Name == "Validate" ? Activator.CreateInstance(method.ReturnType, true, null)
+				: method.Name == "get_GeocodeLocationCommand" ? geocodeLocation : null;
+			editors.Container.RegisterInstance(geocode);
+			var updated = new List<ServiceLocation>();
+			ServiceDouble<IEntityDataService<ServiceLocation>>.Create(out var dataService).Answer = (method, args) =>
+			{
+				if (method.Name == "UpdateAsync")
+				{
+					updated.AddRange((List<ServiceLocation>)args[0]);
+				}
+				return null;
+			};
+			var location = new ServiceLocation { EntityKey = 7, Identifier = "SL1", Description = "Corner shop", RegionEntityKeys = new long[] { 1 }, PrimaryRegionEntityKey = 1,
+				ServiceTimeType = serviceTimeType, TimeWindowType = timeWindowType, Address = new Address { AddressLine1 = "1 Main St" },
+				ServiceAreaOverride = new ServiceRadius { Radius = new Distance(1, Fenrario.Base.Measurement.DistanceUnit.Miles) } };
+			var editor = new EntityEditorViewModel<ServiceLocation>(editors.Container, dataService, editors.Messages, new Common.Foundation.CustomLogger());
+			editor.EditorMode = EntityEditorMode.Edit;
+			editor.Populate(new ObservableCollection<ServiceLocation> { location });
+			Assert.True(editor.UpdateCurrentItemViewModel());
+			var viewModel = (ServiceLocationViewModel)editor.CurrentItemViewModel;
+
+			var retrieval = (RetrievalOptions)Assert.Single(substitutionsDouble.CallsOf("Retrieve"))[0];
+			Assert.Equal(("DestinationServiceLocationIdentifier", "SL1"), (((EqualToExpression)retrieval.Expression).PropertyName, (string)((EqualToExpression)retrieval.Expression).Value));
+			Assert.Equal("SL9", Assert.Single(viewModel.ServiceLocationSubstitutionsViewModel.Items).SourceServiceLocationIdentifier);
+			Assert.Equal("SL1", viewModel.ServiceLocationSubstitutionsViewModel.AssociatedServiceLocationIdentifier);
+			Assert.Empty(geocodeCommandDouble.CallsOf("Execute"));
+
+			viewModel.AddressViewModel.AddressLine1 = "2 Main St";
+			Assert.True(editor.SaveCurrentItem.CanExecute(null));
+			editor.SaveCurrentItem.Execute(null);
+
+			Assert.Same(viewModel, Assert.Single(geocodeCommandDouble.CallsOf("Execute"))[0]);
+			ServiceLocation saved = Assert.Single(updated);
+			Assert.Same(saved, Assert.Single(geocodeDouble.CallsOf("Prepare"))[0]);
+			Assert.Equal(("SL1", "2 Main St"), (saved.Identifier, saved.Address.AddressLine1));
 		}
 	}
 }

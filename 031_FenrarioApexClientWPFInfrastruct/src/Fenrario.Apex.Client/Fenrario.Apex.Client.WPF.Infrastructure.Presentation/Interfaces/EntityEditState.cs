@@ -10,8 +10,10 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces
     Cloned = 2,
     EditingWithMappings = 3,
     Delete = 4,
-    Unknown = 5,
-    CopyWithValidation = 6,
-    Read = 7
+    Read = 5,
+    RollForward = 6,
+    View = 7,
+    Unknown = 8,
+    CopyWithValidation = 9
   }
 }

@@ -29,6 +29,12 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         UnplannedRoutes,
         OptimizedRoutes,
         GenericOptimizationRoutes,
-        ServicableRoute
+        ServicableRoute,
+        Open,
+        RouterClosed,
+        DailyRoutePlan,
+        Regular,
+        DispatchBuilt,
+        Speedy
     }
 }

@@ -104,13 +104,25 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         Orphaned = 30,
 
         [global::System.Runtime.Serialization.EnumMemberAttribute()]
-        CancelledInError = 31,
+        Pending = 31,
 
         [global::System.Runtime.Serialization.EnumMemberAttribute()]
-        None = 32,
+        Open = 32,
 
         [global::System.Runtime.Serialization.EnumMemberAttribute()]
-        DispatchedRouted = 33,
+        CancelSent = 33,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        CancelledDeleted = 34,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        CancelledInError = 35,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        None = 36,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        DispatchedRouted = 37,
     }
 }
 

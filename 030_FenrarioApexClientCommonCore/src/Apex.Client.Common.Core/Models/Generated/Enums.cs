@@ -690,6 +690,8 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 		InvalidTimeWindow = 271,
 		[EnumMember()] 
 		OperationFailed = 272,
+		[EnumMember()]
+		InvalidTransfer = 273,
 	}
 	#endregion
 	#region ErrorReason

@@ -13,7 +13,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces
     Read = 5,
     RollForward = 6,
     View = 7,
-    Unknown = 8,
-    CopyWithValidation = 9
+    Rebuilt = 8,
+    Unknown = 9,
+    CopyWithValidation = 10
   }
 }

@@ -14,6 +14,12 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces
     Reload = 6,
     View = 7,
     Parented = 8,
-    EditChildrenGrandchildrenAndSiblings = 9
+    EditChildrenGrandchildrenAndSiblings = 9,
+    Continuous = 10,
+    Standard = 11,
+    DeleteMultiple = 12,
+    Add = 13,
+    New = 14,
+    AssignNew = 15,
   }
 }

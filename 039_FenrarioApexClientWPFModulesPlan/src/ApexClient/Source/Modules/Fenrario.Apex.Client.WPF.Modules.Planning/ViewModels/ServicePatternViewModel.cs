@@ -1,5 +1,4 @@
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Models;
-using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.PropertyEditors;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
 using Fenrario.Apex.Client.WPF.Modules.Planning.Resources;
@@ -14,9 +13,9 @@ using System.Windows.Input;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Globalization;
-using Fenrario.Apex.Client.Common.Core.Utilities;
 using Fenrario.Apex.Client.WPF.Modules.Planning.Views.Resources;
 using Fenrario.Base.Temporal;
+using DayOfWeekFlags = Fenrario.Apex.Client.Common.Core.Models.DayOfWeekFlags;
 
 namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
 {
@@ -268,7 +267,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
         {
             base.Populate(item, editState, existingEntities);
 
-            if (editState == EntityEditState.Edit)
+            if (editState == EntityEditState.Existing)
             {
                 Identifier = item.Identifier ?? string.Empty;
                 IsDeleted = item.IsDeleted;
@@ -300,7 +299,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
             Description = item.Description ?? string.Empty;
             ResetDayInfo();
 
-            if (base.EditState == EntityEditState.Edit)
+            if (base.EditState == EntityEditState.Existing)
             {
                 int index = 0;
                 foreach (System.DayOfWeek day in Enum.GetValues(typeof(System.DayOfWeek)))

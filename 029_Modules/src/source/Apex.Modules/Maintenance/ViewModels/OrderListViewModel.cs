@@ -25,7 +25,6 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Services;
 using Fenrario.Apex.Client.WPF.Mapping;
 using Fenrario.Apex.Client.WPF.Modules.Maintenance.Persistence;
 using Fenrario.Apex.Client.WPF.Modules.Planning.Events;
-using Fenrario.Apex.Client.WPF.Modules.Routing.Interfaces;
 using Fenrario.Base.Persistence;
 using Fenrario.Base.SystemExtensions;
 using System;

@@ -46,23 +46,26 @@ namespace Fenrario.Apex.Client.Tests.Maintenance
 		}
 
 		[Fact]
-		public void TheCalibrationDialogsOfferTheReadingsSourceAndApplyTheReadingAndTheSourceTheUserLocks()
+		public void TheCalibrationDialogsOfferTheReadingsSourceAndApplyAReadingSetBackAndTheSourceTheUserLocks()
 		{
 			var odometer = new CalibrateOdometerViewModel(new TitleViewModel(), new CustomLogger());
 			odometer.Populate(1000, OdometerSource.VehicleBus, false);
 			Assert.Equal(ProjectResources.AutoSourceCurrentVehicleBusCaption, odometer.SelectedSourceOptions.Single(o => o.Value == odometer.SelectedSourceOption).Key);
 
-			odometer.Odometer = 1250.5;
+			odometer.Odometer = 950.5; // a reading set back below the current one is applied as entered
 			odometer.SelectedSourceOption = odometer.SelectedSourceOptions[ProjectResources.DeviceSourceCaption];
 			odometer.ApplyCommand.Execute(null);
 			Assert.True(odometer.WasApplied);
-			Assert.Equal((1250.5, OdometerSource.Device, true), (odometer.Odometer.Value, odometer.OdometerSource, odometer.OdometerSourceIsUserLocked));
+			Assert.Equal((950.5, OdometerSource.Device, true), (odometer.Odometer.Value, odometer.OdometerSource, odometer.OdometerSourceIsUserLocked));
 
 			// A source the user locked earlier is offered as the one chosen; the engine hours' dialog reads its readings alike.
 			var hours = new CalibrateEngineHoursViewModel(new TitleViewModel(), new CustomLogger());
 			hours.Populate(50, TotalEngineRuntimeSource.VehicleBus, true);
 			Assert.Equal(ProjectResources.VehicleBusSourceCaption, hours.SelectedSourceOptions.Single(o => o.Value == hours.SelectedSourceOption).Key);
 			Assert.False(hours.WasApplied);
+			hours.EngineHours = 42.25;
+			hours.ApplyCommand.Execute(null);
+			Assert.Equal((42.25, TotalEngineRuntimeSource.VehicleBus, true), (hours.EngineHours.Value, hours.TotalEngineRuntimeSource, hours.TotalEngineRuntimeSourceIsUserLocked));
 		}
 
 		[Fact]

@@ -6,7 +6,6 @@ using Microsoft.Practices.ServiceLocation;
 using Microsoft.Practices.Unity;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Core.Resources;
-using Fenrario.Apex.Client.Common.Core.Services;
 using Fenrario.Apex.Client.Common.Core.Validation;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
@@ -196,7 +195,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
             }
 
             base.Populate(item, editState, null);
-            this.IsNewDevice = editState != EntityEditState.Update;
+            this.IsNewDevice = editState != EntityEditState.Existing;
 
             var userSession = ServiceLocator.Current.GetInstance<IUnityContainer>().Resolve<AdminUserSession>();
             bool isSetupWizard = this.IsNewDevice && userSession != null && !userSession.IsValid;
@@ -204,7 +203,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
             HardwarePlatformCollection = new Dictionary<string, TelematicsDeviceHardwarePlatform>();
             foreach (var pair in TelematicsDeviceHardwarePlatformExtensions.HardwarePlatformCollection)
             {
-                if (pair.Value != TelematicsDeviceHardwarePlatform.ExternalClone && pair.Value != TelematicsDeviceHardwarePlatform.None && pair.Value != TelematicsDeviceHardwarePlatform.ThirdParty)
+                if (pair.Value != TelematicsDeviceHardwarePlatform.ExternalClone && pair.Value != TelematicsDeviceHardwarePlatform.Unspecified && pair.Value != TelematicsDeviceHardwarePlatform.ThirdParty)
                 {
                     if (!isSetupWizard || (pair.Value != TelematicsDeviceHardwarePlatform.IvgObc && pair.Value != TelematicsDeviceHardwarePlatform.P7000_P8000_P9000 && pair.Value != TelematicsDeviceHardwarePlatform.OMS))
                     {
@@ -213,7 +212,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
                 }
             }
 
-            if (editState == EntityEditState.Update)
+            if (editState == EntityEditState.Existing)
             {
                 Identifier = item.Identifier ?? string.Empty;
             }
@@ -245,7 +244,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
 
             if (this.IsThirdPartyDevice)
             {
-                item.HardwarePlatform = TelematicsDeviceHardwarePlatform.None;
+                item.HardwarePlatform = TelematicsDeviceHardwarePlatform.Unspecified;
             }
             else
             {
@@ -298,11 +297,11 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
                 case TelematicsDeviceHardwarePlatform.AUS:
                 case TelematicsDeviceHardwarePlatform.ThirdParty:
                     return TelematicsProviderType.Ivg;
-                case TelematicsDeviceHardwarePlatform.None:
+                case TelematicsDeviceHardwarePlatform.Unspecified:
                 case TelematicsDeviceHardwarePlatform.ExternalClone:
                     return defaultProvider;
                 default:
-                    return TelematicsProviderType.Mobile;
+                    return TelematicsProviderType.MobileApp;
             }
         }
         #endregion

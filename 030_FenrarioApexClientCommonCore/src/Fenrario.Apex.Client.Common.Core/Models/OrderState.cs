@@ -114,6 +114,15 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
 
         [global::System.Runtime.Serialization.EnumMemberAttribute()]
         CancelledDeleted = 34,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        CancelledInError = 35,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        None = 36,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        DispatchedRouted = 37,
     }
 }
 

@@ -10,20 +10,14 @@ using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Core.Validation;
 using Fenrario.Apex.Client.Common.Foundation;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
-using Fenrario.Apex.Client.Common.Mapping.Enums;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Foundation.Services;
-using Fenrario.Apex.Client.WPF.Infrastructure.Control.Commands.CommandParameters;
 using Fenrario.Apex.Client.WPF.Infrastructure.Controls.ViewModels;
-using Fenrario.Apex.Client.WPF.Infrastructure.Controls.ViewModels.Messages;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Models;
-using Fenrario.Apex.Client.WPF.Infrastructure.Foundation.Messages;
-using Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Services;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services;
-using Fenrario.Apex.Client.WPF.Infrastructure.Services.ViewModels;
 using Fenrario.Apex.Client.WPF.Mapping.Interfaces;
 using Fenrario.Apex.Client.WPF.Modules.Maintenance.Resources;
 using Fenrario.Apex.Client.WPF.Modules.Maintenance.Views.Resources;
@@ -612,7 +606,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
         /// </summary>
         public bool AllowModifyServiceTime
         {
-            get { return UserPermissions.Current.HasPermission(Permission.DispatcherModifyServiceTime); }
+            get { return UserPermissions.Current.HasPermission(Permission.CanModifyServiceTime); }
         }
 
         /// <summary>
@@ -622,7 +616,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
         /// </summary>
         public bool AllowModifyServiceWindow
         {
-            get { return UserPermissions.Current.HasPermission(Permission.DispatcherModifyServiceWindow); }
+            get { return UserPermissions.Current.HasPermission(Permission.CanModifyServiceWindow); }
         }
 
         #endregion Implemented abstract/virtual members
@@ -779,7 +773,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
                 SimpleOrder info = itemToPopulate;
                 base.Populate(info, state, existingEntities);
 
-                if(state == EntityEditState.Modify)
+                if(state == EntityEditState.Existing)
                 {
                     // Refresh the data on screen with the server values.
                     Identifier = info.Identifier ?? string.Empty;
@@ -790,12 +784,12 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
                     TabIndex = 0;
                 }
 
-                IsNewOrder = state != EntityEditState.Modify;
+                IsNewOrder = state != EntityEditState.Existing;
 
                 AdditionalServiceTime = info.AdditionalServiceTime;
                 _orderState = info.State;
 
-                if (state == EntityEditState.Add)
+                if (state == EntityEditState.New)
                 {
                     RoutingSessionContext routingSessionContext = RoutingSessionContext.Current;
 
@@ -835,7 +829,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
                             else
                             {
                                 // If the session IS NOT active in the APEX client, then retrieve the session and assign it
-                                IRoutingSessionDataService routingSessionService = Microsoft.Practices.ServiceLocation.ServiceLocator.Current.GetInstance<IRoutingSessionDataService>();
+                                IRoutingSessionDataService routingSessionService = CommonServiceLocator.ServiceLocator.Current.GetInstance<IRoutingSessionDataService>();
                                 RoutingSession = routingSessionService.RetrieveEntityByKey(info.Session.EntityKey, null, false, null);
                             }
                         }
@@ -923,14 +917,14 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
 
                 IncreaseQuantities.Populate(info.PrimaryTask != null ? info.PrimaryTask.IncreaseQuantities : new Quantities());
 
-                ServiceLocation = state == EntityEditState.Add ? null : info.ServiceLocation;
+                ServiceLocation = state == EntityEditState.New ? null : info.ServiceLocation;
                 ServiceWindowOverrideDetailsListViewModel.Populate(info.TimeWindowClientDetailOverrides, this.EditState);
 
                 _coordinate = info.Coordinate;
                 _coordinateOverride = info.CoordinateOverride;
                 
                 // Backup the original Time Window Task overrides so on save we know the original times we started with to remove.
-                if(EditState == EntityEditState.Modify )
+                if(EditState == EntityEditState.Existing )
                 {
                     _originalOpenCloseTimesOverrides = info.OpenCloseOverrides;
                     _originalServiceWindowsOverrides = info.ServiceWindowOverrides;
@@ -969,7 +963,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
             item.UnassignedOrderGroupEntityKey = _unassignedOrderGroupEntityKey;
             item.NetRevenue = NetRevenue;
 
-            if(ServiceWindowOverrideDetailsListViewModel.HasUnsavedChanges || EditState == EntityEditState.Copy)
+            if(ServiceWindowOverrideDetailsListViewModel.HasUnsavedChanges || EditState == EntityEditState.Cloned)
             {
                 item.SetTimeWindowClientDetailOverrides(
                     new List<TimeWindowClientDetail>(ServiceWindowOverrideDetailsListViewModel.Items).ToArray(),

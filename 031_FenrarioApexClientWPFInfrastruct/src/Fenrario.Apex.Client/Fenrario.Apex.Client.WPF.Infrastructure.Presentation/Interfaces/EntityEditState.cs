@@ -14,5 +14,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces
     RollForward = 6,
     View = 7,
     Rebuilt = 8,
+    Unknown = 9,
+    CopyWithValidation = 10
   }
 }

@@ -5,9 +5,8 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using Microsoft.Practices.Prism.Events;
 using Microsoft.Practices.Unity;
-using Fenrario.Apex.Client.Common.Core.Extensions;
 using Fenrario.Apex.Client.Common.Core.Models;
-using Fenrario.Apex.Client.Common.Core.Models.UpdateServiceTimeParameters;
+using static Fenrario.Apex.Client.Common.Core.Models.UpdateServiceTimeParameters;
 using Fenrario.Apex.Client.Common.Core.Validation;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Foundation.Commands;
@@ -486,7 +485,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
                 {
                     _jobInfo = updateJob;
 
-                    if (_jobInfo.State == JobState.Finished)
+                    if (_jobInfo.State == JobState.Completed)
                     {
                         if (IsCancelling)
                             IsCancelling = false;
@@ -496,7 +495,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
                         break;
                     }
 
-                    if (_jobInfo.State == JobState.FinishedWithError)
+                    if (_jobInfo.State == JobState.Error)
                     {
                         if (IsCancelling)
                             IsCancelling = false;
@@ -513,7 +512,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
                         break;
                     }
 
-                    if (_jobInfo.State == JobState.Running || _jobInfo.State == JobState.Pending)
+                    if (_jobInfo.State == JobState.Running || _jobInfo.State == JobState.Created)
                     {
                         State = UpdateServiceTimesState.UpdatingOnServer;
                     }
@@ -675,7 +674,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
 
         private void CancelExecute()
         {
-            if (_userMessageService.AskQuestion(ProjectResources.CancelServiceTimeUpdateQuestion, ProjectResources.CancelServiceTimeUpdateTitleFormat, MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.Yes)
+            if (_userMessageService.AskQuestion(ProjectResources.CancelServiceTimeUpdateQuestion, ProjectResources.CancelServiceTimeUpdateTitleFormat, MessageBoxButton.YesNo, null, null, MessageBoxImage.Question) == MessageBoxResult.Yes)
             {
                 IsCancelling = true;
                 _serviceTimeUpdateService.CancelUpdateServiceTimeJob(_jobEntityKey);

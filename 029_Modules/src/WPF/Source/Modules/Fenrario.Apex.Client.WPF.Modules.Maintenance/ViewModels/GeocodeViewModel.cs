@@ -16,6 +16,7 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Services;
 using Fenrario.Apex.Client.WPF.Mapping.MapItems;
 using Fenrario.Apex.Client.WPF.Modules.Maintenance.Interfaces;
 using Fenrario.Apex.Client.WPF.Modules.Maintenance.Resources;
+using Fenrario.Base.Measurement;
 using Fenrario.Base.Spatial;
 using System;
 using System.Linq;
@@ -23,6 +24,7 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using Coordinate = Fenrario.Base.Spatial.Coordinate;
 using Polygon = Fenrario.Base.Spatial.Polygon;
+using ServiceRadius = Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Models.ServiceRadius;
 
 #endregion
 
@@ -326,14 +328,14 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
                 {
                     _selectedGeofenceType = value;
 
-                    InRadiusMode = (value == GeofenceType.Radius);
+                    InRadiusMode = (value == GeofenceType.Simple);
 
                     ShowServiceRadius = false;
                     ShowPolygon = false;
                     Polygon = null;
                     if (InRadiusMode)
                     {
-                        PolygonEditViewModel.Mode = PolygonEditMode.ViewMode;
+                        PolygonEditViewModel.Mode = PolygonEditMode.ReadOnly;
                         PolygonEditingEnabled = false;
                         RadiusEditingEnabled = true;
                     }
@@ -343,7 +345,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
                         PolygonEditingEnabled = true;
                         try
                         {
-                            PolygonEditViewModel.Mode = PolygonEditMode.PolygonMode;
+                            PolygonEditViewModel.Mode = PolygonEditMode.Drawing;
                         }
                         catch (Exception ex)
                         {
@@ -465,7 +467,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
             OnPropertyChanged("Latitude");
             OnPropertyChanged("Longitude");
 
-            if (editState == EntityEditState.AddMode)
+            if (editState == EntityEditState.New)
             {
                 GeocodeAccuracy = GeocodeAccuracy.Unknown;
                 GeocodeAttentionReason = GeocodeAttentionReason.NotGeocoded;
@@ -488,7 +490,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
             var servicePolygon = item.ServiceAreaOverride as ServicePolygon;
             if (servicePolygon != null)
             {
-                SelectedGeofenceType = GeofenceType.Polygon;
+                SelectedGeofenceType = GeofenceType.Advanced;
 
                 InRadiusMode = false;
                 ShowServiceRadius = false;
@@ -505,7 +507,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
             }
             else
             {
-                SelectedGeofenceType = GeofenceType.Radius;
+                SelectedGeofenceType = GeofenceType.Simple;
 
                 InRadiusMode = true;
                 ShowServiceRadius = true;
@@ -527,7 +529,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
             RadiusEditingEnabled = false;
             PolygonEditingEnabled = false;
 
-            PolygonEditViewModel.Mode = PolygonEditMode.ViewMode;
+            PolygonEditViewModel.Mode = PolygonEditMode.ReadOnly;
 
             HasUnsavedChanges = false;
         }
@@ -731,7 +733,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
         {
             PolygonEditingEnabled = false;
             ShowPolygon = true;
-            PolygonEditViewModel.Mode = PolygonEditMode.ViewMode;
+            PolygonEditViewModel.Mode = PolygonEditMode.ReadOnly;
             UpdatePolygon();
         }
 
@@ -744,7 +746,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
         {
             PolygonEditingEnabled = true;
             ShowPolygon = false;
-            PolygonEditViewModel.Mode = Polygon != null ? PolygonEditMode.EditMode : PolygonEditMode.PolygonMode;
+            PolygonEditViewModel.Mode = Polygon != null ? PolygonEditMode.Editing : PolygonEditMode.Drawing;
         }
 
         private bool EditPolygonCommandCanExecute(object obj)
@@ -993,7 +995,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
         /// </summary>
         private void PolygonEditViewModelOnPolygonChanged()
         {
-            if (PolygonEditViewModel.Mode == PolygonEditMode.ViewMode)
+            if (PolygonEditViewModel.Mode == PolygonEditMode.ReadOnly)
             {
                 PolygonEditingEnabled = false;
                 ShowPolygon = true;

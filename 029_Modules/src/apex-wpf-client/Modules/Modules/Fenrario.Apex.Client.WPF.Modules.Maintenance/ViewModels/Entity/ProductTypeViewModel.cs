@@ -126,7 +126,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
 
             //only blank out the identifier if we are adding something.  no need to auto generate if
             //we are in edit mode
-            if (editState == EntityEditState.Edit)
+            if (editState == EntityEditState.Existing)
             {
                 Identifier = item.Identifier ?? string.Empty;
             }
@@ -136,7 +136,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
             }
 
             Description = item.Description ?? string.Empty;
-            Color = item.Color ?? Color.ChooseRandomColor(null);
+            Color = (System.Windows.Media.Color?)item.Color ?? Color.ChooseRandomColor(null);
             HasUnsavedChanges = false;
         }
 
@@ -151,7 +151,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
             item.BusinessUnitEntityKey = _businessUnitEntityKey;
             item.Identifier = Identifier;
             item.Description = Description;
-            item.Color = Color;
+            item.Color = Color.ToMediaColor();
             HasUnsavedChanges = false;
         }
 

@@ -14,7 +14,19 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         [EnumMember]
         Mixed = 2,
         [EnumMember]
-        Aobrd = 3
+        Aobrd = 3,
+        [EnumMember]
+        OnPrem = 4,
+        [EnumMember]
+        OnCore = 5,
+        [EnumMember]
+        ELDAndPortal = 6,
+        [EnumMember]
+        EDOnly = 7,
+        [EnumMember]
+        HosUSA = 8,
+        [EnumMember]
+        HosCanada = 9
     }
 
     [GeneratedCode("System.Runtime.Serialization", "4.0.0.0")]

@@ -11,6 +11,7 @@ using System.Resources;
 using System.Text;
 using Microsoft.Practices.Unity;
 using Fenrario.Apex.Client.Common.Core.Models;
+using DistanceUnit = Fenrario.Base.Measurement.DistanceUnit;
 using CommonResources = Fenrario.Apex.Client.Common.Core.Resources.ProjectResources;
 using Fenrario.Apex.Client.Common.Core.Interfaces;
 using Fenrario.Apex.Client.Common.Core.Validation;
@@ -174,7 +175,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
             CarrierList = new ObservableCollection<Carrier>();
             _container = container;
             _entityDataService = container.Resolve<IEntityDataService<Carrier>>();
-            UserHasConfidentialPermission = UserPermissions.Current.HasPermission(Permission.Confidential);
+            UserHasConfidentialPermission = UserPermissions.Current.HasPermission(Permission.CanAccessConfidentialWorkerFields);
 
             ChangeWorkerMobilePassword = new DelegateCommandEx(ChangeWorkerMobilePasswordExecute, ChangeWorkerMobilePasswordCanExecute, false);
 
@@ -222,7 +223,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
                     var primaryRegion = container.Resolve<IEntityDataService<Region>>().RetrieveEntityByKey(PrimaryRegion.EntityKey, null, false);
                     PrimaryRegionCarrierEntityKey = primaryRegion?.CarrierEntityKey;
                     _regionDefaultEnableDriverCompliance = primaryRegion?.Hos?.DefaultEnableDriverCompliance ?? false;
-                    if (_editState == EntityEditState.New || _editState == EntityEditState.Clone)
+                    if (_editState == EntityEditState.New || _editState == EntityEditState.Cloned)
                     {
                         if (UserHasCompliance && Identifier != null)
                         {
@@ -1668,7 +1669,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
                 {
                     if (value != null)
                     {
-                        _defaultHosRulesListUsa = value.FindAll(item => item.JurisdictionType != HosRuleSetJurisdictionType.None && (item.JurisdictionType == HosRuleSetJurisdictionType.USFederal || item.JurisdictionType == HosRuleSetJurisdictionType.USState)).OrderBy(x => x.JurisdictionType).ToList();
+                        _defaultHosRulesListUsa = value.FindAll(item => item.JurisdictionType != HosRuleSetJurisdictionType.None && (item.JurisdictionType == HosRuleSetJurisdictionType.UsFederal || item.JurisdictionType == HosRuleSetJurisdictionType.UsState)).OrderBy(x => x.JurisdictionType).ToList();
                         if (DefaultHosRuleSetUsa == null)
                         {
                             DefaultHosRuleSetUsa = _defaultHosRulesListUsa.FirstOrDefault();
@@ -1720,7 +1721,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
                         }
                         else
                         {
-                            _defaultHosRulesListCanada = value.FindAll(item => item.JurisdictionType == HosRuleSetJurisdictionType.Canada || item.JurisdictionType == HosRuleSetJurisdictionType.CanadaAlberta || item.JurisdictionType == HosRuleSetJurisdictionType.CanadaQuebec);
+                            _defaultHosRulesListCanada = value.FindAll(item => item.JurisdictionType == HosRuleSetJurisdictionType.Canadian || item.JurisdictionType == HosRuleSetJurisdictionType.CanadaAlberta || item.JurisdictionType == HosRuleSetJurisdictionType.CanadaQuebec);
                         }
 
                         var defaultHosRuleSetCanada = _defaultHosRulesListCanada.FirstOrDefault(x => x.HosRuleSetCode == 6);
@@ -2051,7 +2052,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
 
         public bool IsEnableDriverComplianceCheckboxEnabled
         {
-            get { return (_editState != EntityEditState.New && _editState != EntityEditState.Clone) || (!_regionDefaultEnableDriverCompliance); }
+            get { return (_editState != EntityEditState.New && _editState != EntityEditState.Cloned) || (!_regionDefaultEnableDriverCompliance); }
         }
         #endregion
 
@@ -2240,7 +2241,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
             get
             {
                 UserSession session = _container.Resolve<UserSession> ();
-                if (session.ComplianceDefaultHostMode == DefaultHostMode.ELDOnly || session.ComplianceDefaultHostMode == DefaultHostMode.ELDAndPortal)
+                if (session.ComplianceDefaultHostMode == DefaultHostMode.Eld || session.ComplianceDefaultHostMode == DefaultHostMode.ELDAndPortal)
                 {
                     return true;
                 }
@@ -2293,7 +2294,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
         {
             get
             {
-                return UserPermissions.Current.HasPermission(Permission.AllowModifyServiceTime);
+                return UserPermissions.Current.HasPermission(Permission.CanModifyServiceTime);
             }
         }
 
@@ -2577,7 +2578,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
                 }
             }
 
-            if (editState == EntityEditState.Edit)
+            if (editState == EntityEditState.Existing)
             {
                 Identifier = item.Identifier ?? string.Empty;
                 if (item.MobileCredentials == null)
@@ -2698,7 +2699,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
 
             RefreshRegionDefaultEnableDriverCompliance();
 
-            if (editState == EntityEditState.New || editState == EntityEditState.Clone)
+            if (editState == EntityEditState.New || editState == EntityEditState.Cloned)
             {
                 if (UserHasCompliance && _regionDefaultEnableDriverCompliance)
                 {

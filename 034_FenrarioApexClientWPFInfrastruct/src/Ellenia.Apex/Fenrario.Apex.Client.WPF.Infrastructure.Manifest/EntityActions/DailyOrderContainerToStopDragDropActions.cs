@@ -91,7 +91,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
             if (targetStops[0] is DepartureDepotStop)
             {
                 if (dropParameter.Position == DropPosition.AboveTargetGroup ||
-                    dropParameter.Position == DropPosition.Before)
+                    dropParameter.Position == DropPosition.AboveTarget)
                 {
                     return false;
                 }
@@ -100,7 +100,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
             if (targetStops[0] is ArrivalDepotStop)
             {
                 if (dropParameter.Position == DropPosition.BelowTargetGroup ||
-                    dropParameter.Position == DropPosition.After)
+                    dropParameter.Position == DropPosition.BelowTarget)
                 {
                     return false;
                 }
@@ -128,7 +128,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
                 _routeManipulationService.MoveOrderContainersToEndOfRoute(sources, targets[0].Route);
             }
             else if (dropParameter.Position == DropPosition.AboveTargetGroup ||
-                     dropParameter.Position == DropPosition.Before)
+                     dropParameter.Position == DropPosition.AboveTarget)
             {
                 _routeManipulationService.MoveOrderContainersToStop(sources, targets[0], OnStopPlacement.Position.Before);
             }
@@ -146,7 +146,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
         /// <param name="position">Drop position.</param>
         /// <returns>Drag and drop actions.</returns>
         public DragDropActions GetDragDropActions(List<Stop> targetEntities, IList sourceEntities,
-            DropPosition position = DropPosition.OnEntity)
+            DropPosition position = DropPosition.OnTarget)
         {
             if (!(sourceEntities is IEnumerable<DailyOrderContainer>))
                 return null;

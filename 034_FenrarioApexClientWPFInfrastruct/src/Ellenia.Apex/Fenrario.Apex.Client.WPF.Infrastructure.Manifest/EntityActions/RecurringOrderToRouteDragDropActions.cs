@@ -228,7 +228,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
         /// <param name="position">Drop position.</param>
         /// <returns>Drag and drop actions.</returns>
         public DragDropActions GetDragDropActions(List<Route> targetEntities, IList sourceEntities,
-            DropPosition position = DropPosition.OnEntity)
+            DropPosition position = DropPosition.OnTarget)
         {
             if (!(sourceEntities is IEnumerable<RecurringOrder>))
                 return null;

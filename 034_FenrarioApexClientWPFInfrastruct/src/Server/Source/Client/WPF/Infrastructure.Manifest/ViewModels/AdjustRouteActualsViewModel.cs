@@ -677,7 +677,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
 		public bool DropAllowed(DropObject dropObject)
 		{
 			// Do not allow drops directly on the stop.
-			return dropObject.DropPosition != DropPosition.Target;
+			return dropObject.DropPosition != DropPosition.OnTarget;
 		}
 
 		public bool PlacementAllowed(DropObject dropObject)

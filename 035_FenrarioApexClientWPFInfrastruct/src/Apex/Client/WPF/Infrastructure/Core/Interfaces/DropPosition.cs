@@ -20,7 +20,6 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces
         Spot,
         Auto,
         Last,
-        OnEntity,
         Above,
         Start,
         End,
@@ -37,7 +36,6 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces
         InsertIndicator,
         AfterInsertIndicator,
         Previous,
-        Next,
-        Target
+        Next
     }
 }

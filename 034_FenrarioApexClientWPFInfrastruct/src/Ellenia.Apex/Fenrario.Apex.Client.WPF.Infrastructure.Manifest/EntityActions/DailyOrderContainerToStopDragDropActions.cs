@@ -91,7 +91,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
             if (targetStops[0] is DepartureDepotStop)
             {
                 if (dropParameter.Position == DropPosition.AboveTargetGroup ||
-                    dropParameter.Position == DropPosition.AboveTarget)
+                    dropParameter.Position == DropPosition.Before)
                 {
                     return false;
                 }
@@ -100,7 +100,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
             if (targetStops[0] is ArrivalDepotStop)
             {
                 if (dropParameter.Position == DropPosition.BelowTargetGroup ||
-                    dropParameter.Position == DropPosition.BelowTarget)
+                    dropParameter.Position == DropPosition.After)
                 {
                     return false;
                 }
@@ -128,7 +128,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
                 _routeManipulationService.MoveOrderContainersToEndOfRoute(sources, targets[0].Route);
             }
             else if (dropParameter.Position == DropPosition.AboveTargetGroup ||
-                     dropParameter.Position == DropPosition.AboveTarget)
+                     dropParameter.Position == DropPosition.Before)
             {
                 _routeManipulationService.MoveOrderContainersToStop(sources, targets[0], OnStopPlacement.Position.Before);
             }

@@ -134,7 +134,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
                     }
 
                     OnStopPlacement onStopPlacement;
-                    if (dropParameter.Position == DropPosition.OnIndicatorTop ||
+                    if (dropParameter.Position == DropPosition.Before ||
                         dropParameter.Position == DropPosition.OutsideTop)
                     {
                         onStopPlacement = new OnStopPlacement

@@ -66,7 +66,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
             }
             else
             // Insert before the drop target
-            if (param.Position == DropPosition.Above || param.Position == DropPosition.Start)
+            if (param.Position == DropPosition.Before || param.Position == DropPosition.Start)
                 _routeTemplateManipulationService.InsertStopTemplatesBeforeStopTemplate(serviceLocations, target);
 
             else // Insert after the drop target
@@ -95,14 +95,14 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
             // Rule: Cannot insert into Above target position if inserting into the switch point after the depot
             if (targets[0] is DepartureDepotStopTemplate)
             {
-                if (param.Position == DropPosition.Start || param.Position == DropPosition.Above)
+                if (param.Position == DropPosition.Start || param.Position == DropPosition.Before)
                     return false;
             }
 
             // Rule: Cannot insert into below target position if inserting after the switch point before the depot
             if (targets[0] is ArrivalDepotStopTemplate)
             {
-                if (param.Position == DropPosition.End || param.Position == DropPosition.Below)
+                if (param.Position == DropPosition.End || param.Position == DropPosition.After)
                     return false;
             }
 

@@ -158,7 +158,10 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         AdministratorRead = 47,
 
         [global::System.Runtime.Serialization.EnumMemberAttribute()]
-        EnterpriseWideDataAdministration = 48
+        EnterpriseWideDataAdministration = 48,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        EnterpriseLayoutsCreate = 49
     }
 }
 

@@ -214,7 +214,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
         
         public bool AllowSaveEnterpriseLayout
         {
-            get { return (UserPermissions.Current.PurchasedFeaturesEx.HasFlag(PurchasableFeaturesEx.EnterpriseLayouts) || PurchasableFeatureSettings.ShowPurchasableFeatures) && UserPermissions.Current.HasPermission(Permission.CanManageEnterpriseView); }
+            get { return (UserPermissions.Current.PurchasedFeaturesEx.HasFlag(PurchasableFeaturesEx.EnterpriseLayouts) || PurchasableFeatureSettings.ShowPurchasableFeatures) && UserPermissions.Current.HasPermission(Permission.EnterpriseLayoutsCreate); }
         }
         
         public bool AllowRestoreEnterpriseLayout
@@ -224,7 +224,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
         
         public bool AllowDeleteEnterpriseLayout
         {
-            get { return (UserPermissions.Current.PurchasedFeaturesEx.HasFlag(PurchasableFeaturesEx.EnterpriseLayouts) || PurchasableFeatureSettings.ShowPurchasableFeatures) && UserPermissions.Current.HasPermission(Permission.CanManageEnterpriseView); }
+            get { return (UserPermissions.Current.PurchasedFeaturesEx.HasFlag(PurchasableFeaturesEx.EnterpriseLayouts) || PurchasableFeatureSettings.ShowPurchasableFeatures) && UserPermissions.Current.HasPermission(Permission.EnterpriseLayoutsCreate); }
         }
         
         public bool HasEnterpriseLayout

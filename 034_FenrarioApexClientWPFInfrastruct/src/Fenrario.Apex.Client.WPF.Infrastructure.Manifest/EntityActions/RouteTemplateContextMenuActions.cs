@@ -245,7 +245,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
 
             editorView.ViewModel.EditorMode = editorMode;
 
-            if (editorMode == EntityEditorMode.CreateSingle || editorMode == EntityEditorMode.CreateSingle)
+            if (editorMode == EntityEditorMode.CreateSingle || editorMode == EntityEditorMode.Add)
             {
                 var newRouteTemplate = new RouteTemplate()
                 {

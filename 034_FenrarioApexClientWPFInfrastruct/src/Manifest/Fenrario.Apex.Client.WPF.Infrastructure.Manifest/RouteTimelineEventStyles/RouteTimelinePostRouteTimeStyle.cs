@@ -81,7 +81,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.RouteTimelineEventSty
 					timelineEvent.EndTime =timelineEvent.EndTime + TimeSpan.FromMinutes(1);
 				}
 
-				if(route.State != RouteState.Pending)
+				if(route.State == RouteState.InProgress || route.State == RouteState.Completed)
 				{
 					 FillBrush = _actualBrush;
 				}

@@ -367,6 +367,12 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
                 return result;
             }
 
+            result = Equipment.TotalEngineHoursDisplayValidator.Validate(TotalEngineHoursDisplay, culture);
+            if (!result.IsValid)
+            {
+                return result;
+            }
+
             return base.Validate();
         }
     }

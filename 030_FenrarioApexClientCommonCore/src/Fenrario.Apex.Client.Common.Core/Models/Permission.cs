@@ -161,7 +161,10 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         EnterpriseWideDataAdministration = 48,
 
         [global::System.Runtime.Serialization.EnumMemberAttribute()]
-        DraftPlanModificationServiceTimeRequired = 49
+        DraftPlanModificationServiceTimeRequired = 49,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        EnterpriseLayoutsCreate = 50
     }
 }
 

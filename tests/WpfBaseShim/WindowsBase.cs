@@ -65,8 +65,17 @@ namespace System.Windows
 	{
 	}
 
-	/// <summary>The size that a view holds for its layout (the planning manifest view's type is loaded by the create strategic plan dialog).</summary>
+	/// <summary>A width and height: the map items keep their label's size in one (the geocode editor's markers are map points).</summary>
 	public struct Size
 	{
+		public Size(double width, double height)
+		{
+			Width = width;
+			Height = height;
+		}
+
+		public double Width { get; set; }
+
+		public double Height { get; set; }
 	}
 }

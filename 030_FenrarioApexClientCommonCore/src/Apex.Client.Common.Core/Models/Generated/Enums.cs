@@ -692,6 +692,11 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 		OperationFailed = 272,
 		[EnumMember()]
 		InvalidTransfer = 273,
+		/// <summary>
+		/// Applied when the user is not authorized for a request.
+		/// </summary>
+		[EnumMember()] 
+		NoAuthorizationMessage = 274,
 	}
 	#endregion
 	#region ErrorReason

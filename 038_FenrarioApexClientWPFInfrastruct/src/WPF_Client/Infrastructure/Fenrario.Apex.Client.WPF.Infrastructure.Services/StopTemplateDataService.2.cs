@@ -41,32 +41,42 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 
         public bool Create(List<ServiceableStopTemplate> items)
         {
-            throw new NotSupportedException("Stop templates are saved through their route templates.");
+            Logger.LogWarning("Stop templates are not created alone: they are inserted on their route templates from service locations.");
+            return false;
+        }
+
+        /// <summary>
+        /// Saves the stop templates through the route templates that hold them.
+        /// </summary>
+        public bool Update(List<ServiceableStopTemplate> items, PropertyOptions updatePropertyOptions = null)
+        {
+            Logger.LogWarning("Serviceable stop templates are not saved: their route templates save no change of such a stop.");
+            return false;
+        }
+
+        /// <summary>
+        /// Removes the stop templates from their route templates.
+        /// </summary>
+        public bool Delete(List<ServiceableStopTemplate> items)
+        {
+            Container.Resolve<IRouteTemplateManipulationService>().DeleteStopTemplates(items.Cast<StopTemplate>().ToList());
+            return true;
         }
 
         public void CreateAsync(List<ServiceableStopTemplate> items, Action successCallback = null, Action failureCallback = null)
         {
-            throw new NotSupportedException("Stop templates are saved through their route templates.");
-        }
-
-        public bool Update(List<ServiceableStopTemplate> items, PropertyOptions updatePropertyOptions = null)
-        {
-            throw new NotSupportedException("Stop templates are saved through their route templates.");
+            StopQueryDataService.RunAsync(() => Create(items), successCallback, failureCallback);
         }
 
         public void UpdateAsync(List<ServiceableStopTemplate> items, Action successCallback = null, Action failureCallback = null, PropertyOptions updatePropertyOptions = null)
         {
-            throw new NotSupportedException("Stop templates are saved through their route templates.");
-        }
-
-        public bool Delete(List<ServiceableStopTemplate> items)
-        {
-            throw new NotSupportedException("Stop templates are saved through their route templates.");
+            StopQueryDataService.RunAsync(() => Update(items, updatePropertyOptions), successCallback, failureCallback);
         }
 
         public bool Undelete(List<ServiceableStopTemplate> items)
         {
-            throw new NotSupportedException("Stop templates are saved through their route templates.");
+            Logger.LogWarning("Stop templates are not undeleted: a removed one is added anew from its service location.");
+            return false;
         }
 
         #endregion

@@ -5,6 +5,7 @@ using Fenrario.Apex.Client.WPF.Modules.Maintenance.Resources;
 
 using Microsoft.Practices.Unity;
 using Fenrario.Base.SystemExtensions;
+using Fenrario.Base.Measurement;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -467,7 +468,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
 			_maxSpeed = curSpeedUnit == SpeedUnit.MilesPerHour ? MAX_MPH : MAX_KPH;
 			_increment = curSpeedUnit == SpeedUnit.MilesPerHour ? MPH_INCREMENT : KPH_INCREMENT;
 
-			if (editState == EntityEditState.Modifying)
+			if (editState == EntityEditState.Existing)
 			{
 				Identifier = item.Identifier ?? string.Empty;
 				Description = item.Description ?? string.Empty;

@@ -1121,14 +1121,12 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
             {
                 item.Height = new Length();
             }
-            item.Height = new Length(_heightValue, item.Height.Unit);
-            item.Height = new Length(item.Height.Value, _heightUnit);
+            item.Height = new Length(_heightValue, _heightUnit);
             if (item.Length == null)
             {
                 item.Length = new Length();
             }
-            item.Length = new Length(_lengthValue, item.Length.Unit);
-            item.Length = new Length(item.Length.Value, _lengthUnit);
+            item.Length = new Length(_lengthValue, _lengthUnit);
             if (item.Weight == null)
             {
                 item.Weight = new Weight();
@@ -1139,8 +1137,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
             {
                 item.Width = new Length();
             }
-            item.Width = new Length(_widthValue, item.Width.Unit);
-            item.Width = new Length(item.Width.Value, _widthUnit);
+            item.Width = new Length(_widthValue, _widthUnit);
             item.FixedCost = FixedCost;
             if (item.VariableCost == null)
             {
@@ -1186,8 +1183,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
             {
                 item.AlternativeDeliveryVehicle.FixedSpeed = new Speed();
             }
-            item.AlternativeDeliveryVehicle.FixedSpeed = new Speed(AlternativeDeliveryVehicleFixedTravelSpeed, item.AlternativeDeliveryVehicle.FixedSpeed.Unit);
-            item.AlternativeDeliveryVehicle.FixedSpeed = new Speed(item.AlternativeDeliveryVehicle.FixedSpeed.Value, _speedUnit);
+            item.AlternativeDeliveryVehicle.FixedSpeed = new Speed(AlternativeDeliveryVehicleFixedTravelSpeed, _speedUnit);
             item.Compartments = CompartmentDetailListViewModel.Items.ToArray();
 
             item.NumberOfAxles = NumberOfAxles;

@@ -46,7 +46,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
         }
 
         /// <summary>
-        /// Saves the stop templates through the route templates that hold them.
+        /// Saves nothing: the route templates save no change of a serviceable stop template; logged and reported unsaved.
         /// </summary>
         public bool Update(List<ServiceableStopTemplate> items, PropertyOptions updatePropertyOptions = null)
         {

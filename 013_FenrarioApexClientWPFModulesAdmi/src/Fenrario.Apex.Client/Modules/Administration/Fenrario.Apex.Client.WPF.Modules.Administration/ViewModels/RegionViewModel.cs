@@ -2803,23 +2803,17 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
 			{
 				if (OriginalSpeedUnit == SpeedUnit.KilometersPerHour)
 				{
-					RestrictedTravelSpeed.Interstate = new Speed(RestrictedTravelSpeed.Interstate.Value, SpeedUnit.MilesPerHour);
-					RestrictedTravelSpeed.Interstate = new Speed(ValidateMinAndMaxSpeed(RestrictedTravelSpeed.Interstate.Value, usersOriginalSpeedUnit).Value, RestrictedTravelSpeed.Interstate.Unit);
+					RestrictedTravelSpeed.Interstate = new Speed(ValidateMinAndMaxSpeed(RestrictedTravelSpeed.Interstate.Value, usersOriginalSpeedUnit).Value, SpeedUnit.MilesPerHour);
 
-					RestrictedTravelSpeed.Primary = new Speed(RestrictedTravelSpeed.Primary.Value, SpeedUnit.MilesPerHour);
-					RestrictedTravelSpeed.Primary = new Speed(ValidateMinAndMaxSpeed(RestrictedTravelSpeed.Primary.Value, usersOriginalSpeedUnit).Value, RestrictedTravelSpeed.Primary.Unit);
+					RestrictedTravelSpeed.Primary = new Speed(ValidateMinAndMaxSpeed(RestrictedTravelSpeed.Primary.Value, usersOriginalSpeedUnit).Value, SpeedUnit.MilesPerHour);
 
-					RestrictedTravelSpeed.Secondary = new Speed(RestrictedTravelSpeed.Secondary.Value, SpeedUnit.MilesPerHour);
-					RestrictedTravelSpeed.Secondary = new Speed(ValidateMinAndMaxSpeed(RestrictedTravelSpeed.Secondary.Value, usersOriginalSpeedUnit).Value, RestrictedTravelSpeed.Secondary.Unit);
+					RestrictedTravelSpeed.Secondary = new Speed(ValidateMinAndMaxSpeed(RestrictedTravelSpeed.Secondary.Value, usersOriginalSpeedUnit).Value, SpeedUnit.MilesPerHour);
 
-					RestrictedTravelSpeed.Local = new Speed(RestrictedTravelSpeed.Local.Value, SpeedUnit.MilesPerHour);
-					RestrictedTravelSpeed.Local = new Speed(ValidateMinAndMaxSpeed(RestrictedTravelSpeed.Local.Value, usersOriginalSpeedUnit).Value, RestrictedTravelSpeed.Local.Unit);
+					RestrictedTravelSpeed.Local = new Speed(ValidateMinAndMaxSpeed(RestrictedTravelSpeed.Local.Value, usersOriginalSpeedUnit).Value, SpeedUnit.MilesPerHour);
 
-					RestrictedTravelSpeed.Ramp = new Speed(RestrictedTravelSpeed.Ramp.Value, SpeedUnit.MilesPerHour);
-					RestrictedTravelSpeed.Ramp = new Speed(ValidateMinAndMaxSpeed(RestrictedTravelSpeed.Ramp.Value, usersOriginalSpeedUnit).Value, RestrictedTravelSpeed.Ramp.Unit);
+					RestrictedTravelSpeed.Ramp = new Speed(ValidateMinAndMaxSpeed(RestrictedTravelSpeed.Ramp.Value, usersOriginalSpeedUnit).Value, SpeedUnit.MilesPerHour);
 
-					RestrictedTravelSpeed.Unpaved = new Speed(RestrictedTravelSpeed.Unpaved.Value, SpeedUnit.MilesPerHour);
-					RestrictedTravelSpeed.Unpaved = new Speed(ValidateMinAndMaxSpeed(RestrictedTravelSpeed.Unpaved.Value, usersOriginalSpeedUnit).Value, RestrictedTravelSpeed.Unpaved.Unit);
+					RestrictedTravelSpeed.Unpaved = new Speed(ValidateMinAndMaxSpeed(RestrictedTravelSpeed.Unpaved.Value, usersOriginalSpeedUnit).Value, SpeedUnit.MilesPerHour);
 				}
 				else
 				{

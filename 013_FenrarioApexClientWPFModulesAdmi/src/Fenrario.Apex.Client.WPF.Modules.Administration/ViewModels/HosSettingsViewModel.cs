@@ -98,8 +98,6 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
             }
         }
 
-        public ComplianceAddressViewModel ComplianceAddressViewModel { get; private set; }
-
         public IOrganizationAddressViewModel OrganizationAddressViewModel { get; private set; }
 
         public List<HosRuleSet> HosRuleSets
@@ -225,7 +223,6 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
             EntityEditState editState)
         {
             RegionOverrideViewModel = regionOverrideViewModel.Copy(this);
-            ComplianceAddressViewModel = complianceAddressViewModel;
             AllowDefaultEntitySelection = allowDefaultEntitySelection;
 
             if (HosRuleSets == null)

@@ -7,8 +7,7 @@ namespace DevExpress.Xpf.CodeView
 	{
 		public static void AddRange<T>(this ICollection<T> collection, IEnumerable<T> items)
 		{
-			foreach (T item in items)
-				collection.Add(item);
+			DevExpress.Xpf.Core.Native.CollectionExtensions.AddRange(collection, items);
 		}
 	}
 }

@@ -7,6 +7,7 @@ namespace Fenrario.Apex.Client.WPF.Applications.RouteNavigator
 
     using Fenrario.Apex.Client.WPF.Foundation.Tools;
     using Fenrario.Apex.Client.WPF.Infrastructure.Core.Events;
+    using Fenrario.Apex.Client.WPF.Infrastructure.Core.Persistence;
     using Fenrario.Apex.Client.WPF.Infrastructure.Core.Tools;
 
     /// <summary>
@@ -17,17 +18,16 @@ namespace Fenrario.Apex.Client.WPF.Applications.RouteNavigator
         #region Fields
 
         private readonly IEventAggregator _eventAggregator;
-
-        private WindowState _savedWindowState = WindowState.Maximized;
-        private Rect _savedBounds = Rect.Empty;
+        private readonly IUnityContainer _container;
 
         #endregion Fields
 
         #region Constructors
 
-        public Shell(IEventAggregator eventAggregator)
+        public Shell(IEventAggregator eventAggregator, IUnityContainer container)
         {
             _eventAggregator = eventAggregator;
+            _container = container;
 
             InitializeComponent();
 
@@ -51,30 +51,36 @@ namespace Fenrario.Apex.Client.WPF.Applications.RouteNavigator
         #region Public Methods
 
         /// <summary>
-        /// Puts the window back where the user left it and lets it be resized.
+        /// Puts the window back where the user's shell settings left it and lets it be resized.
         /// </summary>
         public void RestoreSettings()
         {
-            if (!_savedBounds.IsEmpty)
+            ShellSettings settings = _container.Resolve<CorePersistableSettings>().ShellSettings;
+
+            if (settings.WindowWidth > 0 && settings.WindowHeight > 0)
             {
-                Left = _savedBounds.Left;
-                Top = _savedBounds.Top;
-                Width = _savedBounds.Width;
-                Height = _savedBounds.Height;
+                Left = settings.WindowLeftPosition;
+                Top = settings.WindowTopPosition;
+                Width = settings.WindowWidth;
+                Height = settings.WindowHeight;
             }
 
-            WindowState = _savedWindowState;
+            WindowState = settings.WindowState ?? WindowState.Maximized;
         }
 
         /// <summary>
-        /// Keeps where the window stands, then tells that the shell's settings are saved.
+        /// Keeps where the window stands in the user's shell settings, then tells that they are saved.
         /// </summary>
         public void SaveSettings()
         {
             if (WindowState != WindowState.Minimized)
             {
-                _savedWindowState = WindowState;
-                _savedBounds = RestoreBounds;
+                ShellSettings settings = _container.Resolve<CorePersistableSettings>().ShellSettings;
+                settings.WindowState = WindowState;
+                settings.WindowLeftPosition = RestoreBounds.Left;
+                settings.WindowTopPosition = RestoreBounds.Top;
+                settings.WindowWidth = RestoreBounds.Width;
+                settings.WindowHeight = RestoreBounds.Height;
             }
 
             _eventAggregator.GetEvent<ShellSettingsSavedEvent>().Publish(null);

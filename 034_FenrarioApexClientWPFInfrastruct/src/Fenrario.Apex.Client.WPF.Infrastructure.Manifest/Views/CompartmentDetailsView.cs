@@ -195,7 +195,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views {
             foreach (var node in nodes.Skip(1)) {
                 children.AddRange(node.Children.Select(child => child.Item as CompartmentContents));
             }
-            ((GridExplorerDetailViewModel<CompartmentContents>)(_compartmentsView.DetailViewContainer.Content as CompartmentContentsExplorerDetailView).ViewModel).ChildItems.AddRange(children);
+            (_compartmentsView.DetailViewContainer.Content as CompartmentContentsExplorerDetailView).ViewModel.ChildItems.AddRange(children);
             _compartmentsView.ViewModel.TitleOverride = String.Format(Views.Resources.CompartmentDetailsView.CompartmentContentsForRouteFormat, String.Join(", ", shortStrings));
             ((CompartmentContentsExplorerViewModel)_compartmentsView.ViewModel).AdditionalDisplayedNodes = nodes.Skip(1).ToList();
         }

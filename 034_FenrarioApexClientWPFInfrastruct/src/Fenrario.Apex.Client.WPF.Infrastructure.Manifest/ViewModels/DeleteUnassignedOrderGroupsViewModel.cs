@@ -454,7 +454,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
                     _eventAggregator.GetEvent<EntitiesDeletedEvent<UnassignedOrderGroup>>().Publish(deletedUnassignedOrderGroups);
                     return;
                 }
-                else if (_jobInfo.State == JobState.Created || _jobInfo.State == JobState.Created)
+                else if (_jobInfo.State == JobState.Created)
                 {
                     State = DeletedUnassignedOrderGroupsJobState.Processing;
 

@@ -312,7 +312,6 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest
                         if (timeUnitToPopulate != null) timeUnitToPopulate.Routes.Add(route);
                     }
                     var affectedRecurringOrders = territory.RecurringOrders.Where(s => s.RouteEntityKeys != null && s.RouteEntityKeys.Contains(route.EntityKey))
-                                                      .Select(s => s)
                                                       .Distinct();
 
                     affectedRecurringOrders.ForEach(o =>

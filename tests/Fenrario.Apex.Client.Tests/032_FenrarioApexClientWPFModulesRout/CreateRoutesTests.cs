@@ -1,6 +1,7 @@
 using Fenrario.Apex.Client.Common.Core.Interfaces;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Foundation;
+using Fenrario.Apex.Client.Tests.Dispatching;
 using Fenrario.Apex.Client.Tests.InfrastructureRouting;
 using Fenrario.Apex.Client.Tests.InfrastructureServices;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
@@ -34,7 +35,7 @@ namespace Fenrario.Apex.Client.Tests.ModulesRouting
 
 		public CreateRoutesTests()
 		{
-			TextOnlyResources.Install();
+			NoImages.Install();
 			var session = new UserSession { Guid = Guid.NewGuid(), User = new User { Settings = new UserSettings { MeasurementOptions = new MeasurementOptions() } } };
 			_dialogs.Container.RegisterInstance(session);
 			_dialogs.Container.RegisterInstance(_region);

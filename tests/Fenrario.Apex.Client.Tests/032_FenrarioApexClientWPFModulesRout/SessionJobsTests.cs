@@ -1,6 +1,7 @@
 using System.ServiceModel;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Foundation;
+using Fenrario.Apex.Client.Tests.Dispatching;
 using Fenrario.Apex.Client.Tests.InfrastructureRouting;
 using Fenrario.Apex.Client.Tests.InfrastructureServices;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
@@ -32,7 +33,7 @@ namespace Fenrario.Apex.Client.Tests.ModulesRouting
 
 		public SessionJobsTests()
 		{
-			TextOnlyResources.Install();
+			NoImages.Install();
 			_created = new DailyRoutingSession { EntityKey = 12 };
 			_session = new DailyRoutingSession
 			{

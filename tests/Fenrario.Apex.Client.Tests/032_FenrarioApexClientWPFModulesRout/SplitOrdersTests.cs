@@ -1,6 +1,7 @@
 using Fenrario.Apex.Client.Common.Core.Interfaces;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Foundation;
+using Fenrario.Apex.Client.Tests.Dispatching;
 using Fenrario.Apex.Client.Tests.InfrastructureRouting;
 using Fenrario.Apex.Client.Tests.InfrastructureServices;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
@@ -25,7 +26,7 @@ namespace Fenrario.Apex.Client.Tests.ModulesRouting
 
 		public SplitOrdersTests()
 		{
-			TextOnlyResources.Install();
+			NoImages.Install();
 			var region = new SingleRegionContext { BusinessUnitEntityKey = 1, RegionEntityKey = 7 };
 			_dialogs.Container.RegisterInstance(region);
 			_dialogs.Container.RegisterInstance(new UserSession { Guid = Guid.NewGuid(), User = new User { Settings = new UserSettings { MeasurementOptions = new MeasurementOptions() } } });

@@ -4,9 +4,7 @@ using System.Xml.Serialization;
 using Fenrario.Apex.Client.Common.Core.Interfaces;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Core.Persistence;
-using Fenrario.Apex.Client.Common.Foundation;
-using Fenrario.Apex.Client.Common.Foundation.Interfaces;
-using Fenrario.Apex.Client.Tests.InfrastructureCore;
+using Fenrario.Apex.Client.Tests.InfrastructureRouting;
 using Fenrario.Apex.Client.Tests.InfrastructureServices;
 using Fenrario.Apex.Client.WPF.Foundation;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
@@ -23,12 +21,9 @@ namespace Fenrario.Apex.Client.Tests.Options
 	/// <summary>The options module's view models as the container makes them for a user, over the user's settings.</summary>
 	internal sealed class OptionsSetup
 	{
-		public readonly IUnityContainer Container = UnityLocator.NewContainer();
+		private readonly RoutingDialogs _dialogs = new RoutingDialogs();
 		public readonly CorePersistableSettings Settings = new CorePersistableSettings();
 		public readonly ClientConfiguration Configuration = new ClientConfiguration();
-		public readonly EventAggregator Events = new EventAggregator();
-		public readonly UserPermissions Permissions = new UserPermissions { PurchasedFeaturesEx = new PurchasableFeaturesEx[0] };
-		public readonly ServiceDouble<IUserMessageService> Messages = ServiceDouble<IUserMessageService>.Create(out _);
 
 		public OptionsSetup()
 		{
@@ -45,19 +40,24 @@ namespace Fenrario.Apex.Client.Tests.Options
 			Settings.MapRouteSettingsDictionary = new Dictionary<string, MapRouteSettings>();
 			Settings.DragDropSettings = new DragDropSettings();
 			Container.RegisterInstance(Settings);
-			Container.RegisterInstance<IEventAggregator>(Events);
-			Container.RegisterInstance<ICustomLogger>(new CustomLogger());
 			Container.RegisterInstance<IClientConfigurationDataService>(Configuration);
-			Container.RegisterInstance(Permissions);
 			Container.RegisterInstance(new SingleRegionContext());
 			Container.RegisterType<ITitleViewModel, TitleViewModel>();
 			Container.RegisterType<IOptionsViewModel, OptionsViewModel>();
-			Container.RegisterInstance((IUserMessageService)(object)Messages);
+			Container.RegisterInstance(_dialogs.Messages);
 			Container.RegisterInstance<ILocalizedCultures>(new LocalizedCultures(new NoResources()));
 			ServiceDouble<ICultureDataService>.Create(out var cultures).Answer = (method, args) =>
 				new List<CultureInfo> { new CultureInfo("en-US"), new CultureInfo("fr-FR") };
 			Container.RegisterInstance(cultures);
 		}
+
+		public IUnityContainer Container => _dialogs.Container;
+
+		public EventAggregator Events => _dialogs.Events;
+
+		public UserPermissions Permissions => _dialogs.Permissions;
+
+		public ServiceDouble<IUserMessageService> Messages => _dialogs.MessageDouble;
 
 		/// <summary>The program's culture resources, of which the tests have none.</summary>
 		private sealed class NoResources : ResourceManager

@@ -6,17 +6,14 @@ using Fenrario.Apex.Client.Common.Core.Interfaces;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Core.Persistence;
 using Fenrario.Base.Measurement;
-using Fenrario.Apex.Client.Common.Foundation;
-using Fenrario.Apex.Client.Common.Foundation.Interfaces;
-using Fenrario.Apex.Client.Tests.InfrastructureCore;
 using Fenrario.Apex.Client.Tests.InfrastructurePasses;
+using Fenrario.Apex.Client.Tests.InfrastructureRouting;
 using Fenrario.Apex.Client.Tests.InfrastructureServices;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels;
-using Microsoft.Practices.Prism.Events;
 using Unity;
 
 namespace Fenrario.Apex.Client.Tests.Dispatching
@@ -24,16 +21,13 @@ namespace Fenrario.Apex.Client.Tests.Dispatching
 	/// <summary>The container of a signed-in dispatcher, as the program holds it when the dispatching editors open.</summary>
 	internal sealed class DispatchingEditors
 	{
-		public readonly IUnityContainer Container = UnityLocator.NewContainer();
-		public readonly UserPermissions Permissions = new UserPermissions { PurchasedFeaturesEx = new PurchasableFeaturesEx[0] };
-		public readonly ServiceDouble<IUserMessageService> MessageDouble = ServiceDouble<IUserMessageService>.Create(out _);
+		private readonly RoutingDialogs _dialogs = new RoutingDialogs();
 
 		public DispatchingEditors(params string[] savableEntities)
 		{
 			NoImages.Install();
 			Permissions.SavableEntities = savableEntities;
-			MessageDouble.Answer = (method, args) => MessageBoxResult.Yes;
-			Container.RegisterInstance(Permissions);
+			_dialogs.MessageDouble.Answer = (method, args) => MessageBoxResult.Yes;
 			Container.RegisterInstance(new SingleRegionContext { BusinessUnitEntityKey = 1, RegionEntityKey = 1 });
 			var businessUnit = new BusinessUnit { EntityKey = 1, Defaults = new BusinessUnit.DefaultSettings { CountryISO3Abbr = "USA" } };
 			Container.RegisterInstance(PassEditors.Cache(businessUnit));
@@ -51,11 +45,13 @@ namespace Fenrario.Apex.Client.Tests.Dispatching
 			displaySettings.SetDefaults();
 			Container.RegisterInstance(displaySettings);
 			Container.RegisterInstance(Messages);
-			Container.RegisterInstance<IEventAggregator>(new EventAggregator());
-			Container.RegisterType<ICustomLogger, CustomLogger>();
 		}
 
-		public IUserMessageService Messages => (IUserMessageService)(object)MessageDouble;
+		public IUnityContainer Container => _dialogs.Container;
+
+		public UserPermissions Permissions => _dialogs.Permissions;
+
+		public IUserMessageService Messages => _dialogs.Messages;
 
 		/// <summary>The filter expressions of an entity, as the dispatching module registers them (RegisterExpressionInterfaces).</summary>
 		public void RegisterExpressions<T, TList>() where T : class where TList : EntityPropertyDescriptorList<T>

@@ -4,6 +4,7 @@ using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Foundation;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using Fenrario.Apex.Client.Tests.InfrastructureCore;
+using Fenrario.Apex.Client.Tests.InfrastructurePasses;
 using Fenrario.Apex.Client.Tests.InfrastructureServices;
 using Fenrario.Apex.Client.WPF.Foundation;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
@@ -34,11 +35,7 @@ namespace Fenrario.Apex.Client.Tests.Geocoder
 			Container.RegisterInstance<IEventAggregator>(events);
 			Container.RegisterInstance<ICustomLogger>(new CustomLogger());
 			Container.RegisterInstance(new SingleRegionContext { BusinessUnitEntityKey = 1 });
-			var businessUnits = ServiceDouble<IEntityCache<BusinessUnit>>.Create(out _);
-			businessUnits.Answer = (method, args) => method.Name == "GetEntityByKey"
-				? new BusinessUnit { EntityKey = 1, Defaults = new BusinessUnit.DefaultSettings { CountryISO3Abbr = "CAN" } }
-				: null;
-			Container.RegisterInstance((IEntityCache<BusinessUnit>)(object)businessUnits);
+			Container.RegisterInstance(PassEditors.Cache(new BusinessUnit { EntityKey = 1, Defaults = new BusinessUnit.DefaultSettings { CountryISO3Abbr = "CAN" } }));
 			Container.RegisterInstance(Session);
 			Container.RegisterInstance(new UserPermissions { PurchasedFeaturesEx = new[] { PurchasableFeaturesEx.POICandidates, PurchasableFeaturesEx.MapAnalyticEditing } });
 			Container.RegisterInstance((IMappingService)(object)Mapping);

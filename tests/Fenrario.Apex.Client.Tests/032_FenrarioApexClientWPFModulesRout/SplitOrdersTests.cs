@@ -1,7 +1,7 @@
-using Fenrario.Apex.Client.Common.Core.Interfaces;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Foundation;
 using Fenrario.Apex.Client.Tests.Dispatching;
+using Fenrario.Apex.Client.Tests.InfrastructurePasses;
 using Fenrario.Apex.Client.Tests.InfrastructureRouting;
 using Fenrario.Apex.Client.Tests.InfrastructureServices;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
@@ -30,14 +30,8 @@ namespace Fenrario.Apex.Client.Tests.ModulesRouting
 			var region = new SingleRegionContext { BusinessUnitEntityKey = 1, RegionEntityKey = 7 };
 			_dialogs.Container.RegisterInstance(region);
 			_dialogs.Container.RegisterInstance(new UserSession { Guid = Guid.NewGuid(), User = new User { Settings = new UserSettings { MeasurementOptions = new MeasurementOptions() } } });
-			var businessUnits = ServiceDouble<IEntityCache<BusinessUnit>>.Create(out _);
-			businessUnits.Answer = (method, args) => method.Name == "GetEntityByKey"
-				? new BusinessUnit { EntityKey = 1, QuantityPrecision = 0, Defaults = new BusinessUnit.DefaultSettings { CountryISO3Abbr = "CAN" } }
-				: null;
-			_dialogs.Container.RegisterInstance((IEntityCache<BusinessUnit>)(object)businessUnits);
-			var regions = ServiceDouble<IEntityCache<Region>>.Create(out _);
-			regions.Answer = (method, args) => method.Name == "GetEntityByKey" ? new Region { EntityKey = 7, Defaults = new Region.DefaultSettings() } : null;
-			_dialogs.Container.RegisterInstance((IEntityCache<Region>)(object)regions);
+			_dialogs.Container.RegisterInstance(PassEditors.Cache(new BusinessUnit { EntityKey = 1, QuantityPrecision = 0, Defaults = new BusinessUnit.DefaultSettings { CountryISO3Abbr = "CAN" } }));
+			_dialogs.Container.RegisterInstance(PassEditors.Cache(new Region { EntityKey = 7, Defaults = new Region.DefaultSettings() }));
 			var order = new SimpleOrder
 			{
 				EntityKey = 9, Identifier = "SO-9", Type = OrderType.DeliveryAndPickup,

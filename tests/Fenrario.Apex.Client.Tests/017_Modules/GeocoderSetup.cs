@@ -1,10 +1,8 @@
 using System.Runtime.CompilerServices;
 using Fenrario.Apex.Client.Common.Core.Interfaces;
 using Fenrario.Apex.Client.Common.Core.Models;
-using Fenrario.Apex.Client.Common.Foundation;
-using Fenrario.Apex.Client.Common.Foundation.Interfaces;
-using Fenrario.Apex.Client.Tests.InfrastructureCore;
 using Fenrario.Apex.Client.Tests.InfrastructurePasses;
+using Fenrario.Apex.Client.Tests.InfrastructureRouting;
 using Fenrario.Apex.Client.Tests.InfrastructureServices;
 using Fenrario.Apex.Client.WPF.Foundation;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
@@ -14,7 +12,6 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services;
 using Fenrario.Apex.Client.WPF.Modules.Geocoder.Persistence;
 using Fenrario.Apex.Client.WPF.Modules.Geocoder.ViewModels;
-using Microsoft.Practices.Prism.Events;
 using Unity;
 
 namespace Fenrario.Apex.Client.Tests.Geocoder
@@ -25,19 +22,16 @@ namespace Fenrario.Apex.Client.Tests.Geocoder
 	/// </summary>
 	internal sealed class GeocoderSetup
 	{
-		public readonly IUnityContainer Container = UnityLocator.NewContainer();
+		private readonly RoutingDialogs _dialogs = new RoutingDialogs();
 		public readonly UserSession Session = new UserSession { Guid = Guid.NewGuid() };
 		public readonly ServiceDouble<IMappingService> Mapping = ServiceDouble<IMappingService>.Create(out _);
 
 		public GeocoderSetup()
 		{
-			var events = new EventAggregator();
-			Container.RegisterInstance<IEventAggregator>(events);
-			Container.RegisterInstance<ICustomLogger>(new CustomLogger());
 			Container.RegisterInstance(new SingleRegionContext { BusinessUnitEntityKey = 1 });
 			Container.RegisterInstance(PassEditors.Cache(new BusinessUnit { EntityKey = 1, Defaults = new BusinessUnit.DefaultSettings { CountryISO3Abbr = "CAN" } }));
 			Container.RegisterInstance(Session);
-			Container.RegisterInstance(new UserPermissions { PurchasedFeaturesEx = new[] { PurchasableFeaturesEx.POICandidates, PurchasableFeaturesEx.MapAnalyticEditing } });
+			_dialogs.Permissions.PurchasedFeaturesEx = new[] { PurchasableFeaturesEx.POICandidates, PurchasableFeaturesEx.MapAnalyticEditing };
 			Container.RegisterInstance((IMappingService)(object)Mapping);
 			var vendors = ServiceDouble<IVendorDataService>.Create(out _);
 			vendors.Answer = (method, args) => method.Name == "GetGeocoderVendor" ? GeocoderVendor.HERE : null;
@@ -46,7 +40,7 @@ namespace Fenrario.Apex.Client.Tests.Geocoder
 			var settings = new GeocoderViewSettings();
 			settings.SetDefaults();
 			Container.RegisterInstance(settings);
-			Container.RegisterInstance((IUserMessageService)(object)ServiceDouble<IUserMessageService>.Create(out _));
+			Container.RegisterInstance(_dialogs.Messages);
 			Container.RegisterInstance(new ProxyPreferences(null));
 			var countries = ServiceDouble<ICountryDataService>.Create(out _);
 			countries.Answer = (method, args) => method.Name == "get_CountryDictionary"
@@ -55,6 +49,8 @@ namespace Fenrario.Apex.Client.Tests.Geocoder
 			Container.RegisterInstance((ICountryDataService)(object)countries);
 			SingleRegionContext.RegionMeasurementOptions = new MeasurementOptions();
 		}
+
+		public IUnityContainer Container => _dialogs.Container;
 
 		/// <summary>
 		/// The geocoder's view model with its panels joined over the service location list, as its view joins them when it

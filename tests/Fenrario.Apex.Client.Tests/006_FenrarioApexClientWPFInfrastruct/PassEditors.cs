@@ -2,8 +2,7 @@ using System.Windows;
 using Fenrario.Apex.Client.Common.Core.Interfaces;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Foundation;
-using Fenrario.Apex.Client.Common.Foundation.Interfaces;
-using Fenrario.Apex.Client.Tests.InfrastructureCore;
+using Fenrario.Apex.Client.Tests.InfrastructureRouting;
 using Fenrario.Apex.Client.Tests.InfrastructureServices;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors;
@@ -25,26 +24,26 @@ namespace Fenrario.Apex.Client.Tests.InfrastructurePasses
 	/// <summary>The pass editors' view models as the routing and planning modules register them for a user.</summary>
 	internal sealed class PassEditors
 	{
-		public readonly IUnityContainer Container = UnityLocator.NewContainer();
-		public readonly UserPermissions Permissions = new UserPermissions { PurchasedFeaturesEx = new PurchasableFeaturesEx[0] };
-		public readonly ServiceDouble<IUserMessageService> MessageDouble = ServiceDouble<IUserMessageService>.Create(out _);
+		private readonly RoutingDialogs _dialogs = new RoutingDialogs();
 		public MessageBoxResult Answer = MessageBoxResult.Yes;
 
 		public PassEditors()
 		{
-			MessageDouble.Answer = (method, args) => Answer;
-			Container.RegisterInstance(Permissions);
+			_dialogs.MessageDouble.Answer = (method, args) => Answer;
 			Container.RegisterInstance(new SingleRegionContext());
 			Container.RegisterInstance(new SystemInfo { MapInfo = new MapDataInfo { SchemaVersion = 12 } });
 			Container.RegisterInstance(Messages);
-			Container.RegisterType<ICustomLogger, CustomLogger>();
 			Container.RegisterType<IExpressionsViewModel<PassFilterOrder>, ExpressionsViewModel<PassFilterOrder>>();
 			Container.RegisterType<ICompositeExpressionViewModel<PassFilterOrder>, CompositeExpressionViewModel<PassFilterOrder>>();
 			Container.RegisterType<IQueryExpressionViewModel<PassFilterOrder>, PassFilterOrderQueryExpressionViewModel<PassFilterOrder>>();
 			Container.RegisterType<EntityPropertyDescriptorList<PassFilterOrder>, PassFilterColumns>();
 		}
 
-		public IUserMessageService Messages => (IUserMessageService)(object)MessageDouble;
+		public IUnityContainer Container => _dialogs.Container;
+
+		public UserPermissions Permissions => _dialogs.Permissions;
+
+		public IUserMessageService Messages => _dialogs.Messages;
 
 		private IEntityChildrenViewModel<T> Children<T>() where T : DomainEntity, new()
 			=> new EntityChildrenViewModel<T>(Container, Messages, new CustomLogger(), new EventAggregator(), null);

@@ -1,5 +1,4 @@
 using System.Reflection;
-using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services;
 using Unity;
 
@@ -34,16 +33,5 @@ namespace Fenrario.Apex.Client.Tests.Login
 				throw exception.InnerException;
 			}
 		}
-	}
-
-	/// <summary>The settings files of the user, kept in memory by their identifiers.</summary>
-	public class PreferencesStore : IClientConfigurationDataService
-	{
-		public readonly Dictionary<string, IClientConfigurationData> Saved = new Dictionary<string, IClientConfigurationData>();
-
-		public void Save(IClientConfigurationData configuration) => Saved[configuration.Identifier] = configuration;
-
-		public IClientConfigurationData Restore(IClientConfigurationData configuration) =>
-			Saved.TryGetValue(configuration.Identifier, out var saved) ? saved : configuration;
 	}
 }

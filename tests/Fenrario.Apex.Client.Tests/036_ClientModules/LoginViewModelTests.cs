@@ -5,6 +5,7 @@ using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Foundation;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using Fenrario.Apex.Client.Tests.InfrastructureServices;
+using Fenrario.Apex.Client.Tests.Options;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Foundation.ViewModels;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Events;
@@ -30,7 +31,7 @@ namespace Fenrario.Apex.Client.Tests.Login
 		private readonly IUnityContainer _container;
 		private readonly ServiceDouble<ILoginService> _loginService;
 		private readonly ServiceDouble<IMindTouchService> _helpService;
-		private readonly PreferencesStore _preferences = new PreferencesStore();
+		private readonly ClientConfiguration _preferences = new ClientConfiguration();
 		private readonly EventAggregator _events = new EventAggregator();
 		private readonly IUserMessageService _messages;
 

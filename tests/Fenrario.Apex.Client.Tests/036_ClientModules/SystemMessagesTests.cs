@@ -1,4 +1,5 @@
 using Fenrario.Apex.Client.Common.Core.Models;
+using Fenrario.Apex.Client.Tests.Options;
 using Fenrario.Apex.Client.WPF.Modules.Login;
 using Fenrario.Apex.Client.WPF.Modules.Login.ViewModels;
 using Xunit;
@@ -10,7 +11,7 @@ namespace Fenrario.Apex.Client.Tests.Login
 		[Fact]
 		public void OnlyTheMessagesWhoseReminderIsDueAreShownAndTheReminderChosenIsKept()
 		{
-			var store = new PreferencesStore();
+			var store = new ClientConfiguration();
 			var preferences = new SystemMessagesPreferences();
 			preferences.SystemMessageReminders.Add(new SystemMessageReminder { SystemMessageKey = 1, ReminderOptionIdentifier = "OneWeekBeforeEvent" });
 			preferences.SystemMessageReminders.Add(new SystemMessageReminder { SystemMessageKey = 2, ReminderOptionIdentifier = "NextLogin" });

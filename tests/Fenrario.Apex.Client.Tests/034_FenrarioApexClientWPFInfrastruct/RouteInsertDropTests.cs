@@ -58,16 +58,6 @@ namespace Fenrario.Apex.Client.Tests.InfrastructureManifest
 			return new OrderToStopDragDropActions(_routingService, _logger).GetDragDropActions(new List<Stop> { target }, _orders, position).DefaultMenuItem;
 		}
 
-		private object[] WaitForCall(string name)
-		{
-			for (int i = 0; i < 500 && _routing.CallsOf(name).Count == 0; i++)
-			{
-				Thread.Sleep(10);
-			}
-
-			return Assert.Single(_routing.CallsOf(name));
-		}
-
 		[Fact]
 		public void OrdersDroppedOnAStopGoBeforeOrAfterItOrToTheEndOfTheRouteAtItsDepots()
 		{
@@ -76,10 +66,10 @@ namespace Fenrario.Apex.Client.Tests.InfrastructureManifest
 			DropOrders(_departure, DropPosition.After).Execute();
 			DropOrders(_arrival, DropPosition.Before).Execute();
 
-			Assert.Equal(new object[] { _orders, _stop }, WaitForCall("MoveOrdersBeforeStop"));
-			Assert.Equal(new object[] { _orders, _stop }, WaitForCall("MoveOrdersAfterStop"));
-			Assert.Equal(new object[] { _orders, _route }, WaitForCall("MoveOrdersToStartOfRoute"));
-			Assert.Equal(new object[] { _orders, _route }, WaitForCall("MoveOrdersToEndOfRoute"));
+			Assert.Equal(new object[] { _orders, _stop }, _routing.WaitForCall("MoveOrdersBeforeStop"));
+			Assert.Equal(new object[] { _orders, _stop }, _routing.WaitForCall("MoveOrdersAfterStop"));
+			Assert.Equal(new object[] { _orders, _route }, _routing.WaitForCall("MoveOrdersToStartOfRoute"));
+			Assert.Equal(new object[] { _orders, _route }, _routing.WaitForCall("MoveOrdersToEndOfRoute"));
 		}
 
 		[Fact]
@@ -114,13 +104,13 @@ namespace Fenrario.Apex.Client.Tests.InfrastructureManifest
 			_route.Phase = RoutePhase.Dispatch;
 
 			StopActions().GetDragDropActions(new List<Route> { target }, stops).DefaultMenuItem.Execute();
-			Assert.Equal(new object[] { stops, target, Goal.Pass, false }, WaitForCall("MoveStopsToRoute"));
+			Assert.Equal(new object[] { stops, target, Goal.Pass, false }, _routing.WaitForCall("MoveStopsToRoute"));
 
 			_routing.Calls.Clear();
 			target.Phase = RoutePhase.Paused;
 			target.Status = RouteStatus.None;
 			StopActions().GetDragDropActions(new List<Route> { target }, stops).DefaultMenuItem.Execute();
-			Assert.Equal(new object[] { stops, target, Goal.Cost, false }, WaitForCall("MoveStopsToRoute"));
+			Assert.Equal(new object[] { stops, target, Goal.Cost, false }, _routing.WaitForCall("MoveStopsToRoute"));
 		}
 
 		[Fact]
@@ -132,9 +122,9 @@ namespace Fenrario.Apex.Client.Tests.InfrastructureManifest
 			var menu = StopActions().GetDragDropActions(new List<Route> { target }, stops).ContextMenuItems;
 
 			menu.FindMenuItem("ForceInsertFirst").Execute();
-			Assert.Equal(new object[] { stops, target, false }, WaitForCall("MoveStopsToStartOfRoute"));
+			Assert.Equal(new object[] { stops, target, false }, _routing.WaitForCall("MoveStopsToStartOfRoute"));
 			menu.FindMenuItem("ForceInsertLast").Execute();
-			Assert.Equal(new object[] { stops, target, false }, WaitForCall("MoveStopsToEndOfRoute"));
+			Assert.Equal(new object[] { stops, target, false }, _routing.WaitForCall("MoveStopsToEndOfRoute"));
 
 			target.State = RouteState.Completed;
 			Assert.False(menu.FindMenuItem("ForceInsertFirst").CanExecute());

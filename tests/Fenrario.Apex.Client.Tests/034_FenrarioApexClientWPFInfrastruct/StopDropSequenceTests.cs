@@ -46,16 +46,6 @@ namespace Fenrario.Apex.Client.Tests.InfrastructureManifest
 			return _actions.GetDragDropActions(new List<Stop> { target }, new List<Stop>(dragged), position).DefaultMenuItem;
 		}
 
-		private object[] WaitForCall(string name)
-		{
-			for (int i = 0; i < 500 && _routing.CallsOf(name).Count == 0; i++)
-			{
-				Thread.Sleep(10);
-			}
-
-			return Assert.Single(_routing.CallsOf(name));
-		}
-
 		[Fact]
 		public void StopDroppedBeforeAStopIsMovedBeforeIt()
 		{
@@ -64,7 +54,7 @@ namespace Fenrario.Apex.Client.Tests.InfrastructureManifest
 			Assert.True(insert.CanExecute());
 			insert.Execute();
 
-			var call = WaitForCall("MoveStopsBeforeStop");
+			var call = _routing.WaitForCall("MoveStopsBeforeStop");
 			Assert.Equal(new List<Stop> { _second }, call[0]);
 			Assert.Same(_first, call[1]);
 			Assert.Equal(false, call[2]);
@@ -74,10 +64,10 @@ namespace Fenrario.Apex.Client.Tests.InfrastructureManifest
 		public void StopDroppedOnTheDepotsGoesToTheStartOrEndOfTheRoute()
 		{
 			Drop(_departure, DropPosition.After, _second).Execute();
-			Assert.Same(_route, WaitForCall("MoveStopsToStartOfRoute")[1]);
+			Assert.Same(_route, _routing.WaitForCall("MoveStopsToStartOfRoute")[1]);
 
 			Drop(_arrival, DropPosition.Before, _first).Execute();
-			Assert.Same(_route, WaitForCall("MoveStopsToEndOfRoute")[1]);
+			Assert.Same(_route, _routing.WaitForCall("MoveStopsToEndOfRoute")[1]);
 		}
 
 		[Fact]

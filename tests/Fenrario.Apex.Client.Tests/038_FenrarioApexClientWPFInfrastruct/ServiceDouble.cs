@@ -1,4 +1,5 @@
 using System.Reflection;
+using Xunit;
 
 namespace Fenrario.Apex.Client.Tests.InfrastructureServices
 {
@@ -21,6 +22,17 @@ namespace Fenrario.Apex.Client.Tests.InfrastructureServices
 			{
 				return Calls.Where(c => c.Name == name).Select(c => c.Args).ToList();
 			}
+		}
+
+		/// <summary>Waits up to five seconds for a call of the given method, made on another thread, and gives the arguments of its one call.</summary>
+		public object[] WaitForCall(string name)
+		{
+			for (int i = 0; i < 500 && CallsOf(name).Count == 0; i++)
+			{
+				Thread.Sleep(10);
+			}
+
+			return Assert.Single(CallsOf(name));
 		}
 
 		protected override object Invoke(MethodInfo method, object[] args)

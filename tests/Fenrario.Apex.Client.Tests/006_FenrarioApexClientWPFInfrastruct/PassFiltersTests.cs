@@ -52,5 +52,14 @@ namespace Fenrario.Apex.Client.Tests.InfrastructurePasses
 			reopened.Prepare(sent);
 			Assert.Null(sent.Filter);
 		}
+
+		[Fact]
+		public void TheCategoryListIsCaptionedWithItsFilter()
+		{
+			DailyPassAttributesViewModel attributes = _editors.DailyAttributes();
+
+			Assert.Equal("Include", attributes.IncludeFiltersViewModel.ServiceLocationCategoryViewModelCaption);
+			Assert.Equal("Exclude", attributes.ExcludeFiltersViewModel.ServiceLocationCategoryViewModelCaption);
+		}
 	}
 }

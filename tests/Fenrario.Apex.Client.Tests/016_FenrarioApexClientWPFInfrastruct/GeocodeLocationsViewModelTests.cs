@@ -1,5 +1,6 @@
 using System.Runtime.CompilerServices;
 using Fenrario.Apex.Client.Common.Core.Models;
+using Fenrario.Apex.Client.Common.Core.Tools;
 using Fenrario.Apex.Client.Common.Foundation;
 using Fenrario.Apex.Client.Tests.InfrastructureServices;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
@@ -39,9 +40,9 @@ namespace Fenrario.Apex.Client.Tests.InfrastructureRouting
 			return location;
 		}
 
-		private void Publish(JobState state, decimal percentComplete, GeocodeLocationsJobStage stage)
+		private void Publish(JobState state, decimal percentComplete, GeocodeLocationsJobStage stage, DateTime? finishTime = null)
 		{
-			var job = new GeocodeLocationsJobInfo { EntityKey = 77, State = state, PercentComplete = percentComplete, JobStage = stage, FailedLocationEntityKeys = new long[0] };
+			var job = new GeocodeLocationsJobInfo { EntityKey = 77, State = state, PercentComplete = percentComplete, JobStage = stage, FailedLocationEntityKeys = new long[0], FinishTime = finishTime };
 			_dialogs.Events.GetEvent<EntitiesUpdatedEvent<GeocodeLocationsJobInfo>>().Publish(new List<GeocodeLocationsJobInfo> { job });
 		}
 
@@ -72,6 +73,19 @@ namespace Fenrario.Apex.Client.Tests.InfrastructureRouting
 			Publish(JobState.Error, 40, GeocodeLocationsJobStage.GeocodingLocation);
 			Assert.False(_viewModel.IsGeocoding);
 			Assert.StartsWith("The geocoding job (", _viewModel.JobStage);
+		}
+
+		[Fact]
+		public void ACompletedJobSaysWhenItFinished()
+		{
+			_viewModel.Populate(new List<Location> { ServiceLocation(81) });
+			_viewModel.GeocodeLocationsCommand.Execute(null);
+			var finished = new DateTime(2024, 3, 1, 14, 30, 0, DateTimeKind.Utc);
+
+			Publish(JobState.Completed, 100, GeocodeLocationsJobStage.ApplyingGeocodeToLocations, finished);
+
+			Assert.False(_viewModel.IsGeocoding);
+			Assert.StartsWith(DateTimeTool.ConvertFromUtcToRegionTimeZone(finished).ToString(), _viewModel.JobStage);
 		}
 
 		[Fact]

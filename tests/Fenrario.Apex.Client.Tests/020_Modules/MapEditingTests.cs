@@ -1,6 +1,9 @@
 using System.Globalization;
 using System.Runtime.CompilerServices;
 using Fenrario.Apex.Client.Common.Core.Models;
+using Fenrario.Apex.Client.Common.Foundation;
+using Fenrario.Apex.Client.Tests.Maintenance;
+using Fenrario.Apex.Client.WPF.Infrastructure.Mapping.ViewModels;
 using Fenrario.Apex.Client.WPF.Modules.Mapping.ValueConverters;
 using Fenrario.Apex.Client.WPF.Modules.Mapping.ViewModels;
 using Fenrario.Base.Measurement;
@@ -31,6 +34,19 @@ namespace Fenrario.Apex.Client.Tests.ModulesMapping
 			Assert.True(prepared.RenderingCodes.HasFlag(NetworkArcRenderingCodeFlags.Local | NetworkArcRenderingCodeFlags.HighwayRamp | NetworkArcRenderingCodeFlags.Ferry));
 			Assert.False(prepared.RenderingCodes.HasFlag(NetworkArcRenderingCodeFlags.Interstate));
 			Assert.False(prepared.RenderingCodes.HasFlag(NetworkArcRenderingCodeFlags.Primary));
+		}
+
+		[Fact]
+		public void EachActiveTimePeriodOfAPathIsLabelledWithItsNumberAndHours()
+		{
+			// The path's map opens on the session's region, whose icon needs GDI+: the dialog is given one set up as its editable base sets it up.
+			var map = DetailEditorTests.Editor<ShortestPathEditViewModel>();
+			var dialog = new TravelPathViewModel(map, new TravelPathRuleViewModel(null), new TravelPathRuleViewModel(null), new TravelPathRuleViewModel(null), null, null, new CustomLogger());
+			var morning = new NetworkDateTimePeriod(new DateTime(2024, 1, 1, 7, 0, 0), new DateTime(2024, 1, 1, 9, 0, 0));
+
+			dialog.Populate(new NetworkRestrictedPath(), new NetworkTravelModel { RestrictedTimePeriod1IsActive = true, RestrictedTimePeriod1 = morning, RestrictedTimePeriod3IsActive = true }, true, false);
+
+			Assert.Equal(new[] { $"1 ({morning})", null, "3 (All day)" }, dialog.TimePeriodLabels);
 		}
 
 		[Fact]

@@ -29,7 +29,7 @@ namespace Fenrario.Apex.Client.Tests.Maintenance
 
 		// An entity's editor reads the icons of the customizable entities with GDI+, which does not run here: its own
 		// methods are run on a view model set up as its editable base sets it up.
-		private static T Editor<T>()
+		internal static T Editor<T>()
 		{
 			var viewModel = (T)RuntimeHelpers.GetUninitializedObject(typeof(T));
 			GC.SuppressFinalize(viewModel);

@@ -125,3 +125,17 @@ namespace Fenrario.Apex.Client.Tests.CommonCore
 		}
 	}
 }
+
+namespace Fenrario.Apex.Client.Tests.CommonCore
+{
+	public class SendOrdersPropertyResultTests
+	{
+		[Fact]
+		public void AMaskThatCouldNotBeReadIsNamedInTheError()
+		{
+			var result = new SendOrdersPropertyResult { Type = SendOrdersPropertyResult.ErrorType.InvalidMaskDefaultWasUsed, Property = new PropertySendOrderTemplate { Mask = "yyyy-DD" } };
+
+			Assert.Contains("yyyy-DD", result.ErrorMessage);
+		}
+	}
+}

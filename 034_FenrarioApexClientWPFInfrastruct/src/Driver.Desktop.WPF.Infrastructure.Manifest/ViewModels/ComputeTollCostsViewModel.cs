@@ -105,7 +105,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
                     HasUpdatedTollCosts = numberOfRoutesComputed > 0;
 
                     StopStatusBar();
-                    Message = string.Format(ProjectResources.CalculateTollCostsCompletedFormat, numberOfRoutesComputed);
+                    Message = string.Format(ProjectResources.CalculateTollCostsCompletedFormat, numberOfRoutesComputed, jobInfo.Result.RoutesFailed);
                 }
             }
         }

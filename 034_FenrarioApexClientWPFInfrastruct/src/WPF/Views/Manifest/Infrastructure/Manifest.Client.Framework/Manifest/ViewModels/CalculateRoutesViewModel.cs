@@ -196,7 +196,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
                     }
                     _eventAggregator.GetEvent<RefreshUnassignedOrderGroupsEvent>().Publish(null);
                     StopStatusBar();
-                    Message = string.Format(ProjectResources.CalculateRoutesCompletedFormat, _numberOfRoutesToCalculate);                }
+                    Message = string.Format(ProjectResources.CalculateRoutesCompletedFormat, _numberOfRoutesToCalculate, total);                }
             }
         }
 

@@ -1,15 +1,64 @@
+using System.Collections.Specialized;
 using System.Globalization;
 using System.Runtime.CompilerServices;
 using Fenrario.Apex.Client.Common.Core.Models;
+using Fenrario.Apex.Client.WPF.Infrastructure.Mapping.ViewModels;
 using Fenrario.Apex.Client.WPF.Modules.Mapping.ValueConverters;
 using Fenrario.Apex.Client.WPF.Modules.Mapping.ViewModels;
 using Fenrario.Base.Measurement;
+using Unity;
 using Xunit;
 
 namespace Fenrario.Apex.Client.Tests.ModulesMapping
 {
+	[Collection("ServiceLocator")]
 	public class MapEditingTests
 	{
+		private static readonly TimeSpan _wait = TimeSpan.FromSeconds(10);
+
+		private static Coordinate Point(double latitude, double longitude) =>
+			new Coordinate { Latitude = (int)(latitude * 1000000), Longitude = (int)(longitude * 1000000) };
+
+		[Fact]
+		public void ATravelPathIsRefusedUntilItsPathIsCompletedAndThenSaved()
+		{
+			var setup = new MapEditors();
+			var endpoints = new[] { new NetworkArcEndpointID(), new NetworkArcEndpointID() };
+			var clicked = new ManualResetEventSlim();
+			setup.MapDouble.Answer = (method, args) => method.Name switch
+			{
+				"GetShortestPath" => clicked.Wait(_wait) ? new TravelPathResult { ArcEndpointIDs = endpoints, Path = new PointPath(new[] { Point(32.78, -96.80), Point(32.79, -96.79) }) } : null,
+				"SaveTravelPath" => args[0],
+				_ => null
+			};
+			var dialog = setup.Container.Resolve<TravelPathViewModel>();
+			dialog.Populate(new NetworkRestrictedPath(), new NetworkTravelModel(), true, false);
+			dialog.Description = "Old bridge";
+			dialog.IsRule1Enabled = true;
+			ShortestPathEditViewModel map = dialog.ShortestPathEditViewModel;
+			var drawn = new ManualResetEventSlim();
+
+			// The user starts a path and clicks its two ends; the streets between them are found in the background.
+			map.NewPathCommand.Execute(null);
+			map.AddCoordinateToPath(new Base.Spatial.Coordinate(-96.80, 32.78));
+			map.AddCoordinateToPath(new Base.Spatial.Coordinate(-96.79, 32.79));
+			map.PathCollection.CollectionChanged += (sender, e) => { if (e.Action == NotifyCollectionChangedAction.Add) drawn.Set(); };
+			clicked.Set();
+			Assert.True(drawn.Wait(_wait));
+
+			Assert.False(dialog.IsValid);
+			Assert.Equal("Path is required.", dialog.ValidationErrorString);
+			Assert.False(dialog.Save.CanExecute(null));
+
+			map.CompletePathCommand.Execute(null);
+			Assert.True(dialog.IsValid);
+			dialog.Save.Execute(null);
+
+			var saved = (NetworkRestrictedPath)Assert.Single(setup.MapDouble.CallsOf("SaveTravelPath"))[0];
+			Assert.Equal(endpoints, saved.ArcEndpointIDs);
+			Assert.True(dialog.PathSaved);
+		}
+
 		[Fact]
 		public void APolygonRuleAppliesToTheRoadClassesChosenAndLocalToAllOthers()
 		{

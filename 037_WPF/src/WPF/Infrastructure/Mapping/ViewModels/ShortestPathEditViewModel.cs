@@ -29,7 +29,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.ViewModels
             RetrievingPath,
             HasArcEndpoints,
             PathCompleted,
-            NoPath
+            NoPath,
+            HasPath = PathCompleted
         }
 
         #endregion

@@ -294,7 +294,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Mapping.ViewModels
                 }
             }
 
-            if (ShortestPathEditViewModel.PathState != ShortestPathEditViewModel.State.HasArcEndpoints)
+            if (ShortestPathEditViewModel.PathState != ShortestPathEditViewModel.State.HasPath)
             {
                 return new ValidationResult(false, ProjectResources.NoPathSelectedError);
             }

@@ -1,6 +1,7 @@
 using System.Collections.Specialized;
 using System.Globalization;
 using System.Runtime.CompilerServices;
+using System.Windows;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.WPF.Infrastructure.Mapping.ViewModels;
 using Fenrario.Apex.Client.WPF.Modules.Mapping.ValueConverters;
@@ -57,6 +58,28 @@ namespace Fenrario.Apex.Client.Tests.ModulesMapping
 			var saved = (NetworkRestrictedPath)Assert.Single(setup.MapDouble.CallsOf("SaveTravelPath"))[0];
 			Assert.Equal(endpoints, saved.ArcEndpointIDs);
 			Assert.True(dialog.PathSaved);
+		}
+
+		[Fact]
+		public void RemovingAnImpasseAsksForItsStreetAndRemovesItThroughTheMapService()
+		{
+			var setup = new MapEditors();
+			var impasse = new ImpasseNode { Point = Point(32.78, -96.80), AttachedArcs = new[] { new NetworkArc { Streets = new[] { new NetworkStreet { Name = "Elm", Type = "St" } } } } };
+			setup.MapDouble.Answer = (method, args) => method.Name switch
+			{
+				"RetrieveNodes" => new List<MapNode> { impasse },
+				"RemoveImpasse" => true,
+				_ => null
+			};
+			setup.MessageDouble.Answer = (method, args) => MessageBoxResult.Yes;
+			var editor = setup.Container.Resolve<MapEditViewModel>();
+
+			editor.RemoveImpasse(impasse.Point);
+
+			var question = (string)Assert.Single(setup.MessageDouble.CallsOf("AskQuestion"))[0];
+			Assert.StartsWith("Remove Impasse for ", question);
+			Assert.Contains("Elm St?", question);
+			Assert.Same(impasse, Assert.Single(setup.MapDouble.CallsOf("RemoveImpasse"))[0]);
 		}
 
 		[Fact]

@@ -1,18 +1,87 @@
+using System.Collections.Specialized;
 using System.Globalization;
 using System.Runtime.CompilerServices;
+using System.Windows;
 using Fenrario.Apex.Client.Common.Core.Models;
-using Fenrario.Apex.Client.Common.Foundation;
-using Fenrario.Apex.Client.Tests.Maintenance;
 using Fenrario.Apex.Client.WPF.Infrastructure.Mapping.ViewModels;
 using Fenrario.Apex.Client.WPF.Modules.Mapping.ValueConverters;
 using Fenrario.Apex.Client.WPF.Modules.Mapping.ViewModels;
 using Fenrario.Base.Measurement;
+using Unity;
 using Xunit;
 
 namespace Fenrario.Apex.Client.Tests.ModulesMapping
 {
+	[Collection("ServiceLocator")]
 	public class MapEditingTests
 	{
+		private static readonly TimeSpan _wait = TimeSpan.FromSeconds(10);
+
+		private static Coordinate Point(double latitude, double longitude) =>
+			new Coordinate { Latitude = (int)(latitude * 1000000), Longitude = (int)(longitude * 1000000) };
+
+		[Fact]
+		public void ATravelPathIsRefusedUntilItsPathIsCompletedAndThenSaved()
+		{
+			var setup = new MapEditors();
+			var endpoints = new[] { new NetworkArcEndpointID(), new NetworkArcEndpointID() };
+			var clicked = new ManualResetEventSlim();
+			setup.MapDouble.Answer = (method, args) => method.Name switch
+			{
+				"GetShortestPath" => clicked.Wait(_wait) ? new TravelPathResult { ArcEndpointIDs = endpoints, Path = new PointPath(new[] { Point(32.78, -96.80), Point(32.79, -96.79) }) } : null,
+				"SaveTravelPath" => args[0],
+				_ => null
+			};
+			var dialog = setup.Container.Resolve<TravelPathViewModel>();
+			dialog.Populate(new NetworkRestrictedPath(), new NetworkTravelModel(), true, false);
+			dialog.Description = "Old bridge";
+			dialog.IsRule1Enabled = true;
+			ShortestPathEditViewModel map = dialog.ShortestPathEditViewModel;
+			var drawn = new ManualResetEventSlim();
+
+			// The user starts a path and clicks its two ends; the streets between them are found in the background.
+			map.NewPathCommand.Execute(null);
+			map.AddCoordinateToPath(new Base.Spatial.Coordinate(-96.80, 32.78));
+			map.AddCoordinateToPath(new Base.Spatial.Coordinate(-96.79, 32.79));
+			map.PathCollection.CollectionChanged += (sender, e) => { if (e.Action == NotifyCollectionChangedAction.Add) drawn.Set(); };
+			clicked.Set();
+			Assert.True(drawn.Wait(_wait));
+
+			Assert.False(dialog.IsValid);
+			Assert.Equal("Path is required.", dialog.ValidationErrorString);
+			Assert.False(dialog.Save.CanExecute(null));
+
+			map.CompletePathCommand.Execute(null);
+			Assert.True(dialog.IsValid);
+			dialog.Save.Execute(null);
+
+			var saved = (NetworkRestrictedPath)Assert.Single(setup.MapDouble.CallsOf("SaveTravelPath"))[0];
+			Assert.Equal(endpoints, saved.ArcEndpointIDs);
+			Assert.True(dialog.PathSaved);
+		}
+
+		[Fact]
+		public void RemovingAnImpasseAsksForItsStreetAndRemovesItThroughTheMapService()
+		{
+			var setup = new MapEditors();
+			var impasse = new ImpasseNode { Point = Point(32.78, -96.80), AttachedArcs = new[] { new NetworkArc { Streets = new[] { new NetworkStreet { Name = "Elm", Type = "St" } } } } };
+			setup.MapDouble.Answer = (method, args) => method.Name switch
+			{
+				"RetrieveNodes" => new List<MapNode> { impasse },
+				"RemoveImpasse" => true,
+				_ => null
+			};
+			setup.MessageDouble.Answer = (method, args) => MessageBoxResult.Yes;
+			var editor = setup.Container.Resolve<MapEditViewModel>();
+
+			editor.RemoveImpasse(impasse.Point);
+
+			var question = (string)Assert.Single(setup.MessageDouble.CallsOf("AskQuestion"))[0];
+			Assert.StartsWith("Remove Impasse for ", question);
+			Assert.Contains("Elm St?", question);
+			Assert.Same(impasse, Assert.Single(setup.MapDouble.CallsOf("RemoveImpasse"))[0]);
+		}
+
 		[Fact]
 		public void APolygonRuleAppliesToTheRoadClassesChosenAndLocalToAllOthers()
 		{
@@ -39,9 +108,7 @@ namespace Fenrario.Apex.Client.Tests.ModulesMapping
 		[Fact]
 		public void EachActiveTimePeriodOfAPathIsLabelledWithItsNumberAndHours()
 		{
-			// The path's map opens on the session's region, whose icon needs GDI+: the dialog is given one set up as its editable base sets it up.
-			var map = DetailEditorTests.Editor<ShortestPathEditViewModel>();
-			var dialog = new TravelPathViewModel(map, new TravelPathRuleViewModel(null), new TravelPathRuleViewModel(null), new TravelPathRuleViewModel(null), null, null, new CustomLogger());
+			var dialog = new MapEditors().Container.Resolve<TravelPathViewModel>();
 			var morning = new NetworkDateTimePeriod(new DateTime(2024, 1, 1, 7, 0, 0), new DateTime(2024, 1, 1, 9, 0, 0));
 
 			dialog.Populate(new NetworkRestrictedPath(), new NetworkTravelModel { RestrictedTimePeriod1IsActive = true, RestrictedTimePeriod1 = morning, RestrictedTimePeriod3IsActive = true }, true, false);

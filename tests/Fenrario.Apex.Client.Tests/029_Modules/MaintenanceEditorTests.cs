@@ -10,10 +10,13 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Controls.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Controls.ViewModels;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Foundation.ViewModels;
+using Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Models;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels;
+using Fenrario.Apex.Client.WPF.Infrastructure.Services;
+using Fenrario.Apex.Client.WPF.Infrastructure.Services.Interfaces;
 using Fenrario.Apex.Client.WPF.Modules.Maintenance.Interfaces;
 using Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels;
 using Microsoft.Practices.Prism.Events;
@@ -58,6 +61,75 @@ namespace Fenrario.Apex.Client.Tests.Maintenance
 
 			OnboardCode saved = Assert.Single(updated);
 			Assert.Equal(("REST", "Break", true, ActionType.Update), (saved.Identifier, saved.Description, saved.Paid, saved.Action));
+		}
+
+		[Fact]
+		public void AnAccountEditedKeepsItsIdentifierAndSaves()
+		{
+			var editors = new DispatchingEditors(nameof(Account));
+			editors.Container.RegisterType<IEntityViewModel<Account>, AccountViewModel>();
+			var updated = new List<Account>();
+			ServiceDouble<IEntityDataService<Account>>.Create(out var dataService).Answer = (method, args) =>
+			{
+				if (method.Name == "UpdateAsync")
+				{
+					updated.AddRange((List<Account>)args[0]);
+				}
+				return null;
+			};
+			var editor = new EntityEditorViewModel<Account>(editors.Container, dataService, editors.Messages, new Common.Foundation.CustomLogger());
+			editor.EditorMode = EntityEditorMode.Edit;
+			editor.Populate(new ObservableCollection<Account> { new Account { EntityKey = 3, Identifier = "ACME", Description = "Acme", RegionEntityKeys = new long[] { 1 }, PrimaryRegionEntityKey = 1 } });
+			Assert.True(editor.UpdateCurrentItemViewModel());
+			var account = (AccountViewModel)editor.CurrentItemViewModel;
+			Assert.Equal("ACME", account.Identifier);
+
+			account.Description = "Acme Foods";
+			Assert.True(editor.SaveCurrentItem.CanExecute(null));
+			editor.SaveCurrentItem.Execute(null);
+
+			Account saved = Assert.Single(updated);
+			Assert.Equal(("ACME", "Acme Foods", 3L), (saved.Identifier, saved.Description, saved.EntityKey));
+		}
+
+		[Theory]
+		[InlineData(EntityEditorMode.CreateSingle)]
+		[InlineData(EntityEditorMode.Clone)]
+		public void AWorkerCreatedAloneOrClonedReachesTheServerAsAnAdd(EntityEditorMode mode)
+		{
+			var editors = new DispatchingEditors(nameof(Worker));
+			SingleRegionContext.Current.Region.Hos = new Region.HosSettings { OrganizationAddress = new Region.OrganizationAddress() };
+			editors.Container.RegisterType<IEntityViewModel<Worker>, WorkerViewModel>();
+			editors.Container.RegisterType<EntityPropertyDescriptorList<Worker>, WorkerPropertyDescriptorList>();
+			ServiceDouble<IEntityDataService<Carrier>>.Create(out var carriers);
+			editors.Container.RegisterInstance(carriers);
+			ServiceDouble<IHosDataService>.Create(out var hos);
+			editors.Container.RegisterInstance(hos);
+			var driver = new WorkerType { EntityKey = 2, Identifier = "DRV" };
+			editors.Container.RegisterInstance(PassEditors.Cache(driver));
+			var worker = new Worker { EntityKey = 5, Identifier = "W1", WorkerType = driver, RegionEntityKeys = new long[] { 1 }, PrimaryRegionEntityKey = 1 };
+			// The server keeps the worker and answers each save with what it saved.
+			ServiceDouble<IQueryService>.Create(out var queryService).Answer = (method, args) => new RetrieveResponse(new RetrievalResults { Items = new DomainEntity[] { worker } });
+			var server = ServiceDouble<IRoutingService>.Create(out var routingService);
+			server.Answer = (method, args) => method.Name == "Save"
+				? new SaveResponse(((SaveRequest)args[0]).objects.Select(o => new SaveResult { EntityKey = 6, Object = o }).ToArray()) : null;
+			editors.Container.RegisterInstance(routingService);
+			var workers = new EntityDataService<Worker>(new EventAggregator(), queryService, SingleRegionContext.Current, editors.Container, editors.Messages, new Common.Foundation.CustomLogger());
+			ServiceDouble<IRouteManipulationService>.Create(out var routing);
+			var editor = new WorkerEditorViewModel(editors.Container, editors.Messages, new Common.Foundation.CustomLogger(), routing, new EventAggregator(), workers);
+			editor.EditorMode = mode;
+			editor.Populate(new ObservableCollection<Worker> { mode == EntityEditorMode.Clone ? worker : new Worker() });
+			Assert.True(editor.UpdateCurrentItemViewModel());
+			var viewModel = (WorkerViewModel)editor.CurrentItemViewModel;
+
+			viewModel.Identifier = "W2";
+			viewModel.FirstName = "Bo";
+			viewModel.WorkerType = driver;
+			Assert.True(editor.SaveCurrentItem.CanExecute(null));
+			editor.SaveCurrentItem.Execute(null);
+
+			var saved = (Worker)Assert.Single(((SaveRequest)Assert.Single(server.CallsOf("Save"))[0]).objects);
+			Assert.Equal(("W2", ActionType.Add), (saved.Identifier, saved.Action));
 		}
 
 		[Fact]

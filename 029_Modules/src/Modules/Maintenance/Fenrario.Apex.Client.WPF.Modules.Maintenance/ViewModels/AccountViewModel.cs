@@ -82,7 +82,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
 			base.Populate(item, editState, null);
 
 			// Only populate the Identifier if we are adding a new entity. We don't want to allow changes.
-			if (editState == EntityEditState.New)
+			if (editState == EntityEditState.Existing)
 			{
 				Identifier = item.Identifier != null ? item.Identifier : string.Empty;
 			}

@@ -332,7 +332,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
 			base.Populate(item, editState, null);
 
 			// Populate read only controls.
-			if (editState == EntityEditState.Cloned)
+			if (editState == EntityEditState.Existing)
 			{
 				Identifier = item.Identifier ?? string.Empty;
 			}

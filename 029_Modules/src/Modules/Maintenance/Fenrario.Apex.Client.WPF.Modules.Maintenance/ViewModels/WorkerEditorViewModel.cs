@@ -75,7 +75,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
 		{
 			var item = new Worker();
 
-			if (EditorMode == EntityEditorMode.CreateMultiple)
+			if (EditorMode != EntityEditorMode.Edit)
 			{
 				item.Action = ActionType.Add;
 			}

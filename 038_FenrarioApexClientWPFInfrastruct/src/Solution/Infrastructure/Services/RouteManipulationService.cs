@@ -188,13 +188,13 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                     // get the previous stop
                     var beforeStop = stop.Route.Stops.SingleOrDefault(s => s.Index == stop.Index - 1);
                     // This "order", when assigned to the previous stop, should be placed beginning of that stop.
-                    MoveUnassignedOrderGroupsToStop(unassignedOrderGroups, beforeStop, OnStopPlacement.Position.Before,
+                    MoveUnassignedOrderGroupsToStop(unassignedOrderGroups, beforeStop, OnStopPlacement.Position.After,
                         tempGeocode);
                 }
             }
             else
             {
-                MoveUnassignedOrderGroupsToStop(unassignedOrderGroups, stop, OnStopPlacement.Position.After, tempGeocode);
+                MoveUnassignedOrderGroupsToStop(unassignedOrderGroups, stop, OnStopPlacement.Position.Before, tempGeocode);
             }
         }
 
@@ -207,7 +207,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
         /// will only be used if the <c>UnassignedOrderGroup</c> is successfully placed.</param>
         public void MoveUnassignedOrderGroupsAfterStop(List<UnassignedOrderGroup> unassignedOrderGroups, Stop stop, bool tempGeocode = false)
         {
-            MoveUnassignedOrderGroupsToStop(unassignedOrderGroups, stop, OnStopPlacement.Position.Before, tempGeocode);
+            MoveUnassignedOrderGroupsToStop(unassignedOrderGroups, stop, OnStopPlacement.Position.After, tempGeocode);
         }
 
         public void MoveUnassignedOrderGroupsToRoute(List<UnassignedOrderGroup> unassignedOrderGroups, 
@@ -416,13 +416,13 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                 if (originStop == null
                     && originUnknownStop == null
                     && dropPlacement != null
-                    && dropPlacement.Place == OnStopPlacement.Position.After
+                    && dropPlacement.Place == OnStopPlacement.Position.Before
                     && destinationRoute.Stops[0].EntityKey == dropPlacement.StopEntityKey)
                 {
                     return false;
                 }
                 // check where origin orders are dropped onto a route with existing planned stops
-                else if (stops.Any(x => x.StopSequenceNumber.GetValueOrDefault() == 1) && dropPlacement != null && dropPlacement.Place == OnStopPlacement.Position.Before)
+                else if (stops.Any(x => x.StopSequenceNumber.GetValueOrDefault() == 1) && dropPlacement != null && dropPlacement.Place == OnStopPlacement.Position.After)
                 {
                     var otherStopsOnRoute = destinationRoute.Stops.Except(stops).ToList();
 

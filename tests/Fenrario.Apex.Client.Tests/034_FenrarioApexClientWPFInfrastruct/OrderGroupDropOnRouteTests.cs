@@ -65,16 +65,16 @@ namespace Fenrario.Apex.Client.Tests.InfrastructureManifest
 		}
 
 		[Fact]
-		public void CompletedDeviceAndUnsettledRoutesTakeNoGroups()
+		public void CompletedDeviceAndBuiltRoutesTakeNoGroups()
 		{
 			var completed = new Route { Phase = RoutePhase.Confirmed, State = RouteState.Completed };
 			var generated = new Route { Phase = RoutePhase.Confirmed, CreationMethod = RouteCreationMethod.GeneratedByMobileDeviceData };
-			var unsettled = new Route { Phase = RoutePhase.Unconfirmed, Status = RouteStatus.Unlocked };
+			var built = new Route { Phase = RoutePhase.Unconfirmed, Status = RouteStatus.Built };
 
 			Assert.True(Drop(new Route { Phase = RoutePhase.Confirmed, State = RouteState.Started }).DefaultMenuItem.CanExecute());
 			Assert.False(Drop(completed).DefaultMenuItem.CanExecute());
 			Assert.False(Drop(generated).DefaultMenuItem.CanExecute());
-			Assert.False(Drop(unsettled).DefaultMenuItem.CanExecute());
+			Assert.False(Drop(built).DefaultMenuItem.CanExecute());
 		}
 	}
 }

@@ -114,6 +114,15 @@ namespace Fenrario.Apex.Client.Tests.InfrastructureManifest
 		}
 
 		[Fact]
+		public void AStopDroppedOnARouteInThePlanPhaseIsAccepted()
+		{
+			var target = new Route { EntityKey = 2, Phase = RoutePhase.Plan, Status = RouteStatus.Active };
+			_route.Phase = RoutePhase.Dispatch;
+
+			Assert.True(StopActions().GetDragDropActions(new List<Route> { target }, new List<Stop> { _stop }).DefaultMenuItem.CanExecute());
+		}
+
+		[Fact]
 		public void StopsAreForcedToTheStartOrEndOnlyOfARouteThatCanStillTakeThem()
 		{
 			var target = new Route { EntityKey = 2, Phase = RoutePhase.Active, State = RouteState.Started };

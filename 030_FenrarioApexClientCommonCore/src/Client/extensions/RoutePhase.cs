@@ -154,7 +154,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
             var phaseVersion = new List<RoutePhase>();
             foreach (RoutePhase phaseView in phasesToDisplay)
             {
-                phaseVersion.Add(phaseView);
+                if (!phaseVersion.Contains(phaseView)) phaseVersion.Add(phaseView);
             }
             if (!UserPermissions.HasDispatch)
             {

@@ -9,8 +9,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 		[EnumMemberAttribute()]
 		Plan = 0,
 
-		[EnumMemberAttribute()]
-		Planning = 1,
+		Planning = Plan,
 
 		[EnumMemberAttribute()]
 		Dispatch = 2,
@@ -21,8 +20,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 		[EnumMemberAttribute()]
 		Locked = 4,
 
-		[EnumMemberAttribute()]
-		Dispatched = 5,
+		Dispatched = Dispatch,
 
 		[EnumMemberAttribute()]
 		Transferred = 6,
@@ -33,11 +31,9 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 		[EnumMemberAttribute()]
 		Pending = 8,
 
-		[EnumMemberAttribute()]
-		Planned = 9,
+		Planned = Plan,
 
-		[EnumMemberAttribute()]
-		Completed = 10,
+		Completed = Archive,
 
 		[EnumMemberAttribute()]
 		Hold = 11,
@@ -51,118 +47,85 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 		[EnumMemberAttribute()]
 		Schedule = 14,
 
-		[EnumMemberAttribute()]
-		Unassigned = 15,
+		Unassigned = Strategic,
 
-		[EnumMemberAttribute()]
-		Building = 16,
+		Building = Dispatch,
 
-		[EnumMemberAttribute()]
-		Edit = 17,
+		Edit = Strategic,
 
 		[EnumMemberAttribute()]
 		Update = 18,
 
-		[EnumMemberAttribute()]
-		Dispatching = 19,
+		Dispatching = Dispatch,
 
 		[EnumMemberAttribute()]
 		Unplanned = 20,
 
-		[EnumMemberAttribute()]
-		Mobile = 21,
+		Mobile = Dispatch,
 
-		[EnumMemberAttribute()]
-		Staged = 22,
+		Staged = Plan,
 
-		[EnumMemberAttribute()]
-		Routed = 23,
+		Routed = Dispatch,
 
-		[EnumMemberAttribute()]
-		ManifestCommitted = 24,
+		ManifestCommitted = Strategic,
 
-		[EnumMemberAttribute()]
-		PLAN = 25,
+		PLAN = Plan,
 
-		[EnumMemberAttribute()]
-		STRATEGIC_SEQUENCING = 26,
+		STRATEGIC_SEQUENCING = Strategic,
 
-		[EnumMemberAttribute()]
-		PLANNED = 27,
+		PLANNED = Strategic,
 
-		[EnumMemberAttribute()]
-		Paused = 28,
+		Paused = Strategic,
 
-		[EnumMemberAttribute()]
-		Active = 29,
+		Active = Dispatch,
 
 		[EnumMemberAttribute()]
 		Reconcilation = 30,
 
-		[EnumMemberAttribute()]
-		Rolling = 31,
+		Rolling = Strategic,
 
-		[EnumMemberAttribute()]
-		StrategicPlanning = 32,
+		StrategicPlanning = Strategic,
 
-		[EnumMemberAttribute()]
-		Manifested = 33,
+		Manifested = Plan,
 
-		[EnumMemberAttribute()]
-		Abandoned = 34,
+		Abandoned = Archive,
 
-		[EnumMemberAttribute()]
-		DispatchPhase = 35,
+		DispatchPhase = Dispatch,
 
-		[EnumMemberAttribute()]
-		PlanningPhase = 36,
+		PlanningPhase = Plan,
 
-		[EnumMemberAttribute()]
-		Archived = 37,
+		Archived = Archive,
 
-		[EnumMemberAttribute()]
-		Future = 38,
+		Future = Strategic,
 
-		[EnumMemberAttribute()]
-		Historical = 39,
+		Historical = Archive,
 
-		[EnumMemberAttribute()]
-		Execution = 40,
+		Execution = Dispatch,
 
-		[EnumMemberAttribute()]
-		Manual = 41,
+		Manual = Strategic,
 
-		[EnumMemberAttribute()]
-		Unconfirmed = 42,
+		Unconfirmed = Plan,
 
-		[EnumMemberAttribute()]
-		Confirmed = 43,
+		Confirmed = Dispatch,
 
-		[EnumMemberAttribute()]
-		Released = 44,
+		Released = Dispatch,
 
-		[EnumMemberAttribute()]
-		InProgress = 45,
+		InProgress = Dispatch,
 
-		[EnumMemberAttribute()]
-		Scheduling = 46,
+		Scheduling = Schedule,
 
 		[EnumMemberAttribute()]
 		StagedAndDispatched = 47,
 
-		[EnumMemberAttribute()]
-		Territory = 48,
+		Territory = Strategic,
 
 		[EnumMemberAttribute()]
 		Assigned = 49,
 
-		[EnumMemberAttribute()]
-		Main = 50,
+		Main = Strategic,
 
-		[EnumMemberAttribute()]
-		Frozen = 51,
+		Frozen = Strategic,
 
-		[EnumMemberAttribute()]
-		Prepared = 52,
+		Prepared = Strategic,
 	}
 }

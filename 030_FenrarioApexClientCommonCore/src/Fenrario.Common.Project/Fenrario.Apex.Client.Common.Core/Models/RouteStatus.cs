@@ -6,14 +6,12 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 	[DataContractAttribute(Name="RouteStatus", Namespace="http://fenrario.com/apex/DataContracts/")]
 	public enum RouteStatus
 	{
-		[EnumMemberAttribute()]
-		Unlocked = 0,
+		Unlocked = Active,
 
 		[EnumMemberAttribute()]
 		Finalized = 1,
 
-		[EnumMemberAttribute()]
-		None = 2,
+		None = Active,
 
 		[EnumMemberAttribute()]
 		Active = 3,
@@ -21,46 +19,34 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 		[EnumMemberAttribute()]
 		Built = 4,
 
-		[EnumMemberAttribute()]
-		Undispatched = 5,
+		Undispatched = Active,
 
 		[EnumMemberAttribute()]
 		LoadedForHaulSort = 6,
 
-		[EnumMemberAttribute()]
-		Scheduled = 7,
+		Scheduled = Active,
 
-		[EnumMemberAttribute()]
-		UNINITIALIZED = 8,
+		UNINITIALIZED = Active,
 
-		[EnumMemberAttribute()]
-		Generated = 9,
+		Generated = Active,
 
-		[EnumMemberAttribute()]
-		Dispatched = 10,
+		Dispatched = Built,
 
-		[EnumMemberAttribute()]
-		Created = 11,
+		Created = Active,
 
-		[EnumMemberAttribute()]
-		InPlan = 12,
+		InPlan = Active,
 
 		[EnumMemberAttribute()]
 		Complete = 13,
 
-		[EnumMemberAttribute()]
-		RoutingError = 14,
+		RoutingError = Active,
 
-		[EnumMemberAttribute()]
-		PlanActive = 15,
+		PlanActive = Active,
 
-		[EnumMemberAttribute()]
-		PlanBuilt = 16,
+		PlanBuilt = Built,
 
-		[EnumMemberAttribute()]
-		OK = 17,
+		OK = Active,
 
-		[EnumMemberAttribute()]
-		Open = 18,
+		Open = Active,
 	}
 }

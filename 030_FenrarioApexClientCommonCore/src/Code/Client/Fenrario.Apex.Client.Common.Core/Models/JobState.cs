@@ -16,13 +16,10 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         Error,     //terminal
         [EnumMember]
         Cancelled, //terminal
-        [EnumMember]
-        CompletedWithErrors,
-        [EnumMember]
-        Removed,
+        CompletedWithErrors = Error,
+        Removed = Cancelled,
         [EnumMember]
         None,
-        [EnumMember]
-        Aborting,
+        Aborting = Cancelled,
     }
 }

@@ -1,6 +1,12 @@
 using Fenrario.Apex.Client.Common.Core.Models;
+using Fenrario.Apex.Client.Common.Foundation;
+using Fenrario.Apex.Client.Common.Foundation.Interfaces;
+using Fenrario.Apex.Client.Tests.InfrastructureServices;
+using Fenrario.Apex.Client.WPF.Foundation.ViewModels;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
 using Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels;
+using Microsoft.Practices.Prism.Regions;
+using Unity;
 using Xunit;
 using DayOfWeek = Fenrario.Apex.Client.Common.Core.Models.DayOfWeek;
 
@@ -60,6 +66,34 @@ namespace Fenrario.Apex.Client.Tests.ModulesPlanning
 			_viewModel.NumberOfWeeksInPattern = 2;
 			Assert.False(_viewModel.IsValid);
 			Assert.Equal("A pattern with multiple days must repeat weekly", _viewModel.ValidationErrorString);
+		}
+
+		[Fact]
+		public void ANewServicePatternLevelOpensAsANewEntity()
+		{
+			EntityEditState? opened = null;
+			var title = new TitleViewModel();
+			ServiceDouble<IEntityViewModel<ServicePatternLevel>>.Create(out var level).Answer = (method, args) =>
+			{
+				if (method.Name == "Populate")
+					opened = (EntityEditState)args[1];
+				return method.Name == "get_TitleInfo" ? title : null;
+			};
+			_setup.Container.RegisterInstance(level);
+			var editor = new ServicePatternLevelDetailEditorViewModel(_setup.Container, _setup.Messages, new CustomLogger());
+			ServiceDouble<IEntityDetailEditorView<ServicePatternLevel>>.Create(out var view).Answer = (method, args) => method.Name == "get_ViewModel" ? editor : null;
+			_setup.Container.RegisterInstance(view);
+			// No shell holds the editor's region here: the region tool finds none and logs it (to a logger that does not assert).
+			ServiceDouble<IRegionManager>.Create(out var regions);
+			_setup.Container.RegisterInstance(regions);
+			ServiceDouble<ICustomLogger>.Create(out var logger);
+			_setup.Container.RegisterInstance(logger);
+
+			new ServicePatternLevelDetailListViewModel(_setup.Container, _setup.Messages, new CustomLogger()).NewItemCommand.Execute(null);
+			// The editor's view shows the first level when the editor asks it to.
+			Assert.True(editor.UpdateCurrentItemViewModel());
+
+			Assert.Equal(EntityEditState.New, opened);
 		}
 	}
 }

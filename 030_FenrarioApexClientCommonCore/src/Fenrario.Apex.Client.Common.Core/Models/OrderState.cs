@@ -55,23 +55,17 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         [global::System.Runtime.Serialization.EnumMemberAttribute()]
         Unserviceable = 14,
 
-        [global::System.Runtime.Serialization.EnumMemberAttribute()]
-        Planned = 15,
+        Planned = Unrouted,
 
-        [global::System.Runtime.Serialization.EnumMemberAttribute()]
-        Active = 16,
+        Active = Assigned,
 
-        [global::System.Runtime.Serialization.EnumMemberAttribute()]
-        ManualRouteChanged = 17,
+        ManualRouteChanged = PartiallyAssigned,
 
-        [global::System.Runtime.Serialization.EnumMemberAttribute()]
-        New = 18,
+        New = Unassigned,
 
-        [global::System.Runtime.Serialization.EnumMemberAttribute()]
-        Completed = 19,
+        Completed = Routed,
 
-        [global::System.Runtime.Serialization.EnumMemberAttribute()]
-        IncompleteData = 20,
+        IncompleteData = Unserviceable,
 
         [global::System.Runtime.Serialization.EnumMemberAttribute()]
         Unplanned = 21,

@@ -17,9 +17,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 		Departed = 3,
 		[System.Runtime.Serialization.EnumMemberAttribute()]
 		Pulled = 4,
-		[System.Runtime.Serialization.EnumMemberAttribute()]
-		PendingAfter = 5,
-		[System.Runtime.Serialization.EnumMemberAttribute()]
-		TemporaryPlan = 6,
+		PendingAfter = Departed,
+		TemporaryPlan = Departed,
 	}
 }

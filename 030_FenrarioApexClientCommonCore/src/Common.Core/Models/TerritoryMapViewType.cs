@@ -20,29 +20,29 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         /// <summary>
         /// The map shows the routes of the territories.
         /// </summary>
-        RouteView,
+        RouteView = Route,
         /// <summary>
         /// The map shows the territories.
         /// </summary>
-        TerritoryView,
+        TerritoryView = Territory,
         /// <summary>
         /// The map shows the unrouted recurring orders.
         /// </summary>
-        UnroutedView,
-        Standard,
-        StandardNavigation,
-        Assignment,
+        UnroutedView = 5,
+        Standard = Territory,
+        StandardNavigation = 7,
+        Assignment = Route,
         /// <summary>
         /// The map shows the strategic planning of the territories.
         /// </summary>
-        StrategicPlanning,
+        StrategicPlanning = Route,
         /// <summary>
         /// The map shows the summary of the plotted routes.
         /// </summary>
-        PlannedRouteSummaryMap,
+        PlannedRouteSummaryMap = 10,
         /// <summary>
         /// The map shows the recurring orders of the territories.
         /// </summary>
-        RecurringOrders,
+        RecurringOrders = 11,
     }
 }

@@ -30,7 +30,7 @@ namespace Fenrario.Apex.Client.Common.Core.Tools
                     if ((ignoreNone && value.ToString().ToUpper() == "NONE") || (ignoreAll && value.ToString().ToUpper() == "ALL"))
                         continue;
 
-                    returnList.Add(value);
+                    if (!returnList.Contains(value)) returnList.Add(value);
                 }
             }
             else

@@ -17,11 +17,11 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.Enums
 
         TerritoryView           = 0x40,
 
-        Sketching               = 0x80,
+        Sketching               = StrategicRouteView,
 
         PlanningBoardTemplates  = 0x100,
 
-        StrategicPlanning       = 0x200,
+        StrategicPlanning       = StrategicRouteView,
 
         Execution               = 0x400,
 

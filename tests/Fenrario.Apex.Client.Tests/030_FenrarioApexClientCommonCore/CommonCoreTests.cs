@@ -139,3 +139,26 @@ namespace Fenrario.Apex.Client.Tests.CommonCore
 		}
 	}
 }
+
+namespace Fenrario.Apex.Client.Tests.CommonCore
+{
+	public class RouteTypeTests
+	{
+		[Fact]
+		public void ARouteIsTypedByItsPhaseAndStatusAndARouteOfNoPhaseIsScheduled()
+		{
+			// A route reads its region's settings when it is made: the server's stands without.
+			List<RouteType> Types(RoutePhase phase, RouteStatus status)
+			{
+				var route = (Route)System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(typeof(Route));
+				route.Phase = phase;
+				route.Status = status;
+				return route.GetRouteTypes();
+			}
+
+			Assert.Equal(new[] { RouteType.PlanBuilt }, Types(RoutePhase.Plan, RouteStatus.Built));
+			Assert.Equal(new[] { RouteType.Schedule }, Types(default, RouteStatus.Built));
+			Assert.Equal(new[] { RouteType.Dispatch }, Types(RoutePhase.Dispatch, default));
+		}
+	}
+}

@@ -7,7 +7,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 	public enum RoutePhase
 	{
 		[EnumMemberAttribute()]
-		Plan = 0,
+		Plan = 1,
 
 		Planning = Plan,
 
@@ -45,7 +45,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 		Strategic = 13,
 
 		[EnumMemberAttribute()]
-		Schedule = 14,
+		Schedule = 0,
 
 		Unassigned = Strategic,
 

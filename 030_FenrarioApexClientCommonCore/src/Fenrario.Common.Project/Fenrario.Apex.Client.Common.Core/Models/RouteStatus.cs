@@ -14,7 +14,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 		None = Active,
 
 		[EnumMemberAttribute()]
-		Active = 3,
+		Active = 0,
 
 		[EnumMemberAttribute()]
 		Built = 4,

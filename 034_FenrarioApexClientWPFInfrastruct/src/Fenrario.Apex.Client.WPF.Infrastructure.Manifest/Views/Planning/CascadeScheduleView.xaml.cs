@@ -17,6 +17,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views.Planning
         {
             InitializeComponent();
             ViewModel = viewModel;
+            viewModel.CloseAction = () => viewModel.Close.Execute(this);
         }
 
         /// <summary>

@@ -172,6 +172,11 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.Views
 			{
 				DispatchRoutePhaseRadioButton.Visibility = Visibility.Collapsed;
 			}
+
+			if (!UserPermissions.Current.PurchasedFeatures.HasFlag(PurchasableFeatures.AdvancedRoutingOrderLocking))
+			{
+				LockOrdersAfterSendingCheckBox.Visibility = Visibility.Collapsed;
+			}
 		}
 
 		public event EventHandler RequestBringToFront;

@@ -1,3 +1,4 @@
+using DevExpress.Xpf.Grid;
 using Microsoft.Practices.Unity;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
@@ -29,6 +30,15 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.Views
             private set
             {
                 this.DataContext = value;
+            }
+        }
+
+        public void TerritoriesGridSelectionChanged(object sender, GridSelectionChangedEventArgs eventArgs)
+        {
+            this.ViewModel.SelectedTerritoriesCollection.Clear();
+            foreach (Territory entity in ((DataControlBase)this.TerritoriesGrid).SelectedItems)
+            {
+                this.ViewModel.SelectedTerritoriesCollection.Add(entity);
             }
         }
     }

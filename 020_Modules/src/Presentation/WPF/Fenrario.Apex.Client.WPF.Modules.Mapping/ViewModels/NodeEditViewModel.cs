@@ -229,7 +229,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Mapping.ViewModels
                 {
                     _currentNetworkTurn.TurnPenalty = value;
                     OnPropertyChanged("CurrentTurnPenalty");
-                    if (_editedNetworkTurns.Contains(_currentNetworkTurn))
+                    if (!_editedNetworkTurns.Contains(_currentNetworkTurn))
                     {
                         _editedNetworkTurns.Add(_currentNetworkTurn);
                     }

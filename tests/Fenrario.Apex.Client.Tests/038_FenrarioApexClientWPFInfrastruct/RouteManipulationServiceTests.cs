@@ -80,5 +80,17 @@ namespace Fenrario.Apex.Client.Tests.InfrastructureServices
 
 			Assert.Equal(OnStopPlacement.Position.After, ((OnStopPlacement)((MoveToRouteRequest)Assert.Single(_server.CallsOf("MoveToRoute"))[0]).placement).Place);
 		}
+
+		[Fact]
+		public void AnUnassignedOrderGroupDroppedAfterAStopOfARouteThatStartsAtItsOriginReachesTheServer()
+		{
+			_route.FirstStopIsOrigin = true;
+
+			_service.MoveOrderContainersToStop(new List<IOrderContainer>(_groups), _first, OnStopPlacement.Position.After);
+
+			var request = (MoveToRouteRequest)Assert.Single(_server.CallsOf("MoveToRoute"))[0];
+			Assert.Equal((21L, OnStopPlacement.Position.After), (((OnStopPlacement)request.placement).StopEntityKey, ((OnStopPlacement)request.placement).Place));
+			Assert.Single(request.moveToRouteParameters.UnassignedOrderGroups);
+		}
 	}
 }

@@ -408,8 +408,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
             // route origin needs to be planned
             if (destinationRoute.FirstStopIsOrigin)
             {
-                var originStop = stops.First() as ServiceableStop;
-                var originUnknownStop = stops.First() as UnknownStop;
+                var originStop = stops.FirstOrDefault() as ServiceableStop;
+                var originUnknownStop = stops.FirstOrDefault() as UnknownStop;
                 var dropPlacement = placement as OnStopPlacement;
 
                 // disallow undesired placement

@@ -209,8 +209,6 @@ namespace Fenrario.Apex.Client.Common.Core.Models
                     return new Guid("a1610c65-df8f-42be-8a4c-aec84efe9c38");
                 case RouteType.RouterClosed:
                     return new Guid("883f4e13-5694-47ab-aa03-13afcffa9bc8");
-                case RouteType.DailyRoutePlan:
-                    return new Guid("dd30f04e-9aa2-4650-b93e-c87c87298327");
                 case RouteType.Regular:
                     return new Guid("40d06044-3773-4d8f-9a8a-19b35e4e7f73");
                 case RouteType.DispatchBuilt:

@@ -32,8 +32,8 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         ServicableRoute,
         Open,
         RouterClosed,
-        DailyRoutePlan,
-        Regular,
+        DailyRoutePlan = PlanAll,
+        Regular = 31,
         DispatchBuilt,
         Speedy
     }

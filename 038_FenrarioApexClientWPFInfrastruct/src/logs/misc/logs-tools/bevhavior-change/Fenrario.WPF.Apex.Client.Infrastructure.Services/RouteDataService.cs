@@ -118,7 +118,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
         public List<RouteSet> CreateRouteSets(List<Route> routes)
         {
             var routeSets = new List<RouteSet>();
-            foreach (RouteType type in Enum.GetValues(typeof(RouteType)))
+            foreach (RouteType type in Enum.GetValues(typeof(RouteType)).Cast<RouteType>().Distinct())
             {
                 var subset = routes.Where(r => r.GetRouteTypes().Contains(type));
                 if (subset.Any())

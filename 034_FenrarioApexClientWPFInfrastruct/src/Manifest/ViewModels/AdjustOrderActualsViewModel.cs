@@ -140,6 +140,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
 			{
 				Orders.Add(order.DeepCopy());
 			}
+			OnPropertyChanged("Orders", false, false);
 		}
 
 		/// <summary>Prepares this AdjustOrderActualsViewModel to be saved by setting the copied Actuals back onto the stop</summary>

@@ -1147,6 +1147,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing.ViewModels
                 IgnoreFlags = IgnoreFlags & ~IgnoreFlags.Date;
                 IgnoreFlags = IgnoreFlags & ~IgnoreFlags.IntertDate;
             }
+            OnPropertyChanged("IgnoreFlags");
 		}
 
 		private enum CreateRoutesState

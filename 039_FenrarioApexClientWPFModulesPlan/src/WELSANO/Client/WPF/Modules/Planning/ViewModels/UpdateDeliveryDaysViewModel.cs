@@ -182,6 +182,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
             _updateLocationsDeliveryDaysPreview = _updateDeliveryDaysService.CreateUpdateDeliveryDaysPreview(recurringOrders);
             UpdateLocationDeliveryDaysPreviewCount = _updateLocationsDeliveryDaysPreview.Count;
             UpdateLocationsDeliveryDaysPreview = new ObservableCollection<UpdateLocationDeliveryDaysPreview>(_updateLocationsDeliveryDaysPreview);
+            OnPropertyChanged("UpdateLocationsDeliveryDaysPreview");
         }
 
         protected override bool CanClose(object dialogView)

@@ -80,7 +80,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Views.Resources {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Cycle Week.
+        ///   Looks up a localized string similar to Cycle Week {0}.
         /// </summary>
         internal static string CycleWeekCaption {
             get {

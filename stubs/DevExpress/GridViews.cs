@@ -521,6 +521,8 @@ namespace DevExpress.Xpf.Grid
 	{
 		public static readonly DependencyProperty ChildNodesPathProperty = Dp.Register<TreeListView, string>("ChildNodesPath");
 		public static readonly DependencyProperty TreeDerivationModeProperty = Dp.Register<TreeListView, string>("TreeDerivationMode");
+		public static readonly DependencyProperty KeyFieldNameProperty = Dp.Register<TreeListView, string>("KeyFieldName");
+		public static readonly DependencyProperty ParentFieldNameProperty = Dp.Register<TreeListView, string>("ParentFieldName");
 
 		public TreeListView()
 		{
@@ -530,6 +532,12 @@ namespace DevExpress.Xpf.Grid
 		public List<TreeListNode> Nodes { get; }
 
 		public string ChildNodesPath { get { return (string)GetValue(ChildNodesPathProperty); } set { SetValue(ChildNodesPathProperty, value); } }
+
+		/// <summary>The field of a row that holds its key; with ParentFieldName the rows form a tree by their parents' keys.</summary>
+		public string KeyFieldName { get { return (string)GetValue(KeyFieldNameProperty); } set { SetValue(KeyFieldNameProperty, value); } }
+
+		/// <summary>The field of a row that holds its parent's key; a row whose parent key is no row's key is a root.</summary>
+		public string ParentFieldName { get { return (string)GetValue(ParentFieldNameProperty); } set { SetValue(ParentFieldNameProperty, value); } }
 
 		public void ExpandAllNodes()
 		{
@@ -542,8 +550,31 @@ namespace DevExpress.Xpf.Grid
 			Nodes.Clear();
 			if (DataControl == null || DataControl.ItemsSource == null)
 				return;
+			if (!string.IsNullOrEmpty(KeyFieldName) && !string.IsNullOrEmpty(ParentFieldName))
+			{
+				List<object> rows = DataControl.ItemsSource.Cast<object>().ToList();
+				List<object> keys = rows.Select(r => GetField(r, KeyFieldName)).ToList();
+				foreach (object row in rows.Where(r => !keys.Contains(GetField(r, ParentFieldName))))
+					Nodes.Add(BuildNode(row, rows));
+				return;
+			}
 			foreach (object item in DataControl.ItemsSource)
 				Nodes.Add(BuildNode(item));
+		}
+
+		private TreeListNode BuildNode(object row, List<object> rows)
+		{
+			TreeListNode node = new TreeListNode(row);
+			object key = GetField(row, KeyFieldName);
+			foreach (object child in rows.Where(r => key != null && r != row && Equals(GetField(r, ParentFieldName), key)))
+				node.Nodes.Add(BuildNode(child, rows));
+			return node;
+		}
+
+		private static object GetField(object row, string field)
+		{
+			PropertyDescriptor property = row == null ? null : TypeDescriptor.GetProperties(row)[field];
+			return property == null ? null : property.GetValue(row);
 		}
 
 		private TreeListNode BuildNode(object item)

@@ -18,7 +18,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
     [DebuggerStepThrough]
     [GeneratedCode("System.Runtime.Serialization", "4.0.0.0")]
     [DataContract(Name = "EquipmentType", Namespace = "http://fenrario.com/apex/DataContracts/")]
-    public class EquipmentType : VisibleInMultipleRegionsAggregateRootEntity, IStandardDescribableEntity
+    public class EquipmentType : VisibleInMultipleRegionsAggregateRootEntity, IStandardDescribableEntity, IEntityTypeAttributesAware
     {
         [OptionalField]
         private double AdjustServiceTimePercentField;

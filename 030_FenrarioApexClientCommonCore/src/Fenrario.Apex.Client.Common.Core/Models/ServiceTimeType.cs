@@ -16,7 +16,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
     [DebuggerStepThrough]
     [GeneratedCode("System.Runtime.Serialization", "4.0.0.0")]
     [DataContract(Name = "ServiceTimeType", Namespace = "http://fenrario.com/apex/DataContracts/")]
-    public class ServiceTimeType : VisibleInMultipleRegionsAggregateRootEntity, IStandardDescribableEntity
+    public class ServiceTimeType : VisibleInMultipleRegionsAggregateRootEntity, IStandardDescribableEntity, IEntityTypeAttributesAware
     {
         [OptionalField]
         private Color ColorField;

@@ -14,7 +14,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
     [DebuggerStepThrough]
     [GeneratedCode("System.Runtime.Serialization", "4.0.0.0")]
     [DataContract(Name = "WorkerType", Namespace = "http://fenrario.com/apex/DataContracts/")]
-    public class WorkerType : VisibleInMultipleRegionsAggregateRootEntity, IStandardDescribableEntity
+    public class WorkerType : VisibleInMultipleRegionsAggregateRootEntity, IStandardDescribableEntity, IEntityTypeAttributesAware
     {
         [OptionalField]
         private bool AllowLaunchOMMInRNMField;

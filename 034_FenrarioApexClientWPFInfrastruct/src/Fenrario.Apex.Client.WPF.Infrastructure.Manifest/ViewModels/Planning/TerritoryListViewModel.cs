@@ -72,9 +72,9 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.Planning
                 }
                 else
                 {
+                    AddCannedViewConfiguration(DefaultViewConfigurationKey);
                     ActiveViewConfiguration =
                         GetDefaultCannedViewConfiguration();
-                    AddCannedViewConfiguration(ActiveViewConfiguration.Key);
                 }
             }
         }

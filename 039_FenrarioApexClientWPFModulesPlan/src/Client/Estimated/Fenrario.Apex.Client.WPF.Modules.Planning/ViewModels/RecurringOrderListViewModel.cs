@@ -208,8 +208,8 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
 					}
 					else
 					{
+                        AddCannedViewConfiguration(DefaultViewConfigurationKey, null, null);
                         ActiveViewConfiguration = GetDefaultCannedViewConfiguration();
-                        AddCannedViewConfiguration(ActiveViewConfiguration.Key, null, null);
                     }
 				}
 			}

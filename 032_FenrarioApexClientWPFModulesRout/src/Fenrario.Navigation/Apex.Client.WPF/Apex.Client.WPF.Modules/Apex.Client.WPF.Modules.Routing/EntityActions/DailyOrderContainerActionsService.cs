@@ -86,6 +86,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing.EntityActions
 
       #endregion
 
+      menuItems = menuItems.Distinct().ToList();
       return menuItems;
     }
 

@@ -67,6 +67,18 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Routing.Views
         #endregion
 
         /// <summary>
+        /// Gets called when the selection changes of the route template sets list.
+        /// </summary>
+        void RouteTemplateSetsSelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            ViewModel.SelectedRouteTemplateSets.Clear();
+            foreach (var selectedItem in ConsideredRouteTemplateSetsList.SelectedItems)
+            {
+                ViewModel.SelectedRouteTemplateSets.Add((RouteTemplateSet)selectedItem);
+            }
+        }
+
+        /// <summary>
         /// Sets up the views after the data context is set and changes.
         /// </summary>
         void SuggestRouteTemplateSelectedRouteTemplatesView_DataContextChanged(object sender, DependencyPropertyChangedEventArgs e)

@@ -49,5 +49,20 @@ namespace Fenrario.Apex.Client.Tests.ModulesPlanning
 			Assert.False(viewModel.IsProcessing);
 			Assert.StartsWith("Error: ", viewModel.StatusMessage);
 		}
+
+		[Fact]
+		public void TheAdvancedSelectionShowsTheAccountsWhenItOpens()
+		{
+			_setup.Container.RegisterInstance(PassEditors.Cache(new Account { EntityKey = 9 }));
+			var viewModel = new TransferSessionAdvancedViewModel(new CustomLogger(), _setup.Container)
+				{ RecurringOrdersViewModel = (IEntityListViewModel<RecurringOrder>)(object)ServiceDouble<IEntityListViewModel<RecurringOrder>>.Create(out _) };
+			var changed = new List<string>();
+			viewModel.PropertyChanged += (sender, e) => changed.Add(e.PropertyName);
+
+			viewModel.Populate(new List<Territory>(), null, null);
+
+			Assert.Contains("AccountsCollection", changed);
+			Assert.Equal(9, viewModel.AccountsCollection.Single().EntityKey);
+		}
 	}
 }

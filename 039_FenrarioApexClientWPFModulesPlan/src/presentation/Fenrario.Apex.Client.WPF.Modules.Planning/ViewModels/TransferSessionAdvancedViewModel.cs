@@ -242,6 +242,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
             }
 
             _accountsCollection = new ObservableCollection<Account>(accountCache.Cache);
+            OnPropertyChanged("AccountsCollection");
             #endregion
         }
 

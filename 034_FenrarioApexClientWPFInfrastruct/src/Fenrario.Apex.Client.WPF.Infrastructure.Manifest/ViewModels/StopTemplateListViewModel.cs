@@ -17,6 +17,7 @@ using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Persistence;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Tools;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Events;
+using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Resources;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Events;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
@@ -37,6 +38,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
 
         private RouteTemplateDataStore _dataStore;
         private bool _isInitialized;
+        private readonly IManifestContextMenuActions<StopTemplate> _entityActions;
 
         #endregion
 
@@ -52,6 +54,13 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
         {
             Entities = new ObservableCollectionEx<ServiceableStopTemplate>();
             RefreshItemsCommand = new DelegateCommandEx(() => Refresh(), () => DataStore != null, customLogger);
+            _entityActions = container.Resolve<IManifestContextMenuActions<StopTemplate>>();
+            NewItemCommand = CreateEntityActionCommand(_entityActions.NewEntitiesCommand, customLogger);
+            EditSelectedItemsCommand = CreateEntityActionCommand(_entityActions.EditEntitiesCommand, customLogger);
+            OpenSelectedItemCommand = EditSelectedItemsCommand;
+            ReplaceSelectedItemsCommand = CreateEntityActionCommand(null, customLogger);
+            DeleteSelectedItemsCommand = CreateEntityActionCommand(_entityActions.DeleteEntitiesCommand, customLogger);
+            CloneSelectedItemsCommand = CreateEntityActionCommand(_entityActions.CloneEntitiesCommand, customLogger);
             ShowEntityActionButtons = true;
             AllowExport = true;
             ShowViewConfigurationSelector = true;
@@ -250,6 +259,28 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
         }
 
         #endregion
+
+        /// <summary>
+        /// A command that runs the stop template action on the selected stop templates, as the entity lists run their entity actions;
+        /// with no action for stop templates, it can't execute.
+        /// </summary>
+        private ICommand CreateEntityActionCommand(ICommand entityActionCommand, ICustomLogger customLogger)
+        {
+            if (entityActionCommand == null)
+            {
+                return new DelegateCommandEx(() => { }, () => false, customLogger);
+            }
+
+            return new DelegateCommandEx(
+                () => { InitializeEntityActions(); entityActionCommand.Execute(null); },
+                () => { InitializeEntityActions(); return entityActionCommand.CanExecute(null); },
+                customLogger);
+        }
+
+        private void InitializeEntityActions()
+        {
+            _entityActions.InitializeCommands(SelectedItems.Cast<StopTemplate>().ToList(), FocusedItem);
+        }
 
         private void HandleDataTreeUpdatedEvent(object o)
         {

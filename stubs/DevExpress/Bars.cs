@@ -519,14 +519,23 @@ namespace DevExpress.Xpf.Bars
 	{
 		public BarItemLink Add(BarItem item)
 		{
-			BarItemLink link = new BarItemLink { Item = item };
+			BarItemLink link = CreateLink(item);
 			Add(link);
 			return link;
 		}
 
 		public void Insert(int index, BarItem item)
 		{
-			Insert(index, new BarItemLink { Item = item });
+			Insert(index, CreateLink(item));
+		}
+
+		// The link of the item's kind, carrying the item's name, as the callers look links up by kind and name.
+		private static BarItemLink CreateLink(BarItem item)
+		{
+			BarItemLink link = item is BarButtonItem ? new BarButtonItemLink() : item is BarStaticItem ? new BarStaticItemLink() : new BarItemLink();
+			link.Item = item;
+			link.BarItemName = item?.Name;
+			return link;
 		}
 
 		public bool Contains(BarItem item)

@@ -429,6 +429,10 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
                 }
                 ViewConfigurationIsShared = value.IsShared;
                 OnPropertyChanged("ViewConfiguration");
+                OnPropertyChanged("ViewConfigurationName");
+                OnPropertyChanged("AllowIdentifierEdit");
+                OnPropertyChanged("IsEnterpriseDefault");
+                OnPropertyChanged("CanManageEnterpriseView");
                 HasUnsavedChanges = false;
             }
         }

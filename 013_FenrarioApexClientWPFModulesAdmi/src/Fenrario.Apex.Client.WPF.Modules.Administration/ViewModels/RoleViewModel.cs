@@ -1406,7 +1406,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
         {
             base.Populate(item, editState, null);
 
-            if (editState == EntityEditState.New)
+            if (editState == EntityEditState.Existing)
             {
                 Identifier = item.Identifier ?? string.Empty;
             }

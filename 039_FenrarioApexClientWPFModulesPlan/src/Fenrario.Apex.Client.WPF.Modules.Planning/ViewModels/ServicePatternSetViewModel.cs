@@ -148,7 +148,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
                                       Collection<ServicePatternSet> existingEntities)
         {
             base.Populate(item, editState, null);
-            if (editState == EntityEditState.New)
+            if (editState == EntityEditState.Existing)
             {
                 Identifier = item.Identifier ?? string.Empty;
             }

@@ -78,7 +78,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
         {
             base.Populate(item, editState, null);
 
-            if (editState == EntityEditState.New)
+            if (editState == EntityEditState.Existing)
                 Identifier = item.Identifier ?? string.Empty;
             else
                 Identifier = string.Empty;

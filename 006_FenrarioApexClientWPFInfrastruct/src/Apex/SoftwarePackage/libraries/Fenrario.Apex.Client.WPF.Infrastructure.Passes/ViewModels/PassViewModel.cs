@@ -73,7 +73,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Passes.ViewModels
         {
             base.Populate(item, editState, existingEntities);
 
-            if (editState == EntityEditState.New)
+            if (editState == EntityEditState.Existing)
                 Identifier = item.Identifier ?? string.Empty;
             else
                 Identifier = string.Empty;

@@ -57,11 +57,7 @@ namespace Fenrario.Apex.Client.Tests.InfrastructurePresentation
 			container.RegisterInstance<ISearchService>(null);
 			container.RegisterInstance<IAggregateRootEntityActions<Trailer>>(null);
 
-			var persisted = new ServerPersistableDataService(container, events, new CustomLogger(), null, null);
-			// The caches as PopulateCaches leaves them when nothing was saved (it fills them through WPF's dispatcher).
-			foreach (string cache in new[] { "_userPersistableDataCache", "_sharedPersistableDataCache" })
-				typeof(ServerPersistableDataService).GetField(cache, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-					.SetValue(persisted, new List<ServerPersistableData>());
+			var persisted = NothingSaved(container, events);
 			container.RegisterInstance(persisted);
 			container.RegisterInstance(persisted.RetrieveUserPersistableData<PresentationPersistableSettings>());
 
@@ -70,6 +66,17 @@ namespace Fenrario.Apex.Client.Tests.InfrastructurePresentation
 				ConfigurableViewSettings = new ConfigurableListViewSettings { ViewConfigurationDictionary = new Dictionary<string, Guid>() }
 			};
 			return new TrailerList(_trailers, persisted, events, container, coreSettings);
+		}
+
+		/// <summary>The user's saved settings where nothing was saved yet.</summary>
+		internal static ServerPersistableDataService NothingSaved(IUnityContainer container, IEventAggregator events)
+		{
+			var persisted = new ServerPersistableDataService(container, events, new CustomLogger(), null, null);
+			// The caches as PopulateCaches leaves them when nothing was saved (it fills them through WPF's dispatcher).
+			foreach (string cache in new[] { "_userPersistableDataCache", "_sharedPersistableDataCache" })
+				typeof(ServerPersistableDataService).GetField(cache, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+					.SetValue(persisted, new List<ServerPersistableData>());
+			return persisted;
 		}
 
 		private static EntityViewConfiguration<Trailer> View(string name, params SimpleExpressionBase[] expressions)

@@ -29,11 +29,7 @@ namespace Fenrario.Apex.Client.Tests.InfrastructureManifest
 			IUnityContainer container = UnityLocator.NewContainer();
 			var events = new EventAggregator();
 			container.RegisterType<ICustomLogger, CustomLogger>();
-			var persisted = new ServerPersistableDataService(container, events, new CustomLogger(), null, null);
-			// The caches as PopulateCaches leaves them when nothing was saved (it fills them through WPF's dispatcher).
-			foreach (string cache in new[] { "_userPersistableDataCache", "_sharedPersistableDataCache" })
-				typeof(ServerPersistableDataService).GetField(cache, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-					.SetValue(persisted, new List<ServerPersistableData>());
+			var persisted = InfrastructurePresentation.EntityListViewModelTests.NothingSaved(container, events);
 			container.RegisterInstance(persisted.RetrieveUserPersistableData<PresentationPersistableSettings>());
 			var templates = ServiceDouble<IRouteTemplateManipulationService>.Create(out var templateService);
 			ServiceDouble<IUserMessageService>.Create(out var messages);

@@ -84,5 +84,14 @@ namespace Fenrario.Apex.Client.Tests.InfrastructureManifest
 			Assert.Equal(Start.AddHours(7.5), actuals.CompleteTime);
 			Assert.Equal(45, actuals.DistanceToDestination.Value);
 		}
+
+		[Fact]
+		public void TheQuantitiesOfADepotStopAreNotEdited()
+		{
+			// Each row of the actuals grid hands its stop to the quantity button; only a serviceable stop's quantities are edited.
+			var depotStop = (StopActuals)RuntimeHelpers.GetUninitializedObject(typeof(StopActuals));
+
+			Assert.False(_viewModel.EditQuantitiesCommand.CanExecute(depotStop));
+		}
 	}
 }

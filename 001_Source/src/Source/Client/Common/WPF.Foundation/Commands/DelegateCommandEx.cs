@@ -165,7 +165,7 @@ namespace Fenrario.Apex.Client.WPF.Foundation.Commands
 
         private static T ToParameter(object parameter)
         {
-            return parameter == null ? default(T) : (T)parameter;
+            return parameter is T value ? value : default(T);
         }
 
         #endregion

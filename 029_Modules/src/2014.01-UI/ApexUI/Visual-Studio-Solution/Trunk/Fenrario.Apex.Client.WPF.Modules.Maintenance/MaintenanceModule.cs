@@ -238,6 +238,10 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance
             _container.RegisterType<IEntityView<LayoverLocationOpenCloseDetail>, LayoverLocationOpenCloseDetailEditView>();
             _container.RegisterType<EntityPropertyDescriptorList<LayoverLocationOpenCloseDetail>, LayoverLocationOpenCloseDetailPropertyDescriptorList>();
             _container.RegisterType<IEntityDetailListViewModel<LayoverLocationOpenCloseDetail>, EntityDetailListViewModel<LayoverLocationOpenCloseDetail>>();
+
+            _container.RegisterType<IEntityViewModel<LayoverLocationServiceTimeDetail>, ServiceTimeDetailViewModel<LayoverLocationServiceTimeDetail>>();
+            _container.RegisterType<IEntityView<LayoverLocationServiceTimeDetail>, ServiceTimeDetailEditView<LayoverLocationServiceTimeDetail>>();
+            _container.RegisterType<EntityPropertyDescriptorList<LayoverLocationServiceTimeDetail>, ServiceTimeDetailPropertyDescriptorList<LayoverLocationServiceTimeDetail>>();
             #endregion
 
             #region ServiceLocationCategory

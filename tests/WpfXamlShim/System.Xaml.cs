@@ -7,4 +7,10 @@ namespace System.Windows.Markup
 
 		void InitializeComponent();
 	}
+
+	/// <summary>The base of the markup extensions that the views' XAML uses.</summary>
+	public abstract class MarkupExtension
+	{
+		public abstract object ProvideValue(IServiceProvider serviceProvider);
+	}
 }

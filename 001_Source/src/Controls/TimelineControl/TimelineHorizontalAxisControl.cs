@@ -64,7 +64,7 @@ namespace Fenrario.Apex.Client.WPF.Foundation.Controls.TimelineControl
             DependencyProperty.Register(
                 "ShowDateLabels", typeof(bool),
                 typeof(TimelineHorizontalAxisControl),
-                new FrameworkPropertyMetadata(true, FrameworkPropertyMetadataOptions.AffectsRender));
+                new FrameworkPropertyMetadata(true, FrameworkPropertyMetadataOptions.AffectsRender | FrameworkPropertyMetadataOptions.AffectsMeasure));
 
         public static readonly DependencyProperty DateLabelPositionProperty =
             DependencyProperty.Register(

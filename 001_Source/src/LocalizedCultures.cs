@@ -60,7 +60,7 @@ namespace Fenrario.Apex.Client.WPF.Foundation
 				string cultureNameInResources = ResourceManager.GetString(CultureNameResourceString, CultureInfo.GetCultureInfo(cultureInfo.Name));
 				if (cultureNameInResources == null)
 				{
-					return;
+					continue;
 				}
 
 				if (string.Compare(cultureNameInResources, cultureInfo.Name, true) == 0)

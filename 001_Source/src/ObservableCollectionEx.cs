@@ -316,7 +316,7 @@ namespace Fenrario.Apex.Client.WPF.Foundation
 					}
 					else
 					{
-						collectionChangedArgs = new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Replace, addedItems, removedItems);
+						collectionChangedArgs = new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Reset);
 					}
 
 					RaiseCollectionChanged(collectionChangedArgs);

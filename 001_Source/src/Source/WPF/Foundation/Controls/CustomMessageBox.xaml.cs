@@ -57,6 +57,7 @@ namespace Fenrario.Apex.Client.WPF.Foundation.Controls
                                 : FlowDirection.LeftToRight;
 
             Application.Current.Activated += Application_Activated;
+            Closed += (sender, e) => Application.Current.Activated -= Application_Activated;
         }
 
         #endregion

@@ -43,12 +43,13 @@ namespace Fenrario.Apex.Client.WPF.Foundation.Controls
             foreach (var screen in Screen.AllScreens)
             {
                 var bounds = screen.Bounds;
-                width = bounds.Width;
-                height = bounds.Height;
-                screenLeft = bounds.X;
-                screenTop = bounds.Y;
+                var scale = SystemParameters.PrimaryScreenWidth / Screen.PrimaryScreen.Bounds.Width;
+                width = bounds.Width * scale;
+                height = bounds.Height * scale;
+                screenLeft = bounds.X * scale;
+                screenTop = bounds.Y * scale;
 
-                if (left <= screenLeft + width)
+                if (left >= screenLeft && left <= screenLeft + width && top >= screenTop && top <= screenTop + height)
                 {
                     screenFound = true;
                     break;

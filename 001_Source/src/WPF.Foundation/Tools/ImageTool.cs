@@ -59,11 +59,18 @@ namespace Fenrario.Apex.Client.WPF.Foundation.Tools
         /// <returns>Bitmap</returns>
         public static Bitmap BitmapSourceToBitmap(BitmapSource source)
         {
+            source = new FormatConvertedBitmap(source, PixelFormats.Pbgra32, null, 0);
             Bitmap bmp = new Bitmap(source.PixelWidth, source.PixelHeight, System.Drawing.Imaging.PixelFormat.Format32bppPArgb);
             BitmapData data = bmp.LockBits(new System.Drawing.Rectangle(System.Drawing.Point.Empty, bmp.Size),
                 ImageLockMode.WriteOnly, System.Drawing.Imaging.PixelFormat.Format32bppPArgb);
-            source.CopyPixels(Int32Rect.Empty, data.Scan0, data.Height * data.Stride, data.Stride);
-            bmp.UnlockBits(data);
+            try
+            {
+                source.CopyPixels(Int32Rect.Empty, data.Scan0, data.Height * data.Stride, data.Stride);
+            }
+            finally
+            {
+                bmp.UnlockBits(data);
+            }
             return bmp;
         }
 
@@ -86,7 +93,7 @@ namespace Fenrario.Apex.Client.WPF.Foundation.Tools
 
         public static BitmapSource ReplaceBitmapColor(this BitmapSource bitmap, System.Windows.Media.Color originalColor, System.Windows.Media.Color newColor)
         {
-            WriteableBitmap writeableBp = new WriteableBitmap(bitmap.Clone());
+            WriteableBitmap writeableBp = new WriteableBitmap(new FormatConvertedBitmap(bitmap.Clone(), PixelFormats.Bgra32, null, 0));
 
             int size = writeableBp.PixelHeight * writeableBp.PixelWidth;
 

@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
+using System.Threading.Tasks;
 using System.Windows;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
@@ -45,7 +46,7 @@ namespace Fenrario.Apex.Client.WPF.Foundation.Tools
                             progressBarViewModel.ProgressValue = e.ProgressPercentage / 100.0;
                         });
                     }
-                    client.DownloadFileTaskAsync(new Uri(url), installerPath).Wait();
+                    Task.Run(() => client.DownloadFileTaskAsync(new Uri(url), installerPath)).Wait();
                 }
 
                 logger.LogInfo(string.Format("Running installer {0} {1}", installerPath, parameters));

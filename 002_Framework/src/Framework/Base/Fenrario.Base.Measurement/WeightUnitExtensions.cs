@@ -8,7 +8,7 @@ namespace Fenrario.Base.Measurement
 
         private const double _defaultScaleFactor = 1;
         private const double _kilogramsToPoundsScaleFactor = 2.2046226218487758072297380134491; /* This is correct! */
-        private const double _tonsToPoundsScaleFactor      = 907.185;
+        private const double _tonsToPoundsScaleFactor      = 907.185 * _kilogramsToPoundsScaleFactor;
         private const double _netTonsToPoundsScaleFactor   = 2000;
         private const double _metricTonsToPoundsScaleFactor = 1000 * _kilogramsToPoundsScaleFactor;
         private const double _ounceToPoundsScaleFactor = 1.0 / 16;

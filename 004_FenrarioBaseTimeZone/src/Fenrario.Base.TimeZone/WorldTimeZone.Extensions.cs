@@ -21,6 +21,11 @@ namespace Fenrario.Base.TimeZone
             string lcTimeZoneIdentifier = timeZoneIdentifier.ToLower();
             WorldTimeZone? rval = null;
 
+            if (_utcAttribute.TimeZoneIdentifier.ToLower() == lcTimeZoneIdentifier)
+            {
+                return _utcAttribute.WorldTimeZone;
+            }
+
             foreach (var attribute in _attributes)
             {
                 if (attribute?.TimeZoneIdentifier.ToLower() == lcTimeZoneIdentifier)
@@ -375,6 +380,9 @@ namespace Fenrario.Base.TimeZone
         /// </summary>
         public static string ToAbbreviation(this WorldTimeZone timeZone, bool isInDaylightSavings = false, string cultureName = null)
         {
+            CultureInfo previousUICulture = Thread.CurrentThread.CurrentUICulture;
+            try
+            {
             if (!string.IsNullOrEmpty(cultureName) && Thread.CurrentThread.CurrentCulture.Name != cultureName)
             {
                 Thread.CurrentThread.CurrentUICulture = new CultureInfo(cultureName);
@@ -389,6 +397,11 @@ namespace Fenrario.Base.TimeZone
             else
             {
                 return attrib.StandardAbbreviation;
+            }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentUICulture = previousUICulture;
             }
         }
 

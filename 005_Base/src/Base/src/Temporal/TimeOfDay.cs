@@ -91,6 +91,8 @@ namespace Fenrario.Base.Temporal
 
         public string ToString(string customFormat)
         {
+            if (!IsValid)
+                return string.Empty;
             var fakeDate = new DateTime(1, 1, 1, Hour, Minute, Second, Millisecond, DateTimeKind.Unspecified);
             return fakeDate.ToString(customFormat, DateTimeFormatInfo.InvariantInfo);
         }
@@ -98,6 +100,8 @@ namespace Fenrario.Base.Temporal
         public string ToString(bool use12HourFormat, bool showMinutesWhenZero, bool showSecondsWhenZero,
             bool includeAmPmDesignator)
         {
+            if (!IsValid)
+                return string.Empty;
             var format = use12HourFormat
                 ? "h"
                 : "H";

@@ -146,8 +146,10 @@ namespace Fenrario.Base.Temporal
             get
             {
                 var today = DateTime.Now;
-                var date = new DateTime(today.Year, today.Month, today.Day, Hour, Minute, Second);
+                var date = new DateTime(today.Year, today.Month, today.Day, Hour, Minute, Second, Millisecond);
                 var daysDiff = ((int)DayOfWeek - (int)today.DayOfWeek + 7) % 7;
+                if (daysDiff == 0 && date < today)
+                    daysDiff = 7;
                 return date.AddDays(daysDiff);
             }
         }

@@ -48,7 +48,7 @@ namespace Fenrario.Base.Temporal
 
 		public bool Spans(TimeOfWeek timeOfWeek)
 		{
-			if (_endTime < _startTime)
+			if (_endTime <= _startTime)
 			{
 				//if the time falls on or after the begin time on a given week day OR
 				// the time falls before the end time on a given day

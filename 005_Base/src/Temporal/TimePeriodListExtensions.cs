@@ -47,7 +47,7 @@ namespace Fenrario.Base.Temporal
 			while (index < components.Count)
 			{
 				TimePeriodComponent component = components[index];
-				if (startsMinusEnds > 0)
+				if (startsMinusEnds > 0 && components[index - 1].ElapsedMilliseconds != component.ElapsedMilliseconds)
 				{
 					int startTime = components[index - 1].ElapsedMilliseconds;
 					if (startTime >= TimeConstants.MillisecondsPerDay)

@@ -252,7 +252,7 @@ namespace Fenrario.Base.Temporal
         {
             try
             {
-                String value = reader.ReadString();
+                String value = reader.ReadElementContentAsString();
 
                 _value = (DateTime)Date.ParseExact(value, _formatString, DateTimeFormatInfo.InvariantInfo);
             }

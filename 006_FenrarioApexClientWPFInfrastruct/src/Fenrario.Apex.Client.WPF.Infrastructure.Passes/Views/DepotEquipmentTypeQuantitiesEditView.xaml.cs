@@ -141,7 +141,12 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Passes.Views
             var handles = new List<int>();
             foreach (var equipmentType in ViewModel.SelectedEquipmentTypes)
             {
-                var index = ViewModel.SelectedEquipmentTypes.IndexOf(equipmentType);
+                var items = _equipmentTypeGridControl.ItemsSource as System.Collections.IList;
+                var index = items != null ? items.IndexOf(equipmentType) : -1;
+                if (index < 0)
+                {
+                    continue;
+                }
                 var rowHandle = _equipmentTypeGridControl.GetRowHandleByListIndex(index);
                 handles.Add(rowHandle);
             }

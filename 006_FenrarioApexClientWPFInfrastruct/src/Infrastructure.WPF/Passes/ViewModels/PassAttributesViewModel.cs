@@ -1873,6 +1873,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Passes.ViewModels
                 int targetIndex = DepotEquipmentTypeQuantities.IndexOf(targetItem);
 
                 var draggedItems = dropObject.DropData as List<DepotEquipmentTypeQuantity>;
+                int draggedAboveTarget = draggedItems.Count(d => DepotEquipmentTypeQuantities.IndexOf(d) >= 0 && DepotEquipmentTypeQuantities.IndexOf(d) < targetIndex);
 
                 // REMOVE DRAGGED ITEMS
                 foreach (DepotEquipmentTypeQuantity dragged in draggedItems)
@@ -1883,7 +1884,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Passes.ViewModels
                 int newTargetIndex = DepotEquipmentTypeQuantities.IndexOf(targetItem);
                 if (newTargetIndex < 0 || newTargetIndex > (DepotEquipmentTypeQuantities.Count - 1))
                 {
-                    newTargetIndex = targetIndex;
+                    newTargetIndex = targetIndex - draggedAboveTarget;
                 }
 
                 // ADD ITEMS BACK IN RIGHT POSITION
@@ -1906,7 +1907,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Passes.ViewModels
                             DepotEquipmentTypeQuantities.Add(dragged);
                         }
                     }
-                    else if (newTargetIndex == targetIndex && draggedItems.Contains(targetItem))
+                    else if (draggedItems.Contains(targetItem))
                     {
                         draggedItems.Reverse();
 

@@ -266,7 +266,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Passes.ViewModels
 
             foreach (var item in ExistingQuantities)
             {
-                if (item.DepotEntityKey == SelectedDepot.EntityKey)
+                if (SelectedDepot != null && item.DepotEntityKey == SelectedDepot.EntityKey)
                 {
                     removeType = AvailableEquipmentTypes.FirstOrDefault(t => t.EntityKey == item.EquipmentTypeEntityKey);
                     AvailableEquipmentTypes.Remove(removeType);
@@ -314,6 +314,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Passes.ViewModels
             }
 
             UpdateAvailableEquipmentTypesList();
+
+            SelectedEquipmentTypes.Clear();
 
             if (AvailableEquipmentTypes.Count > 0)
             {

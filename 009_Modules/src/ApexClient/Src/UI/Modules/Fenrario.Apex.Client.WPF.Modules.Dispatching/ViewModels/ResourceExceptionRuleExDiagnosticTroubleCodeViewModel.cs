@@ -832,6 +832,15 @@ namespace Fenrario.Apex.Client.WPF.Modules.Dispatching.ViewModels
                     return node;
                 }
             }
+            if (root.Key is DiagnosticTroubleCodeClassification)
+            {
+                var parentLabel = root.Key.ToString();
+                var childLabel = classification.ToString();
+                if (childLabel.Length > parentLabel.Length && childLabel.StartsWith(parentLabel, StringComparison.Ordinal))
+                {
+                    return root;
+                }
+            }
             return null;
         }
 

@@ -30,7 +30,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Dispatching.EntityActions
 
         protected override bool EditEntitiesCanExecute()
         {
-            return true;
+            return TargetEntities.Count() == 1;
         }
 
         protected override bool CloneEntitiesCanExecute()

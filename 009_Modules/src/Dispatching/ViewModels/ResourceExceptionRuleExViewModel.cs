@@ -1323,7 +1323,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Dispatching.ViewModels
         /// <returns> Returns a value indicating whether or not the user can navigate to the next page in the tool.</returns>
         private bool CanNavigateNext()
         {
-            return (CurrentPage != ResourceExceptionRuleExWizardPage.ParameterGroupPage) || (SelectedParameterGroupItem == null) || (SelectedParameterGroupItem.IsAllowed);
+            return (CurrentPage != ResourceExceptionRuleExWizardPage.ParameterGroupPage) || (SelectedParameterGroupItem != null && SelectedParameterGroupItem.IsAllowed);
         }
 
         /// <summary>

@@ -51,17 +51,29 @@ namespace Fenrario.Base.IO
 				}
 				else
 				{
+					var sourceRoot = document.SelectSingleNode(rootPath);
 					foreach (XmlNode node in document.SelectNodes(string.Format("{0}//*",rootPath)))
 					{
-						if (possiblyModifiedDocument.SelectSingleNode(string.Format("{0}//{1}", rootPath, node.Name)) == null)
+						if (possiblyModifiedDocument.SelectSingleNode(rootPath + GetRelativePath(node, sourceRoot)) == null)
 						{
+							XmlNode destinationParent = possiblyModifiedDocument.SelectSingleNode(rootPath + GetRelativePath(node.ParentNode, sourceRoot));
 							XmlNode destinationNode = possiblyModifiedDocument.ImportNode(node, true);
-							parentOfPossiblyModifiedDocument.AppendChild(destinationNode);
+							destinationParent.AppendChild(destinationNode);
 						}
 					}
 				}
 			}
 			return possiblyModifiedDocument;
+		}
+
+		static string GetRelativePath(XmlNode node, XmlNode root)
+		{
+			var path=string.Empty;
+			for (var current=node; current!=null && current!=root; current=current.ParentNode)
+			{
+				path="/"+current.Name+path;
+			}
+			return path;
 		}
 
 		static IEnumerable<string> GetDirectoriesWithConfigFiles(string filename, string startingDirectory)

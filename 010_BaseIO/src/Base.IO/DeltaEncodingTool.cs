@@ -547,7 +547,7 @@ namespace Fenrario.Base.IO
 
         /// <summary>
         /// 	Checks if the byte-array has space for writing bitNeeded bits.
-        /// 	_growthSize number of bytes is added if this is not the case
+        /// 	At least _growthSize number of bytes is added if this is not the case
         /// </summary>
         /// <param name="bytes">The byte array to potentially enlarge</param>
         /// <param name="bitIx">The index for the first bit to write</param>
@@ -556,13 +556,13 @@ namespace Fenrario.Base.IO
         {
             if (bytes == null)
             {
-                bytes = new byte[_growthSize];
+                bytes = new byte[Math.Max(_growthSize, (bitIx + bitNeeded) / 8 + 1)];
                 return;
             }
 
             if (bitIx + bitNeeded >= bytes.Length * 8)
             {
-                Array.Resize(ref bytes, bytes.Length + _growthSize);
+                Array.Resize(ref bytes, Math.Max(bytes.Length + _growthSize, (bitIx + bitNeeded) / 8 + 1));
             }
         }
     }

@@ -95,6 +95,11 @@ namespace Fenrario.Base.IO
                     _stream.Seek(fileOffset, SeekOrigin.Begin);
                     unsafe
                     {
+                        if (_size > sizeof(TValue))
+                        {
+                            throw new ArgumentOutOfRangeException("size");
+                        }
+
                         _stream.ReadData(&foundItem, _size);
                     }
                 }
@@ -127,7 +132,7 @@ namespace Fenrario.Base.IO
             }
 
             var index = GetBufferIndex(offset);
-            return index >= 0 && index < _buffer.Length;
+            return (offset - _bufferOffset) % _size == 0 && index >= 0 && index < _buffer.Length;
         }
 
         [MethodImpl(MethodImplOptions.AggressiveInlining)]

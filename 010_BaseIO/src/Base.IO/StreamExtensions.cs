@@ -14,6 +14,11 @@ namespace Fenrario.Base.IO
         public static unsafe void ReadUnmanagedArray<T>(this Stream stream, T[] buffer, int count, uint size)
             where T : unmanaged
         {
+            if (size > sizeof(T))
+            {
+                throw new ArgumentOutOfRangeException(nameof(size));
+            }
+
             fixed (T* values = buffer)
             {
                 for (var i = 0; i < count; i++)

@@ -244,7 +244,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Controls
             {
                 if (SearchHistoryVisible == Visibility.Visible && SearchHistory != null && SearchHistory.Count > 0)
                 {
-                    if (e.Key == Key.Down && SearchHistorySelectedIndex < SearchHistory.Count - 1)
+                    if (e.Key == Key.Down && SearchHistorySelectedIndex < SearchHistoryList.Count() - 1)
                     {
                         SearchHistorySelectedIndex++;
                     }

@@ -65,7 +65,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Controls
                 _useDefaultSettings = proxyPreferences.UseDefaultSettings;
                 if(!(proxyPreferences.URL == null) && proxyPreferences.Port > -1)
                 {                          
-                    var strings = proxyPreferences.URL.Split(new[] { ':', '/' }, StringSplitOptions.RemoveEmptyEntries);
+                    var hostPart = proxyPreferences.URL.Contains("://") ? proxyPreferences.URL.Substring(proxyPreferences.URL.IndexOf("://", StringComparison.Ordinal) + 3) : proxyPreferences.URL;
+                    var strings = hostPart.Split(new[] { ':', '/' }, StringSplitOptions.RemoveEmptyEntries);
                     _proxyUrl = strings.Length > 0 ? strings[0] : _proxyUrl;
                     _proxyPort = proxyPreferences.Port;
                 }

@@ -115,7 +115,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Controls
 		private void PrevKeyDown(object sender, KeyEventArgs e)
 		{
 			// Fix up null text for MaskAllowNullInput
-			bool allSelected = textEdit.SelectionLength == textEdit.Mask.Length;
+			bool allSelected = textEdit.SelectionLength == Mask.Length;
 			bool deleting = e.KeyboardDevice.IsKeyDown(Key.Back) || e.KeyboardDevice.IsKeyDown(Key.Delete);
 			if (allSelected && deleting && MaskAllowNullInput)
 			{
@@ -235,7 +235,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Controls
 		}
 		private void DisplayNumber()
 		{
-			string number = AllowNegativeInput ? string.Format("{0:##00}{1:00}", _hours, _minutes) : string.Format("{0:##00}{1:00}", Math.Abs(_hours), Math.Abs(_minutes));
+			string number = AllowNegativeInput ? string.Format("{0}{1:##00}{2:00}", (_hours < 0 || _minutes < 0) ? "-" : "", Math.Abs(_hours), Math.Abs(_minutes)) : string.Format("{0:##00}{1:00}", Math.Abs(_hours), Math.Abs(_minutes));
 			int tspan = int.Parse(number);
 			textEdit.EditValue = tspan;
 		}

@@ -164,6 +164,10 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Controls
 						{
 							var itemCandidate =
 								d2.ItemContainerGenerator.ContainerFromIndex(i) as FrameworkElement;
+							if (itemCandidate == null)
+							{
+								continue;
+							}
 
 							double candidateY = e.GetPosition(itemCandidate).Y;
 
@@ -337,7 +341,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Controls
 			}
 			ViewModel.SelectedItems.Clear();
 
-			if (e.AddedItems.Count > 0)
+			if (e.AddedItems.Count > 0 || e.RemovedItems.Count > 0)
 			{
 				foreach(var x in selectedItems)
 				{

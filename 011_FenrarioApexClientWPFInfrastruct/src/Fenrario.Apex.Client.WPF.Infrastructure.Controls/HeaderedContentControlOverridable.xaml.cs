@@ -79,7 +79,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Controls
 			//check for a panel in the control - break here for debugging purposes
 			if (senderControl.Content is Panel)
 			{
-				firstChild = (senderControl.Content as Panel).Children[0];
+				firstChild = (senderControl.Content as Panel).Children.Count > 0 ? (senderControl.Content as Panel).Children[0] : null;
 			}
 			else
 			{

@@ -28,7 +28,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Controls
                 var dateTime = DateEditCalendarBase.GetDateTime(button) as DateTime?;
                 if (dateTime != null)
                 {
-                    isEnabled = !IsDateEnabled(dateTime.Value);
+                    isEnabled = IsDateEnabled(dateTime.Value);
                 }
             }
             return isEnabled;

@@ -1644,7 +1644,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Controls
                     bool showSeconds = false;
                     bool showMilliseconds = true;
 
-                    if(columnType == typeof(TimeSpan))
+                    if(columnType == typeof(TimeSpan) || columnType == typeof(TimeSpan?))
                     {
                         if(e.FieldValue != null)
                         {

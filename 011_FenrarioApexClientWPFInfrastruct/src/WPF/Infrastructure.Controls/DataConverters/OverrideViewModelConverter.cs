@@ -22,7 +22,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Controls.DataConverters
                 throw new ArgumentException();
             }
 
-            var originalTimeWindow = (OverrideViewModel)value[0];
+            var originalTimeWindow = value[0] as OverrideViewModel;
 
             if (originalTimeWindow == null || !originalTimeWindow.IsSourceSet)
             {

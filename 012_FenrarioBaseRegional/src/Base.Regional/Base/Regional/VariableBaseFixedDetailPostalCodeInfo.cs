@@ -106,6 +106,10 @@ namespace Fenrario.Base.Regional
             {
                 //extrapolate
                 var basePostalCodeLength = (fullPostalCode.Length - DetailPostalCodeWidth);
+                if (basePostalCodeLength < MinBasePostalCodeWidth)
+                {
+                    return false;
+                }
                 basePostalCode = fullPostalCode.Substring(0, basePostalCodeLength);
                 detailPostalCode = fullPostalCode.Substring(basePostalCodeLength, DetailPostalCodeWidth);
                 return true;

@@ -123,7 +123,7 @@ namespace Fenrario.Base.Regional
 		/// Gets the Armenian static language object.
 		/// </summary>
 		public static Language Armenian { get { return _armenian; } }
-		private static readonly Language _armenian = new Language("ARR", "Armenian");
+		private static readonly Language _armenian = new Language("ARM", "Armenian");
 
 		/// <summary>
 		/// Gets the Assamese static language object.

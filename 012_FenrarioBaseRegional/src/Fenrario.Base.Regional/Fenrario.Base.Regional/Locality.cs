@@ -123,8 +123,14 @@ namespace Fenrario.Base.Regional
             }
             set
             {
-                _fullPostalCode = value;
-                ParsePostalCode(out _basePostalCode, out _detailPostalCode);
+                _fullPostalCode = value ?? string.Empty;
+                if (ParsePostalCode(out _basePostalCode, out _detailPostalCode) == false)
+                {
+                    _fullPostalCode = string.Empty;
+
+                    _basePostalCode = string.Empty;
+                    _detailPostalCode = string.Empty;
+                }
             }
         }
         /// <summary>

@@ -57,7 +57,7 @@ namespace Fenrario.Base.Regional
 
         public bool Equals(NamedPlace namedPlace)
         {
-            return ((this.PlaceName == namedPlace.PlaceName) && (this.PlaceAddress.Equals(namedPlace.PlaceAddress)));
+            return (namedPlace != null) && ((this.PlaceName == namedPlace.PlaceName) && (this.PlaceAddress.Equals(namedPlace.PlaceAddress)));
         }
 
         public override int GetHashCode()

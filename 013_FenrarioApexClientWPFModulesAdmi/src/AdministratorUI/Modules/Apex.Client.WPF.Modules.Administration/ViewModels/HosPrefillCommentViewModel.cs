@@ -322,6 +322,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
                 {
                     _isForOnDuty = value;
                     OnPropertyChanged("IsForOnDuty");
+                    OnPropertyChanged("IsCommentVisible");
                     OnPropertyChanged("IsForDescriptor");
                 }
             }
@@ -342,6 +343,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
                 {
                     _isForOffDuty = value;
                     OnPropertyChanged("IsForOffDuty");
+                    OnPropertyChanged("IsCommentVisible");
                     OnPropertyChanged("IsForDescriptor");
                 }
             }
@@ -362,6 +364,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
                 {
                     _isForSleeperBerth = value;
                     OnPropertyChanged("IsForSleeperBerth");
+                    OnPropertyChanged("IsCommentVisible");
                     OnPropertyChanged("IsForDescriptor");
                 }
             }
@@ -382,6 +385,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
                 {
                     _isForMobileRemarks = value;
                     OnPropertyChanged("IsForMobileRemarks");
+                    OnPropertyChanged("IsCommentVisible");
                     OnPropertyChanged("IsForDescriptor");
                 }
             }
@@ -402,6 +406,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
                 {
                     _isForEditingComments = value;
                     OnPropertyChanged("IsForEditingComments");
+                    OnPropertyChanged("IsCommentVisible");
                     OnPropertyChanged("IsForDescriptor");
                 }
             }

@@ -1120,6 +1120,8 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
                 item.RttVendorSpecified = true;
             }
 
+            item.GeocoderVendor = GeocoderVendor.None;
+            item.GeocoderVendorSpecified = false;
             if (GeocoderVendor != GeocoderVendor.None)
             {
                 item.GeocoderVendor = GeocoderVendor;

@@ -297,6 +297,8 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
             {
                 _jobEntityKey = _regionDataService.DeleteRegionJobEntityKey;
                 RetrieveLastJobStatus();
+                if (_jobInfo == null || (_jobInfo.State != JobState.Created && _jobInfo.State != JobState.Running))
+                    _isProcessing = false;
             }
             else
             {

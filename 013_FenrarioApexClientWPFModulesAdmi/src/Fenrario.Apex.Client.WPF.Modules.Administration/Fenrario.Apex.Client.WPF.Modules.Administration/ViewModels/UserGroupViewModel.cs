@@ -731,6 +731,13 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
             }
             _roleAssignmentViewModel.Populate(assignments);
 
+            IsInsertOnBuiltLayoutEnabled = false;
+            IsRouteDispatchingLayoutEnabled = false;
+            IsRoutePlanningLayoutEnabled = false;
+            IsRouteQueryLayoutEnabled = false;
+            IsRouteTemplatesLayoutEnabled = false;
+            IsStrategicPlanningLayoutEnabled = false;
+
             if (item.ClientSharedPreferenceEntityKeys != null)
             {
                 foreach (EnterpriseManifestLayout layout in _enterpriseManifestLayouts.FindAll(layout => item.ClientSharedPreferenceEntityKeys.Any(key => key == layout.DomainInstance.EntityKey)))

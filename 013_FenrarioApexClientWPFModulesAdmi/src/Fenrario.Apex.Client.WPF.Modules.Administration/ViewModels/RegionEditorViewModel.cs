@@ -222,8 +222,8 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
         {
             IRegionDeleteView _viewDialog = _container.Resolve<IRegionDeleteView>();
             _viewDialog.ViewModel.Populate(CurrentItem);
+            RegionDeleteViewModel._regionDeleted = false;
             RegionTool.AddView(_viewDialog, null);
-            FireCurrentItemDeleted();
 
             // Can't call the CurrentItemDeleted command from within the viewModel in the dialog, because it will close the dialog
             // instead we need to handle it here.

@@ -240,7 +240,6 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
             get
             {
                 var isAllCriticalEventPermissionsSet = this._permissions[0]
-                    .Items.FirstOrDefault(i => i.Title == ProjectResources.AdministrationCaption)
                     .Items.SingleOrDefault(t => t.Title == ProjectResources.CanAccessCriticalEventsCaption)
                     ?.HasPermission;
 
@@ -1445,7 +1444,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
 
             GetPermittedComponents();
 
-            var canAccessCriticalEvents = _permissions[0].Items.FirstOrDefault(i => i.Title == ProjectResources.AdministrationCaption).Items.SingleOrDefault(t => t.Title == ProjectResources.CanAccessCriticalEventsCaption);
+            var canAccessCriticalEvents = _permissions[0].Items.SingleOrDefault(t => t.Title == ProjectResources.CanAccessCriticalEventsCaption);
             if (canAccessCriticalEvents != null)
             {
                 canAccessCriticalEvents.PropertyChanged += this.CanAccessCriticalEvents_PropertyChanged;

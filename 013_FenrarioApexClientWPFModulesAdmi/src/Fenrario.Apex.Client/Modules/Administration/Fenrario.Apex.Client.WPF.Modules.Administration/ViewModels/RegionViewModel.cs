@@ -2803,17 +2803,17 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
 			{
 				if (OriginalSpeedUnit == SpeedUnit.KilometersPerHour)
 				{
-					RestrictedTravelSpeed.Interstate = new Speed(ValidateMinAndMaxSpeed(RestrictedTravelSpeed.Interstate.Value, usersOriginalSpeedUnit).Value, SpeedUnit.MilesPerHour);
+					RestrictedTravelSpeed.Interstate = new Speed(ValidateMinAndMaxSpeed(RestrictedTravelSpeed.Interstate.Value, usersOriginalSpeedUnit) ?? 0, SpeedUnit.MilesPerHour);
 
-					RestrictedTravelSpeed.Primary = new Speed(ValidateMinAndMaxSpeed(RestrictedTravelSpeed.Primary.Value, usersOriginalSpeedUnit).Value, SpeedUnit.MilesPerHour);
+					RestrictedTravelSpeed.Primary = new Speed(ValidateMinAndMaxSpeed(RestrictedTravelSpeed.Primary.Value, usersOriginalSpeedUnit) ?? 0, SpeedUnit.MilesPerHour);
 
-					RestrictedTravelSpeed.Secondary = new Speed(ValidateMinAndMaxSpeed(RestrictedTravelSpeed.Secondary.Value, usersOriginalSpeedUnit).Value, SpeedUnit.MilesPerHour);
+					RestrictedTravelSpeed.Secondary = new Speed(ValidateMinAndMaxSpeed(RestrictedTravelSpeed.Secondary.Value, usersOriginalSpeedUnit) ?? 0, SpeedUnit.MilesPerHour);
 
-					RestrictedTravelSpeed.Local = new Speed(ValidateMinAndMaxSpeed(RestrictedTravelSpeed.Local.Value, usersOriginalSpeedUnit).Value, SpeedUnit.MilesPerHour);
+					RestrictedTravelSpeed.Local = new Speed(ValidateMinAndMaxSpeed(RestrictedTravelSpeed.Local.Value, usersOriginalSpeedUnit) ?? 0, SpeedUnit.MilesPerHour);
 
-					RestrictedTravelSpeed.Ramp = new Speed(ValidateMinAndMaxSpeed(RestrictedTravelSpeed.Ramp.Value, usersOriginalSpeedUnit).Value, SpeedUnit.MilesPerHour);
+					RestrictedTravelSpeed.Ramp = new Speed(ValidateMinAndMaxSpeed(RestrictedTravelSpeed.Ramp.Value, usersOriginalSpeedUnit) ?? 0, SpeedUnit.MilesPerHour);
 
-					RestrictedTravelSpeed.Unpaved = new Speed(ValidateMinAndMaxSpeed(RestrictedTravelSpeed.Unpaved.Value, usersOriginalSpeedUnit).Value, SpeedUnit.MilesPerHour);
+					RestrictedTravelSpeed.Unpaved = new Speed(ValidateMinAndMaxSpeed(RestrictedTravelSpeed.Unpaved.Value, usersOriginalSpeedUnit) ?? 0, SpeedUnit.MilesPerHour);
 				}
 				else
 				{
@@ -4394,6 +4394,10 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
 			var selectedAlerts = new ObservableCollection<T>();
 			foreach (var obj in selectedObjects)
 			{
+				if (!(obj is T))
+				{
+					return false;
+				}
 				selectedAlerts.Add((T)obj);
 			}
 
@@ -4426,7 +4430,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
                 {
                     if (UserPermissions.HasCompliance)
                     {
-                        return string.Format("[a-zA-Z0-9]{{0,{0}}}", MaxLength);
+                        return string.Format("^[a-zA-Z0-9]{{0,{0}}}$", MaxLength);
                     }
 
                     return base.Expression;

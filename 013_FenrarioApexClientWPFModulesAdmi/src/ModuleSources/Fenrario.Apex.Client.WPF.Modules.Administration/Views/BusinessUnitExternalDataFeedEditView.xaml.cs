@@ -36,7 +36,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.Views
         #region Dependency Properties
 
         public static readonly DependencyProperty DataFeedUrlValidatorExpressionProperty =
-            DependencyProperty.Register("DataFeedUrlValidatorExpression", typeof(string), typeof(NullableQuantitiesControl), new UIPropertyMetadata(null));
+            DependencyProperty.Register("DataFeedUrlValidatorExpression", typeof(string), typeof(BusinessUnitExternalDataFeedEditView), new UIPropertyMetadata(null));
 
         #endregion
 

@@ -206,6 +206,8 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels {
         private void RetrieveBusinessUnitsAndRegions() {
             List<BusinessUnit> allBus = _businessUnitDataService.RetrieveAccessibleBusinessUnits();
             if (allBus.Count == 0) {
+                AllRegions = new List<Region>();
+                AllBusinessUnits = new List<BusinessUnit>();
                 return;
             }
                 AllRegions = _regionDataService.RetrieveAccessibleRegions();

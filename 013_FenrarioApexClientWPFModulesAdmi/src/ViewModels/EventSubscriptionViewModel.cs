@@ -551,6 +551,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
 			OnPropertyChanged(@"IsStopDepartedSubscribed");
 			OnPropertyChanged(@"IsStopCancelledSubscribed");
 			OnPropertyChanged(@"IsWorkerStatusChangedSubscribed");
+			OnPropertyChanged(@"IsSendOrdersSubscribed");
 			OnPropertyChanged(@"IsCriticalEventSubscribed");
 			OnPropertyChanged(@"IsWorkflowTaskSubscribed");
 			OnPropertyChanged(@"IsIgnitionStateChangedSubscribed");

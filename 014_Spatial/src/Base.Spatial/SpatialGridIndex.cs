@@ -113,11 +113,12 @@ namespace Fenrario.Base.Spatial
 			var minDist = double.MaxValue;
 			foreach (var item in cellItems)
 			{
-				distance = item.SpatialItem.DistanceTo(searchPt);
-				if (distance < minDist)
+				var itemDist = item.SpatialItem.DistanceTo(searchPt);
+				if (itemDist < minDist)
 				{
 					res = item;
-					minDist = distance;
+					minDist = itemDist;
+					distance = itemDist;
 				}
 			}
 

@@ -23,6 +23,8 @@ namespace Fenrario.Base.Spatial
 				ConstructPointDictionary();
 				searchContext = new SpatialSearchContext();
 			}
+			if(searchContext == null)
+				searchContext = new SpatialSearchContext();
 
 			var bidds = searchContext.BucketIDsOrderedByDistance;
 			var refBktID = SpatialUtilities.BucketIDOfPoint(refPoint, SpatialBucketType.SE_BUCKET_STANDARD);

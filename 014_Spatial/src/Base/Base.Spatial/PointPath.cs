@@ -759,7 +759,7 @@ namespace Fenrario.Base.Spatial
                 segmentIndex = _points.Count - 1;
                 distanceFromFirstPoint = totalLength;
                 distanceFromLastPoint = 0;
-                distanceFromSegmentStart = segmentLengths[segmentIndex - 1];
+                distanceFromSegmentStart = segmentIndex > 0 ? segmentLengths[segmentIndex - 1] : 0.0;
                 distanceFromSegmentEnd = 0;
                 return LastPoint;
             }
@@ -768,7 +768,7 @@ namespace Fenrario.Base.Spatial
             distanceFromFirstPoint = 0.0;
             distanceFromLastPoint = totalLength;
             distanceFromSegmentStart = 0.0;
-            distanceFromSegmentEnd = segmentLengths[0];
+            distanceFromSegmentEnd = segmentLengths.Length > 0 ? segmentLengths[0] : 0.0;
             return FirstPoint;
         }
         #endregion
@@ -1225,6 +1225,8 @@ namespace Fenrario.Base.Spatial
         public Coordinate Intersection(Segment seg)
         {
             Coordinate p0 = Coordinate.Invalid;
+            Coordinate closest = Coordinate.Invalid;
+            double closestDistance = double.MaxValue;
             Segment s = new Segment();
 
             for (int i = 0; i < _points.Count - 1; ++i)
@@ -1236,10 +1238,15 @@ namespace Fenrario.Base.Spatial
 
                 if (p0.IsValid)
                 {
-                    break;
+                    double distance = seg.From.DistanceTo(p0);
+                    if (distance < closestDistance)
+                    {
+                        closestDistance = distance;
+                        closest = p0;
+                    }
                 }
             }
-            return p0;
+            return closest;
         }
  
         public Coordinate ClosestPoint(Coordinate refPoint)

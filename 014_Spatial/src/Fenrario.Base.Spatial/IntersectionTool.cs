@@ -128,6 +128,8 @@ namespace Fenrario.Base.Spatial
 
 		internal static bool Intersects(Coordinate coordinate, PointPath pointPath)
 		{
+			if (pointPath.NumberOfPoints == 1)
+				return coordinate == pointPath[0];
 			for (int i = 0; i < pointPath.NumberOfPoints - 1; ++i)
 			{
 				Segment seg = new Segment(pointPath[i], pointPath[i + 1]);
@@ -429,6 +431,9 @@ namespace Fenrario.Base.Spatial
 					return true;
 			}
 
+			if (area2.NumberOfPoints > 0 && Intersects(area2[0], area1))
+				return true;
+
 			return false;
 		}
 
@@ -437,10 +442,10 @@ namespace Fenrario.Base.Spatial
 			// Check each segment of the polygon to see if
 			// any of them intersect the ellipse
 			Segment segment = new Segment();
-			for (int i = 1; i < area.NumberOfPoints; ++i)
+			for (int i = 1; i <= area.NumberOfPoints; ++i)
 			{
 				segment.From = area[i - 1];
-				segment.To = area[i];
+				segment.To = area[i % area.NumberOfPoints];
 				if (Intersects(segment, ellipse))
 					return true;
 			}

@@ -37,7 +37,7 @@ namespace Fenrario.Base.Spatial
 		/// <summary>
 		/// These points are all correction factors for the off-center latitude/longitude values.
 		/// </summary>
-		private static double[] _conLongs;
+		private static volatile double[] _conLongs;
 		#endregion // Pre-Calculated Values
 
 		#region Thread Locks
@@ -81,11 +81,13 @@ namespace Fenrario.Base.Spatial
 		/// </summary>
 		private static void PreCalcConLongs()
 		{
+			var conLongs = new double[NumberOfConLatLngs];
 			for (var currentLat = 0; currentLat < NumberOfConLatLngs; currentLat++)
 			{
 				var lat = (currentLat + 1)*LatDegreesMillionthsPerDiv/OneDegreeMillionths;
-				_conLongs[currentLat] = GetAdjConLng(lat);
+				conLongs[currentLat] = GetAdjConLng(lat);
 			}
+			_conLongs = conLongs;
 		}
 
 		/// <summary>
@@ -103,7 +105,6 @@ namespace Fenrario.Base.Spatial
 				{
 					if (_conLongs == null)
 					{
-						_conLongs = new double[NumberOfConLatLngs];
 						PreCalcConLongs();
 					}
 				}

@@ -16,7 +16,8 @@ namespace Fenrario.Base.SystemExtensions
 			if (!type.IsGenericType)
 				return type.Name;
 
-			var name = type.Name.Substring(0, type.Name.IndexOf('`'));
+			var tick = type.Name.IndexOf('`');
+			var name = tick < 0 ? type.Name : type.Name.Substring(0, tick);
 			return name + "<" + string.Join(",", type.GetGenericArguments().Select(GetNameWithGenericArgs)) + ">";
 		}
 

@@ -1152,7 +1152,10 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Routing.ViewModels
 
                 OnPropertyChanged("InsertionResults");
 
-                this.Stops.Clear();
+                foreach (var insertedStop in this.Stops.Where(s => s.ServiceLocation != null && routes.Any(r => r.ServiceableStops.Any(x => x.ServiceLocationEntityKey == s.ServiceLocation.EntityKey))).ToList())
+                {
+                    this.Stops.Remove(insertedStop);
+                }
 
                 if (this.Stops.Count == 0)
                 {
@@ -1365,11 +1368,13 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Routing.ViewModels
                     }
                     else
                     {
+                        this.AutoInsert = false;
                         this.NoSuggestionsInfoString = ProjectResources.NoSuggestionsInformationCaption;
                     }
                 }
                 else
                 {
+                    this.AutoInsert = false;
                     this.NoSuggestionsInfoString = ProjectResources.NoSuggestionsInformationCaption;
                 }
             }
@@ -1458,6 +1463,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Routing.ViewModels
             if (e.Error != null)
             {
                 _customLogger.LogError("Error retrieving suggest route", e.Error);
+                this.AutoInsert = false;
             }
 
             _statusService.EndProgressForView(this);

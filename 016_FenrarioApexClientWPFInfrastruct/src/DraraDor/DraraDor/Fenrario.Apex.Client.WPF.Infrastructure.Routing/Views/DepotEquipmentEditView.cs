@@ -123,7 +123,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Routing.Views
 
             foreach (Equipment item in ViewModel.SelectedEquipment)
             {
-                int index = ViewModel.SelectedEquipment.IndexOf(item);
+                int index = ((System.Collections.IList)this._equipmentGridControl.ItemsSource).IndexOf(item);
                 int rowHandle = this._equipmentGridControl.GetRowHandleByListIndex(index);
                 rowHandles.Add(rowHandle);
                 

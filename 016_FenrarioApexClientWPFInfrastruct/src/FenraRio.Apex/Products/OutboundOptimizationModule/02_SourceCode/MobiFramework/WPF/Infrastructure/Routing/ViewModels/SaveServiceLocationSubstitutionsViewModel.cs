@@ -220,6 +220,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Routing.ViewModels
             else
             {
                 result[0].DestinationServiceLocationIdentifier = DestinationIdentifier;
+                result[0].SourceServiceLocationDescription = SourceDescription;
+                result[0].DestinationServiceLocationDescription = DestinationDescription;
                 success = _serviceLocationSubstitutionDataService.Update(result);
             }
 

@@ -191,6 +191,11 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Routing.Views
                 slItemForSuggestionGrid.ShowDefaultContextMenuItems = false;
                 slItemForSuggestionGrid.AllowDragDrop = false;
             }
+            else
+            {
+                _itemsForSuggestionGrid = null;
+                return;
+            }
 
             var itemGridBindings = new Binding
             {

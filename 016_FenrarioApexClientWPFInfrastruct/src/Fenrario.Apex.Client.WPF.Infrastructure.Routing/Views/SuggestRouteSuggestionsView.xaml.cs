@@ -113,6 +113,10 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Routing.Views
                 entityGridControl.ShowDefaultContextMenuItems = false;
                 entityGridControl.AllowDragDrop = false;
             }
+            else
+            {
+                return;
+            }
 
             Binding focusedItemBinding = new Binding
             {

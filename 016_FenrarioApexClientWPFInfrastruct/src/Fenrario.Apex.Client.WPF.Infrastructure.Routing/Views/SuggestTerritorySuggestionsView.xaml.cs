@@ -148,6 +148,11 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Routing.Views
                 recurringOrderGrid.AllowDragDrop = false;
             }
 
+            if (_itemsForSuggestionGrid == null)
+            {
+                return;
+            }
+
             var focusedRowBinding = new Binding
             {
                 Path = new PropertyPath("ItemForSuggestion"),

@@ -381,7 +381,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Routing.ViewModels
 
                 if (targetIdx < 0 || targetIdx > DepotEquipment.Count - 1)
                 {
-                    targetIdx = oldTargetIdx;
+                    targetIdx = Math.Min(oldTargetIdx, DepotEquipment.Count);
                 }
 
                 if (dropObject.DropPosition == DropPosition.Before)

@@ -359,6 +359,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Geocoder.ViewModels
             FocusedItem = null;
             if (!EntityDataService.Update(new List<ServiceLocation> { focusItem }))
             {
+                FocusedItem = focusItem;
                 HasChanges = true;
             }
         }

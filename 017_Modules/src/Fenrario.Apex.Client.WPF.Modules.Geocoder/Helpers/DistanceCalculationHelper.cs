@@ -26,7 +26,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Geocoder.Helpers
                     PointShape first = ThinkGeoConversion.PointShapeFromCoordinate(firstPoint);
                     PointShape second = ThinkGeoConversion.PointShapeFromCoordinate(secondPoint);
 
-                    double distanceValue = first.GetDistanceTo(second, GeographyUnit.Meter, ThinkGeo.MapSuite.Core.DistanceUnit.Mile);
+                    double distanceValue = first.GetDistanceTo(second, GeographyUnit.Meter, ThinkGeo.MapSuite.Core.DistanceUnit.Meter);
 
                     return new Distance { Unit = Fenrario.Base.Measurement.DistanceUnit.Meters, Value = distanceValue };
                 }

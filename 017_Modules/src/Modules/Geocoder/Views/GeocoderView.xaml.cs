@@ -143,7 +143,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Geocoder.Views
         {
             double scaleFactor = dpiX / 96.0;
 
-            WebBrowserMapView.LayoutTransform = new ScaleTransform(1.5, 1.5);
+            WebBrowserMapView.LayoutTransform = new ScaleTransform(scaleFactor, scaleFactor);
 
             foreach (var child in LogicalTreeHelper.GetChildren(this))
             {

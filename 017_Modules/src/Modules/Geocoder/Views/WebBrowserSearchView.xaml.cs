@@ -43,7 +43,8 @@ namespace Fenrario.Apex.Client.WPF.Modules.Geocoder.Views
         public override void Close()
         {
             base.Close();
-            ViewModel.CurrentServiceLocationChanged -= OnCurrentServiceLocationChanged;
+            if (ViewModel != null)
+                ViewModel.CurrentServiceLocationChanged -= OnCurrentServiceLocationChanged;
             _statusService.UnregisterView(this);
 
             // dispose of our own resources

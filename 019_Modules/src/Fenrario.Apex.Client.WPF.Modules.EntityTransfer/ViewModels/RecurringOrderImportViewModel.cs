@@ -64,7 +64,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.ViewModels
             {
                 ImportJobInfo importJobInfo = jobs.SingleOrDefault<ImportJobInfo>((Func<ImportJobInfo, bool>)(j => j.EntityKey == this._jobEntityKey.Value));
 
-                if (importJobInfo != null && (importJobInfo.State == JobState.Completed || importJobInfo.State == JobState.Error || importJobInfo.State == JobState.Running))
+                if (importJobInfo != null && (importJobInfo.State == JobState.Completed || importJobInfo.State == JobState.Error || importJobInfo.State == JobState.Cancelled))
                     this.EventAggregator.GetEvent<StrategicPlannerJobCompleteEvent>().Publish(this._jobEntityKey.Value);
             }
 

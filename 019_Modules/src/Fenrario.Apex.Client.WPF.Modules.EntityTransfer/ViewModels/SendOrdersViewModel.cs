@@ -115,6 +115,8 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.ViewModels
 			StopNumberFormat = _sendOrderViewSettings.StopNumberFormat;
 			LatLongPrecision = _sendOrderViewSettings.LatLongPrecision;
 			IncludeFieldNamesAsFirstRow = _sendOrderViewSettings.IncludeFieldNamesAsFirstRow;
+			UseLatLonSuffix = _sendOrderViewSettings.UseLatLonSuffix;
+			DoNotGenerateOutputFile = _sendOrderViewSettings.DoNotGenerateOutputFile;
 
 			if (LatLongFormat == CoordinateFormat.DecimalDegree)
 			{

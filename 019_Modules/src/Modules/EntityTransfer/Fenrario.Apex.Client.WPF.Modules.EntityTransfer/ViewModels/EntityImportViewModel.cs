@@ -594,16 +594,16 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.ViewModels
                     {
                         ThreadHelper.RunOnUI(() => State = EntityImportState.PreprocessorExecuting);
 
-                        string filePath = Template.Preprocessor;
+                        string filePath = importItem.Template.Preprocessor;
 
                         if (string.IsNullOrEmpty(Path.GetDirectoryName(filePath)))
                         {
-                            filePath = Path.Combine(Template.DefaultFilePath, filePath);
+                            filePath = Path.Combine(importItem.Template.DefaultFilePath, filePath);
                         }
 
                         try
                         {
-                            var process = Process.Start(filePath, Template.FileNameWithPath);
+                            var process = Process.Start(filePath, importItem.FilePath);
                             process.WaitForExit();
                         }
                         catch (FileNotFoundException e)

@@ -606,6 +606,12 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.ViewModels
                 exportTemplate.RightJustified = RightJustified;
             }
 
+            var propertyExportTemplate = item as PropertyExportTemplate;
+            if (propertyExportTemplate != null)
+            {
+                propertyExportTemplate.RightJustified = RightJustified;
+            }
+
             if (!IsMapped)
             {
                 item.StartOffSet = 0;

@@ -214,6 +214,9 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.Views
         {
             var entityTransferTemplateViewModel = ViewModel as EntityTransferTemplateViewModel;
 
+            if (entityTransferTemplateViewModel == null)
+                return;
+
             var hasValueChanged =
                 FileTypeComboBox.SelectedItem != null && entityTransferTemplateViewModel.FileType.Key != null &&
                 entityTransferTemplateViewModel.FileType.Key !=
@@ -228,6 +231,9 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.Views
         private void DelimitersComboBox_SelectedIndexChanged(object sender, RoutedEventArgs e)
         {
             var entityTransferTemplateViewModel = ViewModel as EntityTransferTemplateViewModel;
+
+            if (entityTransferTemplateViewModel == null)
+                return;
 
             var hasValueChanged = DelimitersComboBox.SelectedItem != null &&
                                   entityTransferTemplateViewModel.SelectedDelimiter.Value !=

@@ -724,6 +724,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Mapping.ViewModels
       model.RushHour3SpeedAdjustmentPercentageEnabled           = RushHour3SpeedAdjustmentPercentageEnabled;
 
       _mapService.SaveTravelModel(model);
+      HasUnsavedChanges = false;
 
       FireRequestClose(view);
     }

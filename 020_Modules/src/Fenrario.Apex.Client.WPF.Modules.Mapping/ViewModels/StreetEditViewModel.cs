@@ -106,6 +106,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Mapping.ViewModels
             _workingArcs.AddRange(arcs.Select(a => a.DeepClone()));
             _modifiedArcIndexes.Clear();
             _replacedAttributes.Clear();
+            WeeklyTravelSpeeds.Clear();
             ArcsToUpdateForRendering.Clear();
 
             NetworkArcs.Clear();
@@ -129,6 +130,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Mapping.ViewModels
             }
 
             ApplyShapeEdit();
+            ApplyWeeklyTravelSpeeds();
             ShapeEditingEnabled = false;
             _currentIndex = index;
 

@@ -107,7 +107,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Mapping.ViewModels
             }
 
             
-            if (editState == EntityEditState.Existing && SelectedTolls.Count > 1)
+            if (editState == EntityEditState.Existing && SelectedTolls != null && SelectedTolls.Count > 1)
             {
                 _currentTollPositionInSelectedTolls = GetTollPosition(SelectedTolls, toll);
                 _currentItemNumber = _currentTollPositionInSelectedTolls+1;
@@ -136,7 +136,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Mapping.ViewModels
             _currentToll = toll;
 
             //edit existing toll in SelectedTolls
-            if (SelectedTolls != null)
+            if (SelectedTolls != null && EditState == EntityEditState.Existing)
             {
                 SelectedTolls[_currentTollPositionInSelectedTolls] = toll;
             }

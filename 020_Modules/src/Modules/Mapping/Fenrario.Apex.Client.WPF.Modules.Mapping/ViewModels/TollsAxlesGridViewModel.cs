@@ -426,6 +426,9 @@ namespace Fenrario.Apex.Client.WPF.Modules.Mapping.ViewModels
                 var deletedToll = _deletedTolls[i];
                 if (deletedToll.ArcFromTo == toll.ArcFromTo)
                 {
+                    deletedToll.TollCost = toll.TollCost;
+                    deletedToll.NumberOfAxles = toll.NumberOfAxles;
+                    deletedToll.VehicleConstraintType = toll.VehicleConstraintType;
                     _deletedTolls.Remove(deletedToll);
                     return deletedToll;
                 }

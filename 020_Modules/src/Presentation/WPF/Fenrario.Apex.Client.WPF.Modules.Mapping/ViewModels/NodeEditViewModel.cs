@@ -154,7 +154,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Mapping.ViewModels
         {
             var currentTurns = new List<NetworkPenalizedTurn>();
 
-            foreach (NetworkPenalizedTurn penalizedTurn in originalPenalizedTurns)
+            foreach (NetworkPenalizedTurn penalizedTurn in originalPenalizedTurns ?? new NetworkPenalizedTurn[0])
             {
                 foreach (NetworkPenalizedTurn networkTurn in networkTurns)
                 {

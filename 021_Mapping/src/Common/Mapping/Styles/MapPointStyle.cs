@@ -32,7 +32,7 @@ namespace Fenrario.Apex.Client.Common.Mapping.Styles
       Refresh(canvas);
 
       Collection<Feature> selectedFeatures = new Collection<Feature>();
-      foreach (Feature feature in features)
+      foreach (Feature feature in _features)
       {
         if (feature.Tag is Tools.FeatureAttributes featureAttributes && featureAttributes.Selected)
         {

@@ -442,7 +442,7 @@ namespace Fenrario.Apex.Client.WPF.Mapping.Controls
                     }
                     else
                     {
-                        var mapItems = GetMapItemsFromMappable(item);
+                        var mapItems = GetMapItemsFromMappables(new[] { item }).ToList();
                         if (mapItems != null && mapItems.Any())
                         {
                             mapItems.ForEach(mapItem => mapItem.IsSelected = false);
@@ -714,7 +714,8 @@ namespace Fenrario.Apex.Client.WPF.Mapping.Controls
 
                     if (value != null)
                     {
-                        _originalSelectionMode = SelectionMode;
+                        if (_mapTool == null)
+                            _originalSelectionMode = SelectionMode;
                         SelectionMode = value.SelectionMode;
                         Cursor = value.Cursor;
                         _mapToolContainer.Visibility = Visibility.Visible;
@@ -862,6 +863,12 @@ namespace Fenrario.Apex.Client.WPF.Mapping.Controls
             if (e.Action == NotifyCollectionChangedAction.Add)
             {
                 AddNewForegroundLayers(e.NewItems.OfType<MapLayer>());
+                return;
+            }
+
+            if (e.Action == NotifyCollectionChangedAction.Remove)
+            {
+                RemoveForegroundLayers(e.OldItems.OfType<MapLayer>());
                 return;
             }
 
@@ -1535,6 +1542,31 @@ namespace Fenrario.Apex.Client.WPF.Mapping.Controls
                             _editLayers.Add(childLayer as EditLayer);
                         else if (childLayer is DrawLayer)
                             _drawLayers.Add(childLayer as DrawLayer);
+                    }
+                }
+            }
+        }
+
+        private void RemoveForegroundLayers(IEnumerable<MapLayer> oldForegroundLayers)
+        {
+            foreach (var layer in oldForegroundLayers)
+            {
+                if (layer is MapItemLayer)
+                    _itemLayers.Remove(layer as MapItemLayer);
+                else if (layer is EditLayer)
+                    _editLayers.Remove(layer as EditLayer);
+                else if (layer is DrawLayer)
+                    _drawLayers.Remove(layer as DrawLayer);
+                else if (layer is CompositeLayer)
+                {
+                    foreach (var childLayer in (layer as CompositeLayer).ChildLayers)
+                    {
+                        if (childLayer is MapItemLayer)
+                            _itemLayers.Remove(childLayer as MapItemLayer);
+                        else if (childLayer is EditLayer)
+                            _editLayers.Remove(childLayer as EditLayer);
+                        else if (childLayer is DrawLayer)
+                            _drawLayers.Remove(childLayer as DrawLayer);
                     }
                 }
             }

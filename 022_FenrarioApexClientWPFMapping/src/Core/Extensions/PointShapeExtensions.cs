@@ -13,10 +13,10 @@ namespace Fenrario.Apex.Client.WPF.Mapping.Extensions
         {
             _symbolTypeList[(int) MapPointShape.None] = PointSymbolType.Circle;
             _symbolTypeList[(int) MapPointShape.Square] = PointSymbolType.Square;
-            _symbolTypeList[(int) MapPointShape.Circle] = PointSymbolType.Triangle;
+            _symbolTypeList[(int) MapPointShape.Circle] = PointSymbolType.Circle;
             _symbolTypeList[(int) MapPointShape.Diamond] = PointSymbolType.Diamond;
             _symbolTypeList[(int) MapPointShape.Arrow] = PointSymbolType.Star;
-            _symbolTypeList[(int) MapPointShape.Triangle] = PointSymbolType.Cross;
+            _symbolTypeList[(int) MapPointShape.Triangle] = PointSymbolType.Triangle;
         }
 
         internal static PointSymbolType ToPointSymbolType(this MapPointShape self)

@@ -124,7 +124,7 @@ namespace Fenrario.Apex.Client.WPF.Mapping.Layers
         protected void RecreateMapItems()
         {
             // Note: the selection won't be copied from the parent control to/from this selection so we need to do it
-            var oldSelection = ParentControl.SelectedItems.ToList();
+            var oldSelection = ParentControl.SelectedItems.Select(s => (s as MapItem)?.SourceObject ?? s).ToList();
             ParentControl.SelectedItems.Clear();
 
             // Recreate the map items from the mappables

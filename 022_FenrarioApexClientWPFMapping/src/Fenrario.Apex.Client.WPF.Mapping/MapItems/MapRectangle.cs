@@ -30,6 +30,7 @@ namespace Fenrario.Apex.Client.WPF.Mapping.MapItems
         internal MapRectangle(PointShape upperLeft, PointShape lowerRight)
         {
             RectangleShape = new RectangleShape(upperLeft, lowerRight);
+            _rectangle = RectangleShape.ToViewport();
         }
 
         public Viewport Rectangle

@@ -127,7 +127,16 @@ namespace Fenrario.Apex.Client.WPF.Mapping.Layers
         private static void ItemsSource_Changed(DependencyObject obj, DependencyPropertyChangedEventArgs e)
         {
             var source = obj as CompositeLayer;
+            var oldItems = e.OldValue as INotifyCollectionChanged;
+            if (oldItems != null && source != null)
+            {
+                oldItems.CollectionChanged -= source.OnItemsCollectionChanged;
+            }
             var newItems = e.NewValue as INotifyCollectionChanged;
+            if (newItems == null && oldItems != null && source != null)
+            {
+                source.Items.Clear();
+            }
             if (newItems != null && source != null)
             {
                 newItems.CollectionChanged += source.OnItemsCollectionChanged;

@@ -221,7 +221,10 @@ namespace Fenrario.Apex.Client.WPF.Mapping.Overlays
                     RefreshCore();
                 }
 
-                base.MouseDownCore(_mouseDownArguments);
+                if (TrackMode != TrackMode.Point)
+                {
+                    base.MouseDownCore(_mouseDownArguments);
+                }
                 _mouseDownArguments = null;
 
                 // If it's a line shape with just two vertices, end the tracking since we don't want to be able to create a shape with one vertex
@@ -281,7 +284,7 @@ namespace Fenrario.Apex.Client.WPF.Mapping.Overlays
             if (!_isDrawing)
             {
                 var location = ParentLayer.ParentControl.CoordinateFromScreenPoint(screenPoint).ToPointShape();
-                MouseDownCore(new InteractionArguments { WorldX = location.X, WorldY = location.Y });
+                MouseDownCore(new InteractionArguments { WorldX = location.X, WorldY = location.Y, ScreenX = (float)screenPoint.X, ScreenY = (float)screenPoint.Y });
             }
         }
 

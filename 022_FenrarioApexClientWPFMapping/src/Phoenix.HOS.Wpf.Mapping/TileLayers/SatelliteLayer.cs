@@ -35,6 +35,9 @@ namespace Fenrario.Apex.Client.WPF.Mapping.Layers
         {
             base.VisibilityChangedHandler();
 
+            if (ParentControl == null)
+                return;
+
             AdornmentLayer logoLayer =
                 ParentControl.AdornmentOverlay.Layers.FirstOrDefault(l => l is LogoAdornmentLayer);
             if (logoLayer != null && logoLayer.IsVisible != Visible)

@@ -154,6 +154,7 @@ namespace Fenrario.Apex.Client.WPF.Mapping.Layers
             if (streeMapLayer != null)
             {
                 streeMapLayer._arcLayer = null;
+                streeMapLayer._polygonLayer = null;
 
                 if (streeMapLayer.FeatureProvider != null)
                 {
@@ -197,7 +198,7 @@ namespace Fenrario.Apex.Client.WPF.Mapping.Layers
                         streeMapLayer._polygonLayer = new FeaturePolygonLayer(streeMapLayer.FeatureProvider);
 
                     if (streeMapLayer._polygonLayer != null)
-                        streeMapLayer.StreetMapOverlay.Layers.Add(streeMapLayer._polygonLayer);
+                        streeMapLayer.UpdateFeatureLayers();
                 }
                 else
                 {

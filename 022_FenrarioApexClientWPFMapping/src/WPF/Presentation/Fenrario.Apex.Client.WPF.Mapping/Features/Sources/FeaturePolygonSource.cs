@@ -63,7 +63,7 @@ namespace Fenrario.Apex.Client.WPF.Mapping.Features.Sources
                 return commonTypes | FeaturePolygonTypeFlags.BuildingFootprint;
 
             if (flooredScale < _zoomLevels.ZoomLevel16.Scale)
-                return commonTypes | FeaturePolygonTypeFlags.BuildingFootprint | ~(FeaturePolygonTypeFlags)0x10000;
+                return (commonTypes | FeaturePolygonTypeFlags.BuildingFootprint) & ~(FeaturePolygonTypeFlags)0x10000;
 
             if (flooredScale < _zoomLevels.ZoomLevel12.Scale)
             {

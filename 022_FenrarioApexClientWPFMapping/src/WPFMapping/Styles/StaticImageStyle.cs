@@ -51,6 +51,11 @@ namespace Fenrario.Apex.Client.WPF.Mapping.Styles
 		{
 			var mapPoint = mapItem as MapPoint;
 
+			if (_geoImage == null && BitmapSource != null)
+			{
+				_geoImage = BitmapSource.ToBitmap().ToGeoImage(ImageFormat.Png);
+			}
+
 			if (_geoImage != null && mapPoint != null)
 			{
 				PointShape point;

@@ -97,6 +97,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels
             if (ExecuteParamsViewModel != null)
             {
                 ExecuteParamsViewModel.Dispose();
+                ExecuteParamsViewModel = null;
             }
 
             try
@@ -122,7 +123,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels
             }
 
             // Set the execution parameters.
-            if (report.ExecuteParameters.Parameters != null)
+            if (ExecuteParamsViewModel != null && report.ExecuteParameters.Parameters != null)
             {
                 // For reports that do not require report dialogs, their handler view models
                 // should handle the data assignment in themselves
@@ -779,9 +780,12 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels
                     updatedReport = Reports.FirstOrDefault(r => r.EntityKey == reportKey);
                     if (reportJobInfo.State == JobState.Completed)
                     {
-                        _reportingService.SaveReport(reportJobInfo, updatedReport);
+                        if (updatedReport != null)
+                        {
+                            _reportingService.SaveReport(reportJobInfo, updatedReport);
+                        }
 
-                        if (updatedReport.RequiresPrinting)
+                        if (updatedReport != null && updatedReport.RequiresPrinting)
                         {
                             if (reportJobInfo.EntityKey == _selectedReportJobKey)
                             {

@@ -54,7 +54,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels
             GroupBy = new KeyValuePair<string, int>();
             if (GroupByOptions != null)
             {
-                GroupBy = GroupByOptions.First();
+                GroupBy = GroupByOptions.FirstOrDefault();
             }
         }
 

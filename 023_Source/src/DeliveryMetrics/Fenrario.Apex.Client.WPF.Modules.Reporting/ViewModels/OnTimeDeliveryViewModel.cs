@@ -165,6 +165,13 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels
                 SortBy = SortByOptions.FirstOrDefault((kvp => kvp.Value == Convert.ToInt32(GetParameterValue(_optionIdSortBy))));
             }
 
+            if (GroupByOptions != null)
+            {
+                GroupBy = GroupByOptions.FirstOrDefault((kvp => kvp.Value == Convert.ToInt32(GetParameterValue(_optionIdGroupBy))));
+            }
+
+            Account = AccountOptions.FirstOrDefault((kvp => kvp.Value == Convert.ToInt64(GetParameterValue(_optionIdAccount))));
+
             SortAscending = Convert.ToBoolean(GetParameterValue(_optionIdSortAscending));
             SortDescending = Convert.ToBoolean(GetParameterValue(_optionIdSortDescending));
             ReportFormat = report.ExecuteParameters.OutputFormat;

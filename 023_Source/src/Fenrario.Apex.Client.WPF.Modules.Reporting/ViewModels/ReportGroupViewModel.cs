@@ -292,7 +292,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels
         }
       }
 
-      var reportGroupMemberKeysToRemove = new List<long>();
+      var reportGroupMemberKeysToRemove = new List<ReportGroupMember>();
 
       foreach(var reportGroupMember in ReportGroupMembers)
       {
@@ -302,7 +302,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels
         {
           if (reportGroupMember.Action == ActionType.Create)
           {
-            reportGroupMemberKeysToRemove.Add(reportGroupMember.EntityKey);
+            reportGroupMemberKeysToRemove.Add(reportGroupMember);
           }
           else if(reportGroupMember.Action == ActionType.None) 
           {
@@ -314,7 +314,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels
       // Remove any members that are new but no longer EXIST as assigned
       foreach (var reportGroupMemberKeyToBeRemoved in reportGroupMemberKeysToRemove)
       {
-        ReportGroupMembers.RemoveWhere(r => r.EntityKey == reportGroupMemberKeyToBeRemoved);
+        ReportGroupMembers.RemoveWhere(r => ReferenceEquals(r, reportGroupMemberKeyToBeRemoved));
       }
 
       NeedsValidation = true;

@@ -41,6 +41,11 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels
         var optionParameters = new List<ReportParameter>();
         ExecuteParametersViewModel.GetReportParameters();
 
+        if (_report == null || _report.ParameterDefinitions == null)
+        {
+          return optionParameters;
+        }
+
         foreach (var reportParameterDefinition in _report.ParameterDefinitions)
         {
           foreach (var parameter in ExecuteParametersViewModel.Report.ExecuteParameters.Parameters)

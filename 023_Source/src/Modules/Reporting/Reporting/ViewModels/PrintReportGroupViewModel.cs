@@ -245,10 +245,10 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels
                     //Grab the report based on the parameter key in the ReportGroupMemberParameter object
                     var parameterDefinition = _reports.Find(r => r.EntityKey == groupByParameter.ReportEntityKey)
                         .ParameterDefinitions.FirstOrDefault(pd => pd.Name == _optionIdGroupBy);
-                    if (parameterDefinition != null)
+                    if (parameterDefinition != null && DateRangeViewModel != null)
                     {
                         var groupByParameterSeedData = parameterDefinition.AvailableValues.ToDictionary(paramVal => paramVal.Description, paramVal => System.Convert.ToInt32(paramVal.Value));
-                        int value = System.Convert.ToInt32(groupByParameter.ReportGroupMemberParameters.FirstOrDefault().Value);
+                        int value = System.Convert.ToInt32(groupByParameter.ReportGroupMemberParameters.FirstOrDefault(p => p.ParameterValueType == ReportParameterDefinition.ParameterValueType.ListAppend).Value);
                         int defaultValue = groupByParameterSeedData.First().Value;
                         if (value == defaultValue)
                         {

@@ -35,6 +35,8 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels
         private DailyRoutingSession _routingSession;
         private Route _selectedRoute;
         private bool _considerAllRoutes = true;
+        private int _sessionRetrievalVersion;
+        private int _routeRetrievalVersion;
 
         #endregion
 
@@ -226,6 +228,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels
         {
             RoutingSessions.Clear();
             RoutingSession = null;
+            int version = ++_sessionRetrievalVersion;
 
             var expressions = new SimpleExpressionBase[]
             {
@@ -235,6 +238,10 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels
 
             Retrieve(_routingSessionDataService, typeof(DailyRoutingSession), expressions, CriteriaResources.RetrievingRoutingSessionsCaption, sessions =>
             {
+                if (version != _sessionRetrievalVersion)
+                {
+                    return;
+                }
                 sessions.ForEach(item =>
                 {
                     if (string.IsNullOrEmpty(item.Description))
@@ -250,6 +257,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels
         {
             FilteredRoutes.Clear();
             SelectedRoute = null;
+            int version = ++_routeRetrievalVersion;
 
             if (RoutingSession == null)
             {
@@ -261,7 +269,13 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels
                 new EqualToExpression { PropertyName = "RoutingSessionEntityKey", Value = RoutingSession.EntityKey }
             };
 
-            Retrieve(_routeDataService, typeof(Route), expressions, CriteriaResources.RetrievingRoutesCaption, routes => FilteredRoutes.AddRange(routes));
+            Retrieve(_routeDataService, typeof(Route), expressions, CriteriaResources.RetrievingRoutesCaption, routes =>
+            {
+                if (version == _routeRetrievalVersion)
+                {
+                    FilteredRoutes.AddRange(routes);
+                }
+            });
         }
 
         /// <summary>

@@ -181,12 +181,13 @@ namespace Fenrario.Apex.Client.WPF.Modules.Options.ViewModels
         }
         private void HandleSameDayMatricesJobInfoUpdated(List<SameDayMatricesJobInfo> jobs)
         {
-            _jobInfo = jobs.FirstOrDefault(j => j.EntityKey == _jobEntityKey.Value);
+            _jobInfo = jobs.FirstOrDefault(j => _jobEntityKey.HasValue && j.EntityKey == _jobEntityKey.Value);
             if (_jobInfo != null)
             {
                 if (_jobInfo.State == JobState.Completed || _jobInfo.State == JobState.Error)
                 {
                     UpdateUsingJobInfo();
+                    StopProgressIndicator();
                     IsBuildingMatrix = false;
                 }
                 else if (_jobInfo.State == JobState.None)

@@ -222,7 +222,7 @@ namespace Fenrario.Base.MindTouch
         {
             var groupTasks = groups.Select(groupId =>
             { 
-                string endpoint = $"/@api/deki/groups/={groupId}/users/{userId}";
+                string endpoint = $"/@api/deki/groups/={HttpUtility.UrlEncode(HttpUtility.UrlEncode(groupId))}/users/{userId}";
 
                 return CallApi(endpoint, Method.Delete);
             });

@@ -158,6 +158,7 @@ namespace Fenrario.Base.DynamicLinq
             //   evaluate to true
             if (left.Type == typeof(Object))
             {
+                this._propertyNullChecks.Clear();
                 if (expressionFactoryMethod == Expression.Equal && propertyTest != null &&
                     (propertyTest.Value == null || Object.Equals(propertyTest.Value, string.Empty)))
                 {
@@ -205,7 +206,7 @@ namespace Fenrario.Base.DynamicLinq
                 }
                 else if (leftIsDateTime && right.Type == typeof(TimeSpan) && propertyTest != null && propertyTest.Value != null)
                 {
-                    right = Expression.Constant(DateTime.UtcNow + (TimeSpan)propertyTest.Value);
+                    right = Expression.Constant(DateTime.UtcNow + (TimeSpan)propertyTest.Value, left.Type);
                 }
                 else if (propertyTest == null || propertyTest.Value != null)
                 {
@@ -435,6 +436,10 @@ namespace Fenrario.Base.DynamicLinq
                                 derivedClassName, derivedType.FullName);
                         }
                         pathExpression = Expression.TypeAs(pathExpression, derivedType);
+                        if (i < propertyPath.Length - 1) // add null check unless it is the last element in the path
+                        {
+                            this._propertyNullChecks.Add(Expression.Equal(pathExpression, Expression.Constant(null)));
+                        }
                     }
                     else // normal property
                     {

@@ -141,7 +141,7 @@ namespace Fenrario.Base.Persistence
         {
             lock (_saveFileLock)
             {
-                string finalfilePath = persistedClass.FilePath ?? GetPath<T>();
+                string finalfilePath = persistedClass.FilePath ?? GetPath(persistedClass.GetType());
 
                 string directoryPath = Path.GetDirectoryName(finalfilePath);
                 if (!string.IsNullOrEmpty(directoryPath) && !Directory.Exists(directoryPath))
@@ -163,7 +163,7 @@ namespace Fenrario.Base.Persistence
 
         public static void Delete<T>(T persistedClass) where T : LocalPersistableObject
         {
-            string path = persistedClass.FilePath ?? GetPath<T>();
+            string path = persistedClass.FilePath ?? GetPath(persistedClass.GetType());
 
             if (!File.Exists(path))
             {
@@ -183,6 +183,12 @@ namespace Fenrario.Base.Persistence
         {
             string localApplicationData = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
             return string.Format(@"{0}\{1}.xml", localApplicationData, typeof (T).Name);
+        }
+
+        private static string GetPath(System.Type type)
+        {
+            string localApplicationData = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
+            return string.Format(@"{0}\{1}.xml", localApplicationData, type.Name);
         }
 
         private static T CreatePersistedClass<T>(string path) where T : LocalPersistableObject, new()

@@ -111,7 +111,7 @@ namespace Fenrario.Base.Persistence
 
             using (StringReader stringReader = new StringReader(xml))
             {
-                using (XmlTextReader streamReader = new XmlTextReader(stringReader))
+                using (XmlReader streamReader = XmlReader.Create(stringReader, new XmlReaderSettingsProvider().Settings))
                 {
                     DataContractSerializer serializer;
                     if (unknownTypes != null)
@@ -142,7 +142,7 @@ namespace Fenrario.Base.Persistence
 
             using (StringReader stringReader = new StringReader(xml))
             {
-                using (XmlTextReader streamReader = new XmlTextReader(stringReader))
+                using (XmlReader streamReader = XmlReader.Create(stringReader, new XmlReaderSettingsProvider().Settings))
                 {
                     DataContractSerializer serializer;
                     if (unknownTypes != null)
@@ -249,7 +249,7 @@ namespace Fenrario.Base.Persistence
 
             using (StringReader stringReader = new StringReader(xml))
             {
-                using (XmlTextReader streamReader = new XmlTextReader(stringReader))
+                using (XmlReader streamReader = XmlReader.Create(stringReader, new XmlReaderSettingsProvider().Settings))
                 {
                     XmlSerializer serializer = new XmlSerializer(type);
                     T result = (T)serializer.Deserialize(streamReader);
@@ -275,7 +275,7 @@ namespace Fenrario.Base.Persistence
 
             using (StringReader stringReader = new StringReader(xml))
             {
-                using (XmlTextReader streamReader = new XmlTextReader(stringReader))
+                using (XmlReader streamReader = XmlReader.Create(stringReader, new XmlReaderSettingsProvider().Settings))
                 {
                     foreach (Type type in multiTypeList)
                     {

@@ -250,7 +250,7 @@ namespace Fenrario.Apex.Client.WPF.Applications.RouteNavigator
 
 						var argumentString = string.Format(
 							"/V\"APEXINSTALLDIR=\"{0}\"\"",
-							Assembly.GetExecutingAssembly().Location);
+							System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location));
 
 						SoftwareUpgradeTool.UpgradeOnUI(ApplicationInfoTool.CultureInstallationUrl, CustomLogger, argumentString);
 					}

@@ -184,10 +184,18 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
 
         private bool EditCellCanExecute(Cell cell)
         {
+            var previousSelection = CellChildrenViewModel.SelectedAssignedItems.Cast<Cell>().ToList();
+
             CellChildrenViewModel.SelectedAssignedItems.Clear();
             CellChildrenViewModel.SelectedAssignedItems.Add(cell);
 
-            return CellChildrenViewModel.EditEntitiesCommand.CanExecute(null);
+            bool canExecute = CellChildrenViewModel.EditEntitiesCommand.CanExecute(null);
+
+            CellChildrenViewModel.SelectedAssignedItems.Clear();
+            foreach (Cell item in previousSelection)
+                CellChildrenViewModel.SelectedAssignedItems.Add(item);
+
+            return canExecute;
         }
 
         private void EditAllCellsExecute()

@@ -1716,6 +1716,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
                                     _defaultHosRulesListCanada = value.Where(x => x.HosRuleSetCode == 7 || x.HosRuleSetCode == 51 || x.HosRuleSetCode == 48).ToList();
                                     break;
                                 default:
+                                    _defaultHosRulesListCanada = value.FindAll(item => item.JurisdictionType == HosRuleSetJurisdictionType.Canadian || item.JurisdictionType == HosRuleSetJurisdictionType.CanadaAlberta || item.JurisdictionType == HosRuleSetJurisdictionType.CanadaQuebec);
                                     break;
                             }
                         }
@@ -3186,7 +3187,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
         private ValidationResult ValidateCdlNumber()
         {
             string cdlRegex = ("^[a-zA-Z0-9][a-zA-Z0-9\\ \\-*]" + ("{" + cdlMinExtendedCharacters + "," +
-                               cdlMaxExtendedCharacters + "}"));
+                               cdlMaxExtendedCharacters + "}$"));
 
             if (IsQuavitecDriver)
             {

@@ -313,12 +313,13 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
             }
 
             if (!result.IsValid ||
-                (HasCompliance && !MobileIdIsVisible && DevicePhoneNumber == String.Empty))
+                (HasCompliance && !MobileIdIsVisible))
             {
                 result = MobileDevice.PhoneNumberValidator.Validate(
                         DevicePhoneNumber,
                         CultureInfo.CurrentUICulture);
-                return result;
+                if (!result.IsValid)
+                    return result;
             }
 
             result = MobileDevice.DescriptionValidator.Validate(Description, CultureInfo.CurrentUICulture);

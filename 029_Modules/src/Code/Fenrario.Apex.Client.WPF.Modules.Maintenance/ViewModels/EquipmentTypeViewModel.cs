@@ -1391,10 +1391,10 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
                 switchedBaseUnitsFromDefaultMetre = false;
             }
             
-            if (_heightUnit != LengthUnit.Metre && switchedBaseUnitsFromDefaultMetre)
+            if (switchedBaseUnitsFromDefaultMetre)
             {
-                refMin = Math.Round(new Measurement.Length(refMin, Measurement.LengthUnit.Feet).AsUnit(Measurement.LengthUnit.Metre), 4);
-                refMax = Math.Round(new Measurement.Length(refMax, Measurement.LengthUnit.Feet).AsUnit(Measurement.LengthUnit.Metre), 4);
+                refMin = Math.Round(new Measurement.Length(refMin / 12, Measurement.LengthUnit.Feet).AsUnit(_heightUnit), 4);
+                refMax = Math.Round(new Measurement.Length(refMax / 12, Measurement.LengthUnit.Feet).AsUnit(_heightUnit), 4);
             }
             return (refMin, refMax);
         }
@@ -1424,10 +1424,10 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
                 switchedToMetricFromDefault = false;
             }
 
-            if (_lengthUnit != LengthUnit.Metre && switchedToMetricFromDefault)
+            if (switchedToMetricFromDefault)
             {
-                refMin = Math.Round(new Measurement.Length(refMin, Measurement.LengthUnit.Feet).AsUnit(Measurement.LengthUnit.Metre), 4);
-                refMax = Math.Round(new Measurement.Length(refMax, Measurement.LengthUnit.Feet).AsUnit(Measurement.LengthUnit.Metre), 4);
+                refMin = Math.Round(new Measurement.Length(refMin / 12, Measurement.LengthUnit.Feet).AsUnit(_lengthUnit), 4);
+                refMax = Math.Round(new Measurement.Length(refMax / 12, Measurement.LengthUnit.Feet).AsUnit(_lengthUnit), 4);
             }
             return (refMin, refMax);
         }
@@ -1453,10 +1453,10 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
                 switchedToMetricFromDefault = false;
             }
 
-            if (_widthUnit != LengthUnit.Metre && switchedToMetricFromDefault)
+            if (switchedToMetricFromDefault)
             {
-                refMin = Math.Round(new Measurement.Length(refMin, Measurement.LengthUnit.Feet).AsUnit(Measurement.LengthUnit.Metre), 4);
-                refMax = Math.Round(new Measurement.Length(refMax, Measurement.LengthUnit.Feet).AsUnit(Measurement.LengthUnit.Metre), 4);
+                refMin = Math.Round(new Measurement.Length(refMin / 12, Measurement.LengthUnit.Feet).AsUnit(_widthUnit), 4);
+                refMax = Math.Round(new Measurement.Length(refMax / 12, Measurement.LengthUnit.Feet).AsUnit(_widthUnit), 4);
             }
             return (refMin, refMax);
         }

@@ -50,7 +50,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.EntityActions
       #region Instance Methods
       protected override bool DeleteEntitiesCanExecute()
       {
-         if (TargetEntities.All(o => o.RouteEntityKeys.Any()))
+         if (TargetEntities.Any(o => o.RouteEntityKeys.Any()))
          {
             return false;
          }

@@ -8,6 +8,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.Views {
     public partial class AccountEditView : BaseEntityView, IStandardEntityView<Account> {
         public AccountEditView( IEntityViewModel<Account> viewModel ) {
             this.InitializeComponent();
+            this.ViewModel = viewModel;
             this.IsStandardDescribable = true;
             this.IsIdentifierVisible = true;
         }

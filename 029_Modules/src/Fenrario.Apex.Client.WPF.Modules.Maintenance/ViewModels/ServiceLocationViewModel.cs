@@ -359,6 +359,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
 
             Identifier = editState == EntityEditState.Existing ? (item.Identifier ?? string.Empty) : string.Empty;
             Description = item.Description ?? string.Empty;
+            AccountLookupText = item.Account != null ? item.Account.ToString() : string.Empty;
             Account = item.Account;
             TimeZone = item.TimeZone;
 

@@ -374,10 +374,20 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
 					this.PackageType = item.PackageType;
 				}
 			}
+			else
+			{
+				this.PackageType = null;
+				this.PackageTypeLookupText = string.Empty;
+			}
 
 			if (item.ProductType != null && item.ProductType.EntityKey > 0)
 			{
 				this.ProductType = item.ProductType;
+			}
+			else
+			{
+				this.ProductType = null;
+				this.ProductTypeLookupText = string.Empty;
 			}
 
 			this.HazmatClassificationsViewModel.HazmatClassifications = item.HazmatTypeFlags;

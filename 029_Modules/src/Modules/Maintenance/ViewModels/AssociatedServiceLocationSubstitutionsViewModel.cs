@@ -154,7 +154,8 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
                     Value = entity.SourceServiceLocationIdentifier
                 }
             };
-            var localRetrieval = _serviceLocationSubstitutionDataService.Retrieve(options);
+            var localRetrieval = _serviceLocationSubstitutionDataService.Retrieve(options)
+                .Where(s => s.DestinationServiceLocationIdentifier == entity.DestinationServiceLocationIdentifier).ToList();
             Items.CollectionChanged -= Items_CollectionChanged;
             Items.Add(localRetrieval[0]);
             Items.CollectionChanged += Items_CollectionChanged;

@@ -55,6 +55,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
         private bool _showServiceRadius;
         private bool _showPolygon;
         private Polygon _polygon;
+        private Polygon _currentPolygon;
 
         #endregion Private Members
 
@@ -553,6 +554,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
             if (InRadiusMode)
             {
                 item.ServiceRadius = new Common.Core.Models.Distance { Unit = _serviceRadiusUnit, Value = ServiceRadiusValue };
+                item.ServiceAreaOverride = null;
             }
             else
             {
@@ -744,6 +746,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
 
         private void EditPolygonCommandExecute(object obj)
         {
+            _currentPolygon = Polygon;
             PolygonEditingEnabled = true;
             ShowPolygon = false;
             PolygonEditViewModel.Mode = Polygon != null ? PolygonEditMode.Editing : PolygonEditMode.Drawing;
@@ -758,6 +761,8 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
         {
             PolygonEditingEnabled = false;
             ShowPolygon = true;
+            Polygon = _currentPolygon;
+            PolygonEditViewModel.Mode = PolygonEditMode.ReadOnly;
         }
 
         private void ClearPolygonCommandExecute(object obj)

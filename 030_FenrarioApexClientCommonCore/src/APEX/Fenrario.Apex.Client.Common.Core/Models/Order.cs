@@ -298,7 +298,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         /// </summary>
         public override EntityComparableList<Location> LocationCollection
         {
-            get { return new EntityComparableList<Location> { Items = _locations }; }
+            get { return new EntityComparableList<Location> { Items = new[] { PickupLocation, DeliveryLocation }.Where(l => l != null).ToList() }; }
         }
 
         private readonly List<Location> _locations;

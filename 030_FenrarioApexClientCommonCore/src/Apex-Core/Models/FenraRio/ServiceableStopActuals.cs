@@ -89,6 +89,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
                     {
                         if (SingleRegionContext.Current.ShouldCalculateOrderQuantitiesFromLineItems())
                         {
+                            firstOrder = Orders.First(o => o.LineItems.Any(li => li.Type == LineItemType.Delivery));
                             firstOrder.LineItems.Where(li => li.Type == LineItemType.Delivery).ToList().First().Quantities.PrimarySize = value;
                             firstOrder.RecalculateQuantitiesFromLineItems();
                         }
@@ -113,6 +114,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
                     {
                         if (SingleRegionContext.Current.ShouldCalculateOrderQuantitiesFromLineItems())
                         {
+                            firstOrder = Orders.First(o => o.LineItems.Any(l => l.Type == LineItemType.Delivery));
                             var primaryLineItem = firstOrder.LineItems.FirstOrDefault(l => l.Type == LineItemType.Delivery);
 
                             if (primaryLineItem != null)
@@ -138,6 +140,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
                     {
                         if (SingleRegionContext.Current.ShouldCalculateOrderQuantitiesFromLineItems())
                         {
+                            firstOrder = Orders.First(o => o.LineItems.Any(l => l.Type == LineItemType.Delivery));
                             var primaryLineItem = firstOrder.LineItems.FirstOrDefault(l => l.Type == LineItemType.Delivery);
 
                             if (primaryLineItem != null)
@@ -176,6 +179,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
                     {
                         if (SingleRegionContext.Current.ShouldCalculateOrderQuantitiesFromLineItems())
                         {
+                            firstOrder = Orders.First(o => o.LineItems.Any(li => li.Type == LineItemType.Pickup));
                             firstOrder.LineItems.Where(li => li.Type == LineItemType.Pickup).ToList().First().Quantities.PrimarySize = value;
                             firstOrder.RecalculateQuantitiesFromLineItems();
                         }
@@ -200,6 +204,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
                     {
                         if (SingleRegionContext.Current.ShouldCalculateOrderQuantitiesFromLineItems())
                         {
+                            firstOrder = Orders.First(o => o.LineItems.Any(l => l.Type == LineItemType.Pickup));
                             var primaryLineItem = firstOrder.LineItems.FirstOrDefault(l => l.Type == LineItemType.Pickup);
 
                             if (primaryLineItem != null)
@@ -225,6 +230,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
                     {
                         if (SingleRegionContext.Current.ShouldCalculateOrderQuantitiesFromLineItems())
                         {
+                            firstOrder = Orders.First(o => o.LineItems.Any(l => l.Type == LineItemType.Pickup));
                             var primaryLineItem = firstOrder.LineItems.FirstOrDefault(l => l.Type == LineItemType.Pickup);
 
                             if (primaryLineItem != null)
@@ -263,6 +269,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
                     {
                         if (SingleRegionContext.Current.ShouldCalculateOrderQuantitiesFromLineItems())
                         {
+                            firstOrder = Orders.First(o => o.LineItems.Any(li => li.Type == LineItemType.Delivery));
                             firstOrder.LineItems.Where(li => li.Type == LineItemType.Delivery).ToList().First().OverQuantities.PrimarySize = value;
                             firstOrder.RecalculateQuantitiesFromLineItems();
                         }
@@ -287,6 +294,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
                     {
                         if (SingleRegionContext.Current.ShouldCalculateOrderQuantitiesFromLineItems())
                         {
+                            firstOrder = Orders.First(o => o.LineItems.Any(l => l.Type == LineItemType.Delivery));
                             var primaryLineItem = firstOrder.LineItems.FirstOrDefault(l => l.Type == LineItemType.Delivery);
 
                             if (primaryLineItem != null)
@@ -312,6 +320,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
                     {
                         if (SingleRegionContext.Current.ShouldCalculateOrderQuantitiesFromLineItems())
                         {
+                            firstOrder = Orders.First(o => o.LineItems.Any(l => l.Type == LineItemType.Delivery));
                             var primaryLineItem = firstOrder.LineItems.FirstOrDefault(l => l.Type == LineItemType.Delivery);
 
                             if (primaryLineItem != null)
@@ -350,6 +359,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
                     {
                         if (SingleRegionContext.Current.ShouldCalculateOrderQuantitiesFromLineItems())
                         {
+                            firstOrder = Orders.First(o => o.LineItems.Any(li => li.Type == LineItemType.Delivery));
                             firstOrder.LineItems.Where(li => li.Type == LineItemType.Delivery).ToList().First().ShortQuantities.PrimarySize = value;
                             firstOrder.RecalculateQuantitiesFromLineItems();
                         }
@@ -374,6 +384,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
                     {
                         if (SingleRegionContext.Current.ShouldCalculateOrderQuantitiesFromLineItems())
                         {
+                            firstOrder = Orders.First(o => o.LineItems.Any(l => l.Type == LineItemType.Delivery));
                             var primaryLineItem = firstOrder.LineItems.FirstOrDefault(l => l.Type == LineItemType.Delivery);
 
                             if (primaryLineItem != null)
@@ -399,6 +410,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
                     {
                         if (SingleRegionContext.Current.ShouldCalculateOrderQuantitiesFromLineItems())
                         {
+                            firstOrder = Orders.First(o => o.LineItems.Any(l => l.Type == LineItemType.Delivery));
                             var primaryLineItem = firstOrder.LineItems.FirstOrDefault(l => l.Type == LineItemType.Delivery);
 
                             if (primaryLineItem != null)
@@ -437,6 +449,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
                     {
                         if (SingleRegionContext.Current.ShouldCalculateOrderQuantitiesFromLineItems())
                         {
+                            firstOrder = Orders.First(o => o.LineItems.Any(li => li.Type == LineItemType.Delivery));
                             firstOrder.LineItems.Where(li => li.Type == LineItemType.Delivery).ToList().First().DamagedQuantities.PrimarySize = value;
                             firstOrder.RecalculateQuantitiesFromLineItems();
                         }
@@ -461,6 +474,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
                     {
                         if (SingleRegionContext.Current.ShouldCalculateOrderQuantitiesFromLineItems())
                         {
+                            firstOrder = Orders.First(o => o.LineItems.Any(l => l.Type == LineItemType.Delivery));
                             var primaryLineItem = firstOrder.LineItems.FirstOrDefault(l => l.Type == LineItemType.Delivery);
 
                             if (primaryLineItem != null)
@@ -486,6 +500,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
                     {
                         if (SingleRegionContext.Current.ShouldCalculateOrderQuantitiesFromLineItems())
                         {
+                            firstOrder = Orders.First(o => o.LineItems.Any(l => l.Type == LineItemType.Delivery));
                             var primaryLineItem = firstOrder.LineItems.FirstOrDefault(l => l.Type == LineItemType.Delivery);
 
                             if (primaryLineItem != null)
@@ -524,6 +539,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
                     {
                         if (SingleRegionContext.Current.ShouldCalculateOrderQuantitiesFromLineItems())
                         {
+                            firstOrder = Orders.First(o => o.LineItems.Any(li => li.Type == LineItemType.Pickup));
                             firstOrder.LineItems.Where(li => li.Type == LineItemType.Pickup).ToList().First().OverQuantities.PrimarySize = value;
                             firstOrder.RecalculateQuantitiesFromLineItems();
                         }
@@ -548,6 +564,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
                     {
                         if (SingleRegionContext.Current.ShouldCalculateOrderQuantitiesFromLineItems())
                         {
+                            firstOrder = Orders.First(o => o.LineItems.Any(l => l.Type == LineItemType.Pickup));
                             var primaryLineItem = firstOrder.LineItems.FirstOrDefault(l => l.Type == LineItemType.Pickup);
 
                             if (primaryLineItem != null)
@@ -573,6 +590,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
                     {
                         if (SingleRegionContext.Current.ShouldCalculateOrderQuantitiesFromLineItems())
                         {
+                            firstOrder = Orders.First(o => o.LineItems.Any(l => l.Type == LineItemType.Pickup));
                             var primaryLineItem = firstOrder.LineItems.FirstOrDefault(l => l.Type == LineItemType.Pickup);
 
                             if (primaryLineItem != null)
@@ -611,6 +629,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
                     {
                         if (SingleRegionContext.Current.ShouldCalculateOrderQuantitiesFromLineItems())
                         {
+                            firstOrder = Orders.First(o => o.LineItems.Any(li => li.Type == LineItemType.Pickup));
                             firstOrder.LineItems.Where(li => li.Type == LineItemType.Pickup).ToList().First().ShortQuantities.PrimarySize = value;
                             firstOrder.RecalculateQuantitiesFromLineItems();
                         }
@@ -635,6 +654,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
                     {
                         if (SingleRegionContext.Current.ShouldCalculateOrderQuantitiesFromLineItems())
                         {
+                            firstOrder = Orders.First(o => o.LineItems.Any(l => l.Type == LineItemType.Pickup));
                             var primaryLineItem = firstOrder.LineItems.FirstOrDefault(l => l.Type == LineItemType.Pickup);
 
                             if (primaryLineItem != null)
@@ -660,6 +680,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
                     {
                         if (SingleRegionContext.Current.ShouldCalculateOrderQuantitiesFromLineItems())
                         {
+                            firstOrder = Orders.First(o => o.LineItems.Any(l => l.Type == LineItemType.Pickup));
                             var primaryLineItem = firstOrder.LineItems.FirstOrDefault(l => l.Type == LineItemType.Pickup);
 
                             if (primaryLineItem != null)
@@ -698,6 +719,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
                     {
                         if (SingleRegionContext.Current.ShouldCalculateOrderQuantitiesFromLineItems())
                         {
+                            firstOrder = Orders.First(o => o.LineItems.Any(li => li.Type == LineItemType.Pickup));
                             firstOrder.LineItems.Where(li => li.Type == LineItemType.Pickup).ToList().First().DamagedQuantities.PrimarySize = value;
                             firstOrder.RecalculateQuantitiesFromLineItems();
                         }
@@ -722,6 +744,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
                     {
                         if (SingleRegionContext.Current.ShouldCalculateOrderQuantitiesFromLineItems())
                         {
+                            firstOrder = Orders.First(o => o.LineItems.Any(l => l.Type == LineItemType.Pickup));
                             var primaryLineItem = firstOrder.LineItems.FirstOrDefault(l => l.Type == LineItemType.Pickup);
 
                             if (primaryLineItem != null)
@@ -747,6 +770,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
                     {
                         if (SingleRegionContext.Current.ShouldCalculateOrderQuantitiesFromLineItems())
                         {
+                            firstOrder = Orders.First(o => o.LineItems.Any(l => l.Type == LineItemType.Pickup));
                             var primaryLineItem = firstOrder.LineItems.FirstOrDefault(l => l.Type == LineItemType.Pickup);
 
                             if (primaryLineItem != null)

@@ -604,7 +604,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
             }
             set
             {
-                if (_processDateTime != value)
+                if (DateTimeTool.XsdTimeToDateTime(this.ProcessTime) != value)
                 {
                     _processDateTime = value;
                     this.ProcessTime = DateTimeTool.DateTimeToXsdTime(value);

@@ -442,7 +442,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         {
             get
             {
-                return LayoverLocation?.Address.AddressLine1;
+                return LayoverLocation?.Address?.AddressLine1;
             }
         }
 
@@ -450,7 +450,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         {
             get
             {
-                return LayoverLocation?.Address.AddressLine2;
+                return LayoverLocation?.Address?.AddressLine2;
             }
         }
 
@@ -458,7 +458,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         {
             get
             {
-                return LayoverLocation?.Address.Locality;
+                return LayoverLocation?.Address?.Locality;
             }
         }
 
@@ -474,7 +474,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         {
             get
             {
-                return LayoverLocation?.Address.CrossStreet;
+                return LayoverLocation?.Address?.CrossStreet;
             }
         }
 

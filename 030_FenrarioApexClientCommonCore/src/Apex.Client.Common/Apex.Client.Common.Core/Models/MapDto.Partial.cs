@@ -109,19 +109,19 @@ namespace Fenrario.Apex.Client.Common.Core.Models
                     switch (value)
                     {
                         case NetworkTurnAccessibility.Accessible:
-                            if (this.TurnRules.Length != 0)
+                            if (this.TurnRules != null && this.TurnRules.Length != 0)
                             {
                                 this.TurnRules[0].Penalty = System.TimeSpan.MinValue;
                             }
                             break;
                         case NetworkTurnAccessibility.Restricted:
-                            if (this.TurnRules.Length != 0)
+                            if (this.TurnRules != null && this.TurnRules.Length != 0)
                             {
                                 this.TurnRules[0].Penalty = System.TimeSpan.MaxValue;
                             }
                             break;
                         case NetworkTurnAccessibility.Penalized:
-                            if (this.TurnRules.Length != 0)
+                            if (this.TurnRules != null && this.TurnRules.Length != 0)
                             {
                                 this.TurnRules[0].Penalty = System.TimeSpan.FromSeconds(_defaultTurnPenaltyInSec);
                             }
@@ -339,7 +339,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         {
             get
             {
-                foreach (NetworkTurnRule rule in this.TurnRules)
+                foreach (NetworkTurnRule rule in this.TurnRules ?? new NetworkTurnRule[0])
                 {
                     if (rule.MoneyPenalty > 0)
                     {

@@ -870,7 +870,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
             get { return EntityLookupTool.LookupEntityByKey<Role>(this.BelbemexOne?.DefaultRoleEntityKey); }
             set
             {
-                this.BelbemexOne.DefaultRoleEntityKey = (value != null) ? value.EntityKey : (long?)null;
+                (this.BelbemexOne ?? (this.BelbemexOne = new BelbemexOneSettings())).DefaultRoleEntityKey = (value != null) ? value.EntityKey : (long?)null;
                 this.RaisePropertyChanged("BelbemexOneDefaultRole");
             }
         }
@@ -883,7 +883,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
             get { return EntityLookupTool.LookupEntityByKey<Region>(this.BelbemexOne?.DefaultEntityCreateInRegionEntityKey); }
             set
             {
-                this.BelbemexOne.DefaultEntityCreateInRegionEntityKey = (value != null) ? value.EntityKey : (long?)null;
+                (this.BelbemexOne ?? (this.BelbemexOne = new BelbemexOneSettings())).DefaultEntityCreateInRegionEntityKey = (value != null) ? value.EntityKey : (long?)null;
                 this.RaisePropertyChanged("BelbemexOneDefaultEntityCreateInRegion");
             }
         }

@@ -375,6 +375,11 @@ namespace Fenrario.Apex.Client.Common.Core.Tools
                 queryExpression.Equation = GetEquation(_endsWithEquationExpression, expression.PropertyName, GetType(expression.Value));
                 queryExpression.Arg = expression.Value.ToString().TrimStart('%');
             }
+            else
+            {
+                queryExpression.Equation = GetEquation(_equalsToEquationExpression, expression.PropertyName, GetType(expression.Value));
+                queryExpression.Arg = expression.Value;
+            }
 
             return queryExpression;
         }

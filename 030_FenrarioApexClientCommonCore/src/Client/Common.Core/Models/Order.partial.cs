@@ -502,7 +502,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 		public override string ToString()
 		{
 			string beginDateString = BeginDateValue == null ? BeginDate : BeginDateValue.Value.ToShortDateString();
-			return string.Format(ProjectResources.OrderDescriptorCaption, Identifier, beginDateString, PrimaryTask.Location);
+			return string.Format(ProjectResources.OrderDescriptorCaption, Identifier, beginDateString, PrimaryTask?.Location);
 		}
 
 		/// <summary>

@@ -139,6 +139,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
             get
             {
                 if (_displayedRegionStartTime.HasValue) return _displayedRegionStartTime.Value;
+                if (PlannedStartTime == null && StartTime == null) return default(DateTime);
                 _displayedRegionStartTime = PlannedStartTime ?? StartTime.Value;
 
                 var startTime = StartTimeDisplayGroup;

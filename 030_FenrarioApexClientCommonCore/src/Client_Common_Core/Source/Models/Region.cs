@@ -308,7 +308,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
                 if (!ReferenceEquals(_country, value))
                 {
                     _country = value;
-                    Defaults.CountryISO3Abbr = _country.ISO3Abbr;
+                    Defaults.CountryISO3Abbr = _country?.ISO3Abbr;
                     RaisePropertyChanged("DefaultCountry");
                 }
             }
@@ -362,7 +362,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 		{
 			set
 			{
-				if (_transitMatrixBuildStartTime != value)
+				if (TransitMatrixBuildStartTime != value)
 				{
 					_transitMatrixBuildStartTime = value;
 

@@ -435,8 +435,9 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         {
             get
             {
-                var isVisibleRestrictions = Enumerable.Repeat(true, EquipmentTypeRestrictions.Length).ToList();
-                return new EquipmentTypeRestrictionWrapper(EquipmentTypeRestrictions, isVisibleRestrictions);
+                var restrictions = EquipmentTypeRestrictions ?? new ServiceLocationEquipmentTypeRestriction[0];
+                var isVisibleRestrictions = Enumerable.Repeat(true, restrictions.Length).ToList();
+                return new EquipmentTypeRestrictionWrapper(restrictions, isVisibleRestrictions);
             }
         }
 

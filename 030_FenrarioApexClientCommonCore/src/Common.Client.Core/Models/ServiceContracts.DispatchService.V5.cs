@@ -110,7 +110,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
             }
         }
 
-        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        [global::System.Runtime.Serialization.IgnoreDataMemberAttribute()]
         public global::Fenrario.Apex.Client.Common.Core.Models.UpdateLocationGeocodePermanentParameters.GeocodedEntityType UpdatedGeocodingEntityType
         {
             get

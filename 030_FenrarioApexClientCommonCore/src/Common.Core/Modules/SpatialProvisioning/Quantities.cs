@@ -52,7 +52,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
                 if(SingleRegionContext.Current.Region.MobileDevice.IgnoreQuantityValidationIfZeroPlanned &&
                    planned < epsilon)
                 {
-                    return true;
+                    continue;
                 }
                 decimal actual = (decimal)actualQuantities[field];
                 decimal over = (decimal)overQuantities[field];

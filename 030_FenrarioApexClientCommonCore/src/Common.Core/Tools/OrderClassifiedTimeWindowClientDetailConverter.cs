@@ -281,7 +281,8 @@ namespace Fenrario.Apex.Client.Common.Core.Tools
             foreach (TServiceWindowDetail serviceWindow in serviceWindowList1)
             {
                 int index = serviceWindowList2.FindIndex(c => c.DailyTimePeriod.StartTime == serviceWindow.DailyTimePeriod.StartTime &&
-                    c.DailyTimePeriod.TimeSpan == serviceWindow.DailyTimePeriod.TimeSpan);
+                    c.DailyTimePeriod.TimeSpan == serviceWindow.DailyTimePeriod.TimeSpan &&
+                    c.RequiresMultipleWorkers == serviceWindow.RequiresMultipleWorkers);
 
                 if (index < 0)
                 {

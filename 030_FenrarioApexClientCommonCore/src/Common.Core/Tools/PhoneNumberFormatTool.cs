@@ -45,7 +45,15 @@ namespace Fenrario.Apex.Client.Common.Core.Tools
                 && IsValidPhoneNumberLength(phoneNumber))
             {
                 var phoneNumberUtil = PhoneNumberUtil.GetInstance();
-                var parsedPhoneNumber = phoneNumberUtil.Parse(phoneNumber.Trim(), iso2Code);
+                PhoneNumber parsedPhoneNumber;
+                try
+                {
+                    parsedPhoneNumber = phoneNumberUtil.Parse(phoneNumber.Trim(), iso2Code);
+                }
+                catch (NumberParseException)
+                {
+                    return phoneNumber;
+                }
                 if (phoneNumberUtil.IsValidNumber(parsedPhoneNumber)
                     || phoneNumberUtil.IsValidNumberForRegion(parsedPhoneNumber, iso2Code))
                 {
@@ -64,8 +72,15 @@ namespace Fenrario.Apex.Client.Common.Core.Tools
             }
 
             var phoneNumberUtil = PhoneNumberUtil.GetInstance();
-            var parsedPhoneNumber = phoneNumberUtil.Parse(phoneNumber, iso2Code);
-            return phoneNumberUtil.IsValidNumberForRegion(parsedPhoneNumber, iso2Code);
+            try
+            {
+                var parsedPhoneNumber = phoneNumberUtil.Parse(phoneNumber, iso2Code);
+                return phoneNumberUtil.IsValidNumberForRegion(parsedPhoneNumber, iso2Code);
+            }
+            catch (NumberParseException)
+            {
+                return false;
+            }
         }
 
         private static bool ContainsInvalidCharacters(string phoneNumber)

@@ -594,7 +594,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
                         ICountryDataService countryDataService = ServiceLocator.Current.GetInstance<ICountryDataService>();
                         foreach (Location location in LocationCollection)
                         {
-                            _locationCountryCollection.Items.Add(countryDataService.RetrieveCountryByISO3Abbr(location.Address.Locality.CountryISO3Abbr));
+                            _locationCountryCollection.Items.Add(location.Address != null ? countryDataService.RetrieveCountryByISO3Abbr(location.Address.Locality.CountryISO3Abbr) : null);
                         }
                     }
                 }
@@ -912,7 +912,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
                     {
                         foreach (ServiceLocationEquipmentTypeRestriction restriction in orderClassRestrictions)
                         {
-                            _equipmentTypeRestrictionIsOverride.Add(true);
+                            _equipmentTypeRestrictionIsOverride.Add(false);
                         }
 
                         _equipmentTypeRestrictions = orderClassRestrictions.ToArray();

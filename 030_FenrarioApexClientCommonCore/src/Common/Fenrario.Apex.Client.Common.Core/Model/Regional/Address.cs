@@ -85,10 +85,11 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         /// <returns></returns>
         public override string ToString()
         {
+            Locality source = this.Locality ?? new Locality();
             Fenrario.Base.Regional.Locality locality = new Fenrario.Base.Regional.Locality(
-                this.Locality.CountryISO3Abbr, 
-                new List<string>() { this.Locality.AdminDivision1, this.Locality.AdminDivision2, this.Locality.AdminDivision3, this.Locality.AdminDivision4, this.Locality.AdminDivision5 },
-                this.Locality.PostalCode);
+                source.CountryISO3Abbr, 
+                new List<string>() { source.AdminDivision1, source.AdminDivision2, source.AdminDivision3, source.AdminDivision4, source.AdminDivision5 },
+                source.PostalCode);
 
             Fenrario.Base.Regional.Address address = new Fenrario.Base.Regional.Address(locality, this.AddressLine1, this.AddressLine2);
             return address.Format(true);

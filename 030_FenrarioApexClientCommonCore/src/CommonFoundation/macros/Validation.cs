@@ -472,6 +472,11 @@ namespace Fenrario.Apex.Client.Common.Core.Validation
         /// <returns></returns>
         public override ValidationResult Validate(object value, CultureInfo cultureInfo)
         {
+            if (value == null)
+            {
+                return base.Validate(value, cultureInfo);
+            }
+
             decimal decimalValue = (decimal)value;
 
             if ((decimalValue < this.MinValue) || (decimalValue > this.MaxValue))

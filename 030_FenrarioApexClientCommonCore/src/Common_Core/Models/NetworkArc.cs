@@ -110,6 +110,9 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
 
         private Base.Regional.Locality _leftLocality;
 
+        [System.NonSerializedAttribute()]
+        private NetworkTravelDirection? _turnDirection;
+
         /// <remarks/>
         [System.Runtime.Serialization.DataMemberAttribute()]
         public Speed AdvisoryPostedSpeedLimit {
@@ -441,7 +444,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         }
 
         public NetworkArc() {
-            TurnDirection = TravelDirection;
+            _turnDirection = null;
         }
 
         /// <summary>
@@ -546,7 +549,10 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         /// <summary>
         /// Indicates the direction which the map drawable will traverse a path segment, using TravelDirection by default.
         /// </summary>
-        public NetworkTravelDirection TurnDirection { get; set; }
+        public NetworkTravelDirection TurnDirection {
+            get { return _turnDirection ?? TravelDirection; }
+            set { _turnDirection = value; }
+        }
 
         #region IMappable
 

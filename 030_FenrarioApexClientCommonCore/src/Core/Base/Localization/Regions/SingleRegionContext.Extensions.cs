@@ -83,7 +83,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 		{
 			get
 			{
-				return ServiceLocator.Current.GetInstance<UserSession>()?.User.Settings.AutomaticallyComputeTollCosts ?? false;
+				return ServiceLocator.Current.GetInstance<UserSession>()?.User?.Settings.AutomaticallyComputeTollCosts ?? false;
 			}
 		}
 

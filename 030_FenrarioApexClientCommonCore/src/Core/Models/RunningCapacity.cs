@@ -18,6 +18,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 
         public RunningCapacityData()
         {
+            this._numberFormat = "{0}";
             this.CaptionFormat = "{0}";
         }
 

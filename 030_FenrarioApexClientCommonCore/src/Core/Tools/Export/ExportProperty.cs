@@ -58,7 +58,9 @@ namespace Fenrario.Apex.Client.Common.Core.Tools.Export
             if (Value.IndexOfAny(new[]
             {
                 delimiter,
-                '"'
+                '"',
+                '\r',
+                '\n'
             }) > -1)
             {
                 //coded value has embedded quotes

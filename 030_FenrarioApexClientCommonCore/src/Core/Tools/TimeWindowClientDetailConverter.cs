@@ -247,7 +247,8 @@ namespace Fenrario.Apex.Client.Common.Core.Tools
             foreach (TServiceWindowDetail serviceWindow in serviceWindowList1)
             {
                 if (serviceWindowList2.FindIndex(c => c.DailyTimePeriod.StartTime == serviceWindow.DailyTimePeriod.StartTime &&
-                                                      c.DailyTimePeriod.TimeSpan == serviceWindow.DailyTimePeriod.TimeSpan) < 0)
+                                                      c.DailyTimePeriod.TimeSpan == serviceWindow.DailyTimePeriod.TimeSpan &&
+                                                      c.RequiresMultipleWorkers == serviceWindow.RequiresMultipleWorkers) < 0)
                     return false;
             }
 

@@ -195,9 +195,9 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         {
             if (obj is StrategicRoutingSession strategicSession)
             {
-                if (!Description.Equals(strategicSession.Description))
+                if (!string.Equals(Description, strategicSession.Description))
                 {
-                    return Description.CompareTo(strategicSession.Description);
+                    return string.Compare(Description, strategicSession.Description);
                 }
                 return NumberOfTimeUnits.CompareTo(strategicSession.NumberOfTimeUnits);
             }

@@ -61,6 +61,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			    if (value != null)
 			    {
 			        _equipmentTypeCapacities = value;
+			        _maxCapacities = null;
 			    }
 			}
 		}
@@ -122,7 +123,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         public double MaximumPercentCapacity
         {
             get { return MaximumPercentCapacityField; }
-            set { MaximumPercentCapacityField = value; }
+            set { MaximumPercentCapacityField = value; _maxCapacities = null; }
         }
 
         [DataMember]

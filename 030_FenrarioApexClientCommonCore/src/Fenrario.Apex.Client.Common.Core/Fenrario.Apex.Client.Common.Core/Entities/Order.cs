@@ -233,6 +233,8 @@ namespace Fenrario.Apex.Client.Common.Core.Models
     protected OrderBaseSpec(SimpleOrder order) : base()
     {
       Initialize(order);
+      if (order.LineItems == null)
+        order.LineItems = new LineItem[0];
       AssignSimpleTaskSpec(order, order);
     }
 

@@ -76,7 +76,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
             var other = obj as ComparableList<T>;
             if (other != null) 
             {
-                var retVal = Items.Any() || (!Items.Any() && !other.Any()) ? 0 : -1;
+                var retVal = Items.Count < other.Items.Count ? -1 : 0;
                 for (var i = 0; i < Items.Count; i++) 
                 {
 

@@ -2,6 +2,7 @@ using EO.WebBrowser;
 using Fenrario.Apex.Client.Common.Core.Interfaces;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services;
+using Fenrario.Apex.Client.WPF.Modules.Geocoder.Helpers;
 using Fenrario.Apex.Client.WPF.Modules.Geocoder.ViewModels;
 using Unity;
 using Xunit;
@@ -111,6 +112,15 @@ namespace Fenrario.Apex.Client.Tests.Geocoder
 			Assert.Equal(new[] { "Bakery", "Florist" }, _setup.Mapping.CallsOf("RetrieveGeocodeCandidates").Select(a => PlaceName((RetrieveGeocodeCandidatesRequest)a[0])));
 			Assert.Same(_street, ((FenrarioGeocodeCandidate)Assert.Single(streets.GeocodeCandidateList)).GeocodeCandidate);
 			Assert.Equal("City Hall", Assert.Single(geocoder.POIGeocoderCandidateListViewModel.GeocodeCandidateList).PointOfInterestName);
+		}
+
+		[Fact]
+		public void TheDistanceToACandidateIsGivenInMetres()
+		{
+			Distance distance = DistanceCalculationHelper.CalculateDistanceBetween(Point(45.50, -73.56), Point(45.51, -73.56));
+
+			Assert.Equal(Base.Measurement.DistanceUnit.Meters, distance.Unit);
+			Assert.InRange(distance.Value, 1000, 2000);
 		}
 
 		private static JSObject Js(params (string Name, object Value)[] properties) =>

@@ -914,7 +914,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 
             set
             {
-                if(_start != value)
+                if(Start != value)
                 {
                     _start = value;
 

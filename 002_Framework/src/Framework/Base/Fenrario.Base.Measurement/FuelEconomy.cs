@@ -168,7 +168,7 @@ namespace Fenrario.Base.Measurement
 
         public override int GetHashCode()
         {
-            return _unit.GetHashCode() ^ _value.GetHashCode();
+            return AsDefault().GetHashCode();
         }
 
         public override string ToString()

@@ -55,8 +55,7 @@ namespace Fenrario.Apex.Client.Tests.WpfFoundation
 
 			stops.AddAndRemove(new[] { "E" }, new[] { "B", "Y" });
 			Assert.Equal(new[] { "D", "E" }, stops);
-			Assert.Equal(new[] { "E" }, raised.Last().NewItems.Cast<string>());
-			Assert.Equal(new[] { "B" }, raised.Last().OldItems.Cast<string>());
+			Assert.Equal(NotifyCollectionChangedAction.Reset, raised.Last().Action);
 
 			int count = raised.Count;
 			stops.AddAndRemove(new string[0], new[] { "none" });

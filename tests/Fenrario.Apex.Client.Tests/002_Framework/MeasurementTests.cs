@@ -22,6 +22,7 @@ namespace Fenrario.Apex.Client.Tests.Measurement
 
 		[Theory]
 		[InlineData(WeightUnit.Kilograms, 1, WeightUnit.Pounds, 2.204623)]
+		[InlineData(WeightUnit.Tons, 1, WeightUnit.Kilograms, 907.185)]
 		public void WeightConverts(WeightUnit from, double value, WeightUnit to, double expected)
 			=> Assert.Equal(expected, new Weight(value, from).AsUnit(to), 5);
 
@@ -99,6 +100,14 @@ namespace Fenrario.Apex.Client.Tests.Measurement
 
 			Assert.Equal(30, economy.Value, 6);
 			Assert.Equal(0, new FuelEconomy(new LiquidVolume(0, LiquidVolumeUnit.Liters), new Distance(5, DistanceUnit.Miles), FuelEconomyUnit.MilesPerGallon).Value);
+		}
+
+		[Fact]
+		public void EqualMeasuresInOtherUnitsAreOneKey()
+		{
+			Assert.Single(new HashSet<Weight> { new Weight(2, WeightUnit.Pounds), new Weight(32, WeightUnit.Ounce) });
+			Assert.Single(new HashSet<Length> { new Length(2, LengthUnit.Feet), new Length(24, LengthUnit.Inches) });
+			Assert.Single(new HashSet<FuelEconomy> { new FuelEconomy(0, FuelEconomyUnit.MilesPerGallon), new FuelEconomy(0, FuelEconomyUnit.ImperialMilesPerGallon) });
 		}
 
 		[Fact]

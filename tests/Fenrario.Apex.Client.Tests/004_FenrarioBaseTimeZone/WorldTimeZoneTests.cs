@@ -37,5 +37,15 @@ namespace Fenrario.Apex.Client.Tests.TimeZone
 			Assert.Equal("08:00 EDT", WorldTimeZone.EasternTimeUSCanada.Format(new DateTime(2024, 7, 1, 12, 0, 0), "HH:mm"));
 			Assert.Equal("07:00 EST", WorldTimeZone.EasternTimeUSCanada.Format(new DateTime(2024, 1, 15, 12, 0, 0), "HH:mm"));
 		}
+
+		[Fact]
+		public void UtcParsesAndAnotherCulturesAbbreviationLeavesTheThreadsCulture()
+		{
+			var uiCulture = Thread.CurrentThread.CurrentUICulture;
+
+			Assert.Equal(WorldTimeZone.UTC, WorldTimeZoneExtensions.Parse("UTC"));
+			WorldTimeZone.EasternTimeUSCanada.Format(new DateTime(2024, 7, 1, 12, 0, 0), "HH:mm", null, "fr-FR");
+			Assert.Equal(uiCulture, Thread.CurrentThread.CurrentUICulture);
+		}
 	}
 }

@@ -60,6 +60,21 @@ namespace Fenrario.Apex.Client.Tests.Temporal
 		}
 
 		[Fact]
+		public void WeeklyPeriodEndingWhereItStartsSpansTheWholeWeek()
+		{
+			var monday8 = new TimeOfWeek(new TimeOfDay(8, 0), DayOfWeek.Monday);
+
+			Assert.True(new WeeklyTimePeriod(monday8, monday8).Spans(new DateTime(2024, 7, 3, 12, 0, 0)));
+		}
+
+		[Fact]
+		public void SplitOverlapsLeavesNoEmptyPieceWherePeriodsMeetOrStartTogether()
+		{
+			Assert.Equal(new[] { Period(8, 10), Period(10, 12) }, new List<TimePeriod> { Period(8, 10), Period(10, 12) }.SplitOverlaps());
+			Assert.Equal(new[] { Period(8, 10), Period(10, 12) }, new List<TimePeriod> { Period(8, 12), Period(8, 10) }.SplitOverlaps());
+		}
+
+		[Fact]
 		public void DateTimePeriodIsHalfOpenAndOrdered()
 		{
 			var period = new DateTimePeriod(new DateTime(2024, 1, 1), new DateTime(2024, 1, 2));
@@ -92,6 +107,8 @@ namespace Fenrario.Apex.Client.Tests.Temporal
 		{
 			Assert.Equal("1:30 PM", new TimeOfDay(13, 30).ToString(true, false, false, true));
 			Assert.Equal("13:30:00", new TimeOfDay(13, 30).ToString(false));
+			Assert.Equal(string.Empty, TimeOfDay.InvalidDayTime.ToString(false));
+			Assert.Equal(string.Empty, TimeOfDay.InvalidDayTime.ToString(true, false, false, true));
 		}
 
 		[Fact]
@@ -149,6 +166,25 @@ namespace Fenrario.Apex.Client.Tests.Temporal
 			Assert.Equal(new Date(2024, 7, 5), DayOfWeekFlags.Friday.FindNextDate(new Date(2024, 7, 1)));
 			Assert.Equal(new Date(2024, 7, 1), DayOfWeekFlags.Monday.FindSoonestDate(new Date(2024, 7, 1)));
 			Assert.Throws<InvalidOperationException>(() => DayOfWeekFlags.None.FindNextDate(new Date(2024, 7, 1)));
+		}
+	}
+
+	public class DateTests
+	{
+		public class Holidays
+		{
+			public Date First;
+			public Date Second;
+		}
+
+		[Fact]
+		public void DatesReadFromXmlOneAfterAnother()
+		{
+			var holidays = (Holidays)new System.Xml.Serialization.XmlSerializer(typeof(Holidays)).Deserialize(
+				new StringReader("<Holidays><First>2024-07-01</First><Second>2024-12-25</Second></Holidays>"));
+
+			Assert.Equal(new Date(2024, 7, 1), holidays.First);
+			Assert.Equal(new Date(2024, 12, 25), holidays.Second);
 		}
 	}
 }

@@ -1220,7 +1220,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         {
           foreach (var equipmentTypeRestriction in newEquipmentTypeRestrictions)
           {
-            _equipmentTypeRestrictionIsOverride.Add(true);
+            _equipmentTypeRestrictionIsOverride.Add(false);
           }
           _equipmentTypeRestrictions = newEquipmentTypeRestrictions.ToArray();
         }

@@ -107,7 +107,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
                 {
                     return SessionDateValue.CompareTo(routingSession.SessionDateValue);
                 }
-                return Description.CompareTo(routingSession.Description);
+                return string.Compare(Description, routingSession.Description);
             }
             return base.CompareTo(obj);
         }

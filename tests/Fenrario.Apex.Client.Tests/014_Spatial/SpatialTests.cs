@@ -19,6 +19,27 @@ namespace Fenrario.Apex.Client.Tests.Spatial
 		}
 
 		[Fact]
+		public void APolygonIntersectsAPolygonThatLiesWhollyInsideIt()
+		{
+			var outer = new Polygon(new[] { Point(0, 0), Point(4, 0), Point(4, 4), Point(0, 4) });
+			var inner = new Polygon(new[] { Point(1, 1), Point(2, 1), Point(2, 2), Point(1, 2) });
+
+			Assert.True(inner.Intersects(outer));
+			Assert.True(outer.Intersects(inner));
+		}
+
+		[Fact]
+		public void APathFindsItsClosestPointAgainForASearchWithANewContext()
+		{
+			var path = new SpatialPointPath(new PointPath(new[] { Point(0, 0), Point(1, 0), Point(1, 1) }));
+			SpatialSearchContext first = null, second = null;
+
+			Assert.Equal(Point(0.5, 0), path.Closest(Point(0.5, 0.1), ref first, out _));
+			Assert.Equal(Point(1, 0.5), path.Closest(Point(1.1, 0.5), ref second, out int previousVertex));
+			Assert.Equal(1, previousVertex);
+		}
+
+		[Fact]
 		public void ConvexHullKeepsOnlyTheOuterPoints()
 		{
 			var corners = new[] { Point(0, 0), Point(2, 0), Point(2, 2), Point(0, 2) };
@@ -115,6 +136,24 @@ namespace Fenrario.Apex.Client.Tests.Spatial
 			Assert.Same(items[0], loaded.Find(new Coordinate(1.5, 1.5), true));
 			Assert.Null(loaded.Find(new Coordinate(2.5, 1.5), true));
 			Assert.Null(loaded.Find(new Coordinate(-50.0, 1.5), true));
+		}
+
+		[Fact]
+		public void TheClosestItemComesWithItsOwnDistance()
+		{
+			var items = new List<Area>
+			{
+				new Area(0, new Viewport(new Coordinate(1.0, 1.0), new Coordinate(2.0, 2.0))),
+				new Area(1, new Viewport(new Coordinate(3.0, 1.0), new Coordinate(4.0, 2.0))),
+			};
+			var path = Path.Combine(_directory, "index");
+			new SpatialGridIndex<Area>(path, items, 1000).Build();
+			var loaded = new SpatialGridIndex<Area>(path, items, 1000);
+			Assert.True(loaded.Load());
+			var searchPoint = new Coordinate(2.2, 1.5);
+
+			Assert.Same(items[0], loaded.FindClosest(searchPoint, out double distance));
+			Assert.Equal(items[0].BoundingBox.DistanceTo(searchPoint), distance);
 		}
 
 		public void Dispose() => Directory.Delete(_directory, true);

@@ -14,5 +14,12 @@ namespace Fenrario.Apex.Client.Tests
 			Assert.Equal("en-GB", list.Single().Key);
 			Assert.Equal("English (UK)", list.Single().Value);
 		}
+
+		[Fact]
+		public void AGenericTypeIsNamedWithItsArgumentsAlsoWhenItIsNestedInAGenericType()
+		{
+			Assert.Equal("Dictionary<String,Int32>", typeof(Dictionary<string, int>).GetNameWithGenericArgs());
+			Assert.Equal("Enumerator<Int32>", typeof(List<int>.Enumerator).GetNameWithGenericArgs());
+		}
 	}
 }

@@ -82,6 +82,16 @@ namespace Fenrario.Apex.Client.Tests.InfrastructureRouting
 		}
 
 		[Fact]
+		public void ResourcesDroppedOnOneOfThemselvesStayInTheListInTheirOrder()
+		{
+			RoutingSessionResourceViewModel viewModel = NewViewModel();
+
+			viewModel.ExecuteDrop(new DropObject { DropData = new List<DepotEquipment> { _van, _trailer }, ObjectDroppedOn = _trailer, DropPosition = DropPosition.Before });
+
+			Assert.Equal(new[] { _truck, _van, _trailer }, viewModel.DepotEquipment);
+		}
+
+		[Fact]
 		public void ASessionNeedsResourcesAndClosingWithoutSavingAsksFirst()
 		{
 			RoutingSessionResourceViewModel viewModel = NewViewModel();

@@ -178,6 +178,22 @@ namespace Fenrario.Apex.Client.Tests.Administration
 		}
 
 		[Fact]
+		public void TheRegionDeleteDialogCanBeClosedOnceTheDeleteJobHasAlreadyEnded()
+		{
+			ServiceDouble<IRegionDataService>.Create(out var regions).Answer = (method, args) => method.Name == "Delete" ? (object)true : null;
+			ServiceDouble<IJobPollingService<DeleteRegionJobInfo>>.Create(out var jobs).Answer = (method, args) =>
+				method.Name == "RetrieveLastJobInfo" ? new DeleteRegionJobInfo { EntityKey = 8, State = JobState.Completed } : null;
+			ServiceDouble<IUserMessageService>.Create(out var messages);
+			ServiceDouble<IProgressBarViewModel>.Create(out var progress);
+			var viewModel = new RegionDeleteViewModel(regions, messages, new CustomLogger(), progress, jobs, new EventAggregator());
+			viewModel.Populate(NewRegion(2, NewRegion(1)));
+
+			viewModel.DeleteRegionCommand.Execute(null);
+
+			Assert.True(viewModel.Close.CanExecute(null));
+		}
+
+		[Fact]
 		public void APrefilledCommentIsRefusedWithoutItsTextAndWithoutACommentType()
 		{
 			var viewModel = new HosPrefillCommentViewModel { PrefillComments = new HosPrefillComment[0] };

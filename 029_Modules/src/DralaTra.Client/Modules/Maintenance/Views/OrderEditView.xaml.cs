@@ -14,6 +14,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.Views {
         public OrderEditView(IUnityContainer container, IEntityViewModel<Order> viewModel) {
             _container = container;
             this.InitializeComponent();
+            this.DataContext = viewModel;
 
             this.InitializeClientOrderEditView<SimpleOrder>( this.SimpleOrderEditViewPlaceHolder, "SimpleOrderViewModel" );
             this.InitializeClientOrderEditView<TransferOrder>( this.TransferOrderEditViewPlaceHolder, "TransferOrderViewModel" );

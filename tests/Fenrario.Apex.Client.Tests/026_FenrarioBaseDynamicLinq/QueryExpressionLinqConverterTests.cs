@@ -30,7 +30,8 @@ namespace Fenrario.Apex.Client.Tests.DynamicLinq
 
 	public class QueryExpressionLinqConverterTests
 	{
-		public class Depot { public string Name { get; set; } }
+		public class Depot { public string Name { get; set; } public object Tag { get; set; } }
+		public class Hub : Depot { public int Docks { get; set; } }
 
 		public class Route
 		{
@@ -39,13 +40,14 @@ namespace Fenrario.Apex.Client.Tests.DynamicLinq
 			public Depot Depot { get; set; }
 			public Date StartDate { get; set; }
 			public Locality Locality { get; set; }
+			public DateTime? Finished { get; set; }
 		}
 
 		private static readonly List<Route> Routes = new List<Route>
 		{
 			new Route { Identifier = "R-101", Stops = 3, Depot = new Depot { Name = "North" }, StartDate = new Date(2024, 5, 1), Locality = new Locality(Country.USA) },
-			new Route { Identifier = "R-102", Stops = 7, Depot = null, StartDate = new Date(2024, 5, 2), Locality = new Locality("CAN") },
-			new Route { Identifier = "X-201", Stops = 12, Depot = new Depot { Name = "South" }, StartDate = new Date(2024, 5, 3), Locality = new Locality(Country.USA) },
+			new Route { Identifier = "R-102", Stops = 7, Depot = null, StartDate = new Date(2024, 5, 2), Locality = new Locality("CAN"), Finished = DateTime.UtcNow },
+			new Route { Identifier = "X-201", Stops = 12, Depot = new Hub { Name = "South", Docks = 4 }, StartDate = new Date(2024, 5, 3), Locality = new Locality(Country.USA) },
 		};
 
 		private static string[] Query(IExpression expression)
@@ -73,6 +75,9 @@ namespace Fenrario.Apex.Client.Tests.DynamicLinq
 			{ new EqualTo("Depot.Name", "south"), new[] { "X-201" } },
 			{ new EqualTo("Locality.Country", "usa"), new[] { "R-101", "X-201" } },
 			{ new GreaterThan("Stops", 10) { Left = new Add("Stops", 2) }, new[] { "X-201" } },
+			{ new And(new EqualTo("Depot.Tag", null), new EqualTo("Stops", 7)), new[] { "R-102" } },
+			{ new GreaterThan("Finished", TimeSpan.FromDays(-1)), new[] { "R-102" } },
+			{ new EqualTo("Depot@Hub.Docks", 4), new[] { "X-201" } },
 		};
 
 		[Theory]

@@ -71,6 +71,16 @@ namespace Fenrario.Apex.Client.Tests.Persistence
 		}
 
 		[Fact]
+		public void NewSettingsSavedWithoutAPathAreRetrievedByTheirType()
+		{
+			new RouteSettings { Layout = "map" }.Save();
+			var retrieved = LocalPersistableObject.Retrieve<RouteSettings>();
+			retrieved.Delete();
+
+			Assert.Equal("map", retrieved.Layout);
+		}
+
+		[Fact]
 		public void CorruptedSettingsAreRecreatedOrRefused()
 		{
 			var path = Path.Combine(_directory, "broken.xml");

@@ -233,6 +233,11 @@ namespace Fenrario.Apex.Client.Tests.Maintenance
 			ServiceLocation saved = Assert.Single(updated);
 			Assert.Same(saved, Assert.Single(geocodeDouble.CallsOf("Prepare"))[0]);
 			Assert.Equal(("SL1", "2 Main St"), (saved.Identifier, saved.Address.AddressLine1));
+
+			// The next location edited has no account: the former one's name is not kept as a lookup that stands nowhere.
+			viewModel.Account = new Account { Identifier = "ACME" };
+			viewModel.Populate(location, EntityEditState.Existing);
+			Assert.True(viewModel.IsValid);
 		}
 
 		[Fact]

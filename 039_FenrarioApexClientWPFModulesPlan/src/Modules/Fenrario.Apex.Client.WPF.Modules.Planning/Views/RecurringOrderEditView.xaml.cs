@@ -23,6 +23,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.Views
         {
             _container = container;
             this.InitializeComponent();
+            this.DataContext = viewModel;
             this.InitializeClientOrderEditView<SimpleRecurringOrder>(this.SimpleOrderEditViewPlaceHolder, "SimpleRecurringOrderViewModel");
             this.InitializeClientOrderEditView<TransferRecurringOrder>(this.TransferOrderEditViewPlaceHolder, "TransferRecurringOrderViewModel");
         }

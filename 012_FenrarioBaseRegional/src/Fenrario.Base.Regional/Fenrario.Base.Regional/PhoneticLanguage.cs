@@ -574,7 +574,7 @@ namespace Fenrario.Base.Regional
 		/// </summary>
 		public bool Equals(PhoneticLanguage other)
 		{
-			return Code == other.Code;
+			return other != null && Code == other.Code;
 		}
 
 		public object Clone()

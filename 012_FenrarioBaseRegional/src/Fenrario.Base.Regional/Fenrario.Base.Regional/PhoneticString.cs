@@ -43,7 +43,7 @@ namespace Fenrario.Base.Regional
 		/// </summary>
 		public bool Equals(PhoneticString other)
 		{
-			return CompareTo(other) == 0;
+			return other != null && CompareTo(other) == 0;
 		}
 
 

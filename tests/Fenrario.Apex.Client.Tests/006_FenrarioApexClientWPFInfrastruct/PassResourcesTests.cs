@@ -70,5 +70,41 @@ namespace Fenrario.Apex.Client.Tests.InfrastructurePasses
 			attributes.Prepare(sent);
 			Assert.Equal(new[] { trailer, van, truck }, sent.DepotEquipmentTypeQuantities);
 		}
+
+		[Fact]
+		public void ResourcesDroppedOnOneOfThemselvesStayInTheList()
+		{
+			var truck = new DepotEquipmentTypeQuantity { EquipmentTypeEntityKey = 71 };
+			var van = new DepotEquipmentTypeQuantity { EquipmentTypeEntityKey = 72 };
+			var trailer = new DepotEquipmentTypeQuantity { EquipmentTypeEntityKey = 73 };
+			DailyPassAttributesViewModel attributes = _editors.DailyAttributes();
+			attributes.Populate(new PassAttributes { DepotEquipmentTypeQuantities = new[] { truck, van, trailer } }, new DailyPassAttributes(), EntityEditState.Existing);
+
+			attributes.ExecuteDrop(new DropObject { DropData = new List<DepotEquipmentTypeQuantity> { van, trailer }, ObjectDroppedOn = trailer, DropPosition = DropPosition.After });
+			Assert.Equal(new[] { truck, van, trailer }, attributes.DepotEquipmentTypeQuantities);
+			attributes.ExecuteDrop(new DropObject { DropData = new List<DepotEquipmentTypeQuantity> { van, trailer }, ObjectDroppedOn = trailer, DropPosition = DropPosition.Before });
+			Assert.Equal(new[] { truck, van, trailer }, attributes.DepotEquipmentTypeQuantities);
+		}
+
+		[Fact]
+		public void TheDialogOffersEveryTypeWithoutADepotAndSavesEachChosenTypeOnce()
+		{
+			var dialog = new PassAttributesDepotEquipmentTypeQuantitiesViewModel(new CustomLogger(), PassEditors.Cache(_types), PassEditors.Cache(_depot), new TitleViewModel());
+			dialog.SelectedDepot = null;
+			dialog.ExistingQuantities = new System.Collections.ObjectModel.ObservableCollection<DepotEquipmentTypeQuantity>
+			{
+				new DepotEquipmentTypeQuantity { DepotEntityKey = 1, EquipmentTypeEntityKey = 71, Quantity = 2 }
+			};
+			Assert.Equal(new long[] { 71, 72, 73 }, dialog.AvailableEquipmentTypes.Select(t => t.EntityKey));
+
+			var saved = new List<DepotEquipmentTypeQuantity>();
+			dialog.RequestSaveQuantities += quantities => saved.AddRange(quantities);
+			dialog.SelectedDepot = _depot;
+			dialog.SelectedEquipmentTypes.Add(dialog.AvailableEquipmentTypes[0]);
+			dialog.SaveCurrentItems.Execute(null);
+			dialog.SaveCurrentItems.Execute(null);
+
+			Assert.Equal(new long[] { 72, 73 }, saved.Select(q => q.EquipmentTypeEntityKey));
+		}
 	}
 }

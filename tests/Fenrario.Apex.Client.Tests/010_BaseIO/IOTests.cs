@@ -85,6 +85,19 @@ namespace Fenrario.Apex.Client.Tests.IO
 		}
 
 		[Fact]
+		public void ALongBooleanSequenceGetsABufferOfItsSize()
+		{
+			var flags = Enumerable.Range(0, 40000).Select(i => i % 3 == 0).ToArray();
+			int bitIx = 0;
+			byte[] bytes = null;
+
+			DeltaEncodingTool.EncodeBooleanSequence(flags, ref bitIx, ref bytes);
+			int readIx = 0;
+
+			Assert.Equal(flags, DeltaEncodingTool.DecodeBooleanSequence(bytes, ref readIx, flags.Length));
+		}
+
+		[Fact]
 		public void DateSequenceMustStartBefore2038()
 		{
 			int bitIx = 0;
@@ -116,6 +129,31 @@ namespace Fenrario.Apex.Client.Tests.IO
 			Assert.Equal("child", settings.Server);
 			Assert.Equal(8080, settings.Port);
 			Assert.Throws<InvalidOperationException>(() => new ConfigurationReader().Read<Settings>("missing.xml", child));
+		}
+
+		public class Connection
+		{
+			public string Server { get; set; }
+			public int Port { get; set; }
+		}
+
+		public class Sections
+		{
+			public Connection Primary { get; set; }
+			public Connection Backup { get; set; }
+		}
+
+		[Fact]
+		public void ConfigurationMergesASettingIntoItsOwnSection()
+		{
+			var child = Directory.CreateDirectory(Path.Combine(_directory, "child")).FullName;
+			File.WriteAllText(Path.Combine(_directory, "app.xml"), "<Sections><Primary><Server>a</Server><Port>80</Port></Primary><Backup><Server>b</Server><Port>81</Port></Backup></Sections>");
+			File.WriteAllText(Path.Combine(child, "app.xml"), "<Sections><Primary><Server>c</Server></Primary><Backup><Server>d</Server></Backup></Sections>");
+
+			var settings = new ConfigurationReader().Read<Sections>("app.xml", child);
+
+			Assert.Equal(("c", 80), (settings.Primary.Server, settings.Primary.Port));
+			Assert.Equal(("d", 81), (settings.Backup.Server, settings.Backup.Port));
 		}
 
 		[StructLayout(LayoutKind.Sequential)]

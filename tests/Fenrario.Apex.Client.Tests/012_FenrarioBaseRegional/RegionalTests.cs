@@ -36,6 +36,7 @@ namespace Fenrario.Apex.Client.Tests.Regional
 		[InlineData("CAN", "K1A 0B1", "K1A", "0B1")]
 		[InlineData("GBR", "M11AE", "M1", "1AE")]
 		[InlineData("GBR", "W", "", "")]
+		[InlineData("CAN", "K1 A", "", "")]
 		public void PostalCodeIsSplitIntoBaseAndDetail(string country, string postalCode, string basePostalCode, string detailPostalCode)
 		{
 			var locality = new Locality(country, null, postalCode);

@@ -181,8 +181,7 @@ namespace Fenrario.Base.Persistence
 
         private static string GetPath<T>() where T : LocalPersistableObject
         {
-            string localApplicationData = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
-            return string.Format(@"{0}\{1}.xml", localApplicationData, typeof (T).Name);
+            return GetPath(typeof (T));
         }
 
         private static string GetPath(System.Type type)

@@ -93,15 +93,9 @@ namespace Fenrario.Base.IO
                 else
                 {
                     _stream.Seek(fileOffset, SeekOrigin.Begin);
-                    unsafe
-                    {
-                        if (_size > sizeof(TValue))
-                        {
-                            throw new ArgumentOutOfRangeException("size");
-                        }
-
-                        _stream.ReadData(&foundItem, _size);
-                    }
+                    var record = new TValue[1];
+                    _stream.ReadUnmanagedArray(record, 1, _size);
+                    foundItem = record[0];
                 }
 
                 var compare = foundItem.CompareTo(item);

@@ -89,7 +89,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
                     {
                         if (SingleRegionContext.Current.ShouldCalculateOrderQuantitiesFromLineItems())
                         {
-                            firstOrder = Orders.First(o => o.LineItems.Any(li => li.Type == LineItemType.Delivery));
+                            firstOrder = FirstOrderWithLineItem(LineItemType.Delivery);
                             firstOrder.LineItems.Where(li => li.Type == LineItemType.Delivery).ToList().First().Quantities.PrimarySize = value;
                             firstOrder.RecalculateQuantitiesFromLineItems();
                         }
@@ -114,7 +114,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
                     {
                         if (SingleRegionContext.Current.ShouldCalculateOrderQuantitiesFromLineItems())
                         {
-                            firstOrder = Orders.First(o => o.LineItems.Any(l => l.Type == LineItemType.Delivery));
+                            firstOrder = FirstOrderWithLineItem(LineItemType.Delivery);
                             var primaryLineItem = firstOrder.LineItems.FirstOrDefault(l => l.Type == LineItemType.Delivery);
 
                             if (primaryLineItem != null)
@@ -140,7 +140,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
                     {
                         if (SingleRegionContext.Current.ShouldCalculateOrderQuantitiesFromLineItems())
                         {
-                            firstOrder = Orders.First(o => o.LineItems.Any(l => l.Type == LineItemType.Delivery));
+                            firstOrder = FirstOrderWithLineItem(LineItemType.Delivery);
                             var primaryLineItem = firstOrder.LineItems.FirstOrDefault(l => l.Type == LineItemType.Delivery);
 
                             if (primaryLineItem != null)
@@ -179,7 +179,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
                     {
                         if (SingleRegionContext.Current.ShouldCalculateOrderQuantitiesFromLineItems())
                         {
-                            firstOrder = Orders.First(o => o.LineItems.Any(li => li.Type == LineItemType.Pickup));
+                            firstOrder = FirstOrderWithLineItem(LineItemType.Pickup);
                             firstOrder.LineItems.Where(li => li.Type == LineItemType.Pickup).ToList().First().Quantities.PrimarySize = value;
                             firstOrder.RecalculateQuantitiesFromLineItems();
                         }
@@ -204,7 +204,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
                     {
                         if (SingleRegionContext.Current.ShouldCalculateOrderQuantitiesFromLineItems())
                         {
-                            firstOrder = Orders.First(o => o.LineItems.Any(l => l.Type == LineItemType.Pickup));
+                            firstOrder = FirstOrderWithLineItem(LineItemType.Pickup);
                             var primaryLineItem = firstOrder.LineItems.FirstOrDefault(l => l.Type == LineItemType.Pickup);
 
                             if (primaryLineItem != null)
@@ -230,7 +230,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
                     {
                         if (SingleRegionContext.Current.ShouldCalculateOrderQuantitiesFromLineItems())
                         {
-                            firstOrder = Orders.First(o => o.LineItems.Any(l => l.Type == LineItemType.Pickup));
+                            firstOrder = FirstOrderWithLineItem(LineItemType.Pickup);
                             var primaryLineItem = firstOrder.LineItems.FirstOrDefault(l => l.Type == LineItemType.Pickup);
 
                             if (primaryLineItem != null)
@@ -269,7 +269,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
                     {
                         if (SingleRegionContext.Current.ShouldCalculateOrderQuantitiesFromLineItems())
                         {
-                            firstOrder = Orders.First(o => o.LineItems.Any(li => li.Type == LineItemType.Delivery));
+                            firstOrder = FirstOrderWithLineItem(LineItemType.Delivery);
                             firstOrder.LineItems.Where(li => li.Type == LineItemType.Delivery).ToList().First().OverQuantities.PrimarySize = value;
                             firstOrder.RecalculateQuantitiesFromLineItems();
                         }
@@ -294,7 +294,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
                     {
                         if (SingleRegionContext.Current.ShouldCalculateOrderQuantitiesFromLineItems())
                         {
-                            firstOrder = Orders.First(o => o.LineItems.Any(l => l.Type == LineItemType.Delivery));
+                            firstOrder = FirstOrderWithLineItem(LineItemType.Delivery);
                             var primaryLineItem = firstOrder.LineItems.FirstOrDefault(l => l.Type == LineItemType.Delivery);
 
                             if (primaryLineItem != null)
@@ -320,7 +320,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
                     {
                         if (SingleRegionContext.Current.ShouldCalculateOrderQuantitiesFromLineItems())
                         {
-                            firstOrder = Orders.First(o => o.LineItems.Any(l => l.Type == LineItemType.Delivery));
+                            firstOrder = FirstOrderWithLineItem(LineItemType.Delivery);
                             var primaryLineItem = firstOrder.LineItems.FirstOrDefault(l => l.Type == LineItemType.Delivery);
 
                             if (primaryLineItem != null)
@@ -359,7 +359,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
                     {
                         if (SingleRegionContext.Current.ShouldCalculateOrderQuantitiesFromLineItems())
                         {
-                            firstOrder = Orders.First(o => o.LineItems.Any(li => li.Type == LineItemType.Delivery));
+                            firstOrder = FirstOrderWithLineItem(LineItemType.Delivery);
                             firstOrder.LineItems.Where(li => li.Type == LineItemType.Delivery).ToList().First().ShortQuantities.PrimarySize = value;
                             firstOrder.RecalculateQuantitiesFromLineItems();
                         }
@@ -384,7 +384,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
                     {
                         if (SingleRegionContext.Current.ShouldCalculateOrderQuantitiesFromLineItems())
                         {
-                            firstOrder = Orders.First(o => o.LineItems.Any(l => l.Type == LineItemType.Delivery));
+                            firstOrder = FirstOrderWithLineItem(LineItemType.Delivery);
                             var primaryLineItem = firstOrder.LineItems.FirstOrDefault(l => l.Type == LineItemType.Delivery);
 
                             if (primaryLineItem != null)
@@ -410,7 +410,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
                     {
                         if (SingleRegionContext.Current.ShouldCalculateOrderQuantitiesFromLineItems())
                         {
-                            firstOrder = Orders.First(o => o.LineItems.Any(l => l.Type == LineItemType.Delivery));
+                            firstOrder = FirstOrderWithLineItem(LineItemType.Delivery);
                             var primaryLineItem = firstOrder.LineItems.FirstOrDefault(l => l.Type == LineItemType.Delivery);
 
                             if (primaryLineItem != null)
@@ -449,7 +449,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
                     {
                         if (SingleRegionContext.Current.ShouldCalculateOrderQuantitiesFromLineItems())
                         {
-                            firstOrder = Orders.First(o => o.LineItems.Any(li => li.Type == LineItemType.Delivery));
+                            firstOrder = FirstOrderWithLineItem(LineItemType.Delivery);
                             firstOrder.LineItems.Where(li => li.Type == LineItemType.Delivery).ToList().First().DamagedQuantities.PrimarySize = value;
                             firstOrder.RecalculateQuantitiesFromLineItems();
                         }
@@ -474,7 +474,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
                     {
                         if (SingleRegionContext.Current.ShouldCalculateOrderQuantitiesFromLineItems())
                         {
-                            firstOrder = Orders.First(o => o.LineItems.Any(l => l.Type == LineItemType.Delivery));
+                            firstOrder = FirstOrderWithLineItem(LineItemType.Delivery);
                             var primaryLineItem = firstOrder.LineItems.FirstOrDefault(l => l.Type == LineItemType.Delivery);
 
                             if (primaryLineItem != null)
@@ -500,7 +500,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
                     {
                         if (SingleRegionContext.Current.ShouldCalculateOrderQuantitiesFromLineItems())
                         {
-                            firstOrder = Orders.First(o => o.LineItems.Any(l => l.Type == LineItemType.Delivery));
+                            firstOrder = FirstOrderWithLineItem(LineItemType.Delivery);
                             var primaryLineItem = firstOrder.LineItems.FirstOrDefault(l => l.Type == LineItemType.Delivery);
 
                             if (primaryLineItem != null)
@@ -539,7 +539,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
                     {
                         if (SingleRegionContext.Current.ShouldCalculateOrderQuantitiesFromLineItems())
                         {
-                            firstOrder = Orders.First(o => o.LineItems.Any(li => li.Type == LineItemType.Pickup));
+                            firstOrder = FirstOrderWithLineItem(LineItemType.Pickup);
                             firstOrder.LineItems.Where(li => li.Type == LineItemType.Pickup).ToList().First().OverQuantities.PrimarySize = value;
                             firstOrder.RecalculateQuantitiesFromLineItems();
                         }
@@ -564,7 +564,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
                     {
                         if (SingleRegionContext.Current.ShouldCalculateOrderQuantitiesFromLineItems())
                         {
-                            firstOrder = Orders.First(o => o.LineItems.Any(l => l.Type == LineItemType.Pickup));
+                            firstOrder = FirstOrderWithLineItem(LineItemType.Pickup);
                             var primaryLineItem = firstOrder.LineItems.FirstOrDefault(l => l.Type == LineItemType.Pickup);
 
                             if (primaryLineItem != null)
@@ -590,7 +590,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
                     {
                         if (SingleRegionContext.Current.ShouldCalculateOrderQuantitiesFromLineItems())
                         {
-                            firstOrder = Orders.First(o => o.LineItems.Any(l => l.Type == LineItemType.Pickup));
+                            firstOrder = FirstOrderWithLineItem(LineItemType.Pickup);
                             var primaryLineItem = firstOrder.LineItems.FirstOrDefault(l => l.Type == LineItemType.Pickup);
 
                             if (primaryLineItem != null)
@@ -629,7 +629,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
                     {
                         if (SingleRegionContext.Current.ShouldCalculateOrderQuantitiesFromLineItems())
                         {
-                            firstOrder = Orders.First(o => o.LineItems.Any(li => li.Type == LineItemType.Pickup));
+                            firstOrder = FirstOrderWithLineItem(LineItemType.Pickup);
                             firstOrder.LineItems.Where(li => li.Type == LineItemType.Pickup).ToList().First().ShortQuantities.PrimarySize = value;
                             firstOrder.RecalculateQuantitiesFromLineItems();
                         }
@@ -654,7 +654,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
                     {
                         if (SingleRegionContext.Current.ShouldCalculateOrderQuantitiesFromLineItems())
                         {
-                            firstOrder = Orders.First(o => o.LineItems.Any(l => l.Type == LineItemType.Pickup));
+                            firstOrder = FirstOrderWithLineItem(LineItemType.Pickup);
                             var primaryLineItem = firstOrder.LineItems.FirstOrDefault(l => l.Type == LineItemType.Pickup);
 
                             if (primaryLineItem != null)
@@ -680,7 +680,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
                     {
                         if (SingleRegionContext.Current.ShouldCalculateOrderQuantitiesFromLineItems())
                         {
-                            firstOrder = Orders.First(o => o.LineItems.Any(l => l.Type == LineItemType.Pickup));
+                            firstOrder = FirstOrderWithLineItem(LineItemType.Pickup);
                             var primaryLineItem = firstOrder.LineItems.FirstOrDefault(l => l.Type == LineItemType.Pickup);
 
                             if (primaryLineItem != null)
@@ -719,7 +719,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
                     {
                         if (SingleRegionContext.Current.ShouldCalculateOrderQuantitiesFromLineItems())
                         {
-                            firstOrder = Orders.First(o => o.LineItems.Any(li => li.Type == LineItemType.Pickup));
+                            firstOrder = FirstOrderWithLineItem(LineItemType.Pickup);
                             firstOrder.LineItems.Where(li => li.Type == LineItemType.Pickup).ToList().First().DamagedQuantities.PrimarySize = value;
                             firstOrder.RecalculateQuantitiesFromLineItems();
                         }
@@ -744,7 +744,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
                     {
                         if (SingleRegionContext.Current.ShouldCalculateOrderQuantitiesFromLineItems())
                         {
-                            firstOrder = Orders.First(o => o.LineItems.Any(l => l.Type == LineItemType.Pickup));
+                            firstOrder = FirstOrderWithLineItem(LineItemType.Pickup);
                             var primaryLineItem = firstOrder.LineItems.FirstOrDefault(l => l.Type == LineItemType.Pickup);
 
                             if (primaryLineItem != null)
@@ -770,7 +770,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
                     {
                         if (SingleRegionContext.Current.ShouldCalculateOrderQuantitiesFromLineItems())
                         {
-                            firstOrder = Orders.First(o => o.LineItems.Any(l => l.Type == LineItemType.Pickup));
+                            firstOrder = FirstOrderWithLineItem(LineItemType.Pickup);
                             var primaryLineItem = firstOrder.LineItems.FirstOrDefault(l => l.Type == LineItemType.Pickup);
 
                             if (primaryLineItem != null)
@@ -846,6 +846,11 @@ namespace Fenrario.Apex.Client.Common.Core.Models
             }
 
             return Orders.Count();
+        }
+
+        private OrderActuals FirstOrderWithLineItem(LineItemType type)
+        {
+            return Orders.First(o => o.LineItems.Any(l => l.Type == type));
         }
     }
 }

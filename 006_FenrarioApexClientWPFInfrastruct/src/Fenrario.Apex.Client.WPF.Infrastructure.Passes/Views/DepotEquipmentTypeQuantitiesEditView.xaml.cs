@@ -139,9 +139,9 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Passes.Views
             _equipmentTypeGridControl.SelectionChanged -= EquipmentType_SelectionChanged;
             _equipmentTypeGridControl.UnselectAll();
             var handles = new List<int>();
+            var items = _equipmentTypeGridControl.ItemsSource as System.Collections.IList;
             foreach (var equipmentType in ViewModel.SelectedEquipmentTypes)
             {
-                var items = _equipmentTypeGridControl.ItemsSource as System.Collections.IList;
                 var index = items != null ? items.IndexOf(equipmentType) : -1;
                 if (index < 0)
                 {

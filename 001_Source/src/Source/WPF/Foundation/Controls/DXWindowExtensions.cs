@@ -40,10 +40,10 @@ namespace Fenrario.Apex.Client.WPF.Foundation.Controls
             double screenLeft = double.NaN;
             double screenTop = double.NaN;
 
+            var scale = SystemParameters.PrimaryScreenWidth / Screen.PrimaryScreen.Bounds.Width;
             foreach (var screen in Screen.AllScreens)
             {
                 var bounds = screen.Bounds;
-                var scale = SystemParameters.PrimaryScreenWidth / Screen.PrimaryScreen.Bounds.Width;
                 width = bounds.Width * scale;
                 height = bounds.Height * scale;
                 screenLeft = bounds.X * scale;

@@ -283,9 +283,12 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 
                 if (items.Count > 1)
                 {
-                    var orderedCCByBucketNumber = Route.CompartmentContents.Where(cc => cc.EquipmentType.Equals(this.EquipmentType) && cc.CompartmentIdentifier.Equals(this.CompartmentIdentifier)).OrderBy(cc => cc.EntityKey).ToList();
+                    var orderedCCByBucketNumber = Route.CompartmentContents.Where(cc => cc.EquipmentType != null && cc.EquipmentType.Equals(localEquipment) && cc.CompartmentIdentifier.Equals(this.CompartmentIdentifier)).OrderBy(cc => cc.EntityKey).ToList();
                     var index = orderedCCByBucketNumber.FindIndex(cc => cc.EntityKey == this.EntityKey);
-                    return items[index];
+                    if (index >= 0 && index < items.Count)
+                    {
+                        return items[index];
+                    }
                 }
 
                 return items.FirstOrDefault();

@@ -508,7 +508,8 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
                 }
 
                 //Create a description for the Harsh Acceleration resource exception
-                if (Rule.SpecialFunction is HarshAccelerationFunction)
+                if (Rule.SpecialFunction is HarshAccelerationFunction &&
+                    SpecialDescriptor is HarshDrivingingDescriptor)
                 {
                     var exceptionDescriptor = SpecialDescriptor as HarshDrivingingDescriptor;
                     return String.Format(Core.Resources.ProjectResources.HarshAccelerationExceptionDesciptionFormat,
@@ -524,7 +525,8 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
                 }
 
                 //Create a description for the Harsh Breaking resource exception
-                if (Rule.SpecialFunction is HarshBrakingFunction)
+                if (Rule.SpecialFunction is HarshBrakingFunction &&
+                    SpecialDescriptor is HarshDrivingingDescriptor)
                 {
                     var exceptionDescriptor = SpecialDescriptor as HarshDrivingingDescriptor;
                     return String.Format(Core.Resources.ProjectResources.HarshBrakingExceptionDesciptionFormat,
@@ -540,7 +542,8 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
                 }
 
                 //Create a description for the Harsh Cornering resource exception
-                if (Rule.SpecialFunction is HarshCorneringFunction)
+                if (Rule.SpecialFunction is HarshCorneringFunction &&
+                    SpecialDescriptor is HarshDrivingingDescriptor)
                 {
                     var exceptionDescriptor = SpecialDescriptor as HarshDrivingingDescriptor;
                     return String.Format(Core.Resources.ProjectResources.HarshCorneringExceptionDesciptionFormat,

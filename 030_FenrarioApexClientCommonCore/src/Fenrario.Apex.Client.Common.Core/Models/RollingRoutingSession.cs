@@ -68,6 +68,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
                 var value = v.GetValue(session, null);
                 v.SetValue(this, value, null);
             }
+            IsRollingSession = true;
         }
 
         public string ActiveWeeks

@@ -595,7 +595,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
                 {
                     return null;
                 }
-                return MissedServiceWindowsEarlyDuration.HasValue && MissedServiceWindowsEarlyDuration.Value.Minutes > 0 ? (Nullable<System.TimeSpan>)new System.TimeSpan(0, -1 * MissedServiceWindowsEarlyDuration.Value.Minutes, 0) : MissedServiceWindowsLateDuration;
+                return MissedServiceWindowsEarlyDuration.HasValue && (int)MissedServiceWindowsEarlyDuration.Value.TotalMinutes > 0 ? (Nullable<System.TimeSpan>)new System.TimeSpan(0, -1 * (int)MissedServiceWindowsEarlyDuration.Value.TotalMinutes, 0) : MissedServiceWindowsLateDuration;
             }
         }
 
@@ -610,7 +610,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
                 {
                     return null;
                 }
-                return PlannedMissedServiceWindowsEarlyDuration.HasValue && PlannedMissedServiceWindowsEarlyDuration.Value.Minutes > 0 ? (Nullable<System.TimeSpan>)new System.TimeSpan(0, -1 * PlannedMissedServiceWindowsEarlyDuration.Value.Minutes, 0) : PlannedMissedServiceWindowsLateDuration;
+                return PlannedMissedServiceWindowsEarlyDuration.HasValue && (int)PlannedMissedServiceWindowsEarlyDuration.Value.TotalMinutes > 0 ? (Nullable<System.TimeSpan>)new System.TimeSpan(0, -1 * (int)PlannedMissedServiceWindowsEarlyDuration.Value.TotalMinutes, 0) : PlannedMissedServiceWindowsLateDuration;
             }
         }
 

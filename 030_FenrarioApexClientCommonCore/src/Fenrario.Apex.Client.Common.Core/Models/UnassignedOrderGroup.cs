@@ -1217,7 +1217,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 				{
 					return _equipmentTypeRestrictions;
 				}
-				List<ServiceLocationEquipmentTypeRestriction> orderRestrictions = OrderHeaders
+				List<ServiceLocationEquipmentTypeRestriction> orderRestrictions = (OrderHeaders ?? new OrderHeader[0])
 					.Select(orderHeader => DataTransferObjectExtensions.DeepCopy(orderHeader.EquipmentTypeRestriction))
 					.ToList();
 				List<ServiceLocationEquipmentTypeRestriction> locationRestrictions = new List<ServiceLocationEquipmentTypeRestriction>();

@@ -861,7 +861,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 
 		public static bool HasBelbeMexOneUIEnabled
 		{
-			get { return Current.IsBelbemexOneEnabled; }
+			get { return HasBelbemexOne && Current.IsBelbemexOneUIEnabled; }
 		}
 		
 		public static bool IsFederatedSingleSignOnCustomer

@@ -19,7 +19,7 @@ namespace Fenrario.Apex.Client.Common.Core.Tools
         {
             List<T> returnList = new List<T>();
             Type enumeratorExtensionType = GetEnumExtensionType<T>();
-            var method = enumeratorExtensionType.GetMethod("GetEnumeratorCollection");
+            var method = enumeratorExtensionType?.GetMethod("GetEnumeratorCollection");
 
             if (method == null)
             {

@@ -1302,7 +1302,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         public List<string> RouteIdentifiers {
             get {
                 return
-                    RouteHeaders.Select(rh => rh.Identifier).ToList<string>();
+                    (RouteHeaders ?? new RouteHeader[0]).Select(rh => rh.Identifier).ToList<string>();
             }
         }
 
@@ -1312,7 +1312,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         public List<string> RouteDescriptions {
             get {
                 return
-                    RouteHeaders.Select(rh => rh.Description).ToList<string>();
+                    (RouteHeaders ?? new RouteHeader[0]).Select(rh => rh.Description).ToList<string>();
             }
         }
 
@@ -1322,7 +1322,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         public List<string> RouteStartDates {
             get {
                 return
-                    RouteHeaders.Select(rh => rh.StartDate).Where(date => !String.IsNullOrEmpty(date)).ToList<string>();
+                    (RouteHeaders ?? new RouteHeader[0]).Select(rh => rh.StartDate).Where(date => !String.IsNullOrEmpty(date)).ToList<string>();
             }
         }
 

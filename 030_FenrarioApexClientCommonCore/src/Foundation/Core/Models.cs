@@ -215,7 +215,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
             if (this.Unit == TimeUnit.Week)
             {
                 // Set the day appropriately
-                int translateDate = -(((int)DateTime.Today.DayOfWeek) - (int)DayOfWeek.Monday);
+                int translateDate = -((((int)DateTime.Today.DayOfWeek) - (int)DayOfWeek.Monday + 7) % 7);
                 dateTime = System.DateTime.Today.AddDays(translateDate);
 
                 if (this.UsageType == RelativeDateTimeUsageType.EndDate)

@@ -1019,7 +1019,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
                 {
                     System.Drawing.Bitmap image;
 
-                    using (System.IO.Stream stream = new System.IO.MemoryStream(ImageThumbnail))
+                    System.IO.Stream stream = new System.IO.MemoryStream(ImageThumbnail);
                     {
                         image = new System.Drawing.Bitmap(stream);
                     }

@@ -407,7 +407,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
             }
         }
 
-        public virtual bool HasDeparted => State != RouteState.Started && State != RouteState.Completed ;
+        public virtual bool HasDeparted => State != RouteState.Pending && State != RouteState.Started ;
 
         /// <summary>Whether the given route is this route at the same planning level: the same route entity.</summary>
         public bool AreAtSameRoutePlanningLevel(Route route) => route != null && EntityKey == route.EntityKey;

@@ -91,9 +91,9 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 			set
 			{
 				_sku = value;
-				SKUEntityKey = _sku.EntityKey;
-				SKUIdentifier = _sku.Identifier;
-				SKUDescription = _sku.Description;
+				SKUEntityKey = _sku != null ? _sku.EntityKey : default(long);
+				SKUIdentifier = _sku != null ? _sku.Identifier : null;
+				SKUDescription = _sku != null ? _sku.Description : null;
 			}
 		}
 

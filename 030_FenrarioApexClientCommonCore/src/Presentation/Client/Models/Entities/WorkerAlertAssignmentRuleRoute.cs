@@ -82,7 +82,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         /// <summary>
         /// Validation rule applied to the Worker NameLast property.
         /// </summary>
-        public static new StringValidationRule WorkersWorkerNameLastValidator = Worker.NameFirstValidator;
+        public static new StringValidationRule WorkersWorkerNameLastValidator = Worker.NameLastValidator;
 
         /// <summary>
         /// Validation rule applied to the Worker ContactNumber property.

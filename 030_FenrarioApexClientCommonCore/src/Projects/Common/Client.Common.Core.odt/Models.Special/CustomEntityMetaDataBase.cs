@@ -83,7 +83,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 
         public EntityComparableList<CustomEntityPropertyMetaData> CustomEntitiesCollection => new EntityComparableList<CustomEntityPropertyMetaData>
         {
-            Items = new List<CustomEntityPropertyMetaData>(CustomEntityProperties)
+            Items = new List<CustomEntityPropertyMetaData>(CustomEntityProperties ?? new CustomEntityPropertyMetaData[0])
         };
 
         public string Identifier => String.Format(ProjectResources.CustomEntityDescription, Name);

@@ -436,7 +436,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
     [global::System.SerializableAttribute()]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
-    [global::System.Runtime.Serialization.DataContractAttribute(Name=" QUAVITECDataRetrievalJobParameters", Namespace="http://schemas.datacontract.org/2004/07/Fenrario.Apex.Server.Services.Query.DataC" +
+    [global::System.Runtime.Serialization.DataContractAttribute(Name="QUAVITECDataRetrievalJobParameters", Namespace="http://schemas.datacontract.org/2004/07/Fenrario.Apex.Server.Services.Query.DataC" +
         "ontracts")]
     [global::System.Runtime.Serialization.KnownTypeAttribute(typeof(DVIRRetrievalJobParameters))]
     public class QUAVITECDataRetrievalJobParameters : DataTransferObject

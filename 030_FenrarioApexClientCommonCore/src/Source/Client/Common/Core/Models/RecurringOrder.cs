@@ -244,7 +244,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
             ShouldUseAnchorDays = order.ShouldUseAnchorDays;
             ShouldUseAnchorWeeks = order.ShouldUseAnchorWeeks;
             TerritoryEntityKeys = order.TerritoryEntityKeys;
-            CycleNumberOfTimeUnits = order.CycleNumberOfTimeUnits;
+            TimeUnit_CycleTimeUnitType = order.TimeUnit_CycleTimeUnitType;
             EstimatedNumberOfStops = order.EstimatedNumberOfStops;
             EstimatedServiceTime = order.EstimatedServiceTime;
             DeliveryDays = order.DeliveryDays;

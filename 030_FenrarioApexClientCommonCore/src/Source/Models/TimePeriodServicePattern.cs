@@ -111,7 +111,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
             DayOfWeekFlags flags = DayOfWeekFlags.None;
             if (this.TimeUnitType == TimeUnit.Day)
             {
-                for (int i = ((7 * week) + dayOffset) % this.NumberOfTimeUnitsInPattern; i < 7; i += this.NumberOfTimeUnitsInPattern)
+                for (int i = (((dayOffset - (7 * week)) % this.NumberOfTimeUnitsInPattern) + this.NumberOfTimeUnitsInPattern) % this.NumberOfTimeUnitsInPattern; i < 7; i += this.NumberOfTimeUnitsInPattern)
                 {
                     switch (i)
                     {

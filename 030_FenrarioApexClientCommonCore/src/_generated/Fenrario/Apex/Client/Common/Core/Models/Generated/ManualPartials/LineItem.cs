@@ -59,6 +59,11 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 
       set
       {
+        if (value == null)
+        {
+          return;
+        }
+
         _sku = value;
 
         this.SKUEntityKey = _sku.EntityKey;

@@ -86,7 +86,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
 
                 _cells.Clear();
 
-                foreach (var cellKey in CellEntityKeys)
+                foreach (var cellKey in CellEntityKeys ?? new long[0])
                 {
                     var cellDelegation =
                         Fenrario.Apex.Client.Common.Core.Tools.EntityLookupTool.LookupEntityByKey<Cell>(cellKey, false, false);

@@ -419,21 +419,24 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
         {
             EnablePasswordPolicy = !UserPermissions.Current.IsFederatedSingleSignOn;
 
-            PasswordExpireAfterDays = authenticationPolicy.Password.ExpireAfterDays;
-            PasswordExpireAfterDaysIsEnabled = authenticationPolicy.Password.ExpirationEnabled && EnablePasswordPolicy;
-            NotifyPasswordExpireInDays = authenticationPolicy.Password.ExpirationNotificationDays;
-            PreventPreviousPasswordReuse = authenticationPolicy.Password.HistoryLength > 0 && EnablePasswordPolicy;
-            PasswordHistoryLength = authenticationPolicy.Password.HistoryLength;
+            PasswordPolicy password = (authenticationPolicy != null ? authenticationPolicy.Password : null) ?? new PasswordPolicy();
+            UserPolicy user = (authenticationPolicy != null ? authenticationPolicy.User : null) ?? new UserPolicy();
 
-            PasswordAttemptsBeforeLockingUserOut = authenticationPolicy.User.InvalidLoginsBeforeLockout;
-            EnableLockingUserOut = authenticationPolicy.User.InvalidLoginLockoutEnabled && EnablePasswordPolicy;
+            PasswordExpireAfterDays = password.ExpireAfterDays;
+            PasswordExpireAfterDaysIsEnabled = password.ExpirationEnabled && EnablePasswordPolicy;
+            NotifyPasswordExpireInDays = password.ExpirationNotificationDays;
+            PreventPreviousPasswordReuse = password.HistoryLength > 0 && EnablePasswordPolicy;
+            PasswordHistoryLength = password.HistoryLength;
 
-            PasswordMinimumLength = authenticationPolicy.Password.MinimumLength;
-            PasswordMinimumUppercaseCharacterCount = authenticationPolicy.Password.MinimumUppercaseCharacterCount;
-            PasswordMinimumLowercaseCharacterCount = authenticationPolicy.Password.MinimumLowercaseCharacterCount;
-            PasswordMinimumNumericCharacterCount = authenticationPolicy.Password.MinimumNumericCharacterCount;
-            PasswordMinimumSpecialCharacterCount = authenticationPolicy.Password.MinimumSpecialCharacterCount;
-            PasswordAllowUsernameMatch = authenticationPolicy.Password.AllowUsernameMatch;
+            PasswordAttemptsBeforeLockingUserOut = user.InvalidLoginsBeforeLockout;
+            EnableLockingUserOut = user.InvalidLoginLockoutEnabled && EnablePasswordPolicy;
+
+            PasswordMinimumLength = password.MinimumLength;
+            PasswordMinimumUppercaseCharacterCount = password.MinimumUppercaseCharacterCount;
+            PasswordMinimumLowercaseCharacterCount = password.MinimumLowercaseCharacterCount;
+            PasswordMinimumNumericCharacterCount = password.MinimumNumericCharacterCount;
+            PasswordMinimumSpecialCharacterCount = password.MinimumSpecialCharacterCount;
+            PasswordAllowUsernameMatch = password.AllowUsernameMatch;
         }
 
         /// <summary>

@@ -386,30 +386,9 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
         {
             FireRequestClose(o);
 
-            if (_mustRestartApplication)
+            if (_mustRestartApplication && !BusinessUnitHasChanged)
             {
-                //  save off the culture if it's one that's installed under the installation directory.
-                //  otherwise, force the download screen to show up on the next run in order to satisfy
-                //  the user's culture preference.
-
-                var installedCultures = _container.Resolve<ILocalizedCultures>();
-
-                var requestedCultureInstalled =
-                    installedCultures.IsCultureInstalled(
-                        CultureInfo.GetCultureInfo(_currentBusinessUnit.Defaults.CultureName));
-
-                var prefs =
-                    new CulturePreferences(_container.Resolve<IClientConfigurationDataService>());
-
-                prefs.Deserialize();
-
-                if (!requestedCultureInstalled)
-                {
-                    prefs.RequiresUpdate = true;
-                }
-
-                prefs.CultureInfo = _currentBusinessUnit.Defaults.CultureName;
-                prefs.Serialize();
+                SaveCulturePreference();
             }
 
 
@@ -426,6 +405,11 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
 
                 if (result == MessageBoxResult.Yes)
                 {
+                    if (_mustRestartApplication)
+                    {
+                        SaveCulturePreference();
+                    }
+
                     SetupBusinessUnitContextChangedEvent(_mustRestartApplication);
                 }
             }
@@ -455,6 +439,32 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
                     _depotContextService.SetCurrentContextAsDefault();
                 }
             }
+        }
+
+        private void SaveCulturePreference()
+        {
+            //  save off the culture if it's one that's installed under the installation directory.
+            //  otherwise, force the download screen to show up on the next run in order to satisfy
+            //  the user's culture preference.
+
+            var installedCultures = _container.Resolve<ILocalizedCultures>();
+
+            var requestedCultureInstalled =
+                installedCultures.IsCultureInstalled(
+                    CultureInfo.GetCultureInfo(_currentBusinessUnit.Defaults.CultureName));
+
+            var prefs =
+                new CulturePreferences(_container.Resolve<IClientConfigurationDataService>());
+
+            prefs.Deserialize();
+
+            if (!requestedCultureInstalled)
+            {
+                prefs.RequiresUpdate = true;
+            }
+
+            prefs.CultureInfo = _currentBusinessUnit.Defaults.CultureName;
+            prefs.Serialize();
         }
 
         private void SetupBusinessUnitContextChangedEvent(bool closeApp)
@@ -540,7 +550,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
 
         private bool BusinessUnitHasChanged => _currentBusinessUnit.EntityKey != _initialBusinessUnit.EntityKey;
 
-        private bool RegionHasChanged => _currentRegion.EntityKey != _initialRegion.EntityKey;
+        private bool RegionHasChanged => _currentRegion != null && _currentRegion.EntityKey != _initialRegion?.EntityKey;
 
         private bool DepotHasChanged
         {

@@ -262,7 +262,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
             TryPopulate(new ObservableCollection<T>(origItems));
 
             // Initialize viewModels
-            SelectedEntity = Entities[1];
+            SelectedEntity = Entities[0];
             HasUnsavedChanges = true; // show Save and Cancel buttons
             SavedChanges = false;
         }

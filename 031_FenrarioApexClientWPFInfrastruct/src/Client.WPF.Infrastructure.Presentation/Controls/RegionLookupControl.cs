@@ -184,7 +184,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Controls
 
                     if (viewModel.FilteredRegions.Where(r=> !r.IsParentRegion).Count() == 1)
                     {
-                        viewModel.SelectRegion(viewModel.FilteredRegions.First());
+                        viewModel.SelectRegion(viewModel.FilteredRegions.First(r => !r.IsParentRegion));
                         LookupInvokedByEnterKey = false;
                         viewModel.ResetFilter();
                         return;

@@ -50,7 +50,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.DataConverters
             var propertyName = tagParameter.Item1;
             var daysOfTheWeekFlags = tagParameter.Item2;
             bool? val = null;
-            if (propertyName != null && collection != null)
+            if (propertyName != null && collection != null && collection.Count > 0)
             {
                 ReflectionPropertyAccessor prop = new ReflectionPropertyAccessor(collection[0], propertyName);
                 DayOfWeekFlags masterFlags = (DayOfWeekFlags)prop.GetValue(collection[0]);

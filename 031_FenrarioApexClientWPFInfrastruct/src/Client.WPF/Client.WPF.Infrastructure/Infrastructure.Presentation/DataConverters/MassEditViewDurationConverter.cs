@@ -71,7 +71,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.DataConverters
             if (value is DateTime)
             {
                 DateTime dVal = (DateTime)value;
-                val = new TimeSpan(0, dVal.Hour, dVal.Minute, dVal.Second, dVal.Millisecond);
+                val = new TimeSpan(dVal.Ticks);
             }
             else if (!(value == null || (value is string && ((string)value).Length == 0)))
             {

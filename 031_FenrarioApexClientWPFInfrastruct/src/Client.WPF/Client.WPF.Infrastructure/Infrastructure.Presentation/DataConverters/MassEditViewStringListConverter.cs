@@ -38,7 +38,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.DataConverters
             string propertyName = parameters.Item1;
             bool includeEmpty = parameters.Item2;
             List<string> val = new List<string>();
-            if (propertyName != null && collection != null)
+            if (propertyName != null && collection != null && collection.Count > 0)
             {
                 ReflectionPropertyAccessor prop = new ReflectionPropertyAccessor(collection[0], propertyName);
                 foreach (T item in collection)

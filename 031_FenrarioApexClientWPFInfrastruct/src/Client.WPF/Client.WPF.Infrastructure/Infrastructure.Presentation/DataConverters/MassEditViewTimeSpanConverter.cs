@@ -42,7 +42,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.DataConverters
             ObservableCollection<T> collection = value as ObservableCollection<T>;
             string propertyName = parameter as string;
             TimeSpan? val = null;
-            if (propertyName != null && collection != null)
+            if (propertyName != null && collection != null && collection.Count > 0)
             {
                ReflectionPropertyAccessor prop = new ReflectionPropertyAccessor(collection[0], propertyName);
                val = prop.GetValue(collection[0]) as TimeSpan?;

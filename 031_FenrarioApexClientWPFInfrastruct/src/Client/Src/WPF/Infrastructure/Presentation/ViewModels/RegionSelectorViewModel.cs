@@ -68,10 +68,6 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
             get
             {
                 bool isEnabled = (Regions.Count > 0);
-                if (isEnabled)
-                {
-                    SelectAllRegions = true;
-                }
 
                 return isEnabled;
             }
@@ -101,6 +97,10 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
                 if (!ReferenceEquals(_regions, value))
                 {
                     _regions = value;
+                    if (_regions != null && _regions.Count > 0)
+                    {
+                        SelectAllRegions = true;
+                    }
                     OnPropertyChanged("Regions");
                     OnPropertyChanged("IsSelectAllEnabled");
                 }

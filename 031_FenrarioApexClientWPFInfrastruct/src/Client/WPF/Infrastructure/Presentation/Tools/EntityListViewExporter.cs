@@ -458,7 +458,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Tools
 
 		private SimpleExpressionBase GetCurrentWorkingViewServerExpression()
 		{
-			var expressionList = _viewModel.WorkingViewConfiguration.Expressions;
+			var expressionList = _viewModel.WorkingViewConfiguration.Expressions.ToList();
 			if (_viewModel.LocalContextExpression != null)
 			{
 				expressionList.Add(_viewModel.LocalContextExpression);

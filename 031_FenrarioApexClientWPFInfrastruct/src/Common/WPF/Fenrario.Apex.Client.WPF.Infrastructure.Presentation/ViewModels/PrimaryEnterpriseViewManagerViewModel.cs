@@ -472,9 +472,26 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
         }
 
         /// <summary>
+        /// Holds the identifier displayed for the current primary enterprise view.
+        /// </summary>
+        private string _displayIdentifier;
+
+        /// <summary>
         /// Gets or sets the identifier displayed for the current primary enterprise view.
         /// </summary>
-        public string DisplayIdentifier { get; set; }
+        public string DisplayIdentifier
+        {
+            get
+            {
+                return this._displayIdentifier;
+            }
+
+            set
+            {
+                this._displayIdentifier = value;
+                OnPropertyChanged("DisplayIdentifier");
+            }
+        }
 
         /// <summary>
         /// Gets or sets a value indicating whether the display identifier property is editable.

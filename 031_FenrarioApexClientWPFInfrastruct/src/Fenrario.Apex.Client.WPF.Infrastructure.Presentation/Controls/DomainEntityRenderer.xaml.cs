@@ -15,15 +15,16 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Controls
     public partial class DomainEntityRenderer
     {
         public static readonly DependencyProperty AllowEditProperty = DependencyProperty.Register("AllowEdit",
-            typeof(bool), typeof(DomainEntityRenderer), new UIPropertyMetadata(null));
+            typeof(bool), typeof(DomainEntityRenderer), new UIPropertyMetadata(false));
 
         public static readonly DependencyProperty IsDeletedProperty = DependencyProperty.Register("IsDeleted",
-            typeof(bool), typeof(DomainEntityRenderer), new UIPropertyMetadata(null));
+            typeof(bool), typeof(DomainEntityRenderer), new UIPropertyMetadata(false));
 
         public static readonly DependencyProperty IsRegionSharedProperty = DependencyProperty.Register("IsRegionShared",
-            typeof(bool), typeof(DomainEntityRenderer), new UIPropertyMetadata(null));
+            typeof(bool), typeof(DomainEntityRenderer), new UIPropertyMetadata(false));
 
         private DispatcherTimer _popupTimer;
+        private EventHandler _popupTimerTick;
 
         public DomainEntityRenderer()
         {
@@ -62,11 +63,16 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Controls
             Popup popup = domainEntityRelatedRenderer.Template.FindName("EntityPopup", domainEntityRelatedRenderer) as Popup;            
 
             _popupTimer.Interval = TimeSpan.FromMilliseconds(400);
-            _popupTimer.Tick += delegate
+            if (_popupTimerTick != null)
+            {
+                _popupTimer.Tick -= _popupTimerTick;
+            }
+            _popupTimerTick = delegate
             {                                
                 popup.IsOpen = true;
                 _popupTimer.Stop();
             };
+            _popupTimer.Tick += _popupTimerTick;
             _popupTimer.Start();            
         }
 

@@ -220,7 +220,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Controls
     }
 
     public static readonly DependencyProperty AllowEditingProperty =
-        DependencyProperty.Register("AllowEditing", typeof(bool), typeof(EntityChildrenControl), new UIPropertyMetadata(null));
+        DependencyProperty.Register("AllowEditing", typeof(bool), typeof(EntityChildrenControl), new UIPropertyMetadata(false));
 
     public bool AllowEditing
     {
@@ -229,7 +229,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Controls
     }
 
     public static readonly DependencyProperty AllowNewProperty =
-        DependencyProperty.Register("AllowNew", typeof(bool), typeof(EntityChildrenControl), new UIPropertyMetadata(null));
+        DependencyProperty.Register("AllowNew", typeof(bool), typeof(EntityChildrenControl), new UIPropertyMetadata(false));
 
     public bool AllowNew
     {
@@ -238,7 +238,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Controls
     }
 
     public static readonly DependencyProperty AllowCloningProperty =
-        DependencyProperty.Register("AllowCloning", typeof(bool), typeof(EntityChildrenControl), new UIPropertyMetadata(null));
+        DependencyProperty.Register("AllowCloning", typeof(bool), typeof(EntityChildrenControl), new UIPropertyMetadata(false));
 
     public bool AllowCloning
     {
@@ -247,7 +247,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Controls
     }
 
     public static readonly DependencyProperty AllowDeletingProperty =
-       DependencyProperty.Register("AllowDeleting", typeof(bool), typeof(EntityChildrenControl), new UIPropertyMetadata(null));
+       DependencyProperty.Register("AllowDeleting", typeof(bool), typeof(EntityChildrenControl), new UIPropertyMetadata(false));
 
     public bool AllowDeleting
     {
@@ -256,7 +256,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Controls
     }
 
     public static readonly DependencyProperty IsAssignedListOrderedProperty =
-        DependencyProperty.Register("IsAssignedListOrdered", typeof(bool), typeof(EntityChildrenControl), new UIPropertyMetadata(null));
+        DependencyProperty.Register("IsAssignedListOrdered", typeof(bool), typeof(EntityChildrenControl), new UIPropertyMetadata(false));
 
     public bool IsAssignedListOrdered
     {
@@ -631,12 +631,15 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Controls
         _unassignedEntitiesGrid.BeginDataUpdate();
         _assignedEntitiesGrid.BeginDataUpdate();
         (DataContext as IEntityChildrenViewModel<T>).UpdateEntities(entities);
-        _unassignedEntitiesGrid.EndDataUpdate();
-        _assignedEntitiesGrid.EndDataUpdate();
       }
       catch (InvalidOperationException e)
       {
         _logger.LogWarning(e.Message, e);
+      }
+      finally
+      {
+        _unassignedEntitiesGrid.EndDataUpdate();
+        _assignedEntitiesGrid.EndDataUpdate();
       }
     }
 

@@ -20,7 +20,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Views
 
         private void HandleSizeChanged(object sender, SizeChangedEventArgs e)
         {
-            ValidationErrorMessageGrid.Width = this.ActualWidth - EditorButtonsGrid.ActualWidth;
+            ValidationErrorMessageGrid.Width = System.Math.Max(0, this.ActualWidth - EditorButtonsGrid.ActualWidth);
         }
     }
 }

@@ -593,7 +593,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Models
                 else if (filterExpression is CompositeExpressionBase)
                 {
                     var compositeExpressionBase = filterExpression as CompositeExpressionBase;
-                    compositeExpressionBase.Expressions = SyncFilterExpressions(compositeExpressionBase.Expressions);
+                    if (compositeExpressionBase.Expressions != null)
+                        compositeExpressionBase.Expressions = SyncFilterExpressions(compositeExpressionBase.Expressions);
                     expressionsToKeep.Add(filterExpression);
                 }
 

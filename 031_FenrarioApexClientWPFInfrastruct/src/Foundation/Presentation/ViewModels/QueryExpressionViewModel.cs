@@ -246,6 +246,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
                     if (expressionColumns.Count() == 1 && SelectedColumn.QueryField != value.PropertyName)
                     {
                         _selectedColumn = expressionColumns.FirstOrDefault();
+                        OnPropertyChanged("SelectedColumn");
                     }
                     else if (expressionColumns.Count() > 1)
                     {
@@ -259,6 +260,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
                         {
                             _selectedColumn = expressionColumns.FirstOrDefault();
                         }
+                        OnPropertyChanged("SelectedColumn");
                     }
 
                     if (!Operators.Contains(ExpressionOperator))

@@ -175,6 +175,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
         {
             var newCompositeViewModel = _container.Resolve<ICompositeExpressionViewModel<T>>();
             newCompositeViewModel.ComparisonExpressionType = ComparisonExpressionType;
+            newCompositeViewModel.ContainerMappingName = ContainerMappingName;
             newCompositeViewModel.CompositeExpression = expression;
             newCompositeViewModel.ParentViewModel = this;
             newCompositeViewModel.Delete += CompositeViewModel_Delete;

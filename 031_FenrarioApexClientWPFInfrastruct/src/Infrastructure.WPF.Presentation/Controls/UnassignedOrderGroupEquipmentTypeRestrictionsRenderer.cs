@@ -97,6 +97,10 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Controls
                 control.Content = scrollableEquipmentTypes;
                 control.Margin = new Thickness(2, 0, 2, 0);
             }
+            else if (control != null)
+            {
+                control.Content = null;
+            }
         }
 
         /// <summary>

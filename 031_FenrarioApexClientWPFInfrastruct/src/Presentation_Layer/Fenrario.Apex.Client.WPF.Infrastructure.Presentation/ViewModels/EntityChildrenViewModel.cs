@@ -367,6 +367,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
         int assignmentIndex = AssignedEntities.IndexOf(assignment);
         if (dropObject.DropPosition == DropPosition.Before)
         {
+          dropList.Reverse();
           foreach (T entity in dropList)
           {
             if (assignmentIndex < 0)

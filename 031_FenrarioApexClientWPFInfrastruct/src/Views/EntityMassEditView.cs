@@ -901,6 +901,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Views
                 control.CharacterCasing = rule.CharacterCasing;
                 control.AllowNullInput = rule.NotRequired;
 
+                var originalMaxLength = rule.MaxLength;
                 if (control.GetType() == typeof(ComboBoxEdit) && rule.MaxLength > MassEditControlMaxLength)
                 {
                     rule.MaxLength = MassEditControlMaxLength;
@@ -908,6 +909,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Views
 
                 control.Mask = rule.Expression;
                 control.MaxLength = rule.MaxLength;
+                rule.MaxLength = originalMaxLength;
 
                 if (rule.Required)
                 {

@@ -41,7 +41,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Extensions
                     {
                         if (barItemLink.IsVisible) return;
                         BarItemLinkBase fallbackBarItemLink = barItemLinksToRestore[barItemName].FirstOrDefault(
-                            il => ((BarItemLink)il).BarItemName == ((BarItemLink)barItemLink).BarItemName);
+                            il => il is BarItemLink ilLink && barItemLink is BarItemLink hiddenLink && ilLink.BarItemName == hiddenLink.BarItemName);
                         if (fallbackBarItemLink != null)
                             fallbackBarItemLink.IsVisible = false;
                     });

@@ -58,7 +58,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Controls
                     if (!UserPermissions.Current.IsAdmin)
                         if (typeof(T) == typeof(User) || typeof(T) == typeof(UserGroup) || typeof(T) == typeof(Role))
                             renderer.AllowEdit = false;
-                    if (typeof(T).GetProperty("IsDeleted") != null && (bool)typeof(T).GetProperty("IsDeleted").GetValue(value, null))
+                    if (value != null && typeof(T).GetProperty("IsDeleted") != null && (bool)typeof(T).GetProperty("IsDeleted").GetValue(value, null))
                         renderer.IsDeleted = true;
                 }
             }

@@ -105,6 +105,25 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
             return comparisonExpressions;
         }
 
+        private ValidationResult ValidateCompositeExpression(ICompositeExpressionViewModel<T> viewModel)
+        {
+            foreach (var item in viewModel.AllViewModels)
+            {
+                if (item is ICompositeExpressionViewModel<T>)
+                {
+                    var result = ValidateCompositeExpression(item as ICompositeExpressionViewModel<T>);
+                    if (!result.IsValid) return result;
+                }
+                else if (item is IQueryExpressionViewModel<T>)
+                {
+                    var vm = item as IQueryExpressionViewModel<T>;
+                    var result = ComparisonExpressionBase.OperatorExpression.Validate(vm.ExpressionOperator, CultureInfo.CurrentUICulture);
+                    if (!result.IsValid) return result;
+                }
+            }
+            return new ValidationResult(true, null);
+        }
+
         #endregion
 
         #region Event Handlers
@@ -197,9 +216,12 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
                         _expressionViewModels.Clear();
                         var newvm = _container.Resolve<ICompositeExpressionViewModel<T>>();
                         newvm.ComparisonExpressionType = typeof(T);
+                        newvm.ContainerMappingName = this.ContainerMappingName;
                         newvm.CompositeExpression = new AndExpression();
                         newvm.IsFirst = true;
                         newvm.Delete += ExpressionViewModel_Delete;
+                        newvm.PropertyChanged += ExpressionViewModel_PropertyChanged;
+                        newvm.RemovingQueryExpression += CompositeViewModel_RemovingQueryExpression;
 
                         //Add basic filter items to advanced filter
                         if (comparisonExpressions.Count > 0)
@@ -312,6 +334,14 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
                 {
                     var vm = item as IQueryExpressionViewModel<T>;
                     var result = ComparisonExpressionBase.OperatorExpression.Validate(vm.ExpressionOperator, CultureInfo.CurrentUICulture);
+                    if (!result.IsValid)
+                    {
+                        return result;
+                    }
+                }
+                else if (item is ICompositeExpressionViewModel<T>)
+                {
+                    var result = ValidateCompositeExpression(item as ICompositeExpressionViewModel<T>);
                     if (!result.IsValid)
                     {
                         return result;

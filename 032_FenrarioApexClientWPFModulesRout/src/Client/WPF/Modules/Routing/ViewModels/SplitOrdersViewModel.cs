@@ -550,17 +550,18 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing.ViewModels
       {
         _viewSettings.SplitByPercentage = SplitByPercentage;
         _order.Tasks = null;
+        Order orderToSplit = _order.DeepCopy();
         Order newOrder = _order.DeepCopy();
         newOrder.EntityKey = 0;
         newOrder.Action = ActionType.Add;
         newOrder.Identifier = NewOrderIdentifier;
-        SplitCategoryQuantities(_order, newOrder);
+        SplitCategoryQuantities(orderToSplit, newOrder);
 
         List<Order> splitOrders = new List<Order>();
         if (CurrentClientOrderType == ClientOrderType.Simple)
         {
           SimpleOrder firstOrder = newOrder as SimpleOrder;
-          SimpleOrder secondOrder = _order as SimpleOrder;
+          SimpleOrder secondOrder = orderToSplit as SimpleOrder;
 
           // Set split order quantities
           firstOrder.DeliveryQuantities = new Quantities
@@ -598,7 +599,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing.ViewModels
         else
         {
           TransferOrder firstOrder = newOrder as TransferOrder;
-          TransferOrder secondOrder = _order as TransferOrder;
+          TransferOrder secondOrder = orderToSplit as TransferOrder;
 
           // Set split order quantities
           firstOrder.Quantities = new Quantities

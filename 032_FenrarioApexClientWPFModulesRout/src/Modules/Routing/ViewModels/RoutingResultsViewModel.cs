@@ -286,7 +286,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing.ViewModels
                         {
                             if (routeToPassMap.TryGetValue(builtRoute.EntityKey, out var pass))
                             {
-                                foreach (var rsKey in pass.DailyAttributes.RouteTemplateSetEntityKeys)
+                                foreach (var rsKey in pass.DailyAttributes?.RouteTemplateSetEntityKeys ?? Enumerable.Empty<long>())
                                 {
                                     if (recordSetToRoutesList.TryGetValue(rsKey, out var rs))
                                     {
@@ -416,7 +416,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing.ViewModels
 
                             if (routeToPassMap.TryGetValue(targetRouteEntityKey, out var pass))
                             {
-                                foreach (var rsKey in pass.DailyAttributes.RouteTemplateSetEntityKeys)
+                                foreach (var rsKey in pass.DailyAttributes?.RouteTemplateSetEntityKeys ?? Enumerable.Empty<long>())
                                 {
                                     if (recordSetToRoutesList.TryGetValue(rsKey, out var tmpl))
                                     availableTemplates.AddRange(tmpl);
@@ -868,7 +868,10 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing.ViewModels
             }
 
             if (!string.IsNullOrEmpty(invalidEquipmentMessage))
-                _userMessageService.ShowErrorMessage(ProjectResources.RouteTemplateMissingEquipmentTitle, invalidEquipmentMessage, null);
+                ThreadHelper.RunOnUIAndWait(() =>
+                {
+                    _userMessageService.ShowErrorMessage(ProjectResources.RouteTemplateMissingEquipmentTitle, invalidEquipmentMessage, null);
+                });
 
             foreach (var group in byTargetKey)
             {

@@ -108,7 +108,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing.ViewModels
             if (IsRollingSession)
             {
                 dataLoadResult.entities = dataLoadResult.entities
-                .Where(s => !s.IsDeleted)
+                .Where(s => !s.IsDeleted && s.IsRollingSession)
                 .Select(s => s is RollingRoutingSession ? s : new RollingRoutingSession(s))
                 .Cast<DailyRoutingSession>()
                 .ToList();

@@ -293,6 +293,10 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing.ViewModels
                 }
                 _jobEntityKey = null;
             }
+            catch (Exception)
+            {
+                _jobEntityKey = null;
+            }
 
             State = _jobEntityKey.HasValue ? PrepareForNextDayState.Processing : PrepareForNextDayState.Error;
         }

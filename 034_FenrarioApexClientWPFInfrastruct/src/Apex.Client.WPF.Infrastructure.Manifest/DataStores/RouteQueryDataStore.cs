@@ -43,6 +43,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest
             ThreadHelper.RunInBackground(() =>
             {
                 IsRefreshing = true;
+                try
+                {
 
                 // to support the expansion of the tree's nodes (which retrieves info from this list), we'll go ahead and stuff
                 // the property options of the displayed nodes and plotted routes in the payload
@@ -77,7 +79,11 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest
                     PlottedRoutes.RemoveWhere(r => !routes.Contains(r));
                 });
 
-                IsRefreshing = false;
+                }
+                finally
+                {
+                    IsRefreshing = false;
+                }
             }, true);
         }
 

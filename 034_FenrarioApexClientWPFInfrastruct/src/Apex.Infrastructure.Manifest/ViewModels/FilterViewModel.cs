@@ -348,7 +348,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
         /// <param name="payload">The event data object.</param>
         protected virtual void UpdateDateRangeTimezone(RegionContextChangedEventPayload payload)
         {
-            this._startDate = this._endDate = DateTimeTool.ConvertToUtcFromRegionTimeZone(DateTime.Now.Date);
+            this.StartDate = this.EndDate = DateTimeTool.ConvertToUtcFromRegionTimeZone(DateTime.Now.Date);
         }
 
         #endregion

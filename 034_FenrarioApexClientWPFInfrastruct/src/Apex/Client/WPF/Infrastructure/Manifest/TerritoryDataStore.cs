@@ -104,6 +104,13 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest
                         {
                             Territory terr = territories.FirstOrDefault(t => t.SessionEntityKey != PlanningSessionContext.GetCurrentSessionKey());
                             _logger.LogWarning($"Retrieved Territory {terr.Identifier} Sesssion Key: {terr.SessionEntityKey}, Does not match Current Session Key {PlanningSessionContext.GetCurrentSessionKey()}");
+                            IsRefreshing = false;
+                            LastRefreshedSessionEntityKey = 0l;
+                            ThreadHelper.RunOnUI(() =>
+                                    {
+                                        _eventAggregator.GetEvent<RefreshedTerritoryDataTreeEvent>().Publish(null);
+                                    }
+                                );
                             return;
                         }
 

@@ -389,7 +389,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
                 PrintableControlLink link = new PrintableControlLink(EntityGridControl.View as DevExpress.Xpf.Grid.TableView)
                 {
                     ReportHeaderTemplate = Application.Current.TryFindResource("printStopsReportHeaderTemplate") as DataTemplate,
-                    ReportHeaderData = viewModel.DisplayedNode.Item.ToString(),
+                    ReportHeaderData = viewModel.DisplayedNode?.Item.ToString() ?? GetDefaultExportFileName(viewModel),
                     Landscape = true
                 };
                 link.Margins = link.MinMargins;
@@ -423,7 +423,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
                 PrintableControlLink link = new PrintableControlLink(EntityGridControl.View as DevExpress.Xpf.Grid.TableView)
                 {
                     ReportHeaderTemplate = Application.Current.TryFindResource("printStopsReportHeaderTemplate") as DataTemplate,
-                    ReportHeaderData = viewModel.DisplayedNode.Item.ToString(),
+                    ReportHeaderData = viewModel.DisplayedNode?.Item.ToString() ?? GetDefaultExportFileName(viewModel),
                     Landscape = true
                 };
                 link.Margins = link.MinMargins;

@@ -474,8 +474,12 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views.Planning
         /// <param name="e">事件参数</param>
         private void ViewModelSummarizeMethodChanged(object sender, EventArgs e)
         {
-            // 保存网格设置
+            // 保存网格设置,之前摘要方式的布局不适用于新网格
             SaveGridLayout();
+            if (_settings != null)
+            {
+                _settings.PlottedRouteSummaryGridLayout = null;
+            }
 
             // 据摘要方式配置网格
             switch (ViewModel.SummarizeByMethod)

@@ -125,7 +125,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
             // when retrieving multiple stops: plot only stops that belong to already plotted routes
             if (items is IEnumerable<Stop>)
             {
-                var routes = (items as IEnumerable<Stop>).Select(s => s.Route).Distinct().ToList();
+                var stops = (items as IEnumerable<Stop>).ToList();
+                var routes = stops.Select(s => s.Route).Distinct().ToList();
 
                 if (!ItemsInDataStore(routes))
                 {
@@ -133,7 +134,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
                 }
 
                 // all routes are already in map - avoid triggering retrieve and plot action
-                if (routes.All(r => Routes.Contains(r)))
+                if (stops.Count > 1 && routes.All(r => Routes.Contains(r)))
                 {
                     return false;
                 }

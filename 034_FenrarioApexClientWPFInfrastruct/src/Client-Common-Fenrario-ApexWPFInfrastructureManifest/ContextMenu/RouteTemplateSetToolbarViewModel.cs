@@ -15,7 +15,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels {
         }
 
         protected override bool FitOnMapCanExecute(bool fitOnNewMap) {
-            return SelectedItems.SelectMany(telsavel => telsavel.RouteEntityKeys).Any();
+            return SelectedItems.Any(telsavel => telsavel.RouteEntityKeys != null && telsavel.RouteEntityKeys.Any());
         }
 
         protected override void FitOnMapExecute(bool fitOnNewMap) {

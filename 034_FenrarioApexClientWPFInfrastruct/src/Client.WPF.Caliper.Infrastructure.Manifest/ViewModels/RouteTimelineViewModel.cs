@@ -276,11 +276,11 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
                 var maxTime = DateTime.MinValue;
                 foreach (var route in allRoutes)
                 {
-                    if (route.StartTime.Value < minTime) minTime = route.StartTime.Value;
-                    if (route.CompleteTime.Value > maxTime) maxTime = route.CompleteTime.Value;
+                    if (route.StartTime != null && route.StartTime.Value < minTime) minTime = route.StartTime.Value;
+                    if (route.CompleteTime != null && route.CompleteTime.Value > maxTime) maxTime = route.CompleteTime.Value;
                 }
-                TimelineMinimumTime = minTime;
-                TimelineMaximumTime = maxTime;
+                if (minTime != DateTime.MaxValue) TimelineMinimumTime = minTime;
+                if (maxTime != DateTime.MinValue) TimelineMaximumTime = maxTime;
 
                 Routes.AddRange(allRoutes, false);
             }

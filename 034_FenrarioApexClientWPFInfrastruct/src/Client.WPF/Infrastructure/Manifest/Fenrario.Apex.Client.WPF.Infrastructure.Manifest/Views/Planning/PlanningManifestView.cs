@@ -432,7 +432,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views.Planning
 
                 }
 
-                if (item is RecurringOrder || item is ServiceableStop)
+                if ((item is RecurringOrder || item is ServiceableStop) && _currentTerritoryMapGroupView != null)
                 {
                     var items = new List<IContextMenuItem>();
                     var tempItem = new ContextMenuItem("TemporaryGeocode",
@@ -491,7 +491,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views.Planning
                     fitOnNewMapItem.StartsNewGroup = true;
                     fitOnNewMapItem.Title = ManifestViewResources.FitOnNewMapCaption;
                     payload.MenuItems.Add(fitOnNewMapItem);
-                    FitOnExistingMapMenuParameters args = new FitOnExistingMapMenuParameters(GetFitOnMapViews(), payload.Items as IEnumerable<DomainEntity>);
+                    FitOnExistingMapMenuParameters args = new FitOnExistingMapMenuParameters(GetFitOnMapViews(), payload.Items.OfType<DomainEntity>());
                     args.BringViewToFront = BringViewToFront;
                     payload.MenuItems.Add(FitOnExistingMapMenuFactory.BuildContextMenu(args));
                 }

@@ -104,7 +104,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
 		/// </summary>
 		private void UpdateDailyRoutesExecute()
 		{
-			var routesToUpdate = TargetEntities.SelectMany(x => x.Routes).ToList();
+			var routesToUpdate = TargetRoutes;
 		
 			var sessionForRoutes = TargetEntities[0].Territory.RoutingSession;
 
@@ -122,7 +122,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
 		private bool UpdateDeliveryDaysCanExecute()
 		{
 			return (TargetEntities != null) && (TargetEntities.Any())
-					&& (TargetEntities.SelectMany(tw => tw.Routes).Any(r => r.ServiceableStops.Any()))
+					&& (TargetRoutes.Any(r => r.ServiceableStops.Any()))
 					&& (PlanningSessionContext.Current.Session.Mode == SessionMode.Draft || _isSuperUserContext);
 		}
 
@@ -192,7 +192,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
 		/// </summary>
 		private List<RecurringOrder> GetRecurringOrders()
 		{
-			var recurringOrdersToShift = TargetEntities.SelectMany(tw => tw.Territory.RecurringOrders)
+			var recurringOrdersToShift = TargetEntities.SelectMany(tw => tw.Territory.RecurringOrders).Distinct()
 				.Where( ro => ro.Routes.Any(r => TargetEntities.Select(tw => tw.TimeUnitNumber).ToList().Contains(r.TerritoryTimeUnitNumber.Value)))
 				.ToList();
 

@@ -718,7 +718,6 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.Planning
             bool territoryEquipmentExist = equipments.Any();
             bool territoryEquipmentTypeExist = false;
             var targetEquipment = new List<TerritoryEquipmentBase>();
-            if (equipments.Any())
             {
                 // For each territory equipment determine the action type
                 foreach(var territoryEquipmentBase in territoryEquipment)
@@ -726,7 +725,6 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.Planning
                     var tEquipment = territoryEquipmentBase as TerritoryEquipment;
                     if (tEquipment != null)
                     {
-                        territoryEquipmentExist = true;
                         targetEquipment.Add(
                             new TerritoryEquipment
                             {

@@ -254,7 +254,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Controls
 
         private static void ShowDefaultButtonsChanged(DependencyObject o, DependencyPropertyChangedEventArgs e)
         {
-            RouteToolbar toolbar = o as RouteToolbar;
+            EntityToolbar toolbar = o as EntityToolbar;
             toolbar?.UpdateDefaultButtons();
         }
 

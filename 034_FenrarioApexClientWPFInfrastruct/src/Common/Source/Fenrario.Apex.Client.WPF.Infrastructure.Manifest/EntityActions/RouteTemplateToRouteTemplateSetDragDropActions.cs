@@ -81,7 +81,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
                 return false;
             }
 
-            List<RouteTemplate> sourceRouteTemplates = parameter.SourceEntities as List<RouteTemplate>;
+            IList<RouteTemplate> sourceRouteTemplates = parameter.SourceEntities as IList<RouteTemplate>;
             if (parameter.TargetEntities.Count == 1 && sourceRouteTemplates.Count == 1)
             {
                 if (parameter.TargetEntities[0].RouteEntityKeys.Contains(sourceRouteTemplates[0].EntityKey) ||
@@ -109,15 +109,17 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
                 return;
             }
 
-            RouteTemplateSet routeTemplateSet = parameter.TargetEntities[0];
-            routeTemplateSet.Action = ActionType.Update;
-            List<long> routeTemplateKeys = new List<long>(routeTemplateSet.RouteEntityKeys);
-            foreach (RouteTemplate routeTemplate in routeTemplates)
+            foreach (RouteTemplateSet routeTemplateSet in parameter.TargetEntities)
             {
-                routeTemplateKeys.Add(routeTemplate.EntityKey);
-            }
+                routeTemplateSet.Action = ActionType.Update;
+                List<long> routeTemplateKeys = new List<long>(routeTemplateSet.RouteEntityKeys);
+                foreach (RouteTemplate routeTemplate in routeTemplates)
+                {
+                    routeTemplateKeys.Add(routeTemplate.EntityKey);
+                }
 
-            routeTemplateSet.RouteEntityKeys = routeTemplateKeys.ToArray();
+                routeTemplateSet.RouteEntityKeys = routeTemplateKeys.ToArray();
+            }
             _dataService.Update(parameter.TargetEntities);
         }
         #endregion

@@ -288,6 +288,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
         private bool CanSaveBreakExecute(object o)
         {
             return HasUnsavedChanges
+                    && Duration.HasValue
                     && (AssociatedStop != null || !IsNew);
         }
 

@@ -655,7 +655,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
         private void InitializeDayOfWeekRouteViews()
         {
             _dayOfWeekRouteViews.Clear();
-            if (RoutingSessionContext.Current != null)
+            if (RoutingSessionContext.Current != null && RoutingSessionContext.Current.Session != null)
             {
                 if (((RoutingSession)RoutingSessionContext.Current.Session).NumberOfTimeUnits > 1)
                 {

@@ -39,7 +39,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
 
             if (commandParameter is DropCommandParameter<Stop>)
             {
-                dailyOrderContainers = (commandParameter as DropCommandParameter<Stop>).SourceEntities as List<DailyOrderContainer>;
+                dailyOrderContainers = (commandParameter as DropCommandParameter<Stop>).SourceEntities.Cast<DailyOrderContainer>().ToList();
             }
             else
             {

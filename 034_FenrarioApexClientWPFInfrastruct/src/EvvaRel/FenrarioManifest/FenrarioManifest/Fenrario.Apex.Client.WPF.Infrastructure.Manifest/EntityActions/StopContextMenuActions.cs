@@ -653,7 +653,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
 
             if ((!IsArrivalDepot(stop)) && (!IsDiversion(stop)) && (!IsDepartureDepot(stop) || stop.Route.State == RouteState.Pending) && IsPendingNotCancelled(stop))
             {
-                return (IsPlanActive(stop.Route) || IsDispatchNotCompleted(stop.Route) || !IsStrategic(stop.Route));
+                return (IsPlanActive(stop.Route) || IsDispatchNotCompleted(stop.Route) || IsStrategic(stop.Route));
             }
 
             return false;

@@ -89,8 +89,11 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.Planning
 
         public void UnsubscribeAllEvents()
         {
-            _dataStore.LocalEventAggregator.GetEvent<DataTreeUpdatedEvent>()
-                .Unsubscribe(HandleDataTreeUpdatedEvent);
+            if (_dataStore != null && _dataStore.LocalEventAggregator != null)
+            {
+                _dataStore.LocalEventAggregator.GetEvent<DataTreeUpdatedEvent>()
+                    .Unsubscribe(HandleDataTreeUpdatedEvent);
+            }
         }
 
         #endregion

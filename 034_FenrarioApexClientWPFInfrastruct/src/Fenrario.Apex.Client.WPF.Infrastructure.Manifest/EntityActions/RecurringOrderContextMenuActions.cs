@@ -274,7 +274,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
 			{
 				if (TargetEntities.Any(ro => ro.State != OrderState.Unrouted && ro.State != OrderState.Unassigned))
 				{
-					return PlanningSessionContext.Current.Session.Mode == SessionMode.Portable || _isSuperUserContext;
+					return PlanningSessionContext.Current.Session?.Mode == SessionMode.Portable || _isSuperUserContext;
 				}
 			}
 

@@ -96,7 +96,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
             var allSelectedRecurringOrderKeys =
                 TargetEntities.SelectMany(r => r.ServiceableStops).SelectMany(ss => ss.Actions).ToList().Select(
                     sa => sa.Task.OrderEntityKey).ToList();
-            return TargetEntities.Select(r => r.Territory).SelectMany(t => t.RecurringOrders)
+            return TargetEntities.Select(r => r.Territory).Distinct().SelectMany(t => t.RecurringOrders)
                                  .Where(ro => allSelectedRecurringOrderKeys.Contains(ro.EntityKey)).ToList();
         }
 

@@ -447,6 +447,11 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
 				return false;
 			}
 
+			if (TargetEntities == null || TargetEntities.Count == 0)
+			{
+				return false;
+			}
+
 			Route targetEntity = TargetEntities[0];
 			if (!targetEntity.IsLoadedToDevice || targetEntity.WasGeneratedByDeviceData)
 			{

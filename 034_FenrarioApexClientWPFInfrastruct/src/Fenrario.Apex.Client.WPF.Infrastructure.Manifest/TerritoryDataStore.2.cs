@@ -351,9 +351,10 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest
             {
                 var routeEntityKeys = payload.RouteEntityKeys.Distinct().ToList();
 
-                var newRoutes = _routeDataService.RetrievePaged(
-                    RouteRetrievalExpressions(),
-                    ManifestPropertyOptionsTool.RoutesWithIdentifiers
+                var newRoutes = _routeDataService.RetrieveEntitiesByKeys(
+                    routeEntityKeys,
+                    ManifestPropertyOptionsTool.RoutesWithIdentifiers,
+                    null
                 );
 
                 var updatedExistingRoutes = new List<Route>();

@@ -281,8 +281,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
                     DateTime minFixedTime = arrivalTime.Add(AssociatedStop.Route.PassMinimumLayoverDuration.Value);
                     DateTime maxFixedTime = arrivalTime.Add(AssociatedStop.Route.PassMaximumLayoverDuration.Value);
                     DateTime fixedDepartureTime = BaseViewModel.DepartureOrArrivalTime.Value;
-                    if (fixedDepartureTime.TimeOfDay < minFixedTime.TimeOfDay || 
-                        fixedDepartureTime.TimeOfDay > maxFixedTime.TimeOfDay)
+                    if (!IsTimeOfDayInWindow(fixedDepartureTime.TimeOfDay, minFixedTime, maxFixedTime))
                     {
                         var result =
                             new ValidationResult(false,
@@ -297,14 +296,14 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
                     // need to check Arrival time at next stop
                     DateTime departureTime = DateTimeTool.ConvertFromUtcToRegionTimeZone(AssociatedStop.DepartureTime.Value);
                     int stopIndex = Array.IndexOf(AssociatedStop.Route.Stops, LayoverStop);
+                    if (stopIndex < 0) stopIndex = Array.IndexOf(AssociatedStop.Route.Stops, AssociatedStop);
                     TimeSpan? travelTime = AssociatedStop.Route.Stops[stopIndex + 1].TravelTimeTo;
                     DateTime minArrivalTime =
                         departureTime.Add(AssociatedStop.Route.PassMinimumLayoverDuration.Value).Add(travelTime.Value);
                     DateTime maxArrivalTime =
                         departureTime.Add(AssociatedStop.Route.PassMaximumLayoverDuration.Value).Add(travelTime.Value);
                     DateTime arrivalAtNextStopTime = BaseViewModel.DepartureOrArrivalTime.Value;
-                    if (arrivalAtNextStopTime.TimeOfDay < minArrivalTime.TimeOfDay ||
-                        arrivalAtNextStopTime.TimeOfDay > maxArrivalTime.TimeOfDay)
+                    if (!IsTimeOfDayInWindow(arrivalAtNextStopTime.TimeOfDay, minArrivalTime, maxArrivalTime))
                     {
                         var result =
                             new ValidationResult(false,
@@ -318,6 +317,13 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
             IsValidTime = true;
             ValidationErrorString = string.Empty;
             return base.Validate();
+        }
+
+        private static bool IsTimeOfDayInWindow(TimeSpan time, DateTime min, DateTime max)
+        {
+            if (max - min >= TimeSpan.FromDays(1)) return true;
+            TimeSpan start = min.TimeOfDay, end = max.TimeOfDay;
+            return start <= end ? time >= start && time <= end : time >= start || time <= end;
         }
 
         #endregion

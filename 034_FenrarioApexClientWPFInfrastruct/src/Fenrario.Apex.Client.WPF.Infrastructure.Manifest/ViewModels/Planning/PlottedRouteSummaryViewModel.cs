@@ -157,6 +157,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.Planning
 			Routes = routes;
 			if (Routes != null)
 				Routes.CollectionChanged += RoutesCollectionChangedHandler;
+
+			Calculate();
 		}
 
 		/// <summary>

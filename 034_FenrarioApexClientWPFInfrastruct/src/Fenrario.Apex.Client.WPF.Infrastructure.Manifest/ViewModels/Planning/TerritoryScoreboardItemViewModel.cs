@@ -122,7 +122,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.Planning
         /// </summary>
         public void RefreshTitle()
         {
-            this.Title = this._title;
+            this.OnPropertyChanged("Title");
         }
 
         /// <summary>

@@ -808,7 +808,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
             {
                 return false;
             }
-            return !list1.Except(list2).Any();
+            return !list1.Except(list2).Any() && !list2.Except(list1).Any();
         }
         #endregion Methods
 

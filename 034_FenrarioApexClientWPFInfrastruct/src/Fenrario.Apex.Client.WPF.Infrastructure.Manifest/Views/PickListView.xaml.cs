@@ -817,6 +817,10 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
         {
             var fileName = GetDefaultExportFileName();
 
+            if (_routeGridInitialized && RouteTab.IsSelected)
+            {
+                GridExportTool.ExportGrid(_routeGrid, fileName);
+            }
             if (_dailyOrderGridInitialized && DailyOrderTab.IsSelected)
             {
                 GridExportTool.ExportGrid(_dailyOrderGrid, fileName);

@@ -347,7 +347,12 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
                 if (propertyDescriptor.Name.Contains("CustomProperties"))
                 {
                     fieldControl.Uid = string.Format("Entity.{0}", propertyDescriptor.Name);
-                    fieldControl.Loaded += (object sender, RoutedEventArgs args) =>
+                    var entityBinding = new System.Windows.Data.Binding();
+                    entityBinding.Source = ViewModel;
+                    entityBinding.Path = new PropertyPath("Entity");
+                    entityBinding.Mode = System.Windows.Data.BindingMode.OneWay;
+                    fieldControl.SetBinding(FrameworkElement.DataContextProperty, entityBinding);
+                    RoutedEventHandler refreshCustomValue = (object sender, RoutedEventArgs args) =>
                     {
                         var senderControl = sender as ContentControl;
                         if (senderControl != null)
@@ -359,10 +364,16 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
                                 if (propertyPath != null && propertyPath.Contains("CustomProperties"))
                                 {
                                     var accessor = new ReflectionPropertyAccessor(ViewModel.Entity, propertyPath.Substring(7));
-                                    textEdit.EditValue = accessor.GetValue(ViewModel.Entity);
+                                    textEdit.SetCurrentValue(DevExpress.Xpf.Editors.BaseEdit.EditValueProperty, accessor.GetValue(ViewModel.Entity));
                                 }
                             }
                         }
+                    };
+                    fieldControl.Loaded += refreshCustomValue;
+                    fieldControl.DataContextChanged += (object sender, DependencyPropertyChangedEventArgs args) =>
+                    {
+                        if (args.NewValue != null)
+                            refreshCustomValue(sender, null);
                     };
                 }
             }

@@ -38,6 +38,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Controls
 
         #endregion Dependency properties
 
+        private SubscriptionToken _newPassSubToken;
+
         public AssignDaysPassPopupEditControl()
         {
             NewPassCommand = new DelegateCommandEx(CreatePass, CanCreatePass);
@@ -69,6 +71,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Controls
             ClosePopup();
 
             IEntityEditorView<AssignDaysPass> NewPassControl;
+            if (_newPassSubToken != null)
+                _eventAggregator.GetEvent<EntitiesCreatedEvent<AssignDaysPass>>().Unsubscribe(_newPassSubToken);
             var subToken = _eventAggregator.GetEvent<EntitiesCreatedEvent<AssignDaysPass>>().Subscribe(
             HandleNewItemCreation);
 
@@ -79,12 +83,18 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Controls
             NewPassControl.ViewModel.Populate(new ObservableCollection<AssignDaysPass>() { new AssignDaysPass() { SessionEntityKey = RoutingSession.EntityKey } }, null);
             RegionTool.AddView(NewPassControl);
 
-            _eventAggregator.GetEvent<EntitiesCreatedEvent<AssignDaysPass>>().Unsubscribe(subToken);
+            _newPassSubToken = subToken;
 
         }
 
         private void HandleNewItemCreation(List<AssignDaysPass> newItems)
         {
+            if (_newPassSubToken != null)
+            {
+                _eventAggregator.GetEvent<EntitiesCreatedEvent<AssignDaysPass>>().Unsubscribe(_newPassSubToken);
+                _newPassSubToken = null;
+            }
+
             if (newItems.Count == 1)
             {
                 EditValue = newItems.First();

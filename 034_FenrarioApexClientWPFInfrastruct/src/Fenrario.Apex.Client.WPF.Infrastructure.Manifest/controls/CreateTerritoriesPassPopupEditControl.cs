@@ -44,6 +44,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Controls
             ShowNoneButton = false;
         }
 
+        private SubscriptionToken _newPassSubToken;
+
         private bool CanCreatePass()
         {
             return RoutingSession != null;
@@ -54,7 +56,9 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Controls
             ClosePopup();
 
             IEntityEditorView<CreateTerritoriesPass> NewPassControl;
-            var subToken = _eventAggregator.GetEvent<EntitiesCreatedEvent<CreateTerritoriesPass>>().Subscribe(
+            if (_newPassSubToken != null)
+                _eventAggregator.GetEvent<EntitiesCreatedEvent<CreateTerritoriesPass>>().Unsubscribe(_newPassSubToken);
+            _newPassSubToken = _eventAggregator.GetEvent<EntitiesCreatedEvent<CreateTerritoriesPass>>().Subscribe(
             HandleNewItemCreation);
             NewPassControl = _container.Resolve<IEntityEditorView<CreateTerritoriesPass>>();
            
@@ -63,12 +67,13 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Controls
             NewPassControl.ViewModel.EditorMode = EntityEditorMode.CreateSingle;
             NewPassControl.ViewModel.Populate(new ObservableCollection<CreateTerritoriesPass>() { new CreateTerritoriesPass() { SessionEntityKey = RoutingSession.EntityKey } }, null);
             RegionTool.AddView(NewPassControl);
-            _eventAggregator.GetEvent<EntitiesCreatedEvent<CreateTerritoriesPass>>().Unsubscribe(subToken);
 
         }
 
         private void HandleNewItemCreation(List<CreateTerritoriesPass> newItems)
         {
+            _eventAggregator.GetEvent<EntitiesCreatedEvent<CreateTerritoriesPass>>().Unsubscribe(_newPassSubToken);
+            _newPassSubToken = null;
             if (newItems.Count == 1)
             {
                 EditValue = newItems.First();

@@ -27,6 +27,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Controls
         private IEventAggregator _eventAggregator;
         private IAggregateRootEntityActions<DailyPass> _passActions;
         private IUnityContainer _container;
+        private SubscriptionToken _newPassToken;
 
         #endregion
 
@@ -101,7 +102,9 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Controls
             ClosePopup();
 
             // Subscribe to the entity created event.
-            var token = _eventAggregator.GetEvent<EntitiesCreatedEvent<DailyPass>>().Subscribe(HandleNewItemCreation);
+            if (_newPassToken != null)
+                _eventAggregator.GetEvent<EntitiesCreatedEvent<DailyPass>>().Unsubscribe(_newPassToken);
+            _newPassToken = _eventAggregator.GetEvent<EntitiesCreatedEvent<DailyPass>>().Subscribe(HandleNewItemCreation);
 
             // Resolve the pass editor and view.
             var view = _container.Resolve<IEntityEditorView<DailyPass>>();
@@ -116,9 +119,6 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Controls
 
             // Add the editor view to a region so the user can interact with it.
             RegionTool.AddView(view);
-
-            // Unsubscribe from the event.
-            _eventAggregator.GetEvent<EntitiesCreatedEvent<DailyPass>>().Unsubscribe(token);
         }
 
         #region Event Handlers
@@ -129,6 +129,13 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Controls
         /// <param name="newItems">The new items.</param>
         private void HandleNewItemCreation(List<DailyPass> newItems)
         {
+            // Unsubscribe from the event.
+            if (_newPassToken != null)
+            {
+                _eventAggregator.GetEvent<EntitiesCreatedEvent<DailyPass>>().Unsubscribe(_newPassToken);
+                _newPassToken = null;
+            }
+
             if (newItems.Count == 1)
             {
                 EditValue = newItems[0];

@@ -836,7 +836,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
                 }
             }
 
-            var routes = TargetEntities.SelectMany(x => x.Routes).ToList();
+            var routes = TargetRoutes;
 
             var routingSession = TargetEntities[0].RoutingSession;
 

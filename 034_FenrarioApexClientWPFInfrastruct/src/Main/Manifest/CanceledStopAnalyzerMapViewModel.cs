@@ -271,6 +271,9 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
 
                     ThreadHelper.RunOnUI(() =>
                     {
+                        if (!Equals(route, Route))
+                            return;
+
                         if (routePositions.Count == 0)
                         {
                             _userMessageService.ShowErrorMessage(ProjectResources.NoPlaybackHistoryErrorMessage,

@@ -117,7 +117,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Controls
 
         DateTime DetermineDateArrivedAtStop()
         {
-            DateTime day = StopToDraw.Route.StartTime.Value.Date;
+            DateTime day = StopToDraw.PlannedArrivalTime?.Date ?? StopToDraw.Route.StartTime.Value.Date;
 
             if (StopToDraw.PlannedArrivalTime != null)
             {
@@ -454,11 +454,11 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Controls
                         DateTime? time = null;
                         if (StopToDraw is ArrivalDepotStop)
                         {
-                            time = StopToDraw.Route.CompleteTime.Value;
+                            time = StopToDraw.Route.CompleteTime?.Value;
                         }
                         else if (StopToDraw is DepartureDepotStop)
                         {
-                            time = StopToDraw.Route.DepartureTime.Value;
+                            time = StopToDraw.Route.DepartureTime?.Value;
                         }
                         else if (StopToDraw.DepartureTime != null)
                         {

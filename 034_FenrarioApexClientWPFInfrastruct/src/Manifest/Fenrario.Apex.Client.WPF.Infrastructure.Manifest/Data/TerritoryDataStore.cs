@@ -235,6 +235,9 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest
 				}
 			});
 
+			existingRecurringordersToRemove.ForEach(o => RecurringOrders.Remove(o));
+			updatedRecurringordersToAdd.ForEach(o => RecurringOrders.Add(o));
+
 			//Notify the app of the changes.
 			List<Territory> changedTerritories = allTerritories.Where(t => territoriesToUpdateKeys.Contains(t.EntityKey)).ToList();
 			NotifyTerritoriesChanged(changedTerritories, changedTerritories.SelectMany(t => t.Routes).ToList(), refreshUnassignedOrderListView, refreshAllOrdersListView);

@@ -203,7 +203,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.DataTree
 							maxPlannedDistance = stop.PlannedDistanceTo;
 						}
 
-						if (stop.DistanceTo != null && stop.DistanceTo != null && stop.DistanceTo.Value.Value > maxDistance.Value)
+						if (stop.DistanceTo != null && stop.DistanceTo.Value != null && stop.DistanceTo.Value.Value > maxDistance.Value)
 						{
 							maxDistance = stop.DistanceTo.Value;
 						}

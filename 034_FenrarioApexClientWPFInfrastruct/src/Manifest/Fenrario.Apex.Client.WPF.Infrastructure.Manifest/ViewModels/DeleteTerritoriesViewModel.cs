@@ -112,6 +112,10 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
                     _isCancelling = false;
                     StatusMessage = Views.Resources.DeleteTerritoriesView.JobStateCancelled;
                 }
+
+                OnPropertyChanged(nameof(JobState));
+                OnPropertyChanged(nameof(ShowCancel));
+                OnPropertyChanged(nameof(ShowClose));
             }
         }
 
@@ -346,6 +350,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
         {
             _deleteTerritoriesService.CancelJob(_jobEntityKey);
             _isCancelling = true;
+            OnPropertyChanged(nameof(ShowCancel));
+            OnPropertyChanged(nameof(ShowClose));
         }
 
         #endregion Private Methods

@@ -134,6 +134,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest
             if (!System.Threading.Monitor.TryEnter(_updateLock, TimeSpan.FromSeconds(10)))
             {
                 _logger.LogWarning("Timeout to retrieve update lock has occured in RecurringOrderUpdateEventHandler (Background Update). Exiting without updating DataTree.");
+                this.OperationInProgress = false;
                 return;
             }
 
@@ -208,7 +209,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest
                         }
                     }
 
-                    var existingTerritories = updatedTerritories.Where(t => updatedTerritories.Any(ut => t.EntityKey == ut.EntityKey
+                    var existingTerritories = updatedTerritories.Where(t => _dataTreeViewModel.Territories.Any(ut => t.EntityKey == ut.EntityKey
                                                                                           && t.Version != ut.Version
                                                                                           && ut.SessionEntityKey == PlanningSessionContext.GetCurrentSessionKey()));
 
@@ -256,6 +257,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest
             finally
             {
                 System.Threading.Monitor.Exit(_updateLock);
+                this.OperationInProgress = false;
             }
 
             this.OperationInProgress = false;

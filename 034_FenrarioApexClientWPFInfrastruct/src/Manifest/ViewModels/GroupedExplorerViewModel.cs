@@ -246,6 +246,10 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
 		private void HandleDisplayedNodeChanged()
 		{
 			GroupItem oldSelectedGroup = SelectedGroup;
+			if (ToolbarViewModel != null)
+			{
+				ToolbarViewModel.ParentEntity = (DisplayedNode != null) ? DisplayedNode.Item : null;
+			}
 			Groups.Clear();
 			if (DisplayedNode != null)
 			{
@@ -278,6 +282,10 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
 			if (SelectedGroup != null)
 			{
 				ChildExplorerViewModel.DisplayedNode = DataStore.FindNodeForItem(SelectedGroup.Node.Item);
+			}
+			else
+			{
+				ChildExplorerViewModel.DisplayedNode = null;
 			}
 			if (ToolbarViewModel != null)
 			{

@@ -281,7 +281,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.Planning
             {
                var territoryRouteEntityKeys = territories
                   .SelectMany(t => t.Routes)
-                  .Where(r => WeeksToShowRoutes.Contains((int)r.TerritoryTimeUnitIndex))
+                  .Where(r => r.TerritoryTimeUnitIndex.HasValue && WeeksToShowRoutes.Contains((int)r.TerritoryTimeUnitIndex))
                   .Where(r => GetDaysSelected().Contains(r.DisplayedRegionStartTime.DayOfWeek))
                   .Select(r => r.EntityKey).ToList();
 
@@ -1683,7 +1683,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.Planning
             foreach (Route item in routes)
             {
                itemsToFit.Remove(item);
-               var updatedRoute = DataStore.FindNodeForItem(item).Item as Route;
+               var updatedRoute = DataStore.FindNodeForItem(item)?.Item as Route;
                if (updatedRoute?.Stops != null)
                {
                   itemsToFit.AddRange(updatedRoute.Stops);

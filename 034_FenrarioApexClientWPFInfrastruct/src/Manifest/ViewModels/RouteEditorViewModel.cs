@@ -76,6 +76,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
           // Rebind the list as we can only save one cloned item at a time.
           Populate(Items);
           _numItemsSaved = 0;
+          _savedSucceeded.Clear();
           return;
         }
 

@@ -195,7 +195,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest
                                     nodesToUpdate.Add(FindNodeForItem(territoryFlatList[recurringOrderLocator.RecurringOrderIndex]));
 
                                     // Updates the TerritorySets because they have recently been deleted from the System
-                                    territorySet.Territories[recurringOrderLocator.RecurringOrderIndex].RecurringOrders.Remove(recurringOrder);
+                                    territoryFlatList[recurringOrderLocator.RecurringOrderIndex].RecurringOrders.Remove(recurringOrder);
 
                                     _eventAggregator.GetEvent<DeletedRecurringOrderEvent>().Publish(new[] { recurringOrder });
                                     break;

@@ -36,8 +36,6 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
                     }
                     MinWidth = maxWidth;
                 }
-
-                MinWidth = availableSize.Width;
             }
 
             NumColumns = (int)(result.Width / MinWidth);

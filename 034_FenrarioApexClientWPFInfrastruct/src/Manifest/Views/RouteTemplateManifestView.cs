@@ -563,9 +563,10 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
                     }
                 }
 
+                var displayedRouteTemplateSetsRootNode = _routeTemplateSetsView.ViewModel.DisplayedNode;
                 // ReSharper disable once RedundantAssignment
                 _routeTemplateSetsView.ViewModel.DisplayedNode = null;
-                _routeTemplateSetsView.ViewModel.DisplayedNode = displayedRouteTemplateSetNode;
+                _routeTemplateSetsView.ViewModel.DisplayedNode = displayedRouteTemplateSetsRootNode;
 
                 ClearExplorerDisplayNodesForRouteTemplates(routeTemplates);
             });

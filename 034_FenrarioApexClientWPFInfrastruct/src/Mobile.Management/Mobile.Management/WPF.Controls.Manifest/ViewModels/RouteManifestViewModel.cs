@@ -425,7 +425,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
 
                     if (_jobInfo.State == JobState.Completed)
                     {
-                        if (_jobInfo.Result.Error != PrepareForNextDayError.None)
+                        if (_jobInfo.Result != null && _jobInfo.Result.Error != PrepareForNextDayError.None)
                         {
                             ManifestErrorMessage = RoutePlanManifestView.RollForwardError;
                             RollForwardState = RollForwardJobState.Error;

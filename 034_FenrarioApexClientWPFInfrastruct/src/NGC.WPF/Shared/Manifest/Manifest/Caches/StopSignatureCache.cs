@@ -170,8 +170,9 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Caches
         {
             Bitmap destination;
             using (MemoryStream stream = new MemoryStream(byteArray))
+            using (Image image = Bitmap.FromStream(stream))
             {
-                destination = (Bitmap)Bitmap.FromStream(stream);
+                destination = new Bitmap(image);
             }
             return destination;
         }

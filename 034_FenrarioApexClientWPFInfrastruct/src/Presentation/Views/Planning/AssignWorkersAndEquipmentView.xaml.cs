@@ -151,7 +151,13 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views.Planning
         private void AssignedTerritoryCollectionChanged(object sender,
             System.Collections.Specialized.NotifyCollectionChangedEventArgs eventArgs)
         {
-            foreach (var territory in eventArgs.NewItems.Cast<Territory>())
+            if (eventArgs.Action == System.Collections.Specialized.NotifyCollectionChangedAction.Reset)
+            {
+                _territoryListView.EntityGridControl.RefreshData();
+                return;
+            }
+            foreach (var territory in (eventArgs.NewItems ?? new Territory[0]).Cast<Territory>()
+                .Concat((eventArgs.OldItems ?? new Territory[0]).Cast<Territory>()))
             {
                 var index = ViewModel.TerritoryCollection.IndexOf(territory);
                 var handle = _territoryListView.EntityGridControl.GetRowHandleByListIndex(index);
@@ -162,7 +168,13 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views.Planning
         private void AssignedWorkerCollectionChanged(object sender,
             System.Collections.Specialized.NotifyCollectionChangedEventArgs eventArgs)
         {
-            foreach (var worker in eventArgs.NewItems.Cast<Worker>())
+            if (eventArgs.Action == System.Collections.Specialized.NotifyCollectionChangedAction.Reset)
+            {
+                _workerListView.EntityGridControl.RefreshData();
+                return;
+            }
+            foreach (var worker in (eventArgs.NewItems ?? new Worker[0]).Cast<Worker>()
+                .Concat((eventArgs.OldItems ?? new Worker[0]).Cast<Worker>()))
             {
                 var index = _workerListView.ViewModel.EntitiesIndex(worker);
                 var handle = _workerListView.EntityGridControl.GetRowHandleByListIndex(index);
@@ -173,7 +185,13 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views.Planning
         private void AssignedEquipmentCollectionChanged(object sender,
             System.Collections.Specialized.NotifyCollectionChangedEventArgs eventArgs)
         {
-            foreach (var equipment in eventArgs.NewItems.Cast<Equipment>())
+            if (eventArgs.Action == System.Collections.Specialized.NotifyCollectionChangedAction.Reset)
+            {
+                _equipmentListView.EntityGridControl.RefreshData();
+                return;
+            }
+            foreach (var equipment in (eventArgs.NewItems ?? new Equipment[0]).Cast<Equipment>()
+                .Concat((eventArgs.OldItems ?? new Equipment[0]).Cast<Equipment>()))
             {
                 var index = _equipmentListView.ViewModel.EntitiesIndex(equipment);
                 var handle = _equipmentListView.EntityGridControl.GetRowHandleByListIndex(index);

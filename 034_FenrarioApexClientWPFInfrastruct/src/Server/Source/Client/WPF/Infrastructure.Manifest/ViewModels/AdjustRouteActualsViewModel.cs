@@ -656,7 +656,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
 		public void ExecuteDrop(DropObject dropObject)
 		{
 			StopActuals targetStop = dropObject.ObjectDroppedOn as StopActuals;
-			StopActuals draggedStop = (dropObject.DropData as IList).OfType<StopActuals>().Single();
+			List<StopActuals> draggedStops = (dropObject.DropData as IList).OfType<StopActuals>().ToList();
+			StopActuals draggedStop = draggedStops.Count == 1 ? draggedStops[0] : null;
 
 			if(targetStop != null && draggedStop != null)
 			{

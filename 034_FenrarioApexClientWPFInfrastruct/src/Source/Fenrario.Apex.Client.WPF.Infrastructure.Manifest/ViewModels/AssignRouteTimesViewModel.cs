@@ -304,8 +304,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
                                 }
 
                                 var localStartTime = routeTimezone.FromUniversalTime(route.StartTime.Value);
-                                var updatedStartTime = StartDate ?? localStartTime.Date;
-                                if (StartTime != null)
+                                var updatedStartTime = (CanEditStartDate ? StartDate : null) ?? localStartTime.Date;
+                                if (CanEditStartTime && StartTime != null)
                                 {
                                     updatedStartTime = updatedStartTime + StartTime.Value;
                                 }
@@ -422,8 +422,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
                             }
 
                             var localStartTime = routeTimezone.FromUniversalTime(r.StartTime.Value);
-                            var updatedStartTime = StartDate ?? localStartTime.Date;
-                            if (StartTime != null)
+                            var updatedStartTime = (CanEditStartDate ? StartDate : null) ?? localStartTime.Date;
+                            if (CanEditStartTime && StartTime != null)
                             {
                                 updatedStartTime = updatedStartTime + StartTime.Value;
                             }

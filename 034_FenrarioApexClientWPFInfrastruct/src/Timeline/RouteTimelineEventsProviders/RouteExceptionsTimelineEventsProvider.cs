@@ -63,9 +63,16 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.RouteTimelineEventsPr
 
             if (route.Phase == RoutePhase.InProgress)
             {
-                if (_retrievedRouteExceptions.ContainsKey(route))
+                List<ResourceException> exceptions;
+                bool cached;
+                lock (_retrievedRouteExceptions)
                 {
-                    if (_retrievedRouteExceptions.TryGetValue(route, out List<ResourceException> exceptions))
+                    cached = _retrievedRouteExceptions.TryGetValue(route, out exceptions);
+                }
+
+                if (cached)
+                {
+                    if (cached)
                     {
                         var items = exceptions.Select(exception =>
                         {
@@ -143,16 +150,22 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.RouteTimelineEventsPr
 
                 FireTimelineEventsProvided(retrievedRoute, items);
 
-                if (!_retrievedRouteExceptions.ContainsKey(retrievedRoute))
+                lock (_retrievedRouteExceptions)
                 {
-                    _retrievedRouteExceptions.Add(retrievedRoute, resultList);
+                    if (!_retrievedRouteExceptions.ContainsKey(retrievedRoute))
+                    {
+                        _retrievedRouteExceptions.Add(retrievedRoute, resultList);
+                    }
                 }
             }
         }
 
         private void ManifestRefreshEventHandler(object obj)
         {
-            _retrievedRouteExceptions.Clear();
+            lock (_retrievedRouteExceptions)
+            {
+                _retrievedRouteExceptions.Clear();
+            }
         }
     }
 }

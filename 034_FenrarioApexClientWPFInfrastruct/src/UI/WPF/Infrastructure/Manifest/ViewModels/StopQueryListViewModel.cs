@@ -573,6 +573,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
                 if (viewConfiguration.Expressions == null)
                 {
                     _expressions = null;
+                    _viewConfigExpressions = null;
                     return;
                 }
 
@@ -1442,7 +1443,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
                                                     .Select(a => a.stop)
                                                     .ToList();
             DeleteEntities(stopsToDelete);
-            updatedRoutes.RemoveAll(r => r.Phase != RoutePhase.Manifested);
+            updatedRoutes = updatedRoutes.FindAll(r => r.Phase == RoutePhase.Manifested);
             if (updatedRoutes.Count == 0)
                 return;
 
@@ -1506,7 +1507,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
 
         private void HandleRoutesDeleted(List<Route> deletedRoutes)
         {
-            deletedRoutes.RemoveAll(r => r.Phase != RoutePhase.Manifested);
+            deletedRoutes = deletedRoutes.FindAll(r => r.Phase == RoutePhase.Manifested);
             List<Stop> stopsToDelete = deletedRoutes.SelectMany(
                                                         deletedRoute => Entities,
                                                         (deletedRoute, stop) => new { deletedRoute, stop })
@@ -1519,7 +1520,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
 
         private void HandleRoutesCreated(List<Route> createdRoutes)
         {
-            createdRoutes.RemoveAll(r => r.Phase != RoutePhase.Manifested);
+            createdRoutes = createdRoutes.FindAll(r => r.Phase == RoutePhase.Manifested);
             if (createdRoutes.Any())
             {
                 Refresh(false, true);

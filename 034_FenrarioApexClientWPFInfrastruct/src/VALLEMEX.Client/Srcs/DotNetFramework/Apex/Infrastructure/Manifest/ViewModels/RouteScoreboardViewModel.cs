@@ -1036,7 +1036,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
                             var i = 0;
                             while (i < RoutingSessionContext.Current.Session.NumberOfTimeUnits)
                             {
-                                while (!DaysOfTheWeekList.Contains(date.DayOfWeek))
+                                while (DaysOfTheWeekList.Count > 0 && !DaysOfTheWeekList.Contains(date.DayOfWeek))
                                 {
                                     date = date.AddDays(1);
                                 }

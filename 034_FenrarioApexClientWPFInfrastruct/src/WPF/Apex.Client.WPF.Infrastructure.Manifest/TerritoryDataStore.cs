@@ -139,7 +139,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest
                     var newStops = localRoute.Stops?.Where(s => s.EntityKey <= 0);
                     if (newStops != null && newStops.Any())
                     {
-                        routesWithNewStops.Add(ru);
+                        routesWithNewStops.Add(localRoute);
                     }
                 }
             });

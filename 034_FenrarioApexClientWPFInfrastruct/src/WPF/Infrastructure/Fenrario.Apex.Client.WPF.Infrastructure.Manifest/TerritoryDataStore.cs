@@ -61,7 +61,10 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest
                                                         if (updatedRoute != null)
                                                         {
                                                             TerritoryAssigner.UpdateRoute(allTerritories, updatedRoute);
-                                                            SetServiceableStopOrderProperties(new List<Route> { updatedRoute }, updatedRoute.Territory.RecurringOrders);
+                                                            if (updatedRoute.Territory != null)
+                                                            {
+                                                                SetServiceableStopOrderProperties(new List<Route> { updatedRoute }, updatedRoute.Territory.RecurringOrders);
+                                                            }
                                                             refreshDomainEntitiesEvent.Publish(new List<Route> { updatedRoute });
                                                             updatedRoutes.Add(updatedRoute);
 

@@ -583,6 +583,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.Planning
             {
                 double varianceRatio = (maximum - Convert.ToDouble(item.Minimum)) / maximum;
                 item.VariancePercent = Convert.ToInt32(Math.Round(varianceRatio * 100d, 0));
+                item.Score = Convert.ToInt32(Math.Round((1d - varianceRatio) * 100d, 0));
                 return varianceRatio;
             }
             return 0d;
@@ -739,7 +740,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.Planning
             }
             if (maximumOverlap > 0d && Convert.ToDouble(_overlapArea.Maximum) > 0d)
             {
-                double varianceRatio = (maximumOverlap - minimumOverlap) / Convert.ToDouble(_overlapArea.Maximum);
+                double varianceRatio = (maximumOverlap - minimumOverlap) / maximumOverlap;
                 _overlapArea.VariancePercent = Convert.ToInt32(Math.Round(varianceRatio * 100d, 0));
             }
             _overlapArea.Weighting = _balanceTerritoryOverlapFactor;

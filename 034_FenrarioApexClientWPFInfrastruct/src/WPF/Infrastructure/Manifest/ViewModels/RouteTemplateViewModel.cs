@@ -884,6 +884,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
 		private void PopulateEquipmentChildrenViewModel(RouteTemplate item)
 		{
 			EquipmentType = null;
+			EquipmentTypeLookupText = string.Empty;
 			EquipmentChildrenViewModel.UnassignedEntities.Clear();
 			EquipmentChildrenViewModel.AssignedEntities.Clear();
 

@@ -197,6 +197,12 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
                     _eventAggregator.GetEvent<RefreshUnassignedOrderGroupsEvent>().Publish(null);
                     StopStatusBar();
                     Message = string.Format(ProjectResources.CalculateRoutesCompletedFormat, _numberOfRoutesToCalculate, total);                }
+                else
+                {
+                    SetState(RecalculateRoutesJobState.Error);
+                    CommandManager.InvalidateRequerySuggested();
+                    StopStatusBar();
+                }
             }
         }
 

@@ -2582,7 +2582,10 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
                     foreach (TerritoryWorker worker in item.Territory.Workers)
                     {
                         var singleWorker = EntityLookupTool.LookupEntityByKey<Worker>(worker.WorkerEntityKey, false, true);
-                        workerCollection.Add(singleWorker);
+                        if (singleWorker != null)
+                        {
+                            workerCollection.Add(singleWorker);
+                        }
                     }
                 }
             }

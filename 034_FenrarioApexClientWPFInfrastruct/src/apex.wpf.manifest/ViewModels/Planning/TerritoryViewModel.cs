@@ -969,6 +969,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.Planning {
             EquipmentChildrenViewModel.UnassignedEntities.Clear();
             EquipmentChildrenViewModel.AssignedEntities.Clear();
             _previouslyAssignedEquipment = new List<TerritoryEquipmentBase>();
+            EquipmentType = null;
+            EquipmentTypeLookupText = string.Empty;
 
             if (item.Equipment != null)
             {
@@ -1099,7 +1101,10 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.Planning {
                 foreach (TerritoryWorker e in item.Workers)
                 {
                     Worker worker = EntityLookupTool.LookupEntityByKey<Worker>(e.WorkerEntityKey);
-                    collect.Add(worker);
+                    if (worker != null)
+                    {
+                        collect.Add(worker);
+                    }
                     _previouslyAssignedWorkers.Add(e);
                 }
 
@@ -1224,6 +1229,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.Planning {
             }
             else
             {
+                _createTerritoriesPass = null;
+                OnPropertyChanged("CreateTerritoriesPass");
                 CreateTerritoriesPass = null;
             }
 

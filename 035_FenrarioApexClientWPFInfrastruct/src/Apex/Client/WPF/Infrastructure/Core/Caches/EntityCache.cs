@@ -422,21 +422,26 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.Caches
 
             List<T> retrievedList;
 
-            // Retrieve pages of data until we reach the limit of our growing cache.
-            do
+            lock (_cacheLock)
             {
-                retrievedList = _dataService.Retrieve(retrievalOptions, null);
-                _cache.AddRange(retrievedList);
-                retrievalOptions.PageIndex++;
-            } while (retrievedList != null && retrievedList.Count == _defaultPageSize && _cache.Count < _itemLimit);
+                CreateCacheIfNonExistent();
 
-            // Very important that we ensure the updated cache is sorted
-            _cache.Sort();
+                // Retrieve pages of data until we reach the limit of our growing cache.
+                do
+                {
+                    retrievedList = _dataService.Retrieve(retrievalOptions, null);
+                    _cache.AddRange(retrievedList);
+                    retrievalOptions.PageIndex++;
+                } while (retrievedList != null && retrievedList.Count == _defaultPageSize && _cache.Count < _itemLimit);
 
-            // If the Cache now exceeds the item limit, remove the remainder of the items in the cache.
-            if (_cache.Count > _itemLimit)
-            {
-                _cache.RemoveRange(_itemLimit, (_cache.Count - _itemLimit));
+                // Very important that we ensure the updated cache is sorted
+                _cache.Sort();
+
+                // If the Cache now exceeds the item limit, remove the remainder of the items in the cache.
+                if (_cache.Count > _itemLimit)
+                {
+                    _cache.RemoveRange(_itemLimit, (_cache.Count - _itemLimit));
+                }
             }
         }
 

@@ -27,6 +27,11 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.ValueConverters
 
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
         {
+            if (value == null)
+            {
+                return null;
+            }
+
             return ((KeyValuePair<string, MobileDataSource>)value).Value;
         }
 

@@ -81,7 +81,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
                        };
 
         private static EntityPropertyDescriptor
-            _telephone = new ClientPropertyDescriptor("telephone", "Telephone", ProjectResources.TelephoneTitle, typeof(Carrier))
+            _telephone = new ClientPropertyDescriptor("telephone", "Telephone", "Telephone", typeof(Carrier))
                        {
                            Title = ProjectResources.TelephoneTitle,
                            Type = typeof (string)

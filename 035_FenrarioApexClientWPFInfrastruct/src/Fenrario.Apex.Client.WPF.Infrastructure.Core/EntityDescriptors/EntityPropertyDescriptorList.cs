@@ -469,7 +469,10 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
                     DisplayDataTemplateType = propertyDisplayType
                 };
 
-                AddQuantitySummary(tempProp, size1Alias); // add the specific summary calcs
+                if (isPlanned)
+                {
+                    AddQuantitySummary(tempProp, size1Alias); // add the specific summary calcs
+                }
                 returnValue.Add(tempProp);
             }
             return new QuantityPropertyDescriptorSet

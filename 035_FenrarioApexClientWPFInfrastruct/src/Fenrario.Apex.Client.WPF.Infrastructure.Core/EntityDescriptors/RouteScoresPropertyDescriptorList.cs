@@ -314,7 +314,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
             _templateStopsMissingMetric = new EntityPropertyDescriptor(
                 "TemplateStopsMissingMetric",
                 string.Format("{0}TemplateStopsMissingMetric", propertyNameAndDot),
-                typeof(Common.Core.Models.Route))
+                typeof(TEntityType))
             {
                 AllowMassEdit = false,
                 Title = ProjectResources.TemplateStopsMissingMetricTitle,
@@ -328,7 +328,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
             _templateStopsOutOfSequenceMetric = new EntityPropertyDescriptor(
                 "template_stops_out_of_sequence_metric",
                 string.Format("{0}TemplateStopsOutOfSequenceMetric", propertyNameAndDot),
-                typeof(Common.Core.Models.Route))
+                typeof(TEntityType))
             {
                 AllowMassEdit = false,
                 Title = ProjectResources.TemplateStopsOutOfSequenceMetricTitle,
@@ -342,7 +342,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
             _timeOverPreferredTimeMetric = new EntityPropertyDescriptor(
                 "time_over_preferred_time_metric",
                 string.Format("{0}TimeOverPreferredTimeMetric", propertyNameAndDot),
-                typeof(Common.Core.Models.Route))
+                typeof(TEntityType))
             {
                 AllowMassEdit = false,
                 Title = ProjectResources.TimeOverPreferredTimeMetricTitle,

@@ -135,7 +135,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
                                                   DisplayDataTemplateType = typeof (Interfaces.Controls.IValueEntityRenderer), 
                                                   SummaryType = DevExpress.Data.SummaryItemType.Custom
                                               },
-                                              new ClientPropertyDescriptor("distance_to", "StopPlannedDistanceTo", "DistanceTo", typeof(MaintenanceStop))
+                                              new ClientPropertyDescriptor("distance_to", "StopDistanceTo", "DistanceTo", typeof(MaintenanceStop))
                                               {
                                                   AllowGrouping =  true,
                                                   Title = ProjectResources.DistanceToTitle,

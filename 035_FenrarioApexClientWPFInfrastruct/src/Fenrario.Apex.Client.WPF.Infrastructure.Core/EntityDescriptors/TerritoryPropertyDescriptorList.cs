@@ -239,7 +239,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
 		};
 
 		private ClientPropertyDescriptor _averageDistancePerWeek = new ClientPropertyDescriptor(
-			"average_distance_per_week", "AverageDistancePerWeek", "AverageDistancePerWeek,",
+			"average_distance_per_week", "AverageDistancePerWeek", "AverageDistancePerWeek",
 			typeof(Territory), null)
 		{
 			Title = ProjectResources.AverageDistancePerWeekTitle,
@@ -278,7 +278,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
 		};
 
 		private ClientPropertyDescriptor _averageWaitTimePerWeek = new ClientPropertyDescriptor(
-			"average_wait_time_per_week", "AverageWaitTimePerWeek", "AverageWaitTimePerWeek,",
+			"average_wait_time_per_week", "AverageWaitTimePerWeek", "AverageWaitTimePerWeek",
 			typeof(Territory), null)
 		{
 			Title = ProjectResources.AverageWaitTimePerWeekTitle,

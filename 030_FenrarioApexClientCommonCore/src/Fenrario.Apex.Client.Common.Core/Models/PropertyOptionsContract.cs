@@ -56,6 +56,33 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
             }
             return true;
         }
+        
+        /// <summary>
+        /// Gives options that ask for every property, and child property, that these options or the given options ask for.
+        /// </summary>
+        public virtual PropertyOptions Union(PropertyOptions optionsToAdd) {
+            if (this.Contains(optionsToAdd)) {
+                return this;
+            }
+            if (optionsToAdd.Contains(this)) {
+                return optionsToAdd;
+            }
+            PropertyOptions union = ((PropertyOptions)(this.MemberwiseClone()));
+            foreach (System.Reflection.PropertyInfo property in optionsToAdd.GetType().GetProperties(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance)) {
+                if (((property.CanWrite == false) || (property.GetIndexParameters().Length != 0) || (property.DeclaringType.IsInstanceOfType(union) == false))) {
+                    continue;
+                }
+                if (((property.PropertyType == typeof(bool)) && (bool)(property.GetValue(optionsToAdd, null)))) {
+                    property.SetValue(union, true, null);
+                }
+                else if ((typeof(PropertyOptions).IsAssignableFrom(property.PropertyType) && (property.GetValue(optionsToAdd, null) != null))) {
+                    PropertyOptions mine = ((PropertyOptions)(property.GetValue(union, null)));
+                    PropertyOptions theirs = ((PropertyOptions)(property.GetValue(optionsToAdd, null)));
+                    property.SetValue(union, ((mine == null) ? theirs : mine.Union(theirs)), null);
+                }
+            }
+            return union;
+        }
     }
 }
 

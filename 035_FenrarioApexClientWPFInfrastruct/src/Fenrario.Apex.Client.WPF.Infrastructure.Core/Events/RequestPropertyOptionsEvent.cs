@@ -26,7 +26,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.Events
       if (_propertyOptionsDictionary.ContainsKey(entityKey))
       {
         if (!_propertyOptionsDictionary[entityKey].Contains(options))
-          _propertyOptionsDictionary[entityKey] = options;
+          _propertyOptionsDictionary[entityKey] = _propertyOptionsDictionary[entityKey].Union(options);
       }
       else
         _propertyOptionsDictionary.Add(entityKey, options);

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Documents;
+using System.Windows.Media;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.DragDrop
@@ -37,12 +38,15 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.DragDrop
             {
                 DoubleLineDropAdorner adorner = new DoubleLineDropAdorner(element, dropPosition);
                 _adornerLayer = AdornerLayer.GetAdornerLayer(element);
-                _adornerLayer.Add(adorner);
+                if (_adornerLayer != null)
+                {
+                    _adornerLayer.Add(adorner);
+                }
 
                 // Remove previous indicator if there's any
                 if (_previousAdorners != null && _previousAdorners.Any())
                 {
-                    _previousAdorners.ForEach(pa => _adornerLayer.Remove(pa));
+                    _previousAdorners.ForEach(RemoveAdorner);
                 }
 
                 _previousAdorners = new List<Adorner> { adorner };
@@ -70,7 +74,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.DragDrop
                 // Remove previous indicator if there's any
                 if (_previousAdorners != null && _previousAdorners.Any())
                 {
-                    _previousAdorners.ForEach(pa => _adornerLayer.Remove(pa));
+                    _previousAdorners.ForEach(RemoveAdorner);
                 }
 
                 _previousAdorners = new List<Adorner>();
@@ -105,7 +109,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.DragDrop
                 // Remove previous indicator if there's any
                 if (_previousAdorners != null && _previousAdorners.Any())
                 {
-                    _previousAdorners.ForEach(pa => _adornerLayer.Remove(pa));
+                    _previousAdorners.ForEach(RemoveAdorner);
                 }
 
                 _previousAdorners = new List<Adorner>();
@@ -120,15 +124,21 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.DragDrop
         {
             if (_previousAdorners != null)
             {
-                if (_adornerLayer != null)
-                {
-                    _previousAdorners.ForEach(pa => _adornerLayer.Remove(pa));
-                }
+                _previousAdorners.ForEach(RemoveAdorner);
 
                 _previousAdorners = null;
             }
             
             _adornerLayer = null;
+        }
+
+        private static void RemoveAdorner(Adorner adorner)
+        {
+            AdornerLayer layer = VisualTreeHelper.GetParent(adorner) as AdornerLayer;
+            if (layer != null)
+            {
+                layer.Remove(adorner);
+            }
         }
 
         #endregion  // Methods

@@ -13,10 +13,10 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.ValueConverters
         {
             GMT = 0,
             Eastern = 5,
-            Greenwich = 6,
+            Central = 6,
             Mountain = 7,
             Pacific = 8,
-            Zulu = 9
+            Alaska = 9
         }
         #endregion
 

@@ -16,6 +16,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.Tools
             var encoder = WPF.Foundation.Tools.ImageTool.CanvasToBitmapEncoder(new PurchasableIconTool(bitmap));
             var stream = new MemoryStream();
             encoder.Save(stream);
+            stream.Position = 0;
             return new Bitmap(stream);
         }
     }

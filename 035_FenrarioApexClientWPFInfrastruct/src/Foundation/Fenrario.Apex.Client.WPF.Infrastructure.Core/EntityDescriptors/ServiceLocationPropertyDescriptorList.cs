@@ -641,7 +641,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
         private EntityPropertyDescriptor _hosEnableYardMoveIsGeoFence = new EntityPropertyDescriptor(
             "HosEnableYardMoveIsGeoFence",
             "HosEnableYardMoveIsGeoFence",
-            typeof(Depot))
+            typeof(ServiceLocation))
         {
             Title = ProjectResources.HosEnableYardMoveIsGeoFenceCaption,
             Type = typeof(bool),

@@ -106,6 +106,10 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.Models
                             count++;
                         }
                     }
+                    if (temp == null)
+                    {
+                        break;
+                    }
                     if (temp is DomainEntity)
                     {
                         toReturn.Append(EntityDescriber.Describe(temp as DomainEntity, false));

@@ -10,6 +10,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
     {
         private static readonly string _localizedPrefix = "Localized";
         private string _unlocalizedPropertyName;
+        private string _objectPrefix;
 
         /// <summary>
         /// Constructor
@@ -23,6 +24,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
             : base(identifier, objectPrefix + _localizedPrefix + unlocalizedPropertyName, componentType)
         {
             _unlocalizedPropertyName = unlocalizedPropertyName;
+            _objectPrefix = objectPrefix;
             ColumnDataType = columnDataType;
             SortField = objectPrefix + _unlocalizedPropertyName;
             QueryField = objectPrefix + _unlocalizedPropertyName;
@@ -30,7 +32,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
 
         public override EntityPropertyDescriptor CopyWithPrefix(string prefix, string queryField = null)
         {
-            var copy = new LocalizedPropertyDescriptor(Identifier, _unlocalizedPropertyName, ComponentType, ColumnDataType, prefix);
+            var copy = new LocalizedPropertyDescriptor(Identifier, _unlocalizedPropertyName, ComponentType, ColumnDataType, prefix + _objectPrefix);
             CopyWithPrefix(copy, prefix);
 
             if (queryField != null)

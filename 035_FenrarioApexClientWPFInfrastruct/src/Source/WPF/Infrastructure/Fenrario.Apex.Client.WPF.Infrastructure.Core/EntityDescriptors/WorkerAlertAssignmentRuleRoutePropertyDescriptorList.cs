@@ -142,6 +142,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
                          _dispatcherLastName,
 
                          _mobileDeviceIdentifier,
+                         _distanceToDestination,
                          _totalFee,
                          _workerIdentifier,
                          _workerTypeDescription,

@@ -576,19 +576,19 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
                 "MatrixOptionsOverride.MaxFriendDistance", typeof (Region), typeof (Distance))
             {
                 Title = ProjectResources.MaxFriendDistanceTitle,
-                Type = typeof (bool), AllowMassEdit = false
+                Type = typeof (Distance), AllowMassEdit = false
             },
             new ClientPropertyDescriptor("max_friend_count", "MaxFriendCount",
                 "MatrixOptionsOverride.MaxFriendCount", typeof (Region), typeof (int))
             {
                 Title = ProjectResources.MaxFriendCountTitle,
-                Type = typeof (bool), AllowMassEdit = false
+                Type = typeof (int), AllowMassEdit = false
             },
             new ClientPropertyDescriptor("max_depot_distance", "MaxDepotDistance",
                 "MatrixOptionsOverride.MaxDepotDistance", typeof (Region), typeof (Distance))
             {
                 Title = ProjectResources.MaxDepotDistanceTitle,
-                Type = typeof (bool), AllowMassEdit = false
+                Type = typeof (Distance), AllowMassEdit = false
             },
         };
 

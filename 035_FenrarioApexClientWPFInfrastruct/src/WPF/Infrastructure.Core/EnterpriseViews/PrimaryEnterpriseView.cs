@@ -15,7 +15,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EnterpriseViews
 		{
 			get
 			{
-				return Identifier != string.Empty;
+				return Identifier == string.Empty;
 			}
 		}
 

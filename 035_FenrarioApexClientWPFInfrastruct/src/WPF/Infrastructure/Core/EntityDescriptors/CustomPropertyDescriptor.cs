@@ -44,13 +44,13 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
                 case CustomEntityPropertyType.Blob:
                     return UnboundColumnType.DateTime;
                 case CustomEntityPropertyType.Bool:
-                    return UnboundColumnType.DateTime;
+                    return UnboundColumnType.Boolean;
                 case CustomEntityPropertyType.Number:
                     return UnboundColumnType.Decimal;
                 case CustomEntityPropertyType.List:
                     return UnboundColumnType.DateTime;
                 case CustomEntityPropertyType.DateTime:
-                    return UnboundColumnType.Integer;
+                    return UnboundColumnType.DateTime;
                 case CustomEntityPropertyType.Text:
                     return UnboundColumnType.String;
                 default:

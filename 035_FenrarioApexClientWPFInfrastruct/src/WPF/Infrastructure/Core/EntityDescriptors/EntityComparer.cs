@@ -69,11 +69,11 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
                 int sortResult;
                 if (sortDetail.Direction == SortingDetail.OrderType.Ascending)
                 {
-                    sortResult = p1IComparable.CompareTo(p2Icomparable);
+                    sortResult = Comparer<IComparable>.Default.Compare(p1IComparable, p2Icomparable);
                 }
                 else
                 {
-                    sortResult = p2Icomparable.CompareTo(p1IComparable);
+                    sortResult = Comparer<IComparable>.Default.Compare(p2Icomparable, p1IComparable);
                 }
 
                 if (sortResult != 0)

@@ -26,7 +26,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
                                                                            _length,
                                                                            _mask,
                                                                            _name,
-                                                                           _startOffset
+                                                                           _startOffset,
+                                                                           _rightJustified
                                                                        };
 
             Initialize(entityPropertyDescriptors, _savePropertyOptions);

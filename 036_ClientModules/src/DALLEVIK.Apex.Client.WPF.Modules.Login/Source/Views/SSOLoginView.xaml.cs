@@ -52,6 +52,12 @@ namespace Fenrario.Apex.Client.WPF.Modules.Login.Views
         /// </summary>
         public override void Close()
         {
+            if (!this.IsTokenFound && this._loginBrowser != null)
+            {
+                this._loginBrowser.Dispose();
+                this._loginBrowser = null;
+            }
+
             if (!IsGP2)
             {
                 base.Close();

@@ -120,6 +120,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.ViewModels
                 if (route.Stops == null || !route.Stops.Any())
                 {
                     // No stops, no depots; show the path as is.
+                    Route = route;
                     GoToPosition(PlaybackRoute.ResourceEvents.Last());
                     Fit(new List<object> {PlaybackRoute}, false, true);
                     UpdateTitle(string.Format(ProjectResources.PlaybackMapViewTitleWithRouteFormat, Route));

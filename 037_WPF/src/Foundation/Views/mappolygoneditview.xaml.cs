@@ -179,7 +179,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Views
         /// <returns>Bool</returns>
         private bool ValidatePolygonCommandCanExecute()
         {
-            return ViewModel.Mode == PolygonEditMode.Drawing && ViewModel.Polygon != null;
+            return (ViewModel.Mode == PolygonEditMode.Drawing || ViewModel.Mode == PolygonEditMode.Editing) && ViewModel.Polygon != null;
         }
 
         /// <summary>

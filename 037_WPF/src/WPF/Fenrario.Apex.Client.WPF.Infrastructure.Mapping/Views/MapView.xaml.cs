@@ -565,8 +565,11 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Views
                             if (!coordViewport.HasValue)
                                 coordViewport = new Viewport((item as Fenrario.Apex.Client.Common.Core.Models.Coordinate).ToSpatial());
                             else
-
-                                coordViewport.Value.AddPoint((item as Fenrario.Apex.Client.Common.Core.Models.Coordinate).ToSpatial());
+                            {
+                                var extent = coordViewport.Value;
+                                extent.AddPoint((item as Fenrario.Apex.Client.Common.Core.Models.Coordinate).ToSpatial());
+                                coordViewport = extent;
+                            }
                         }
                         else
                             unknownObjectsList.Add(item);
@@ -591,7 +594,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Views
                 // Get a viewport that represents every item requested, we'll want to fit all the way around the whole collection
                 var viewport = new Viewport();
                 if (coordViewport.HasValue)
-                    viewport.AddPoint(coordViewport.Value.Center());
+                    viewport.AddBoundableObject(coordViewport.Value);
 
                 foreach (var shape in mapItemList)
                     viewport.AddBoundableObject(shape.Shape);
@@ -1007,7 +1010,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Views
         private List<IContextMenuItem> GetContextMenuItemsForBaseLayers(Coordinate coordinate)
         {
             var contextMenuItems = new List<IContextMenuItem>();
-            MapContextMenuOpening(new ContextMenuOpeningPayload(new List<object> { coordinate }, contextMenuItems));
+            if (this.MapContextMenuOpening != null)
+                this.MapContextMenuOpening(new ContextMenuOpeningPayload(new List<object> { coordinate }, contextMenuItems));
             return contextMenuItems;
         }
 

@@ -113,7 +113,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.ViewModels
 
         protected override void FitMapToAllItemsExecute()
         {
-            if (Path.PointPath.Any())
+            if (Path.PointPath != null && Path.PointPath.Any())
             {
                 Fit(Path.PointPath);
             }
@@ -191,17 +191,22 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.ViewModels
 
         private void GetPathInBackground(Coordinate startCoordinate, Coordinate endCoordinate)
         {
+            var path = Path;
             ThreadHelper.RunInBackground(() =>
             {
                 TravelPathResult results = _mapService.GetShortestPath(new Common.Core.Models.Coordinate(startCoordinate),
                     new Common.Core.Models.Coordinate(endCoordinate), CalculatorOptions);
-                Path.ArcEndpointIDs.AddRange(results.ArcEndpointIDs);
-
-                if (Path.ArcEndpointIDs.Count > 0)
-                    PathState = State.HasArcEndpoints;
 
                 ThreadHelper.RunOnUI(() =>
                 {
+                    if (!ReferenceEquals(path, Path))
+                        return;
+
+                    Path.ArcEndpointIDs.AddRange(results.ArcEndpointIDs);
+
+                    if (Path.ArcEndpointIDs.Count > 0)
+                        PathState = State.HasArcEndpoints;
+
                     if (results.ArcEndpointIDs.Length > 0)
                     {
                         var coordinates = results.Path.Points.Select(p => p.ToSpatial());

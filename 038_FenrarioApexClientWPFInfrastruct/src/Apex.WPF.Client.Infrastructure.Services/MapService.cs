@@ -29,6 +29,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
         private List<NetworkTravelPolygon> _travelPolygonCache;
         private static object _cacheLock = new object();
         private static object _retrieveLock = new object();
+        private volatile bool _travelRetrieveFailed;
 
         public MapService(
             IMappingService mappingService,
@@ -682,6 +683,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                     "MapService.RetrieveRestrictedPathsAndPolygons",
                     ProjectResources.RetrieveTravelPathsAndPolygonsError,
                     _logger);
+                _travelRetrieveFailed = true;
                 return;
             }
 
@@ -707,8 +709,10 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                 // a service call and cache the results
                 if ((_travelPathCache == null) || (_travelPolygonCache == null))
                 {
+                    _travelRetrieveFailed = false;
                     RetrieveTravelPathsAndPolygons(null, ref travelPaths, ref travelPolygons);
 
+                    if (!_travelRetrieveFailed)
                     lock (_cacheLock)
                     {
                         _travelPathCache = new List<NetworkRestrictedPath>(travelPaths);

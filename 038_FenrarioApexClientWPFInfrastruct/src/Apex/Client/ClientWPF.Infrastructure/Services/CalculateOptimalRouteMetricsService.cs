@@ -42,7 +42,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 
         private void HandleCalculateOptimalJobInfoUpdated(List<CalculateOptimalRouteMetricsJobInfo> jobs)
         {
-            var completeJobs = jobs.FindAll(j => (j.State != JobState.Created) || (j.State != JobState.Completed));
+            var completeJobs = jobs.FindAll(j => j.State == JobState.Completed);
             if (completeJobs.Count > 0)
             {
                 this.FireCalculateOptimalComplete();

@@ -75,6 +75,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 
 					placement.RouteInstance = freshRoute.DomainInstance;
 					placement.ShouldForcePlacement = true;
+					placement.RouteExceptionsToIgnore = AutomaticPlacement.IgnoreFlags.All;
 				}
 
 				//Execute the operation, handling errors to optionally retry on a stale route or stop
@@ -362,6 +363,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 
 					placement.RouteInstance = freshRoute.DomainInstance;
 					placement.ShouldForcePlacement = true;
+					placement.RouteExceptionsToIgnore = AutomaticPlacement.IgnoreFlags.All;
 				}
 
 				MoveUnassignedOrderGroupsToBestPositionRequest request = new MoveUnassignedOrderGroupsToBestPositionRequest

@@ -237,11 +237,11 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 				{
 					if (error.Entity is RecurringOrder recurringOrder)
 					{
-						validPatternsErrorToRecurringOrderMap.Add(recurringOrder.EntityKey, error);
+						validPatternsErrorToRecurringOrderMap[recurringOrder.EntityKey] = error;
 					}
 					else if (error.Entity is ServiceableStop stop && (((ServiceableStop)error.Entity).Actions.FirstOrDefault()?.Task.OrderBase is RecurringOrder serviceRecurringOrder))
 					{
-						validPatternsErrorToRecurringOrderMap.Add(serviceRecurringOrder.EntityKey, error);
+						validPatternsErrorToRecurringOrderMap[serviceRecurringOrder.EntityKey] = error;
 					}
 				}
 				if (validPatternsErrorToRecurringOrderMap.Any())

@@ -65,7 +65,6 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                             }
 
                             var result = HandleManipulationErrors(routes, response.SequenceRouteResult, ProjectResources.SequenceRouteError, true);
-                            sequencedRoutes.AddRange(response.SequenceRouteResult.Routes);
                             if (result.ForceManipulation)
                             {
                                 parms.options.RouteExceptionsToIgnore = (SequenceOptions.IgnoreFlags)0xFFFF;
@@ -75,7 +74,9 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                                 {
                                     response = _container.Resolve<IRoutingService>().SequenceRoute(parms);
                                 }
+                                HandleManipulationErrors(routes, response.SequenceRouteResult, ProjectResources.SequenceRouteError, false);
                             }
+                            sequencedRoutes.AddRange(response.SequenceRouteResult.Routes);
                         }
                         catch (Exception e)
                         {

@@ -70,9 +70,9 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                     unroutedOrdersResult = _territoryManipulationService.MoveRecurringOrdersToBestPositionTerritory(recurringOrders, territories.First(), null, null, true);
                 });
 
-                _eventAggregator.GetEvent<RecurringOrderBatchUpdateProgressUpdatedEvent>().PublishOnUIAndWait(new RecurringOrderBatchUpdateProgressUpdatedEventArgs { Progress = 1, RecurringOrdersUpdated = unroutedOrdersResult.Count });
+                _eventAggregator.GetEvent<RecurringOrderBatchUpdateProgressUpdatedEvent>().PublishOnUIAndWait(new RecurringOrderBatchUpdateProgressUpdatedEventArgs { Progress = 1, RecurringOrdersUpdated = unroutedOrdersResult?.Count ?? 0 });
 
-                return unroutedOrdersResult.Count == recurringOrders.Count;
+                return unroutedOrdersResult != null && unroutedOrdersResult.Count == recurringOrders.Count;
 
             }
 
@@ -182,6 +182,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 
             //poll the job until it has finished
             bool notFinished = true;
+            bool jobCompleted = false;
             do
             {
                 System.Threading.Thread.Sleep(TimeSpan.FromSeconds(5));
@@ -189,13 +190,14 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                 if (jobinfo.State == JobState.Completed || jobinfo.State == JobState.Cancelled || jobinfo.State == JobState.Error)
                 {
                     notFinished = false;
+                    jobCompleted = jobinfo.State == JobState.Completed;
                 }
 
                 _eventAggregator.GetEvent<RecurringOrderBatchUpdateProgressUpdatedEvent>().PublishOnUIAndWait(new RecurringOrderBatchUpdateProgressUpdatedEventArgs { Progress = jobinfo.PercentComplete });
 
             } while (notFinished);
 
-            return true;
+            return jobCompleted;
         }
 
         public long? UpdatePreviousInformation(List<RecurringOrder> recurringOrders)
@@ -542,9 +544,9 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                     switchOrdersServicePatternResult = _territoryManipulationService.SwitchRecurringOrderServicePattern(recurringOrders, placement, ref failedOrders, true);
                 });
 
-                _eventAggregator.GetEvent<RecurringOrderBatchUpdateProgressUpdatedEvent>().PublishOnUIAndWait(new RecurringOrderBatchUpdateProgressUpdatedEventArgs { Progress = 1, RecurringOrdersUpdated = switchOrdersServicePatternResult.Count });
+                _eventAggregator.GetEvent<RecurringOrderBatchUpdateProgressUpdatedEvent>().PublishOnUIAndWait(new RecurringOrderBatchUpdateProgressUpdatedEventArgs { Progress = 1, RecurringOrdersUpdated = switchOrdersServicePatternResult?.Count ?? 0 });
 
-                return switchOrdersServicePatternResult.Count == recurringOrders.Count;
+                return switchOrdersServicePatternResult != null && switchOrdersServicePatternResult.Count == recurringOrders.Count;
 
             }
 
@@ -630,6 +632,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
             List<RecurringOrder> recurringOrdersNotSwitched = _territoryDataStore.GetRecurringOrders().Where(ro => recurringOrders.Contains(ro)).ToList()
                                         .Where(ro => ro.CurrentServicePattern != null
                                                      && !failedOrders.Select(fo => fo.EntityKey).ToList().Contains(ro.EntityKey)
+                                                     && placement is OnSwitchServicePatternPlacement
                                                      && ro.CurrentServicePattern.EntityKey != (placement as OnSwitchServicePatternPlacement).ServicePatternEntityKey)
                                         .ToList();
             
@@ -640,14 +643,24 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                 
                 List<RecurringOrder> secondAttemptFailedOrders = new List<RecurringOrder>();
                 failedOrders.ForEach(fo => {
+                    lock (_cancelLock)
+                    {
+                        if (_cancelRequested)
+                        {
+                            return;
+                        }
+                    }
                     OnSwitchServicePatternPlacement switchPlacement = placement as OnSwitchServicePatternPlacement;
                     if (switchPlacement != null)
                     {
                         switchPlacement.TerritoryEntityKey = fo.TerritoryEntityKeys.First();
                     }
                     List<RecurringOrder> batchSwitched = _territoryManipulationService.SwitchRecurringOrderServicePattern(new List<RecurringOrder> { fo }, placement, ref secondAttemptFailedOrders, false);
-                    recurringOrdersSwitched.AddRange(batchSwitched);
-                    nbrOfOrdersUpdated++;
+                    if (batchSwitched != null && batchSwitched.Any())
+                    {
+                        recurringOrdersSwitched.AddRange(batchSwitched);
+                        nbrOfOrdersUpdated++;
+                    }
                     if(Convert.ToDouble(nbrOfOrdersUpdated) / Convert.ToDouble(recurringOrders.Count) > progress)
                     {
                         progress = Convert.ToDouble(nbrOfOrdersUpdated) / Convert.ToDouble(recurringOrders.Count);
@@ -660,6 +673,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                 });
                 if (secondAttemptFailedOrders.Any())
                 {
+                    error = secondAttemptFailedOrders.Count;
                     ThreadHelper.RunOnUIAndWait(() => {
                         _territoryManipulationService.ShowManipulationErrorsDialog(secondAttemptFailedOrders);
                     });

@@ -185,7 +185,10 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                 Verb = "print",
             };
             Process printProcess = Process.Start(printProcessInfo);
-            printProcess.WaitForExit(2000);
+            if (printProcess != null)
+            {
+                printProcess.WaitForExit(2000);
+            }
         }
 
         /// <summary>

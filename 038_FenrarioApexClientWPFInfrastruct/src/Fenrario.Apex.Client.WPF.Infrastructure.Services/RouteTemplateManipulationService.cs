@@ -179,6 +179,11 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                 SessionHeader = GetSessionHeader(),
             };
             request.serviceLocationEntityKeys = locations.Select(l => l.EntityKey).ToArray();
+            if (!stopsGroupByRouteTemplate.Any() && locations.Any())
+            {
+                InsertStopTemplates(locations, placement);
+                return;
+            }
 
             // create a list of stop location group by route template
             List<List<StopTemplate>> stopLocationListGroupByRouteTemplate = stopsGroupByRouteTemplate.Select(stopGroupByRouteTemplate => stopGroupByRouteTemplate.ToList()).ToList();
@@ -311,6 +316,11 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                 = stopTemplateLocationContainer.OfType<StopTemplate>().GroupBy(x => x.RouteTemplate.EntityKey);
 
             List<ServiceLocation> locations = stopTemplateLocationContainer.OfType<ServiceLocation>().ToList();
+            if (!stopsGroupByRouteTemplate.Any() && locations.Any())
+            {
+                InsertStopTemplates(locations, routeTemplatePlacementInstance);
+                return;
+            }
             MoveStopTemplatesAndLocationsToBestPositionRequest request = new MoveStopTemplatesAndLocationsToBestPositionRequest()
             {
                 context = GetRegionContext(),

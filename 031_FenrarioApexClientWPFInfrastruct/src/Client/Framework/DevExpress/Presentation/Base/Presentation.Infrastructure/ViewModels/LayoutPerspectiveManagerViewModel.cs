@@ -52,6 +52,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
 
         bool _isDisplayIdentifierEditable;                                                    // True when UI should allow layout perspective name change.
 
+        string _displayIdentifier;                                                            // The perspective identifier shown in the view.
+
         List<ErrorDescriber> _errors;                                                         // List of errors encountered during layout perspective restoration.
 
         CannedLayoutPerspectivesManager _cannedLayoutPerspectivesManager;                // Holds canned layout perspectives defined by individual modules.
@@ -736,7 +738,15 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
         /// <summary>
         /// Intended to be traped by view through two way bindings.
         /// </summary>
-        public string DisplayIdentifier { get; set; }
+        public string DisplayIdentifier
+        {
+            get { return _displayIdentifier; }
+            set
+            {
+                _displayIdentifier = value;
+                OnPropertyChanged("DisplayIdentifier");
+            }
+        }
 
         /// <summary>
         /// Gets or sets a value that reflects whether or not perspective identifier can be edited.

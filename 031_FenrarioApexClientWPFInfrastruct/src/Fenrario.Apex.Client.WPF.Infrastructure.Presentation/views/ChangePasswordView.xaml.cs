@@ -27,7 +27,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Views
         private void ChangePasswordView_Loaded(object sender, RoutedEventArgs e)
         {
             Dispatcher.BeginInvoke(new Action(SetInitialFocus), System.Windows.Threading.DispatcherPriority.Render);
-            ValidationErrorGrid.Width = this.ActualWidth - ButtonsGrid.ActualWidth;
+            ValidationErrorGrid.Width = System.Math.Max(0, this.ActualWidth - ButtonsGrid.ActualWidth);
         }
     }
 }

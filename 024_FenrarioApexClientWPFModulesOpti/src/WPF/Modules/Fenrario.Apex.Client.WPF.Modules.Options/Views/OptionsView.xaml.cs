@@ -44,7 +44,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Options.Views
         private void BaseView_Loaded(object sender, RoutedEventArgs e)
         {
             this.SetInitialFocus();
-            ValidationMessageGrid.Width = ActualWidth - EditorButtonsGrid.ActualWidth;
+            ValidationMessageGrid.Width = System.Math.Max(0, ActualWidth - EditorButtonsGrid.ActualWidth);
         }
         #endregion
     }

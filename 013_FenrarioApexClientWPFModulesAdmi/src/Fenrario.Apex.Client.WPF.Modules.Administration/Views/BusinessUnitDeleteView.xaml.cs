@@ -50,7 +50,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.Views
 
             ApplicationWaitService service = new ApplicationWaitService();
 
-            this.ValidationMessageGrid.Width = this.ActualWidth - StackPanel.ActualWidth;
+            this.ValidationMessageGrid.Width = System.Math.Max(0, this.ActualWidth - StackPanel.ActualWidth);
         }
     }
 }

@@ -46,7 +46,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.Views
         private void BaseView_Loaded(object sender, RoutedEventArgs e)
         {
             this.SetInitialFocus();
-            ValidationMessageGrid.Width = this.ActualWidth - StackPanel.ActualWidth;
+            ValidationMessageGrid.Width = System.Math.Max(0, this.ActualWidth - StackPanel.ActualWidth);
         }
     }
 }

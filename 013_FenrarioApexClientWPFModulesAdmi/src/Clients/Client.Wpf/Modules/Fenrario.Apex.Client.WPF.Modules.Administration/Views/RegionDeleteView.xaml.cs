@@ -47,7 +47,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.Views
             // Hide waiting animation.
             var applicationWaitService = new ApplicationWaitService(null);
 
-            ValidationMessageGrid.Width = ActualWidth - StackPanel.ActualWidth;
+            ValidationMessageGrid.Width = System.Math.Max(0, ActualWidth - StackPanel.ActualWidth);
         }
 
         #endregion

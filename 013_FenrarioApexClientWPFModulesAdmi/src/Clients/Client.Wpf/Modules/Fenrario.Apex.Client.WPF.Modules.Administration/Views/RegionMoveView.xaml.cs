@@ -41,7 +41,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.Views
         private void BaseView_Loaded(object sender, RoutedEventArgs e)
         {
             SetInitialFocus();
-            ValidationMessageGrid.Width = ActualWidth - StackPanel.ActualWidth;
+            ValidationMessageGrid.Width = System.Math.Max(0, ActualWidth - StackPanel.ActualWidth);
         }
 
         #endregion

@@ -104,6 +104,10 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Controls
                 renderer.Content = scrollViewer;
                 renderer.Margin = new Thickness(2, 0, 2, 0);
             }
+            else if (renderer != null)
+            {
+                renderer.Content = null;
+            }
         }
     }//End class.
 }//End namespace.

@@ -79,6 +79,10 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Controls
         __this.Content = wrapper;
         __this.Margin = new Thickness(2, 0, 2, 0);
       }
+      else if (__this != null)
+      {
+        __this.Content = null;
+      }
     }
 
     private static GridCellScrollViewer CreateRenderedRestriction(EquipmentTypeRestriction equipmentTypeRestriction, IUnityContainer container, FrameworkElement restrictionsRenderer, string orderClassName = null, bool isOverride = false)

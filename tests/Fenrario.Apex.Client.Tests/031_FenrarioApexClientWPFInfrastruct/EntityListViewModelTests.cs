@@ -147,6 +147,15 @@ namespace Fenrario.Apex.Client.Tests.InfrastructurePresentation
 		}
 
 		[Fact]
+		public void AViewWithAnEmptyGroupOfFiltersInitializesWithItsFilters()
+		{
+			NewList();
+			EntityViewConfiguration<Trailer> view = View("Grouped", new AndExpression(), new GreaterThanOrEqualToExpression { PropertyName = "Capacity", Value = 25 });
+			view.Initialize();
+			Assert.Equal(2, view.Expressions.Count);
+		}
+
+		[Fact]
 		public void SortingAPagedListByGridColumnsAsksTheServerInThatOrderAndIgnoresColumnsItCannotSort()
 		{
 			_trailers.Stored.AddRange(Fleet().Where(t => !t.IsDeleted));

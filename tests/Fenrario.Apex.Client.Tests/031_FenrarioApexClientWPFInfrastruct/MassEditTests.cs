@@ -104,6 +104,34 @@ namespace Fenrario.Apex.Client.Tests.InfrastructurePresentation
 		}
 
 		[Fact]
+		public void AFieldOverNoEntitiesShowsNoValue()
+		{
+			var none = new ObservableCollection<Trailer>();
+			Assert.IsType<Color>(new MassEditViewColorConverter<Trailer>().Convert(none, typeof(object), "Description", Culture));
+			Assert.Null(new MassEditViewDaysOfTheWeekConverter<Trailer>().Convert(none, typeof(object), Tuple.Create("Description", DayOfWeekFlags.Monday), Culture));
+			Assert.Null(new MassEditViewDomainEntityConverter<Trailer>().Convert(none, typeof(object), "Description", Culture));
+			Assert.Empty((List<string>)new MassEditViewStringListConverter<Trailer>().Convert(none, typeof(object), Tuple.Create("Description", false), Culture));
+			Assert.Equal(string.Empty, new MassEditViewTimeSpanConverter<Trailer>().Convert(none, typeof(object), "Description", Culture));
+		}
+
+		/// <summary>A shift of a trailer, with a duration as a custom duration property holds it.</summary>
+		private sealed class Shift
+		{
+			public TimeSpan? Duration { get; set; }
+		}
+
+		[Fact]
+		public void ADurationOfMoreThanADayIsWrittenWithItsDays()
+		{
+			var shifts = new ObservableCollection<Shift> { new Shift { Duration = new TimeSpan(1, 2, 30, 0) }, new Shift { Duration = new TimeSpan(1, 2, 30, 0) } };
+			var duration = new MassEditViewDurationConverter<Shift> { Collection = shifts };
+
+			var shown = (DateTime)duration.Convert(shifts, typeof(object), "Duration", Culture);
+			duration.ConvertBack(shown.AddMinutes(15), typeof(object), "Duration", Culture);
+			Assert.All(shifts, s => Assert.Equal(new TimeSpan(1, 2, 45, 0), s.Duration));
+		}
+
+		[Fact]
 		public void EachEntityIsValidatedByTheRulesOfTheMassEditableProperties()
 		{
 			var trailers = new[] { new Trailer { Capacity = 30 }, new Trailer { Capacity = 30 } };

@@ -132,6 +132,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest
             if (!Monitor.TryEnter(_updateLock, TimeSpan.FromSeconds(20)))
             {
                 _logger.LogWarning("Timeout to retrieve update lock has occured in RecurringOrderUpdateEventHandler - Initial Order Update. Exiting without updating DataTree.");
+                _recurringOrderUpdateInProgress = false;
                 return;
             }
             _logger.LogDebug(string.Format("Locking RecurringOrderUpdatedEventHandler, Updating {0} Orders", updatedRecurringOrders.Count));
@@ -285,6 +286,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest
                 if (!Monitor.TryEnter(_updateLock, TimeSpan.FromSeconds(10)))
                 {
                     _logger.LogWarning("Timeout to retrieve update lock has occured in RecurringOrderUpdateEventHandler (Synchronous Update). Exiting without updating DataTree.");
+                    _recurringOrderUpdateInProgress = false;
                     return;
                 }
                 try

@@ -29,7 +29,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
         {
             if (_customerLicenseInfoService.CustomerIsPlanningLicenseCompliant())
             {
-                var selectedRoutes = SelectedTerritories.SelectMany(x => x.Routes).Where(IsRouteSelected).ToList();
+                var selectedRoutes = SelectedTerritories.Where(x => x.Routes != null).SelectMany(x => x.Routes).Where(IsRouteSelected).ToList();
                 var updateDailyRoutesView = _unityContainer.Resolve<UpdateDailyRoutesView>();
                 updateDailyRoutesView.ViewModel.Populate(selectedRoutes, PlanningSessionContext.Current.Session, null);
                 _viewSettings.UpdateDailyRoutesDayOfWeekFlags = DaysViewModel.DaysOfWeek;

@@ -442,7 +442,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing.ViewModels
                             IsCanceling = false;
                         }
 
-                        if (_jobInfo.Result.Error != PrepareForNextDayError.None)
+                        if (_jobInfo.Result != null && _jobInfo.Result.Error != PrepareForNextDayError.None)
                         {
                             _errorMessage = _jobInfo.Result.Error.ToLocalizedString();
 
@@ -450,7 +450,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing.ViewModels
                             return;
                         }
 
-                        if (_jobInfo.Result.SessionEntityKey.HasValue)
+                        if (_jobInfo.Result != null && _jobInfo.Result.SessionEntityKey.HasValue)
                         {
                             _createdSession = _container.Resolve<IRoutingSessionDataService>().RetrieveEntityByKey(_jobInfo.Result.SessionEntityKey.Value);
                         }

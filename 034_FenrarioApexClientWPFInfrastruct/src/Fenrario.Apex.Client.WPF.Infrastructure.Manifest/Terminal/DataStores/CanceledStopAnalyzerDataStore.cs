@@ -75,6 +75,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest
 			ThreadHelper.RunInBackground(() =>
 			{
 			    IsRefreshing = true;
+			    try
+			    {
 
 				var routes = _routeDataService.RetrieveAtDetailNeeded(RetrievalExpressions, false);
 
@@ -88,7 +90,11 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest
 					PlottedRoutes.ReplaceRange(routes, false);
 					PlottedRoutes.RemoveWhere(r => !routes.Contains(r));
 				});
+			    }
+			    finally
+			    {
 			    IsRefreshing = false;
+			    }
 			}, true);
 
 		}

@@ -62,6 +62,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest
             ThreadHelper.RunInBackground(() =>
             {
                 IsRefreshing = true;
+                try
+                {
                 var dataSourceCollection = _routeDataService.RetrieveAtDetailNeeded(RetrievalExpressions, false);
 
                 ThreadHelper.RunOnUI(() =>
@@ -70,7 +72,11 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest
                     DataTreeRoot = BuildTree(Routes);
                     LocalEventAggregator.GetEvent<DataTreeUpdatedEvent>().Publish(null);
                 });
-                IsRefreshing = false;
+                }
+                finally
+                {
+                    IsRefreshing = false;
+                }
             }, true);
         }
 

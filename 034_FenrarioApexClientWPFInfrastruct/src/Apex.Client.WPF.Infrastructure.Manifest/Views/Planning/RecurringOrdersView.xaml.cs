@@ -66,6 +66,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views.Planning
                     return;
 
                 _showFitOnMapMenuItem = value;
+                if (!value)
+                    return;
 
                 // Dynamically add menu item to toolbar
                 var menuItem = EntityToolbar.CreateNonPurchaseableBarButton("FitOnMap",

@@ -472,7 +472,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views.Planning
 
             if (payload.Items.Count > 0)
             {
-                var fitItem = FitOnExistingMapMenuFactory.BuildContextMenu(new FitOnExistingMapMenuParameters(GetFitOnMapViews(), payload.Items as IEnumerable<DomainEntity>) { BringViewToFront = BringViewToFront });
+                var fitItem = FitOnExistingMapMenuFactory.BuildContextMenu(new FitOnExistingMapMenuParameters(GetFitOnMapViews(), payload.Items.OfType<DomainEntity>()) { BringViewToFront = BringViewToFront });
                 fitItem.StartsNewGroup = true;
                 payload.MenuItems.Add(fitItem);
             }

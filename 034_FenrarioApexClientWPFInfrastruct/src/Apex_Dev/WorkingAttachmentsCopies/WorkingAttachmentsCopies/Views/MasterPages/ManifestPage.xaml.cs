@@ -42,7 +42,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
             List<DailyOrderContainer> sourceOrders = new List<DailyOrderContainer>();
             if (commandParameter is DropCommandParameter<Route>)
             {
-                sourceOrders = (commandParameter as DropCommandParameter<Route>).SourceEntities as List<DailyOrderContainer>;
+                sourceOrders = (commandParameter as DropCommandParameter<Route>).SourceEntities.Cast<DailyOrderContainer>().ToList();
             }
             else
             {

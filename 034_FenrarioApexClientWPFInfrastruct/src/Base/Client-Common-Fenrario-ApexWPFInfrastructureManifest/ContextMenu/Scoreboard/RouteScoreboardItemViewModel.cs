@@ -56,7 +56,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels {
         }
 
         public void RefreshTitle() {
-            Title = _title;
+            OnPropertyChanged("Title");
         }
 
         #endregion

@@ -74,5 +74,16 @@ namespace Fenrario.Apex.Client.Tests.InfrastructureManifest
 			Assert.False(Drop(_arrival, DropPosition.After).CanExecute());
 			Assert.True(Drop(_stop, DropPosition.Before).CanExecute());
 		}
+
+		[Fact]
+		public void OrdersDraggedAsAnArrayAreMovedToo()
+		{
+			var containers = new[] { new DailyOrderContainer { Item = _group } };
+			var item = _actions.GetDragDropActions(new List<Stop> { _stop }, containers, DropPosition.After).DefaultMenuItem;
+
+			Assert.True(item.CanExecute());
+			item.Execute();
+			Assert.Same(_group, Assert.Single((List<IOrderContainer>)Assert.Single(_routing.CallsOf("MoveOrderContainersToStop"))[0]));
+		}
 	}
 }

@@ -261,7 +261,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
                     {
                         fitItems.Remove(item);
 
-                        Route route = DataStore.FindNodeForItem(item as Route).Item as Route;
+                        Route route = DataStore.FindNodeForItem(item as Route)?.Item as Route;
 
                         if (route != null && route.Stops != null)
                         {

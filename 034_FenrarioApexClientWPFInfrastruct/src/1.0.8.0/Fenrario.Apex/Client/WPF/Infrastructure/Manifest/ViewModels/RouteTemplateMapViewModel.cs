@@ -306,7 +306,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
                     foreach (RouteTemplate plottedRoute in routes)
                     {
                         routeObjectEnumeration.Remove(plottedRoute);
-                        var routeNode = DataStore.FindNodeForItem(plottedRoute).Item as RouteTemplate;
+                        var routeNode = DataStore.FindNodeForItem(plottedRoute)?.Item as RouteTemplate;
                         if (routeNode != null && routeNode.Stops != null)
                         {
                             routeObjectEnumeration.AddRange(routeNode.Stops);

@@ -289,7 +289,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Views
 					mapMenuItem.Title = Views.Resources.BaseManifestView.FitOnNewMapCaption;
 				    payload.MenuItems.Add(mapMenuItem);
 
-                    var fitOnOpenMapMenu = FitOnExistingMapMenuFactory.BuildContextMenu(new FitOnExistingMapMenuParameters(GetFitOnMapViews(), payload.Items as IEnumerable<DomainEntity>) { BringViewToFront = BringViewToFront });
+                    var fitOnOpenMapMenu = FitOnExistingMapMenuFactory.BuildContextMenu(new FitOnExistingMapMenuParameters(GetFitOnMapViews(), payload.Items.OfType<DomainEntity>()) { BringViewToFront = BringViewToFront });
 				    payload.MenuItems.Add(fitOnOpenMapMenu);
                 }
 				if(firstItem is RouteTemplate)

@@ -225,7 +225,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
             DaysOfTheWeekList.Clear();
             WeeksList.Clear();
 
-            ShowDayOfWeekFilter = ((ScoreboardType == RouteScoreboardType.Daily && EnableDayAndWeekFilters && RoutingSessionContext.Current != null && ((RoutingSession)RoutingSessionContext.Current.Session).NumberOfTimeUnits > 1) ||
+            ShowDayOfWeekFilter = ((ScoreboardType == RouteScoreboardType.Daily && EnableDayAndWeekFilters && RoutingSessionContext.Current != null && RoutingSessionContext.Current.Session != null && ((RoutingSession)RoutingSessionContext.Current.Session).NumberOfTimeUnits > 1) ||
                 ScoreboardType == RouteScoreboardType.Strategic);
 
             BusinessWeekFlags businessWeekValue = BusinessWeekFlags.Monday | BusinessWeekFlags.Tuesday | BusinessWeekFlags.Wednesday |
@@ -1016,7 +1016,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
                 if (SelectedDaysOfTheWeekList.Count > 0)
                 {
                     if ((this.ScoreboardType == RouteScoreboardType.Daily &&
-                        RoutingSessionContext.Current != null && ((RoutingSession)RoutingSessionContext.Current.Session).NumberOfTimeUnits > 1) ||
+                        RoutingSessionContext.Current != null && RoutingSessionContext.Current.Session != null && ((RoutingSession)RoutingSessionContext.Current.Session).NumberOfTimeUnits > 1) ||
                         this.ScoreboardType == RouteScoreboardType.Strategic)
                     {
                         daysOfWeekFilterSelected = true;
@@ -1070,7 +1070,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
                 this.HeaderViewModels.ForEach(hvm => hvm.ResetDayOfWeekValues());
 
                 if ((this.ScoreboardType == RouteScoreboardType.Daily &&
-                    RoutingSessionContext.Current != null && ((RoutingSession)RoutingSessionContext.Current.Session).NumberOfTimeUnits > 1) ||
+                    RoutingSessionContext.Current != null && RoutingSessionContext.Current.Session != null && ((RoutingSession)RoutingSessionContext.Current.Session).NumberOfTimeUnits > 1) ||
                     this.ScoreboardType == RouteScoreboardType.Strategic)
                 {
                     this.SelectedDaysOfTheWeekList.ToList().ForEach((dow) =>

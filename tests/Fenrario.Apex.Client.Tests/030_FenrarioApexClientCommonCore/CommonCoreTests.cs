@@ -162,3 +162,79 @@ namespace Fenrario.Apex.Client.Tests.CommonCore
 		}
 	}
 }
+
+namespace Fenrario.Apex.Client.Tests.CommonCore
+{
+	public class ServiceStatisticsTests
+	{
+		[Theory]
+		[InlineData(90)]
+		[InlineData(120)]
+		public void AnEarlyMissOfAnHourOrMoreKeepsItsHours(int minutes)
+		{
+			var detail = new ServiceLocationServiceStatisticsDetail
+			{
+				MissedServiceWindowsEarlyDuration = TimeSpan.FromMinutes(minutes), MissedServiceWindowsLateDuration = TimeSpan.Zero,
+				PlannedMissedServiceWindowsEarlyDuration = TimeSpan.FromMinutes(minutes), PlannedMissedServiceWindowsLateDuration = TimeSpan.Zero,
+			};
+
+			Assert.Equal(TimeSpan.FromMinutes(-minutes), detail.MissedServiceWindowDuration);
+			Assert.Equal(TimeSpan.FromMinutes(-minutes), detail.PlannedMissedServiceWindowDuration);
+		}
+	}
+}
+
+namespace Fenrario.Apex.Client.Tests.CommonCore
+{
+	public class TimePeriodServicePatternTests
+	{
+		[Fact]
+		public void EveryThirdDayGoesOnAcrossTheWeeks()
+		{
+			var pattern = new TimePeriodServicePattern(new ServicePattern { NumberOfTimeUnitsInPatternProperty = 3 });
+
+			Assert.Equal(DayOfWeekFlags.Monday | DayOfWeekFlags.Thursday | DayOfWeekFlags.Sunday, pattern.GetDayOfWeekFlags(0));
+			Assert.Equal(DayOfWeekFlags.Wednesday | DayOfWeekFlags.Saturday, pattern.GetDayOfWeekFlags(1));
+		}
+	}
+}
+
+namespace Fenrario.Apex.Client.Tests.CommonCore
+{
+	public class RecurringOrderCopyTests
+	{
+		[Fact]
+		public void ACopyKeepsTheCycleTimeUnit()
+		{
+			var order = (RecurringOrder)System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(typeof(RecurringOrder));
+			order.CycleNumberOfTimeUnits = 2;
+			order.CycleTimeUnitType = TimeUnit.Week;
+
+			var copy = new RecurringOrder(order);
+
+			Assert.Equal((2, TimeUnit.Week), (copy.CycleNumberOfTimeUnits, copy.CycleTimeUnitType));
+		}
+	}
+}
+
+namespace Fenrario.Apex.Client.Tests.CommonCore
+{
+	public class EntitiesWithoutTheirKeysTests
+	{
+		[Fact]
+		public void ACellSetWithoutCellsHasNone()
+		{
+			Assert.Empty(new CellSet().Cells);
+		}
+
+		[Fact]
+		public void ADepotSkuWhoseSkuIsClearedKeepsNoSku()
+		{
+			var depotSku = new DepotSKU { SKUEntityKey = 4, SKUIdentifier = "S4" };
+
+			depotSku.SKU = null;
+
+			Assert.Equal((0L, (string)null), (depotSku.SKUEntityKey, depotSku.SKUIdentifier));
+		}
+	}
+}

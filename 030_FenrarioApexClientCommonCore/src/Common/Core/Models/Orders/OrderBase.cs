@@ -671,7 +671,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
             {
                 if (Tasks != null)
                 {
-                    return Tasks.SelectMany(t => t.RouteHeaders).Select(r => r.EntityKey);
+                    return Tasks.SelectMany(t => t.RouteHeaders ?? new RouteHeader[0]).Select(r => r.EntityKey);
                 }
 
                 return new List<long>();

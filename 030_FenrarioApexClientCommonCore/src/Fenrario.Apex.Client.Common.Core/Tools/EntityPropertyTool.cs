@@ -65,7 +65,7 @@ namespace Fenrario.Apex.Client.Common.Core.Tools
                 && customEntityMetaData != null)
             {
                 entityExtensionMetaData = new List<CustomEntityPropertyMetaData>();
-                foreach (var property in customEntityMetaData.CustomEntityProperties)
+                foreach (var property in customEntityMetaData.CustomEntityProperties ?? new CustomEntityPropertyMetaData[0])
                 {
                     entityExtensionMetaData.Add(property);
                 }

@@ -1320,7 +1320,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 
 		public long[] DetailEntityKeys
 		{
-			get { return OrderHeaders.Select(o => o.EntityKey).ToArray(); }
+			get { return (OrderHeaders ?? new OrderHeader[0]).Select(o => o.EntityKey).ToArray(); }
 		}
 
 		#endregion Computed Properties

@@ -153,6 +153,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                         routeStopInstancesToUpdate.OwningRoute = updatedRoutes.Find(r => r.EntityKey == routeStopInstancesToUpdate.OwningRoute.EntityKey).DomainInstance;
                     }
                     placement.ShouldForcePlacement = true;
+                    placement.RouteExceptionsToIgnore = IgnoreFlags.All;
                 }
 
                 var response = ExecuteWithRetryIfStaleItemError(

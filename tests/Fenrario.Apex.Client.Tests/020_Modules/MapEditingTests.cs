@@ -61,6 +61,47 @@ namespace Fenrario.Apex.Client.Tests.ModulesMapping
 		}
 
 		[Fact]
+		public void FittingTheMapToANewPathBeforeItsFirstSegmentIsFoundDoesNotFail()
+		{
+			var dialog = new MapEditors().Container.Resolve<TravelPathViewModel>();
+			dialog.Populate(new NetworkRestrictedPath(), new NetworkTravelModel(), true, false);
+			ShortestPathEditViewModel map = dialog.ShortestPathEditViewModel;
+
+			map.NewPathCommand.Execute(null);
+
+			Assert.Null(Record.Exception(() => map.FitMapToAllItems.Execute(null)));
+		}
+
+		[Fact]
+		public void ASegmentFoundAfterTheUserStartedANewPathIsLeftOutOfIt()
+		{
+			var setup = new MapEditors();
+			var newPathStarted = new ManualResetEventSlim();
+			var answered = new ManualResetEventSlim();
+			setup.MapDouble.Answer = (method, args) =>
+			{
+				if (method.Name != "GetShortestPath" || !newPathStarted.Wait(_wait)) return null;
+				answered.Set();
+				return new TravelPathResult { ArcEndpointIDs = new[] { new NetworkArcEndpointID() }, Path = new PointPath(new[] { Point(32.78, -96.80), Point(32.79, -96.79) }) };
+			};
+			var dialog = setup.Container.Resolve<TravelPathViewModel>();
+			dialog.Populate(new NetworkRestrictedPath(), new NetworkTravelModel(), true, false);
+			ShortestPathEditViewModel map = dialog.ShortestPathEditViewModel;
+
+			// The user clicks two ends of a street, and starts over while its path is still being found.
+			map.NewPathCommand.Execute(null);
+			map.AddCoordinateToPath(new Base.Spatial.Coordinate(-96.80, 32.78));
+			map.AddCoordinateToPath(new Base.Spatial.Coordinate(-96.79, 32.79));
+			map.NewPathCommand.Execute(null);
+			newPathStarted.Set();
+			Assert.True(answered.Wait(_wait));
+			Thread.Sleep(300);
+
+			Assert.Empty(map.Path.ArcEndpointIDs);
+			Assert.Equal(ShortestPathEditViewModel.State.NewPath, map.PathState);
+		}
+
+		[Fact]
 		public void ASavedTravelPathReopensWithItsTitle()
 		{
 			var dialog = new MapEditors().Container.Resolve<TravelPathViewModel>();

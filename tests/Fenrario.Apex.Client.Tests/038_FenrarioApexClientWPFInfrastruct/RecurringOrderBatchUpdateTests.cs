@@ -1,6 +1,7 @@
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Foundation;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
+using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services;
 using Fenrario.Apex.Client.WPF.Infrastructure.Services.Events;
 using Microsoft.Practices.Prism.Events;
@@ -49,6 +50,38 @@ namespace Fenrario.Apex.Client.Tests.InfrastructureServices
 			Assert.Same(order, Assert.Single(recurringOrders.Deleted));
 			Assert.Empty(messages.CallsOf("ShowErrorMessage"));
 			Assert.Equal(new[] { 1d }, progress);
+		}
+
+		private static RecurringOrder Active(long key, Territory territory) =>
+			new RecurringOrder { EntityKey = key, State = OrderState.Active, Territories = new List<Territory> { territory }, TerritoryEntityKeys = new[] { territory.EntityKey } };
+
+		[Theory]
+		[InlineData(false)]
+		[InlineData(true)]
+		public void AnUnrouteOrSwitchOnOneTerritoryThatTheServerFailsIsReportedAsFailed(bool switchPattern)
+		{
+			ServiceDouble<ITerritoryManipulationService>.Create(out var territories);
+			var service = new RecurringOrderBatchUpdateService(new ModulesPlanning.PlanningSetup().Container, new EventAggregator(), null, null, territories, null, null, new CustomLogger());
+			var orders = new List<RecurringOrder> { Active(1, new Territory { EntityKey = 3 }) };
+
+			Assert.False(switchPattern ? service.SwitchRecurringOrderServicePatterns(orders, new OnSwitchServicePatternPlacement()) : service.UnrouteRecurringOrders(orders));
+		}
+
+		[Fact]
+		public void AServicePatternSwitchWhoseOrdersFailTwiceIsReportedAsFailed()
+		{
+			List<RecurringOrder> orders = new List<RecurringOrder> { Active(1, new Territory { EntityKey = 3 }), Active(2, new Territory { EntityKey = 4 }) };
+			// The server switches none of them: each failed order comes back in the caller's list of failed orders.
+			ServiceDouble<ITerritoryManipulationService>.Create(out var territories).Answer = (method, args) =>
+			{
+				if (method.Name != "SwitchRecurringOrderServicePattern") return null;
+				((List<RecurringOrder>)args[2]).AddRange((List<RecurringOrder>)args[0]);
+				return new List<RecurringOrder>();
+			};
+			ServiceDouble<ITerritoryDataStore>.Create(out var store).Answer = (method, args) => orders;
+			var service = new RecurringOrderBatchUpdateService(new ModulesPlanning.PlanningSetup().Container, new EventAggregator(), store, null, territories, null, null, new CustomLogger());
+
+			Assert.False(service.SwitchRecurringOrderServicePatterns(orders, new OnSwitchServicePatternPlacement()));
 		}
 	}
 }

@@ -89,6 +89,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                     }
 
                     placement.ShouldForcePlacement = true;
+                    placement.RouteExceptionsToIgnore = AutomaticPlacement.IgnoreFlags.All;
                 }
 
                 MoveStrategicStopsToBestPositionResponse response = null;

@@ -241,8 +241,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 
                 Process process = new Process();
                 process.StartInfo = info;
-                process.Start();
-                process.WaitForExit(2000);
+                if (process.Start())
+                    process.WaitForExit(2000);
             }
         }
 

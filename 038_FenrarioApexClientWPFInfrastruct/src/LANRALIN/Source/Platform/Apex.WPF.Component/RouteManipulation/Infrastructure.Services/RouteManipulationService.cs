@@ -71,6 +71,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                 if (manipulationErrorsData.ForceManipulation)
                 {
                     SequenceStops(startingStop, endingStop, goal, true, true);
+                    return;
                 }
                 PublishRetrievedRoutes(response.SequenceRangeResult);
             }

@@ -30,6 +30,13 @@ namespace Fenrario.Apex.Client.Tests.InfrastructureCore
 		}
 
 		[Fact]
+		public void AChoiceClearedInAListConvertsBackToNoValue()
+		{
+			Assert.Null(new ArrivalDepartureSourceKeyValuePairConverter().ConvertBack(null, null, null, CultureInfo.InvariantCulture));
+			Assert.Null(new ActiveAlertMessageTypeFlagsValuePairConverter().ConvertBack(null, null, null, CultureInfo.InvariantCulture));
+		}
+
+		[Fact]
 		public void MustMakeIsOfferedOnlyToCustomersWhoPurchasedIt()
 		{
 			var converter = new TimeWindowImportanceKeyValuePairConverter();

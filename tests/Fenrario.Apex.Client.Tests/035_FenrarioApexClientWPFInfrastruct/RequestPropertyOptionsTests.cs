@@ -22,5 +22,19 @@ namespace Fenrario.Apex.Client.Tests.InfrastructureCore
 			Assert.Equal(new long[] { 7 }, payload.MapEntityKeys);
 			Assert.Empty(payload.ExplorerEntityKeys);
 		}
+
+		[Fact]
+		public void OptionsOfTwoViewsOfWhichNeitherHoldsTheOtherAreBothKept()
+		{
+			var payload = new RequestPropertyOptionsPayLoad<RecurringOrder>(new Dictionary<long, PropertyOptions>(), new List<long> { 7 });
+			RecurringOrderPropertyOptions all = ManifestPropertyOptionsTool.RecurringOrdersWithAllProperties;
+			var lineItems = new RecurringOrderPropertyOptions { LineItems = true };
+
+			payload.AddPropertyOptions(7, all);
+			payload.AddPropertyOptions(7, lineItems);
+
+			Assert.True(payload.PropertyOptionsDictionary[7].Contains(all));
+			Assert.True(payload.PropertyOptionsDictionary[7].Contains(lineItems));
+		}
 	}
 }

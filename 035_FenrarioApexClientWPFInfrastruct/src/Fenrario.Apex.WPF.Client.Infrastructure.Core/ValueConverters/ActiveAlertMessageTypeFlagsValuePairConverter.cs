@@ -19,7 +19,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.ValueConverters
 
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            return ((ActiveAlertMessageTypeFlags)((KeyValuePair<string, ActiveAlertMessageTypeFlags>)value).Value);
+            return value != null ? (object)((KeyValuePair<string, ActiveAlertMessageTypeFlags>)value).Value : null;
         }
     }
 }

@@ -206,7 +206,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
                                                                      SummaryType = SummaryItemType.Custom
                                                                    },
 
-                                                                   new ClientPropertyDescriptor("distance_to", "StopPlannedDistanceTo", "DistanceTo", typeof(LayoverStop))
+                                                                   new ClientPropertyDescriptor("distance_to", "StopDistanceTo", "DistanceTo", typeof(LayoverStop))
                                                                    {
                                                                      AllowGrouping = true,
                                                                      Title = ProjectResources.DistanceToTitle,

@@ -691,7 +691,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
             AllowMassEdit = false,
         };
 
-        protected readonly ClientPropertyDescriptor _timeWindowType = new ClientPropertyDescriptor("time_window_type", "TimeWindowType", "TimeWindowType,", typeof(RecurringOrder), null)
+        protected readonly ClientPropertyDescriptor _timeWindowType = new ClientPropertyDescriptor("time_window_type", "TimeWindowType", "TimeWindowType", typeof(RecurringOrder), null)
         {
             Title = ProjectResources.TimeWindowTypeTitle,
             Type = typeof(TimeWindowType),

@@ -212,7 +212,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
             DescriberProperties = EntityDescriber.GetDescriberProperties<LocationCategory>("LocationCategory")
         };
 
-        private EntityPropertyDescriptor _hosEnableYardMoveIsGeoFence = new EntityPropertyDescriptor("HosEnableYardMoveIsGeoFence", "HosEnableYardMoveIsGeoFence", typeof(Depot))
+        private EntityPropertyDescriptor _hosEnableYardMoveIsGeoFence = new EntityPropertyDescriptor("HosEnableYardMoveIsGeoFence", "HosEnableYardMoveIsGeoFence", typeof(MaintenanceLocation))
         {
             Title = ProjectResources.HosEnableYardMoveIsGeoFenceCaption,
             Type = typeof(bool),

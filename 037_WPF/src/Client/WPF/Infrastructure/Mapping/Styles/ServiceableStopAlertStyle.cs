@@ -67,6 +67,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Styles
             PngBitmapEncoder pngBitMapEnc = new FlagControl(alert.Color, 42).CanvasToBitmapEncoder();
             var memStream = new MemoryStream();
             pngBitMapEnc.Save(memStream);
+            memStream.Position = 0;
             var img = new System.Drawing.Bitmap(memStream);
 
             return img.BitmapToBitmapSource();

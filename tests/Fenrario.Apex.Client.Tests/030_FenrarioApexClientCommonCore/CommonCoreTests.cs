@@ -160,6 +160,19 @@ namespace Fenrario.Apex.Client.Tests.CommonCore
 			Assert.Equal(new[] { RouteType.Schedule }, Types(default, RouteStatus.Built));
 			Assert.Equal(new[] { RouteType.Dispatch }, Types(RoutePhase.Dispatch, default));
 		}
+
+		[Theory]
+		[InlineData(RouteState.Pending, false)]
+		[InlineData(RouteState.Started, false)]
+		[InlineData(RouteState.Traveling, true)]
+		[InlineData(RouteState.Completed, true)]
+		public void ARouteHasDepartedOnceItLeftItsOriginDepot(RouteState state, bool departed)
+		{
+			var route = (Route)System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(typeof(Route));
+			route.State = state;
+
+			Assert.Equal(departed, route.HasDeparted);
+		}
 	}
 }
 

@@ -32,5 +32,24 @@ namespace Fenrario.Apex.Client.Tests.InfrastructureManifest
 			dialogs.Events.GetEvent<EntitiesUpdatedEvent<RecalculateRoutesJobInfo>>().Publish(new List<RecalculateRoutesJobInfo> { job });
 			Assert.Equal("  Completed  : 4 of 5", dialog.Message);
 		}
+
+		[Theory]
+		[InlineData(JobState.Error)]
+		[InlineData(JobState.Cancelled)]
+		public void AJobThatFailsOrIsCancelledEndsTheProgress(JobState state)
+		{
+			var dialogs = new RoutingDialogs();
+			dialogs.Container.RegisterInstance(new PlanningSessionContext(null));
+			ServiceDouble<IProgressBarViewModel>.Create(out var progress);
+			ServiceDouble<IRecalculateRoutesService>.Create(out var recalculate);
+			var dialog = new CalculateRoutesViewModel(dialogs.Container, dialogs.Status, dialogs.Events, new CustomLogger(), progress, recalculate);
+			dialog.Populate(4, null);
+			dialog.CalculateCommand.Execute(null);
+
+			var job = new RecalculateRoutesJobInfo { State = state };
+			dialogs.Events.GetEvent<EntitiesUpdatedEvent<RecalculateRoutesJobInfo>>().Publish(new List<RecalculateRoutesJobInfo> { job });
+			Assert.Single(dialogs.StatusDouble.CallsOf("EndProgressForView"));
+			Assert.False(dialog.CancelCommand.CanExecute(null));
+		}
 	}
 }

@@ -5,6 +5,7 @@ using Fenrario.Apex.Client.Common.Foundation;
 using Fenrario.Apex.Client.Tests.InfrastructureCore;
 using Fenrario.Apex.Client.Tests.InfrastructureServices;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
+using Fenrario.Apex.Client.WPF.Infrastructure.Core.DragDrop;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Models;
 using Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels;
@@ -92,6 +93,25 @@ namespace Fenrario.Apex.Client.Tests.InfrastructureManifest
 			var depotStop = (StopActuals)RuntimeHelpers.GetUninitializedObject(typeof(StopActuals));
 
 			Assert.False(_viewModel.EditQuantitiesCommand.CanExecute(depotStop));
+		}
+
+		[Fact]
+		public void AStopDroppedOnAStopSwapsPlacesAndSeveralAtOnceChangeNothing()
+		{
+			StopActuals target = StopAt(1), first = StopAt(2), second = StopAt(3);
+
+			_viewModel.ExecuteDrop(new DropObject { ObjectDroppedOn = target, DropData = new List<StopActuals> { first, second } });
+			Assert.Equal(new[] { 1, 2, 3 }, new[] { target.Index, first.Index, second.Index });
+
+			_viewModel.ExecuteDrop(new DropObject { ObjectDroppedOn = target, DropData = new List<StopActuals> { first } });
+			Assert.Equal(new[] { 2, 1 }, new[] { target.Index, first.Index });
+		}
+
+		private static StopActuals StopAt(int index)
+		{
+			var stop = (StopActuals)RuntimeHelpers.GetUninitializedObject(typeof(StopActuals));
+			stop.Index = index;
+			return stop;
 		}
 	}
 }

@@ -143,13 +143,16 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest
             ThreadHelper.RunInBackground(() =>
             {
                 IsRefreshing = true;
+                List<Route> routes;
+                try
+                {
 
                 // Retrieve Routes
                 Stopwatch routesTimer = Stopwatch.StartNew();
                 RequestPropertyOptionsPayLoad<Route> payload = new RequestPropertyOptionsPayLoad<Route>(new Dictionary<long, PropertyOptions>(), new List<long>());                
                 HandleRequestPropertyOptionsEvent(payload, true);
                 int offset = AllRoutes.Count();
-                List<Route> routes = _routeDataService.RetrieveAtDetailNeededPaged(RetrievalExpressions, payload, offset, null, null);
+                routes = _routeDataService.RetrieveAtDetailNeededPaged(RetrievalExpressions, payload, offset, null, null);
 
                 if (RoutingSessionContext.Current.Session.IsRollingSession)
                 {
@@ -182,7 +185,11 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest
                     LocalEventAggregator.GetEvent<SyncDomainEntities<Route>>().Publish(routes);
                 });
 
-                IsRefreshing = false;
+                }
+                finally
+                {
+                    IsRefreshing = false;
+                }
 
                 if (routes.Any(r => r.Stops == null) && !UserPermissions.HasRollbackRetrieveStopsInBackground)
                 {

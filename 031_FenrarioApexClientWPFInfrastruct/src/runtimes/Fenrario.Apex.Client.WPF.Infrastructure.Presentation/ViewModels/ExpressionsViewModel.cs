@@ -105,25 +105,6 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
             return comparisonExpressions;
         }
 
-        private ValidationResult ValidateCompositeExpression(ICompositeExpressionViewModel<T> viewModel)
-        {
-            foreach (var item in viewModel.AllViewModels)
-            {
-                if (item is ICompositeExpressionViewModel<T>)
-                {
-                    var result = ValidateCompositeExpression(item as ICompositeExpressionViewModel<T>);
-                    if (!result.IsValid) return result;
-                }
-                else if (item is IQueryExpressionViewModel<T>)
-                {
-                    var vm = item as IQueryExpressionViewModel<T>;
-                    var result = ComparisonExpressionBase.OperatorExpression.Validate(vm.ExpressionOperator, CultureInfo.CurrentUICulture);
-                    if (!result.IsValid) return result;
-                }
-            }
-            return new ValidationResult(true, null);
-        }
-
         #endregion
 
         #region Event Handlers
@@ -328,7 +309,12 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
         public override ValidationResult Validate()
         {
             //Validates all of the comparison expressions for having an operator
-            foreach (var item in _expressionViewModels)
+            return ValidateExpressionViewModels(_expressionViewModels);
+        }
+
+        private ValidationResult ValidateExpressionViewModels(IEnumerable<IBaseViewModel> viewModels)
+        {
+            foreach (var item in viewModels)
             {
                 if (item is IQueryExpressionViewModel<T>)
                 {
@@ -341,7 +327,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
                 }
                 else if (item is ICompositeExpressionViewModel<T>)
                 {
-                    var result = ValidateCompositeExpression(item as ICompositeExpressionViewModel<T>);
+                    var result = ValidateExpressionViewModels((item as ICompositeExpressionViewModel<T>).AllViewModels);
                     if (!result.IsValid)
                     {
                         return result;

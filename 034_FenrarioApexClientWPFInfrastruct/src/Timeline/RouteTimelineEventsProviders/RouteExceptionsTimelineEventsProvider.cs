@@ -72,17 +72,14 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.RouteTimelineEventsPr
 
                 if (cached)
                 {
-                    if (cached)
+                    var items = exceptions.Select(exception =>
                     {
-                        var items = exceptions.Select(exception =>
-                        {
-                            var evtStyle = _exceptionStyle;
+                        var evtStyle = _exceptionStyle;
 
-                            return new TimelineEvent(exception.Timestamp, null, exception, evtStyle);
-                        }).ToList();
+                        return new TimelineEvent(exception.Timestamp, null, exception, evtStyle);
+                    }).ToList();
 
-                        FireTimelineEventsProvided(route, items);
-                    }
+                    FireTimelineEventsProvided(route, items);
                 }
                 else
                 {

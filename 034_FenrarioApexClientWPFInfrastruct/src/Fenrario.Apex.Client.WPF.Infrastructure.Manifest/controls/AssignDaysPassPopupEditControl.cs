@@ -73,7 +73,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Controls
             IEntityEditorView<AssignDaysPass> NewPassControl;
             if (_newPassSubToken != null)
                 _eventAggregator.GetEvent<EntitiesCreatedEvent<AssignDaysPass>>().Unsubscribe(_newPassSubToken);
-            var subToken = _eventAggregator.GetEvent<EntitiesCreatedEvent<AssignDaysPass>>().Subscribe(
+            _newPassSubToken = _eventAggregator.GetEvent<EntitiesCreatedEvent<AssignDaysPass>>().Subscribe(
             HandleNewItemCreation);
 
             NewPassControl = _container.Resolve<IEntityEditorView<AssignDaysPass>>();
@@ -82,8 +82,6 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Controls
             NewPassControl.ViewModel.EditorMode = EntityEditorMode.CreateSingle;
             NewPassControl.ViewModel.Populate(new ObservableCollection<AssignDaysPass>() { new AssignDaysPass() { SessionEntityKey = RoutingSession.EntityKey } }, null);
             RegionTool.AddView(NewPassControl);
-
-            _newPassSubToken = subToken;
 
         }
 

@@ -711,8 +711,9 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                 {
                     _travelRetrieveFailed = false;
                     RetrieveTravelPathsAndPolygons(null, ref travelPaths, ref travelPolygons);
+                    if (_travelRetrieveFailed)
+                        return;
 
-                    if (!_travelRetrieveFailed)
                     lock (_cacheLock)
                     {
                         _travelPathCache = new List<NetworkRestrictedPath>(travelPaths);

@@ -1873,7 +1873,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Passes.ViewModels
                 int targetIndex = DepotEquipmentTypeQuantities.IndexOf(targetItem);
 
                 var draggedItems = dropObject.DropData as List<DepotEquipmentTypeQuantity>;
-                int draggedAboveTarget = draggedItems.Count(d => DepotEquipmentTypeQuantities.IndexOf(d) >= 0 && DepotEquipmentTypeQuantities.IndexOf(d) < targetIndex);
+                int draggedAboveTarget = draggedItems.Select(DepotEquipmentTypeQuantities.IndexOf).Count(i => i >= 0 && i < targetIndex);
 
                 // REMOVE DRAGGED ITEMS
                 foreach (DepotEquipmentTypeQuantity dragged in draggedItems)

@@ -106,6 +106,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                     bool originalHndleServerErrors = _serviceLocationDataService.HandleServerErrors;
                     _serviceLocationDataService.HandleServerErrors = false;
                     var failureResults = new List<SaveResult>();
+                    Exception updateException = null;
 
                     ThreadHelper.RunOnUIAndWait(() =>
                     {
@@ -119,6 +120,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                         }
                         catch(Exception e)
                         {
+                            updateException = e;
                             ServiceTool.HandleServerException(e, "UpdatePreferredRouteIdsService.UpdatePreferredRouteIds", ActionType.Undefined.GetActionErrorTitle(), _logger, true);
                         }
                     });
@@ -129,10 +131,10 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                         if (lu.Result == UpdatePreferredRouteIdsResult.Undefined)
                         {
                             var failedResult = failureResults.FirstOrDefault(fr => fr.EntityKey == lu.ServiceLocation.EntityKey);
-                            if (failedResult != null)
+                            if (failedResult != null || updateException != null)
                             {
                                 lu.Result = UpdatePreferredRouteIdsResult.Failed;
-                                lu.ResultDetail = failedResult.Error.ToString();
+                                lu.ResultDetail = failedResult != null ? failedResult.Error.ToString() : updateException.Message;
                             }
                             else
                             {
@@ -176,7 +178,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                     if (!updatePreferredRouteIdsPreviews.All(x => x.ServiceLocation.EntityKey != serviceLocation.EntityKey))
                     {
                         var updatePreferredRouteIdsPreview = updatePreferredRouteIdsPreviews.FirstOrDefault(x => x.ServiceLocation.EntityKey == serviceLocation.EntityKey);
-                        if(updatePreferredRouteIdsPreview != null)
+                        if(updatePreferredRouteIdsPreview != null && updatePreferredRouteIdsPreview.NewPreferredRouteId != route.Identifier)
                         {
                             updatePreferredRouteIdsPreview.Result = UpdatePreferredRouteIdsResult.Conflict;
                             updatePreferredRouteIdsPreview.ResultDetail = ProjectResources.UpdatePreferredRouteIdConflictingRouteIdsFound;
@@ -201,7 +203,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                 if (!updatePreferredRouteIdsPreviews.All(x => x.ServiceLocation.EntityKey != serviceLocation.EntityKey))
                 {
                     var updatePreferredRouteIdsPreview = updatePreferredRouteIdsPreviews.FirstOrDefault(x => x.ServiceLocation.EntityKey == serviceLocation.EntityKey);
-                    if (updatePreferredRouteIdsPreview != null)
+                    if (updatePreferredRouteIdsPreview != null && updatePreferredRouteIdsPreview.NewPreferredRouteId != stop.Route.Identifier)
                     {
                         updatePreferredRouteIdsPreview.NewPreferredRouteId = string.Empty;
                         updatePreferredRouteIdsPreview.Result = UpdatePreferredRouteIdsResult.Conflict;

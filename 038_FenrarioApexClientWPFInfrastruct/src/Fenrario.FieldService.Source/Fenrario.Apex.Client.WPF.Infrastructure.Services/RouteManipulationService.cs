@@ -193,6 +193,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 
                 if (!ValidateStopsAreUnlocked(stops, destinationRoute))
                 {
+                    _container.Resolve<ITerritoryDataStore>().OperationInProgress = false;
                     return;
                 }
 

@@ -82,8 +82,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                                           regionContext = this.GetRegionContext(), 
                                           SessionHeader = this.GetSessionHeader(), 
                                           stopEntityKeys = stopKeys, 
-                                          owningRouteInstance = stops[0].Route.DomainInstance,
-                                          options = new LockOrderOptions { KeepRelativeSequenceOfLockedStops = stops[0].Route.KeepRelativeSequenceOfLockedStops }
+                                          owningRouteInstance = stopsForOneSession[0].Route.DomainInstance,
+                                          options = new LockOrderOptions { KeepRelativeSequenceOfLockedStops = stopsForOneSession[0].Route.KeepRelativeSequenceOfLockedStops }
                                       };
 
                     Func<object> serverCall = (() => _container.Resolve<IRoutingService>().LockOrdersForStops(request));
@@ -96,7 +96,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                                                   return true;
                                               };
 
-                    var response = ExecuteWithRetryIfStaleItemError(serverCall, serverCallSuccess, new List<Route>() { stops[0].Route }, null, "RoutingService.LockOrdersForStops", ProjectResources.LockStopError) as LockOrdersForStopsResponse;
+                    var response = ExecuteWithRetryIfStaleItemError(serverCall, serverCallSuccess, new List<Route>() { stopsForOneSession[0].Route }, null, "RoutingService.LockOrdersForStops", ProjectResources.LockStopError) as LockOrdersForStopsResponse;
                     if (response == null)
                         return;
 
@@ -142,7 +142,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                                           regionContext = this.GetRegionContext(), 
                                           SessionHeader = this.GetSessionHeader(), 
                                           stopEntityKeys = stopKeys, 
-                                          owningRouteInstance = stops[0].Route.DomainInstance
+                                          owningRouteInstance = stopsForOneSession[0].Route.DomainInstance
                                       };
 
                     Func<object> serverCall = (() => _container.Resolve<IRoutingService>().UnlockOrdersForStops(request));
@@ -155,7 +155,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                                                   return true;
                                               };
 
-                    var response = ExecuteWithRetryIfStaleItemError(serverCall, serverCallSuccess, new List<Route>() { stops[0].Route }, null, "RoutingService.UnlockOrdersForStops", ProjectResources.UnlockStopError) as UnlockOrdersForStopsResponse;
+                    var response = ExecuteWithRetryIfStaleItemError(serverCall, serverCallSuccess, new List<Route>() { stopsForOneSession[0].Route }, null, "RoutingService.UnlockOrdersForStops", ProjectResources.UnlockStopError) as UnlockOrdersForStopsResponse;
                     if (response == null)
                         return;
 

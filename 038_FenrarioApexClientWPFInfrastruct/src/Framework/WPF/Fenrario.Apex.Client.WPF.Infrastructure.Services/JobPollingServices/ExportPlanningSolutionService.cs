@@ -17,6 +17,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
     {
         #region Private Fields
         private readonly IUnityContainer _unityContainer;
+        private readonly ICustomLogger _customLogger;
         #endregion
 
         #region Constructor
@@ -24,6 +25,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                 : base(entityDataService, eventAggregator, customLogger)
         {
             _unityContainer = unityContainer;
+            _customLogger = customLogger;
         }
         #endregion
 
@@ -74,8 +76,9 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                     StartPollingJob(result.Value);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                ServiceTool.HandleServerException(ex, "IRoutingService.ExportPlanningSolution", string.Empty, _customLogger, true);
             }
 
             return result;

@@ -112,9 +112,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services.Persistence
                 // They have the new version and new path
                 RoutePath updatedPath = new RoutePath(rp.RouteEntityKey, rp.Version, rp.PathId, rp.IsRouteTemplatePath,path.PointPath, path.PointPathWithoutDepots, path.StopIndices);
                 _routeTemplatePathCache[rp.RouteEntityKey] = updatedPath;
+                routesToBeUpdated.Add(updatedPath);
             });
-
-            routesToBeUpdated.AddRange(routesWithSamePath);
             return routesToBeUpdated;
         }
 

@@ -25,7 +25,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                 itemsBefore.AddRange(itemsToSave);
 
                 var itemsAfter = new List<Location>();
-                itemsAfter.AddRange(itemsToSave);
+                itemsAfter.AddRange(savedItems);
 
                 EventAggregator.GetEvent<EntitiesUpdatedEvent<Location>>().Publish(itemsAfter);
 

@@ -151,6 +151,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                     bool handledServerErrors = _serviceLocationDataService.HandleServerErrors;
                     _serviceLocationDataService.HandleServerErrors = false;
                     List<SaveResult> failureResults = new List<SaveResult>();
+                    string batchError = null;
 
                     ThreadHelper.RunOnUIAndWait(() =>
                     {
@@ -164,6 +165,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                         }
                         catch (Exception ex)
                         {
+                            batchError = ex.Message;
                             ServiceTool.HandleServerException(ex, "RoutingService.Save", ActionType.Update.GetActionErrorTitle(), _logger, true);
                         }
                     });
@@ -177,6 +179,11 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                         {
                             lu.Result = UpdateLocationDeliveryDaysResult.Failed;
                             lu.ResultDetail = failureResult.Error.ToString();
+                        }
+                        else if (batchError != null)
+                        {
+                            lu.Result = UpdateLocationDeliveryDaysResult.Failed;
+                            lu.ResultDetail = batchError;
                         }
                         else
                         {

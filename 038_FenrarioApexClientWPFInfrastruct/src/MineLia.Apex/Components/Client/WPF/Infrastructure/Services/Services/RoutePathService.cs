@@ -358,9 +358,10 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
          if(path != null && route.Stops != null)
          {
             var nextStopIndex = GetNextStopIndex(path, hitTestViewport);
-            if(nextStopIndex >= 0)
+            var pathStops = route.Stops.Where(s => s.Coordinate != null && !s.IsCancelled).ToList();
+            if(nextStopIndex >= 0 && nextStopIndex < pathStops.Count)
             {
-               return route.Stops[nextStopIndex];
+               return pathStops[nextStopIndex];
             }
          }
          return null;
@@ -386,9 +387,10 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
          if(path != null && routeTemplate.Stops != null)
          {
             var nextStopIndex = GetNextStopIndex(path, hitTestViewport);
-            if(nextStopIndex >= 0)
+            var pathStops = routeTemplate.Stops.Where(s => s.Coordinate != null).ToList();
+            if(nextStopIndex >= 0 && nextStopIndex < pathStops.Count)
             {
-               return routeTemplate.Stops[nextStopIndex];
+               return pathStops[nextStopIndex];
             }
          }
          return null;
@@ -400,12 +402,15 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
       /// <param name="route"></param>
       public void RemoveRoutePathFromCache(Route route)
       {
-         if(_routePathCache.ContainsKey(route.EntityKey))
+         lock(_lockObject)
          {
-            _routePathCache.Remove(route.EntityKey);
-            if(route.PathId != 0)
+            if(_routePathCache.ContainsKey(route.EntityKey))
             {
-               _uniquePathCache.Remove(route.PathId);
+               _routePathCache.Remove(route.EntityKey);
+               if(route.PathId != 0)
+               {
+                  _uniquePathCache.Remove(route.PathId);
+               }
             }
          }
       }
@@ -415,8 +420,11 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
       /// </summary>
       public void ClearCache()
       {
-         _routePathCache.Clear();
-         _uniquePathCache.Clear();
+         lock(_lockObject)
+         {
+            _routePathCache.Clear();
+            _uniquePathCache.Clear();
+         }
       }
 
       #region Private Methods
@@ -600,7 +608,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
       private async Task<RoutePath> RetrieveLatestPathAsync(Route route, bool compress = false, bool cacheUniquePaths = false)
       {
          var path = await GetRoutePathFromServerAsync(route, compress);
-         if(path != null)
+         if(path != null && path.PointPath.NumberOfPoints > 0)
          {
             var routePathsToUpdate = new List<RoutePath>();
             lock(_lockObject)

@@ -84,11 +84,11 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                 }
 
                 // check for deleted entities
-                if (entityKeys.Count != retrieveEntities.Count)
+                if (propertyOptionsDictionary.Count != retrieveEntities.Count)
                 {
                     var deletedEntities = new List<T>();
 
-                    foreach (var entityKey in entityKeys)
+                    foreach (var entityKey in propertyOptionsDictionary.Keys)
                     {
                         if (retrieveEntities.Find(c => c.EntityKey == entityKey) == null)
                             deletedEntities.Add(new T() { EntityKey = entityKey });

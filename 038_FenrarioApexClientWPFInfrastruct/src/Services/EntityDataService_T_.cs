@@ -385,7 +385,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                     else
                     {
                         failureResults.Add(result);
-                        if (result.Error.Code.Status == ErrorCode.StaleObjectState)
+                        if (action == ActionType.Delete && result.Error.Code.Status == ErrorCode.StaleObjectState)
                         {
                             deletedVersionConflictItems.Add((T)result.Object);
                         }

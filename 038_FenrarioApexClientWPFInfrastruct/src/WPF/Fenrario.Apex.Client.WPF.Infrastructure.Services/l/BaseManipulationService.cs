@@ -202,7 +202,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 						var recurringOrder = error.Entity as RecurringOrder;
 						if (recurringOrder != null)
 						{
-							errors.Add(recurringOrder.EntityKey, error);
+							errors[recurringOrder.EntityKey] = error;
 						}
 					}
 

@@ -1019,7 +1019,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 			preferenceValue.PersistableDataXML = SerializeHelper.ToDataContractXml(persistableData);
 
 			string serializedValue = SerializeHelper.ToDataContractXml(preferenceValue);
-			byte[] compressedValue = CompressionTool.Compress(Encoding.ASCII.GetBytes(serializedValue));
+			byte[] compressedValue = CompressionTool.Compress(Encoding.UTF8.GetBytes(serializedValue));
 			return compressedValue;
 		}
 
@@ -1028,8 +1028,14 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 			try
 			{
 				byte[] decompressedValue = CompressionTool.Decompress(value);
-				PreferenceValueObject preferenceValue = SerializeHelper.FromDataContractXml<PreferenceValueObject>(Encoding.ASCII.GetString(decompressedValue));
-				return FromDataContractXml(Type.GetType(preferenceValue.PersistableDataTypeName), preferenceValue.PersistableDataXML) as ServerPersistableData;
+				PreferenceValueObject preferenceValue = SerializeHelper.FromDataContractXml<PreferenceValueObject>(Encoding.UTF8.GetString(decompressedValue));
+				Type persistableDataType = Type.GetType(preferenceValue.PersistableDataTypeName);
+				if (persistableDataType == null || !typeof(ServerPersistableData).IsAssignableFrom(persistableDataType))
+				{
+					_logger.LogWarning("Preference value type is not a ServerPersistableData type: " + preferenceValue.PersistableDataTypeName);
+					return null;
+				}
+				return FromDataContractXml(persistableDataType, preferenceValue.PersistableDataXML) as ServerPersistableData;
 			}
 			catch (Exception exception)
 			{

@@ -77,7 +77,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
             {
                 Logger.LogInfo($"Expecting {expectedNbrOfRoutes} total routes with {mpRoutesCount} routes plotted. Retrieving all routes with stops.");
                 useMapRoutes = true;
-                foreach (var routeKey in propertyOptionsPayload.MapEntityKeys)
+                foreach (var routeKey in propertyOptionsPayload?.MapEntityKeys ?? new List<long>())
                 {
                     if(!propertyOptionsPayload.ExplorerEntityKeys.Contains(routeKey))
                         propertyOptionsPayload.PropertyOptionsDictionary.Remove(routeKey);
@@ -99,9 +99,9 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 
             //3. We already got StemCalculationInheritedPropertyOptions routes, no new retrievals needed
             //4. Retrieve all additinal stops
-            var propertyOptionsDictionary = propertyOptionsPayload.PropertyOptionsDictionary;
+            var propertyOptionsDictionary = propertyOptionsPayload?.PropertyOptionsDictionary;
 
-            if (propertyOptionsDictionary.Count > 0)
+            if (propertyOptionsDictionary?.Count > 0)
             {
                 var stopsRoutes = RetrieveDetailForRoutes(propertyOptionsDictionary, info);
                 foreach (var route in stopsRoutes)

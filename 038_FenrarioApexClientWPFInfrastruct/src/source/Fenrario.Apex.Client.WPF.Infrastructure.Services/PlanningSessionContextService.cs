@@ -125,7 +125,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
         private bool SwitchLockedPlanningSessionContext(PlanningSessionContext sessionContext, SingleRegionContext regionContext = null)
         {
             // If the selected session is already the current session, don't do anything. Just return true.
-            if (PlanningSessionContext.Current.Session!= null &&
+            if (PlanningSessionContext.Current.Session!= null && sessionContext.Session != null &&
                 PlanningSessionContext.Current.Session.EntityKey == sessionContext.Session.EntityKey &&
                 PlanningSessionContext.Current.Session.LockedByUserEntityKey != null)
             {

@@ -89,7 +89,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
             {
                 SetDefaultSortingDetails(ref options);
             }
-            return base.Retrieve(options, null);
+            return base.Retrieve(options, info);
         }
 
         /// <summary>
@@ -166,6 +166,11 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                         new EqualToExpression
                         {
                             PropertyName = nameof(StrategicRoutingSession.IsArchived),
+                            Value = false
+                        }, 
+                        new EqualToExpression
+                        {
+                            PropertyName = nameof(StrategicRoutingSession.IsDeleted),
                             Value = false
                         }, 
                         new OrExpression

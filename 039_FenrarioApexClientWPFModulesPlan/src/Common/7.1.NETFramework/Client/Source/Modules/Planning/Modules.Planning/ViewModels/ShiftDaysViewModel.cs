@@ -361,6 +361,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
 			var dayOfWeekRecurringOrders = recurringOrders.Where(r => r.CurrentServicePattern as DayOfWeekServicePattern != null).ToList();
 			if (!dayOfWeekRecurringOrders.Any() || _isCancelling)
 			{
+				ResetRunningState();
 				return;
 			}
 
@@ -388,6 +389,19 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
 			{
 				_eventAggregator.GetEvent<StrategicPlannerJobActiveEvent>().Publish(_jobEntityKey.Value);
 			}
+			else
+			{
+				ResetRunningState();
+			}
+		}
+
+		private void ResetRunningState()
+		{
+			ThreadHelper.RunOnUIAndWait(() => {
+				_isCancelling = false;
+				_isRunning = false;
+				CommandManager.InvalidateRequerySuggested();
+			});
 		}
 
 		private void ProcessTimePeriodRecurringOrders(List<RecurringOrder> recurringOrders)

@@ -848,6 +848,8 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
             using (_logger.CreateInfoScope("IEntityDataService<ActiveDaysPass>.Retrieve"))
             {
                 passes = _passService.Retrieve(retrievalOptions).ToList();
+                AssignDaysPassesViewModel.AssignedEntities.Clear();
+                AssignDaysPassesViewModel.UnassignedEntities.Clear();
                 if (passes != null && passes.Count > 0)
                 {
                     AssignDaysPassesViewModel.AssignedEntities.Clear();
@@ -917,6 +919,8 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
             using (_logger.CreateInfoScope("IEntityDataService<CreateTerritoriesPass>.Retrieve"))
             {
                 passes = _passService.Retrieve(retrievalOptions).ToList();
+                CreateTerritoriesPassesViewModel.AssignedEntities.Clear();
+                CreateTerritoriesPassesViewModel.UnassignedEntities.Clear();
                 if (passes != null && passes.Count > 0)
                 {
                     CreateTerritoriesPassesViewModel.AssignedEntities.Clear();

@@ -85,5 +85,19 @@ namespace Fenrario.Apex.Client.Tests.ModulesPlanning
 			Assert.False(_viewModel.IsRouting);
 			Assert.Equal("An error occurred during assign days: " + JobFailureReason.AbortedForInactivity.ToLocalizedString(), _viewModel.RoutingStatusDetail);
 		}
+
+		[Fact]
+		public void ASessionWithNoPassesKeepsNoPassOfTheSessionBefore()
+		{
+			_viewModel.AssignDaysPassesViewModel.AssignedEntities.Add(_pass);
+			_viewModel.CreateTerritoriesPassesViewModel.AssignedEntities.Add(new CreateTerritoriesPass { EntityKey = 13, Identifier = "Compact", SessionEntityKey = 40 });
+			ServiceDouble<IEntityDataService<AssignDaysPass>>.Create(out var noPasses).Answer = (method, args) => new List<AssignDaysPass>();
+			_setup.Container.RegisterInstance(noPasses);
+
+			_viewModel.StrategicRoutingSession = new StrategicRoutingSession { EntityKey = 41, Description = "Autumn plan", TimeUnitType = TimeUnit.Week, NumberOfTimeUnits = 4 };
+
+			Assert.Empty(_viewModel.AssignDaysPassesViewModel.AssignedEntities);
+			Assert.Empty(_viewModel.CreateTerritoriesPassesViewModel.AssignedEntities);
+		}
 	}
 }

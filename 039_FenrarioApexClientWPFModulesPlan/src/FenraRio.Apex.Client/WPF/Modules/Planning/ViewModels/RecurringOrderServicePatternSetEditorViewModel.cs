@@ -441,6 +441,16 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
 
                     if (error || this.State == AssignAllState.Canceled)
                     {
+                        if (error)
+                        {
+                            ThreadHelper.RunOnUIAndWait(() =>
+                                {
+                                    this.State = AssignAllState.Error;
+                                    this.ProgressBarViewModel.ProgressValue = 0;
+                                    this.ProgressText = string.Empty;
+                                });
+                        }
+
                         {
                             return;
                         }
@@ -597,9 +607,20 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
                                 {
                                     onSuccess();
                                 }
+                                else
+                                {
+                                    this.RestoreEditingAfterFailedSave();
+                                }
                             });
                     }
                 }, false);
+        }
+
+        private void RestoreEditingAfterFailedSave()
+        {
+            this.HasUnsavedChanges = true;
+            this.IsWaiting = false;
+            this.OnPropertyChanged("CanEditServicePattern", false, false);
         }
 
         private void Prepare(List<RecurringOrder> recurringOrders)
@@ -678,10 +699,14 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
                             ref changed,
                             true);
 
-                        var firstSwitchedOrder = switched.FirstOrDefault();
+                        var firstSwitchedOrder = switched != null ? switched.FirstOrDefault() : null;
                         if (firstSwitchedOrder != null && onSuccess != null)
                         {
                             ThreadHelper.RunOnUIAndWait(onSuccess);
+                        }
+                        else if (firstSwitchedOrder == null)
+                        {
+                            ThreadHelper.RunOnUIAndWait(() => this.RestoreEditingAfterFailedSave());
                         }
                     }
                 }, false);
@@ -692,6 +717,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
             var territory = this.RecurringOrder.Territories.FirstOrDefault();
             if (territory == null)
             {
+                this.RestoreEditingAfterFailedSave();
                 return;
             }
 
@@ -706,6 +732,10 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
                         if (unrouted != null && onSuccess != null)
                         {
                             ThreadHelper.RunOnUIAndWait(onSuccess);
+                        }
+                        else if (unrouted == null)
+                        {
+                            ThreadHelper.RunOnUIAndWait(() => this.RestoreEditingAfterFailedSave());
                         }
                     }
                 }, false);
@@ -830,7 +860,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
             
             if (this.RecurringOrder.State == OrderState.Routed)
             {
-                if(this.ServicePatternSet != this.RecurringOrder.ServicePatternSet && this.SelectedServicePattern == null)
+                if(this.SelectedServicePattern == null)
                 {
                     this.UpdateServicePatternSet(
                         () =>

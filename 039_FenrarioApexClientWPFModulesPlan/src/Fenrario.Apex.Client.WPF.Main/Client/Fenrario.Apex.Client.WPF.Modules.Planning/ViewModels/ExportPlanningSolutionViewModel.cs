@@ -790,8 +790,8 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
             if (_settings.Weeks == null || _settings.Weeks.Length == 0 ||
                 _settings.Weeks.Length != PlanningSessionContext.Current.Session.CycleWeeks)
             {
-                Weeks = new bool[PlanningSessionContext.Current.Session.CycleWeeks.Value];
-                for (int w = 0; w < PlanningSessionContext.Current.Session.CycleWeeks; w++)
+                Weeks = new bool[PlanningSessionContext.Current.Session.CycleWeeks.GetValueOrDefault(1)];
+                for (int w = 0; w < Weeks.Length; w++)
                 {
                     Weeks[w] = true;
                 }
@@ -945,7 +945,17 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
                     if (job.State == JobState.Completed)
                     {
                         ProgressBarViewModel.ProgressValue = 1;
-                        SaveExportPlanningSolution(result.File);
+                        try
+                        {
+                            SaveExportPlanningSolution(result.File);
+                        }
+                        catch (Exception ex)
+                        {
+                            CustomLogger.LogError("Exception when writing export planning solution file: ", ex);
+                            Status = ExportPlanningSolutionView.ErrorStatus;
+                            UserMessageService.ShowErrorMessage(ProjectResources.ExportPlanningFileAccessErrorMsg, ProjectResources.ExportPlanningSolutionTitle);
+                            continue;
+                        }
 
                         var postProcessingErrors = new List<string>();
 
@@ -1043,8 +1053,11 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
                 _jobEntityKey = _exportPlanningSolutionService.ExportPlanningSolution(parameters);
                 _isRunning = true;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                CustomLogger.LogError("Exception when starting export planning solution: ", ex);
+                Status = ExportPlanningSolutionView.ErrorStatus;
+                UserMessageService.ShowErrorMessage(ex.Message, ProjectResources.ExportPlanningSolutionTitle);
             }
         }
 
@@ -1074,7 +1087,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
 
                 try
                 {
-                    Process.Start(preprocessor, fileWithPath);
+                    Process.Start(preprocessor, "\"" + fileWithPath + "\"");
                 }
                 catch (Exception preprocessorException)
                 {
@@ -1203,6 +1216,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
             }
             catch (Exception)
             {
+                throw;
             }
         }
 

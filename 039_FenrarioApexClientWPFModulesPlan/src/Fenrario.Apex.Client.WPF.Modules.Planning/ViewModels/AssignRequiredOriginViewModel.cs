@@ -197,7 +197,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
                 _eventAggregator.GetEvent<StrategicPlannerJobActiveEvent>().Publish(_jobEntityKey.Value);
             }
             ProgressBarViewModel.ProgressValue = 0;
-            ShowCancelButton = true;
+            ShowCancelButton = _jobEntityKey.HasValue;
         }
 
         private bool CancelCanExecute(object obj)
@@ -208,6 +208,10 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
         private void CancelExecute(object obj)
         {
             _assignRequiredOriginService.CancelJob(_jobEntityKey);
+            if (_jobEntityKey.HasValue)
+            {
+                _eventAggregator.GetEvent<StrategicPlannerJobCompleteEvent>().Publish(_jobEntityKey.Value);
+            }
             _jobEntityKey = null;
             ShowAssignButton = true;
         }

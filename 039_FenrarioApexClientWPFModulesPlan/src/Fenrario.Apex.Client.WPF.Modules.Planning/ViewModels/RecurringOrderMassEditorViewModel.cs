@@ -116,7 +116,15 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
                 {
                     _state = RecurringOrderMassEditProcessingState.Saving;
 
-                    _batchUpdateService.SaveRecurringOrders(ordersToSave);
+                    try
+                    {
+                        _batchUpdateService.SaveRecurringOrders(ordersToSave);
+                    }
+                    catch
+                    {
+                        _state = RecurringOrderMassEditProcessingState.Ready;
+                        throw;
+                    }
                 }
                 _state = RecurringOrderMassEditProcessingState.Completed;
             });

@@ -119,7 +119,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
 
             // Ensure that one of the Service Pattern levels has a zero active minimum quantity. This rule is for safety.
             // If this rule is removed then a zero active minimum quantity should always be added.
-            if (!ServicePatternSetLevelViewModel.ItemsSource.Any(l => l.MinQuantity == 0))
+            if (!ServicePatternSetLevelViewModel.ItemsSource.Any(l => l.Action != ActionType.Delete && l.MinQuantity == 0))
             {
                 return new ValidationResult(false, ServicePatternSetEditView.LevelZeroRequiredTitle);
             }

@@ -778,7 +778,8 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
             RecurringOrder = RecurringOrders[CurrentItemIndex];
 
             if (IsResolutionMode)
-                ManipulationError = ManipulationErrors[CurrentItemIndex];
+                ManipulationError = ManipulationErrors.FirstOrDefault(me =>
+                    me.OrderEntityKey == RecurringOrder.EntityKey);
 
             FireNavBarPropertiesChanged();
             HasUnsavedChanges = false;

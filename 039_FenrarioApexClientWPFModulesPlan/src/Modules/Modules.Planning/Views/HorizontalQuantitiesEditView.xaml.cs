@@ -145,9 +145,9 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.Views
                 typeof (HorizontalQuantitiesEditView),
                 new UIPropertyMetadata(new TextEdit().BorderTemplate));
 
-        public bool BorderTemplate
+        public ControlTemplate BorderTemplate
         {
-            get { return (bool)GetValue(BorderTemplateProperty); }
+            get { return (ControlTemplate)GetValue(BorderTemplateProperty); }
             set { SetValue(BorderTemplateProperty, value); }
         }
 

@@ -66,6 +66,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
                 _childViewModelPopulateRequired = _currentClientOrderType != ClientOrderType.None;
                 if (_currentClientOrderType != value)
                 {
+                    var previousClientOrderType = _currentClientOrderType;
                     _currentClientOrderType = value;
                     OnPropertyChanged("CurrentClientOrderType");
 
@@ -79,6 +80,11 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
                         if (result == System.Windows.MessageBoxResult.OK)
                         {
                             PopulateClientOrderViewModel();
+                        }
+                        else
+                        {
+                            _currentClientOrderType = previousClientOrderType;
+                            OnPropertyChanged("CurrentClientOrderType");
                         }
                     }
                 }

@@ -121,7 +121,10 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
 
 			if (this._targetType == CalculateCreateTerritoriesTargetsParameters.TargetType.ServiceTime)
 			{
-				targetValue = ((TimeSpan)TargetValue).Ticks;
+				if (TargetValue is TimeSpan)
+				{
+					targetValue = ((TimeSpan)TargetValue).Ticks;
+				}
 			}
 			else
 			{

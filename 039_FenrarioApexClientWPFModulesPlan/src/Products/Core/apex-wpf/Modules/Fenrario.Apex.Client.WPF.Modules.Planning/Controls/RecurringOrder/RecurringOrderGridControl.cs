@@ -363,9 +363,10 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.Controls
 
                 if (selectedSettings != null && selectedSettings.DaysFormat == RecurringOrderGridSettings.DaysColumnFormat.BinaryMask)
                 {
-                    string fieldName = (selectedSettings.WeekStartDay == RecurringOrderGridSettings.WeeksColumnStartDay.Sunday) ?
-                        "DeliveryDaysBinarySundayBased" :
-                        "DeliveryDaysBinary";
+                    string fieldName = (propertyDescriptor.Name.StartsWith("PreviousDays") ? "PreviousDays" : "DeliveryDays") +
+                        ((selectedSettings.WeekStartDay == RecurringOrderGridSettings.WeeksColumnStartDay.Sunday) ?
+                        "BinarySundayBased" :
+                        "Binary");
                     EntityPropertyDescriptor copiedDescriptor = propertyDescriptor.Copy(fieldName, (string)null);
                     copiedDescriptor.DisplayDataTemplateType = null;
                     propertyDescriptor = copiedDescriptor;

@@ -509,7 +509,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
                     GenerateReport = false
                 };
 
-                _jobEntityKey = _servicePatternAnalyzerService.StartJob(parameters).GetValueOrDefault();
+                _jobEntityKey = _servicePatternAnalyzerService.StartJob(parameters);
                 this.StatusMessage = ServicePatternAnalyzerView.StatusProcessing;
             }
             catch (Exception exc)

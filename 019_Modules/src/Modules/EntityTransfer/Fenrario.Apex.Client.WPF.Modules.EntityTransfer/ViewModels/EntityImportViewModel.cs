@@ -603,7 +603,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.ViewModels
 
                         try
                         {
-                            var process = Process.Start(filePath, importItem.FilePath);
+                            var process = Process.Start(filePath, "\"" + importItem.FilePath + "\"");
                             process.WaitForExit();
                         }
                         catch (FileNotFoundException e)

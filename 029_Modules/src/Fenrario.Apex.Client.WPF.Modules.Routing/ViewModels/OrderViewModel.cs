@@ -102,6 +102,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
                 _childViewModelPopulateRequired = _currentClientOrderType != ClientOrderType.None;
                 if (_currentClientOrderType != value)
                 {
+                    var previousClientOrderType = _currentClientOrderType;
                     _currentClientOrderType = value;
                     OnPropertyChanged("CurrentClientOrderType", false);
 
@@ -116,6 +117,11 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
                         if (resultMessage == MessageBoxResult.OK)
                         {
                             PopulateClientOrderViewModel();
+                        }
+                        else
+                        {
+                            _currentClientOrderType = previousClientOrderType;
+                            OnPropertyChanged("CurrentClientOrderType", false);
                         }
                     }
                 }

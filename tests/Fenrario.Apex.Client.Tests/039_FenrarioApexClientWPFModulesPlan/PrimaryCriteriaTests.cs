@@ -44,6 +44,21 @@ namespace Fenrario.Apex.Client.Tests.ModulesPlanning
 		}
 
 		[Fact]
+		public void ACalculationByServiceTimeBeforeATimeIsEnteredCalculatesNoTerritoriesInsteadOfFailing()
+		{
+			_setup.Orders.Add(Order(30, 2, 20));
+			var calculator = new PrimaryCriteriaCalculatorViewModel(_setup.Events, (ITerritoryCreationService)(object)InfrastructureServices.ServiceDouble<ITerritoryCreationService>.Create(out _),
+				new CustomLogger(), _setup.Store);
+			// The target starts as the number of orders' 0; the user picks service time and calculates.
+			calculator.TargetType = CalculateCreateTerritoriesTargetsParameters.TargetType.ServiceTime;
+
+			RoutingDialogs.RunInBackground(() => calculator.CalculateCommand.Execute(null));
+
+			Assert.NotNull(calculator.CreateTerritoriesTargetValues);
+			Assert.Equal(0, calculator.CreateTerritoriesTargetValues.NumberOfTerritories);
+		}
+
+		[Fact]
 		public void AsNeededAsManyTerritoriesAreMadeAsTheOrdersFillOverTheDaysTheirPatternsServe()
 		{
 			// Mondays and Thursdays over the session's 4 weeks: 8 days of a truck of 10 hold 80 a territory.

@@ -7,7 +7,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services.Models
         Failed,
         NoOverwrites,
         Conflict,
-        Undefined,
         Invalid,
+        Undefined = Ready,
     }
 }

@@ -29,6 +29,7 @@ namespace Fenrario.Apex.Client.Tests.InfrastructureServices
 				method.Name == "Update" ? throw new TimeoutException() :
 				method.Name == "RetrieveEntitiesByKeys" ? new List<ServiceLocation> { new ServiceLocation { EntityKey = 5 } } : null;
 			_events.GetEvent<UpdateDeliveryDaysProgressUpdatedEvent>().Subscribe(e => _batchDone.Set());
+			_events.GetEvent<UpdatePreferredRouteIdsProgressUpdatedEvent>().Subscribe(e => _batchDone.Set());
 		}
 
 		[Fact]
@@ -41,6 +42,18 @@ namespace Fenrario.Apex.Client.Tests.InfrastructureServices
 
 			Assert.NotEqual(UpdatePreferredRouteIdsResult.Conflict, preview.Result);
 			Assert.Equal("R1", preview.NewPreferredRouteId);
+		}
+
+		[Fact]
+		public void APreferredRouteIdsBatchTheServerFailsIsReportedAsFailed()
+		{
+			var service = new UpdatePreferredRouteIdsService(_events, new CustomLogger(), _locations, null);
+			var preview = new UpdatePreferredRouteIdsPreview(_location, "R1");
+
+			service.UpdatePreferredRouteIds(new List<UpdatePreferredRouteIdsPreview> { preview }, false);
+
+			Assert.True(_batchDone.Wait(5000));
+			Assert.Equal(UpdatePreferredRouteIdsResult.Failed, preview.Result);
 		}
 
 		[Fact]

@@ -10,6 +10,7 @@ namespace Fenrario.Apex.Client.Common.Core.Tools
     {
         #region private constants
 
+        [System.ThreadStatic]
         private static int _index = 0;
 
         private static readonly string _equalsToEquationExpression = "{0}=@{1}";

@@ -850,12 +850,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
                 passes = _passService.Retrieve(retrievalOptions).ToList();
                 AssignDaysPassesViewModel.AssignedEntities.Clear();
                 AssignDaysPassesViewModel.UnassignedEntities.Clear();
-                if (passes != null && passes.Count > 0)
-                {
-                    AssignDaysPassesViewModel.AssignedEntities.Clear();
-                    AssignDaysPassesViewModel.UnassignedEntities.Clear();
-                }
-                else
+                if (passes == null || passes.Count == 0)
                 {
                     _logger.LogError("Passes returned for the Session was null or empty.");
                 }
@@ -921,12 +916,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
                 passes = _passService.Retrieve(retrievalOptions).ToList();
                 CreateTerritoriesPassesViewModel.AssignedEntities.Clear();
                 CreateTerritoriesPassesViewModel.UnassignedEntities.Clear();
-                if (passes != null && passes.Count > 0)
-                {
-                    CreateTerritoriesPassesViewModel.AssignedEntities.Clear();
-                    CreateTerritoriesPassesViewModel.UnassignedEntities.Clear();
-                }
-                else
+                if (passes == null || passes.Count == 0)
                 {
                     _logger.LogError("Passes returned for the Session was null or empty.");
                 }

@@ -1210,14 +1210,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
         /// </summary>
         private void SaveExportPlanningSolution(byte[] file)
         {
-            try
-            {
-                File.WriteAllBytes(FilePath, file);
-            }
-            catch (Exception)
-            {
-                throw;
-            }
+            File.WriteAllBytes(FilePath, file);
         }
 
         /// <summary>

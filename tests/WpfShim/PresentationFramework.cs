@@ -161,7 +161,7 @@ namespace System.Windows.Controls
 
 		public object ErrorContent { get; }
 
-		// As WPF compares them (EditableViewModel of part 001 checks a result against null with !=).
+		// As WPF compares them (EditableViewModel of WPF.Foundation checks a result against null with !=).
 		public static bool operator ==(ValidationResult left, ValidationResult right) => Equals(left, right);
 
 		public static bool operator !=(ValidationResult left, ValidationResult right) => !Equals(left, right);

@@ -92,7 +92,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
             }
             else
             {
-                List<IOrderContainer> orderContainers = stops.Select(s => s).Cast<IOrderContainer>().ToList();
+                List<IOrderContainer> orderContainers = stops.Cast<IOrderContainer>().ToList();
                 MoveOrderContainers(orderContainers, placement, destinationRoute, tempGeocode);
             }
         }

@@ -124,7 +124,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
         {
             using (_logger.CreateDebugScope(MethodBase.GetCurrentMethod()))
             {
-                var stops = orderContainers.Where(s => s is Stop).Select(s => s as Stop).Cast<Stop>().ToList();
+                var stops = orderContainers.Where(s => s is Stop).Cast<Stop>().ToList();
                 var unassignedOrderGroups = orderContainers.Where(s => s is UnassignedOrderGroup).Cast<UnassignedOrderGroup>().ToList();
                 var unassignedOrderGroupInstances = unassignedOrderGroups.Select(s => s.DomainInstance).ToList();
                 var routes = stops.Select(s => s.Route).Distinct().ToList();
@@ -170,13 +170,13 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 
                 var orderContainersToRetry = new List<IOrderContainer>();
                 if (forceResultStopManipulation.ForceManipulation)
-                    orderContainersToRetry.AddRange(forceResultStopManipulation.FailedEntities.Select(s => s).Cast<IOrderContainer>().ToList());
+                    orderContainersToRetry.AddRange(forceResultStopManipulation.FailedEntities.Cast<IOrderContainer>().ToList());
                 if (forceResultUnassignedManipulation.ForceManipulation)
-                    orderContainersToRetry.AddRange(forceResultUnassignedManipulation.FailedEntities.Select(s => s).Cast<IOrderContainer>().ToList());
+                    orderContainersToRetry.AddRange(forceResultUnassignedManipulation.FailedEntities.Cast<IOrderContainer>().ToList());
                 if (orderContainersToRetry.Count > 0)
                 {
-                    var tmpStops = orderContainersToRetry.OfType<Stop>().Cast<Stop>().ToList();
-                    var routesToRetry = tmpStops.Select(s => s.Route).Distinct().ToList();
+                    var stopsToRetry = orderContainersToRetry.OfType<Stop>().ToList();
+                    var routesToRetry = stopsToRetry.Select(s => s.Route).Distinct().ToList();
 
                     //all failed stops were ignored in this call, so we do not return them
                     var routesOfStopsToRetry = response.MoveToBestPositionOnRouteResult.Routes.ToList();

@@ -329,7 +329,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
             }
             else
             {
-                var orderContainers = stops.Select(s => s).Cast<IOrderContainer>().ToList();
+                var orderContainers = stops.Cast<IOrderContainer>().ToList();
                 MoveOrderContainers(orderContainers, placement, destinationRoute, retryAndIgnoreRouteExceptions);
             }
 

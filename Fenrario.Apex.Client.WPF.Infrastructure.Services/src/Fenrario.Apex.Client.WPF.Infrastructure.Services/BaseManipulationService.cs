@@ -296,9 +296,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                 }
             }
 
-            var tmpRoutes = routes.ToList();
-
-            EventAggregator.GetEvent<EntitiesUpdatedEvent<Route>>().PublishOnUI(tmpRoutes);
+            EventAggregator.GetEvent<EntitiesUpdatedEvent<Route>>().PublishOnUI(routes.ToList());
         }
 
 		protected class HandleManipulationErrorsResponse<T>

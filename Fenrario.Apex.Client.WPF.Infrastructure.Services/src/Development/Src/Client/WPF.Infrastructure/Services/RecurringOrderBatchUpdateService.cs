@@ -327,7 +327,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 
                     //Calling Routing Service request processor
                     GetRecurringOrdersLocationSummaryResponse response = null;
-                    var temp = ((IClientChannel)_container.Resolve<IRoutingService>()).OperationTimeout;
+                    var originalTimeoutSetting = ((IClientChannel)_container.Resolve<IRoutingService>()).OperationTimeout;
                     try
                     {
                         ((IClientChannel)_container.Resolve<IRoutingService>()).OperationTimeout = TimeSpan.FromMinutes(2);
@@ -342,7 +342,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                     }
                     finally
                     {
-                        ((IClientChannel)_container.Resolve<IRoutingService>()).OperationTimeout = temp;
+                        ((IClientChannel)_container.Resolve<IRoutingService>()).OperationTimeout = originalTimeoutSetting;
                     }
 
                     if (response != null)

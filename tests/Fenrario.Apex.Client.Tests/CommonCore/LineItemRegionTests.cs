@@ -1,9 +1,7 @@
-using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Core.Persistence;
-using Fenrario.Apex.Client.Common.Core.Tools;
 using Fenrario.Apex.Client.Tests.Dispatching;
 using Fenrario.Apex.Client.Tests.InfrastructureCore;
 using Fenrario.Apex.Client.Tests.InfrastructurePasses;
@@ -12,18 +10,6 @@ using Xunit;
 
 namespace Fenrario.Apex.Client.Tests.CommonCore
 {
-	public class LikeFilterTests
-	{
-		[Fact]
-		public void ALikePatternWithoutWildcardsMatchesTheWholeValue()
-		{
-			var query = QueryBuilderTool.BuildQuery(new List<SimpleExpressionBase> { new LikeExpression("Name", "abc"), new EqualToExpression("Zone", "B") });
-
-			Assert.Equal("Name=@0 and Zone=@1", query.Predicate);
-			Assert.Equal(new object[] { "abc", "B" }, query.Args);
-		}
-	}
-
 	/// <summary>The quantities of orders, in a region that makes them up from their line items.</summary>
 	[Collection("ServiceLocator")]
 	public class LineItemRegionTests

@@ -87,8 +87,7 @@ namespace Fenrario.Apex.Client.WPF.Foundation.Tools
             RenderTargetBitmap rtb = new RenderTargetBitmap((int)canvas.Width, (int)canvas.Height, 96d, 96d, PixelFormats.Pbgra32);
             rtb.Render(canvas);
 
-            var crop = new PngBitmapEncoder() { Frames = { BitmapFrame.Create(rtb) } };
-            return crop;
+            return new PngBitmapEncoder() { Frames = { BitmapFrame.Create(rtb) } };
         }
 
         public static BitmapSource ReplaceBitmapColor(this BitmapSource bitmap, System.Windows.Media.Color originalColor, System.Windows.Media.Color newColor)

@@ -386,7 +386,7 @@ namespace Fenrario.Apex.Client.WPF.Foundation.Controls.TimelineControl
                                           ? (long) (MaximumTime - MinimumTime).TotalMinutes/numberOfTimeLabels
                                           : 0;
             if (minutesPerTimeLabel <= _minimumMinutesPerTickMark)
-                return TimeSpan.FromMinutes(15);
+                return TimeSpan.FromMinutes(_minimumMinutesPerTickMark);
             if (minutesPerTimeLabel <= 30)
                 return TimeSpan.FromMinutes(30);
             if (minutesPerTimeLabel <= 60)

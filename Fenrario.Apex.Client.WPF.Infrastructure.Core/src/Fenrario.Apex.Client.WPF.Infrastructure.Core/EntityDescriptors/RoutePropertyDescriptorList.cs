@@ -2271,8 +2271,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
             // Add algo RouteScore property descriptors to the list
             if (DisplayAlgoScoring)
             {
-                var alrogScorePropertyList = new RouteScoresPropertyDescriptorList<Common.Core.Models.Route>("InternalScoring.");
-                propertyDescriptorList.AddRange(alrogScorePropertyList.AlgoScoringPropertyDescriptors);
+                var algoScorePropertyList = new RouteScoresPropertyDescriptorList<Common.Core.Models.Route>("InternalScoring.");
+                propertyDescriptorList.AddRange(algoScorePropertyList.AlgoScoringPropertyDescriptors);
             }
 
             if (displayhazMatColumn)

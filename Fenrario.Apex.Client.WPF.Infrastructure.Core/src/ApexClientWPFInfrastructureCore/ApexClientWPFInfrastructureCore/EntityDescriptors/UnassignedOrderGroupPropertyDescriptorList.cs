@@ -571,17 +571,17 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
                 DisplayMode.Editor, DisplayMode.Editor);
 
             _plannedTotalDeliveryCategory1QuantityDescriptors = CreateCategoryPropertyDescriptors("total_delivery_category1_quantities", "PlannedTotalDeliveryCategory1Quantities", ProjectResources.DeliveryQuantitiesTitle,
-                1, true, "PlannedTotalDeliveryCategory1Quantities", false, DisplayMode.List, DisplayMode.Editor);
+                (int)QuantityCategory.Category1, true, "PlannedTotalDeliveryCategory1Quantities", false, DisplayMode.List, DisplayMode.Editor);
             _plannedTotalDeliveryCategory2QuantityDescriptors = CreateCategoryPropertyDescriptors("total_delivery_category2_quantities", "PlannedTotalDeliveryCategory2Quantities", ProjectResources.DeliveryQuantitiesTitle,
-                2, true, "PlannedTotalDeliveryCategory2Quantities", false, DisplayMode.List, DisplayMode.Editor);
+                (int)QuantityCategory.Category2, true, "PlannedTotalDeliveryCategory2Quantities", false, DisplayMode.List, DisplayMode.Editor);
             _plannedTotalDeliveryCategory3QuantityDescriptors = CreateCategoryPropertyDescriptors("total_delivery_category3_quantities", "PlannedTotalDeliveryCategory3Quantities", ProjectResources.DeliveryQuantitiesTitle,
-                3, true, "PlannedTotalDeliveryCategory3Quantities", false, DisplayMode.List, DisplayMode.Editor);
+                (int)QuantityCategory.Category3, true, "PlannedTotalDeliveryCategory3Quantities", false, DisplayMode.List, DisplayMode.Editor);
             _plannedTotalPickupCategory1QuantityDescriptors = CreateCategoryPropertyDescriptors("total_pickup_category1_quantities", "PlannedTotalPickupCategory1Quantities", ProjectResources.PickupQuantitiesTitle,
-                1, true, "PlannedTotalPickupCategory1Quantities", false, DisplayMode.List, DisplayMode.Editor);
+                (int)QuantityCategory.Category1, true, "PlannedTotalPickupCategory1Quantities", false, DisplayMode.List, DisplayMode.Editor);
             _plannedTotalPickupCategory2QuantityDescriptors = CreateCategoryPropertyDescriptors("total_pickup_category2_quantities", "PlannedTotalPickupCategory2Quantities", ProjectResources.PickupQuantitiesTitle,
-                2, true, "PlannedTotalPickupCategory2Quantities", false, DisplayMode.List, DisplayMode.Editor);
+                (int)QuantityCategory.Category2, true, "PlannedTotalPickupCategory2Quantities", false, DisplayMode.List, DisplayMode.Editor);
             _plannedTotalPickupCategory3QuantityDescriptors = CreateCategoryPropertyDescriptors("total_pickup_category3_quantities", "PlannedTotalPickupCategory3Quantities", ProjectResources.PickupQuantitiesTitle,
-                3, true, "PlannedTotalPickupCategory3Quantities", false, DisplayMode.List, DisplayMode.Editor);
+                (int)QuantityCategory.Category3, true, "PlannedTotalPickupCategory3Quantities", false, DisplayMode.List, DisplayMode.Editor);
 
             CreateAddressAdminDivisionDescriptors("Location.Address.Locality", true, ref _addressAdminDivisionDescriptors);
 
@@ -616,8 +616,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
                 _plannedTotalPickupCategory3QuantityDescriptors.Size3,
                 _serviceTime,
                 _locationAddress1,
-                _addressAdminDivisionDescriptors[2],
-                _addressAdminDivisionDescriptors[0],
+                _addressAdminDivisionDescriptors[(int)AdministrativeDivisionLevel.Level3],
+                _addressAdminDivisionDescriptors[(int)AdministrativeDivisionLevel.Level1],
                 _postalCode,
                 _numberOfOrders,
                 _maxUrgency,            
@@ -649,9 +649,9 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
                 _deliveryDays,
                 _locationAddress2,
                 _locationCountry,
-                _addressAdminDivisionDescriptors[1],
-                _addressAdminDivisionDescriptors[3],
-                _addressAdminDivisionDescriptors[4],
+                _addressAdminDivisionDescriptors[(int)AdministrativeDivisionLevel.Level2],
+                _addressAdminDivisionDescriptors[(int)AdministrativeDivisionLevel.Level4],
+                _addressAdminDivisionDescriptors[(int)AdministrativeDivisionLevel.Level5],
                 _locationAddressCrossStreet,
                 _mode,
                 _preferredRouteId,

@@ -181,7 +181,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.EntityActions
             view.ViewModel.Populate(region);
 
             RegionTool.AddView(view);
-            view.ViewModel.EntityDataService.RegionContextOverride = (SingleRegionContext)null;
+            view.ViewModel.EntityDataService.RegionContextOverride = null;
         }
 
         protected override bool CloneEntitiesCanExecute()

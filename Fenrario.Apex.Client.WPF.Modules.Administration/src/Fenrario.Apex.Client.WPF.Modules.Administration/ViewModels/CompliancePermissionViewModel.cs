@@ -466,27 +466,27 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
                 {
                     if (PermissionGroup == permissions.Misc.GetType())
                     {
-                        permissionGroup.SetValue((object) permissions.Misc, hasPermission, null);
+                        permissionGroup.SetValue(permissions.Misc, hasPermission, null);
                     }
                     else if (PermissionGroup == permissions.Hos.GetType())
                     {
-                        permissionGroup.SetValue((object) permissions.Hos, hasPermission, null);
+                        permissionGroup.SetValue(permissions.Hos, hasPermission, null);
                     }
                     else if (PermissionGroup == permissions.Dvir.GetType())
                     {
-                        permissionGroup.SetValue((object) permissions.Dvir, hasPermission, null);
+                        permissionGroup.SetValue(permissions.Dvir, hasPermission, null);
                     }
                     else if (PermissionGroup == permissions.Ifta.GetType())
                     {
-                        permissionGroup.SetValue((object) permissions.Ifta, hasPermission, null);
+                        permissionGroup.SetValue(permissions.Ifta, hasPermission, null);
                     }
                     else if (PermissionGroup == permissions.WebApi.GetType())
                     {
-                        permissionGroup.SetValue((object) permissions.WebApi, hasPermission, null);
+                        permissionGroup.SetValue(permissions.WebApi, hasPermission, null);
                     }
                     else if (PermissionGroup == permissions.Hos3.GetType())
                     {
-                        permissionGroup.SetValue((object) permissions.Hos3, hasPermission, null);
+                        permissionGroup.SetValue(permissions.Hos3, hasPermission, null);
                     }
                     else 
                     {

@@ -79,9 +79,9 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
             _roleCache = roleCache;
             _container = container;
             _userChildrenViewModel = userChildrenViewModel;
-            AddChild((IEditableViewModel)_userChildrenViewModel); // Commence change tracking of children ViewModels.
+            AddChild(_userChildrenViewModel); // Commence change tracking of children ViewModels.
             _roleAssignmentViewModel = roleAssignmentViewModel;
-            AddChild((IEditableViewModel)_roleAssignmentViewModel); // Commence change tracking of children ViewModels.
+            AddChild(_roleAssignmentViewModel); // Commence change tracking of children ViewModels.
             _userSession = userSession;
             _serverPersistableDataService = serverPersistableDataService;
 

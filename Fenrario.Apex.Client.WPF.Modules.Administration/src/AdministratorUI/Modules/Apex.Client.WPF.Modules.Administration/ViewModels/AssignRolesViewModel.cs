@@ -147,7 +147,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
             createView.ViewModel.Populate(newRecords);
 
             // Show the dialog.
-            RegionTool.AddView((IRegionView)createView);
+            RegionTool.AddView(createView);
 
             _eventAggregator.GetEvent<EntitiesCreatedEvent<Role>>().Unsubscribe(subscriptionToken);
         }

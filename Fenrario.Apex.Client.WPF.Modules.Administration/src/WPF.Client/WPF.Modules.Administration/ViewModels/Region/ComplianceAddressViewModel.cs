@@ -253,11 +253,11 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
             RetrieveAllCarriers();
             if (CarrierEntityKey.HasValue && CarrierList != null)
             {
-                SelectedCarrier = CarrierList.FirstOrDefault(c => (c != null) && ((DomainEntity)c).EntityKey.Equals(CarrierEntityKey));
+                SelectedCarrier = CarrierList.FirstOrDefault(c => (c != null) && c.EntityKey.Equals(CarrierEntityKey));
             }
             else if (ParentRegion != null && ParentRegion.CarrierEntityKey.HasValue == true)
             {
-                SelectedCarrier = CarrierList.FirstOrDefault(c => (c != null) && ((DomainEntity)c).EntityKey.Equals(ParentRegion.CarrierEntityKey));
+                SelectedCarrier = CarrierList.FirstOrDefault(c => (c != null) && c.EntityKey.Equals(ParentRegion.CarrierEntityKey));
             }
             else
             {

@@ -3644,7 +3644,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
 			        item.MatrixOptionsOverride.MaxFriendDistance = new Distance1
 			            {
 			                _unit = DistanceUnit1.Meter,
-			                _value = (double) MaxFriendDistance.Value
+			                _value = MaxFriendDistance.Value
 			            };
 			    }
 			    if (MaxFriendCount != null && MaxFriendCount > 0)
@@ -3656,7 +3656,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
 			        item.MatrixOptionsOverride.MaxDepotDistance = new Distance1
 			            {
 			                _unit = DistanceUnit1.Meter,
-			                _value = (double) MaxDepotDistance.Value
+			                _value = MaxDepotDistance.Value
 			            };
 			    }
 			}

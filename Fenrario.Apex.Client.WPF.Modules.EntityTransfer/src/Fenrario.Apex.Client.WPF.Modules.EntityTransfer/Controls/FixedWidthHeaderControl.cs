@@ -160,7 +160,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.Controls
         protected override void OnLoaded(object sender, RoutedEventArgs e)
         {
             base.OnLoaded(sender, e);
-            AdornerLayer headerAdornerLayer = AdornerLayer.GetAdornerLayer(View.ScrollPresenter as Visual);
+            AdornerLayer headerAdornerLayer = AdornerLayer.GetAdornerLayer(View.ScrollPresenter);
 
             HeaderAdorner = new FixedWidthHeaderAdorner(this, ContainerGridControl);
             if (ContainerGridControl.PropertyTransferTemplateViewModel != null)

@@ -62,7 +62,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.ViewModels
         {
             if (this._jobEntityKey.HasValue)
             {
-                ImportJobInfo importJobInfo = jobs.SingleOrDefault<ImportJobInfo>((Func<ImportJobInfo, bool>)(j => j.EntityKey == this._jobEntityKey.Value));
+                ImportJobInfo importJobInfo = jobs.SingleOrDefault<ImportJobInfo>(j => j.EntityKey == this._jobEntityKey.Value);
 
                 if (importJobInfo != null && (importJobInfo.State == JobState.Completed || importJobInfo.State == JobState.Error || importJobInfo.State == JobState.Cancelled))
                     this.EventAggregator.GetEvent<StrategicPlannerJobCompleteEvent>().Publish(this._jobEntityKey.Value);

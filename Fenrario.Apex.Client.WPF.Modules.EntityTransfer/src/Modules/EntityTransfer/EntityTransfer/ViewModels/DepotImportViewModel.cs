@@ -65,13 +65,13 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.ViewModels
         {
             get
             {
-                return !IsProcessing && ImportDepotSKUs && ((RegionContext)SingleRegionContext.Current).BusinessUnit.UseLineItems;
+                return !IsProcessing && ImportDepotSKUs && SingleRegionContext.Current.BusinessUnit.UseLineItems;
             }
         }
 
         public bool UseLineItems
         {
-            get { return ((RegionContext) SingleRegionContext.Current).BusinessUnit.UseLineItems; }
+            get { return SingleRegionContext.Current.BusinessUnit.UseLineItems; }
         }
 
         public string DepotSKUsFilePathOverride
@@ -179,7 +179,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.ViewModels
 
         protected override ValidationResult Validate()
         {
-            if (ImportDepotSKUs && ((RegionContext)SingleRegionContext.Current).BusinessUnit.UseLineItems &&
+            if (ImportDepotSKUs && SingleRegionContext.Current.BusinessUnit.UseLineItems &&
                 GetDepotSKUTemplateFromSelectedSet() == null)
             {
                 return new ValidationResult(false, ProjectResources.NoDepotSKUsTemplateErrorMessage);

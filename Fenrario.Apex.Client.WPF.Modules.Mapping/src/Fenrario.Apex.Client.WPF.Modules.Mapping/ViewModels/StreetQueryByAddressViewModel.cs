@@ -23,7 +23,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Mapping.ViewModels
             _regionContext = regionContext;
 
             LocalityViewModel = localityViewModel;
-            AddChild((IEditableViewModel)localityViewModel);
+            AddChild(localityViewModel);
 
             InitializeCommands();
             Populate();

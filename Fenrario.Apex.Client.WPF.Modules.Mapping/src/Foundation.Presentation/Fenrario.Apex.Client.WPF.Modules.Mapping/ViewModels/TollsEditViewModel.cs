@@ -365,7 +365,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Mapping.ViewModels
             //refresh number of available axles when saving a new toll only
             if (EditState == EntityEditState.New)
             {
-                Populate(EditState, (Toll)null);
+                Populate(EditState, null);
                 this.Validate();
                 HasUnsavedChanges = false;
             }

@@ -22,7 +22,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels
             IEntityDataService<Client.Common.Core.Models.DailyRoutingSession> routingSessionDataService)
             : base(routeDataService, statusService, parameterDefinitions, report, logger, routingSessionDataService)
         {
-            AllowLineItems = ((RegionContext)SingleRegionContext.Current).BusinessUnit.UseLineItems;
+            AllowLineItems = SingleRegionContext.Current.BusinessUnit.UseLineItems;
         }
 
         /// <summary>

@@ -263,7 +263,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels
                     {
                         _retrievedRoutingSessions =
                             _routingSessionDataService.Retrieve(reportCriteriaRetrievalOptions,
-                                (RetrievalInformation)null);
+                                null);
                     }
                     catch (Exception ex)
                     {

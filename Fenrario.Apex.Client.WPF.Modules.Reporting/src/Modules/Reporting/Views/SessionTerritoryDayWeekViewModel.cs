@@ -86,7 +86,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels
             }
 
             if (ActiveStrategicRoutingSession is Common.Core.Models.StrategicRoutingSession &&
-                ((RoutingSession)ActiveStrategicRoutingSession).Mode == SessionMode.Modeling &&
+                ActiveStrategicRoutingSession.Mode == SessionMode.Modeling &&
                 !_customerLicenseInfoService.IsSupportAdmin)
             {
                 return new ValidationResult(false, _customerLicenseInfoService.GetModelingPlanningSessionString());

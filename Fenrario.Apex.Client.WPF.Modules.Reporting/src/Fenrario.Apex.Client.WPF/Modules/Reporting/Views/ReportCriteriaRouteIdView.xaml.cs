@@ -44,7 +44,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.Views
             _statusService.RegisterView(this, true);
 
             //setting dataContext to avoid It's failed to create a report when viewModel is not registered in container
-            ViewModel = ((BaseReportViewModel)viewModel) as RouteIdViewModel;
+            ViewModel = viewModel as RouteIdViewModel;
         }
 
         #region Properties

@@ -26,7 +26,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.Views
         {
             InitializeComponent();
 
-            if ((report as Report).IsStrategicPlannerReport())
+            if (report.IsStrategicPlannerReport())
             {
                 DailySessionPicker.Visibility = Visibility.Collapsed;
                 StrategicSessionPicker.Visibility = Visibility.Visible;

@@ -120,7 +120,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Options.ViewModels
         {
             foreach (IOptionsChildViewModel child in ChildViewModels)
             {
-                if (((IEditableViewModel)child).HasUnsavedChanges)
+                if (child.HasUnsavedChanges)
                     child.Save();
             }
 

@@ -263,7 +263,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Options.ViewModels
                 try
                 {
                     UpdateUserSettingsRequest request = new UpdateUserSettingsRequest(sessionHeader, parameters);
-                    IRoutingService routingService = _container.Resolve<IRoutingService>() as IRoutingService;
+                    IRoutingService routingService = _container.Resolve<IRoutingService>();
                     routingService.UpdateUserSettings(request);
                 }
                 catch (Exception err)

@@ -52,7 +52,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Geocoder.Views
 
         protected void OnDisplayMessage(object sender, JSExtInvokeArgs e)
         {
-            var response = _userMessages.AskQuestion(e.Arguments[0].ToString(), string.Empty, MessageBoxButton.YesNo, (UIElement)null, null, MessageBoxImage.Question);
+            var response = _userMessages.AskQuestion(e.Arguments[0].ToString(), string.Empty, MessageBoxButton.YesNo, null, null, MessageBoxImage.Question);
             if (response == MessageBoxResult.Yes)
             {
                 WebView.EvalScript(e.Arguments[1].ToString());
@@ -222,7 +222,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Geocoder.Views
             try
             {
 
-                if (((object[])e.Arguments).Length == 0) 
+                if (e.Arguments.Length == 0) 
                     return;
                 var arrValues = (JSObject[])e.Arguments[0];
 
@@ -252,7 +252,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Geocoder.Views
         private void OnGeocodeComplete(object sender, JSExtInvokeArgs e)
         {
             try { 
-                if (((object[])e.Arguments).Length == 0) return;
+                if (e.Arguments.Length == 0) return;
                 var arrValues = (JSObject[])e.Arguments[0];
                 if(arrValues == null) return;
 

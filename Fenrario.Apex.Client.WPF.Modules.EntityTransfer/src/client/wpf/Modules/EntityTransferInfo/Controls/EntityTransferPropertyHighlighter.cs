@@ -58,8 +58,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.EntityTransfer.Controls
         }
         public override int GetHashCode()
         {
-            var hashCode = this.StartPoint.X.GetHashCode() ^ this.EndPoint.X.GetHashCode();
-            return hashCode;
+            return this.StartPoint.X.GetHashCode() ^ this.EndPoint.X.GetHashCode();
         }
     }
 

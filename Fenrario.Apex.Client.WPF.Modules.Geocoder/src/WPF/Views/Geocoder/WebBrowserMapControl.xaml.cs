@@ -151,8 +151,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Geocoder.Views
         {
             var lat = (double)e.Arguments[0];
             var lon = (double)e.Arguments[1];
-            var coordinate = new Coordinate { Latitude = (int)(lat * _coordinateConversionFactor), Longitude = (int)(lon * _coordinateConversionFactor) };
-            return coordinate;
+            return new Coordinate { Latitude = (int)(lat * _coordinateConversionFactor), Longitude = (int)(lon * _coordinateConversionFactor) };
         }
 
         protected void InsideAdvancedGeofence(object sender, JSExtInvokeArgs e)

@@ -141,7 +141,7 @@ namespace Fenrario.Base.Temporal
         {
             var totalTime = endTime._elapsedMilliseconds - startTime._elapsedMilliseconds;
             if (totalTime < 0)
-                totalTime += TimeConstants.MillisecondsPerHour*24;
+                totalTime += TimeConstants.MillisecondsPerDay;
             return TimeSpan.FromMilliseconds(totalTime);
         }
 

@@ -62,7 +62,7 @@ namespace Fenrario.Base.Temporal
         {
             var totalTime = endTime._elapsedMilliseconds - startTime._elapsedMilliseconds;
             if (totalTime < 0)
-                totalTime += TimeConstants.MillisecondsPerMinute*60*24*7;
+                totalTime += TimeConstants.MillisecondsPerWeek;
             return TimeSpan.FromMilliseconds(totalTime);
         }
 

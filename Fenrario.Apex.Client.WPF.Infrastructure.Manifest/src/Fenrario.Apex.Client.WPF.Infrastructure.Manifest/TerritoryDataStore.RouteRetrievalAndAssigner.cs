@@ -157,10 +157,10 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest
                 if (existingRoute == null || existingRoute.Version != asyncRoute.Version) continue;
                 existingRoute.Stops = asyncRoute.Stops;
                 Route.PopulateParentReferences(existingRoute);
-                IDataTreeNode her = FindNodeForItem(existingRoute);
-                if (her == null) continue;
+                IDataTreeNode routeNode = FindNodeForItem(existingRoute);
+                if (routeNode == null) continue;
 
-                her.Children.Clear();
+                routeNode.Children.Clear();
                 var builder = new RouteTreeBuilder(this);
 
                 var routeStops = new List<Stop>();
@@ -170,17 +170,17 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest
                     routeStops.Add(new ArrivalDepotStop(existingRoute));
                 routeStops.AddRange(existingRoute.Stops.Where(s => s.IsCancelled));
 
-                var nodeRoute = her.Item as Route;
+                var nodeRoute = routeNode.Item as Route;
                 if (nodeRoute == null || nodeRoute.RoutingSessionEntityKey != PlanningSessionContext.GetCurrentSessionKey()) { return false; }
 
-                builder.BuildStopNodes(routeStops, her);
+                builder.BuildStopNodes(routeStops, routeNode);
                          
                 // Clear the retrieved below on the parent node had to stay because the stopnodes are built
                 // when the below is transitioned on the tree builder maintains a flag 
                 // within the nodes so that the below goes true again,
                 // But, this doesn't work in this async path because after the stopnodes are built, 
                 // the below flag HasUnretrievedChildren is not reset to false, so we do it explicitly here. 
-                her.HasUnretrievedChildren = false;
+                routeNode.HasUnretrievedChildren = false;
             }
             return true;
         }

@@ -183,7 +183,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
             if (TargetEntities[0] is LayoverStop)
             {
                 var layoverStop = TargetEntities[0] as LayoverStop;
-                if (((LayoverStop)layoverStop).Index > 0)
+                if (layoverStop.Index > 0)
                 {
                     layoverStop.AssociatedStop = TargetEntities[0].Route.Stops.SingleOrDefault(s => s.Index == layoverStop.Index - 1);
                 }
@@ -192,7 +192,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
                     layoverStop.AssociatedStop = new DepartureDepotStop(layoverStop.Route);
                 }
                 var view = _container.Resolve<LayoverStopEditView>();
-                view.ViewModel.Populate((LayoverStop)layoverStop, EntityEditState.Existing);
+                view.ViewModel.Populate(layoverStop, EntityEditState.Existing);
 
                 RegionTool.AddView(view, null);
             }

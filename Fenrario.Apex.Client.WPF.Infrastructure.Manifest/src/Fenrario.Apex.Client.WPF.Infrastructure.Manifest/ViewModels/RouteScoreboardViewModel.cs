@@ -346,7 +346,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
             }
             else if (this.ScoreboardType == RouteScoreboardType.Strategic)
             {
-                this.PrevStrategicSession = (StrategicRoutingSession)PlanningSessionContext.Current.Session;
+                this.PrevStrategicSession = PlanningSessionContext.Current.Session;
             }
 
             OnPropertyChanged("DaysOfTheWeekList");

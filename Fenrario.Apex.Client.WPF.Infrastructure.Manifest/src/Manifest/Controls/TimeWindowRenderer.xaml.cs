@@ -231,7 +231,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Controls
                 openCloseRect.SetValue(Canvas.LeftProperty, xPosition);
 
                 decimal endRatio = (decimal)(timePeriod.TimeSpan.Ticks + start.Ticks) / (decimal)TimeSpan.TicksPerDay;
-                double endX = (double)Math.Round(((decimal)this.mainCanvas.ActualWidth * (decimal)endRatio));
+                double endX = (double)Math.Round(((decimal)this.mainCanvas.ActualWidth * endRatio));
 
                 openCloseRect.Width = endX - xPosition;
 
@@ -270,7 +270,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.Controls
 
                 decimal terminationTicks = DepartureTime.Value.TimeOfDay.Ticks;
                 decimal ratio = terminationTicks / (decimal)TimeSpan.TicksPerDay;
-                double endX = (double)Math.Round(((decimal)this.mainCanvas.ActualWidth * (decimal)ratio));
+                double endX = (double)Math.Round(((decimal)this.mainCanvas.ActualWidth * ratio));
 
                 if (endX - xPosition < 0)
                 {

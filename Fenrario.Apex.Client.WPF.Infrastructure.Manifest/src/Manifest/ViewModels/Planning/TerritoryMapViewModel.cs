@@ -357,9 +357,9 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.Planning
 
                if (route.TerritoryTimeUnitIndex.HasValue)
                {
-                  if (!weeksToShow.Contains((int)route.TerritoryTimeUnitIndex.Value))
+                  if (!weeksToShow.Contains(route.TerritoryTimeUnitIndex.Value))
                   {
-                     weeksToShow.Add((int)route.TerritoryTimeUnitIndex.Value);
+                     weeksToShow.Add(route.TerritoryTimeUnitIndex.Value);
                   }
                }
 
@@ -394,9 +394,9 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.Planning
 
                if (route.TerritoryTimeUnitIndex.HasValue)
                {
-                  if (!weeksToShow.Contains((int)route.TerritoryTimeUnitIndex.Value))
+                  if (!weeksToShow.Contains(route.TerritoryTimeUnitIndex.Value))
                   {
-                     weeksToShow.Add((int)route.TerritoryTimeUnitIndex.Value);
+                     weeksToShow.Add(route.TerritoryTimeUnitIndex.Value);
                   }
                }
 
@@ -543,7 +543,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.Planning
 
                Routes.RemoveWhere(r => r.TerritoryEntityKey != null && (long)r.TerritoryEntityKey == territory.EntityKey);
 
-               Unrouteds.RemoveWhere(uro => uro.TerritoryEntityKeys.Contains((long)territory.EntityKey));
+               Unrouteds.RemoveWhere(uro => uro.TerritoryEntityKeys.Contains(territory.EntityKey));
             }
          }
 
@@ -927,9 +927,9 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels.Planning
 
                if (s.Route.TerritoryTimeUnitIndex.HasValue)
                {
-                  if (!routeWeeks.Contains((int)s.Route.TerritoryTimeUnitIndex.Value))
+                  if (!routeWeeks.Contains(s.Route.TerritoryTimeUnitIndex.Value))
                   {
-                     routeWeeks.Add((int)s.Route.TerritoryTimeUnitIndex.Value);
+                     routeWeeks.Add(s.Route.TerritoryTimeUnitIndex.Value);
                   }
                }
             });

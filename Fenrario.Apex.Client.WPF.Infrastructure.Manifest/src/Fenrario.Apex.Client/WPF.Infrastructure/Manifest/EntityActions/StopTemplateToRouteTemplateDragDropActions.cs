@@ -121,7 +121,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.EntityActions
       var sourceStopTemplates = new List<StopTemplate>(sourceEntities as IEnumerable<StopTemplate>);
       string defaultAction = DragDropSettings.StopTemplateToRouteTemplateDefaultActionId;
 
-      if (sourceStopTemplates.Count() > 0 && targetEntities.Count > 0 && ((RouteTemplate)sourceStopTemplates[0].RouteTemplate).EntityKey == ((RouteTemplate)targetEntities[0]).EntityKey)
+      if (sourceStopTemplates.Count() > 0 && targetEntities.Count > 0 && sourceStopTemplates[0].RouteTemplate.EntityKey == targetEntities[0].EntityKey)
       {
         contextMenuItems = CreateContextMenuItems(dropParameter, false);
         defaultAction = defaultAction.Replace("Copy", String.Empty);

@@ -653,7 +653,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Manifest.ViewModels
                     {
                         FixedColumnStyle = propDesc.ListViewLockMode,
                         Identifier = propDesc.Name,
-                        PropertyDescriptor = (EntityPropertyDescriptor)propDesc
+                        PropertyDescriptor = propDesc
                     };
                     
                     if (propDesc.PlotInfoDisplay == DisplayMode.Visible)

@@ -198,8 +198,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Layers
                 }
             }
 
-            var mapItems = new List<MapItem> { mapPoint };
-            return mapItems;
+            return new List<MapItem> { mapPoint };
         }
 
         private List<MapItem> ConvertServiceableStopTemplate(ServiceableStopTemplate stopTemplate)
@@ -218,8 +217,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Layers
                 mapPoint.Label = stopTemplate.SequenceNumber.ToString();
             }
 
-            var mapItems = new List<MapItem> { mapPoint };
-            return mapItems;
+            return new List<MapItem> { mapPoint };
         }
 
         private void MapOptionsChangedEventHandler(object o)

@@ -348,8 +348,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing.ViewModels
 
         public bool DeleteDailyRoutingSessionCanExecute(Object view)
         {
-            bool result = this.Validate().IsValid;
-            return result;
+            return this.Validate().IsValid;
         }
 
         /// <summary>

@@ -552,7 +552,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing.ViewModels
         _order.Tasks = null;
         Order orderToSplit = _order.DeepCopy();
         Order newOrder = _order.DeepCopy();
-        newOrder.EntityKey = 0;
+        newOrder.EntityKey = DomainEntity.NewEntityKey;
         newOrder.Action = ActionType.Add;
         newOrder.Identifier = NewOrderIdentifier;
         SplitCategoryQuantities(orderToSplit, newOrder);

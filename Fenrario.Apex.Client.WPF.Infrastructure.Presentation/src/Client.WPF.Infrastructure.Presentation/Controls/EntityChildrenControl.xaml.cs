@@ -357,8 +357,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Controls
     {
       IUnityContainer container = ServiceLocator.Current.GetInstance<IUnityContainer>();
 
-      _assignedEntitiesGrid = (EntityGridControl<T>)container.Resolve<EntityGridControl<T>>();
-      _unassignedEntitiesGrid = (EntityGridControl<T>)container.Resolve<EntityGridControl<T>>();
+      _assignedEntitiesGrid = container.Resolve<EntityGridControl<T>>();
+      _unassignedEntitiesGrid = container.Resolve<EntityGridControl<T>>();
 
       EntityGridControl<T> assignedEntitiesGrid = _assignedEntitiesGrid as EntityGridControl<T>;
       EntityGridControl<T> unassignedEntitiesGrid = _unassignedEntitiesGrid as EntityGridControl<T>;

@@ -228,7 +228,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Models
                     .Where(c =>
                         c.PropertyDescriptor is RelatedEntityPropertyDescriptor &&
                         ((RelatedEntityPropertyDescriptor)c.PropertyDescriptor).DescriberProperties != null)
-                    .SelectMany(c=>((RelatedEntityPropertyDescriptor)c.PropertyDescriptor as RelatedEntityPropertyDescriptor).DescriberProperties)
+                    .SelectMany(c=>((RelatedEntityPropertyDescriptor)c.PropertyDescriptor).DescriberProperties)
                     .Select(x=>x.ServerQualifiedName)
                     .Where(s => !String.IsNullOrEmpty(s))
                     .ToList();
@@ -392,7 +392,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Models
             #region Sync up with the property descriptorlist
 
             #region Add and Update header text
-            foreach (var entityPropertyDescriptor in (EntityPropertyDescriptorList<T>)this.EntityPropertyDescriptorList)
+            foreach (var entityPropertyDescriptor in this.EntityPropertyDescriptorList)
             {
                 if (entityPropertyDescriptor.ListViewDisplay != DisplayMode.SearchOnly )
                 {
@@ -487,7 +487,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Models
 
                 var isVisible = false;
 
-                foreach (var entityPropertyDescriptor in (EntityPropertyDescriptorList<T>)EntityPropertyDescriptorList)
+                foreach (var entityPropertyDescriptor in EntityPropertyDescriptorList)
                 {
                     if (entityPropertyDescriptor.Identifier == columnToDisplay.Identifier && entityPropertyDescriptor.ListViewDisplay != DisplayMode.SearchOnly)
                     {
@@ -511,7 +511,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Models
 
                 var isVisible = false;
 
-                foreach (var entityPropertyDescriptor in (EntityPropertyDescriptorList<T>)EntityPropertyDescriptorList)
+                foreach (var entityPropertyDescriptor in EntityPropertyDescriptorList)
                 {
                     if (entityPropertyDescriptor.Identifier == columnToHide.Identifier && entityPropertyDescriptor.ListViewDisplay != DisplayMode.SearchOnly)
                     {
@@ -543,7 +543,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Models
             {
                 var sortingDetailsFound = false; // must assume that that the sorting detail is not found.
 
-                foreach (var entityPropertyDescriptor in (EntityPropertyDescriptorList<T>)EntityPropertyDescriptorList)
+                foreach (var entityPropertyDescriptor in EntityPropertyDescriptorList)
                 {
                     if (entityPropertyDescriptor.SortField == sortingDetail.Property)
                     {
@@ -575,7 +575,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Models
                     var comparisonExpression = filterExpression as ComparisonExpressionBase;
                     var keepExpression = false;
 
-                    foreach (var entityPropertyDescriptor in (EntityPropertyDescriptorList<T>)EntityPropertyDescriptorList)
+                    foreach (var entityPropertyDescriptor in EntityPropertyDescriptorList)
                     {
                         if (entityPropertyDescriptor.QueryField == comparisonExpression.PropertyName &&
                             entityPropertyDescriptor.IsQueryable)

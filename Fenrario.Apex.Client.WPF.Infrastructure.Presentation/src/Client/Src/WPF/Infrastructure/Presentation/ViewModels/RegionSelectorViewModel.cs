@@ -403,8 +403,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
                 viewModel.IsChecked = true;
                 viewModel.IsEnabled = false;
                 viewModel.IsCurrentRegion = true;
-                string tmpViewModelTitle = viewModel.Title.Replace(ProjectResources.CurrentRegionDisabledReason, "") + ProjectResources.CurrentRegionDisabledReason;
-                viewModel.Title = tmpViewModelTitle;
+                viewModel.Title = viewModel.Title.Replace(ProjectResources.CurrentRegionDisabledReason, "") + ProjectResources.CurrentRegionDisabledReason;
             }
             else
             {
@@ -425,8 +424,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
 
                 if (currentRegion == null && viewModel.Title != null)
                 {
-                    var tmpViewModelTitle = viewModel.Title.Replace(ProjectResources.CurrentRegionDisabledReason, "");
-                    viewModel.Title = tmpViewModelTitle;
+                    viewModel.Title = viewModel.Title.Replace(ProjectResources.CurrentRegionDisabledReason, "");
                 }
             }
         }

@@ -35,23 +35,22 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Controls
     {
       if (this.DataContext != null)
       {
-        var tmp = new Binding
+        this.SetBinding(RestrictionsProperty, new Binding
         {
           Source = this.DataContext,
           Path = new PropertyPath("Value")
-        };
-        this.SetBinding(RestrictionsProperty, tmp);
+        });
       }
     }
 
     private static void RestrictionsPropertyChanged(DependencyObject hostControl, DependencyPropertyChangedEventArgs e)
     {
       var restrictions = e.NewValue as List<EquipmentTypeRestrictionWrapper>;
-      var __this = hostControl as MultipleLocationEquipmentTypeRestrictionsRenderer;
+      var renderer = hostControl as MultipleLocationEquipmentTypeRestrictionsRenderer;
       var container = ServiceLocator.Current.GetInstance<IUnityContainer>();
       var wrapper = new StackPanel { Orientation = Orientation.Vertical, Margin = new Thickness(0) };
       
-      if (restrictions != null && __this != null)
+      if (restrictions != null && renderer != null)
       {
         foreach (var equipmentTypeRestrictionWrapper in restrictions)
         {
@@ -66,7 +65,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Controls
               panel.Children.Add(CreateRenderedRestriction(
                 restriction.Restriction,
                 container,
-                __this,
+                renderer,
                 restriction.OrderClass != null ? restriction.OrderClass.Identifier : null,
                 equipmentTypeRestrictionWrapper.EquipmentTypeRestrictionIsOverride[i]));
             }
@@ -76,12 +75,12 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Controls
           wrapper.Children.Add(scrollViewer);
         }
 
-        __this.Content = wrapper;
-        __this.Margin = new Thickness(2, 0, 2, 0);
+        renderer.Content = wrapper;
+        renderer.Margin = new Thickness(2, 0, 2, 0);
       }
-      else if (__this != null)
+      else if (renderer != null)
       {
-        __this.Content = null;
+        renderer.Content = null;
       }
     }
 
@@ -106,10 +105,10 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Controls
       // add equipment restriction control
       foreach (var equipmentType in equipmentTypeRestriction.EquipmentTypes)
       {
-        var __viewModel = container.Resolve<IDomainEntityRendererViewModel<EquipmentType>>();
-        __viewModel.Entity = equipmentType;
+        var rendererViewModel = container.Resolve<IDomainEntityRendererViewModel<EquipmentType>>();
+        rendererViewModel.Entity = equipmentType;
 
-        var renderer = new DomainEntityRenderer { DataContext = __viewModel };
+        var renderer = new DomainEntityRenderer { DataContext = rendererViewModel };
 
         var cell = restrictionsRenderer.TemplatedParent as CellEditor;
 
@@ -131,7 +130,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Controls
         }
         
         renderer.Foreground = isOverride ? System.Windows.Media.Brushes.Black : System.Windows.Media.Brushes.Red;
-        __viewModel.BorderColor = isOverride ? System.Windows.Media.Brushes.Black : System.Windows.Media.Brushes.Red;
+        rendererViewModel.BorderColor = isOverride ? System.Windows.Media.Brushes.Black : System.Windows.Media.Brushes.Red;
         panel.Children.Add(renderer);
       }
 

@@ -571,20 +571,20 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
             {
                 if (descriptor.AllowMassEdit)
                 {
-                    string funcName = Common.Core.Validation.BaseValidationRule.GetValidatorName(descriptor.Name);
+                    string validatorName = Common.Core.Validation.BaseValidationRule.GetValidatorName(descriptor.Name);
 
-                    FieldInfo f = typeof(T).GetField(funcName, BindingFlags.Public | BindingFlags.Static);
+                    FieldInfo validatorField = typeof(T).GetField(validatorName, BindingFlags.Public | BindingFlags.Static);
 
-                    ValidationRule f2 = null;
-                    if (f != null)
+                    ValidationRule rule = null;
+                    if (validatorField != null)
                     {
-                        f2 = f.GetValue(null) as ValidationRule;
-                        if (f2 != null)
+                        rule = validatorField.GetValue(null) as ValidationRule;
+                        if (rule != null)
                         {
                             ReflectionPropertyAccessor accessor = new ReflectionPropertyAccessor(ModelCopy, descriptor.Name);
                             object obj = accessor.GetValue(ModelCopy);
 
-                            var vr = f2.Validate(obj, System.Globalization.CultureInfo.CurrentUICulture);
+                            var vr = rule.Validate(obj, System.Globalization.CultureInfo.CurrentUICulture);
                             if (!vr.IsValid)
                             {
                                 return vr;

@@ -130,7 +130,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Tools
 		{
             if (_backgroundWorker != null && _backgroundWorker.IsBusy) return;
 
-			_viewModel = (IEntityListViewModel<T>)ListView.ViewModel;
+			_viewModel = ListView.ViewModel;
 			string titleInfo = _viewModel.TitleInfo.Title;
 
             if (fileName != string.Empty)
@@ -174,7 +174,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Tools
             if (_backgroundWorker != null && _backgroundWorker.IsBusy) return;
 
 			// Check MaxGridExportCount
-			_viewModel = (IEntityListViewModel<T>)ListView.ViewModel;
+			_viewModel = ListView.ViewModel;
 			if (_viewModel.ItemCount > GridExportTool.GridMaxExportCount)
 			{
 				string message = string.Format(ProjectResources.ExportItemsMaxCountExceededMessage, GridExportTool.GridMaxExportCount);

@@ -328,8 +328,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
 
         private DataLoadResult GetData()
         {
-            DataLoadResult loadResult = RetrieveFromServer();
-            return loadResult;
+            return RetrieveFromServer();
         }
 
         /// <summary>

@@ -44,8 +44,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
             };
 
             var retriever = Container.Resolve<IEntityDataService<X>>();
-            var result = retriever.Retrieve(options);
-            return result;
+            return retriever.Retrieve(options);
         }
 
         private List<long> GetKeysFromDetails(List<U> details, string detailMasterKeyPropertyName)

@@ -98,8 +98,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Views
 
 		private DXTabItem CreateTabItem(FrameworkElement content, string header)
 		{
-			var result = new DXTabItem { Header = header, Content = content };
-			return result;
+			return new DXTabItem { Header = header, Content = content };
 		}
 
 

@@ -31,8 +31,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.DataConverters
             {
                 return null;
             }
-            double number = System.Convert.ToDouble(value, culture);
-            return number;
+            return System.Convert.ToDouble(value, culture);
         }
         #endregion
     }

@@ -1825,7 +1825,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
                 "total_delivery_category1_quantities",
                 "PlannedTotalDeliveryCategory1Quantities",
                 ProjectResources.DeliveryQuantitiesTitle,
-                1,
+                (int)QuantityCategory.Category1,
                 true,
                 "PlannedTotalDeliveryCategory1Quantities",
                 false,
@@ -1835,7 +1835,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
                 "total_delivery_category2_quantities",
                 "PlannedTotalDeliveryCategory2Quantities",
                 ProjectResources.DeliveryQuantitiesTitle,
-                2,
+                (int)QuantityCategory.Category2,
                 true,
                 "PlannedTotalDeliveryCategory2Quantities",
                 false,
@@ -1845,7 +1845,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
                 "total_delivery_category3_quantities",
                 "PlannedTotalDeliveryCategory3Quantities",
                 ProjectResources.DeliveryQuantitiesTitle,
-                3,
+                (int)QuantityCategory.Category3,
                 true,
                 "PlannedTotalDeliveryCategory3Quantities",
                 false,
@@ -1856,7 +1856,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
                 "total_pickup_category1_quantities",
                 "PlannedTotalPickupCategory1Quantities",
                 ProjectResources.PickupQuantitiesTitle,
-                1,
+                (int)QuantityCategory.Category1,
                 true,
                 "PlannedTotalPickupCategory1Quantities",
                 false,
@@ -1866,7 +1866,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
                 "total_pickup_category2_quantities",
                 "PlannedTotalPickupCategory2Quantities",
                 ProjectResources.PickupQuantitiesTitle,
-                2,
+                (int)QuantityCategory.Category2,
                 true,
                 "PlannedTotalPickupCategory2Quantities",
                 false,
@@ -1876,7 +1876,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
                 "total_pickup_category3_quantities",
                 "PlannedTotalPickupCategory3Quantities",
                 ProjectResources.PickupQuantitiesTitle,
-                3,
+                (int)QuantityCategory.Category3,
                 true,
                 "PlannedTotalPickupCategory3Quantities",
                 false,
@@ -2271,8 +2271,8 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
             // Add algo RouteScore property descriptors to the list
             if (DisplayAlgoScoring)
             {
-                var alrogScorePropertyList = new RouteScoresPropertyDescriptorList<Common.Core.Models.Route>("InternalScoring.");
-                propertyDescriptorList.AddRange(alrogScorePropertyList.AlgoScoringPropertyDescriptors);
+                var algoScorePropertyList = new RouteScoresPropertyDescriptorList<Common.Core.Models.Route>("InternalScoring.");
+                propertyDescriptorList.AddRange(algoScorePropertyList.AlgoScoringPropertyDescriptors);
             }
 
             if (displayhazMatColumn)

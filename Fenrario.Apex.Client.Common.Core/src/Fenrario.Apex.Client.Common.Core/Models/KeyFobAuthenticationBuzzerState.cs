@@ -1,23 +1,18 @@
-using Fenrario.Apex.Client.Common.Core.Resources;
-
 namespace Fenrario.Apex.Client.Common.Core.Models
 {
-    public static class KeyFobAuthenticationBuzzerStateExtensions
-    {
-        public static string ToLocalizedString(this KeyFobAuthenticationBuzzerState self)
-        {
-            switch (self)
-            {
-                case KeyFobAuthenticationBuzzerState.UseRegionSetting:
-                    return ProjectResources.UseRegionSettingStateCaption;
-                case KeyFobAuthenticationBuzzerState.Disabled:
-                    return ProjectResources.DisabledStateCaption;
-                case KeyFobAuthenticationBuzzerState.Enabled:
-                    return ProjectResources.EnabledStateCaption;
-                default:
-                    return ProjectResources.UnknownCaption;
-            }
-        }
+	using System.Runtime.Serialization;
 
-    }
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+	[DataContractAttribute(Name="KeyFobAuthenticationBuzzerState", Namespace="http://fenrario.com/apex/DataContracts/")]
+	public enum KeyFobAuthenticationBuzzerState
+	{
+		[EnumMemberAttribute()]
+		UseRegionSetting = 0,
+
+		[EnumMemberAttribute()]
+		Disabled = 1,
+
+		[EnumMemberAttribute()]
+		Enabled = 2,
+	}
 }

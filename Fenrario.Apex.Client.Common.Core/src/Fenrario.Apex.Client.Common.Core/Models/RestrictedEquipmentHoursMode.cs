@@ -1,30 +1,18 @@
-using System.Collections.Generic;
-using Fenrario.Apex.Client.Common.Core.Resources;
-using Fenrario.Apex.Client.Common.Core.Tools;
-
 namespace Fenrario.Apex.Client.Common.Core.Models
 {
-    public static class RestrictedEquipmentHoursModeExtensions
-    {
-        public static string ToLocalizedString(this RestrictedEquipmentHoursMode self)
-        {
-            switch (self)
-            {
-                case RestrictedEquipmentHoursMode.ConsiderDepotOpenCloseTimes:
-                    return ProjectResources.ConsiderDepotOpenCloseTimes;
-                case RestrictedEquipmentHoursMode.ConsiderRegionRestrictedOperatingTimes:
-                    return ProjectResources.ConsiderRegionRestrictedOperatingTimes;
-                default:
-                    return ProjectResources.ConsiderDepotOpenCloseTimes;
-            }
-        }
+	using System.Runtime.Serialization;
 
-        public static Dictionary<string, RestrictedEquipmentHoursMode> RestrictedEquipmentHoursModeCollection
-        {
-            get
-            {
-                return EnumeratorTool.GetEnumeratorDictionary<RestrictedEquipmentHoursMode>(false);
-            }
-        }
-    }
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+	[DataContractAttribute(Name="RestrictedEquipmentHoursMode", Namespace="http://fenrario.com/apex/DataContracts/")]
+	public enum RestrictedEquipmentHoursMode
+	{
+		[EnumMemberAttribute()]
+		InsufficientDays = 0,
+
+		[EnumMemberAttribute()]
+		ConsiderDepotOpenCloseTimes = 1,
+
+		[EnumMemberAttribute()]
+		ConsiderRegionRestrictedOperatingTimes = 2,
+	}
 }

@@ -71,11 +71,11 @@ namespace Fenrario.Apex.Client.WPF.Mapping.Styles
 
                 if (FillOpacity < 1.0)
                 {
-                    fillColor = new GeoColor((byte)(fillColor.AlphaComponent * FillOpacity), (int)fillColor.RedComponent, (int)fillColor.GreenComponent, (int)fillColor.BlueComponent);
+                    fillColor = new GeoColor((byte)(fillColor.AlphaComponent * FillOpacity), fillColor.RedComponent, fillColor.GreenComponent, fillColor.BlueComponent);
                 }
                 _areaStyle = AreaStyles.CreateSimpleAreaStyle(fillColor, OutlineColor, OutlineWidth, OutlineType.ToThinkGeoLineDashStyle());
-                _areaStyle.XOffsetInPixel = (float)XOffsetInPixels;
-                _areaStyle.YOffsetInPixel = (float)YOffsetInPixels;
+                _areaStyle.XOffsetInPixel = XOffsetInPixels;
+                _areaStyle.YOffsetInPixel = YOffsetInPixels;
             }
 
             _areaStyle.Draw(new[] { mapItem.GeoShape }, canvas, labelsInThisLayer, labelsInAllLayers);

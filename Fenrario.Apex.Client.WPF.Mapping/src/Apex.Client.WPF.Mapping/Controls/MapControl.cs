@@ -1188,7 +1188,7 @@ namespace Fenrario.Apex.Client.WPF.Mapping.Controls
 
             var screenCoordinate = ExtentHelper.ToScreenCoordinate(_map.CurrentExtent, targetPoint, (float)_map.ActualWidth, (float)_map.ActualHeight);
 
-            return new Point(screenCoordinate.X, screenCoordinate.Y).GetRelativePoint(_map, (UIElement)this);
+            return new Point(screenCoordinate.X, screenCoordinate.Y).GetRelativePoint(_map, this);
         }
 
         public List<MapItem> GetAllMapItems()

@@ -99,7 +99,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Styles
                 {
                     mapItem.DefaultCachedStyles.Add(new StaticLabelStyle()
                     {
-                        TextColor = new GeoColor((int)textColor.A, (int)textColor.R, (int)textColor.G, (int)textColor.B),
+                        TextColor = new GeoColor(textColor.A, textColor.R, textColor.G, textColor.B),
                         FontSize = fontSize,
                         Padding = new Thickness(1),
                         MinSize = small,

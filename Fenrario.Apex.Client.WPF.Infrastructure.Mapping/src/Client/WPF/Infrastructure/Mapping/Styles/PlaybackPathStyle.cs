@@ -27,9 +27,9 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Styles
                 return mapItem.DefaultCachedStyles.First();
 
             var selectedColor = _settings.PlaybackColor.ToMediaColor();
-            selectedColor.A = (byte)120;
+            selectedColor.A = 120;
             var innerColor = Colors.Black;
-            innerColor.A = (byte)120;
+            innerColor.A = 120;
 
             mapItem.DefaultCachedStyles = new List<MapItemStyle>
             {

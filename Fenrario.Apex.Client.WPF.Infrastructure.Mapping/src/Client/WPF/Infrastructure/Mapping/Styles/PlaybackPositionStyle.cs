@@ -63,9 +63,9 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Styles
 
             var modelObject = mapItem.SourceObject as ResourceEvent;
             var fillColor = _settings.PlaybackColor.ToMediaColor();
-            fillColor.A = (byte)120;
+            fillColor.A = 120;
             var borderColor = Colors.Black;
-            borderColor.A = (byte)120;
+            borderColor.A = 120;
 
             if (modelObject is ResourceEvent e && e.NextEvent == null)
             {

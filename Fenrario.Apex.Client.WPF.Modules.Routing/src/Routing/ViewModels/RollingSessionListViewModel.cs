@@ -63,7 +63,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing.ViewModels
             openViewCommand.OpenViewParameter = FocusedItem;
             openViewCommand.TargetRegionName = "WorkspaceRegion";
 
-            ((ICommand)openViewCommand).Execute(null);
+            openViewCommand.Execute(null);
         }
 
         protected override DataLoadResult GetData()

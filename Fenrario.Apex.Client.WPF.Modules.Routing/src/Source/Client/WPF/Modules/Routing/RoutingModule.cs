@@ -124,7 +124,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing
         public override void Unload()
         {
             base.Unload();
-            ((IDisposable)_container.Resolve<IRouteCreationService>()).Dispose();
+            _container.Resolve<IRouteCreationService>().Dispose();
         }
 
         protected override List<CannedLayoutPerspectiveInfo> GetCannedLayoutPerspectiveInfo()

@@ -327,7 +327,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing.ViewModels
                 command.TargetRegionName = "WorkspaceRegion";
                 command.ViewType = typeof(RoutePlanManifestView);
 
-                ((ICommand)command).Execute(null);
+                command.Execute(null);
             });
         }
 

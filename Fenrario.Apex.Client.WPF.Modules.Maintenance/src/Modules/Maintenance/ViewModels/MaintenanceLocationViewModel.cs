@@ -58,7 +58,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
         {
             _container = container;
             _regionContext = regionContext;
-            _businessUnitEntityKey = ((RegionContext)_regionContext).BusinessUnitEntityKey.Value;
+            _businessUnitEntityKey = _regionContext.BusinessUnitEntityKey.Value;
 
             _userMessageService = userMessageService;
 

@@ -145,7 +145,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
 
                 foreach (long key in keys)
                 {
-                    var cell = EntityLookupTool.LookupEntityByKey<Cell>(key as long?, false, false);
+                    var cell = EntityLookupTool.LookupEntityByKey<Cell>(key, false, false);
 
                     if (cell != null)
                         allAssignedCells.Add(cell);

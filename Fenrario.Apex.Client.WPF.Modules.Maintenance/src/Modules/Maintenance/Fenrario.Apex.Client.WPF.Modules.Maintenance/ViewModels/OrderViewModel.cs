@@ -59,8 +59,8 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
             this.SimpleOrderViewModel = simpleOrderViewModel;
             this.TransferOrderViewModel = transferOrderViewModel;
 
-            this.AddChild((IEditableViewModel)SimpleOrderViewModel);
-            this.AddChild((IEditableViewModel)TransferOrderViewModel);
+            this.AddChild(SimpleOrderViewModel);
+            this.AddChild(TransferOrderViewModel);
 
             this.ClientOrderTypes = new List<string>(EnumeratorTool.GetLocalizedValueCollection<ClientOrderType>(true, false));
         }

@@ -140,8 +140,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
 
             if (HasConflicts())
             {
-                string message = ProjectResources.TimeWindowClientDetailUniquenessError;
-                return new ValidationResult(false, message);
+                return new ValidationResult(false, ProjectResources.TimeWindowClientDetailUniquenessError);
             }
 
             if (HasExceededServiceWindowsLimit())

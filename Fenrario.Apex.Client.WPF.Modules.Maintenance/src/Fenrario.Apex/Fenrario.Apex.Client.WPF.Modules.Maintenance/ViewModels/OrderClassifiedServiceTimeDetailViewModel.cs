@@ -188,8 +188,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
             }
             if (isValid)
             {
-                string message = ProjectResources.ServiceTimeDetailUniquenessError;
-                return new ValidationResult(false, message);
+                return new ValidationResult(false, ProjectResources.ServiceTimeDetailUniquenessError);
             }
 
             return new ValidationResult(true, null);

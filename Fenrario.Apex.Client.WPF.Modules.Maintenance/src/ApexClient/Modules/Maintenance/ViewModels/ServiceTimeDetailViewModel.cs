@@ -209,8 +209,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
 
 			if (hasDayOverlap)
 			{
-				var msg = ProjectResources.ServiceTimeDetailUniquenessError;
-				return new ValidationResult(false, msg);
+				return new ValidationResult(false, ProjectResources.ServiceTimeDetailUniquenessError);
 			}
 			return new ValidationResult(true, null);
 		}

@@ -167,8 +167,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
       if(restrictionExists)
       {
 
-        string error = ProjectResources.ServiceLocationEquipmentRestrictionError;
-        return new ValidationResult(false, error);
+        return new ValidationResult(false, ProjectResources.ServiceLocationEquipmentRestrictionError);
       }
 
       return new ValidationResult(true, null);

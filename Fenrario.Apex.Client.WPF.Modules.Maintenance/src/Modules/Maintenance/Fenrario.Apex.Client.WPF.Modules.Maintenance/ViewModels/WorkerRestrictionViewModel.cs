@@ -146,8 +146,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
 				(this.WorkerRestrictionsRule == AllowDisallow.Disallow &&
 				 this.EntityChildrenViewModel.UnassignedEntities.Count < 1))
 			{
-				var errorMsg = ProjectResources.WorkerRestrictionsRuleError;
-				return new ValidationResult(false, errorMsg);
+				return new ValidationResult(false, ProjectResources.WorkerRestrictionsRuleError);
 			}
 
 			return new ValidationResult(true, null);

@@ -486,8 +486,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
         {
             if (MobileSpeedingAlertRepeatInterval < TimeSpan.FromMinutes(0) || MobileSpeedingAlertRepeatInterval > TimeSpan.FromMinutes(30))
             {
-                var validationMessage = ProjectResources.MobileSpeedingAlertRepeatIntervalNotInRange;
-                return new ValidationResult(false, validationMessage);
+                return new ValidationResult(false, ProjectResources.MobileSpeedingAlertRepeatIntervalNotInRange);
             }
 
             return new ValidationResult(true, null);
@@ -507,8 +506,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
 
             if (OverSpeedThresholdValue > ExcessiveOverSpeedThresholdValue || (OverSpeedThresholdValue == ExcessiveOverSpeedThresholdValue && OverSpeedThresholdValue != 0))
             {
-                var validationMessage = ProjectResources.OverSpeedThresholdGreaterThanOrEqualToExcessiveSpeedThreshold;
-                return new ValidationResult(false, validationMessage);
+                return new ValidationResult(false, ProjectResources.OverSpeedThresholdGreaterThanOrEqualToExcessiveSpeedThreshold);
             }
 
             return new ValidationResult(true, null);

@@ -155,8 +155,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
 
             if (overlappingFound)
             {
-                string message = ProjectResources.OpenCloseDetailUniquenessError;
-                return new ValidationResult(false, message);
+                return new ValidationResult(false, ProjectResources.OpenCloseDetailUniquenessError);
             }
 
             return new ValidationResult(true, null);

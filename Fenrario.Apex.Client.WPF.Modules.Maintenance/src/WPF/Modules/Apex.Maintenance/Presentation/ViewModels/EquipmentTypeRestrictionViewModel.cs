@@ -179,8 +179,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
             if ((EquipmentTypeRestrictionsRule == AllowDisallow.Allow && EntityChildrenViewModel.AssignedEntities.Count < 1)
                 || (EquipmentTypeRestrictionsRule == AllowDisallow.Disallow && EntityChildrenViewModel.UnassignedEntities.Count < 1))
             {
-                string message = ProjectResources.EquipmentTypeRestrictionsRuleError;
-                return new ValidationResult(false, message);
+                return new ValidationResult(false, ProjectResources.EquipmentTypeRestrictionsRuleError);
             }
 
             return new ValidationResult(true, null);

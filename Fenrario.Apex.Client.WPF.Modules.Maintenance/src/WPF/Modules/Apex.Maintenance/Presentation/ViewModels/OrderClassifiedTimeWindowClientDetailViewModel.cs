@@ -149,8 +149,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
 
             if (TimeWindowClientDetailViewModel.HasConflicts())
             {
-                string message = ProjectResources.OrderClassifiedTimeWindowClientDetailUniquenessError;
-                return new ValidationResult(false, message);
+                return new ValidationResult(false, ProjectResources.OrderClassifiedTimeWindowClientDetailUniquenessError);
             }
 
             if (TimeWindowClientDetailViewModel.HasExceededServiceWindowsLimit())

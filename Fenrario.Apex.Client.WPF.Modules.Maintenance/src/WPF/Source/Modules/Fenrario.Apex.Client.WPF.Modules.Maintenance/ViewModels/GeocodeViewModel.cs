@@ -707,8 +707,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
 
         private bool ConfirmRadiusCommandCanExecute(object obj)
         {
-            ValidationResult result = Location.ServiceRadiusValueValidator.Validate(ServiceRadiusValue, System.Globalization.CultureInfo.CurrentUICulture);
-            return result.IsValid;
+            return Location.ServiceRadiusValueValidator.Validate(ServiceRadiusValue, System.Globalization.CultureInfo.CurrentUICulture).IsValid;
         }
 
         private void CancelRadiusCommandExecute(object obj)

@@ -117,8 +117,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
 
             if (conflictFound)
             {
-                string error = ProjectResources.OpenCloseDetailUniquenessError;
-                return new ValidationResult(false, error);
+                return new ValidationResult(false, ProjectResources.OpenCloseDetailUniquenessError);
             }
 
             return new ValidationResult(true, null);

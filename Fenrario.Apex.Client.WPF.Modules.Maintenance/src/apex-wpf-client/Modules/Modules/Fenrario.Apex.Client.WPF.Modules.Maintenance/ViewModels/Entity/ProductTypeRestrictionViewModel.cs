@@ -141,8 +141,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
 
             if (isProductTypeRuleError)
             {
-                var errorMessage = ProjectResources.ProductTypeRestrictionsRuleError;
-                return new ValidationResult(false, errorMessage);
+                return new ValidationResult(false, ProjectResources.ProductTypeRestrictionsRuleError);
             }
 
             return new ValidationResult(true, null);

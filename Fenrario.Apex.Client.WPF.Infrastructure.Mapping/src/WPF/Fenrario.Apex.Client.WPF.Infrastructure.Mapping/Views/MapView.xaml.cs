@@ -1070,8 +1070,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Views
 
             try
             {
-                var actions = _container.Resolve<IEntityActionsService<T>>();
-                return actions.GetContextMenuItems(entitiesAsEntityList, focusedEntity);
+                return _container.Resolve<IEntityActionsService<T>>().GetContextMenuItems(entitiesAsEntityList, focusedEntity);
             }
             catch (ResolutionFailedException)
             {

@@ -194,8 +194,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.ViewModels
 
 		public NetworkArc FindClosestVisualArc(Coordinate coord)
 		{
-			Common.Core.Models.Viewport vp = new Common.Core.Models.Viewport(CurrentViewport);
-			return _mapService.RetrieveClosestVisualArc(vp, new Common.Core.Models.Coordinate(coord));
+			return _mapService.RetrieveClosestVisualArc(new Common.Core.Models.Viewport(CurrentViewport), new Common.Core.Models.Coordinate(coord));
 		}
 
 		public void SaveMapSettings()

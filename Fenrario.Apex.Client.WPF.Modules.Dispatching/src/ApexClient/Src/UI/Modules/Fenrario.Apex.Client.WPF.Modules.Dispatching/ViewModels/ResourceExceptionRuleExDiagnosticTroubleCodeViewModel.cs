@@ -864,8 +864,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Dispatching.ViewModels
 
         private string GetResourceValueByKey(string key)
         {
-            var resource = DiagnosticTroubleCodeSystems.ResourceManager.GetString(key);
-            return resource ?? key;
+            return DiagnosticTroubleCodeSystems.ResourceManager.GetString(key) ?? key;
         }
 
         private bool IsCodeAlreadyIncluded(IncludedCode code)

@@ -69,8 +69,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.Views
         private void ActivateResultsHandler(object sender, EventArgs e)
         {
             var resultsTab = this.FindName("ResultsTab") as DXTabItem;
-            var tabIndex = this.ServiceTimeUpdaterTabControl.Items.IndexOf(resultsTab);
-            this.ServiceTimeUpdaterTabControl.SelectedIndex = tabIndex;
+            this.ServiceTimeUpdaterTabControl.SelectedIndex = this.ServiceTimeUpdaterTabControl.Items.IndexOf(resultsTab);
         }
 
         #endregion UI Event Handlers

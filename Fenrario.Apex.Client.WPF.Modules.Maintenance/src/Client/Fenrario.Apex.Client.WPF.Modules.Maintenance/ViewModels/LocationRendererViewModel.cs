@@ -24,17 +24,13 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
             : base(container, eventAggregator, userMessageService)
         {
             _eventAggregator = eventAggregator;
-            var evt = eventAggregator.GetEvent<EntitiesUpdatedEvent<ServiceLocation>>();
-            evt.Subscribe(HandleUpdatedServiceLocations);
+            eventAggregator.GetEvent<EntitiesUpdatedEvent<ServiceLocation>>().Subscribe(HandleUpdatedServiceLocations);
 
-            var evt2 = eventAggregator.GetEvent<EntitiesUpdatedEvent<LayoverLocation>>();
-            evt2.Subscribe(HandleUpdatedLayoverLocations);
+            eventAggregator.GetEvent<EntitiesUpdatedEvent<LayoverLocation>>().Subscribe(HandleUpdatedLayoverLocations);
 
-            var evt3 = eventAggregator.GetEvent<EntitiesUpdatedEvent<Depot>>();
-            evt3.Subscribe(HandleUpdatedDepots);
+            eventAggregator.GetEvent<EntitiesUpdatedEvent<Depot>>().Subscribe(HandleUpdatedDepots);
 
-            var evt4 = eventAggregator.GetEvent<EntitiesUpdatedEvent<MaintenanceLocation>>();
-            evt4.Subscribe(HandleUpdatedMaintenanceLocations);
+            eventAggregator.GetEvent<EntitiesUpdatedEvent<MaintenanceLocation>>().Subscribe(HandleUpdatedMaintenanceLocations);
         }
 
         public override Image EntityImage
@@ -93,17 +89,13 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.ViewModels
         {
             base.OnDispose();
 
-            var evt = _eventAggregator.GetEvent<EntitiesUpdatedEvent<ServiceLocation>>();
-            evt.Unsubscribe(HandleUpdatedServiceLocations);
+            _eventAggregator.GetEvent<EntitiesUpdatedEvent<ServiceLocation>>().Unsubscribe(HandleUpdatedServiceLocations);
 
-            var evt2 = _eventAggregator.GetEvent<EntitiesUpdatedEvent<LayoverLocation>>();
-            evt2.Unsubscribe(HandleUpdatedLayoverLocations);
+            _eventAggregator.GetEvent<EntitiesUpdatedEvent<LayoverLocation>>().Unsubscribe(HandleUpdatedLayoverLocations);
 
-            var evt3 = _eventAggregator.GetEvent<EntitiesUpdatedEvent<Depot>>();
-            evt3.Unsubscribe(HandleUpdatedDepots);
+            _eventAggregator.GetEvent<EntitiesUpdatedEvent<Depot>>().Unsubscribe(HandleUpdatedDepots);
 
-            var evt4 = _eventAggregator.GetEvent<EntitiesUpdatedEvent<MaintenanceLocation>>();
-            evt4.Unsubscribe(HandleUpdatedMaintenanceLocations);
+            _eventAggregator.GetEvent<EntitiesUpdatedEvent<MaintenanceLocation>>().Unsubscribe(HandleUpdatedMaintenanceLocations);
         }
 
         protected override void EditItemExecute(object o)

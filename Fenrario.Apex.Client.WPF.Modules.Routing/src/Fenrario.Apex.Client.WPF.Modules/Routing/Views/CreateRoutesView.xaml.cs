@@ -60,8 +60,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Routing.Views
         private void ActivateResultsHandler(object sender, EventArgs e)
         {
             var resultsTab = this.FindName("ResultsTab") as DXTabItem;
-            int resultsTabIndex = this.CreateRoutesTabControl.Items.IndexOf(resultsTab);
-            this.CreateRoutesTabControl.SelectedIndex = resultsTabIndex;
+            this.CreateRoutesTabControl.SelectedIndex = this.CreateRoutesTabControl.Items.IndexOf(resultsTab);
         }
 
         /// <summary>

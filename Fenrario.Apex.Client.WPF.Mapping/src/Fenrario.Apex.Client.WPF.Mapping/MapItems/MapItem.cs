@@ -364,8 +364,7 @@ namespace Fenrario.Apex.Client.WPF.Mapping.MapItems
         {
             if (PropertyChanged != null)
             {
-                PropertyChangedEventArgs args = new PropertyChangedEventArgs(propertyName);
-                PropertyChanged(this, args);
+                PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
             }
         }
 

@@ -1540,7 +1540,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
                                             };
 
             CreateAddressAdminDivisionDescriptors("Location.Address.Locality", false, ref _addressAdminDivisionDescriptors);
-            _postalCode = CreatePostalCodeDescriptor(((RegionContext) regionContext).BusinessUnit.DefaultCountry, "Location.Address.Locality", false, false);
+            _postalCode = CreatePostalCodeDescriptor(regionContext.BusinessUnit.DefaultCountry, "Location.Address.Locality", false, false);
 
             _plannedDeliveryQuantities = CreateQuantitiesPropertyDescriptors("total_planned_delivery_quantities", "StopTotalPlannedDeliveryQuantities", ProjectResources.TotalPlannedDeliveryQuantitiesTitle, true, true, "TotalPlannedDeliveryQuantities", false, DisplayMode.Optional, DisplayMode.Required);
             _plannedPickupQuantities = CreateQuantitiesPropertyDescriptors("total_planned_pickup_quantities", "StopTotalPlannedPickupQuantities", ProjectResources.TotalPlannedPickupQuantitiesTitle, true, true, "TotalPlannedPickupQuantities", false, DisplayMode.Optional, DisplayMode.Required);

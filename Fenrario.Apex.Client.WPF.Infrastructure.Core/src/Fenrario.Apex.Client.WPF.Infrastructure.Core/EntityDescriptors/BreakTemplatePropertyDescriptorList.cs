@@ -17,18 +17,18 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
         {
             new EntityPropertyDescriptor("target_span", "TargetSpan", typeof (BreakTemplate))
             {
-                ValidationRule = (BaseValidationRule)BreakTemplate.TargetSpanValidator,
+                ValidationRule = BreakTemplate.TargetSpanValidator,
                 Title = ProjectResources.BreakTemplateTargetSpanTitle,
                 Type = typeof(System.TimeSpan),
-                FormatExpression = ((BaseValidationRule)BreakTemplate.TargetSpanValidator).Expression,
+                FormatExpression = BreakTemplate.TargetSpanValidator.Expression,
                 AllowMassEdit = false,
             },
             new EntityPropertyDescriptor("break_length", "BreakLength", typeof (BreakTemplate))
             {
-                ValidationRule = (BaseValidationRule)BreakTemplate.BreakLengthValidator,
+                ValidationRule = BreakTemplate.BreakLengthValidator,
                 Title = ProjectResources.BreakTemplateBreakLengthTitle,
                 Type = typeof(System.TimeSpan),
-                FormatExpression = ((BaseValidationRule)BreakTemplate.BreakLengthValidator).Expression,
+                FormatExpression = BreakTemplate.BreakLengthValidator.Expression,
                 AllowMassEdit = false,
             },
             new LocalizedPropertyDescriptor("localized_span_start", "SpanStart", typeof (BreakTemplate), typeof(string), string.Empty)

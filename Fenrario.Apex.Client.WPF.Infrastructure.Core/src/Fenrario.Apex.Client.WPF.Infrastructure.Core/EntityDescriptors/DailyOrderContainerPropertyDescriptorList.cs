@@ -1093,7 +1093,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
 
             CreateAddressAdminDivisionDescriptors("Location.Address.Locality", false, ref _addressAdminDivisionDescriptors);
 
-            _postalCode = CreatePostalCodeDescriptor(((RegionContext)regionContext).BusinessUnit.DefaultCountry, "Location.Address.Locality", false, false);
+            _postalCode = CreatePostalCodeDescriptor(regionContext.BusinessUnit.DefaultCountry, "Location.Address.Locality", false, false);
             
             _deliveryQuantities = CreateQuantitiesPropertyDescriptors("total_delivery_quantities",
                                                                       "TotalDeliveryQuantities",
@@ -1342,7 +1342,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
         private EntityPropertyDescriptor CreateHazmatClassDescriptor()
         {
             string title = ProjectResources.HazmatClassificationsTitle;
-            Country defaultCountry = ((RegionContext)_regionContext).BusinessUnit.DefaultCountry;
+            Country defaultCountry = _regionContext.BusinessUnit.DefaultCountry;
             if (defaultCountry != null && !defaultCountry.ISO3Abbr.Equals("USA"))
             {
                 title = ProjectResources.DangerousGoodsClassificationsTitle;

@@ -147,7 +147,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
         {
             foreach (var currentDescriptor in this)
             {
-                if (((System.ComponentModel.MemberDescriptor)currentDescriptor).Name == propertyName)
+                if (currentDescriptor.Name == propertyName)
                 {
                     return currentDescriptor.Title;
                 }

@@ -17,9 +17,9 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.ValueConverters
             {
                 var modelColor = (Color) value;
                 var localColor = System.Windows.Media.Color.FromArgb(modelColor.Alpha == 0 ? (byte) 255 : modelColor.Alpha,
-                    (byte) modelColor.Red,
-                    (byte) modelColor.Green,
-                    (byte) modelColor.Blue);
+                    modelColor.Red,
+                    modelColor.Green,
+                    modelColor.Blue);
                 brush.Color = localColor;
             }
             else

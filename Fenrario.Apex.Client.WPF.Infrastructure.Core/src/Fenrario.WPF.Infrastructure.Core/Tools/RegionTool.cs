@@ -274,7 +274,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.Tools
             if (!WorkspaceContainerViewExists())
                 AddViewToPeripheralRegion(ServiceLocator.Current.GetInstance<IWorkspaceContainerView>());
 
-            (view as IViewActivationAware).Initialize(parameter);
+            view.Initialize(parameter);
 
             AddViewToRegion(WorkspaceRegion, view);
         }

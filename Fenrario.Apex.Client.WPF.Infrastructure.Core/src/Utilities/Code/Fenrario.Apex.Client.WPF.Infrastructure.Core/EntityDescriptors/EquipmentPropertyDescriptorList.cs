@@ -73,7 +73,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
                                        {
                                            Title = ProjectResources.OdometerDisplayTitle,
                                            Type = typeof(double?),
-                                           FormatExpression = (string)Common.Core.Models.Equipment.OdometerDisplayValidator.Expression,
+                                           FormatExpression = Common.Core.Models.Equipment.OdometerDisplayValidator.Expression,
                                            AllowGrouping = true
                                        },
                                        new RelatedEntityPropertyDescriptor("manufacturer", "EquipmentManufacturer", typeof(Common.Core.Models.Equipment))

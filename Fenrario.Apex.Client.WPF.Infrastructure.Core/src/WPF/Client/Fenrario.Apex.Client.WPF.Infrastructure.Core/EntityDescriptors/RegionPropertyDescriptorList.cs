@@ -192,7 +192,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
             Add(_identifierPropertyDescriptor);
             propertyDescriptors.AddRange(_basePropertyDescriptors);
 
-            if (((RegionContext)SingleRegionContext.Current).BusinessUnit.UseLineItems)
+            if (SingleRegionContext.Current.BusinessUnit.UseLineItems)
             {
                 _useLineItemsToCalculateOrderSizesPropertyDescriptor.ListViewDisplay = DisplayMode.ViewOnly;
             }

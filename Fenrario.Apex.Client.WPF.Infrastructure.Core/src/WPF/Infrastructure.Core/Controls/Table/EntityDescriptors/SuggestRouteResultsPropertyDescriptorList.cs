@@ -532,7 +532,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
             CreateAddressAdminDivisionDescriptors("Location.Address.Locality", false, ref _addressAdminDivisionDescriptors);
 
             _postalCode = CreatePostalCodeDescriptor(
-                ((RegionContext) regionContext).BusinessUnit.DefaultCountry, "Location.Address.Locality", false, false);
+                regionContext.BusinessUnit.DefaultCountry, "Location.Address.Locality", false, false);
 
             _serviceTimeStartDisplayGroup = CreateDateTimeDisplayGroupPropertyDescriptorSet(
                 "service_start_time",
@@ -596,7 +596,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors
                 propertyDescriptor.AllowSorting = false;
             }
 
-            Initialize(propertyDescriptors, (DomainEntityPropertyOptions) null, false, true);
+            Initialize(propertyDescriptors, null, false, true);
         }
 
         protected readonly RelatedEntityPropertyDescriptor _account;

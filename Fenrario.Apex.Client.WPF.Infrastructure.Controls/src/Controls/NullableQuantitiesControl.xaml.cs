@@ -41,15 +41,15 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Controls
 
         public static readonly DependencyProperty Size1ValidatorExpressionProperty =
             DependencyProperty.Register("Size1ValidatorExpression", typeof(string), typeof(NullableQuantitiesControl),
-                                        new UIPropertyMetadata(((BaseValidationRule)Quantities.Size1Validator).Expression));
+                                        new UIPropertyMetadata(Quantities.Size1Validator.Expression));
 
         public static readonly DependencyProperty Size2ValidatorExpressionProperty =
             DependencyProperty.Register("Size2ValidatorExpression", typeof(string), typeof(NullableQuantitiesControl),
-                                        new UIPropertyMetadata(((BaseValidationRule)Quantities.Size2Validator).Expression));
+                                        new UIPropertyMetadata(Quantities.Size2Validator.Expression));
 
         public static readonly DependencyProperty Size3ValidatorExpressionProperty =
             DependencyProperty.Register("Size3ValidatorExpression", typeof(string), typeof(NullableQuantitiesControl),
-                                        new UIPropertyMetadata(((BaseValidationRule)Quantities.Size3Validator).Expression));
+                                        new UIPropertyMetadata(Quantities.Size3Validator.Expression));
 
         public static readonly DependencyProperty Size1AliasProperty =
             DependencyProperty.Register("Size1Alias", typeof(string), typeof(NullableQuantitiesControl),

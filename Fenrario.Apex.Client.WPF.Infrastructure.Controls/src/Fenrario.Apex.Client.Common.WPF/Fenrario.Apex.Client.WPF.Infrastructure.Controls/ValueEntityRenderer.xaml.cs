@@ -41,7 +41,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Controls
                         Source = DataContext,
                         Path = new PropertyPath("Value.Value"),
                         ConverterCulture = CultureInfo.CurrentCulture,
-                        StringFormat = ((cellData.Column.EditSettings as TextEditSettings) as BaseEditSettings).DisplayFormat
+                        StringFormat = (cellData.Column.EditSettings as TextEditSettings).DisplayFormat
                     };
 
                     textBlock.SetBinding(TextBlock.TextProperty, textBinding);

@@ -96,7 +96,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Controls.ViewModels
             set {
                 _targetViewModelProperty = value;
                 if (TargetViewModel != null) {
-                    ((INotifyPropertyChanged) TargetViewModel).PropertyChanged +=OverriddenViewModel_PropertyChanged;
+                    TargetViewModel.PropertyChanged +=OverriddenViewModel_PropertyChanged;
                 }
             }
         }
@@ -105,7 +105,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Controls.ViewModels
             get { return _targetViewModel; }
             set {
                 if (_targetViewModel != null) {
-                    ((INotifyPropertyChanged) _targetViewModel).PropertyChanged -= OverriddenViewModel_PropertyChanged;
+                    _targetViewModel.PropertyChanged -= OverriddenViewModel_PropertyChanged;
                 }
                 _targetViewModel = value;
             }

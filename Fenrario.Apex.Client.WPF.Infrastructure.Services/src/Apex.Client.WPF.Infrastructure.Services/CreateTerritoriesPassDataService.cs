@@ -31,11 +31,11 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 
 		public void UpdatePassTemplate(CreateTerritoriesPass pass)
 		{
-			if (UpdatePassTemplateFromPass(pass) && ((StrategicPass)pass).HasPassTemplate)
+			if (UpdatePassTemplateFromPass(pass) && pass.HasPassTemplate)
 			{
 				PublishUpdatedEntitiesEvent(new List<long>
 				{
-					((Pass)pass).PassTemplateEntityKey.Value
+					pass.PassTemplateEntityKey.Value
 				});
 			}
 		}
@@ -46,9 +46,9 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 			List<long> list2 = new List<long>();
 			foreach (CreateTerritoriesPass item in items)
 			{
-				if (((StrategicPass)item).UpdatePassTemplate && list.Exists((CreateTerritoriesPass i) => ((DomainEntity)i).EntityKey == ((DomainEntity)item).EntityKey) && UpdatePassTemplateFromPass(item) && ((StrategicPass)item).HasPassTemplate)
+				if (item.UpdatePassTemplate && list.Exists((CreateTerritoriesPass i) => i.EntityKey == item.EntityKey) && UpdatePassTemplateFromPass(item) && item.HasPassTemplate)
 				{
-					list2.Add(((Pass)item).PassTemplateEntityKey.Value);
+					list2.Add(item.PassTemplateEntityKey.Value);
 				}
 			}
 			if (list2.Any())
@@ -66,7 +66,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 				entityCache.ResetCache();
 				List<CreateTerritoriesPassTemplate> payload = (from updatedPassTemplateEntityKey in updatedPassTemplateEntityKeys
 				select EntityLookupTool.LookupEntityByKey<CreateTerritoriesPassTemplate>(updatedPassTemplateEntityKey)).ToList();
-				((CompositePresentationEvent<List<CreateTerritoriesPassTemplate>>)base.EventAggregator.GetEvent<EntitiesUpdatedEvent<CreateTerritoriesPassTemplate>>()).Publish(payload);
+				base.EventAggregator.GetEvent<EntitiesUpdatedEvent<CreateTerritoriesPassTemplate>>().Publish(payload);
 			}
 		}
 
@@ -75,7 +75,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 			bool flag = false;
 			UpdatePassTemplateRequest request = new UpdatePassTemplateRequest
 			{
-				passEntityKey = ((DomainEntity)pass).EntityKey,
+				passEntityKey = pass.EntityKey,
 				SessionHeader = GetSessionHeader()
 			};
 			try

@@ -207,7 +207,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                 && (performSearchResponse.PerformSearchResult.Error != MapLocalSearchResult.ErrorCode.None))
             {
                 _userMessageService.ShowErrorMessage(
-                    ((MapLocalSearchResult.ErrorCode)performSearchResponse.PerformSearchResult.Error)
+                    performSearchResponse.PerformSearchResult.Error
                         .ToLocalizedString(), ProjectResources.PerformSearchErrorTitle);
 
                 return new List<MapLocalSearchResultData>();

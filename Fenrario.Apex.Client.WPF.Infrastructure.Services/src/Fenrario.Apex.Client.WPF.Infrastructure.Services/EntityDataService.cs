@@ -148,7 +148,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 
         private void SetCache<T>(List<DomainEntity> items) where T : DomainEntity
         {
-            var cache = (IEntityCache<T>) Container.Resolve<IEntityCache<T>>();
+            var cache = Container.Resolve<IEntityCache<T>>();
             cache.Cache = items.Cast<T>().ToList();
         }
 

@@ -180,7 +180,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
         //changes to the items are not passed to the base class method successfully, which causes save errors because the wrong
         //'Action' property is used. To fix this, we will use a list of copies of the items that we know will maintain correct 'Action' values.
         var clientItems = items.Select(clientOrder => new Order(clientOrder) { Action = clientOrder.Action }).ToList();
-        return Save(clientItems, (List<OrderSpec>)null, savePropertyOptions);
+        return Save(clientItems, null, savePropertyOptions);
       }
 
       var orderSpecs = new List<OrderSpec>();

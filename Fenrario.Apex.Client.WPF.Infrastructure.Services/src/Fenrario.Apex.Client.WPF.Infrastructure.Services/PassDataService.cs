@@ -136,7 +136,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
         private void PublishUpdatedEntitiesEvent(IEnumerable<long> updatedPassTemplateEntityKeys)
         {
             //resolve the cache
-            var passTemplateCache = _container.Resolve<IEntityCache<DailyPassTemplate>>() as IEntityCache<DailyPassTemplate>;
+            var passTemplateCache = _container.Resolve<IEntityCache<DailyPassTemplate>>();
             if (passTemplateCache == null)
                 return;
             

@@ -170,7 +170,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 			{
 				try
 				{
-					Region region = ((IEntityDataService<Region>)regionDataService).RetrieveEntityByKey(defaultRegionEntityKey, Region.PropertyOptionsForRoutingAndDispatching, false, (RetrievalInformation)null);
+					Region region = regionDataService.RetrieveEntityByKey(defaultRegionEntityKey, Region.PropertyOptionsForRoutingAndDispatching, false, null);
 
 					if (regionCache.Cache == null)
 						regionCache.InitializeCache(new System.Collections.Generic.List<Region> { region });

@@ -150,7 +150,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 		{
 			options.IncludeDeleted = false;
 			if (_ignoreRegionContext != null && _ignoreRegionContext.IsActive)
-				return new RetrieveRequest(GetSessionHeader(), (RegionContext)null, options);
+				return new RetrieveRequest(GetSessionHeader(), null, options);
 
 			return base.CreateRetrieveRequest(options);
 		}
@@ -160,7 +160,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 			if (_ignoreRegionContext != null && _ignoreRegionContext.IsActive)
 			{
 				AggregateRootEntity[] entities = items.ToArray();
-				return new SaveRequest(GetSessionHeader(), (RegionContext)null, entities, options);
+				return new SaveRequest(GetSessionHeader(), null, entities, options);
 			}
 
 			return base.CreateSaveRequest(options, items);

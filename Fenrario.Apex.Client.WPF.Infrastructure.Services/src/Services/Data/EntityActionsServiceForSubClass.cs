@@ -23,7 +23,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                 .Select(e => (TBase)e)
                 .ToList();
 
-            return base.GetContextMenuItems(baseEntities, (TBase)focusedEntity);
+            return base.GetContextMenuItems(baseEntities, focusedEntity);
         }
 
         public virtual DragDropActions GetDragDropActions(List<T> targetEntities, IList sourceEntities, DropPosition position = DropPosition.None)

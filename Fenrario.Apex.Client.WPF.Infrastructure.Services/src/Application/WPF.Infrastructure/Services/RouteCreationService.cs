@@ -174,7 +174,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
             {
                 _logger.LogInfo("Attempt to create routes for a Rolling Horizon session - converting to Daily...");
                 session = _container.Resolve<IRoutingSessionDataService>()
-                                .RetrieveEntityByKey(session.EntityKey) as DailyRoutingSession;
+                                .RetrieveEntityByKey(session.EntityKey);
             }
            
             var sessionExpression = new EqualToExpression { PropertyName = "Session", Value = session };

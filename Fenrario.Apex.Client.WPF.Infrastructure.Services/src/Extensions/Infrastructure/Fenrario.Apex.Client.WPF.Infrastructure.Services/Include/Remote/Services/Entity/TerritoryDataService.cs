@@ -74,7 +74,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
             List<TerritorySet>sets = new List<TerritorySet>();
             var set = new TerritorySet
             {
-                EntityKey = (long)0,
+                EntityKey = 0,
                 Territories = territories
             };
             sets.Add(set);

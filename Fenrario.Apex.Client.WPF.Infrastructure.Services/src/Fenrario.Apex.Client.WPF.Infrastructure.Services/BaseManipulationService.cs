@@ -257,8 +257,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 		/// </summary>
 		protected SessionHeader GetSessionHeader()
 		{
-			var header = new SessionHeader { SessionGuid = Container.Resolve<UserSession>().Guid };
-			return header;
+			return new SessionHeader { SessionGuid = Container.Resolve<UserSession>().Guid };
 		}
 		/// <summary>
 		/// Takes a collection of routes and refreshes those routes.

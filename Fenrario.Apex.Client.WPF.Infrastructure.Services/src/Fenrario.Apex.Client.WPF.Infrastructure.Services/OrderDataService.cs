@@ -193,16 +193,14 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
     {
       var sessionHeader = GetSessionHeader();
       var regionContext = RegionContext;
-      var request = new SaveOrdersRequest(sessionHeader, regionContext, items.ToArray(), options);
-      return request;
+      return new SaveOrdersRequest(sessionHeader, regionContext, items.ToArray(), options);
     }
 
     protected SaveSplitOrdersRequest CreateSaveSplitOrdersRequest(SaveOptions options, List<OrderSpec> items)
     {
       var sessionHeader = GetSessionHeader();
       var regionContext = RegionContext;
-      var request = new SaveSplitOrdersRequest(sessionHeader, regionContext, items.ToArray(), options);
-      return request;
+      return new SaveSplitOrdersRequest(sessionHeader, regionContext, items.ToArray(), options);
     }
 
     private void AddPrimaryTaskExpression(SimpleExpressionBase expression, bool isPrimary = true)

@@ -254,8 +254,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
         /// <returns></returns>
         public bool ReportIsRetrieved(Report report, long jobEntityKey)
         {
-            bool retrieved = File.Exists(GetReportFileName(report.Name, jobEntityKey, report.ExecuteParameters.OutputFormat));
-            return retrieved;
+            return File.Exists(GetReportFileName(report.Name, jobEntityKey, report.ExecuteParameters.OutputFormat));
         }
 
         /// <summary>
@@ -268,8 +267,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
         private string GetReportFileName(string reportName, long? jobKey, ExecuteReportParameters.OutputFormatType extension)
         {
             string reportPath = ReportsPath;
-            string fullReportPath = string.Format(@"{0}\{1}_{2}_{3}{4}", reportPath, "Rpt", reportName, jobKey, extension.GetFileExtension());
-            return fullReportPath;
+            return string.Format(@"{0}\{1}_{2}_{3}{4}", reportPath, "Rpt", reportName, jobKey, extension.GetFileExtension());
         }
 
         /// <summary>

@@ -61,8 +61,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 
 		protected SessionHeader GetSessionHeader()
 		{
-			var sessionHeader = new SessionHeader { SessionGuid = _container.Resolve<UserSession>().Guid };
-			return sessionHeader;
+			return new SessionHeader { SessionGuid = _container.Resolve<UserSession>().Guid };
 		}
 
 		protected RegionContext GetRegionContext()

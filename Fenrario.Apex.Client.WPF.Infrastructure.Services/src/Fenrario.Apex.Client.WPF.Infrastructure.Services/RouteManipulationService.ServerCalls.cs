@@ -259,8 +259,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
       private List<Route> RetrieveRoutes(List<Route> routes)
       {
          List<long> routeEntityKeys = routes.Select(s => s.DomainInstance.EntityKey).ToList();
-         var newData = _routeDataService.RetrieveEntitiesByKeys(routeEntityKeys, new RoutePropertyOptions());
-         return newData;
+         return _routeDataService.RetrieveEntitiesByKeys(routeEntityKeys, new RoutePropertyOptions());
       }
 
       public void EnableAdvancedLogging(AdvancedLoggingOptions options)

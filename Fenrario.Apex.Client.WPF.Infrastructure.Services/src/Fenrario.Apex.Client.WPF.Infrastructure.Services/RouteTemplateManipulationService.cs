@@ -59,8 +59,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
         protected SessionHeader GetSessionHeader()
         {
             UserSession userSession = _container.Resolve<UserSession>();
-            SessionHeader sessionHeader = new SessionHeader() { SessionGuid = userSession.Guid };
-            return sessionHeader;
+            return new SessionHeader() { SessionGuid = userSession.Guid };
         }
 
         protected RegionContext GetRegionContext()

@@ -485,8 +485,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
             }
 
             //Get unassigned
-            var unassigned = recurringOrders.Where(ro => ro.State == OrderState.Unassigned).ToList();
-            return unassigned;
+            return recurringOrders.Where(ro => ro.State == OrderState.Unassigned).ToList();
         }
 
         #endregion

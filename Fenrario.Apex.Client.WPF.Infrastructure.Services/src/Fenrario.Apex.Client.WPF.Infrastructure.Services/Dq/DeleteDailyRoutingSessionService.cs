@@ -123,8 +123,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 
         protected new SessionHeader GetSessionHeader()
         {
-            var header = new SessionHeader { SessionGuid = _container.Resolve<UserSession>().Guid };
-            return header;
+            return new SessionHeader { SessionGuid = _container.Resolve<UserSession>().Guid };
         }
     }
 }

@@ -1019,8 +1019,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 			preferenceValue.PersistableDataXML = SerializeHelper.ToDataContractXml(persistableData);
 
 			string serializedValue = SerializeHelper.ToDataContractXml(preferenceValue);
-			byte[] compressedValue = CompressionTool.Compress(Encoding.UTF8.GetBytes(serializedValue));
-			return compressedValue;
+			return CompressionTool.Compress(Encoding.UTF8.GetBytes(serializedValue));
 		}
 
 		private ServerPersistableData DecompressAndDeserialize(byte[] value)

@@ -132,8 +132,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                 PropertyOptions = ManifestPropertyOptionsTool.TerritoriesWithAllProperties
             };
 
-            var result = Retrieve(options, info);
-            return result;
+            return Retrieve(options, info);
         }
 
 

@@ -124,7 +124,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Passes.Controls
             var editor = sender as TextEdit;
             if (editor != null)
             {
-                this.Dispatcher.BeginInvoke((Action)editor.SelectAll);
+                this.Dispatcher.BeginInvoke(editor.SelectAll);
             }
         }
         #endregion Event Handlers

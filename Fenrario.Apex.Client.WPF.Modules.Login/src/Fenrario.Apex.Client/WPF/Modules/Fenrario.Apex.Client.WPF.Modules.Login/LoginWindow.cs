@@ -31,7 +31,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Login
             Padding = new Thickness(-2, 0, -2, -2);
             Content = view;
             _view = view;
-            Title = ((BaseViewModel)_view.ViewModel).TitleInfo.Title;
+            Title = _view.ViewModel.TitleInfo.Title;
 
             Closing += ClosingHandler;
             KeyDown += KeyDownHandler;
@@ -51,7 +51,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Login
 
         private void ClosingHandler(object sender, CancelEventArgs e)
         {
-            ((BaseView)_view).Close();
+            _view.Close();
             Application.Current.Shutdown();
         }
 

@@ -309,12 +309,12 @@ namespace Fenrario.Base.DynamicLinq
 
         private Expression And(Aqe.IAndExpression queryExpression)
         {
-            return this.Composite((Aqe.ICompositeExpression)queryExpression, Expression.AndAlso);
+            return this.Composite(queryExpression, Expression.AndAlso);
         }
 
         private Expression Or(Aqe.IOrExpression queryExpression)
         {
-            return this.Composite((Aqe.ICompositeExpression)queryExpression, Expression.OrElse);
+            return this.Composite(queryExpression, Expression.OrElse);
         }
 
         private Expression Not(Aqe.INotExpression queryExpression)

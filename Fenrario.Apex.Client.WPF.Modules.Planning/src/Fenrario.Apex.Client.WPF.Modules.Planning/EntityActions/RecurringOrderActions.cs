@@ -203,16 +203,16 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.EntityActions
             if (activeView is PlanningManifestView planningView)
             {
                 _statusService.SelectView(planningView);
-                _statusService.ChangeStatusForView(planningView.ViewModel as IBaseViewModel, ProjectResources.DeleteRecurringOrderInBatchesCaption);
-                _statusService.StartProgressForView(planningView.ViewModel as IBaseViewModel, false);
+                _statusService.ChangeStatusForView(planningView.ViewModel, ProjectResources.DeleteRecurringOrderInBatchesCaption);
+                _statusService.StartProgressForView(planningView.ViewModel, false);
                 return true;
             }
 
             if (activeView is EntityListView<RecurringOrder> listView)
             {
                 _statusService.SelectView(listView);
-                _statusService.ChangeStatusForView(listView.ViewModel as IBaseViewModel, ProjectResources.DeleteRecurringOrderInBatchesCaption);
-                _statusService.StartProgressForView(listView.ViewModel as IBaseViewModel, false);
+                _statusService.ChangeStatusForView(listView.ViewModel, ProjectResources.DeleteRecurringOrderInBatchesCaption);
+                _statusService.StartProgressForView(listView.ViewModel, false);
                 return true;
             }
 
@@ -227,12 +227,12 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.EntityActions
 
             if (activeView is PlanningManifestView planningView)
             {
-                _statusService.EndProgressForView(planningView.ViewModel as IBaseViewModel);
+                _statusService.EndProgressForView(planningView.ViewModel);
                 _statusService.ChangeStatusForView(planningView, string.Empty);
             }
             else if (activeView is EntityListView<RecurringOrder> listView)
             {
-                _statusService.EndProgressForView(listView.ViewModel as IBaseViewModel);
+                _statusService.EndProgressForView(listView.ViewModel);
                 _statusService.ChangeStatusForView(listView, string.Empty);
             }
         }

@@ -30,12 +30,12 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.Tools
 
         protected override void ExportItemsExecute()
         {
-            ExportItemsExecute(((RoutingSession)PlanningSessionContext.Current.Session).Description);
+            ExportItemsExecute(PlanningSessionContext.Current.Session.Description);
         }
 
         protected override void ExportSelectedItemsExecute()
         {
-            ExportSelectedItemsExecute(((RoutingSession)PlanningSessionContext.Current.Session).Description);
+            ExportSelectedItemsExecute(PlanningSessionContext.Current.Session.Description);
         }
 
         protected override List<RecurringOrder> RetrieveEntities(EntityListViewExporterWorkArgs<RecurringOrder> args, ApplicationBackgroundWorker worker)
@@ -46,7 +46,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.Tools
             var listView = args.EntityListView;
             List<RecurringOrder> allEntities = null;
             listView.Dispatcher.Invoke(DispatcherPriority.Normal,
-            (System.Action)(() => { allEntities = new List<RecurringOrder>(listView.ViewModel.GetEntities()); }));
+            () => { allEntities = new List<RecurringOrder>(listView.ViewModel.GetEntities()); });
             return allEntities;
         }
     }

@@ -49,7 +49,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
                                                  ICustomLogger logger,
                                                  IProgressBarViewModel progressBarViewModel) :
                                                     base(container,
-                          (IEntityDataService<RecurringOrder>)dataService, descriptorList, userMessageService, logger)
+                          dataService, descriptorList, userMessageService, logger)
         {
             _container = container;
             _eventAggregator = eventAggregator;

@@ -22,8 +22,8 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.Views
             this.RecurringOrdersControl.Content = entityListView;
             this.ViewModel = viewModel;
             this.ViewModel.RecurringOrdersViewModel = entityListViewModel;
-            ((GridControl)this.AccountsGrid).SelectionChanged += this.AccountsGridSelectionChanged;
-            ((GridControl)this.TerritoriesGrid).SelectionChanged += this.TerritoriesGridSelectionChanged;
+            this.AccountsGrid.SelectionChanged += this.AccountsGridSelectionChanged;
+            this.TerritoriesGrid.SelectionChanged += this.TerritoriesGridSelectionChanged;
         }
 
         public TransferSessionAdvancedViewModel ViewModel
@@ -38,7 +38,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.Views
         public void TerritoriesGridSelectionChanged(object sender, GridSelectionChangedEventArgs eventArgs)
         {
             this.ViewModel.SelectedTerritoriesCollection.Clear();
-            foreach (Territory entity in ((DataControlBase)this.TerritoriesGrid).SelectedItems)
+            foreach (Territory entity in this.TerritoriesGrid.SelectedItems)
             {
                 this.ViewModel.SelectedTerritoriesCollection.Add(entity);
             }            
@@ -47,7 +47,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.Views
         public void AccountsGridSelectionChanged(object sender, GridSelectionChangedEventArgs eventArgs)
         {
             this.ViewModel.SelectedAccountsCollection.Clear();
-            foreach (Account entity in ((DataControlBase)this.AccountsGrid).SelectedItems)
+            foreach (Account entity in this.AccountsGrid.SelectedItems)
             {
                 this.ViewModel.SelectedAccountsCollection.Add(entity);
             }

@@ -17,7 +17,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.Views
         {
             this.InitializeComponent();
             EntityListView<StrategicRoutingSession> entityListView = container.Resolve<EntityListView<StrategicRoutingSession>>(_destination);
-            ((IEntityListViewModel)entityListView.ViewModel).AllowExport = false;
+            entityListView.ViewModel.AllowExport = false;
             entityListView.ViewModel.AllowOpenSelectedItems = false;
             this.DestinationSessionsControl.Content = entityListView;
             viewModel.DestinationSessionsViewModel = entityListView.ViewModel;
@@ -36,7 +36,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.Views
         public void TerritoriesGridSelectionChanged(object sender, GridSelectionChangedEventArgs eventArgs)
         {
             this.ViewModel.SelectedTerritoriesCollection.Clear();
-            foreach (Territory entity in ((DataControlBase)this.TerritoriesGrid).SelectedItems)
+            foreach (Territory entity in this.TerritoriesGrid.SelectedItems)
             {
                 this.ViewModel.SelectedTerritoriesCollection.Add(entity);
             }

@@ -44,7 +44,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
         /// <returns>The first failing validation result, or the base result.</returns>
         public override ValidationResult Validate()
         {
-            var cycleWeeksLast = ((RoutingSession)ModelCopy.Session).NumberOfTimeUnits;
+            var cycleWeeksLast = ModelCopy.Session.NumberOfTimeUnits;
             AnchorWeeksRangeValidator.MaxValue = cycleWeeksLast - 1;
             PreviousWeekValidator.MaxValue = cycleWeeksLast;
 

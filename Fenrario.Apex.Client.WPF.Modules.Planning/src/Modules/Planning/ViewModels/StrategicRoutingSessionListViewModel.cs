@@ -123,7 +123,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
             openViewCommand.ViewType = typeof(PlanningManifestView);
             openViewCommand.OpenViewParameter = FocusedItem;
             openViewCommand.TargetRegionName = "WorkspaceRegion";
-            ((ICommand)openViewCommand).Execute(null);
+            openViewCommand.Execute(null);
         }
 
         protected override bool OpenSelectedItemCanExecute()

@@ -77,7 +77,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
                 return new CreateTerritoriesTargetValues();
             }
 
-            var NumberOfTimeUnits = ((RoutingSession)PlanningSessionContext.Current.Session).NumberOfTimeUnits;
+            var NumberOfTimeUnits = PlanningSessionContext.Current.Session.NumberOfTimeUnits;
 
             if (SelectedRecurringOrders.Any())
             {

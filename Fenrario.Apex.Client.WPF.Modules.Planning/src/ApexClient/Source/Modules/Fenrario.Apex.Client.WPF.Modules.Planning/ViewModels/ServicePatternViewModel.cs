@@ -26,7 +26,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
         public ServicePatternViewModel(SingleRegionContext regionContext, IEntityCache<ServicePattern> entityCache)
         {
             _entityCache = entityCache;
-            _businessUnitEntityKey = ((RegionContext)regionContext).BusinessUnitEntityKey.Value;
+            _businessUnitEntityKey = regionContext.BusinessUnitEntityKey.Value;
             AutoGeneratePercentsCommand = new DelegateCommand(AutoGeneratePercentsExecute);
             LockPercentCommand = new DelegateCommand<DayInfo>(LockPercentExecute);
             ResetDayInfo();

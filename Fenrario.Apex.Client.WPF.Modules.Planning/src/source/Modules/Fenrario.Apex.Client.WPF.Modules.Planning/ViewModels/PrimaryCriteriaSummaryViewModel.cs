@@ -65,9 +65,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
 
             parameters.IgnoreConstraints = _ignoreFlags;
 
-            var result = _territoryCreationService.CalculateCreateTerritoriesValuesForPass(parameters, this.SelectedRecurringOrders.Select(r => r.DomainInstance));
-
-            return result;
+            return _territoryCreationService.CalculateCreateTerritoriesValuesForPass(parameters, this.SelectedRecurringOrders.Select(r => r.DomainInstance));
         }
 
         protected override CreateTerritoriesTargetValues Calculate()

@@ -587,9 +587,7 @@ namespace Fenrario.Base.DynamicLinq
 
             _logger.DebugFormat("Converting Expression from using {0}.{1} to using {0}.{2}",
                 propertyInfo.ReflectedType.Name, propertyInfo.Name, localPropName);
-            var result = Expression.Property(this._sourceItem, localProperty.Name);
-
-            return result;
+            return Expression.Property(this._sourceItem, localProperty.Name);
         }
 
         #endregion

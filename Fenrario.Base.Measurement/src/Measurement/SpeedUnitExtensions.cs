@@ -48,8 +48,7 @@ namespace Fenrario.Base.Measurement
             if (fromUnit == toUnit)
                 return value;
             var i = value * toUnit.GetScale();
-            var j = i / fromUnit.GetScale();
-            return j;
+            return i / fromUnit.GetScale();
         }
 
         /// <summary>

@@ -159,9 +159,7 @@ namespace Fenrario.Base.MindTouch
 
             var response = await CallApi(userJwt, Method.Get);
 
-            var id = string.IsNullOrEmpty(response) ? (int?)null : ExtractIdFromJwt(response);
-
-            return id;
+            return string.IsNullOrEmpty(response) ? (int?)null : ExtractIdFromJwt(response);
         }
 
         /// <summary>

@@ -123,8 +123,7 @@ namespace Fenrario.Base.Persistence
                         serializer = new DataContractSerializer(type);
                     }
 
-                    T result = (T)serializer.ReadObject(streamReader);
-                    return result;
+                    return (T)serializer.ReadObject(streamReader);
                 }
             }
         }
@@ -252,8 +251,7 @@ namespace Fenrario.Base.Persistence
                 using (XmlReader streamReader = XmlReader.Create(stringReader, new XmlReaderSettingsProvider().Settings))
                 {
                     XmlSerializer serializer = new XmlSerializer(type);
-                    T result = (T)serializer.Deserialize(streamReader);
-                    return result;
+                    return (T)serializer.Deserialize(streamReader);
                 }
             }
 

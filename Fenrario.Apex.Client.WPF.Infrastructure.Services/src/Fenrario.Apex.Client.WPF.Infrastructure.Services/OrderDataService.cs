@@ -180,7 +180,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
         //changes to the items are not passed to the base class method successfully, which causes save errors because the wrong
         //'Action' property is used. To fix this, we will use a list of copies of the items that we know will maintain correct 'Action' values.
         var clientItems = items.Select(clientOrder => new Order(clientOrder) { Action = clientOrder.Action }).ToList();
-        return Save(clientItems, (List<OrderSpec>)null, savePropertyOptions);
+        return Save(clientItems, null, savePropertyOptions);
       }
 
       var orderSpecs = new List<OrderSpec>();
@@ -193,16 +193,14 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
     {
       var sessionHeader = GetSessionHeader();
       var regionContext = RegionContext;
-      var request = new SaveOrdersRequest(sessionHeader, regionContext, items.ToArray(), options);
-      return request;
+      return new SaveOrdersRequest(sessionHeader, regionContext, items.ToArray(), options);
     }
 
     protected SaveSplitOrdersRequest CreateSaveSplitOrdersRequest(SaveOptions options, List<OrderSpec> items)
     {
       var sessionHeader = GetSessionHeader();
       var regionContext = RegionContext;
-      var request = new SaveSplitOrdersRequest(sessionHeader, regionContext, items.ToArray(), options);
-      return request;
+      return new SaveSplitOrdersRequest(sessionHeader, regionContext, items.ToArray(), options);
     }
 
     private void AddPrimaryTaskExpression(SimpleExpressionBase expression, bool isPrimary = true)

@@ -309,12 +309,12 @@ namespace Fenrario.Base.DynamicLinq
 
         private Expression And(Aqe.IAndExpression queryExpression)
         {
-            return this.Composite((Aqe.ICompositeExpression)queryExpression, Expression.AndAlso);
+            return this.Composite(queryExpression, Expression.AndAlso);
         }
 
         private Expression Or(Aqe.IOrExpression queryExpression)
         {
-            return this.Composite((Aqe.ICompositeExpression)queryExpression, Expression.OrElse);
+            return this.Composite(queryExpression, Expression.OrElse);
         }
 
         private Expression Not(Aqe.INotExpression queryExpression)
@@ -587,9 +587,7 @@ namespace Fenrario.Base.DynamicLinq
 
             _logger.DebugFormat("Converting Expression from using {0}.{1} to using {0}.{2}",
                 propertyInfo.ReflectedType.Name, propertyInfo.Name, localPropName);
-            var result = Expression.Property(this._sourceItem, localProperty.Name);
-
-            return result;
+            return Expression.Property(this._sourceItem, localProperty.Name);
         }
 
         #endregion

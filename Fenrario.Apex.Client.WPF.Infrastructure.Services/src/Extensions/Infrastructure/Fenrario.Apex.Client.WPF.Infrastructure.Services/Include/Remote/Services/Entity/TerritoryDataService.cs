@@ -74,7 +74,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
             List<TerritorySet>sets = new List<TerritorySet>();
             var set = new TerritorySet
             {
-                EntityKey = (long)0,
+                EntityKey = 0,
                 Territories = territories
             };
             sets.Add(set);
@@ -132,8 +132,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                 PropertyOptions = ManifestPropertyOptionsTool.TerritoriesWithAllProperties
             };
 
-            var result = Retrieve(options, info);
-            return result;
+            return Retrieve(options, info);
         }
 
 

@@ -445,6 +445,7 @@ namespace Fenrario.Base.Persistence
             }
 
             var formatter = new BinaryFormatter();
+            formatter.Binder = new ExpectedTypesBinder(typeof(T));
             return (T)formatter.Deserialize(stream);
         }
 
@@ -474,6 +475,58 @@ namespace Fenrario.Base.Persistence
             return methodToInvoke.MakeGenericMethod(genericParameterType).Invoke(classInstance, parameters);
         }
 
+        /// <summary>
+        /// Lets the binary serializer build only the types that the expected type holds in its serialized fields.
+        /// </summary>
+        private sealed class ExpectedTypesBinder : SerializationBinder
+        {
+            private readonly HashSet<Type> _expectedTypes = new HashSet<Type>();
+
+            public ExpectedTypesBinder(Type type)
+            {
+                AddExpectedType(type);
+            }
+
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type type = Type.GetType(typeName + ", " + assemblyName, false);
+                if (type == null || !_expectedTypes.Contains(type))
+                {
+                    throw new SerializationException("Type " + typeName + " is not expected in the serialized data.");
+                }
+
+                return type;
+            }
+
+            private void AddExpectedType(Type type)
+            {
+                if (!_expectedTypes.Add(type))
+                {
+                    return;
+                }
+
+                if (type.HasElementType)
+                {
+                    AddExpectedType(type.GetElementType());
+                }
+
+                foreach (Type argument in type.GetGenericArguments())
+                {
+                    AddExpectedType(argument);
+                }
+
+                for (Type declaringType = type; declaringType != null; declaringType = declaringType.BaseType)
+                {
+                    foreach (FieldInfo field in declaringType.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                    {
+                        if (!field.IsNotSerialized)
+                        {
+                            AddExpectedType(field.FieldType);
+                        }
+                    }
+                }
+            }
+        }
 
     }
 

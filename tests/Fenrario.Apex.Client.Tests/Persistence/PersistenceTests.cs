@@ -90,6 +90,15 @@ namespace Fenrario.Apex.Client.Tests.Persistence
 			Assert.Equal(5, LocalPersistableObject.Retrieve<RouteSettings>(path).Zoom);
 		}
 
+		[Fact]
+		public void BinaryDataIsReadOnlyAsTheTypesItIsExpectedToHold()
+		{
+			var data = SerializeHelper.ToBinary(new List<Plain> { new Plain { Name = "depot" } });
+
+			Assert.Equal("depot", SerializeHelper.FromBinary<List<Plain>>(data)[0].Name);
+			Assert.Throws<SerializationException>(() => SerializeHelper.FromBinary<Plain>(data));
+		}
+
 		public void Dispose() => Directory.Delete(_directory, true);
 	}
 }

@@ -17,11 +17,22 @@ namespace Fenrario.Apex.Client.Tests.CommonCore
 			var item = new ExportItem();
 			item.Parents.Add(new ExportProperty(null, "O1"));
 			item.Parents.Add(new ExportProperty(null, "Ring twice\nthen wait"));
-			var writer = new CsvWriter(null);
+			var writer = new CsvWriter(new EntityExportFileTemplate { Delimiter = ',' });
 
 			writer.AddItem(item);
 
 			Assert.Equal("O1,\"Ring twice\nthen wait\"" + Environment.NewLine, writer.Write(out _));
+		}
+
+		[Fact]
+		public void TheSerializerSeparatesValuesByTheTemplatesDelimiter()
+		{
+			var item = new ExportItem();
+			item.Parents.Add(new ExportProperty(null, "O1"));
+			item.Parents.Add(new ExportProperty(null, "North"));
+			var serializer = new ExportSerializer<Order>(new EntityExportFileTemplate { Delimiter = ';', ExportFileType = TransferExportFileTypeDto.CSV });
+
+			Assert.Equal("O1;North" + Environment.NewLine, serializer.Write(new[] { item }, out _, null));
 		}
 
 		[Fact]

@@ -21,7 +21,7 @@ namespace Fenrario.Apex.Client.Common.Core.Tools.Export.Writers
         /// </summary>
         /// <param name="template">The template to export this file</param>
         public CsvWriter(IEntityExportFileTemplate template)
-            : this(template, ',')
+            : this(template, template.Delimiter)
         {}
 
         /// <summary>

@@ -88,11 +88,11 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         [OptionalField]
         private bool SessionDescriptionField;
         [OptionalField]
-        private string Size1AliasField;
+        private bool Size1AliasField;
         [OptionalField]
-        private string Size2AliasField;
+        private bool Size2AliasField;
         [OptionalField]
-        private string Size3AliasField;
+        private bool Size3AliasField;
         [OptionalField]
         private bool SourceField;
         [OptionalField]
@@ -114,9 +114,9 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         [OptionalField]
         private bool WorkerTypeCreatedInRegionIdentifierField;
         [OptionalField]
-        private string WorkerTypeDescriptionField;
+        private bool WorkerTypeDescriptionField;
         [OptionalField]
-        private string WorkerTypeIdentifierField;
+        private bool WorkerTypeIdentifierField;
 
         [DataMember]
         public bool Description
@@ -385,21 +385,21 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         }
 
         [DataMember]
-        public string Size1Alias
+        public bool Size1Alias
         {
             get { return Size1AliasField; }
             set { Size1AliasField = value; }
         }
 
         [DataMember]
-        public string Size2Alias
+        public bool Size2Alias
         {
             get { return Size2AliasField; }
             set { Size2AliasField = value; }
         }
 
         [DataMember]
-        public string Size3Alias
+        public bool Size3Alias
         {
             get { return Size3AliasField; }
             set { Size3AliasField = value; }
@@ -476,14 +476,14 @@ namespace Fenrario.Apex.Client.Common.Core.Models
         }
 
         [DataMember]
-        public string WorkerTypeDescription
+        public bool WorkerTypeDescription
         {
             get { return WorkerTypeDescriptionField; }
             set { WorkerTypeDescriptionField = value; }
         }
 
         [DataMember]
-        public string WorkerTypeIdentifier
+        public bool WorkerTypeIdentifier
         {
             get { return WorkerTypeIdentifierField; }
             set { WorkerTypeIdentifierField = value; }

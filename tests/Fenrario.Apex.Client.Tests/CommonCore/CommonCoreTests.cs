@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Core.Tools;
+using Fenrario.Base.Persistence;
 using Xunit;
 
 namespace Fenrario.Apex.Client.Tests.CommonCore
@@ -72,6 +73,15 @@ namespace Fenrario.Apex.Client.Tests.CommonCore
 			Assert.NotNull(options.TasksOptions);
 			Assert.False(options.TasksOptions.LineItems);
 			Assert.False(options.LineItems);
+		}
+
+		[Fact]
+		public void StagedRouteOptionsAreSentAsFlags()
+		{
+			var xml = SerializeHelper.ToDataContractXml(new StagedRoutePropertyOptions());
+
+			Assert.Contains("<Size1Alias>false</Size1Alias>", xml);
+			Assert.Contains("<WorkerTypeIdentifier>false</WorkerTypeIdentifier>", xml);
 		}
 	}
 

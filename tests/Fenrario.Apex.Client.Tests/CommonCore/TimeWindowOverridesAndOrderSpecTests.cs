@@ -77,5 +77,14 @@ namespace Fenrario.Apex.Client.Tests.CommonCore
 
 			Assert.IsType<DeliveryTaskSpec>(spec.TaskSpec);
 		}
+
+		[Fact]
+		public void AnOrderWithNoPriorityAndNoPrimaryTaskHasTheDefaultPriority()
+		{
+			var priority = new Order().WrappedPriority;
+
+			Assert.Equal(0, priority.Priority);
+			Assert.False(priority.IsOverride);
+		}
 	}
 }

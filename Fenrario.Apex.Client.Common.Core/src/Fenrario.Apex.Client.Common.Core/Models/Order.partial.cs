@@ -216,7 +216,7 @@ namespace Fenrario.Apex.Client.Common.Core.Models
 					return new PriorityWrapper(Priority.Value, HasPriorityOverride);
 
 				// Generate a temp priority object that draws on the PrimaryTask if the client has not modified this order at all
-				return new PriorityWrapper(this.PrimaryTask.LocationPriority, false);
+				return this.PrimaryTask == null ? new PriorityWrapper() : new PriorityWrapper(this.PrimaryTask.LocationPriority, false);
 			}
 		}
 

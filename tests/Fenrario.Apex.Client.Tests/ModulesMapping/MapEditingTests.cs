@@ -257,6 +257,17 @@ namespace Fenrario.Apex.Client.Tests.ModulesMapping
 		}
 
 		[Fact]
+		public void AnEmptyHistoricalSpeedKeepsTheSpeedAndUnitItHad()
+		{
+			var speed = new NetworkArcWeeklyTravelSpeedViewModel { SpeedUnit = SpeedUnit.KilometersPerHour, SpeedEnabled = true };
+			var travelSpeed = new NetworkArcWeeklyTravelSpeed { Speed = new Speed(30, SpeedUnit.MilesPerHour) };
+
+			speed.PrepareItem(ref travelSpeed);
+
+			Assert.Equal(new Speed(30, SpeedUnit.MilesPerHour), travelSpeed.Speed);
+		}
+
+		[Fact]
 		public void ATollForSomeAxlesOrMoreIsAMinimumAxleCount()
 		{
 			// The toll editor's rule needs none of its map: it is asked of a bare instance.

@@ -95,11 +95,10 @@ namespace Fenrario.Apex.Client.WPF.Modules.Mapping.ViewModels
         {
             if (SpeedEnabled && Speed != null)
             {
-                travelSpeed.Speed = new Speed { Value = Speed.Value } ;
+                travelSpeed.Speed = new Speed(Speed.Value, SpeedUnit);
             }
             travelSpeed.TimePeriod = _timePeriodViewModel.DailyTimePeriod;
             travelSpeed.TimePeriod.DaysOfWeek = Value;
-            travelSpeed.Speed = new Speed(travelSpeed.Speed.Value, SpeedUnit);
             travelSpeed.IsProvided = IsProvided;
             return travelSpeed;
         }

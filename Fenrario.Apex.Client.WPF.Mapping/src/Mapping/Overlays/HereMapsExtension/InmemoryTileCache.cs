@@ -29,16 +29,16 @@ namespace Fenrario.Apex.Client.WPF.Mapping.Overlays.HereMapsExtension
 
                 //cache identified image raw data
                 cachedTiles[id] = imageBuffer;
-            }
 
-            //delete the oldest tiles if cache reach its max capacity.
-            while (cachedTileIds.Count > cacheTileCapacity)
-            {
-                //extract the oldest tile id
-                string oldestTileId = cachedTileIds.Dequeue();
-                if (!string.IsNullOrEmpty(id) && cachedTiles.ContainsKey(oldestTileId))
+                //delete the oldest tiles if cache reach its max capacity.
+                while (cachedTileIds.Count > cacheTileCapacity)
                 {
-                    cachedTiles.Remove(oldestTileId);
+                    //extract the oldest tile id
+                    string oldestTileId = cachedTileIds.Dequeue();
+                    if (!string.IsNullOrEmpty(id) && cachedTiles.ContainsKey(oldestTileId))
+                    {
+                        cachedTiles.Remove(oldestTileId);
+                    }
                 }
             }
         }

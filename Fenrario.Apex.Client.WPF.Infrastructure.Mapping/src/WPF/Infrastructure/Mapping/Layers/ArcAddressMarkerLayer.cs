@@ -63,13 +63,13 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Layers
 
                     return segment.From.ShiftBy(_addressGeocodeDistance, segment.GetBearing() + 90);
                 }
-                case AddressRangeMarker.LeftEndAddress:
+                case AddressRangeMarker.RightStartAddress:
                 {
                     Segment segment = GetFirstSegment(arc.ShapePoints.ToSpatial());
 
                     return segment.From.ShiftBy(_addressGeocodeDistance, segment.GetBearing() - 90);
                 }
-                case AddressRangeMarker.RightStartAddress:
+                case AddressRangeMarker.LeftEndAddress:
                 {
                     Segment segment = GetLastSegment(arc.ShapePoints.ToSpatial());
 

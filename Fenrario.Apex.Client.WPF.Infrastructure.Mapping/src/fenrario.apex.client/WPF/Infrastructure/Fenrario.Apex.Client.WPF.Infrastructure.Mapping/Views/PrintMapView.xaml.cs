@@ -235,7 +235,6 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Views
                 _link.DetailTemplate = printContentTemplate;
                 _link.PageFooterTemplate = (DataTemplate)Application.Current.TryFindResource("mapPageFooterTemplate");
                 _link.Margins = new Margins(50,50,50,50);
-                _link.CreateDocument(false);
                 _link.CreateDetail += CreateDetail;
 
                 if (ViewModel.PageOrientation == PageOrientation.Landscape)
@@ -252,6 +251,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Views
                                         _link.Margins, _link.MinMargins, _link.PaperKind, pageSize, _link.Landscape));
                 }
 
+                _link.CreateDocument(false);
 
                 _content = new DocumentPreviewControl();
                 _content.SetValue(Grid.IsSharedSizeScopeProperty, true);

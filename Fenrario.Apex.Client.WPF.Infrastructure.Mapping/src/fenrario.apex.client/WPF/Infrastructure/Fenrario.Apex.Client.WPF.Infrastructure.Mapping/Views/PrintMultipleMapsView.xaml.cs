@@ -376,7 +376,6 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Views
 
             link.CreateDetail += (sender, e) => e.Data = printMapViewModels[e.DetailIndex];
             link.PrintingSystem.StartPrint += PrintingSystem_StartPrint;
-            link.CreateDocument();
 
             if (ViewModel.PageOrientation == PageOrientation.Landscape)
             {
@@ -392,6 +391,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Mapping.Views
                 link.PrintingSystem.PageSettings.Assign(new DevExpress.XtraPrinting.Native.PageData(link.Margins, link.MinMargins, link.PaperKind, ps, false));
             }
 
+            link.CreateDocument();
 
             switch (printMode)
             {

@@ -25,6 +25,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels {
 				base.Populate(report);
 			}
 			VarianceOnly = Convert.ToBoolean(GetParameterValue(_optionIdVarianceOnly));
+			ShowLineItems = Convert.ToBoolean(GetParameterValue(_optionsIdShowLineItems));
 			ReportFormat = report.ExecuteParameters.OutputFormat;
 		}
 

@@ -1,10 +1,14 @@
+using System.Runtime.CompilerServices;
 using Fenrario.Apex.Client.Common.Core.Models;
+using Fenrario.Apex.Client.Common.Core.Interfaces;
 using Fenrario.Apex.Client.Common.Foundation;
+using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using Fenrario.Apex.Client.Tests.InfrastructureCore;
 using Fenrario.Apex.Client.Tests.InfrastructureServices;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels;
 using Unity;
+using Unity.Resolution;
 using Xunit;
 
 namespace Fenrario.Apex.Client.Tests.Reporting
@@ -152,6 +156,35 @@ namespace Fenrario.Apex.Client.Tests.Reporting
 			Dictionary<string, object> sent = SentParameters(criteria);
 			Assert.Equal(true, sent["Option_Late"]);
 			Assert.Equal(new[] { "Option_Late", "Option_Count", "Option_Cost", "Option_Note", "Option_Day" }, sent.Keys);
+		}
+
+		[Fact]
+		public void ASavedReportBringsBackItsChosenServiceLocationAndLineItemOption()
+		{
+			IUnityContainer container = UnityLocator.NewContainer();
+			container.RegisterType<ICustomLogger, CustomLogger>();
+			var location = (ServiceLocation)RuntimeHelpers.GetUninitializedObject(typeof(ServiceLocation));
+			location.EntityKey = 31;
+			ServiceDouble<IEntityDataService<ServiceLocation>>.Create(out var locationService).Answer = (method, args) => (long)args[0] == 31 ? location : null;
+			container.RegisterInstance(locationService);
+			var businessUnit = (BusinessUnit)RuntimeHelpers.GetUninitializedObject(typeof(BusinessUnit));
+			businessUnit.UseLineItems = true;
+			ServiceDouble<IEntityCache<BusinessUnit>>.Create(out var businessUnits).Answer = (method, args) => businessUnit;
+			container.RegisterInstance(businessUnits);
+			container.RegisterInstance(new SingleRegionContext { BusinessUnitEntityKey = 3 });
+			Report report = NewReport(Report.ReportType.LocationDeliveryDetail, Report.ReportCriteriaType.DateRange, null);
+			report.ExecuteParameters.Parameters = new[] { new ReportParameter { Name = "Option_Location", Value = 31L }, new ReportParameter { Name = "Option_Show_Lineitem_Info", Value = true } };
+
+			var criteria = container.Resolve<LocationDeliveryDetailViewModel>(new ParameterOverride("parameterDefinitions", report.ParameterDefinitions), new ParameterOverride("report", report));
+			criteria.Populate(report);
+			Assert.Equal(31L, criteria.ServiceLocation?.EntityKey);
+			Assert.Equal(31L, SentParameters(criteria)["Option_Location"]);
+
+			// The delivery detail view model is the module's own; it is had as the module registers it.
+			Type deliveryDetail = typeof(BaseReportViewModel).Assembly.GetType("Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels.DeliveryDetailViewModel");
+			var delivery = (BaseReportViewModel)container.Resolve(deliveryDetail, new ParameterOverride("parameterDefinitions", report.ParameterDefinitions), new ParameterOverride("report", report));
+			delivery.Populate(report);
+			Assert.Equal(true, SentParameters(delivery)["Option_Show_Lineitem_Info"]);
 		}
 	}
 }

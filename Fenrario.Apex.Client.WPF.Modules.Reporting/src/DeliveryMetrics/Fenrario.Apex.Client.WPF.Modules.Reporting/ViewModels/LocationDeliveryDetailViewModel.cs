@@ -1,5 +1,6 @@
 using Fenrario.Apex.Client.Common.Core.Models;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
+using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using System;
 
 namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels
@@ -12,10 +13,12 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels
         private bool _useActualData;
         private ServiceLocation _serviceLocation;
         private string _serviceLocationLookupText;
+        private readonly IEntityDataService<ServiceLocation> _serviceLocationDataService;
 
-        public LocationDeliveryDetailViewModel(ICustomLogger logger, ReportParameterDefinition[] parameterDefinitions, Report report)
+        public LocationDeliveryDetailViewModel(ICustomLogger logger, ReportParameterDefinition[] parameterDefinitions, Report report, IEntityDataService<ServiceLocation> serviceLocationDataService)
             : base(logger, report, parameterDefinitions)
         {
+            _serviceLocationDataService = serviceLocationDataService;
             UseActualData = true;
         }
 
@@ -69,6 +72,8 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels
             }
 
             UseActualData = Convert.ToBoolean(GetParameterValue(_optionIdUseActualData));
+            object serviceLocationKey = GetParameterValue(_optionIdServiceLocation);
+            ServiceLocation = serviceLocationKey != null ? _serviceLocationDataService.RetrieveEntityByKey(Convert.ToInt64(serviceLocationKey)) : null;
             ReportFormat = report.ExecuteParameters.OutputFormat;
         }
     }

@@ -79,6 +79,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels
                 base.Populate(report);
             }
 
+            CustomForm = CustomFormOptions.FirstOrDefault(kvp => kvp.Value == System.Convert.ToInt64(GetParameterValue(_optionIdCustomForm)));
             ReportFormat = report.ExecuteParameters.OutputFormat;
         }
 

@@ -131,6 +131,12 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels
                 base.Populate(report);
             }
 
+            if (GroupByOptions != null)
+            {
+                GroupBy = GroupByOptions.FirstOrDefault(kvp => kvp.Value == Convert.ToInt32(GetParameterValue(_optionIdGroupBy)));
+            }
+
+            CustomForm = CustomFormOptions.FirstOrDefault(kvp => kvp.Value == Convert.ToInt64(GetParameterValue(_optionIdCustomForm)));
             ReportFormat = report.ExecuteParameters.OutputFormat;
         }
 

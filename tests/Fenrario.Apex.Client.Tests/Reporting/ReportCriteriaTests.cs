@@ -186,5 +186,27 @@ namespace Fenrario.Apex.Client.Tests.Reporting
 			delivery.Populate(report);
 			Assert.Equal(true, SentParameters(delivery)["Option_Show_Lineitem_Info"]);
 		}
+
+		[Fact]
+		public void ASavedCustomFormReportBringsBackItsChosenFormAndGrouping()
+		{
+			UnityLocator.NewContainer();
+			ServiceDouble<IEntityDataService<CustomForm>>.Create(out var formService).Answer = (method, args) => new List<CustomForm>
+			{
+				new CustomForm { EntityKey = 5, Identifier = "Check", Description = "Check" },
+				new CustomForm { EntityKey = 6, Identifier = "Survey", Description = "Survey" }
+			};
+			Report report = NewReport(Report.ReportType.CustomFormResults, Report.ReportCriteriaType.DateRange, null,
+				new ReportParameterDefinition { Name = "Option_GroupByField", AvailableValues = new[] { new ParameterValue { Description = "Driver", Value = 1 }, new ParameterValue { Description = "Location", Value = 2 } } });
+			report.ExecuteParameters.Parameters = new[] { new ReportParameter { Name = "Option_CustomForm", Value = 6L }, new ReportParameter { Name = "Option_GroupByField", Value = 2 } };
+
+			var detail = new CustomFormDetailViewModel(new CustomLogger(), formService, report.ParameterDefinitions, report);
+			detail.Populate(report);
+			Assert.Equal(6L, detail.CustomForm.Value);
+
+			var results = new CustomFormResultsViewModel(new CustomLogger(), formService, report.ParameterDefinitions, report);
+			results.Populate(report);
+			Assert.Equal((6L, 2), (results.CustomForm.Value, results.GroupBy.Value));
+		}
 	}
 }

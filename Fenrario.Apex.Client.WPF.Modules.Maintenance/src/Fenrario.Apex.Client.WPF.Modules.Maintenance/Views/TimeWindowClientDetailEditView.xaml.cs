@@ -23,8 +23,8 @@ namespace Fenrario.Apex.Client.WPF.Modules.Maintenance.Views
 		public TimeWindowClientDetailEditView(IEntityViewModel<TimeWindowClientDetail> viewModel)
 		{
 			InitializeComponent();
-			ViewModel = viewModel;
 			DataContextChanged += DataContextChangedHandler;
+			ViewModel = viewModel;
 		}
 
 		public IEntityViewModel<TimeWindowClientDetail> ViewModel

@@ -1,13 +1,16 @@
 using System.Collections.ObjectModel;
 using System.Globalization;
 using Fenrario.Apex.Client.Common.Core.Models;
+using Fenrario.Apex.Client.Common.Foundation;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityDescriptors;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.DataConverters;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels;
 using Unity;
+using Fenrario.Apex.Client.Tests.Dispatching;
 using Fenrario.Apex.Client.Tests.InfrastructureCore;
+using Fenrario.Apex.Client.Tests.InfrastructurePasses;
 using Xunit;
 
 namespace Fenrario.Apex.Client.Tests.InfrastructurePresentation
@@ -112,6 +115,34 @@ namespace Fenrario.Apex.Client.Tests.InfrastructurePresentation
 			Assert.Null(new MassEditViewDomainEntityConverter<Trailer>().Convert(none, typeof(object), "Description", Culture));
 			Assert.Empty((List<string>)new MassEditViewStringListConverter<Trailer>().Convert(none, typeof(object), Tuple.Create("Description", false), Culture));
 			Assert.Equal(string.Empty, new MassEditViewTimeSpanConverter<Trailer>().Convert(none, typeof(object), "Description", Culture));
+		}
+
+		/// <summary>The mass editor of the time windows, reverted without the editor's view.</summary>
+		private sealed class TimeWindowsRevert : TimeWindowClientDetailsMassEditControlViewModel
+		{
+			public TimeWindowsRevert(IUnityContainer container) : base(container, new CustomLogger()) { }
+
+			public void Revert(List<DomainEntity> originals, List<DomainEntity> copies) => RevertEntityDetails(originals, copies);
+		}
+
+		[Fact]
+		public void RevertingTheTimeWindowsOfTransferOrdersGivesTheCopiesTheOriginalOverridesBack()
+		{
+			NoImages.Install();
+			IUnityContainer container = UnityLocator.NewContainer();
+			container.RegisterInstance<IEntityDetailsMassEditorView<TimeWindowClientDetail>>(null);
+			container.RegisterInstance(new SingleRegionContext { RegionEntityKey = 1 });
+			container.RegisterInstance(PassEditors.Cache(new Region { EntityKey = 1, Defaults = new Region.DefaultSettings() }));
+			var revert = new TimeWindowsRevert(container)
+			{
+				EntityDetailPropertyDescriptor = new EntityPropertyDescriptor("pickup_time_window_client_detail_overrides", "PickupTimeWindowClientDetailOverrides", typeof(TransferOrder))
+			};
+			var original = new TransferOrder();
+			var copy = new TransferOrder();
+			copy.SetPickupTimeWindowClientDetailOverrides(new[] { new TimeWindowClientDetail() }, null, null);
+
+			revert.Revert(new List<DomainEntity> { original }, new List<DomainEntity> { copy });
+			Assert.Empty(copy.PickupTimeWindowClientDetailOverrides);
 		}
 
 		/// <summary>A shift of a trailer, with a duration as a custom duration property holds it.</summary>

@@ -22,6 +22,22 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
                                                                                     originalEntity.PrimaryTask.OpenCloseOverrides,
                                                                                     originalEntity.PrimaryTask.ServiceWindowOverrides);
                 }
+                if (originalEntities[0] is TransferOrder)
+                {
+                    var originalEntity = (TransferOrder)originalEntities[i].DeepCopy();
+                    if (EntityDetailPropertyDescriptor.Identifier == "pickup_time_window_client_detail_overrides")
+                    {
+                        ((TransferOrder)entityCopies[i]).SetPickupTimeWindowClientDetailOverrides(originalEntity.PickupTimeWindowClientDetailOverrides,
+                                                                                                  originalEntity.PickupOpenCloseOverrides,
+                                                                                                  originalEntity.PickupServiceWindowOverrides);
+                    }
+                    if (EntityDetailPropertyDescriptor.Identifier == "delivery_time_window_client_detail_overrides")
+                    {
+                        ((TransferOrder)entityCopies[i]).SetDeliveryTimeWindowClientDetailOverrides(originalEntity.DeliveryTimeWindowClientDetailOverrides,
+                                                                                                    originalEntity.DeliveryOpenCloseOverrides,
+                                                                                                    originalEntity.DeliveryServiceWindowOverrides);
+                    }
+                }
             }
         }
     }

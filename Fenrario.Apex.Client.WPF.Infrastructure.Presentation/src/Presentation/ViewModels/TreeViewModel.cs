@@ -1,6 +1,7 @@
 namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
 {
     using System.Collections.ObjectModel;
+    using System.Linq;
     using Foundation.ViewModels;
     using Interfaces;
 
@@ -42,7 +43,12 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Presentation.ViewModels
             {
                 if (tree.SelectItemByKey(key))
                 {
-                    _selectedItem = tree;
+                    ITreeItemViewModel item = tree;
+                    while (!item.Key.Equals(key))
+                    {
+                        item = item.Items.First(child => child.SelectItemByKey(key));
+                    }
+                    SelectedItem = item;
                     return true;
                 }
             }

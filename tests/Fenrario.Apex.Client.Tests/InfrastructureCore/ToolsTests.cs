@@ -71,6 +71,18 @@ namespace Fenrario.Apex.Client.Tests.InfrastructureCore
 		}
 
 		[Fact]
+		public void ListingSubMenuItemsLeavesTheMenuTitlesAsTheyWere()
+		{
+			var insertFirst = new ContextMenuItem("insert_first", "First", null, null, false);
+			var items = new List<IContextMenuItem> { new ContextMenuItem("insert", "Insert", new List<IContextMenuItem> { insertFirst }) };
+
+			items.ToMenuItemsList();
+
+			Assert.Equal("First", insertFirst.Title);
+			Assert.Equal("Insert - First", items.ToMenuItemsList().Single().Title);
+		}
+
+		[Fact]
 		public void ADropRunsTheTargetsDefaultActionOrOffersItsActions()
 		{
 			IUnityContainer container = UnityLocator.NewContainer();

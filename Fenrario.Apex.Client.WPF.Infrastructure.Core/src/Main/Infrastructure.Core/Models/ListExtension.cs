@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Fenrario.Apex.Client.WPF.Infrastructure.Core.EntityActions;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Refrence = Fenrario.Apex.Client.WPF.Infrastructure.Core.Resources.ProjectResources;
 
@@ -46,9 +47,14 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Core.Models
                     /* Since there are subitems for this particular item, 
                     * we need to preappend the main menu'sc item name to the submenu's name.
                     */
-                    foreach (var subItem in item.SubItems.ToMenuItemsList())
+                    foreach (var listedSubItem in item.SubItems.ToMenuItemsList())
                     {
-                        subItem.Title = string.Format(Refrence.ContextMenuSubMenuTitleFormat, item.Title, subItem.Title);
+                        var subItem = new ContextMenuItem(listedSubItem.Identifier, string.Format(Refrence.ContextMenuSubMenuTitleFormat, item.Title, listedSubItem.Title), listedSubItem.ToolTip, listedSubItem.Command, listedSubItem.StartsNewGroup, listedSubItem.CommandParameter, listedSubItem.RequiredPurchaseFeature, listedSubItem.RequiredPurchaseModule, (listedSubItem as ContextMenuItem)?.IsDefault ?? false)
+                        {
+                            IsHidden = listedSubItem.IsHidden,
+                            IsCheckable = listedSubItem.IsCheckable,
+                            OnGotFocus = listedSubItem.OnGotFocus
+                        };
 
                         if (!menuList.Exists(c => c.Title == subItem.Title))
                         {

@@ -83,5 +83,17 @@ namespace Fenrario.Apex.Client.Tests.InfrastructureServices
 
 			Assert.False(service.SwitchRecurringOrderServicePatterns(orders, new OnSwitchServicePatternPlacement()));
 		}
+
+		[Fact]
+		public void AnUnrouteStartedAfterACanceledOneUnroutesItsOrders()
+		{
+			var manipulations = ServiceDouble<ITerritoryManipulationService>.Create(out var territories);
+			manipulations.Answer = (method, args) => args[0];
+			var service = new RecurringOrderBatchUpdateService(new ModulesPlanning.PlanningSetup().Container, new EventAggregator(), null, null, territories, null, null, new CustomLogger());
+			service.CancelUpdate();
+
+			Assert.True(service.UnrouteRecurringOrders(new List<RecurringOrder> { Active(1, new Territory { EntityKey = 3 }), Active(2, new Territory { EntityKey = 4 }) }));
+			Assert.Equal(2, manipulations.CallsOf("MoveRecurringOrdersToBestPositionTerritory").Count);
+		}
 	}
 }

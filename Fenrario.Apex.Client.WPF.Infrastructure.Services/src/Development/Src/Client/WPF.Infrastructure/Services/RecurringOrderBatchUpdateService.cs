@@ -50,6 +50,11 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 
         public bool UnrouteRecurringOrders(List<RecurringOrder> recurringOrders)
         {
+            lock (_cancelLock)
+            {
+                _cancelRequested = false;
+            }
+
             List<RecurringOrder> recurringOrdersToUnroute = new List<RecurringOrder>();
             recurringOrdersToUnroute.AddRange(recurringOrders);
 
@@ -294,6 +299,11 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 
         public bool GetRecurringOrdersLocationSummary(List<RecurringOrder> recurringOrders, IBaseViewModel view)
         {
+            lock (_cancelLock)
+            {
+                _cancelRequested = false;
+            }
+
             using (_logger.CreateDebugScope(System.Reflection.MethodInfo.GetCurrentMethod()))
             {
                 //The application status service is used for reporting on status of this operation because a background worker could have been kicked off by either TerritoryDataStore
@@ -380,6 +390,11 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 
         private bool ExecuteRecurringOrdersAction(ActionType action, List<RecurringOrder> recurringOrders)
         {
+            lock (_cancelLock)
+            {
+                _cancelRequested = false;
+            }
+
             //The expectation is that the default parameters (skip nodes, skip upcoming etc) of the data store calls are true. 
             //This is inherent for this to not break if there are too many records and we need to call the repeated async routine.
             //This is to avoid ambiguous states to occur on the UI and to make sure close cancel logic works properly.
@@ -523,6 +538,11 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 
         public bool SwitchRecurringOrderServicePatterns(List<RecurringOrder> recurringOrders, RecurringOrderPlacement placement)
         {
+            lock (_cancelLock)
+            {
+                _cancelRequested = false;
+            }
+
             List<RecurringOrder> failedOrders = new List<RecurringOrder>();
             List<RecurringOrder> recurringOrdersToUpdate = new List<RecurringOrder>();
             recurringOrdersToUpdate.AddRange(recurringOrders);

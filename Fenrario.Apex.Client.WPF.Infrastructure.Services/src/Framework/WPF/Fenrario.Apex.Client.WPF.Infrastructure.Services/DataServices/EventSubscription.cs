@@ -42,6 +42,10 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
                 expressions.Add(new EqualToExpression("SystemGenerated", false));
                 andExp.Expressions = expressions.ToArray();
             }
+            else
+            {
+                options.Expression = options.Expression == null ? new AndExpression(new EqualToExpression("SystemGenerated", false)) : new AndExpression(options.Expression, new EqualToExpression("SystemGenerated", false));
+            }
             return base.RetrieveResults(options, info);
         }
     }

@@ -109,6 +109,8 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
         }
 
         _recurringOrder = value;
+        var transferOrder = _recurringOrder as TransferRecurringOrder;
+        IsTransferOrder = transferOrder != null;
         if (_recurringOrder?.Type == OrderType.Transfer)
         {
           IsManualLoadDistribution = false;
@@ -118,8 +120,6 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
           IsManualLoadDistribution = true;
         }
 
-        var transferOrder = _recurringOrder as TransferRecurringOrder;
-        IsTransferOrder = transferOrder != null;
         if (transferOrder != null)
         {
           PickupLocation = transferOrder.PickupLocation as ServiceLocation;

@@ -106,7 +106,7 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
             SessionMode = item.Mode;
             DoNotPurge = item.DoNotPurge;
 
-            if (editState == EntityEditState.New || editState == EntityEditState.Cloned)
+            if (editState != EntityEditState.New)
             {
                 CycleWeeks = item.NumberOfTimeUnits;
                 SessionDate = item.StartDateValue;

@@ -8,6 +8,7 @@ using Fenrario.Apex.Client.Tests.InfrastructureCore;
 using Fenrario.Apex.Client.Tests.InfrastructureServices;
 using Fenrario.Apex.Client.WPF.Foundation.Interfaces;
 using Fenrario.Apex.Client.WPF.Foundation.ViewModels;
+using Fenrario.Apex.Client.WPF.Infrastructure.Controls.ViewModels;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
 using Fenrario.Apex.Client.WPF.Modules.Administration.EntityActions;
@@ -206,6 +207,18 @@ namespace Fenrario.Apex.Client.Tests.Administration
 
 			viewModel.IsForOnDuty = false;
 			Assert.False(viewModel.IsValid);
+		}
+
+		[Fact]
+		public void ARegionsMiddayInspectionIsKeptWhenItFollowsOneWithOtherTripsOn()
+		{
+			var viewModel = new RegionDVIRSettingsViewModel();
+			viewModel.Populate(new OverrideViewModel(), new Region.DVIRSettings { VehiclePreTripInspection = Region.DVIRInspectionOptions.FullInspectionRequired });
+
+			viewModel.Populate(new OverrideViewModel(), new Region.DVIRSettings { TrailerPreTripInspection = Region.DVIRInspectionOptions.FullInspectionRequired,
+				MiddayInspection = Region.DVIRInspectionOptions.Midday, MiddayInspectionSubmit = Region.DVIRSubmitOptions.WhenDefectExists });
+
+			Assert.Equal((Region.DVIRInspectionOptions.Midday, Region.DVIRSubmitOptions.WhenDefectExists), (viewModel.MiddayInspection, viewModel.MiddayInspectionSubmit));
 		}
 	}
 }

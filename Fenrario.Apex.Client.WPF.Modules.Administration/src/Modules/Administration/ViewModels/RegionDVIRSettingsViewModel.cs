@@ -483,8 +483,6 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
         {
             RegionOverrideViewModel = regionOverrideViewModel.Copy(this);
 
-            MiddayInspection = dvirSettings.MiddayInspection;
-            MiddayInspectionSubmit = dvirSettings.MiddayInspectionSubmit;
             VehiclePreTripInspection = dvirSettings.VehiclePreTripInspection;
             VehiclePreTripInspectionSubmit = dvirSettings.VehiclePreTripInspectionSubmit;
             VehiclePostTripInspection = dvirSettings.VehiclePostTripInspection;
@@ -493,6 +491,8 @@ namespace Fenrario.Apex.Client.WPF.Modules.Administration.ViewModels
             TrailerPreTripInspectionSubmit = dvirSettings.TrailerPreTripInspectionSubmit;
             TrailerPostTripInspection = dvirSettings.TrailerPostTripInspection;
             TrailerPostTripInspectionSubmit = dvirSettings.TrailerPostTripInspectionSubmit;
+            MiddayInspection = dvirSettings.MiddayInspection;
+            MiddayInspectionSubmit = dvirSettings.MiddayInspectionSubmit;
             PromptForComment = dvirSettings.PromptForComment;
             CommentWhenDefectsExists = dvirSettings.CommentWhenDefectsExists;
             CommentFrequency = dvirSettings.CommentFrequency;

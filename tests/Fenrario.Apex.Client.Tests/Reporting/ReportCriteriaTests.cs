@@ -1,10 +1,14 @@
+using System.Runtime.CompilerServices;
 using Fenrario.Apex.Client.Common.Core.Models;
+using Fenrario.Apex.Client.Common.Core.Interfaces;
 using Fenrario.Apex.Client.Common.Foundation;
+using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using Fenrario.Apex.Client.Tests.InfrastructureCore;
 using Fenrario.Apex.Client.Tests.InfrastructureServices;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
 using Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels;
 using Unity;
+using Unity.Resolution;
 using Xunit;
 
 namespace Fenrario.Apex.Client.Tests.Reporting
@@ -152,6 +156,57 @@ namespace Fenrario.Apex.Client.Tests.Reporting
 			Dictionary<string, object> sent = SentParameters(criteria);
 			Assert.Equal(true, sent["Option_Late"]);
 			Assert.Equal(new[] { "Option_Late", "Option_Count", "Option_Cost", "Option_Note", "Option_Day" }, sent.Keys);
+		}
+
+		[Fact]
+		public void ASavedReportBringsBackItsChosenServiceLocationAndLineItemOption()
+		{
+			IUnityContainer container = UnityLocator.NewContainer();
+			container.RegisterType<ICustomLogger, CustomLogger>();
+			var location = (ServiceLocation)RuntimeHelpers.GetUninitializedObject(typeof(ServiceLocation));
+			location.EntityKey = 31;
+			ServiceDouble<IEntityDataService<ServiceLocation>>.Create(out var locationService).Answer = (method, args) => (long)args[0] == 31 ? location : null;
+			container.RegisterInstance(locationService);
+			var businessUnit = (BusinessUnit)RuntimeHelpers.GetUninitializedObject(typeof(BusinessUnit));
+			businessUnit.UseLineItems = true;
+			ServiceDouble<IEntityCache<BusinessUnit>>.Create(out var businessUnits).Answer = (method, args) => businessUnit;
+			container.RegisterInstance(businessUnits);
+			container.RegisterInstance(new SingleRegionContext { BusinessUnitEntityKey = 3 });
+			Report report = NewReport(Report.ReportType.LocationDeliveryDetail, Report.ReportCriteriaType.DateRange, null);
+			report.ExecuteParameters.Parameters = new[] { new ReportParameter { Name = "Option_Location", Value = 31L }, new ReportParameter { Name = "Option_Show_Lineitem_Info", Value = true } };
+
+			var criteria = container.Resolve<LocationDeliveryDetailViewModel>(new ParameterOverride("parameterDefinitions", report.ParameterDefinitions), new ParameterOverride("report", report));
+			criteria.Populate(report);
+			Assert.Equal(31L, criteria.ServiceLocation?.EntityKey);
+			Assert.Equal(31L, SentParameters(criteria)["Option_Location"]);
+
+			// The delivery detail view model is the module's own; it is had as the module registers it.
+			Type deliveryDetail = typeof(BaseReportViewModel).Assembly.GetType("Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels.DeliveryDetailViewModel");
+			var delivery = (BaseReportViewModel)container.Resolve(deliveryDetail, new ParameterOverride("parameterDefinitions", report.ParameterDefinitions), new ParameterOverride("report", report));
+			delivery.Populate(report);
+			Assert.Equal(true, SentParameters(delivery)["Option_Show_Lineitem_Info"]);
+		}
+
+		[Fact]
+		public void ASavedCustomFormReportBringsBackItsChosenFormAndGrouping()
+		{
+			UnityLocator.NewContainer();
+			ServiceDouble<IEntityDataService<CustomForm>>.Create(out var formService).Answer = (method, args) => new List<CustomForm>
+			{
+				new CustomForm { EntityKey = 5, Identifier = "Check", Description = "Check" },
+				new CustomForm { EntityKey = 6, Identifier = "Survey", Description = "Survey" }
+			};
+			Report report = NewReport(Report.ReportType.CustomFormResults, Report.ReportCriteriaType.DateRange, null,
+				new ReportParameterDefinition { Name = "Option_GroupByField", AvailableValues = new[] { new ParameterValue { Description = "Driver", Value = 1 }, new ParameterValue { Description = "Location", Value = 2 } } });
+			report.ExecuteParameters.Parameters = new[] { new ReportParameter { Name = "Option_CustomForm", Value = 6L }, new ReportParameter { Name = "Option_GroupByField", Value = 2 } };
+
+			var detail = new CustomFormDetailViewModel(new CustomLogger(), formService, report.ParameterDefinitions, report);
+			detail.Populate(report);
+			Assert.Equal(6L, detail.CustomForm.Value);
+
+			var results = new CustomFormResultsViewModel(new CustomLogger(), formService, report.ParameterDefinitions, report);
+			results.Populate(report);
+			Assert.Equal((6L, 2), (results.CustomForm.Value, results.GroupBy.Value));
 		}
 	}
 }

@@ -63,6 +63,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
 
         public bool AssignZone(List<ServiceLocation> serviceLocations, string zone)
         {
+            serviceLocations.ForEach(location => location.Zone = zone);
             var options = new ServiceLocationPropertyOptions { Zone = true };
             return Save(serviceLocations, options).Count == serviceLocations.Count;
         }

@@ -475,6 +475,7 @@ namespace Fenrario.Apex.Client.WPF.Infrastructure.Services
             {
                 IfTemplateExists = updateAction,
                 RouteInstances = instances.ToArray(),
+                RouteTemplateSetEntityKey = parentSetEntityKey,
                 RetainRouteTemplateProperties = answer != MessageBoxResult.Yes
             };
             SaveRouteTemplateFromRouteRequest request = new SaveRouteTemplateFromRouteRequest

@@ -78,6 +78,9 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
         private global::Fenrario.Apex.Client.Common.Core.Models.DomainInstance[] RouteInstancesField;
         
         [global::System.Runtime.Serialization.OptionalFieldAttribute()]
+        private long RouteTemplateSetEntityKeyField;
+        
+        [global::System.Runtime.Serialization.OptionalFieldAttribute()]
         private string UpdateAction_IfTemplateExistsField;
         
         public global::System.Runtime.Serialization.ExtensionDataObject ExtensionData {
@@ -106,6 +109,16 @@ namespace Fenrario.Apex.Client.Common.Core.Models {
             }
             set {
                 this.RouteInstancesField = value;
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public long RouteTemplateSetEntityKey {
+            get {
+                return this.RouteTemplateSetEntityKeyField;
+            }
+            set {
+                this.RouteTemplateSetEntityKeyField = value;
             }
         }
 

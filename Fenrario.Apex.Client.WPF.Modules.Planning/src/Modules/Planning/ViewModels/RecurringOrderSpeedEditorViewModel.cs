@@ -115,9 +115,9 @@ namespace Fenrario.Apex.Client.WPF.Modules.Planning.ViewModels
         {
           IsManualLoadDistribution = false;
         }
-        else if (_recurringOrder.CurrentServicePattern == null)
+        else
         {
-          IsManualLoadDistribution = true;
+          IsManualLoadDistribution = _recurringOrder.CurrentServicePattern == null;
         }
 
         if (transferOrder != null)

@@ -92,7 +92,7 @@ namespace Fenrario.Base.Measurement
 
         public bool Equals(Temperature temperature)
         {
-            return Math.Abs(Value - temperature.AsUnit(Unit)) < Double.Epsilon;
+            return Math.Abs(Value - temperature.AsUnit(Unit)) < 1E-7;
         }
 
         public override bool Equals(object temperature)

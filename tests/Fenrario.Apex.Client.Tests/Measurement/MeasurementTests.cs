@@ -111,6 +111,10 @@ namespace Fenrario.Apex.Client.Tests.Measurement
 		}
 
 		[Fact]
+		public void TemperaturesEqualInOtherUnitsAreEqualThoughTheConversionRounds()
+			=> Assert.True(new Temperature(0.1, TemperatureUnit.Celsius) == new Temperature(32.18, TemperatureUnit.Fahrenheit));
+
+		[Fact]
 		public void SpeedScalesByAFactor()
 			=> Assert.Equal(new Speed(75, SpeedUnit.MilesPerHour), new Speed(50, SpeedUnit.MilesPerHour) * 1.5m);
 

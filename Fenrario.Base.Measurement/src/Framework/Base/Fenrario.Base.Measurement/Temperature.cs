@@ -118,7 +118,7 @@ namespace Fenrario.Base.Measurement
 
         public bool Equals(Temperature temp)
         {
-            return Value == temp.AsUnit(Unit);
+            return Math.Abs(Value - temp.AsUnit(Unit)) < 1E-7;
         }
 
         #endregion

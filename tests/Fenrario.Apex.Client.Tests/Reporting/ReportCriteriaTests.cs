@@ -5,7 +5,9 @@ using Fenrario.Apex.Client.Common.Foundation;
 using Fenrario.Apex.Client.Common.Foundation.Interfaces;
 using Fenrario.Apex.Client.Tests.InfrastructureCore;
 using Fenrario.Apex.Client.Tests.InfrastructureServices;
+using Fenrario.Apex.Client.WPF.Foundation;
 using Fenrario.Apex.Client.WPF.Infrastructure.Core.Interfaces;
+using Fenrario.Apex.Client.WPF.Infrastructure.Presentation.Interfaces;
 using Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels;
 using Unity;
 using Unity.Resolution;
@@ -207,6 +209,29 @@ namespace Fenrario.Apex.Client.Tests.Reporting
 			var results = new CustomFormResultsViewModel(new CustomLogger(), formService, report.ParameterDefinitions, report);
 			results.Populate(report);
 			Assert.Equal((6L, 2), (results.CustomForm.Value, results.GroupBy.Value));
+		}
+
+		[Fact]
+		public void ASavedStrategicSessionsReportBringsBackItsDateRangeHoweverOftenItIsPopulated()
+		{
+			UnityLocator.NewContainer();
+			ServiceDouble<IEntityDataService<StrategicRoutingSession>>.Create(out var sessionService).Answer = (method, args) => new List<StrategicRoutingSession>();
+			ServiceDouble<IEntityDataService<Route>>.Create(out var routeService);
+			ServiceDouble<IApplicationStatusService>.Create(out var statusService);
+			var assigned = new ObservableCollectionEx<StrategicRoutingSession>();
+			var offered = new ObservableCollectionEx<StrategicRoutingSession>();
+			ServiceDouble<IEntityChildrenViewModel<StrategicRoutingSession>>.Create(out var sessionPicker).Answer = (method, args) =>
+				method.Name == "get_AssignedEntities" ? assigned : method.Name == "get_UnassignedEntities" ? offered : null;
+			Report report = NewReport(Report.ReportType.StrategicPlannerSessionAnalysis, Report.ReportCriteriaType.StrategicRoutingSessions, null);
+			report.Status = ReportExecuteState.Pending;
+			var start = new DateTime(2026, 3, 2);
+			// The saved end date is the day after the range, as the stored procedure takes it.
+			report.ExecuteParameters.Parameters = new[] { new ReportParameter { Name = "Criteria_BeginDate", Value = start }, new ReportParameter { Name = "Criteria_EndDate", Value = start.AddDays(8) } };
+
+			var criteria = new StrategicRoutingSessionsViewModel(routeService, statusService, report.ParameterDefinitions, report, new CustomLogger(), sessionService, sessionPicker);
+			criteria.Populate(report);
+			criteria.Populate(report);
+			Assert.Equal((start, start.AddDays(7)), (criteria.StartDate, criteria.EndDate));
 		}
 	}
 }

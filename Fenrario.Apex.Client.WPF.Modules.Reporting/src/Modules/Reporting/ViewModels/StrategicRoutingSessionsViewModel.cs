@@ -22,6 +22,8 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels
     {
         private static readonly string routingSessionEntityKeysSeparator = ",";
         private readonly string _criteriaRoutingSessionEntityKeysParameterName = "Criteria_SessionEntityKeys";
+        private readonly string _criteriaBeginDateParameterName = "Criteria_BeginDate";
+        private readonly string _criteriaEndDateParameterName = "Criteria_EndDate";
         private static readonly int _maxSelectedSessions = 5;
         private DateTime _startDate;
         private DateTime _endDate;
@@ -97,7 +99,13 @@ namespace Fenrario.Apex.Client.WPF.Modules.Reporting.ViewModels
             if (IsActive)
             {
                 // Adjust the end date to conform with how it's used in the stored procedure
-                this._endDate = EndDate.AddDays(-1);
+                var beginDate = GetParameterValue(_criteriaBeginDateParameterName);
+                var endDate = GetParameterValue(_criteriaEndDateParameterName);
+                if (beginDate is DateTime && endDate is DateTime)
+                {
+                    StartDate = (DateTime)beginDate;
+                    EndDate = ((DateTime)endDate).AddDays(-1);
+                }
                     
                 var routingSessionEntityKeys = (string)GetParameterValue(_criteriaRoutingSessionEntityKeysParameterName);
                 if (!string.IsNullOrEmpty(routingSessionEntityKeys))
